@@ -1,0 +1,13 @@
+using FairyGUI;
+using ILGame.proto.roleevent;
+using Protocol;
+using ProtoVO;
+using BrinoVex;
+
+/// <summary>
+/// Empty view with only a constructor.
+/// </summary>
+public class CollectExchangeView : UIViewBase {
+	public CollectExchangeView() {
+	}
+}

@@ -1,0 +1,63 @@
+using System.IO;
+using System.Collections.Generic;
+using BrinoVex;
+namespace ILGame
+{
+    public class  ConfigDialogueMgr : HotSingleton<ConfigDialogueMgr>
+    {
+        private Dictionary<int,ConfigDialogueVO> dic;
+        public override void Destroy()
+        {
+            if(dic != null)
+            {
+                dic.Clear();
+            }
+        }
+
+        protected override void Init()
+        {
+        }
+        public void load()
+        {
+            Dictionary<int,ConfigDialogueVO> tmpdic = new Dictionary<int,ConfigDialogueVO>();
+            // The file is a 32-bit record count, then per record a 32-bit byte length and that
+            // many bytes, each read by its own reader.
+            using (BinaryReader br = new BinaryReader(new MemoryStream(ConfigMgr.Ins.LoadBytesConfig("data/ConfigDialogue.bin",true)))) {
+                int cnt = br.ReadInt32();
+                for(int i = 0;i < cnt;i++)
+                {
+                    int len = br.ReadInt32();
+                    using (BinaryReader vr = new BinaryReader(new MemoryStream(br.ReadBytes(len)))) 
+                    {
+                        ConfigDialogueVO vo = new ConfigDialogueVO();
+                        vo.readFromBytes(vr);
+                        vo.parse();
+                        // Keyed by ID; Add throws on a repeat, aborting the load.
+                        tmpdic.Add(vo.ID,vo);
+                    }
+                } 
+            }
+            // Swapped in only after all rows parsed, so a failed load keeps the old table.
+            dic = tmpdic;
+            analyse();
+            
+        }
+        public ConfigDialogueVO getVO(int key)
+        {
+            // Returns null for an unknown id.
+            if(dic.ContainsKey(key))
+            {
+                return dic[key];
+            }
+            return null;
+        }
+        
+        void analyse()
+        {
+        
+        }
+        public void complete()
+        {
+        }
+    }
+}

@@ -1,0 +1,67 @@
+using System.Collections.Generic;
+using BrinoVex;
+namespace ILGame
+{
+    /// <summary>
+    /// Holds the holiday bag table keyed by ID. load must run before getVO.
+    /// </summary>
+    public class ConfigHolidayBagMgr : HotSingleton<ConfigHolidayBagMgr>
+    {
+        private Dictionary<int, ConfigHolidayBagVO> dic;
+        public override void Destroy()
+        {
+            if (dic!=null)
+            {
+                dic.Clear();
+            }
+        }
+
+        protected override void Init()
+        {
+        }
+
+        public void load()
+        {
+            Dictionary<int, ConfigHolidayBagVO> dictionary=new Dictionary<int, ConfigHolidayBagVO>();
+            // An Int32 record count, then for each record an Int32 length and its bytes.
+            using (System.IO.BinaryReader binaryReader = new System.IO.BinaryReader(new System.IO.MemoryStream(ConfigMgr.Ins.LoadBytesConfig("data/ConfigHolidayBag.bin",isBin: true))))
+            {
+                int num = binaryReader.ReadInt32();
+                for (int i = 0; i < num; i++)
+                {
+                    int count = binaryReader.ReadInt32();
+                    using (System.IO.BinaryReader binaryReader2 = new System.IO.BinaryReader(new System.IO.MemoryStream(binaryReader.ReadBytes(count))))
+                    {
+                        ConfigHolidayBagVO cvo = new ConfigHolidayBagVO();
+                        cvo.readFromBytes(binaryReader2);
+                        cvo.parse();
+                        // A duplicate ID throws and aborts the load.
+                        dictionary.Add(cvo.ID, cvo);
+                    }
+                }
+            }
+            // Assigned only after all records parse, so a failed load keeps the old table.
+            dic=dictionary;
+            analyse();
+        }
+
+        public ConfigHolidayBagVO getVO(int key)
+        {
+            if (dic.ContainsKey(key))
+            {
+                return dic[key];
+            }
+            return null;
+        }
+
+        private void analyse()
+        {
+        }
+
+        public void complete()
+        {
+        }
+        #region 用户自定义方法
+        #endregion
+    }
+}

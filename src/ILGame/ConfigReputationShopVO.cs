@@ -1,0 +1,59 @@
+using System.IO;
+using UnityEngine;
+
+namespace ILGame
+{
+ /// <summary>
+ /// Sixteen Int32 fields, 64 bytes per row, all fixed width. Field order matters because nothing in
+ /// the stream marks where each field starts.
+ /// </summary>
+ public class ConfigReputationShopVO : ConfigVOBase
+ {
+
+  public int id;
+  public int index;
+  public int GradeRequire;
+  public int cost;
+  public int discount;
+  public int discountSign;
+  public int isBind;
+  public int isShow;
+  public int itemId;
+  public int limitLevel;
+  public int limitTime;
+  public int limitTotal;
+  public int location;
+  public int originalCost;
+  public int specialIndex;
+  public int type;
+    
+
+  public void readFromBytes(BinaryReader br)
+  {id = br.ReadInt32();
+index = br.ReadInt32();
+GradeRequire = br.ReadInt32();
+cost = br.ReadInt32();
+discount = br.ReadInt32();
+discountSign = br.ReadInt32();
+isBind = br.ReadInt32();
+isShow = br.ReadInt32();
+itemId = br.ReadInt32();
+limitLevel = br.ReadInt32();
+limitTime = br.ReadInt32();
+limitTotal = br.ReadInt32();
+location = br.ReadInt32();
+originalCost = br.ReadInt32();
+specialIndex = br.ReadInt32();
+type = br.ReadInt32();
+
+  }
+
+  public void parse()
+  {
+   parseExt();
+  }
+  private void parseExt()
+  {
+  }
+ }
+}

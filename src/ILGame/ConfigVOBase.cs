@@ -1,0 +1,7 @@
+namespace ILGame
+{
+	//VO 基础
+	public class ConfigVOBase
+	{
+	}
+}

@@ -1,0 +1,11 @@
+namespace ILGame
+{
+	
+	public class PartnerItemData
+	{
+		public long select;
+		
+		public PartnerItemOperate operate;
+		
+	}
+}

@@ -1,0 +1,31 @@
+using System;
+
+namespace ILGame
+{
+    public class UIPanelMgr : PanelContainerView
+    {
+        public static UIPanelMgr Ins { get; private set; }
+
+        /// <summary>
+        /// Only one instance may register. A second OnInit throws, and OnDestroy frees the slot.
+        /// </summary>
+        protected override void OnInit(object data)
+        {
+            base.OnInit(data);
+            if (Ins == null)
+            {
+                Ins = this;
+            }
+            else
+            {
+                throw new Exception("Inited");
+            }
+        }
+
+        protected override void OnDestroy()
+        {
+            base.OnDestroy();
+            Ins = null;
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using DG.Tweening;
+using FairyGUI;
+using UnityEngine;
+using ILGame;
+using ProtoVO;
+using BrinoVex;
+using Zero;
+using Random = UnityEngine.Random;
+using UI_Bag;
+
+/// <summary>
+/// Empty view type with no members of its own.
+/// </summary>
+public class ItemCuisineView : UIViewBase
+{
+
+}

@@ -1,0 +1,81 @@
+using pbc = global::Google.Protobuf.Collections;
+using pb = global::Google.Protobuf;
+using pbr = global::Google.Protobuf.Reflection;
+using scg = global::System.Collections.Generic;
+#region Designer generated code
+
+namespace ProtoVO {
+  /// <summary>表示 AckDelStoreHouseItem。</summary>
+  public sealed class AckDelStoreHouseItem : pb::IMessage {
+    /// <summary>
+    /// The factory creates a fresh AckDelStoreHouseItem for each parse.
+    /// </summary>
+    private static readonly pb::MessageParser<AckDelStoreHouseItem> _parser = new pb::MessageParser<AckDelStoreHouseItem>(() => new AckDelStoreHouseItem());
+
+
+    /// <summary>获取解析器。</summary>
+    public static pb::MessageParser<AckDelStoreHouseItem> Parser { get { return _parser; } }
+
+        /// <summary>指示是否存在字段 ItemIds 的值。</summary>
+    public bool ItemIdsFlag_;
+    private readonly pbc::RepeatedField<int> itemIds_ = new pbc::RepeatedField<int>();
+    /// <summary>
+    /// 道具id
+    /// </summary>
+    public pbc::RepeatedField<int> ItemIds {
+      // Reading ItemIds marks it present. With an empty list, WriteTo emits nothing.
+      get {
+        this.ItemIdsFlag_ = true;
+        return itemIds_;
+      }
+    }
+
+    /// <summary>
+    /// 写入消息的字段。
+    /// </summary>
+    public void WriteTo(pb::CodedOutputStream output) {
+      if (this.ItemIdsFlag_) {
+        itemIds_.WriteTo(output, _repeated_itemIds_codec);
+      }
+    }
+
+    /// <summary>
+    /// 计算字段的大小。
+    /// </summary>
+    public int CalculateSize() {
+      int size = 0;
+      if (this.ItemIdsFlag_) {
+        size += itemIds_.CalculateSize(_repeated_itemIds_codec);
+      }
+      return size;
+    }
+
+    /// <summary>
+    /// 从输入流合并字段。
+    /// </summary>
+    public void MergeFrom(pb::CodedInputStream input) {
+      uint tag;
+      while ((tag = input.ReadTag()) != 0) {
+        switch(tag) {
+          default:
+            input.SkipLastField();
+            break;
+          // Both the unpacked form (tag 8, one id) and the packed form (tag 10, a length-prefixed
+          // run) are accepted into the same list.
+          case 8:
+          case 10: {
+            itemIds_.AddEntriesFrom(input, _repeated_itemIds_codec);
+            this.ItemIdsFlag_ = true;
+            break;
+          }
+        }
+      }
+    }
+    /// <summary>
+    /// Field 1 is written packed. Ids {1, 2, 300} take one tag byte, one length byte (4) and four
+    /// data bytes.
+    /// </summary>
+    private static readonly pb::FieldCodec<int> _repeated_itemIds_codec = pb::FieldCodec.ForInt32(10);
+  }
+}
+#endregion

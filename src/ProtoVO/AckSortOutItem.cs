@@ -1,0 +1,63 @@
+using Google.Protobuf;
+
+using pb = global::Google.Protobuf;
+using pbc = global::Google.Protobuf.Collections;
+using pbr = global::Google.Protobuf.Reflection;
+using scg = global::System.Collections.Generic;
+namespace ProtoVO {
+  #region Messages
+  /// <summary>
+  /// Code is field 1 and is omitted unless it was assigned or parsed.
+  /// </summary>
+  public sealed class AckSortOutItem : pb::IMessage {
+    private static readonly pb::MessageParser<AckSortOutItem> _parser = new pb::MessageParser<AckSortOutItem>(() => new AckSortOutItem());
+
+    public static pb::MessageParser<AckSortOutItem> Parser { get { return _parser; } }
+
+    public bool CodeFlag_ = false;
+    private int code_;
+    public int Code {
+      get { return code_; }
+      set {
+        // Assigning any value, zero included, marks Code present.
+        code_ = value;
+        CodeFlag_ = true;
+      }
+    }
+
+    public void WriteTo(pb::CodedOutputStream output) {
+      if (CodeFlag_) {
+        output.WriteRawTag(8);
+        output.WriteInt32(Code);
+      }
+    }
+
+    public int CalculateSize() {
+      int size = 0;
+      if (CodeFlag_) {
+        size += 1 + pb::CodedOutputStream.ComputeInt32Size(Code);
+      }
+      return size;
+    }
+
+    public void MergeFrom(pb::CodedInputStream input) {
+      uint tag;
+      while ((tag = input.ReadTag()) != 0) {
+        switch(tag) {
+          default:
+            input.SkipLastField();
+            break;
+          // If field 1 appears twice in one input, the second Code replaces the first.
+          case 8: {
+            Code = input.ReadInt32();
+            break;
+          }
+        }
+      }
+    }
+
+  }
+
+  #endregion Messages
+
+}

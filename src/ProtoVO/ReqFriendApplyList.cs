@@ -1,0 +1,40 @@
+using scg = global::System.Collections.Generic;
+using pbc = global::Google.Protobuf.Collections;
+using pb = global::Google.Protobuf;
+using pbr = global::Google.Protobuf.Reflection;
+
+namespace ProtoVO {
+
+  /// <summary>
+  /// Empty request. The message type alone asks for pending friend requests, and it always encodes
+  /// to zero bytes.
+  /// </summary>
+  public sealed class ReqFriendApplyList : pb::IMessage {
+    private static readonly pb::MessageParser<ReqFriendApplyList> _parser = new pb::MessageParser<ReqFriendApplyList>(() => new ReqFriendApplyList());
+
+    public void WriteTo(pb::CodedOutputStream output) {
+    }
+
+    public int CalculateSize() {
+      int size = 0;
+      return size;
+    }
+
+    /// <summary>
+    /// Every incoming field is skipped, so extra fields never change the result.
+    /// </summary>
+    public void MergeFrom(pb::CodedInputStream input) {
+      uint tag;
+      while ((tag = input.ReadTag()) != 0) {
+        switch(tag) {
+          default:
+            input.SkipLastField();
+            break;
+        }
+      }
+    }
+    public static pb::MessageParser<ReqFriendApplyList> Parser {
+      get { return _parser; }
+    }
+  }
+}

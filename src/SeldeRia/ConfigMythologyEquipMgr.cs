@@ -1,0 +1,152 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using BrinoVex;
+using FairyGUI;
+using GameMain;
+
+namespace SeldeRia
+{
+	public class ConfigMythologyEquipMgr : HotSingleton<ConfigMythologyEquipMgr>
+    {
+		private Dictionary<int, ConfigMythologyEquipVO> dic;
+		
+        public override void Destroy()
+        {
+			if(dic != null)		dic.Clear();
+		}
+		
+        protected override void Init()
+        {
+		}
+
+        public void load()
+        {
+            Dictionary<int, ConfigMythologyEquipVO> tem_dic = new Dictionary<int, ConfigMythologyEquipVO>();
+            using (BinaryReader reader = new BinaryReader(new MemoryStream(HotSingleton<ConfigMgr>.Ins.LoadBytesConfig("data/ConfigMythologyEquip.bin", true))))
+            {
+            	int length = reader.ReadInt32();
+            	ConfigMythologyEquipVO vo;
+            	int bufferLength;
+            	for (int i = 0; i < length; ++ i)
+            	{
+            		bufferLength = reader.ReadInt32();
+					using (BinaryReader tem_reader = new BinaryReader(new MemoryStream(reader.ReadBytes(bufferLength) )))
+					{
+						vo = new ConfigMythologyEquipVO();
+						vo.readFromBytes(tem_reader);
+						vo.parse();
+						tem_dic.Add(vo.id, vo);
+					}
+            	}
+            }
+			dic = tem_dic;
+			analyse();
+        }
+
+        public ConfigMythologyEquipVO getVO(int key)
+        {
+        	if(dic.ContainsKey(key))
+            	return dic[key];
+            return null;
+        }
+        
+
+        private void analyse()
+        {
+        }
+
+		public void complete()
+		{
+		}
+
+        /// <summary>
+        /// Keyed by suit * 100000 + rank, e.g. suit 3, rank 2 gives 300002. Keys stay distinct only
+        /// while rank is between 0 and 99999. Entries are never cleared, not even by load.
+        /// </summary>
+        private Dictionary<int, List<ConfigMythologyEquipVO>> suitRankCache;
+
+        /// <summary>
+        /// 根据套装和转阶获取装备列表
+        /// </summary>
+        /// <param name="suit">套装编号</param>
+        /// <param name="rank">转阶数</param>
+        /// <returns>符合条件的装备VO列表</returns>
+        public List<ConfigMythologyEquipVO> getVOListBySuitAndRank(int suit, int rank)
+        {
+            // 初始化缓存
+            if (suitRankCache == null)
+            {
+                suitRankCache = new Dictionary<int, List<ConfigMythologyEquipVO>>();
+            }
+
+            // 检查源数据是否有效
+            if (dic == null || dic.Count == 0)
+            {
+                // An empty table is not cached, so a call made before load does not hide data
+                // loaded afterwards.
+                return new List<ConfigMythologyEquipVO>();
+            }
+
+            // 创建缓存键
+            int cacheKey = suit * 100000 + rank;
+            
+            // 检查缓存
+            if (suitRankCache.TryGetValue(cacheKey, out var cacheResult))
+            {
+                // The cached list is returned directly; a caller that modifies it changes later
+                // results for the same suit and rank.
+                return cacheResult;
+            }
+
+            // 执行筛选
+            List<ConfigMythologyEquipVO> result = new List<ConfigMythologyEquipVO>();
+            // Full scan of the table, done only on a cache miss. An unmatched suit and rank caches
+            // an empty list.
+            foreach (var item in dic.Values)
+            {
+                if (item.suit == suit && item.rank == rank)
+                {
+                    result.Add(item);
+                }
+            }
+
+            // 按部位类型排序缓存
+            result.Sort((a, b) => a.type.CompareTo(b.type));
+            
+            // 写入缓存
+            suitRankCache[cacheKey] = result;
+            
+            return result;
+        }
+
+        /// <summary>
+        /// Follows fetch to the next row. Null when equipId, or the id in its fetch, is not in the
+        /// table.
+        /// </summary>
+        public ConfigMythologyEquipVO getNextLevelEquipVO(int equipId)
+        {
+            var nowEquipCfg=getVO(equipId);
+            if(nowEquipCfg!=null)
+                return getVO(nowEquipCfg.fetch);
+            return null;
+        }
+        
+        /// <summary>
+        /// 获取某个部位的说明
+        /// </summary>
+        public string getTabDesc(int place)
+        {
+            // Uses the first row of this type in dictionary order, so rows of one type are
+            // expected to share tabDesc. Returns an empty string when no row has the type.
+            foreach (var item in dic.Values)
+            {
+                if(item.type==place)
+                    return FGUIUtils.GetStringByLangID(item.tabDesc, true);
+            }
+            return string.Empty;
+        }
+        
+	}
+
+}

@@ -1,0 +1,49 @@
+using System.IO;
+using LuaInterface;
+using Logger = LogSystem.Logger;
+using LogLevel = LogSystem.LogLevel;
+
+namespace SeldeRia {
+    public class ConfigTouchGiftVO : ConfigVOBase {
+        public int ID;
+        public int payID;
+        public int name;
+        public int bubble;
+
+        public void readFromBytes(BinaryReader br) {
+#if NODE_GEN
+            {
+                ID = br.ReadInt32();
+            }
+            {
+                payID = br.ReadInt32();
+            }
+            {
+                name = br.ReadInt32();
+            }
+            {
+                bubble = br.ReadInt32();
+            }
+#else
+            {
+                ID = br.ReadInt32();
+            }
+            {
+                payID = br.ReadInt32();
+            }
+            {
+                name = br.ReadInt32();
+            }
+            {
+                bubble = br.ReadInt32();
+            }
+#endif
+        }
+
+        public void parse() {
+            parseExt();
+        }
+
+        private void parseExt() { }
+    }
+}
