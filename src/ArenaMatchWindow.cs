@@ -3,7 +3,6 @@ using FairyGUI;
 using ILGame;
 using UI_Arena;
 using UnityEngine;
-using Utils;
 using Zero;
 using BrinoVex;
 

@@ -4,9 +4,7 @@ using ProtoVO;
 using System;
 using System.Collections.Generic;
 using UI_Auction;
-using UIWidgets;
 using UnityEngine;
-using ZeroDataType;
 using BrinoVex;
 
 

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using UI_Auction;
 using UnityEngine;
 using Zero;
-using ZeroDataType;
 using BrinoVex;
 
 /// <summary>

@@ -3,12 +3,9 @@ using ILGame;
 using ProtoVO;
 using System.Collections.Generic;
 using UI_Auction;
-using UIWidgets;
 using UnityEngine;
-using ZeroDataType;
 using BrinoVex;
 using Zero;
-using Zero.Net;
 
 /// <summary>
 /// Main auction window. The tab list selects the market view, and m_list_opt picks which sub-view

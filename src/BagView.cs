@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UI_Bag;
 using UI_Public;
 using UnityEngine;
-using ZeroHot.GUtils;
 using Logger = Zero.Log;
 using ILGame;
 using BrinoVex;

@@ -1,6 +1,5 @@
 using FairyGUI;
 using FairyGUI.Utils;
-using GUIAnimator;
 using System;
 using System.Collections.Generic;
 using UI_Bag;

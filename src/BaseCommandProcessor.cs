@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using ILGame;
 using BrinoVex;
-using ZeroHot.EventID;
 
 /// <summary>
 /// Shared helpers that apply one hurt entry's attribute map to the shared Hptab unit table and to
@@ -212,7 +211,7 @@ public abstract class BaseCommandProcessor
         GameStone.AttackListInfo commandData,
         Dictionary<int, int> cacheextMap,
         int newdestIndex,
-        bool isabsorb)
+        bool isabsorb = false)
     {
         // Key 417 marks buff damage. Amounts go to buffDamage and petbuffDamage, and a 0 is shown
         // as -1. Absorb is ignored on this path.
@@ -399,7 +398,7 @@ public abstract class BaseCommandProcessor
                 {
                     commandData.callbackFunc = () =>
                     {
-                        BattleGlobalBuffView.gameEventNotifyAll(true, buff.BuffId, skillId, buff.EndRound);
+                        EventID.BattleGlobalBuffView.gameEventNotifyAll(true, buff.BuffId, skillId, buff.EndRound);
                     };
 
                     // The report is written only for an added global buff. A removed buff gets the
@@ -418,7 +417,7 @@ public abstract class BaseCommandProcessor
                     {
                         commandData.callbackFunc = () =>
                         {
-                            BattleGlobalBuffView.gameEventNotifyAll(false, buff.BuffId, skillId, buff.EndRound);
+                            EventID.BattleGlobalBuffView.gameEventNotifyAll(false, buff.BuffId, skillId, buff.EndRound);
                         };
                     }
                 }
@@ -428,7 +427,7 @@ public abstract class BaseCommandProcessor
         }
     }
 
-    protected void SetPlayerDie(GameStone.AttackListInfo commandData, int newdestIndex, bool isDeath)
+    protected void SetPlayerDie(GameStone.AttackListInfo commandData, int newdestIndex, bool isDeath = true)
     {
         // The PlayerIsDeath flag follows only the local player's own unit (Srcindex).
         if (newdestIndex == battleMgr.Srcindex)

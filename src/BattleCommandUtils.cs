@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ILGame;
 using BrinoVex;
-using ZeroHot.EventID;
 using MainGame;
 
 public static class BattleCommandUtils
@@ -106,7 +105,7 @@ public static class BattleCommandUtils
         {
             commandData.callbackFunc = () =>
             {
-                BattleGlobalBuffView.gameEventNotifyAll(
+                EventID.BattleGlobalBuffView.gameEventNotifyAll(
                     buff.AddOrRemove,
                     buff.BuffId,
                     skillId,

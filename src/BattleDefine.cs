@@ -48,6 +48,8 @@ public enum BattleAttributeType
     addMp = 423,
     diaup = 424,
     petEnterOut = 425,
+    // The pet processors read the enter or exit result under this name; 0 means it failed.
+    petEnterResult = 425,
     hitReturn = 426,
     peopleHitReturn = 427,
     petHitReturn = 428,
@@ -118,6 +120,14 @@ public enum BattleSubCmd
     nextEquipment = 114,
     guard = 115,
     nix = 116,
+    // Sub-commands of the spell, combined-attack, pet and pet-skill processors.
+    spell = 117,
+    pk = 118,
+    inPet = 119,
+    skill = 120,
+    noSkill = 121,
+    assistment = 122,
+    tierDefence = 123,
 }
 
 /// <summary>

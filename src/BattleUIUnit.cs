@@ -5,6 +5,7 @@ using UnityEngine;
 using FairyGUI;
 using GameStone;
 using UI_Battle;
+using BattleUnit = GameStone.BattleUnit;
 
 /// <summary>
 /// Display elements for one fighter on the battle screen.

@@ -7,13 +7,13 @@ using ILGame;
 using UI_Battle;
 using GameStone;
 using GameCondition;
-using SuperLinq;
 using System.Linq;
 using DG.Tweening;
 using FairyGUI;
 using UI_Public;
 using ProtoVO;
 using EventDispatcher = ZeroHot.EventDispatcher;
+using BattleUnit = GameStone.BattleUnit;
 
 /// <summary>
 /// 界面Battle

@@ -1,7 +1,6 @@
 using ProtoVO;
 using UI_Public;
 using FairyGUI;
-using Hotfix_UI;
 using ILGame;
 using Zero;
 using BrinoVex;

@@ -1,16 +1,13 @@
 using UnityEngine;
 using FairyGUI;
-using FGUI;
 using System.Collections.Generic;
 
 using Zero;
 using System;
-using EvlaVia;
 using ILGame;
 using UI_WorldMap;
 using UI_Public;
 using BrinoVex;
-using UnityEngine.Rendering;
 
 /// <summary>
 /// 1.1.2 以下的大地图均按照纸质图来设计，然后进行计算，同时制作了一个WORLD_CONTRACT 的地图来印证

@@ -6,7 +6,6 @@ using UnityEngine;
 using BrinoVex;
 using Zero;
 using FairyGUI;
-using EvlaVia;
 
 /// <summary>
 /// Window for choosing the starting village; mId is the birth-position key sent with the

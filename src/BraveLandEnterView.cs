@@ -4,7 +4,6 @@ using FairyGUI;
 using ILGame;
 using UI_Public;
 using BrinoVex;
-using ZeroHotData;
 
 /// <summary>
 /// Stage list page for the timed challenge zone: one folder node holds a sub node per configured

@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using FairyGUI;
-using Helper;
 using ILGame;
 using UI_Public;
 using UnityEngine;
 using BrinoVex;
-using ZeroHotData;
 
 /// <summary>
 /// Stage list page for the timed challenge zone in flat list form, with buying extra daily attempts

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Proto;
 using Zero;
 using ILGame;
 using UI_WarMakes;

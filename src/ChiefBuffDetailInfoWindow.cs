@@ -5,7 +5,6 @@ using ILGame;
 using ProtoVO;
 using UI_ChiefFight;
 using BrinoVex;
-using UI_Worldboss;
 
 
 

@@ -1,7 +1,5 @@
 using DG.Tweening;
 using ILGame;
-using Logic;
-using Logic.Core;
 using ProtoVO;
 using BrinoVex;
 

@@ -23,7 +23,7 @@ public class CloudGameTipsWindow : ILGame.UIBaseViewMode
         }
     }
 
-    public override ILGame.EUILiveModel UILiveModel => ILGame.EUILiveModel.HideDispose;
+    public override EUILiveModel UILiveModel => EUILiveModel.HideDispose;
 
     public override void Init()
     {

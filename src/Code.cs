@@ -22,7 +22,7 @@ public class ActivityBaseWindow : ILGame.UIBaseViewMode
         }
     }
 
-    public override ILGame.UIManager.EUILayer UILayer => ILGame.UIManager.EUILayer.Top;
+    public override EUILayer UILayer => EUILayer.Top;
     public override void Init()
     {
         base.Init();
@@ -86,7 +86,7 @@ public class AnswerWindow : ILGame.UIBaseViewMode
         }
     }
 
-    public override ILGame.UIManager.EUILiveModel UILiveModel => ILGame.UIManager.EUILiveModel.Normal;
+    public override EUILiveModel UILiveModel => EUILiveModel.Normal;
 
     public override void Init()
     {

@@ -1,6 +1,4 @@
 using FairyGUI;
-using ILGame.proto.roleevent;
-using Protocol;
 using ProtoVO;
 using BrinoVex;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using FairyGUI;
 using ILGame;
-using ILGame.Game;
 using ProtoVO;
 using UI_Collectors;
 using Zero;

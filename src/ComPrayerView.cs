@@ -8,7 +8,6 @@ using UI_Privilege;
 using FairyGUI.Utils;
 using UniRx;
 using DG.Tweening;
-using ILRuntime.Runtime.Generated;
 using Spine;
 using BrinoVex;
 using Zero;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using Zero;
 
 /// <summary>
 /// Handles guard and capture sub-commands. All hurt entries share one command object.

@@ -5,7 +5,6 @@ using ILGame;
 using Spine;
 using Spine.Unity;
 using DG.Tweening;
-using GUIAnimator;
 using BrinoVex;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using FairyGUI;
-using support;
 using System;
 using System.Collections.Generic;
 using UI_DailyActivities;

@@ -2,7 +2,6 @@ using FairyGUI;
 using System;
 using System.Collections.Generic;
 using ILGame;
-using ClientServiceCommon;
 using BrinoVex;
 using UI_RoleAttributes;
 

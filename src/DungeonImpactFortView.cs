@@ -4,7 +4,6 @@ using ProtoVO;
 using UI_Dungeon;
 using UnityEngine;
 using BrinoVex;
-using ZeroHotData;
 using Random = UnityEngine.Random;
 using ILGame;
 using UI_Public;

@@ -8,9 +8,6 @@ using Zero;
 using BrinoVex;
 using UI_MainCity;
 using ProtoVO;
-using BattleVO;
-using UILock;
-using ILProtoMessage;
 
 /// <summary>
 /// Panel inside the main-city window that shows the leader ranking and runs three countdowns off

@@ -1,8 +1,7 @@
-using Cmd.V73;
 using System;
 using System.Collections.Generic;
 using BrinoVex;
-using ProtoVO = ProtoPublic.V55;
+using Zero;
 
 // 逃跑技能处理器
 public class EscapeCommandProcessor : BaseCommandProcessor

@@ -3,21 +3,15 @@ using System.Collections.Generic;
 using FairyGUI;
 using ProtoVO;
 using Spine.Unity;
-using Spine.Unity.Modules.AttachmentTools;
 using UnityEngine;
 using BrinoVex;
 using Object = System.Object;
 using Sirenix.OdinInspector;
-using UI_ChatNew;
-using UI_My.UI_NewQualifying;
 using UI_Public;
 using EventID = ZeroHot.EventID;
 using Zero;
 using UI_Family;
-using GameDefine;
-using UI_Misstions;
 using System.Text;
-using UI_SwitchGif;
 using ILGame;
 
 public class FamilyBossNewView : UIViewBase

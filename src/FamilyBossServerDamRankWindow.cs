@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using FairyGUI;
 using BrinoVex;
 using ILGame;
-using Sirenix.Utilities;
 using UI_Public;
 using UnityEngine;
 using UI_Family;

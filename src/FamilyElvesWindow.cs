@@ -5,7 +5,6 @@ using FairyGUI;
 using BrinoVex;
 using ILGame;
 using ProtoVO;
-using Config;
 
 /// <summary>
 /// Lists every configured guild spirit and lets the player pay to switch the guild's active one;

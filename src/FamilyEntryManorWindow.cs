@@ -6,7 +6,6 @@ using BrinoVex;
 using ILGame;
 using ProtoVO;
 using LitJson;
-using rendaLin.NetWork;
 
 /// <summary>
 /// Shows the guild-war territories sent by the server, the fight mode of the chosen one, and sends

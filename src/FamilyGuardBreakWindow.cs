@@ -2,10 +2,8 @@ using System.Collections.Generic;
 using UI_Family;
 using BrinoVex;
 using ILGame;
-using Config;
 using FairyGUI;
 using LitJson;
-using rendaLin.NetWork;
 //守卫突破
 public class FamilyGuardBreakWindow : UIBaseViewMode
 {

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UI_Family;
+using Zero;
 
 /// <summary>
 /// This is the clan information tab. It shows a sortable member list, member details, leader and

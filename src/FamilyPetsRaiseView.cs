@@ -4,7 +4,6 @@ using System.Linq;
 using ProtoVO;
 using UnityEngine;
 using Zero;
-using Zero.log;
 using ILGame;
 using UI_Public;
 using FairyGUI;

@@ -3,9 +3,7 @@ using UI_Family;
 using UnityEngine;
 using ILGame;
 using BrinoVex;
-using FairyGUI.Dynamic;
 using UI_Public;
-using UIExtension;
 using FairyGUI;
 
 public class FamilyWarWindow : UIBaseViewMode

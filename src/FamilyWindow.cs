@@ -5,7 +5,6 @@ using UnityEngine;
 using UniRx;
 using DG.Tweening;
 using BrinoVex;
-using Litjson;
 using ILGame;
 using Spine.Unity;
 using Spine;

@@ -1,10 +1,7 @@
 using FairyGUI;
 using ILGame;
-using Proto;
 using System.Collections.Generic;
 using UI_MainCity;
-using UILock;
-using Utils;
 using Zero;
 using BrinoVex;
 

@@ -7,7 +7,6 @@ using FairyGUI;
 using ILGame;
 using BrinoVex;
 using DG.Tweening;
-using MultiLanguage;
 using Zero;
 /// <summary>
 /// Sign-up vote popup: lists member states, counts agreements and closes when everyone agrees or

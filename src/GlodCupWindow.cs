@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Config;
 using DG.Tweening;
 using FairyGUI;
 using ILGame;

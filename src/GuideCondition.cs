@@ -355,13 +355,3 @@ public class GuideConditions
         return 0;
     }
 }
-
-public enum GuideTargetParamType
-{
-    Normal = 0,
-    Index = 1,   //在列表中的索引
-    Item = 2,    //道具ID
-    Pet = 3,     //宠物出战ID
-    Partner = 4, //伙伴出战ID
-    MagicGroup=5,//魔臂 精金组
-}

@@ -6,7 +6,6 @@ using Zero;
 using BrinoVex;
 using UI_MainCity;
 using ILGame;
-using EvlaVia;
 /// <summary>
 /// 指引步骤
 /// </summary>

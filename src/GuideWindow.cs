@@ -1,11 +1,9 @@
 using FairyGUI;
-using EvlaVia;
 using ILGame;
 using System;
 using System.Collections.Generic;
 using UI_Guide;
 using UnityEngine;
-using XLua;
 using BrinoVex;
 
 /// <summary>

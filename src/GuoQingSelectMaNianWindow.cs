@@ -5,31 +5,14 @@ using Object = UnityEngine.Object;
 using Random = UnityEngine.Random;
 using DG.Tweening;
 using FairyGUI;
-using ILRuntime.Runtime;
 using LitJson;
-using Sirenix.Utilities;
 using UnityEngine;
 using ILGame;
-using ILRuntime.Runtime;
 using UI_LimitActivity;
 using UI_Public;
-using UnityEngine.PlayerLoop;
-using ObviLia;
-using ObviLia.Asset;
-using ObviLia.Network.API.Define;
 using FairyGUI.Utils;
-using UI_Card;
-using ObviLia.Network.API.ILProtocol;
 using UI_Common;
-using ObviLia.Network.API;
-using IxroVex;
-using ILGame_HotFix;
-using UI_Reward;
 using Spine.Unity;
-using HotFix;
-using ObviLia.Network.API.Serializers;
-using ObviLia.Asset.AssetBundleDownload;
-using FenvoVan;
 
 /// <summary>
 /// Pet picker: it lists owned pets matching the required id, or the base pool when the id is 0.

@@ -1,9 +1,7 @@
 using FairyGUI;
 using ILGame;
-using ILProtoMessage;
 using UI_MainCity;
 using UnityEngine;
-using Utils;
 using Zero;
 using BrinoVex;
 using UniRx;

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using UIRedDot;
 using FairyGUI;
 using UnityEngine;
-using Module.UI;
 using ILGame;
-using MSGCmd;
 using ProtoVO;
 using BrinoVex;
 using UI_Collectors;

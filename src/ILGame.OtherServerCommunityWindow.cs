@@ -1,5 +1,3 @@
-using UIRedDot;
-using Module.UI;
 using ILGame;
 using BrinoVex;
 using UI_Community;

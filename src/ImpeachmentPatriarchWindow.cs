@@ -4,7 +4,6 @@ using FairyGUI;
 using UniRx;
 using DG.Tweening;
 using BrinoVex;
-using Litjson;
 using ILGame;
 
 /// <summary>

@@ -5,7 +5,6 @@ using ProtoVO;
 using BrinoVex;
 using FairyGUI;
 using Zero;
-using DR;
 using ILGame;
 
 public class LimitActivityJuneLotteryView : UIViewBase

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using UI_LimitActivity;
 using ProtoVO;
 using UnityEngine;
-using TableUtil;
 
 public class LimitActivityLotteryCarnivalView : UIViewBase
 {

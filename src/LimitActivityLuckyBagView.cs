@@ -4,7 +4,6 @@ using ProtoVO;
 using System;
 using System.Collections.Generic;
 using UI_LimitActivity;
-using UI_StoreWindow;
 using BrinoVex;
 
 /// <summary>

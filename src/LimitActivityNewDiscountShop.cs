@@ -4,7 +4,6 @@ using ILGame;
 using System;
 using System.Collections.Generic;
 using UI_LimitActivity;
-using UI_StoreWindow;
 using UnityEngine;
 using BrinoVex;
 

@@ -5,7 +5,6 @@ using Zero;
 using BrinoVex;
 using UI_Activitys;
 using UI_Public;
-using Spine.Viewer.Scripts.Proxy;
 using ILGame;
 using UnityEngine;
 

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using ProtoVO;
 using System;
 using BrinoVex;
-using GUIAnimator;
 using EventDispatcher = ZeroHot.EventDispatcher;
 
 /// <summary>

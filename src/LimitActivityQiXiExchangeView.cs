@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using ProtoVO;
 using System;
 using DG.Tweening;
-using GUIAnimator;
 using UniRx;
 using BrinoVex;
 using EventDispatcher = ZeroHot.EventDispatcher;

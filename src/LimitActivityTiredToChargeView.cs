@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using FairyGUI;
 using UI_LimitActivity;
-using Spine.Viewer.Scripts.Proxy;
 using Random = UnityEngine.Random;
 using Utils = ILGame.Utils;
 using ILGame;

@@ -6,8 +6,6 @@ using BrinoVex;
 using UI_Public;
 using UI_LimitTimeGift;
 using System.Collections.Generic;
-using UnityEngine.Timeline;
-using UnityEngine.Rendering;
 using DG.Tweening;
 
 /// <summary>

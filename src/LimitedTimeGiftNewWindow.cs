@@ -10,7 +10,6 @@ using ILGame;
 using ProtoVO;
 using UI_Public;
 using UI_LimitedTimeGiftNew;
-using UI_InitPurchase;
 
 public class LimitedTimeGiftNewWindow : UIBaseViewMode
 {

@@ -2,7 +2,6 @@ using ILGame;
 using UI_LimitedTimeGiftNew;
 using FairyGUI;
 using BrinoVex;
-using View;
 using GameStone;
 using System.Collections.Generic;
 using ProtoVO;

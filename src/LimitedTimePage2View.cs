@@ -1,5 +1,4 @@
 using UI_LimitedTimeGiftNew;
-using View;
 using BrinoVex;
 using ILGame;
 using UI_Public;

@@ -1,4 +1,5 @@
 using FairyGUI;
+using BrinoVex;
 using UI_Common;
 
 public class LoadConfigWindow : UIWindowBase

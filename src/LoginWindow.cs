@@ -2,7 +2,6 @@ using LitJson;
 using System;
 using System.Collections.Generic;
 using FairyGUI;
-using EvlaVia;
 using ILGame;
 using UI_Login;
 using UI_Public;

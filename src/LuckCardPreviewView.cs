@@ -3,6 +3,7 @@ using UI_Public;
 using FairyGUI;
 using System.Collections.Generic;
 using BrinoVex;
+using ILGame;
 
 /// <summary>
 /// 欢乐祈愿奖励预览界面

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using FairyGUI;
 using ILGame;
-using Proto;
-using UILock;
-using Utils;
 using Zero;
 using BrinoVex;
 

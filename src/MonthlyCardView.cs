@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
 using FairyGUI;
-using GameMain;
 using ILGame;
 using LitJson;
 using UI_Privilege;
 using UnityEngine;
 using BrinoVex;
-using zxing.common;
 
 /// <summary>
 /// Two-entry card list inside the privilege window; shows price, discount price when the month-card

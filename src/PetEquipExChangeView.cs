@@ -6,7 +6,6 @@ using UI_Pet;
 using BrinoVex;
 using Zero;
 using ILGame;
-using ConfigEnum;
 using ProtoVO;
 
 /// <summary>

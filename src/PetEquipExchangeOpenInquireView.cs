@@ -6,7 +6,6 @@ using UI_Public;
 
 using BrinoVex;
 using Zero;
-using ConfigEnum;
 using ILGame;
 
 /// <summary>

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using FairyGUI;
 using UnityEngine;
 using ILGame;
-using ConfigEnum;
 using Spine.Unity;
 using ProtoVO;
 using BrinoVex;

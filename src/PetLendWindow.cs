@@ -4,7 +4,6 @@ using FairyGUI;
 using ILGame;
 using ProtoVO;
 using UI_Dungeon;
-using UI_Hero;
 using UI_Public;
 using UnityEngine;
 using Zero;

@@ -1,7 +1,6 @@
-using Cmd.V73;
 using System.Collections.Generic;
 using BrinoVex;
-using ProtoVO = ProtoPublic.V55;
+using Zero;
 
 // 宠物出场命令处理器
 public class PetOutCommandProcessor : BaseCommandProcessor

@@ -4,12 +4,8 @@ using System.Linq;
 using UnityEngine;
 using FairyGUI;
 using ProtoVO;
-using Battle.Item;
 using UI_Pet;
-using Sirenix.Utilities;
-using Battle;
 using BrinoVex;
-using Buf_Space;
 using ILGame;
 
 public class PetReheatNewWindow : UIBaseViewMode

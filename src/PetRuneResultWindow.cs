@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using DG.Tweening;
 using FairyGUI;
-using GameProtocol;
 using ILGame;
 using UI_Pet;
 using BrinoVex;

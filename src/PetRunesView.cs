@@ -1,10 +1,6 @@
-using fui;
-using SpineLightWeapon;
 using System.Collections.Generic;
 using UnityEngine;
 using BrinoVex;
-using UnityEngine.Rendering;
-using Sirenix.Utilities;
 using System;
 using FairyGUI;
 using ILGame;

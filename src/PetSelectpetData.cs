@@ -1,6 +1,7 @@
 using UnityEngine;
 using Spine.Unity;
 using Spine;
+using ILGame;
 /// <summary>
 ///设计： 灵妖data数据类 temp
 ///功能：设置灵宠的信息

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using PelvoNia;
 using FairyGUI;
 using ILGame;
 using ProtoVO;

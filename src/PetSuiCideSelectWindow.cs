@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using PelvoNia;
-using MelmeTec.PixelAgent;
 using FairyGUI;
 using ILGame;
 using UI_Pet;

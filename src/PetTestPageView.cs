@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using FairyGUI;
-using UIAnimator;
 using UI_Dungeon;
 using Zero;
 using BrinoVex;

@@ -1,6 +1,8 @@
 using FairyGUI;
 using UI_Login;
 using BrinoVex;
+using ILGame;
+using Zero;
 
 public partial class PhoneInfoWindow : UIBaseViewMode
 {

@@ -2,14 +2,11 @@ using System;
 using System.Collections.Generic;
 using DG.Tweening;
 using FairyGUI;
-using hg;
 using ILGame;
 using ProtoVO;
 using UI_Public;
 using UI_RoleAttributes;
-using Unity.Linq;
 using UnityEngine;
-using XLua;
 using Zero;
 using BrinoVex;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UI_Privilege;
 using UnityEngine;
-using UI_Com;
 using FairyGUI;
 using UI_Public;
 using ILGame;

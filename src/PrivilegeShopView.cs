@@ -1,10 +1,8 @@
 using FairyGUI;
 using ILGame;
 using ProtoVO;
-using Sirenix.Serialization;
 using UI_Privilege;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using BrinoVex;
 
 /// <summary>

@@ -5,9 +5,7 @@ using FairyGUI;
 using ILGame;
 using UI_Privilege;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using BrinoVex;
-using GUIAnimator;
 
 /// <summary>
 /// Overview of the monthly cards flagged for display, ordered by id, showing price, discount and

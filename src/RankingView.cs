@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DragonBones;
 using FairyGUI;
 using Google.Protobuf.Collections;
 using ILGame;
@@ -8,7 +7,6 @@ using ProtoVO;
 using Spine.Unity;
 using UI_Ranking;
 using UI_Public;
-using UI_SanctuaryOfTrials;
 using UnityEngine;
 using BrinoVex;
 using EventHandler = Zero.EventHandler;

@@ -5,6 +5,7 @@ using UI_Common;
 using UnityEngine;
 using Zero;
 using BrinoVex;
+using ILGame;
 
 /// <summary>
 /// Short input-blocking overlay on the Guide layer that closes itself after a delay.

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using MelmeTec.PixelAgent;
 using FairyGUI;
 using ILGame;
 using UI_Pet;

@@ -1,6 +1,7 @@
 using FairyGUI;
 using UI_Login;
 using BrinoVex;
+using ILGame;
 
 /// <summary>
 /// 实名认证界面

@@ -1,6 +1,5 @@
 using FairyGUI;
 using Spine;
-using Spine.Unity.AttachmentTools;
 using UnityEngine;
 using Zero;
 using BrinoVex;

@@ -5,7 +5,6 @@ using UnityEngine;
 using UI_RoleAttributes;
 using ILGame;
 using BrinoVex;
-using ErosSDKListener;
 
 /// <summary>
 /// Drives the aura tab on the same layout as skins, showing the aura as an effect on the player's

@@ -6,7 +6,6 @@ using UI_Chat;
 using UnityEngine;
 using Zero;
 using BrinoVex;
-using ZeroHotExt;
 
 /// <summary>
 /// Each value doubles as the language ID for the button title (cast to int when rendering) and is

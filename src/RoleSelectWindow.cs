@@ -4,6 +4,7 @@ using ProtoVO;
 using UI_CreateRole;
 using UnityEngine;
 using BrinoVex;
+using ILGame;
 
 public partial class RoleSelectWindow : UIBaseViewMode
 {

@@ -5,7 +5,6 @@ using UnityEngine;
 using UI_RoleAttributes;
 using ILGame;
 using BrinoVex;
-using ErosSDKListener;
 
 /// <summary>
 /// Drives the skin tab: fills a virtual list with skins, shows the selected one on a model and

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using FairyGUI;
 using ILGame;
 using Sirenix.OdinInspector;
-using UIPooledObject;
 using UnityEngine;
 using Zero;
 using BrinoVex;

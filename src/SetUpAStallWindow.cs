@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Sproto;
 using FairyGUI;
 using BrinoVex;
 using ILGame;

@@ -8,7 +8,6 @@ using UniRx;
 using Spine;
 using ILGame;
 using BrinoVex;
-using Sheet;
 public class SettingItem
 {
     UI_SystemSetting.UI_SettingToggle m_toggle = null;

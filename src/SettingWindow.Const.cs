@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using ILGame;
 
 public partial class SettingWindow : UIBaseViewMode
 {

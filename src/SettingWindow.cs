@@ -1,6 +1,7 @@
 using UI_CreateRole;
 using BrinoVex;
 using FairyGUI;
+using ILGame;
 
 public partial class SettingWindow : UIBaseViewMode
 {

@@ -1,7 +1,6 @@
-using Cmd.V73;
 using System.Collections.Generic;
 using BrinoVex;
-using ProtoVO = ProtoPublic.V55;
+using Zero;
 
 // 战斗技能命令处理器
 public class SpellCommandProcessor : BaseCommandProcessor

@@ -2,11 +2,9 @@ using System.Collections.Generic;
 using FairyGUI;
 using ILGame;
 using ProtoVO;
-using UI_BagAndItem;
 using UI_Public;
 using UI_SystemSetting;
 using BrinoVex;
-using LuaInterface;
 /// <summary>
 /// Settings window with pages for system switches, battle presets, chat filters, battle records and
 /// the password locker. Switch and battle values live in SettingModel and are persisted by

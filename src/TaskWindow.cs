@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using UI_Task.ui.task;
 using UnityEngine;
 using Zero;
 using BrinoVex;

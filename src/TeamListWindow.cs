@@ -3,7 +3,6 @@ using System.Linq;
 using BrinoVex;
 using Zero;
 using FairyGUI;
-using FairyGUIPlus;
 using ILGame;
 using ProtoVO;
 using UI_Public;

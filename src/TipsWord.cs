@@ -1,5 +1,6 @@
 using UI_Public;
 using BrinoVex;
+using ILGame;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

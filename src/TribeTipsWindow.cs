@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using FairyGUI;
 using FairyGUI.Utils;
 using ILGame;
-using Protocol;
 using ProtoVO;
 using UI_ChiefFight;
 using UnityEngine;

@@ -5,6 +5,7 @@ using ILGame;
 using ProtoVO;
 using UnityEngine;
 using BrinoVex;
+using UI_SoulBattle;
 
 /// <summary>
 /// Pet attribute window: lists the player's pets, shows the selected one's stats, elements and

@@ -1,6 +1,7 @@
 using FairyGUI;
 using BrinoVex;
 using UI_CreateRole;
+using ILGame;
 
 public class UIComPowerInfo
 {

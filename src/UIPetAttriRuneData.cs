@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using ProtoVO;
 using FairyGUI;
 
-using GameProtocol;
 
 using DG.Tweening;
 using FairyGUI.Utils;

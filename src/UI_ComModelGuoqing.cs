@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using DG.Tweening;
 using FairyGUI;
-using FairyGUI.Dynamic;
 using GameStone;
 using ILGame;
 using ProtoVO;
-using SuperScrollView;
 using UnityEngine;
 using BrinoVex;
 

@@ -3,7 +3,6 @@ using ILGame;
 using FairyGUI;
 using System.Collections.Generic;
 using UnityEngine;
-using ProtoBuf;
 using BrinoVex;
 
 /// <summary>

@@ -2,12 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using FairyGUI;
-using GUIAnimator;
 using ILGame;
-using Sirenix.Serialization;
 using UI_Privilege;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using BrinoVex;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using FairyGUI;
-using Global;
 using ILGame;
 using LitJson;
 using ProtoVO;

@@ -1,6 +1,4 @@
 using FairyGUI;
-using EvlaVia;
-using Global;
 using ILGame;
 using LitJson;
 using System.Collections.Generic;

@@ -588,7 +588,7 @@ public class WindowManager : Singleton<WindowManager>
     public void InitEmojis()
     {
         EmojisDic.Clear();
-        EvlaVia.TypeConversion tc = new EvlaVia.TypeConversion();
+        GameStone.TypeConversion tc = new GameStone.TypeConversion();
         // Walks the code points 0x1F600 to 0x1F640 inclusive, using each lowercase hex string as a
         // UI_Public asset name; missing assets are skipped.
         for (uint i = 0x1F600U; i <= 0x1F640U; i++)

@@ -7,7 +7,6 @@ using FairyGUI;
 using FairyGUI.Utils;
 using BrinoVex;
 using Zero;
-using UI_SkillV2;
 using System;
 using System.Text;
 

@@ -1,4 +1,3 @@
-using Common1;
 using ILGame;
 using System;
 using UnityEngine;
@@ -69,7 +68,7 @@ namespace BrinoVex
             {
                 // A missing class is logged only in the editor; elsewhere that view is skipped
                 // silently.
-                if (EvlaVia.PathUtils.IsEditor)
+                if (GameStone.PathUtils.IsEditor)
                     Debug.Log(("[{0}/{1}.prefab]没有找到匹配的类[{2}]").Orange(abName, viewName, typeName));
             }
         }

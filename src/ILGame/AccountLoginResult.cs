@@ -1,5 +1,4 @@
 using ProtoVO;
-using ScMessage;
 using UnityEngine;
 using Zero;
 

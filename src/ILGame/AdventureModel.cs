@@ -1,3 +1,4 @@
+using BrinoVex;
 namespace ILGame
 {
     class AdventureModel : HotSingleton<AdventureModel>

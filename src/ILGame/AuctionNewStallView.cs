@@ -3,8 +3,6 @@ using Google.Protobuf.Collections;
 using FairyGUI;
 using BrinoVex;
 using UnityEngine;
-using DarkTonic.MasterAudio;
-using GameChat;
 
 namespace ILGame
 {

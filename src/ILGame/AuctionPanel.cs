@@ -4,8 +4,6 @@ using System.Linq;
 using FairyGUI;
 using ProtoVO;
 using UI_Auction;
-using UI_PublicMediumUnit;
-using UI_SailingWindow;
 using UnityEngine;
 using UnityEngine.Video;
 using BrinoVex;

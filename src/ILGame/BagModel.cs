@@ -3,7 +3,6 @@ using System.Text;
 using BrinoVex;
 using Zero;
 using ProtoVO;
-using XLSXSystem;
 
 namespace ILGame
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using FairyGUI;
 using ProtoVO;
 using UI_BrawlPK;
-using UI_Master;
 using BrinoVex;
 using ILGame;
 using UI_Public;

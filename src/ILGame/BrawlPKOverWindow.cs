@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using FairyGUI;
 using ProtoVO;
 using BrinoVex;
-using UI_Master;
 using UI_BrawlPK;
 using UI_Public;
 namespace ILGame

@@ -1,5 +1,4 @@
 using FairyGUI;
-using Sdk;
 using System;
 using System.Linq;
 using System.Collections.Generic;

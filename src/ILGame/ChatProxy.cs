@@ -1,9 +1,7 @@
 using GameStone;
 using HiSocket.Common;
 using HiSocket.Message;
-using Newtonsoft.Json;
 using ProtoVO;
-using ProtoBuf;
 using System.Collections.Generic;
 using UnityEngine;
 using BrinoVex;

@@ -1,6 +1,5 @@
 using GameStone;
 using HiSocket.Common;
-using Newtonsoft.Json;
 using ProtoVO;
 using UnityEngine;
 using BrinoVex;

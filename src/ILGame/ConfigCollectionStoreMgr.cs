@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using DATA;
-using Shop;
 using UnityEngine;
 using BrinoVex;
-using ZeroHot.DataList;
 
 namespace ILGame
 {

@@ -1,12 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using DG.Tweening.Plugins.Core.PathCore;
 using UnityEngine;
 using BrinoVex;
-using Data;
-using ZeroHot.DataList;
-using Common;
 
 namespace ILGame
 {

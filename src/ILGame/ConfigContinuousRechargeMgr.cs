@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
-using DATA;
 using UnityEngine;
 using BrinoVex;
-using ZeroHot.DataList;
-using Common;
 
 namespace ILGame
 {

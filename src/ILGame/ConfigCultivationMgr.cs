@@ -2,9 +2,6 @@ using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 using BrinoVex;
-using Data;
-using ZeroHot.DataList;
-using Common;
 
 namespace ILGame
 {

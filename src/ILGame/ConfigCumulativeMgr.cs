@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using System.IO;
-using DATA;
 using UnityEngine;
 using BrinoVex;
 using Zero;
-using Common;
 
 namespace ILGame
 {

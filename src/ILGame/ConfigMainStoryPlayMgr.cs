@@ -1,6 +1,5 @@
 using System.IO;
 using System.Collections.Generic;
-using main;
 using BrinoVex;
 
 namespace ILGame

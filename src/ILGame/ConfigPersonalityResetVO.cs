@@ -1,5 +1,4 @@
 using System.IO;
-using GameLogic;
 using UnityEngine;
 
 namespace ILGame

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Collections.Generic;
-using GameLogic;
 using UnityEngine;
 
 namespace ILGame

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using BrinoVex;
-using GameSetting;
 using UnityEngine;
 
 namespace ILGame

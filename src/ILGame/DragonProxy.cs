@@ -1,5 +1,4 @@
 using HiSocket.Common;
-using Newtonsoft.Json;
 using ProtoVO;
 using UnityEngine;
 using BrinoVex;

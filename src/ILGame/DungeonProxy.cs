@@ -4,7 +4,6 @@ using BrinoVex;
 using UnityEngine;
 using HiSocket.Common;
 using ProtoVO;
-using Sirenix.Utilities;
 namespace ILGame
 {
     /// <summary>

@@ -253,12 +253,6 @@ namespace ILGame {
 		Activity    = 3,
 	}
 
-	public enum TipsViewType
-	{
-		ItemTips    = 0,
-		WordTips    = 1,
-	}
-
     // 商店类型
     public enum ShopType
 	{

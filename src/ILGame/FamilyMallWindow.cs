@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using FairyGUI;
-using ILRuntime.Other;
 using ProtoVO;
 using UI_Family;
 using BrinoVex;

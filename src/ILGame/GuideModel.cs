@@ -3,7 +3,6 @@ using BrinoVex;
 using Zero;
 using ProtoVO;
 using System;
-using ConfigAsset;
 using UnityEngine;
 
 namespace ILGame

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using FairyGUI;
-using Nirvana;
+using ProtoVO;
 using UI_ImpactFort;
 using UnityEngine.Events;
 using BrinoVex;

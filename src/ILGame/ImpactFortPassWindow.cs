@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Text;
 using FairyGUI;
-using Nirvana;
+using ProtoVO;
 using UI_ImpactFort;
 using BrinoVex;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using FairyGUI;
-using Nirvana;
 using UI_ImpactFort;
 using UnityEngine;
 using BrinoVex;

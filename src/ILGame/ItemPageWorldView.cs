@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using cfg;
 using FairyGUI;
-using Packets;
 using ProtoVO;
 using UI_Bag;
 using UI_Public;

@@ -5,7 +5,6 @@ using HiSocket.Common;
 using HiSocket.Message;
 using ProtoVO;
 using Zero;
-using EvlaVia;
 
 namespace ILGame
 {

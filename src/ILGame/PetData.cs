@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using EvlaVia;
 using Google.Protobuf.Collections;
 using LitJson;
 using ProtoVO;

@@ -5,7 +5,6 @@ using LitJson;
 using UnityEngine;
 using Zero;
 using BrinoVex;
-using MSWhitePacket;
 using ProtoVO;
 
 namespace ILGame

@@ -1,4 +1,3 @@
-using Battle;
 using DG.Tweening;
 using HiSocket.Common;
 using HiSocket.Message;
@@ -6,7 +5,6 @@ using HiSocket.Message;
 using ProtoVO;
 using Spine;
 using UnityEngine;
-using liao_xian_chuan_shuo;
 using UniRx;
 using BrinoVex;
 

@@ -1,4 +1,3 @@
-using ScMessage;
 using ProtoVO;
 using UnityEngine;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using PRO.MSG;
 using ProtoVO;
 using UnityEngine;
 using Zero;

@@ -1,11 +1,9 @@
 using HiSocket.Common;
 using HiSocket.Message;
-using HotUpdate;
 using System;
 using System.Linq;
 using UnityEngine;
 using ProtoVO;
-using UnityEngine.Rendering;
 using GameStone;
 using BrinoVex;
 

@@ -1,17 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Cysharp.Threading.Tasks;
-using Framework;
-using proto;
 using UnityEngine;
-using UnityEngine.PlayerLoop;
 using UnityEngine.UI;
 using BrinoVex;
 using Object = System.Object;
 using ProtoVO;
 using Spine.Unity;
-using Cysharp.Text;
 using Zero;
 
 namespace ILGame

@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Cysharp.Threading.Tasks;
-using Framework;
-using proto;
 using UnityEngine;
-using UnityEngine.PlayerLoop;
 using BrinoVex;
 using Zero;
 using ProtoVO;

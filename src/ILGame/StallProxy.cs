@@ -1,6 +1,5 @@
 using HiSocket.Common;
 using HiSocket.Message;
-using HotUpdate;
 using ProtoVO;
 using Zero;
 using BrinoVex;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using FairyGUI;
-using hotfix.mapBase;
 using Zero;
 using GameStone;
 using BrinoVex;

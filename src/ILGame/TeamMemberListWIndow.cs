@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Client;
 using DG.Tweening;
-using EasyMotion;
 using FairyGUI;
-using ProtoBuf;
 using ProtoVO;
 using Zero;
 using BrinoVex;

@@ -6,7 +6,6 @@ using UnityEngine;
 using ProtoVO;
 using Zero;
 using GameStone;
-using GameMessageStone;
 using BrinoVex;
 
 namespace ILGame

@@ -3,7 +3,6 @@ namespace ILGame
     using System;
     using System.Collections.Generic;
     using FairyGUI;
-    using FGUI;
     using GameStone;
     using LitJson;
     using BrinoVex;

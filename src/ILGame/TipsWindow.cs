@@ -1,4 +1,3 @@
-using Libs;
 using UI_Public;
 
 namespace ILGame

@@ -1,8 +1,6 @@
 #region Designer generated code
 using pb=global::Google.Protobuf;
 using pbc=global::Google.Protobuf.Collections;
-using pbd=global::Google.Protobuf.WellKnownTypes;
-using pbr=global::Google.Protobuf.Reflection;
 using scg=global::System.Collections.Generic;
 namespace ProtoVO {
 

@@ -1,6 +1,5 @@
 using pbc = global::Google.Protobuf.Collections;
 using pb = global::Google.Protobuf;
-using pbr = global::Google.Protobuf.Reflection;
 using scg = global::System.Collections.Generic;
 #region Designer generated code
 

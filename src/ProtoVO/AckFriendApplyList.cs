@@ -1,7 +1,6 @@
 using scg = global::System.Collections.Generic;
 using pbc = global::Google.Protobuf.Collections;
 using pb = global::Google.Protobuf;
-using pbr = global::Google.Protobuf.Reflection;
 
 namespace ProtoVO {
 

@@ -1,6 +1,5 @@
 using Google.Protobuf;
 using Google.Protobuf.Collections;
-using Google.Protobuf.WellKnownTypes;
 using pb = global::Google.Protobuf;
 namespace ProtoVO
 {
@@ -16,7 +15,7 @@ public sealed class AckLuckyBagInfo : pb::IMessage
     /// Tag 18 is field 2 with the length-delimited wire type, so Boxs is written packed.
     /// </summary>
     private static readonly pb::FieldCodec<int> _repeated__boxs_codec = pb::FieldCodec.ForInt32(18);
-    private readonly pb::RepeatedField<int> boxs_ = new pb::RepeatedField<int>();
+    private readonly RepeatedField<int> boxs_ = new RepeatedField<int>();
     public bool ScoreFlag_;
     private int score_;
     public int Score
@@ -29,7 +28,7 @@ public sealed class AckLuckyBagInfo : pb::IMessage
         }
     }
     public bool BoxsFlag_;
-    public pb::RepeatedField<int> Boxs
+    public RepeatedField<int> Boxs
     {
         get
         {

@@ -1,6 +1,5 @@
 using Google.Protobuf;
 using Google.Protobuf.Collections;
-using Google.Protobuf.WellKnownTypes;
 using pb = global::Google.Protobuf;
 namespace ProtoVO
 {
@@ -50,9 +49,9 @@ public sealed class AckNewNoviceSevenDay : pb::IMessage
     /// Tag 34 is field 4 with the length-delimited wire type, so the ids are written packed.
     /// </summary>
     private static readonly pb::FieldCodec<int> _repeated_gotRewardConfigId_codec = pb::FieldCodec.ForInt32(34);
-    private readonly pb::RepeatedField<int> gotRewardConfigId_ = new pb::RepeatedField<int>();
+    private readonly RepeatedField<int> gotRewardConfigId_ = new RepeatedField<int>();
     public bool GotRewardConfigIdFlag_;
-    public pb::RepeatedField<int> GotRewardConfigId
+    public RepeatedField<int> GotRewardConfigId
     {
         get
         {
@@ -66,9 +65,9 @@ public sealed class AckNewNoviceSevenDay : pb::IMessage
     /// tag, length and body, never packed together.
     /// </summary>
     private static readonly pb::FieldCodec<PBNoviceDayInfo> _repeated_dayInfos_codec = pb::FieldCodec.ForMessage<PBNoviceDayInfo>(42, PBNoviceDayInfo.Parser);
-    private readonly pb::RepeatedField<PBNoviceDayInfo> dayInfos_ = new pb::RepeatedField<PBNoviceDayInfo>();
+    private readonly RepeatedField<PBNoviceDayInfo> dayInfos_ = new RepeatedField<PBNoviceDayInfo>();
     public bool DayInfosFlag_;
-    public pb::RepeatedField<PBNoviceDayInfo> DayInfos
+    public RepeatedField<PBNoviceDayInfo> DayInfos
     {
         get
         {

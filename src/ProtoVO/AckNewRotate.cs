@@ -1,6 +1,5 @@
 using Google.Protobuf;
 using Google.Protobuf.Collections;
-using Google.Protobuf.WellKnownTypes;
 using pb = global::Google.Protobuf;
 namespace ProtoVO
 {
@@ -27,9 +26,9 @@ public sealed class AckNewRotate : pb::IMessage
     /// Example: [3, 300] takes one tag byte, one length byte and 1 + 2 data bytes, 5 in total.
     /// </summary>
     private static readonly pb::FieldCodec<int> _repeated_rewardIds_codec = pb::FieldCodec.ForInt32(18);
-    private readonly pb::RepeatedField<int> rewardIds_ = new pb::RepeatedField<int>();
+    private readonly RepeatedField<int> rewardIds_ = new RepeatedField<int>();
     public bool RewardIdsFlag_;
-    public pb::RepeatedField<int> RewardIds
+    public RepeatedField<int> RewardIds
     {
         get
         {

@@ -2,7 +2,6 @@ namespace ProtoVO
 {
     using Google.Protobuf;
     using Google.Protobuf.Collections;
-    using Google.Protobuf.Compatibility;
     using pb = global::Google.Protobuf;
     using pbc = global::Google.Protobuf.Collections;
     using scg = global::System.Collections.Generic;

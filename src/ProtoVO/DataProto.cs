@@ -1,7 +1,6 @@
 using System;
 using pb = global::Google.Protobuf;
 using pbc = global::Google.Protobuf.Collections;
-using Google.Protobuf.Reflection;
 namespace ProtoVO {
   #region Messages
   /// <summary>

@@ -1,6 +1,3 @@
-using Gs2.Gundam2.Core.CoreSys;
-using Gs2.Gundam2.Core.CoreUtils;
-using Gs2.Gundam2.BeaconSys;
 namespace ProtoVO
 {
     /// <summary>

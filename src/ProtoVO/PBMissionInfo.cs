@@ -1,4 +1,3 @@
-using Proto;
 using Google.Protobuf;
 using Google.Protobuf.Collections;
 

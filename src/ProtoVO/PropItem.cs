@@ -1,7 +1,6 @@
 using System;
 using Google.Protobuf;
 using Google.Protobuf.Collections;
-using Google.Protobuf.Reflection;
 using pb = global::Google.Protobuf;
 namespace ProtoVO
 {
@@ -138,11 +137,11 @@ namespace ProtoVO
         /// </summary>
         private static readonly pb::FieldCodec<KeyValueMap> _repeated_attrs_codec
             = pb::FieldCodec.ForMessage(114, KeyValueMap.Parser);
-        private readonly pb::RepeatedField<KeyValueMap> attrs_ = new pb::RepeatedField<KeyValueMap>();
+        private readonly RepeatedField<KeyValueMap> attrs_ = new RepeatedField<KeyValueMap>();
         /// <summary>
         /// 装备属性
         /// </summary>
-        public pb::RepeatedField<KeyValueMap> Attrs
+        public RepeatedField<KeyValueMap> Attrs
         {
             // Even reading Attrs raises AttrsFlag_, so taking the list counts as setting it. An
             // empty list writes zero bytes and adds zero size, so the flag alone changes nothing
@@ -188,12 +187,12 @@ namespace ProtoVO
         /// </summary>
         private static readonly pb::FieldCodec<KeyValueMap> _repeated_upgradeMaterials_codec
             = pb::FieldCodec.ForMessage(138, KeyValueMap.Parser);
-        private readonly pb::RepeatedField<KeyValueMap> upgradeMaterials_ = new pb::RepeatedField<KeyValueMap>();
+        private readonly RepeatedField<KeyValueMap> upgradeMaterials_ = new RepeatedField<KeyValueMap>();
 
         /// <summary>
         ///  宝石升级扣除材料
         /// </summary>
-        public pb::RepeatedField<KeyValueMap> UpgradeMaterials
+        public RepeatedField<KeyValueMap> UpgradeMaterials
         {
             // As with Attrs, merely getting this list raises the flag.
             get { UpgradeMaterialsFlag_ = true; return upgradeMaterials_; }

@@ -1,11 +1,7 @@
 using System;
-using BitStream = _Game.ExtendedSystem.BitStream;
-using SystemInfo = _Game.ExtendedSystem.SystemInfo;
 using Color = UnityEngine.Color;
 using Rect = UnityEngine.Rect;
 using Vector3 = UnityEngine.Vector3;
-using OBSALIX.PC;
-using ProtoBuf;
 using Google.Protobuf;
 using pb = Google.Protobuf;
 using pbc= Google.Protobuf.Collections;

@@ -2,7 +2,6 @@ using Google.Protobuf;
 
 using pb = global::Google.Protobuf;
 using pbc = global::Google.Protobuf.Collections;
-using pbr = global::Google.Protobuf.Reflection;
 using scg = global::System.Collections.Generic;
 namespace ProtoVO {
   #region Messages

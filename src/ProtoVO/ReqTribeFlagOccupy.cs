@@ -1,6 +1,5 @@
 using Google.Protobuf;
 using Google.Protobuf.Collections;
-using Google.Protobuf.IO;
 
 namespace ProtoVO{
     /// <summary>

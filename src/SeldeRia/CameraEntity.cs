@@ -1,7 +1,7 @@
 using Zero;
 using BrinoVex;
 
-namespace SeldeRia
+namespace ILGame
 {
     /// <summary>
     /// initData must be the camera Transform with at least two ancestors. Its parent is the

@@ -1,4 +1,4 @@
-namespace SeldeRia
+namespace ILGame
 {
     /// <summary>
     /// One chat line in any channel. Text and voice messages share this shape, and IsVoice tells

@@ -3,7 +3,7 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using BrinoVex;
-namespace SeldeRia
+namespace ILGame
 {
     /// <summary>
     /// Holds the equipment table keyed by id. It also keeps a grouping by equipmentType, built on

@@ -2,7 +2,7 @@ using LitJson;
 using System.IO;
 using System.Collections.Generic;
 using BrinoVex;
-namespace SeldeRia
+namespace ILGame
 {
     /// <summary>
     /// Holds the refining consumption table keyed by id, filled by load.

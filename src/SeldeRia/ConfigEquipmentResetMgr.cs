@@ -2,7 +2,7 @@ using LitJson;
 using System.IO;
 using System.Collections.Generic;
 using BrinoVex;
-namespace SeldeRia
+namespace ILGame
 {
     /// <summary>
     /// Holds the reset table keyed by ID. analyse also builds a two-level menu from the rows with

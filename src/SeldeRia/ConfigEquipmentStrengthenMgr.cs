@@ -2,7 +2,7 @@ using LitJson;
 using System.IO;
 using System.Collections.Generic;
 using BrinoVex;
-namespace SeldeRia
+namespace ILGame
 {
     /// <summary>
     /// Holds the strengthen table. It also keeps a menu tree of row lists and an index from

@@ -2,7 +2,7 @@ using LitJson;
 using System.IO;
 using System.Collections.Generic;
 using BrinoVex;
-namespace SeldeRia
+namespace ILGame
 {
     /// <summary>
     /// Holds the guild auction table keyed by itemId rather than id.

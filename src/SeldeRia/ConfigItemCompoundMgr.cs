@@ -4,7 +4,7 @@ using BrinoVex;
 using UnityEngine;
 using FairyGUI;
 
-namespace SeldeRia
+namespace ILGame
 {	
 public class ConfigItemCompoundMgr : HotSingleton<ConfigItemCompoundMgr>
 {

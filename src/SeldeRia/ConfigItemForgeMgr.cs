@@ -1,9 +1,8 @@
 using System.Collections.Generic;
 using System.IO;
 using BrinoVex;
-using SeldeRia;
 
-namespace SeldeRia
+namespace ILGame
 {
 public class ConfigItemForgeMgr : HotSingleton<ConfigItemForgeMgr>
 {

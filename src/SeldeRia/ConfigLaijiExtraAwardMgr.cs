@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using BrinoVex;
 
-namespace SeldeRia
+namespace ILGame
 {	
 public class ConfigLaijiExtraAwardMgr : HotSingleton<ConfigLaijiExtraAwardMgr>
 {

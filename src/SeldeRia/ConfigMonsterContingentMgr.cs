@@ -2,9 +2,8 @@ using System.Collections.Generic;
 using System.IO;
 using BrinoVex;
 using FairyGUI;
-using GameMain;
 
-namespace SeldeRia
+namespace ILGame
 {
 	/// <summary>
 	/// Monster group table keyed by id. The file holds a record count, then for each record a byte

@@ -4,9 +4,8 @@ using System.IO;
 using System.Linq;
 using BrinoVex;
 using FairyGUI;
-using GameMain;
 
-namespace SeldeRia
+namespace ILGame
 {
 	public class ConfigMonthlyCardMgr : HotSingleton<ConfigMonthlyCardMgr>
     {

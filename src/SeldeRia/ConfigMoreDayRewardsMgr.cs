@@ -3,9 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using BrinoVex;
 using FairyGUI;
-using GameMain;
 
-namespace SeldeRia
+namespace ILGame
 {
 	/// <summary>
 	/// Multi-day reward table keyed by day rather than id, so two rows for the same day make load

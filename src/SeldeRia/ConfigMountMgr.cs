@@ -2,9 +2,8 @@ using System.Collections.Generic;
 using System.IO;
 using BrinoVex;
 using FairyGUI;
-using GameMain;
 
-namespace SeldeRia
+namespace ILGame
 {
 	public class ConfigMountMgr : HotSingleton<ConfigMountMgr>
     {

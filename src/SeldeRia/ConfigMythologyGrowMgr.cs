@@ -2,9 +2,8 @@ using System.Collections.Generic;
 using System.IO;
 using BrinoVex;
 using FairyGUI;
-using GameMain;
 
-namespace SeldeRia
+namespace ILGame
 {
 	/// <summary>
 	/// Growth table keyed by rank, not id, so getVO takes a rank. Two rows with the same rank make

@@ -3,9 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using BrinoVex;
 using FairyGUI;
-using GameMain;
 
-namespace SeldeRia
+namespace ILGame
 {
 	public class ConfigMythologySuitMgr : HotSingleton<ConfigMythologySuitMgr>
     {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using BrinoVex;
 
-namespace SeldeRia
+namespace ILGame
 {
 	/// <summary>
 	/// Singleton holding the devouring table keyed by row id. The quality lookup table and reward

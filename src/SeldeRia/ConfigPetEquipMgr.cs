@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using BrinoVex;
 
-namespace SeldeRia
+namespace ILGame
 {
 	/// <summary>
 	/// Equipment table plus a group id to visible equipment list index, rebuilt on every load().

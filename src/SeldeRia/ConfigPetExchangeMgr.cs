@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using BrinoVex;
 
-namespace SeldeRia
+namespace ILGame
 {
 	/// <summary>
 	/// Exchange table indexed by classType then Type1, plus the classTypes currently open.

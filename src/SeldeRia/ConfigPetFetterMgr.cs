@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using BrinoVex;
 
-namespace SeldeRia
+namespace ILGame
 {
 	/// <summary>
 	/// Bond table. getData exposes every row as one flat list.

@@ -1,5 +1,5 @@
 using UnityEngine;
-namespace SeldeRia
+namespace ILGame
 {
 /// <summary>
 /// 宠物天赋技能常量表

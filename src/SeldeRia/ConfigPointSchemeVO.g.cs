@@ -1,7 +1,7 @@
 using System.IO;
 using System.Collections.Generic;
 using UnityEngine;
-namespace SeldeRia
+namespace ILGame
 {
 /// <summary>
 /// 加点方案

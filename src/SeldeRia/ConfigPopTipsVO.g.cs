@@ -1,6 +1,6 @@
 using System.IO;
 using UnityEngine;
-namespace SeldeRia
+namespace ILGame
 {
 /// <summary>
 /// PopTips

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using BrinoVex;
 
-namespace SeldeRia
+namespace ILGame
 {
     /// <summary>
     /// Holds the ConfigPracticePet table keyed by id, filled once by load from a packed binary

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using BrinoVex;
 
-namespace SeldeRia
+namespace ILGame
 {
     /// <summary>
     /// Holds the ConfigPreferential table keyed by id, filled by load from a packed binary file.

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using BrinoVex;
 
-namespace SeldeRia
+namespace ILGame
 {
     /// <summary>
     /// Holds the ConfigPremiumShop table keyed by id, plus rows grouped by itemType.

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using BrinoVex;
 
-namespace SeldeRia
+namespace ILGame
 {
     /// <summary>
     /// Holds the ConfigQixiShop table keyed by ID, plus a cached list of its rows.

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using BrinoVex;
 
-namespace SeldeRia
+namespace ILGame
 {
     /// <summary>
     /// Holds the ConfigQuarterReward table keyed by id, plus a flat list rebuilt on each load.

@@ -1,10 +1,9 @@
 using System.Collections.Generic;
 using System.IO;
-using LuaInterface;
 using Logger = LogSystem.Logger;
 using LogLevel = LogSystem.LogLevel;
 
-namespace SeldeRia {
+namespace ILGame {
     public class ConfigTaskLibraryVO : ConfigVOBase {
         public int id;
         public int type;

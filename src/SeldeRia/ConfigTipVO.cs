@@ -1,10 +1,9 @@
 using System.IO;
-using LuaInterface;
 using System.Text;
 using Logger = LogSystem.Logger;
 using LogLevel = LogSystem.LogLevel;
 
-namespace SeldeRia {
+namespace ILGame {
     public class ConfigTipVO : ConfigVOBase {
         public int id;
         public int cn;

@@ -1,11 +1,10 @@
 using System.Collections.Generic;
 using System.IO;
-using LuaInterface;
 using System.Text;
 using Logger = LogSystem.Logger;
 using LogLevel = LogSystem.LogLevel;
 
-namespace SeldeRia {
+namespace ILGame {
     public class ConfigTitleVO : ConfigVOBase {
         public int id;
         public int titleName;

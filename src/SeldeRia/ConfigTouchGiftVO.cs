@@ -1,9 +1,8 @@
 using System.IO;
-using LuaInterface;
 using Logger = LogSystem.Logger;
 using LogLevel = LogSystem.LogLevel;
 
-namespace SeldeRia {
+namespace ILGame {
     public class ConfigTouchGiftVO : ConfigVOBase {
         public int ID;
         public int payID;

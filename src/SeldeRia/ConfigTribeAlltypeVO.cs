@@ -1,9 +1,8 @@
 using System.Collections.Generic;
-using LuaInterface;
 using Logger = LogSystem.Logger;
 using LogLevel = LogSystem.LogLevel;
 
-namespace SeldeRia {
+namespace ILGame {
     /// <summary>
     /// Fixed constants for the faction battle mode; unlike the other records it does not derive
     /// from ConfigVOBase and reads nothing from a binary table, so changing a value means editing

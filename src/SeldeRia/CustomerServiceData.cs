@@ -1,6 +1,6 @@
 using ProtoVO;
 
-namespace SeldeRia
+namespace ILGame
 {
     /// <summary>
     /// One support contact built from a server CustomerServiceInfo.

@@ -1,4 +1,4 @@
-namespace SeldeRia
+namespace ILGame
 {
 	using System.Collections.Generic;
 	using LitJson;

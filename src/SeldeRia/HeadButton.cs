@@ -4,7 +4,7 @@ using ProtoVO;
 using UnityEngine;
 using BrinoVex;
 
-namespace SeldeRia
+namespace ILGame
 {
     /// <summary>
     /// Drives one portrait component: loaders for background, body, hair, eye, nose and mouth, a

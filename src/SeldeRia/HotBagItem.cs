@@ -1,7 +1,7 @@
 using LitJson;
 using System;
 
-namespace SeldeRia
+namespace ILGame
 {
     /// <summary>
     /// Bag entry built from a server message, a saved JSON object or another bag item; adds the map

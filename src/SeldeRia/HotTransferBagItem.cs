@@ -1,7 +1,7 @@
 using LitJson;
 using System.Collections.Generic;
 
-namespace SeldeRia
+namespace ILGame
 {
     /// <summary>
     /// Flat copy of a bag item for handing equipment data between screens.

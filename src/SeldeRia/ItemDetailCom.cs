@@ -6,7 +6,7 @@ using UI_Auction;
 using UI_Public;
 using BrinoVex;
 
-namespace SeldeRia
+namespace ILGame
 {
     /// <summary>
     /// Fills the auction item detail panel from one Item. Init must run before Show or Update,

@@ -3,7 +3,7 @@ using FairyGUI;
 using Zero;
 using BrinoVex;
 
-namespace SeldeRia
+namespace ILGame
 {
     /// <summary>
     /// Banner that shows queued messages one at a time. The highest ChannelWeight goes first, FIFO

@@ -6,7 +6,7 @@ using UI_Public;
 using UnityEngine;
 using BrinoVex;
 
-namespace SeldeRia
+namespace ILGame
 {
     /// <summary>
     /// Fills the auction pet detail panel from one PetData. Init must run before Update, and Update

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using FairyGUI;
 using UnityEngine;
 
-namespace SeldeRia
+namespace ILGame
 {
     /// <summary>
     /// Fills one reward frame from an item id, amount and bound state, with quality read from the

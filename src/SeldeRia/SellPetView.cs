@@ -6,7 +6,7 @@ using UI_Common;
 using UnityEngine;
 using BrinoVex;
 
-namespace SeldeRia
+namespace ILGame
 {
     public class SellPetView : UIViewBase
     {

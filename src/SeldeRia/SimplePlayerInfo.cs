@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace SeldeRia
+namespace ILGame
 {
     /// <summary>
     /// Client copy of another player's profile, patched field by field from server messages so that

@@ -1,4 +1,4 @@
-namespace SeldeRia
+namespace ILGame
 {
     /// <summary>
     /// Skill book state as sent by the server; fields change only through the two setters.

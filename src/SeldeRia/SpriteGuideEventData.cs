@@ -1,4 +1,4 @@
-namespace SeldeRia
+namespace ILGame
 {
     public class SpriteGuideEventData
     {

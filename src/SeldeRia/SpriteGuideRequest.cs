@@ -1,6 +1,6 @@
 using System;
 
-namespace SeldeRia
+namespace ILGame
 {
     public class SpriteGuideRequest
     {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace SeldeRia
+namespace ILGame
 {
     /// <summary>
     /// 任务数据

@@ -5,7 +5,7 @@ using ProtoVO;
 using Zero;
 using BrinoVex;
 
-namespace SeldeRia
+namespace ILGame
 {
     /// <summary>
     /// One side of a trade: the player, the currency amount, the confirmation flag and the offered

@@ -1,4 +1,3 @@
-using Config;
 using FairyGUI;
 using System; 
 using System.Collections.Generic;
@@ -6,7 +5,7 @@ using UI_Public;
 using UnityEngine;
 using BrinoVex; 
 
-namespace SeldeRia
+namespace ILGame
 {
 /// <summary>
 /// Base for game windows. Preview models and event subscriptions registered through this class are

@@ -1,7 +1,7 @@
 using FairyGUI;
 using UI_Public;
 
-namespace SeldeRia
+namespace ILGame
 {
     /// <summary>
     /// Fills four element bars, earth, water, wind and fire, showing one pip per point.

@@ -1,4 +1,4 @@
-namespace SeldeRia
+namespace ILGame
 {
     /// <summary>
     /// Init and Destroy are empty, so this singleton holds no state.

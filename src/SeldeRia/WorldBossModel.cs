@@ -6,7 +6,7 @@ using ProtoVO;
 using UnityEngine;
 using static ConfigDefinitionVO;
 
-namespace SeldeRia
+namespace ILGame
 {
     /// <summary>
     /// Status of one world boss from a server message; config-driven text, rewards and pets are

@@ -1,6 +1,5 @@
 using FairyGUI;
 using FairyGUI.Utils;
-using HotUpdateScripts;
 using UnityEngine;
 
 namespace UI_Auction

@@ -66,6 +66,7 @@ namespace UI_ChiefFight
 			UIObjectFactory.SetPackageItemExtension("ui://fw4t9i4jyd2q1k", typeof(UI_OccupationPlayerItem));
 			// A URL registered twice keeps the later mapping, so each URL appears only once here.
 			UIObjectFactory.SetPackageItemExtension(UI_ChiefChangeOccTipsWindow.URL, typeof(UI_ChiefChangeOccTipsWindow));
+			UIObjectFactory.SetPackageItemExtension(UI_TeribeTipsView.URL, typeof(UI_TeribeTipsView));
 		}
 	}
 }

@@ -4,6 +4,8 @@ namespace UI_LimitTimeGift
 {
 	public class UI_LimitTimeGiftBinder
 	{
+		public const string PACKAGE_NAME = "UI_LimitTimeGift";
+
 		/// <summary>
 		/// Registers both types before the window and its list items are created.
 		/// </summary>

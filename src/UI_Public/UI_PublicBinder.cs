@@ -4,6 +4,8 @@ namespace UI_Public
 {
 	public class UI_PublicBinder
 	{
+		public const string PACKAGE_NAME = "UI_Public";
+
 		/// <summary>
 		/// Must run before any UI_Public object is created. A component built before its URL is
 		/// mapped comes out as the plain FairyGUI base class, and the casts in CreateInstance and

@@ -80,6 +80,7 @@ namespace UI_RoleAttributes
 			UIObjectFactory.SetPackageItemExtension(UI_PracticeView.URL, typeof(UI_PracticeView));
 			UIObjectFactory.SetPackageItemExtension("ui://qqe8rdvlwky85r", typeof(UI_ComAddAttris));
 			UIObjectFactory.SetPackageItemExtension("ui://qqe8rdvlwky8b8e", typeof(UI_ComNatureInfo1));
+			UIObjectFactory.SetPackageItemExtension(UI_CntInfo.URL, typeof(UI_CntInfo));
 		}
 	}
 }

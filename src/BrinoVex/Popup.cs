@@ -1,0 +1,18 @@
+namespace BrinoVex
+{
+    /// <summary>
+    /// A view opened over the others and destroyed when closed.
+    /// </summary>
+    public class Popup : AView
+    {
+        public void Open()
+        {
+            gameObject.SetActive(true);
+        }
+
+        public void Close()
+        {
+            Destroy();
+        }
+    }
+}

@@ -1,0 +1,137 @@
+using System.Collections.Generic;
+using FairyGUI;
+using UnityEngine;
+
+namespace BrinoVex
+{
+    /// <summary>
+    /// Base of every window that WindowManager opens: the window names its FairyGUI package and
+    /// component, WindowManager builds the component and hands it over through CreatWindow.
+    /// </summary>
+    public class UIWindowBase
+    {
+        /// <summary>
+        /// The window's FairyGUI component.
+        /// </summary>
+        protected GComponent caq;
+
+        public bool isOpen;
+
+        public GComponent UIView
+        {
+            get { return caq; }
+        }
+
+        /// <summary>
+        /// Time.time of the last Close; WindowManager disposes windows hidden long enough.
+        /// </summary>
+        public float LiveTime;
+
+        public virtual string name
+        {
+            get { return GetType().Name; }
+        }
+
+        public virtual string Package
+        {
+            get { return ""; }
+        }
+
+        public virtual List<string> DependPackageList
+        {
+            get { return null; }
+        }
+
+        public virtual EUILayer UILayer
+        {
+            get { return EUILayer.Middle; }
+        }
+
+        public virtual EUILiveModel UILiveModel
+        {
+            get { return EUILiveModel.Normal; }
+        }
+
+        public virtual int sortOrder
+        {
+            get { return 0; }
+        }
+
+        public void CreatWindow(GComponent view)
+        {
+            caq = view;
+            if (sortOrder != 0)
+                caq.sortingOrder = sortOrder;
+            Init();
+        }
+
+        public T getUiWindow<T>() where T : GComponent
+        {
+            return caq as T;
+        }
+
+        public virtual void Init()
+        {
+        }
+
+        public virtual void Show(params object[] data)
+        {
+            isOpen = true;
+            LiveTime = 0;
+            if (caq != null)
+                caq.visible = true;
+        }
+
+        public virtual void Close()
+        {
+            isOpen = false;
+            LiveTime = Time.time;
+            if (caq != null)
+                caq.visible = false;
+        }
+
+        public virtual void AddListener()
+        {
+            EventDispatcher.AddEventListener<string, bool>(EventID.RedDot_Update, OnRedDotRefreshEvent);
+        }
+
+        public virtual void RemoveListener()
+        {
+            EventDispatcher.RemoveEventListener<string, bool>(EventID.RedDot_Update, OnRedDotRefreshEvent);
+        }
+
+        protected virtual void OnRedDotRefreshEvent(string redDotType, bool state)
+        {
+        }
+
+        public virtual void Update(float deltaTime)
+        {
+        }
+
+        /// <summary>
+        /// Hook for hiding parts of the window under iOS review; nothing to do by default.
+        /// </summary>
+        public virtual void OnIosJudge()
+        {
+        }
+
+        /// <summary>
+        /// Moves the window's component to the given index of its layer (the top at numChildren).
+        /// </summary>
+        public void setUILayerChildIndex(GComponent layer, int index)
+        {
+            if (caq == null || caq.parent != layer) return;
+            layer.SetChildIndex(caq, Mathf.Min(index, layer.numChildren - 1));
+        }
+
+        public virtual void OnDestroy()
+        {
+            isOpen = false;
+            if (caq != null)
+            {
+                caq.Dispose();
+                caq = null;
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace GameStone
+{
+    /// <summary>
+    /// The engine side of the player's character on the map.
+    /// </summary>
+    public class PlayerMgr
+    {
+    }
+}

@@ -1,0 +1,150 @@
+using FairyGUI;
+using UnityEngine;
+
+namespace GameStone
+{
+    /// <summary>
+    /// A character standing on the map or in a battle: its grid place, facing and action, and the
+    /// name plate and head marks above it. Drawing, colours and effects are not done here.
+    /// </summary>
+    public class ThingObj : MonoBehaviour
+    {
+        public long uId;
+        public int thingType;
+        public float topOffset;
+        public GObject thingUI;
+        public GComponent nameLable;
+        public GComponent headStatueComponent;
+        public GComponent mheadStatueComponent;
+        public GComponent titleHeadStatueComponent;
+        public ThingAnimator animator = new ThingAnimator();
+
+        private int m_x;
+        private int m_y;
+        private int m_direction;
+        private int m_animationType;
+        private uint m_aniId;
+
+        public long UniqueId { get { return uId; } }
+
+        public SpriteRenderer spriteRenderer { get { return animator.spriteRenderer; } }
+
+        public void InitAnimation(uint aniId)
+        {
+            m_aniId = aniId;
+        }
+
+        public void SetPosWithLocationXY(int x, int y)
+        {
+            m_x = x;
+            m_y = y;
+        }
+
+        public void setPosWithLocation(int x, int y)
+        {
+            SetPosWithLocationXY(x, y);
+        }
+
+        public void SyncMovement(int x, int y, SyncType syncType)
+        {
+            SetPosWithLocationXY(x, y);
+        }
+
+        public void ResetMovement()
+        {
+        }
+
+        public void setPlayerPosionZ(float z)
+        {
+            Vector3 pos = transform.localPosition;
+            transform.localPosition = new Vector3(pos.x, pos.y, z);
+        }
+
+        public void SetPlayerPosZ(float z)
+        {
+            setPlayerPosionZ(z);
+        }
+
+        public Direction direction { get { return (Direction)m_direction; } }
+
+        public int getDirection()
+        {
+            return m_direction;
+        }
+
+        public int getAnimationType()
+        {
+            return m_animationType;
+        }
+
+        /// <summary>
+        /// A negative action or direction keeps the current one.
+        /// </summary>
+        public void ChangeActionDirection(int action, int dir)
+        {
+            if (action >= 0)
+            {
+                m_animationType = action;
+            }
+            if (dir >= 0)
+            {
+                m_direction = dir;
+            }
+        }
+
+        public void SetWalkAni()
+        {
+        }
+
+        public GameObject CreatChatBubble(string text)
+        {
+            GameObject bubble = new GameObject("ChatBubble");
+            bubble.transform.SetParent(transform);
+            return bubble;
+        }
+
+        public void showVSStatue()
+        {
+        }
+
+        public void showVSWatchState()
+        {
+        }
+
+        public void showTeamStatue()
+        {
+        }
+
+        public void showBuyStatue()
+        {
+        }
+
+        public void hideNameLabel()
+        {
+            if (nameLable != null)
+            {
+                nameLable.visible = false;
+            }
+        }
+
+        public void hidehaemalObj()
+        {
+        }
+
+        public void setSellModelColor(bool state = true)
+        {
+        }
+
+        public void setFightColor(bool state)
+        {
+        }
+
+        public void CreationEffect(uint effectId)
+        {
+        }
+
+        public void RemoveEffect()
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace LogSystem
+{
+    /// <summary>
+    /// Levels of LogSystem.Logger.
+    /// </summary>
+    public enum LogLevel
+    {
+    }
+}

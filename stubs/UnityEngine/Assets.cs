@@ -1,0 +1,162 @@
+// Stand-in for Unity's asset types (Unity isn't on this machine): TextAsset holds a file's bytes; textures, sprites, materials, clips are blank placeholders.
+using System.Text;
+
+namespace UnityEngine
+{
+    public class ScriptableObject : Object
+    {
+        public static T CreateInstance<T>() where T : ScriptableObject => (T)System.Activator.CreateInstance(typeof(T), true);
+    }
+
+    public class TextAsset : Object
+    {
+        private readonly byte[] m_bytes;
+
+        public TextAsset() : this("") { }
+        public TextAsset(string text) { m_bytes = Encoding.UTF8.GetBytes(text); }
+        public TextAsset(byte[] bytes) { m_bytes = bytes; }
+
+        public byte[] bytes => m_bytes;
+        public string text => Encoding.UTF8.GetString(m_bytes);
+        public long dataSize => m_bytes.Length;
+        public override string ToString() => text;
+    }
+
+    public class Texture : Object
+    {
+        public virtual int width { get; set; }
+        public virtual int height { get; set; }
+        public FilterMode filterMode { get; set; }
+        public TextureWrapMode wrapMode { get; set; }
+        public int anisoLevel { get; set; }
+    }
+
+    public class Texture2D : Texture
+    {
+        private Color32[] m_pixels;
+
+        public Texture2D(int width, int height) { this.width = width; this.height = height; }
+        public Texture2D(int width, int height, TextureFormat textureFormat, bool mipChain) : this(width, height) { format = textureFormat; }
+
+        public TextureFormat format { get; private set; } = TextureFormat.RGBA32;
+        public static Texture2D whiteTexture => new Texture2D(4, 4);
+        public static Texture2D blackTexture => new Texture2D(4, 4);
+
+        public void SetPixels32(Color32[] colors) { m_pixels = colors; }
+        public Color32[] GetPixels32() => m_pixels ?? new Color32[width * height];
+        public void SetPixel(int x, int y, Color color) { }
+        public Color GetPixel(int x, int y) => Color.clear;
+        public void ReadPixels(Rect source, int destX, int destY) { }
+        public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps) { }
+        public void Apply() { }
+        public void Apply(bool updateMipmaps) { }
+        public bool LoadImage(byte[] data) => true;
+        public byte[] EncodeToPNG() => new byte[0];
+        public byte[] EncodeToJPG() => new byte[0];
+        public bool Resize(int width, int height) { this.width = width; this.height = height; return true; }
+    }
+
+    public class RenderTexture : Texture
+    {
+        public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; }
+
+        public static RenderTexture active { get; set; }
+        public static RenderTexture GetTemporary(int width, int height) => new RenderTexture(width, height, 0);
+        public static RenderTexture GetTemporary(int width, int height, int depthBuffer) => new RenderTexture(width, height, depthBuffer);
+        public static void ReleaseTemporary(RenderTexture temp) { }
+        public bool Create() => true;
+        public void Release() { }
+    }
+
+    public sealed class WebCamTexture : Texture
+    {
+        public WebCamTexture() { }
+        public bool isPlaying => false;
+        public void Play() { }
+        public void Stop() { }
+        public Color32[] GetPixels32() => new Color32[width * height];
+    }
+
+    public class Sprite : Object
+    {
+        public Texture2D texture { get; private set; }
+        public Rect rect { get; private set; }
+        public Vector2 pivot { get; private set; }
+        public Rect textureRect => rect;
+        public Vector4 border { get; private set; }
+        public float pixelsPerUnit { get; private set; } = 100f;
+
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => Create(texture, rect, pivot, 100f);
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit)
+            => new Sprite { texture = texture, rect = rect, pivot = pivot, pixelsPerUnit = pixelsPerUnit };
+    }
+
+    public class Shader : Object
+    {
+        public static Shader Find(string name) => new Shader { name = name };
+        public static int PropertyToID(string name) => name.GetHashCode();
+    }
+
+    public class Material : Object
+    {
+        public Material(Shader shader) { this.shader = shader; }
+        public Material(Material source) { shader = source.shader; color = source.color; }
+
+        public Shader shader { get; set; }
+        public Color color { get; set; } = Color.white;
+        public Texture mainTexture { get; set; }
+        public int renderQueue { get; set; }
+        public string[] shaderKeywords { get; set; } = new string[0];
+
+        public void SetFloat(string name, float value) { }
+        public void SetFloat(int nameID, float value) { }
+        public void SetInt(string name, int value) { }
+        public void SetColor(string name, Color value) { }
+        public void SetColor(int nameID, Color value) { }
+        public void SetVector(string name, Vector4 value) { }
+        public void SetTexture(string name, Texture value) { }
+        public void SetTexture(int nameID, Texture value) { }
+        public void EnableKeyword(string keyword) { }
+        public void DisableKeyword(string keyword) { }
+        public bool HasProperty(string name) => false;
+    }
+
+    public class AudioClip : Object
+    {
+        public float length => 0f;
+        public int samples => 0;
+        public int channels => 1;
+        public int frequency => 44100;
+    }
+
+    public class Font : Object
+    {
+        public Font() { }
+        public Font(string name) { this.name = name; }
+    }
+
+    public enum TextureFormat
+    {
+        Alpha8 = 1,
+        ARGB4444 = 2,
+        RGB24 = 3,
+        RGBA32 = 4,
+        ARGB32 = 5,
+        RGB565 = 7
+    }
+
+    public enum FilterMode
+    {
+        Point,
+        Bilinear,
+        Trilinear
+    }
+
+    public enum TextureWrapMode
+    {
+        Repeat,
+        Clamp,
+        Mirror,
+        MirrorOnce
+    }
+}

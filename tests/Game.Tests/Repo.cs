@@ -1,0 +1,28 @@
+using System;
+using System.IO;
+using Xunit;
+
+// The project's classes keep static state (singletons, the frame loop): the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Game.Tests
+{
+    /// <summary>The checkout's root folder: the one that holds src/Game.csproj.</summary>
+    public static class Repo
+    {
+        public static string Root
+        {
+            get
+            {
+                string env = Environment.GetEnvironmentVariable("GAME_ROOT");
+                if (!string.IsNullOrEmpty(env)) return env;
+                var dir = new DirectoryInfo(AppContext.BaseDirectory);
+                while (dir != null && !File.Exists(Path.Combine(dir.FullName, "src", "Game.csproj")))
+                    dir = dir.Parent;
+                return dir?.FullName ?? throw new DirectoryNotFoundException("src/Game.csproj not found above " + AppContext.BaseDirectory);
+            }
+        }
+
+        public static string Assets => Path.Combine(Root, "assets");
+    }
+}
