@@ -7,7 +7,7 @@ using System.Linq;
 using UI_AnniversaryReacll;
 using UI_Public;
 using UnityEngine;
-using Utils;
+using static ILGame.Utils;
 using Zero;
 using BrinoVex;
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using MainGame;
-using Zero;
+using ILGame;
 
 /// <summary>
 /// Builds display commands for attack records: one command per hurt entry, all closed together by a

@@ -1,6 +1,7 @@
 using FairyGUI;
 using System.Collections.Generic;
 using UI_RoleAttributes;
+using Utils = ILGame.Utils;
 
 /// <summary>
 /// Window for choosing an automatic stat-point plan. Selector indices 0 to 2 are preset plans read

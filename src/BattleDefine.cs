@@ -130,6 +130,8 @@ public enum BattleSubCmd
     tierDefence = 123,
 }
 
+namespace ILGame
+{
 /// <summary>
 /// Numbering starts at 1, so 0 is not a magic type.
 /// </summary>
@@ -146,6 +148,11 @@ public enum MagicType
     ResAndDef = 9,
     OverRound = 10,
     IncessantRecoveryHp = 11,
+    // Source of a battle target selection (Hot_BattleMgr.BeginSelectBattleTarget)
+    ActiveSkill = 12,
+    PetSkill = 13,
+    BagItem = 14,
+}
 }
 
 public enum SelectCommand

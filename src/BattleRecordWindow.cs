@@ -1,4 +1,5 @@
 using ILGame;
+using BrinoVex;
 
 /// <summary>
 /// Window holding a BattleRecordView fixed to the shared-record view type, switching mode page by

@@ -8,11 +8,10 @@ using UI_Battle;
 using GameStone;
 using GameCondition;
 using System.Linq;
-using DG.Tweening;
 using FairyGUI;
 using UI_Public;
 using ProtoVO;
-using EventDispatcher = ZeroHot.EventDispatcher;
+using EventDispatcher = BrinoVex.EventDispatcher;
 using BattleUnit = GameStone.BattleUnit;
 
 /// <summary>
@@ -1038,7 +1037,7 @@ public class BattleWindow : UIWindowBase
                 {
                     setSelectTargetTips(true, FGUIUtils.FormatStringByLangID(11002));
                     HotSingleton<Hot_BattleMgr>.Ins.BeginSelectBattleTarget((int)SelectCommand.Skill,
-                        (int)MagicType.ActiveSkill, curSelectSkill.MagicConfigId, curSelectSkill.Index);
+                        (int)ILGame.MagicType.ActiveSkill, curSelectSkill.MagicConfigId, curSelectSkill.Index);
                 }
                 else
                 {
@@ -1135,7 +1134,7 @@ public class BattleWindow : UIWindowBase
                 {
                     setSelectTargetTips(true, FGUIUtils.FormatStringByLangID(11004, curSelectItem.ItemName));
                     HotSingleton<Hot_BattleMgr>.Ins.BeginSelectBattleTarget((int)SelectCommand.UseItem,
-                        (int)MagicType.BagItem, curSelectItem.Id, curSelectItem.Index);
+                        (int)ILGame.MagicType.BagItem, curSelectItem.Id, curSelectItem.Index);
                 }
                 else
                 {
@@ -1963,7 +1962,7 @@ public class BattleWindow : UIWindowBase
             window.m_roundTips.m_roundNum.text = m_curRound.ToString();
             if (HotSingleton<Hot_BattleMgr>.Ins.MaxLimitRound > 0)
             {
-                int spaceRound = HotSingleton<ILGame.Hot_BattleMgr>.Ins.MaxLimitRound - m_curRound;
+                int spaceRound = HotSingleton<Hot_BattleMgr>.Ins.MaxLimitRound - m_curRound;
                 window.m_roundTips.m_tribeRoundNum.text = spaceRound.ToString();
             }
             window.m_roundTips.m_roundCtr.selectedIndex = HotSingleton<Hot_BattleMgr>.Ins.MaxLimitRound > 0 ? 1 : 0;

@@ -1,4 +1,5 @@
 using UnityEngine;
+using GameStone;
 using FairyGUI;
 using System.Collections.Generic;
 
@@ -8,6 +9,7 @@ using ILGame;
 using UI_WorldMap;
 using UI_Public;
 using BrinoVex;
+using SceneMgr = GameStone.SceneMgr;
 
 /// <summary>
 /// 1.1.2 以下的大地图均按照纸质图来设计，然后进行计算，同时制作了一个WORLD_CONTRACT 的地图来印证

@@ -1,4 +1,5 @@
 using ILGame;
+using GameStone;
 using System.Collections.Generic;
 using UI_CreateRole;
 using UI_Public;
@@ -6,6 +7,7 @@ using UnityEngine;
 using BrinoVex;
 using Zero;
 using FairyGUI;
+using SceneMgr = ILGame.SceneMgr;
 
 /// <summary>
 /// Window for choosing the starting village; mId is the birth-position key sent with the

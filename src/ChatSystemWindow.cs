@@ -4,13 +4,12 @@ using System.Linq;
 using FairyGUI;
 using UI_Chat;
 using UnityEngine;
-using DG.Tweening;
 using ILGame;
 using ProtoVO;
 using Zero;
 using BrinoVex;
 using LitJson;
-using EventDispatcher = ZeroHot.EventDispatcher;
+using EventDispatcher = BrinoVex.EventDispatcher;
 
 public class ChatSystemWindow : UIBaseViewMode
 {

@@ -9,7 +9,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Zero;
 using BrinoVex;
-using EventDispatcher = ZeroHot.EventDispatcher;
+using EventDispatcher = BrinoVex.EventDispatcher;
 
 /// <summary>
 /// Event HUD for the player's points, battle cooldowns and buffs, plus the group transport panel.

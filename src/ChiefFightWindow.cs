@@ -8,7 +8,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Zero;
 using BrinoVex;
-using EventDispatcher = ZeroHot.EventDispatcher;
+using EventDispatcher = BrinoVex.EventDispatcher;
 
 /// <summary>
 /// Main event window. It asks for the main-UI data on Show, and both sub-views refresh together

@@ -4,7 +4,7 @@ using FairyGUI;
 using ILGame;
 using UI_EmiratesSupremacy;
 using BrinoVex;
-using EventDispatcher = ZeroHot.EventDispatcher;
+using EventDispatcher = BrinoVex.EventDispatcher;
 
 /// <summary>
 /// Waiting screen for a faction match. Status 1 counts up while searching and cycles rival

@@ -1,4 +1,3 @@
-using DG.Tweening;
 using ILGame;
 using ProtoVO;
 using BrinoVex;

@@ -5,6 +5,7 @@ using FairyGUI;
 using UnityEngine;
 using Zero;
 using Random = UnityEngine.Random;
+using Utils = ILGame.Utils;
 
 public class ActivityBaseWindow : ILGame.UIBaseViewMode
 {

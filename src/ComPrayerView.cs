@@ -7,7 +7,6 @@ using ILGame;
 using UI_Privilege;
 using FairyGUI.Utils;
 using UniRx;
-using DG.Tweening;
 using Spine;
 using BrinoVex;
 using Zero;

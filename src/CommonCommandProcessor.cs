@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Zero;
+using ILGame;
 
 /// <summary>
 /// Handles guard and capture sub-commands. All hurt entries share one command object.

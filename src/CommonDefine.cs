@@ -100,6 +100,7 @@ public enum GuoQingGroupMoveState
     Moveing = 1,
     MoveInMiddle = 2,
     End = 3,
+    Wait = Start,
 }
 
 /// <summary>

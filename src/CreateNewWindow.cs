@@ -4,7 +4,6 @@ using FairyGUI;
 using ILGame;
 using Spine;
 using Spine.Unity;
-using DG.Tweening;
 using BrinoVex;
 
 /// <summary>

@@ -4,7 +4,6 @@ using FairyGUI;
 using Zero;
 using System.Collections.Generic;
 using UnityEngine;
-using DG.Tweening;
 using BrinoVex;
 
 public class DialogWindow : UIBaseViewMode

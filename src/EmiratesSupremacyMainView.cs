@@ -3,7 +3,7 @@ using ILGame;
 using UI_EmiratesSupremacy;
 using UnityEngine;
 using BrinoVex;
-using EventDispatcher = ZeroHot.EventDispatcher;
+using EventDispatcher = BrinoVex.EventDispatcher;
 
 /// <summary>
 /// Main tab of the contest window. It shows the rule texts, participation rewards, the player's

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using FairyGUI;
 using ILGame;
-using Utils;
+using static ILGame.Utils;
 using Zero;
 using BrinoVex;
 using UI_MainCity;
@@ -289,7 +289,7 @@ public class EmiratesSupremacyView:UIViewBase
             else
             {
                 emiratesSupremacyViewUI.m_awakeGroup.visible = true;
-                _dateItem = Utils.Utils.TimeDayHourMinuteSec(noStartSecond, _dateItem);
+                _dateItem = Utils.TimeDayHourMinuteSec(noStartSecond, _dateItem);
                 emiratesSupremacyViewUI.m_noStartTips.SetVar("min", _dateItem.min.ToString())
                     .SetVar("sec", _dateItem.secNum.ToString("00")).FlushVars();
                 return;

@@ -3,7 +3,7 @@ using FairyGUI;
 using ILGame;
 using UI_EmiratesSupremacy;
 using BrinoVex;
-using EventDispatcher = ZeroHot.EventDispatcher;
+using EventDispatcher = BrinoVex.EventDispatcher;
 
 /// <summary>
 /// Contest window with tabs for the main view, occupation and season, plus a rank overlay. It owns

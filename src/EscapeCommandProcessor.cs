@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using BrinoVex;
 using Zero;
+using ILGame;
 
 // 逃跑技能处理器
 public class EscapeCommandProcessor : BaseCommandProcessor

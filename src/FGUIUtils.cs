@@ -13,11 +13,23 @@ using ZXing;
 using ZXing.Common;
 using ZXing.QrCode;
 
-public class FGUIUtils
+public static class FGUIUtils
 {
-    public static string GetLoaderUrl(string pkgName, string resName)
+    public const string UI_Public = "UI_Public";
+    public const string UI_Common = "UI_Common";
+    public const string UI_Team = "UI_Team";
+
+    public static string GetLoaderUrl(string pkgName, string resName, string ext = null)
     {
-        return "ui://" + pkgName + "/" + resName;
+        return "ui://" + pkgName + "/" + resName + ext;
+    }
+
+    /// <summary>
+    /// The object as its generated class, or null when it is another one.
+    /// </summary>
+    public static T As<T>(this GObject obj) where T : GObject
+    {
+        return obj as T;
     }
 
     /// <summary>
@@ -27,7 +39,7 @@ public class FGUIUtils
     /// <param name="languageID"></param>
     /// <param name="isErrorTips"> 是否错误提示 </param>
     /// <returns></returns>
-    public static string GetStringByLangID(int languageID, bool isErrorTips = true)
+    public static string GetStringByLangID(this int languageID, bool isErrorTips = true)
     {
         string str = ConfigLanguageMgr.Ins.getLanguageTextByType(languageID);
         if (str == null)
@@ -40,7 +52,7 @@ public class FGUIUtils
         return DesStrReplace(str);
     }
     
-    public static string FormatStringByLangID(int languageID, params object[] values)
+    public static string FormatStringByLangID(this int languageID, params object[] values)
     {
         string str = ConfigLanguageMgr.Ins.formatLanguageText(languageID, values);
         if (str == null)
@@ -119,7 +131,7 @@ public class FGUIUtils
     /// </summary>
     /// <param name="loader"></param>
     /// <param name="iconName"></param>
-    public static void ShowItemIcon(GLoader loader, int iconName, IconType iconType = IconType.PropItem)
+    public static void ShowItemIcon(this GLoader loader, int iconName, IconType iconType = IconType.PropItem)
     {
         if (loader == null) return;
         // Only PropItem and PetEuqip are handled here; other icon types leave the loader
@@ -151,7 +163,7 @@ public class FGUIUtils
         }
     }
 
-    public static void TryShowEquipMagicIcon(GObject obj, Item data)
+    public static void TryShowEquipMagicIcon(this GObject obj, Item data)
     {
         if (obj is UI_Public.UI_ItemPublicFrame)
         {
@@ -389,7 +401,7 @@ public class FGUIUtils
     /// </summary>
     /// <param name="id"></param>
     /// <returns></returns>
-    public static string GetCoinUrl(int id)
+    public static string GetCoinUrl(this int id)
     {
         ConfigItemVO itemConfig = ConfigItemMgr.Ins.getVO(id);
         if (itemConfig != null)
@@ -868,7 +880,7 @@ public class FGUIUtils
     /// </summary>
     /// <param name="id"></param>
     /// <returns></returns>
-    public static string getPetQualityColorById(int id, string num = "")
+    public static string getPetQualityColorById(this int id, string num = "")
     {
         var itemdata = ConfigItemMgr.Ins.getVO(id);
         string name = GetStringByLangID(itemdata.name) + num;
@@ -885,7 +897,7 @@ public class FGUIUtils
     /// <param name="interval"></param>
     /// <param name="clickFunction"></param>
     /// <param name="onEndFunction"></param>
-    public static LongPressGesture LongPressAdd(GButton clickButton, bool once, float delay, float interval, EventCallback1 clickFunction, EventCallback1 onEndFunction)
+    public static LongPressGesture LongPressAdd(GButton clickButton, bool once, float delay, float interval, EventCallback1 clickFunction, EventCallback1 onEndFunction = null)
     {
         if (clickButton == null) return null;
         var longp = new LongPressGesture(clickButton);
@@ -951,7 +963,7 @@ public class FGUIUtils
 
     }
 
-    public static int GetItemIconId(int id)
+    public static int GetItemIconId(this int id)
     {
         var itemdata = ConfigItemMgr.Ins.getVO(id);
         if (itemdata != null)

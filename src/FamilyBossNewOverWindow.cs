@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using Zero;
 using BrinoVex;
 using ILGame;
-using Logger = ZeroHot.Logger;
-using DG.Tweening;
 using UnityEngine;
 using FairyGUI;
 

@@ -8,7 +8,7 @@ using BrinoVex;
 using Object = System.Object;
 using Sirenix.OdinInspector;
 using UI_Public;
-using EventID = ZeroHot.EventID;
+using EventID = BrinoVex.EventID;
 using Zero;
 using UI_Family;
 using System.Text;

@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using System.Linq;
 using UI_Family;
 using Zero;
+using ILGame;
+using BrinoVex;
 
 /// <summary>
 /// This is the clan information tab. It shows a sortable member list, member details, leader and

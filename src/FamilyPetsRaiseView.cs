@@ -9,7 +9,6 @@ using UI_Public;
 using FairyGUI;
 using FairyGUI.Utils;
 using BrinoVex;
-using static UI_Public.UI_PetDiyPropertyItem;
 using UI_Family;
 
 /// <summary>

@@ -3,14 +3,12 @@ using System.Linq;
 using System.Collections.Generic;
 using UnityEngine;
 using UniRx;
-using DG.Tweening;
 using BrinoVex;
 using ILGame;
 using Spine.Unity;
 using Spine;
 using ProtoVO;
 using FairyGUI;
-using EventType = ZeroHot.EventType;
 
 
 public partial class FamilyWindow : UIBaseViewMode

@@ -6,7 +6,6 @@ using FairyGUI;
 
 using ILGame;
 using BrinoVex;
-using DG.Tweening;
 using Zero;
 /// <summary>
 /// Sign-up vote popup: lists member states, counts agreements and closes when everyone agrees or

@@ -5,6 +5,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using Zero;
 using BrinoVex;
+using BattleUnit = GameStone.BattleUnit;
+using SceneMgr = GameStone.SceneMgr;
 
 /// <summary>
 /// 新手引导触发参数校验类

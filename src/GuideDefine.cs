@@ -23,6 +23,9 @@ public enum GuideEventID
     Customize_1001 = 1001,
     ClickGuideBtn = 9999,
     ClickScreen = 10000,
+    // Events that finish a step: finishedCondition 1 by a screen click, otherwise by the target click
+    Guide_Finish_one_click = ClickScreen,
+    Guide_Finished_Tigger = ClickGuideBtn,
 }
 
 /// <summary>
@@ -35,6 +38,7 @@ public enum GuideStepStatus
     Ready = 2,
     Exit = 3,
     Finshed = 4,
+    NONE = Initialize,
 }
 
 /// <summary>

@@ -1,4 +1,5 @@
 using FairyGUI;
+using GameStone;
 using System.Collections.Generic;
 using System;
 using System.Linq;
@@ -6,6 +7,7 @@ using Zero;
 using BrinoVex;
 using UI_MainCity;
 using ILGame;
+using BattleUnit = GameStone.BattleUnit;
 /// <summary>
 /// 指引步骤
 /// </summary>

@@ -1,10 +1,12 @@
 using FairyGUI;
+using GameStone;
 using ILGame;
 using System;
 using System.Collections.Generic;
 using UI_Guide;
 using UnityEngine;
 using BrinoVex;
+using BattleUnit = GameStone.BattleUnit;
 
 /// <summary>
 /// Overlay window that runs a queue of guide steps one at a time; each step moves NONE -&gt; Begin

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using BrinoVex;
 using Object = UnityEngine.Object;
 using Random = UnityEngine.Random;
-using DG.Tweening;
 using FairyGUI;
 using LitJson;
 using UnityEngine;

@@ -128,6 +128,16 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
                 unit.maxMp = vo.MaxMp;
             }
         }
+        // The scene units show the hp that the round left.
+        foreach (var pair in m_hptab)
+        {
+            GameStone.BattleUnit unit = XSingleton<BattleMgr>.Singleton.GetBattleUnit(pair.Key);
+            if (unit != null && unit.data != null)
+            {
+                unit.data.hp = pair.Value.hp;
+                unit.data.maxHp = pair.Value.maxHp;
+            }
+        }
         m_actionStates.Clear();
         EventID.BattleHudUpdate.gameEventNotifyAll(m_hptab);
     }
@@ -246,6 +256,8 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
         data.ani = info.Ani;
         data.isPlayer = info.Index == Srcindex;
         data.selfSide = Srcindex < 20 ? 1 : 2;
+        data.hp = info.Hp;
+        data.maxHp = info.MaxHp;
         data.earth = info.Earth;
         data.water = info.Water;
         data.fire = info.Fire;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using FairyGUI;
 using UniRx;
-using DG.Tweening;
 using BrinoVex;
 using ILGame;
 

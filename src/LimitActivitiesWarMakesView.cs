@@ -6,8 +6,7 @@ using Spine;
 using UI_Activitys;
 using UI_WarMakes;
 using BrinoVex;
-using Event = FairyGUI.Event;
-using EventDispatcher = ZeroHot.EventDispatcher;
+using EventDispatcher = BrinoVex.EventDispatcher;
 
 public class LimitActivitiesWarMakesView : UIViewBase
 {

@@ -4,7 +4,7 @@ using ILGame;
 using ProtoVO;
 using UI_Public;
 using BrinoVex;
-using EventDispatcher = ZeroHot.EventDispatcher;
+using EventDispatcher = BrinoVex.EventDispatcher;
 
 public class LimitActivitiesWindow : UIBaseViewMode
 {

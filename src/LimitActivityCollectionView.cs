@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ILGame;
-using DG.Tweening;
 using FairyGUI;
 using ProtoVO;
 using UI_LimitActivity;

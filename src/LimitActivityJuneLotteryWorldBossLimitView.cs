@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using FairyGUI;
 using Zero;
+using BrinoVex;
+using Utils = ILGame.Utils;
 
 public class LimitActivityJuneLotteryWorldBossLimitView : UIViewBase
 {

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using Zero;
+using BrinoVex;
+using Utils = ILGame.Utils;
 
 public class LimitActivityLotteryTwoView : UIViewBase
 {

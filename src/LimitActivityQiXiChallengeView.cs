@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using ProtoVO;
 using System;
 using BrinoVex;
-using EventDispatcher = ZeroHot.EventDispatcher;
+using EventDispatcher = BrinoVex.EventDispatcher;
 
 /// <summary>
 /// Task list view for the limited-time event: shows sorted tasks with progress bars, reward

@@ -5,10 +5,9 @@ using ILGame;
 using System.Collections.Generic;
 using ProtoVO;
 using System;
-using DG.Tweening;
 using UniRx;
 using BrinoVex;
-using EventDispatcher = ZeroHot.EventDispatcher;
+using EventDispatcher = BrinoVex.EventDispatcher;
 
 /// <summary>
 /// Exchange shop view: choose an item, set a quantity within its purchase limit, and spend the

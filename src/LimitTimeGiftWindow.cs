@@ -6,7 +6,6 @@ using BrinoVex;
 using UI_Public;
 using UI_LimitTimeGift;
 using System.Collections.Generic;
-using DG.Tweening;
 
 /// <summary>
 /// Popup for a time-limited gift pack (LimitGift or another activity type passed to Show); it lists

@@ -1,4 +1,5 @@
 using LitJson;
+using GameStone;
 using System;
 using System.Collections.Generic;
 using FairyGUI;
@@ -9,7 +10,8 @@ using UnityEngine;
 using UnityEngine.Video;
 using Zero;
 using BrinoVex;
-using EventDispatcher = ZeroHot.EventDispatcher;
+using EventDispatcher = BrinoVex.EventDispatcher;
+using SceneMgr = ILGame.SceneMgr;
 
 
 public class LoginWindow : UIWindowBase

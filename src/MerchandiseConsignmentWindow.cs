@@ -384,7 +384,7 @@ public class MerchandiseConsignmentWindow : ILGame.UIBaseViewMode
         if (data != null)
         {
             ILGame.CommonConfigEquipData item = new ILGame.CommonConfigEquipData(data, 2, index + 1);
-            renderer.setItemData(item);
+            setItemData(renderer, item);
         }
         else
         {
@@ -428,7 +428,7 @@ public class MerchandiseConsignmentWindow : ILGame.UIBaseViewMode
         if (itemData != null)
         {
             ILGame.CommonConfigItemData item = new ILGame.CommonConfigItemData().Creation(itemData.ConfigId);
-            window.m_itemFrame.setItemData(item);
+            setItemData(window.m_itemFrame, item);
             window.m_name.text = FGUIUtils.GetItemName(itemData.ConfigId);
             window.m_itemDec.text = ILGame.BagModel.Ins.setAttriBasicsDesc(itemData);
             window.m_itemType.text = itemData.ItemTypeStr;

@@ -12,6 +12,16 @@ using BrinoVex;
 /// </summary>
 public class PasswordLockerOperateWindow : UIBaseViewMode
 {
+    /// <summary>
+    /// Page to open, in the page order of m_operateCon (see ePasswordLockOperateType).
+    /// </summary>
+    public enum OperateType
+    {
+        UnLockView = ePasswordLockOperateType.Unlock,
+        LockView = ePasswordLockOperateType.OpenVerify,
+        ChangePasswordView = ePasswordLockOperateType.Modify,
+    }
+
     private UI_PasswordLockerOperateWindow window;
 
     private int index;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using BrinoVex;
-using Zero;
+using ILGame;
 
 // 宠物入场命令处理器
 public class PetEnterCommandProcessor : BaseCommandProcessor

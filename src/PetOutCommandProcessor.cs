@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using BrinoVex;
-using Zero;
+using ILGame;
 
 // 宠物出场命令处理器
 public class PetOutCommandProcessor : BaseCommandProcessor

@@ -1,4 +1,5 @@
 using System;
+using UI_Public;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;

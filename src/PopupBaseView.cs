@@ -1,4 +1,5 @@
 using FairyGUI;
+using BrinoVex;
 
 public class PopupBaseView : UIViewBase
 {

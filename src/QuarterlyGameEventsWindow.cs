@@ -7,8 +7,7 @@ using ILGame;
 using Zero;
 using BrinoVex;
 using FairyGUI;
-using DG.Tweening;
-using EventDispatcher = ZeroHot.EventDispatcher;
+using EventDispatcher = BrinoVex.EventDispatcher;
 
 /// <summary>
 /// Tournament panel. The tabs are schedule, score ranking, top eight, champions and schedule

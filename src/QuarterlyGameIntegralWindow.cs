@@ -6,7 +6,7 @@ using ILGame;
 using Zero;
 using BrinoVex;
 using FairyGUI;
-using EventDispatcher = ZeroHot.EventDispatcher;
+using EventDispatcher = BrinoVex.EventDispatcher;
 
 /// <summary>
 /// Draggable score overlay shown during a quarterly or gold cup battle. It closes itself on any map

@@ -9,7 +9,6 @@ using UI_Ranking;
 using UI_Public;
 using UnityEngine;
 using BrinoVex;
-using EventHandler = Zero.EventHandler;
 using FixedTimer = Zero.FixedTimer;
 
 

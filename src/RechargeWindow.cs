@@ -1,4 +1,3 @@
-using DG.Tweening;
 using FairyGUI;
 using ILGame;
 using ProtoVO;

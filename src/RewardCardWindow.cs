@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using ILGame;
 using FairyGUI;
 using BrinoVex;
-using DG.Tweening;
 public class RewardCardWindow : UIWindowBase
 {
     UI_LuckCard.UI_RewardCardWindow window;

@@ -8,7 +8,7 @@ using UI_RoleAttributes;
 using System.Collections.Generic;
 using ProtoVO;
 using System;
-using EventDispatcher = ZeroHot.EventDispatcher;
+using EventDispatcher = BrinoVex.EventDispatcher;
 
 /// <summary>
 /// Profile and stats screen. baseAttributes holds the points pending before they are sent (the

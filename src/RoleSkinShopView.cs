@@ -4,7 +4,7 @@ using UI_Shop;
 using System.Collections.Generic;
 using BrinoVex;
 using FairyGUI;
-using EventID = ZeroHot.EventID;
+using EventID = BrinoVex.EventID;
 
 
 internal class RoleSkinShopView : UIViewBase

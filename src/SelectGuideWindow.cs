@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using BrinoVex;
 
 /// <summary>
 /// Tutorial choice window on the guide layer; both buttons only close it, so the choice itself is

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Spine.Unity;
 using FairyGUI;
-using DG.Tweening;
 using UniRx;
 using Spine;
 using ILGame;

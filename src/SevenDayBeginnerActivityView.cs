@@ -3,7 +3,6 @@ using System;
 using ILGame;
 using Zero;
 using UI_Public;
-using DG.Tweening;
 using BrinoVex;
 using System.Collections.Generic;
 using FairyGUI;

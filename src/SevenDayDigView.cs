@@ -1,12 +1,11 @@
 using System;
 using System.Collections.Generic;
-using DG.Tweening;
 using FairyGUI;
 using GameStone;
 using Google.Protobuf.Collections;
 using UI_Common;
 using UI_Guide;
-using Utils;
+using static ILGame.Utils;
 using UnityEngine;
 using ILGame;
 using System.Linq;

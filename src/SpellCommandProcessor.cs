@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using BrinoVex;
 using Zero;
+using ILGame;
 
 // 战斗技能命令处理器
 public class SpellCommandProcessor : BaseCommandProcessor

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using BrinoVex;
-using Zero;
+using ILGame;
 
 // 合击技能命令处理器
 public class SyncAttackCommandProcessor : BaseCommandProcessor

@@ -1,3 +1,4 @@
+using BrinoVex;
 /// <summary>
 /// View template that only forwards each lifecycle call to UIViewBase, so subclasses can add
 /// behaviour without changing the base order.

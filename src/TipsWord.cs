@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using FairyGUI;
 using UniRx;
-using DG.Tweening;
 
 public class TipsWord : UIViewBase
 {

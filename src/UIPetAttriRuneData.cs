@@ -4,7 +4,6 @@ using ProtoVO;
 using FairyGUI;
 
 
-using DG.Tweening;
 using FairyGUI.Utils;
 using UnityEngine;
 using ILGame;

@@ -1,4 +1,5 @@
 using FairyGUI;
+using GameStone;
 using ILGame;
 using LitJson;
 using System.Collections.Generic;

@@ -23,7 +23,7 @@ AS = {'asButton': 'button', 'asTextField': 'text', 'asRichTextField': 'richtext'
       'asGroup': 'group', 'asMovieClip': 'movieclip', 'asLabel': 'label', 'asProgress': 'progressbar',
       'asSlider': 'slider', 'asComboBox': 'combobox', 'asTree': 'tree', 'asCom': 'component'}
 COMPS = ('component', 'button', 'label', 'progressbar', 'slider', 'combobox')
-BIND = re.compile(r'(?:this\.)?(m_\w+)\s*=\s*(?:\(\s*([\w.]+)\s*\))?\s*(?:this\.)?Get(ChildAt|ControllerAt|TransitionAt)\s*\(\s*(\d+)\s*\)')
+BIND = re.compile(r'(?:this\.)?(m_\w+)\s*=\s*\(?\s*(?:\(\s*([\w.]+)\s*\))?\s*\(?\s*(?:this\.)?Get(ChildAt|ControllerAt|TransitionAt)\s*\(\s*(\d+)\s*\)')
 CHAIN = r'((?:this\.)?[A-Za-z_]\w*(?:\.m_\w+)+)'
 
 
@@ -43,7 +43,8 @@ def read(f):
 
 def parse():
     """(namespace, class) -> Comp for every generated UI_ class."""
-    comps = {}
+    comps, parts = {}, {}
+    out = set(re.findall(r'<Compile Remove="([^"*]+)"', read(os.path.join(SRC, 'Game.csproj'))))
     for f in sorted(glob.glob(os.path.join(SRC, 'UI_*', '**', '*.cs'), recursive=True)):
         text = read(f)
         m = re.search(r'^namespace\s+(\w+)', text, re.M)
@@ -53,7 +54,7 @@ def parse():
             u = re.search(r'URL\s*=\s*"(ui://\w+)"', part)
             if not m or not u:
                 continue
-            n = re.search(r'CreateObject\s*\(\s*"(\w+)"\s*,\s*"(\w+)"', part)
+            n = re.search(r'CreateObject\s*\(\s*"(\w+)"\s*,\s*"([^"]+)"', part)
             c = Comp(ns, m.group(1), m.group(2), *(n.groups() if n else (ns, m.group(1)[3:])), url=u.group(1))
             c.fields = dict((b, a.split('.')[-1] if a.startswith('FairyGUI.') else a)
                             for a, b in re.findall(r'public\s+([\w.]+)\s+(m_\w+)\s*;', part))
@@ -65,10 +66,14 @@ def parse():
                     c.trans[i] = fld[2:]
                 else:
                     c.kids[i] = [fld[2:], cast or c.fields.get(fld, 'GComponent'), None, None]
-            old = comps.setdefault((ns, c.cls), c)  # a class in two files (X.cs and X.2.cs): both parts
+            parts.setdefault((ns, c.cls), []).append((os.path.relpath(f, SRC) in out, c))
+    for key, cs in parts.items():  # a class in two files (X.cs and X.2.cs): the parts that Game.csproj builds
+        cs = [c for o, c in cs if not o] or [c for o, c in cs]
+        comps[key] = cs[0]
+        for c in cs[1:]:
             for a in ('fields', 'ctrls', 'trans', 'kids'):
                 for i, v in getattr(c, a).items():
-                    getattr(old, a).setdefault(i, v)
+                    getattr(cs[0], a).setdefault(i, v)
     return comps
 
 
@@ -90,7 +95,7 @@ def main():
             k[1], k[2] = (KIND.get(sub.base, 'component'), sub.url) if sub else (KIND.get(k[1].split('.')[-1], 'component'), None)
     byurl = {c.url: c for c in comps.values()}
     lookups = {}  # (comp, child name) -> names looked up in it
-    named = {}    # (pkg, name) -> objects that the code creates by name
+    named = set()  # (pkg, name) of the objects that the code creates by name
 
     def kid(c, fld):
         return next((k for k in c.kids.values() if k[0] == fld[2:]), None)
@@ -119,12 +124,13 @@ def main():
             c = resolve(comps, ns, t, usings)
             if c:
                 vars_[v] = c
-        for p, n in re.findall(r'CreateObject\s*\(\s*"(\w+)"\s*,\s*"(\w+)"', text):
-            named[(p, n)] = 'component'
+        for p, n in re.findall(r'CreateObject\s*\(\s*"(\w+)"\s*,\s*"([^"]+)"', text):
+            named.add((p, n))
         pk = re.search(r'\bPackage\s*(?:=>|\{\s*get\s*\{\s*return)\s*[^;]*?(UI_[A-Za-z]+)', text)
         nm = re.search(r'\bstring\s+name\s*(?:=>|\{\s*get\s*\{\s*return)\s*(?:nameof\()?"?(\w+)', text)
-        if pk and nm and nm.group(1) != 'GetType':
-            named[(pk.group(1), nm.group(1))] = 'component'
+        cond = re.search(r'^#if\s+\w+', text, re.M)  # a screen left out of the build by a symbol
+        if pk and nm and nm.group(1) != 'GetType' and not (cond and cond.start() < text.find(' class ')):
+            named.add((pk.group(1), nm.group(1)))
         for chain, what, v in re.findall(CHAIN + r'\s*\.\s*(selectedIndex|SetSelectedIndex|selectedPage|SetSelectedPage)\s*(?:=|==|!=|\()\s*("\w+"|\d+)', text):
             r = walk(vars_, chain, usings)
             if r and r[1][2:] in r[0].ctrls.values():
@@ -140,6 +146,12 @@ def main():
             r = walk(vars_, chain, usings)
             if r and kid(*r) and kid(*r)[1] in COMPS:
                 lookups.setdefault((r[0], kid(*r)[0]), {})[name] = AS.get(as1) or KIND.get(as2, 'component')
+        for v, what, name in re.findall(r'\b(\w+)\s*\.\s*Get(Child|Controller)\s*\(\s*"(\w+)"\s*\)', text):
+            c = vars_.get(v)
+            if c and what == 'Child':
+                c.add_kid(name, 'component')
+            elif c and name not in c.ctrls.values():
+                c.ctrls[max(list(c.ctrls) + [-1]) + 1] = name
         for chain, t in re.findall(r'\(\s*' + CHAIN + r'\s+as\s+((?:UI_\w+\.)?UI_\w+)\s*\)', text) + \
                 [(b, a) for a, b in re.findall(r'\(\s*((?:UI_\w+\.)?UI_\w+)\s*\)\s*' + CHAIN + r'\b(?!\s*\.)', text)] + \
                 re.findall(CHAIN + r'\s*\.\s*As\s*<\s*((?:UI_\w+\.)?UI_\w+)\s*>', text):
@@ -155,7 +167,8 @@ def main():
             fits = [x for x in comps.values() if x is not c and set(names) <= {y[0] for y in x.kids.values()}
                     and KIND.get(x.base, 'component') == k[1]]
             fits.sort(key=lambda x: (x.pkg != c.pkg, x.pkg != 'UI_Public', len(x.kids)))
-            sub = fits[0] if fits else Comp(c.ns, c.cls + '_' + fld, {v: k for k, v in KIND.items()}[k[1]], c.pkg, c.name + '_' + fld)
+            base = next(t for t, kind in KIND.items() if kind == k[1])
+            sub = fits[0] if fits else Comp(c.ns, c.cls + '_' + fld, base, c.pkg, c.name + '_' + fld)
             if sub.url is None:
                 sub.url = c.url[:13] + 'x' + hashlib.md5(sub.name.encode()).hexdigest()[:5]
                 comps[(c.ns, sub.cls)] = byurl[sub.url] = sub
@@ -169,7 +182,7 @@ def main():
     for text in [read(f) for f in glob.glob(os.path.join(SRC, '**', '*.cs'), recursive=True)]:
         for p in re.findall(r'\b(UI_\w+)\.UI_\w+Binder\.BindAll|(?:Add|AddPackage)\s*\(\s*"(UI_[A-Za-z]+)"|\bPackageName\.(UI_\w+)', text):
             pkgs.setdefault(''.join(p), [])
-    for (p, n), kind in named.items():
+    for p, n in sorted(named):
         if not any(c.name == n for c in pkgs.get(p, [])):
             pid = pkgs[p][0].url[5:13] if pkgs.get(p) else hashlib.md5(p.encode()).hexdigest()[:8]
             pkgs.setdefault(p, []).append(Comp('', n, 'GComponent', p, n, 'ui://' + pid + 'x' + hashlib.md5(n.encode()).hexdigest()[:5]))

@@ -40,13 +40,15 @@ namespace BrinoVex
         {
         }
 
+        private bool m_destroyed;
+
         public void Destroy()
         {
-            if (gameObject == null) return;
+            if (m_destroyed) return;
+            m_destroyed = true;
             OnDisable();
             OnDestroy();
-            Object.Destroy(gameObject);
-            gameObject = null;
+            if (gameObject != null) Object.Destroy(gameObject);
         }
 
         public Coroutine StartCoroutine(IEnumerator routine)

@@ -39,8 +39,16 @@ namespace BrinoVex
             int count;
             m_refCounts.TryGetValue(package, out count);
             m_refCounts[package] = count + 1;
-            if (UIPackage.GetByName(package) == null)
+            if (UIPackage.GetByName(package) != null) return;
+            try
+            {
                 UIPackage.AddPackage(package);
+            }
+            catch (Exception e)
+            {
+                // A package that fails to load is logged, as a failed bundle load would be.
+                UnityEngine.Debug.LogError("UILoadAgent: " + e.Message);
+            }
         }
 
         private void Unload(string package)

@@ -7,30 +7,37 @@ namespace BrinoVex
     /// </summary>
     public class UIViewBase
     {
-        private GComponent m_uiRoot;
-        private UIWindowBase m_ownerWindow;
+        /// <summary>
+        /// The view's component.
+        /// </summary>
+        public GComponent m_ui;
+
+        /// <summary>
+        /// The window the view belongs to.
+        /// </summary>
+        protected UIWindowBase m_mainUIBase;
 
         public bool isOpen;
 
         public virtual void Init(GComponent ui)
         {
-            m_uiRoot = ui;
+            m_ui = ui;
         }
 
         public virtual void Init(GComponent ui, UIWindowBase window)
         {
-            m_uiRoot = ui;
-            m_ownerWindow = window;
+            m_ui = ui;
+            m_mainUIBase = window;
         }
 
         public T getUiWindow<T>() where T : GComponent
         {
-            return m_uiRoot as T;
+            return m_ui as T;
         }
 
         public T getWindow<T>() where T : UIWindowBase
         {
-            return m_ownerWindow as T;
+            return m_mainUIBase as T;
         }
 
         public virtual void Show(params object[] data)
@@ -65,8 +72,8 @@ namespace BrinoVex
         public virtual void OnDestroy()
         {
             isOpen = false;
-            m_uiRoot = null;
-            m_ownerWindow = null;
+            m_ui = null;
+            m_mainUIBase = null;
         }
     }
 }

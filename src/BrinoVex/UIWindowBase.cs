@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using FairyGUI;
+using Spine;
 using UnityEngine;
+using Zero;
 
 namespace BrinoVex
 {
@@ -104,6 +106,37 @@ namespace BrinoVex
         {
         }
 
+        private readonly List<KeyValuePair<int, GObject>> m_redDots = new List<KeyValuePair<int, GObject>>();
+
+        /// <summary>
+        /// Shows dot while red dot id is on; the registration ends when the window is destroyed.
+        /// </summary>
+        public void RegisterRedDot(int id, GObject dot)
+        {
+            if (dot == null) return;
+            RedDotManager.Ins.Register(id, dot);
+            m_redDots.Add(new KeyValuePair<int, GObject>(id, dot));
+        }
+
+        /// <summary>
+        /// Plays a spine animation on track 0 of the loader; onComplete is called at its end.
+        /// </summary>
+        public void Play(GLoader3D loader, string animation, bool loop, AnimationState.TrackEntryDelegate onComplete = null)
+        {
+            var entry = loader.spineAnimation.state.SetAnimation(0, animation, loop);
+            if (onComplete != null)
+                entry.Complete += onComplete;
+        }
+
+        /// <summary>
+        /// Shows the texture name.ext of the texture bundle in the loader (loaded at once here, async or not).
+        /// </summary>
+        public void SetTexture(GLoader loader, string textureName, string ext, bool async = false)
+        {
+            var texture = ResMgr.Ins.Load<Texture2D>("texture.ab", textureName + "." + ext);
+            loader.texture = texture == null ? null : new NTexture(texture);
+        }
+
         public virtual void Update(float deltaTime)
         {
         }
@@ -127,6 +160,9 @@ namespace BrinoVex
         public virtual void OnDestroy()
         {
             isOpen = false;
+            foreach (var pair in m_redDots)
+                RedDotManager.Ins.Unregister(pair.Key, pair.Value);
+            m_redDots.Clear();
             if (caq != null)
             {
                 caq.Dispose();

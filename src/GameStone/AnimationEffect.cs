@@ -7,6 +7,6 @@ namespace GameStone
     /// </summary>
     public class AnimationEffect : MonoBehaviour
     {
-        public ThingAnimator animator = new ThingAnimator();
+        public ThingAnimator animator = new Simple2DAnimator();
     }
 }

@@ -11,5 +11,6 @@ namespace GameStone
         public bool isPlayerPet;
         public bool isDead;
         public BattleUnitData data;
+        public ThingObj entity;
     }
 }

@@ -12,6 +12,8 @@ namespace GameStone
         public int ani;
         public bool isPlayer;
         public int selfSide;
+        public int hp;
+        public int maxHp;
         public int earth;
         public int water;
         public int fire;

@@ -7,7 +7,7 @@ namespace GameStone
     /// A character standing on the map or in a battle: its grid place, facing and action, and the
     /// name plate and head marks above it. Drawing, colours and effects are not done here.
     /// </summary>
-    public class ThingObj : MonoBehaviour
+    public class ThingObj : ThingBase
     {
         public long uId;
         public int thingType;
@@ -18,14 +18,15 @@ namespace GameStone
         public GComponent mheadStatueComponent;
         public GComponent titleHeadStatueComponent;
         public ThingAnimator animator = new ThingAnimator();
+        public SyncModule syncModule = new SyncModule();
 
-        private int m_x;
-        private int m_y;
         private int m_direction;
         private int m_animationType;
         private uint m_aniId;
 
         public long UniqueId { get { return uId; } }
+
+        public uint animationDataId { get { return m_aniId; } }
 
         public SpriteRenderer spriteRenderer { get { return animator.spriteRenderer; } }
 
@@ -34,10 +35,15 @@ namespace GameStone
             m_aniId = aniId;
         }
 
+        /// <summary>
+        /// Puts the thing on grid cell (x, y), its transform on the cell's corner.
+        /// </summary>
         public void SetPosWithLocationXY(int x, int y)
         {
-            m_x = x;
-            m_y = y;
+            pox = x;
+            poy = y;
+            Vector2 pos = XSingleton<SceneMgr>.Singleton.MapLayer.GetTileDrawPos(x, y);
+            transform.localPosition = new Vector3(pos.x, pos.y, transform.localPosition.z);
         }
 
         public void setPosWithLocation(int x, int y)
@@ -92,6 +98,22 @@ namespace GameStone
             }
         }
 
+        /// <summary>
+        /// Turns the model one facing clockwise.
+        /// </summary>
+        public void Rotate()
+        {
+            m_direction = (m_direction + 1) % 8;
+        }
+
+        public void SetBreathLight(bool state)
+        {
+        }
+
+        public void SetBreathLinghtColor(Color color)
+        {
+        }
+
         public void SetWalkAni()
         {
         }
@@ -124,6 +146,22 @@ namespace GameStone
             if (nameLable != null)
             {
                 nameLable.visible = false;
+            }
+        }
+
+        public void hideHeadStatue()
+        {
+            if (headStatueComponent != null)
+            {
+                headStatueComponent.visible = false;
+            }
+        }
+
+        public void hideTitleHeadStatue()
+        {
+            if (titleHeadStatueComponent != null)
+            {
+                titleHeadStatueComponent.visible = false;
             }
         }
 

@@ -97,6 +97,14 @@ namespace ILGame
         CarefullySelectWarMakes = 71,//慎重战位
         MonthCardActivity = 72,//月卡大放送
         TurnLotteryNew = 73,//周年转盘抽奖活动
+        BloodyBattleOfWarMakes = 74,//血战战令
+        FinalBattleOfWarMakes = 75,//决战战令
+        FoodieBattle = 76,//吃货大作战
+        RebirthCasesNew = 77,
+        RebirthCasesTwoNew = 78,
+        FubenHellWar = 79,
+        LimitCollectShop = 80,
+        AnswerCode = 81,
 
         /// <summary>
         /// This entry is listed before 1000 but is numbered 1001, so source order does not follow

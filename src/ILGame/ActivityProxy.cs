@@ -8,14 +8,11 @@ using HiSocket.Common;
 
 using Object = UnityEngine.Object;
 using GameStone;
-using NetUtil = global::NetUtil;
 using ProtoVO;
-using FGUIUtils = global::FGUIUtils;
 using ConfigHeroVO = global::ConfigHeroVO;
 using ConfigGuildMgr = global::ConfigGuildMgr;
 using ConfigGuildVO = global::ConfigGuildVO;
 using ConfigChestVO = global::ConfigChestVO;
-using DG.Tweening;
 using FairyGUI;
 using BrinoVex;
 

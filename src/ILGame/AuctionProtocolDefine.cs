@@ -9,7 +9,10 @@ namespace ILGame
         Sell=1,//寄售
         SellList=2,//寄售列表
         Collected=3,//收藏
-        Stall=4//摆摊
+        Stall=4,//摆摊
+        // Tabs of AuctionNewWindow shown by the shop view, which lists them as SellList and Collected
+        Record=SellList,
+        Collect=Collected
     }
 
     public enum AuctionGoodsType

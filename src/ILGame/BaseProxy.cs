@@ -31,6 +31,16 @@ namespace ILGame
           TcpNetworkMgr.Ins.RemoveMsgEvent(type, msgID);
         }
 
+        public void Add(TcpType type, ProtoVO.PBProtocol msgID, System.Action<ByteBuf> msgCallback)
+        {
+            Add(type, (int)msgID, msgCallback);
+        }
+
+        public void Remove(TcpType type, ProtoVO.PBProtocol msgID)
+        {
+            Remove(type, (int)msgID);
+        }
+
         /// <summary>
         /// Every call here goes through TcpNetworkMgr.Ins.
         /// </summary>

@@ -1,7 +1,7 @@
 namespace ILGame
 {
     /// <summary>
-    /// No values are given, so members take 0, 1 and 2 from declaration order, and inserting a
+    /// No values are given, so members take 0 to 3 from declaration order, and inserting a
     /// member renumbers the ones after it.
     /// </summary>
     internal enum EffectTipsType
@@ -9,6 +9,7 @@ namespace ILGame
         TeamApply, //　发来组队申请
         TeamInvite, //　发来组队邀请
         AddFriend, //　发来好友邀请
+        LEVEL_UPGRADE,  //角色升级
     }
 
     /// <summary>

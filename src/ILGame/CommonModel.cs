@@ -41,11 +41,6 @@ namespace ILGame
     }
 }
 
-enum EffectTipsType
-{
-    LEVEL_UPGRADE,  //角色升级
-}
-
 namespace ILGame
 {
     class CommonModel : HotSingleton<CommonModel>

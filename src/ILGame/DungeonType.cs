@@ -33,6 +33,11 @@ namespace ILGame
         /// <summary>
         /// 宠物性格
         /// </summary>
-        PetNature = 5
+        PetNature = 5,
+
+        /// <summary>
+        /// 爬塔Boss结算 (the tower's own result, opened with Tower)
+        /// </summary>
+        towerBoss = Tower
     }
 }

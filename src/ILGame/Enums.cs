@@ -16,7 +16,14 @@ namespace ILGame {
 		EquipEdgeIdentify  = 11,//神量打造鉴定
 		EquipEdgeUpgrade   = 12,//神量打造强化
 		EquipEdgeGemInlay  = 13, //神量打造镶嵌
+		EquipEnhance = 5,
+		EquipMaterialReheat = 6,
+		EquipAntiquesSurrender = 14,
+		EquipRelicRefining = 15,
+		EquipRelicAbsorb = 16,
 		EquipArtifact = 21,//神器
+		EquipRelicReduction = 22,
+		EquipRanRefine = 23,
 	}
 
 	//外部功能类型
@@ -26,10 +33,11 @@ namespace ILGame {
 		UNIONSDK_TO_LOGIN=1001,           //登录
 		UNIONSDK_TO_PAY=1002,             //充值
 		CMD_GET_IM_MSG=2001,              //获取在线聊天消息信息指令
+		IM_GET_MSG=CMD_GET_IM_MSG,        //请求在线聊天消息 (unity->native, same code as the reply)
 		CMD_SET_IM_STATUS=2002,                 //设置IM是否上线
-		SET_LANGUAGE=2003,            //更改语言
+		SETLANG=2003,            //更改语言
 		OPEN_COMMUNITY=2004,            //打开社区,语言为中文切换
-		PC_SETWINDOW_SIZE = 30001,    //设置PC窗口大小
+		UNIONSDK_SETWINDOW_SIZE = 30001,    //设置PC窗口大小
 
 		/// <summary>
 		/// Send codes in the 40001 block travel unity to native; the matching receive codes sit in
@@ -110,6 +118,18 @@ namespace ILGame {
 		SpiritRevive						= 16,				//宠物死亡后使用血清复活
 		ItemRevive							= 17,				//宠物死亡后使用道具复活
 		ItemAddPower						= 18,				//战斗中使用能量果实
+
+		// Auto-battle slots: 0 first action, 1 later actions
+		PlayerFight0 = PlayerFirstAction,
+		PlayerFight1 = PlayerNormalAction,
+		PetFight0 = PetFirstAction,
+		PetFight1 = PetNormalAction,
+
+		// value1 of a player action slot: the command codes of SettingItem's cmdList {11, 12, 13, 14}
+		PlayerNormalAttack = 11,	//普通攻击
+		PlayerPetGive = 12,		//防御
+		PlayerSKill = 13,		//技能
+		PlayerActive = 14,		//捕捉
 	}
 
 	// 战斗设置指令类型
@@ -141,6 +161,8 @@ namespace ILGame {
 		PetAtlasCollect											= 2,				//图鉴收录
 		PetDeptUpgrade											= 3,				//宠物培养
 		PetExchangeAddition										= 4,				//宠物转让增加面板
+		PetExchangeSelcetPet = PetExchange,
+		PetExchangeAdditonSelcetPet = PetExchangeAddition,
 	}
 
 	//宠物属性界面
@@ -198,6 +220,7 @@ namespace ILGame {
         FamilyBossRewardItem,// 组队随机平分奖励界面传入几率
         StoreHouseWorldItem, //仓库世界道具
         StoreHouseWorldBagItem, //仓库世界包裹道具
+        SystemRewardItem, //系统奖励道具
 	}
 
 	// 贸易类型
@@ -281,6 +304,19 @@ namespace ILGame {
         RoleAuraShop = 23,  //角色光环皮肤商店
 		LimitActivityNewQuotaGift = 24, //限时新活动超值礼包商店
 		CarefullySelectShop = 25,  //精挑细选
+		CarefullySelectWarMakes = 26,  //精挑细选战令
+		TraveOderShop = 27,  //远行商人
+		CommonShop = 28,  //可刷新的普通商店
+
+		// Names under which StoreModel loads the tables that ShopItem reads for the shops above
+		BindingDiamondShop = BindDiamondShop,
+		StoneShop = Market_24,
+		SeashellShopNew = SeashellShop,
+		CollectionShop = PointsShop,
+		CollectionShopNew = LimitTimePointsShop,
+		Chat = SeasonWarMakesShop,
+		SpoilsWar = ImpactFortShop,
+		VIPShop = VipLimitShop,
     }
 
 	// 宠物拍卖条件
@@ -313,6 +349,13 @@ namespace ILGame {
 		LoadProgressChanged		= 4, //webview实例网页加载进度变化
 		UrlChanged				= 5, //页面跳转
 		MessageEvent			= 6, //网页记载请求把通知传给Unity层 MessageHandler
+
+		// Names of the events that WebviewMgr raises
+		EVENT_WEBVIEW_LOAD_PROGRESS = LoadProgressChanged,
+		EVENT_WEBVIEW_LOAD_PAGE = UrlChanged,
+		EVENT_WEBVIEW_MESSAGE = MessageEvent,
+		// Sent on SDK_EVENT_WEBVIEW, where 1 is open and 0 closed
+		EVENT_WEBVIEW_CLOSE = 0,
 	}
 
 	public enum WebviewPostMessageType
@@ -321,6 +364,7 @@ namespace ILGame {
 		/// Only one message type is defined, at 103, so other codes have no member.
 		/// </summary>
 		CLOSE_ALL_PAGES = 103,	// 关闭活动
+		TYPE_CLOSE_WEBVIEW = CLOSE_ALL_PAGES,
 	}
 
 	/// <summary> T ID ** Name **  宠物伙伴解锁判断类型</summary>
@@ -335,6 +379,9 @@ namespace ILGame {
 		Vip         = 6,    // VIP
 		MainTaskId  = 7,    // 主线任务Id
 		BigVip      = 8,    // 大会员
+		UnlockByMoney     = 9,    // 付费解锁
+		UnlockByTask      = 10,   // 任务解锁
+		UnlockByMoneyTask = 11,   // 付费加任务解锁
 	}
 
 	/// <summary>

@@ -104,6 +104,10 @@ namespace ILGame
         {
         }
 
+        public void GetAudioResultText(string filePath, string fileId, Action<int, string, string, string> completeCallback)
+        {
+        }
+
         public void Download(string url, string filePath, Action<int, string, string, string> completeCallback)
         {
         }

@@ -10,10 +10,15 @@ namespace ILGame
     /// </summary>
     public class ILContent : AView
     {
+        private static ILContent s_current;
+
         public GameObject WebViewPanel { get; private set; }
 
         protected override void OnInit(object data)
         {
+            // A new scene's content replaces the last one, as a scene load would.
+            if (s_current != null) s_current.Destroy();
+            s_current = this;
             Bind<StageMgr>("Stage");
             Bind<UIStageMgr>("UIStage");
             Bind<UIPanelMgr>("UIPanel");
@@ -23,6 +28,7 @@ namespace ILGame
 
         protected override void OnDestroy()
         {
+            if (s_current == this) s_current = null;
             // The containers go with this object; free their single-instance slots.
             if (StageMgr.Ins != null) StageMgr.Ins.Destroy();
             if (UIStageMgr.Ins != null) UIStageMgr.Ins.Destroy();

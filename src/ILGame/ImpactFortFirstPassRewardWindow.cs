@@ -4,7 +4,7 @@ using ProtoVO;
 using UI_ImpactFort;
 using UnityEngine.Events;
 using BrinoVex;
-using EventDispatcher = ZeroHot.EventDispatcher;
+using EventDispatcher = BrinoVex.EventDispatcher;
 
 namespace ILGame
 {

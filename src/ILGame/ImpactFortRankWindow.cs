@@ -3,7 +3,7 @@ using FairyGUI;
 using UI_ImpactFort;
 using UnityEngine;
 using BrinoVex;
-using EventDispatcher = ZeroHot.EventDispatcher;
+using EventDispatcher = BrinoVex.EventDispatcher;
 
 namespace ILGame
 {
@@ -85,7 +85,7 @@ namespace ILGame
                 m_myRank.Rank > 0 ? string.Format("{0}", m_myRank.Rank) : FGUIUtils.FormatStringByLangID(520115);
             window.m_myRank.m_value1.text = string.Format("{0}", m_myRank.Value1);
             // Value2 is shown as hours, minutes and seconds; Value1 as a plain number.
-            window.m_myRank.m_value2.text = Zero.Utils.TimeHourMinuteSec(m_myRank.Value2, false);
+            window.m_myRank.m_value2.text = Utils.TimeHourMinuteSec(m_myRank.Value2, false);
         }
 
         private void updateRankInfo(int rankType)
@@ -151,7 +151,7 @@ namespace ILGame
 
                 item.m_name.text = rank.Name;
                 item.m_value1.text = rank.Value1.ToString();
-                item.m_value2.text = Zero.Utils.TimeHourMinuteSec(rank.Value2, false);
+                item.m_value2.text = Utils.TimeHourMinuteSec(rank.Value2, false);
 
                 item.data = rank;
                 // Reused cells get the click handler added on each render.

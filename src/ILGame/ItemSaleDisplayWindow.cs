@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using UI_Public;
 using UI_Bag;
 using BrinoVex;
 

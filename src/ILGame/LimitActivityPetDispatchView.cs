@@ -4,7 +4,7 @@ using FairyGUI;
 using Zero;
 using BrinoVex;
 using ProtoVO;
-using EventDispatcher = ZeroHot.EventDispatcher;
+using EventDispatcher = BrinoVex.EventDispatcher;
 namespace ILGame
 {
     /// <summary>

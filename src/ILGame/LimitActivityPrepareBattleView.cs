@@ -5,7 +5,7 @@ using UnityEngine;
 using FairyGUI;
 using BrinoVex;
 using ProtoVO;
-using EventDispatcher = ZeroHot.EventDispatcher;
+using EventDispatcher = BrinoVex.EventDispatcher;
 namespace ILGame
 {
     /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using GameStone;
 using System.Collections.Generic;
 using BrinoVex;
 using HiSocket.Common;

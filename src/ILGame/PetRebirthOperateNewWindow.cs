@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DG.Tweening;
 using FairyGUI;
 using ProtoVO;
 using UI_Public;

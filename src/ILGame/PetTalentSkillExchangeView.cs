@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using FairyGUI;
 using UnityEngine;
-using DG.Tweening;
 using System.Linq;
 using UniRx;
 using UI_Pet;

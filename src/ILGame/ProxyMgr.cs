@@ -1,4 +1,3 @@
-using DG.Tweening;
 using HiSocket.Common;
 using HiSocket.Message;
 

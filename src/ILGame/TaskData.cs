@@ -3,7 +3,6 @@ using ProtoVO;
 using UnityEngine;
 using Zero;
 using BrinoVex;
-using NpcChat = ProtoVO.NpcChat;
 using Object = UnityEngine.Object;
 
 namespace ILGame

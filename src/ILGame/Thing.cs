@@ -5,7 +5,6 @@ namespace ILGame
     using Zero;
     using System.Collections.Generic;
     using System.Linq;
-    using DG.Tweening;
     using FairyGUI;
     using GameStone;
     using ProtoVO;

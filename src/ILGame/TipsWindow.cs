@@ -1,4 +1,5 @@
 using UI_Public;
+using BrinoVex;
 
 namespace ILGame
 {

@@ -53,6 +53,7 @@ namespace ILGame
         STALL = 16,  //摆摊
         PARTNER = 17,//战队成员
         ROBOT = 18, // 机器人
+        Partner = PARTNER,
     }
 
     //自动查找路径NPC 类型
@@ -242,6 +243,9 @@ namespace ILGame
         Nationalparade,  //国庆大游行
         NoviceTrial,  //抄墓试炼npc
         sideTaskNpc, //支线
+        monster,
+        waylay,
+        BattleObelisk,
     }
 
     //道具ID
@@ -283,11 +287,15 @@ namespace ILGame
         Head = 3,        // 头盔
         UpJewelry = 4,   // 上饰品
         DownJewelry = 5,  // 下饰品
+        JewelryPosition = UpJewelry,  // placeApparel of both jewelry slots
+        AntiquesSurrender = 6,  // 古董
+        RanOre = 7,       // 陨矿
+        WeaponDebris = 8, // 武器碎片
     }
 
     public enum WarningMode
     {
-        YesNo,
+        YesOrNo,
         Sure
     }
 
@@ -343,6 +351,7 @@ namespace ILGame
         TcpGame = 1,
         TcpWorld = 2,
         TcpLockStep = 3,
+        TcpTeam = 4,
     }
 
     /// <summary>
@@ -351,12 +360,12 @@ namespace ILGame
     public enum GThingType
     {
         thing = 0,      //基础类
-        role = 1,       //主角类
+        gRole = 1,      //主角类
         player = 2,     //玩家类
         monster = 3,    //怪物类
         npc = 4,        //NPC类
         pet = 5,        //宠物类
-        transfer = 6,   //传送门类
+        transferPoint = 6,   //传送门类
         pendant = 98,   //挂件类
         drop = 99,      //掉落类
         cursor = 100,   //光标类

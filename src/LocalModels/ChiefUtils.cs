@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using ILGame;
-namespace LocalModels
+namespace ILGame
 {
     public class ChiefUtils
     {

@@ -1,6 +1,5 @@
 using FairyGUI;
 using UniRx;
-using DG.Tweening;
 namespace PrivilegeShowViewTimer
 {
     /// <summary>

@@ -551,16 +551,16 @@ namespace ProtoVO
         /// This Ack takes 1022, the number right after the send-to-foster request at 1021. The
         /// foster requests that follow, from 1023 to 1027, run on without Ack values between them.
         /// </summary>
-        AckPetMmfoster = 1022,
+        AckPetMMFoster = 1022,
         //开始寄养
-        ReqPetMmstartFoster=1023,
+        ReqPetMMStartFoster=1023,
         /// <summary>
         /// Codes 1024 to 1027 are requests only. No Ack values are set aside between them.
         /// </summary>
-        ReqPetMmfosterTake = 1024,
-        ReqPetMmfoster = 1025,
-        ReqPetMmgridUnlock = 1026,
-        ReqPetMmquitFoster = 1027,
+        ReqPetMMFosterTake = 1024,
+        ReqPetMMFoster = 1025,
+        ReqPetMMGridUnlock = 1026,
+        ReqPetMMQuitFoster = 1027,
         //交换灵兽装备
         ReqPetEquipExchange = 1028,
         //开启狼王
@@ -1212,7 +1212,7 @@ namespace ProtoVO
         /// <summary>
         /// The VIP codes start at 2750. This push comes first.
         /// </summary>
-        AckVipactivityInfo = 2750,
+        AckVIPActivityInfo = 2750,
         /// <summary>
         /// This activate request has no paired Ack.
         /// </summary>
@@ -2769,7 +2769,7 @@ namespace ProtoVO
         /// <summary>
         /// This is the reply to 5423.
         /// </summary>
-        AckTradeHouseBooth = 5424,
+        AckOpenTradeHouseBooth = 5424,
         //取消持有订单请求
         ReqTradeHouseCancelOrder = 5425,
         /// <summary>

@@ -4,7 +4,7 @@ using Zero;
 using BrinoVex;
 using ProtoVO;
 using UnityEngine;
-using static ConfigDefinitionVO;
+using static ILGame.ConfigDefinitionVO;
 
 namespace ILGame
 {

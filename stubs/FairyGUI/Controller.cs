@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace FairyGUI
 {
-    public class Controller
+    public class Controller : EventSender
     {
         public string name;
         public GComponent parent;

@@ -1,9 +1,9 @@
-// Stands in for FairyGUI's display list (DisplayObject, Container, Stage, UIPanel, GoWrapper): kept as plain nodes, nothing is drawn.
+// Stands in for FairyGUI's display list (DisplayObject, Container): kept as plain nodes, nothing is drawn.
 using UnityEngine;
 
 namespace FairyGUI
 {
-    public class DisplayObject
+    public class DisplayObject : EventSender
     {
         public string name;
         public bool perspective;

@@ -17,9 +17,17 @@ namespace FairyGUI
         public Vector2 position => new Vector2(x, y);
     }
 
+    /// <summary>What sends events: objects, display objects, controllers and gestures (FairyGUI's
+    /// dispatcher base, under another name since the game has its own EventDispatcher). Handlers read
+    /// the sender's data.</summary>
+    public class EventSender
+    {
+        public object data;
+    }
+
     public class EventContext
     {
-        public object sender;
+        public EventSender sender;
         public object data;
         public InputEvent inputEvent = new InputEvent();
         internal bool m_stopped;
@@ -32,13 +40,13 @@ namespace FairyGUI
     /// <summary>Listeners of one event type on one owner; Call runs them in the order they were added.</summary>
     public class EventListener
     {
-        private readonly object m_owner;
+        private readonly EventSender m_owner;
         private readonly string m_type;
         private readonly List<Delegate> m_callbacks = new List<Delegate>();
         // Behaviour of the object itself (a button toggling, ...): runs on a full click, before the listeners, and Clear keeps it.
         internal EventCallback1 builtIn;
 
-        public EventListener(object owner, string type)
+        public EventListener(EventSender owner, string type)
         {
             m_owner = owner;
             m_type = type;

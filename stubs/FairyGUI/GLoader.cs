@@ -141,7 +141,7 @@ namespace FairyGUI
             }
         }
 
-        public void SetPlaySettings(int start, int end, int times, int endAt)
+        public void SetPlaySettings(int start, int end, int times, int endAt = -1)
         {
             m_times = times;
             frame = start;
@@ -175,7 +175,7 @@ namespace FairyGUI
         public bool playing { get => m_clip.playing; set => m_clip.playing = value; }
         public int frame { get => m_clip.frame; set => m_clip.frame = value; }
         public float timeScale { get => m_clip.timeScale; set => m_clip.timeScale = value; }
-        public void SetPlaySettings(int start, int end, int times, int endAt) { m_clip.SetPlaySettings(start, end, times, endAt); }
+        public void SetPlaySettings(int start, int end, int times, int endAt = -1) { m_clip.SetPlaySettings(start, end, times, endAt); }
 
         public override void Dispose()
         {

@@ -4,11 +4,10 @@ using UnityEngine;
 
 namespace FairyGUI
 {
-    public class GObject
+    public class GObject : EventSender
     {
         public string id;
         public string name = string.Empty;
-        public object data;
         public PackageItem packageItem;
         public GTreeNode treeNode { get; internal set; }
         public GComponent parent { get; internal set; }
@@ -157,7 +156,7 @@ namespace FairyGUI
             SetSize(GRoot.inst.width, GRoot.inst.height);
         }
 
-        public void InvalidateBatchingState() { }
+        public void InvalidateBatchingState(bool childrenChanged = false) { }
         public bool pivotAsAnchor { get; set; }
 
         public void RemoveEventListeners()

@@ -132,8 +132,9 @@ namespace FairyGUI
 
         public void ScrollTop(bool ani = false) { posY = 0; }
         public void ScrollBottom(bool ani = false) { }
-        public void ScrollLeft(bool ani = false) { posX = 0; }
-        public void ScrollRight(bool ani = false) { }
+        /// <summary>Moves the view ratio steps left (not past the start) or right.</summary>
+        public void ScrollLeft(float ratio = 1, bool ani = false) { posX = System.Math.Max(0, posX - scrollStep * ratio); }
+        public void ScrollRight(float ratio = 1, bool ani = false) { posX += scrollStep * ratio; }
         public void ScrollDown(float ratio = 1, bool ani = false) { }
     }
 
@@ -208,7 +209,7 @@ namespace FairyGUI
         }
     }
 
-    public class LongPressGesture
+    public class LongPressGesture : EventSender
     {
         public GObject host { get; private set; }
         public bool once;
@@ -229,7 +230,7 @@ namespace FairyGUI
         public void Dispose() { }
     }
 
-    public class PinchGesture
+    public class PinchGesture : EventSender
     {
         public GObject host { get; private set; }
         public float scale = 1;
@@ -269,6 +270,7 @@ namespace FairyGUI
     /// <summary>A behaviour that builds one package component (packageName/componentName) into ui.</summary>
     public class UIPanel : MonoBehaviour
     {
+        public readonly Container container = new Container();
         public string packageName;
         public string componentName;
         public GComponent ui { get; private set; }

@@ -13,7 +13,7 @@ namespace FairyGUI
         public int size = 12;
         public Color color = Color.black;
         public int letterSpacing;
-        public int outline;
+        public float outline;
         public AlignType align;
     }
 
@@ -25,7 +25,7 @@ namespace FairyGUI
         public AlignType align;
         public VertAlignType verticalAlign;
         public bool singleLine;
-        public int stroke;
+        public float stroke;
         public Color strokeColor;
 
         public override string text

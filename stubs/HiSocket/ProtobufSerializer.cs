@@ -18,5 +18,13 @@ namespace HiSocket.Message
             int no = needEnCode ? Interlocked.Increment(ref s_sequence) : 0;
             return new ByteBuf(type, no, message.ToByteArray());
         }
+
+        /// <summary>
+        /// The same with the message type given as a protocol enum member (its int value).
+        /// </summary>
+        public static ByteBuf Serialize<TType, T>(TType type, bool needEnCode, T message) where TType : System.Enum where T : IMessage
+        {
+            return Serialize(System.Convert.ToInt32(type), needEnCode, message);
+        }
     }
 }

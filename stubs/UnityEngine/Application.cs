@@ -1,5 +1,4 @@
 // Stand-in for UnityEngine.Application (Unity isn't on this machine): a Windows desktop build whose folders the host sets through EngineLoop.
-using System;
 using System.IO;
 
 namespace UnityEngine
@@ -9,28 +8,22 @@ namespace UnityEngine
         public static RuntimePlatform platform => RuntimePlatform.WindowsPlayer;
         public static bool isPlaying => true;
         public static bool isEditor => false;
-        public static bool isMobilePlatform => false;
         public static string identifier { get; set; } = "com.game.client";
         public static string version { get; set; } = "1.0.0";
-        public static string productName { get; set; } = "Game";
         public static int targetFrameRate { get; set; } = -1;
-        public static bool runInBackground { get; set; } = true;
         public static NetworkReachability internetReachability => NetworkReachability.ReachableViaLocalAreaNetwork;
-        public static SystemLanguage systemLanguage => SystemLanguage.ChineseSimplified;
 
         public static string persistentDataPath => EngineLoop.PersistentRoot ?? Path.Combine(Path.GetTempPath(), "game-persistent");
         public static string streamingAssetsPath => EngineLoop.StreamingRoot ?? EngineLoop.AssetsRoot;
         public static string dataPath => EngineLoop.DataRoot ?? EngineLoop.AssetsRoot;
-        public static string temporaryCachePath => Path.Combine(persistentDataPath, "cache");
 
+        // Set by Quit, for the host to end its frame loop.
         public static bool QuitRequested { get; private set; }
-        public static event Action quitting;
 
         public static void Quit() { Quit(0); }
         public static void Quit(int exitCode)
         {
             QuitRequested = true;
-            quitting?.Invoke();
         }
 
         // No browser here: the address is only logged.
@@ -55,14 +48,5 @@ namespace UnityEngine
         NotReachable,
         ReachableViaCarrierDataNetwork,
         ReachableViaLocalAreaNetwork
-    }
-
-    public enum SystemLanguage
-    {
-        Chinese = 6,
-        English = 10,
-        ChineseSimplified = 40,
-        ChineseTraditional = 41,
-        Unknown = 42
     }
 }

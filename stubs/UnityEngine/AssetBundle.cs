@@ -22,11 +22,6 @@ namespace UnityEngine
 
         public static AssetBundle LoadFromFile(string path) => Open(path);
         public static AssetBundle LoadFromFile(string path, uint crc, ulong offset) => Open(path);
-        public static AssetBundleCreateRequest LoadFromFileAsync(string path) => new AssetBundleCreateRequest(Open(path));
-        public static AssetBundle LoadFromMemory(byte[] binary) => new AssetBundle { m_root = EngineLoop.AssetsRoot };
-        public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary) => new AssetBundleCreateRequest(LoadFromMemory(binary));
-        public static AssetBundle[] GetAllLoadedAssetBundles() => s_loaded.ToArray();
-        public static void UnloadAllAssetBundles(bool unloadAllObjects) { s_loaded.Clear(); }
 
         public Object LoadAsset(string name) => LoadAsset(name, typeof(Object));
         public T LoadAsset<T>(string name) where T : Object => (T)LoadAsset(name, typeof(T));
@@ -35,20 +30,12 @@ namespace UnityEngine
         public AssetBundleRequest LoadAssetAsync<T>(string name) where T : Object => new AssetBundleRequest(LoadAsset<T>(name));
         public AssetBundleRequest LoadAssetAsync(string name, Type type) => new AssetBundleRequest(LoadAsset(name, type));
         public bool Contains(string name) => AssetStore.FindFile(m_root, name) != null;
-        public string[] GetAllAssetNames() => Directory.Exists(m_root) ? Directory.GetFiles(m_root) : new string[0];
 
         public void Unload(bool unloadAllLoadedObjects) { s_loaded.Remove(this); }
-    }
-
-    public class AssetBundleCreateRequest : AsyncOperation
-    {
-        internal AssetBundleCreateRequest(AssetBundle bundle) { assetBundle = bundle; }
-        public AssetBundle assetBundle { get; }
     }
 
     public class AssetBundleRequest : ResourceRequest
     {
         internal AssetBundleRequest(Object asset) : base(asset) { }
-        public Object[] allAssets => new[] { asset };
     }
 }

@@ -26,9 +26,6 @@ namespace UnityEngine
     {
         public virtual int width { get; set; }
         public virtual int height { get; set; }
-        public FilterMode filterMode { get; set; }
-        public TextureWrapMode wrapMode { get; set; }
-        public int anisoLevel { get; set; }
     }
 
     public class Texture2D : Texture
@@ -39,20 +36,13 @@ namespace UnityEngine
         public Texture2D(int width, int height, TextureFormat textureFormat, bool mipChain) : this(width, height) { format = textureFormat; }
 
         public TextureFormat format { get; private set; } = TextureFormat.RGBA32;
-        public static Texture2D whiteTexture => new Texture2D(4, 4);
-        public static Texture2D blackTexture => new Texture2D(4, 4);
 
         public void SetPixels32(Color32[] colors) { m_pixels = colors; }
         public Color32[] GetPixels32() => m_pixels ?? new Color32[width * height];
-        public void SetPixel(int x, int y, Color color) { }
-        public Color GetPixel(int x, int y) => Color.clear;
         public void ReadPixels(Rect source, int destX, int destY) { }
         public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps) { }
         public void Apply() { }
         public void Apply(bool updateMipmaps) { }
-        public bool LoadImage(byte[] data) => true;
-        public byte[] EncodeToPNG() => new byte[0];
-        public byte[] EncodeToJPG() => new byte[0];
         public bool Resize(int width, int height) { this.width = width; this.height = height; return true; }
     }
 
@@ -83,7 +73,6 @@ namespace UnityEngine
         public Rect rect { get; private set; }
         public Vector2 pivot { get; private set; }
         public Rect textureRect => rect;
-        public Vector4 border { get; private set; }
         public float pixelsPerUnit { get; private set; } = 100f;
 
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => Create(texture, rect, pivot, 100f);
@@ -94,7 +83,6 @@ namespace UnityEngine
     public class Shader : Object
     {
         public static Shader Find(string name) => new Shader { name = name };
-        public static int PropertyToID(string name) => name.GetHashCode();
     }
 
     public class Material : Object
@@ -104,35 +92,16 @@ namespace UnityEngine
 
         public Shader shader { get; set; }
         public Color color { get; set; } = Color.white;
-        public Texture mainTexture { get; set; }
-        public int renderQueue { get; set; }
-        public string[] shaderKeywords { get; set; } = new string[0];
-
-        public void SetFloat(string name, float value) { }
-        public void SetFloat(int nameID, float value) { }
         public void SetInt(string name, int value) { }
-        public void SetColor(string name, Color value) { }
-        public void SetColor(int nameID, Color value) { }
-        public void SetVector(string name, Vector4 value) { }
         public void SetTexture(string name, Texture value) { }
         public void SetTexture(int nameID, Texture value) { }
-        public void EnableKeyword(string keyword) { }
-        public void DisableKeyword(string keyword) { }
-        public bool HasProperty(string name) => false;
     }
 
     public class AudioClip : Object
     {
         public float length => 0f;
-        public int samples => 0;
         public int channels => 1;
         public int frequency => 44100;
-    }
-
-    public class Font : Object
-    {
-        public Font() { }
-        public Font(string name) { this.name = name; }
     }
 
     public enum TextureFormat
@@ -143,20 +112,5 @@ namespace UnityEngine
         RGBA32 = 4,
         ARGB32 = 5,
         RGB565 = 7
-    }
-
-    public enum FilterMode
-    {
-        Point,
-        Bilinear,
-        Trilinear
-    }
-
-    public enum TextureWrapMode
-    {
-        Repeat,
-        Clamp,
-        Mirror,
-        MirrorOnce
     }
 }

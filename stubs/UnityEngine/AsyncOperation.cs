@@ -11,7 +11,6 @@ namespace UnityEngine
         public virtual bool isDone => m_done;
         public virtual float progress => isDone ? 1f : 0f;
         public int priority { get; set; }
-        public bool allowSceneActivation { get; set; } = true;
 
         public event Action<AsyncOperation> completed
         {

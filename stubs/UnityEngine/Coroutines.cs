@@ -93,10 +93,6 @@ namespace UnityEngine
     {
     }
 
-    public sealed class WaitForFixedUpdate : YieldInstruction
-    {
-    }
-
     public abstract class CustomYieldInstruction : IEnumerator
     {
         public abstract bool keepWaiting { get; }
@@ -110,13 +106,6 @@ namespace UnityEngine
         private readonly Func<bool> m_predicate;
         public WaitUntil(Func<bool> predicate) { m_predicate = predicate; }
         public override bool keepWaiting => !m_predicate();
-    }
-
-    public sealed class WaitWhile : CustomYieldInstruction
-    {
-        private readonly Func<bool> m_predicate;
-        public WaitWhile(Func<bool> predicate) { m_predicate = predicate; }
-        public override bool keepWaiting => m_predicate();
     }
 
     public class WaitForSecondsRealtime : CustomYieldInstruction
@@ -142,8 +131,6 @@ namespace UnityEngine
         {
             s_entries.RemoveAll(e => e.owner == owner && (tag == null || e.tag == tag));
         }
-
-        public static bool Has(object owner, string tag) => s_entries.Exists(e => e.owner == owner && (tag == null || e.tag == tag));
 
         public static void Run()
         {

@@ -29,7 +29,6 @@ namespace UnityEngine
         public GameObject gameObject => this;
         public int layer { get; set; }
         public string tag { get; set; } = "Untagged";
-        public bool isStatic { get; set; }
         public bool activeSelf => m_activeSelf;
         public bool activeInHierarchy
         {
@@ -57,8 +56,6 @@ namespace UnityEngine
             foreach (var child in m_transform.m_children.ToArray())
                 if (child.gameObject.m_activeSelf) child.gameObject.ActiveChanged(now);
         }
-
-        public bool CompareTag(string tag) => this.tag == tag;
 
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
         public Component AddComponent(Type componentType)
@@ -91,11 +88,6 @@ namespace UnityEngine
         {
             foreach (var c in m_components) if (c.GetType().Name == type || c.GetType().FullName == type) return c;
             return null;
-        }
-        public bool TryGetComponent<T>(out T component)
-        {
-            component = GetComponent<T>();
-            return component != null;
         }
         public T[] GetComponents<T>()
         {
@@ -154,18 +146,6 @@ namespace UnityEngine
             return list.ToArray();
         }
 
-        public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-        public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
-        public void SendMessage(string methodName, object value, SendMessageOptions options)
-        {
-            foreach (var c in m_components.ToArray())
-                if (c is MonoBehaviour mb) mb.CallMethod(methodName, value);
-        }
-        public void BroadcastMessage(string methodName, object parameter = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            foreach (var mb in GetComponentsInChildren<MonoBehaviour>(false)) mb.CallMethod(methodName, parameter);
-        }
-
         public static GameObject Find(string name)
         {
             if (name.Contains("/"))
@@ -184,13 +164,6 @@ namespace UnityEngine
             foreach (var g in s_all) if (g.name == name && g.activeInHierarchy) return g;
             return null;
         }
-        public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
-        public static GameObject FindGameObjectWithTag(string tag)
-        {
-            foreach (var g in s_all) if (g.tag == tag && g.activeInHierarchy) return g;
-            return null;
-        }
-        public static GameObject[] FindGameObjectsWithTag(string tag) => s_all.FindAll(g => g.tag == tag && g.activeInHierarchy).ToArray();
 
         internal override void DoDestroy()
         {
@@ -248,11 +221,5 @@ namespace UnityEngine
             foreach (var c in m_components.ToArray()) if (c is MonoBehaviour mb) mb.OnAdded();
             foreach (var child in m_transform.m_children.ToArray()) child.gameObject.AwakeTree();
         }
-    }
-
-    public enum SendMessageOptions
-    {
-        RequireReceiver,
-        DontRequireReceiver
     }
 }

@@ -16,10 +16,6 @@ namespace UnityEngine
         private bool m_started;
         private bool m_enableCalled;
 
-        public bool useGUILayout { get; set; } = true;
-
-        public static void print(object message) { Debug.Log(message); }
-
         private static MethodInfo[] Messages(Type type)
         {
             if (!s_messages.TryGetValue(type, out var list))
@@ -194,14 +190,6 @@ namespace UnityEngine
             Timer.After(time, () => { if (this) CallMethod(methodName, null); }, this, methodName);
         }
 
-        public void InvokeRepeating(string methodName, float time, float repeatRate)
-        {
-            Timer.After(time, () => { if (this) CallMethod(methodName, null); }, this, methodName, repeatRate);
-        }
-
         public void CancelInvoke() { Timer.Cancel(this, null); }
-        public void CancelInvoke(string methodName) { Timer.Cancel(this, methodName); }
-        public bool IsInvoking() => Timer.Has(this, null);
-        public bool IsInvoking(string methodName) => Timer.Has(this, methodName);
     }
 }

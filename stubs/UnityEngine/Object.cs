@@ -13,8 +13,6 @@ namespace UnityEngine
         internal bool m_destroyed;
 
         public virtual string name { get => m_name; set => m_name = value; }
-        public HideFlags hideFlags { get; set; }
-        public int GetInstanceID() => m_id;
 
         public static implicit operator bool(Object exists) => !IsNull(exists);
         public static bool operator ==(Object x, Object y)
@@ -84,36 +82,5 @@ namespace UnityEngine
             clone.name = original.name + "(Clone)";
             return clone;
         }
-
-        public static T FindObjectOfType<T>() where T : Object => (T)FindObjectOfType(typeof(T));
-        public static Object FindObjectOfType(Type type)
-        {
-            foreach (var g in GameObject.s_all)
-                foreach (var c in g.m_components)
-                    if (type.IsInstanceOfType(c)) return c;
-            return null;
-        }
-        public static T[] FindObjectsOfType<T>() where T : Object
-        {
-            var list = new List<T>();
-            foreach (var g in GameObject.s_all)
-                foreach (var c in g.m_components)
-                    if (c is T t) list.Add(t);
-            return list.ToArray();
-        }
-    }
-
-    [Flags]
-    public enum HideFlags
-    {
-        None = 0,
-        HideInHierarchy = 1,
-        HideInInspector = 2,
-        DontSaveInEditor = 4,
-        NotEditable = 8,
-        DontSaveInBuild = 16,
-        DontUnloadUnusedAsset = 32,
-        DontSave = 52,
-        HideAndDontSave = 61
     }
 }

@@ -14,8 +14,6 @@ namespace UnityEngine
         public static ResourceRequest LoadAsync<T>(string path) where T : Object => new ResourceRequest(Load(path, typeof(T)));
         public static ResourceRequest LoadAsync(string path) => new ResourceRequest(Load(path));
         public static ResourceRequest LoadAsync(string path, Type type) => new ResourceRequest(Load(path, type));
-
-        public static void UnloadAsset(Object assetToUnload) { }
         public static AsyncOperation UnloadUnusedAssets() => new AsyncOperation();
     }
 

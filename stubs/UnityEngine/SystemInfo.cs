@@ -8,10 +8,7 @@ namespace UnityEngine
         public static float batteryLevel => -1f;
         public static BatteryStatus batteryStatus => BatteryStatus.Unknown;
         public static string deviceModel => "Desktop";
-        public static string deviceName => Environment.MachineName;
         public static string deviceUniqueIdentifier => ((uint)Environment.MachineName.GetHashCode()).ToString("x8");
-        public static string operatingSystem => Environment.OSVersion.ToString();
-        public static int systemMemorySize => 8192;
     }
 
     public enum BatteryStatus

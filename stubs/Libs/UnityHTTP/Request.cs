@@ -31,9 +31,6 @@ namespace UnityHTTP
         public Response response { get; private set; }
         public Exception exception { get; private set; }
         public bool isDone { get; private set; }
-        public Dictionary<string, string> headers { get; } = new Dictionary<string, string>();
-
-        public void AddHeader(string name, string value) { headers[name] = value; }
 
         public void Send(Action<Request> callback)
         {
@@ -53,7 +50,6 @@ namespace UnityHTTP
             {
                 using (var req = new HttpRequestMessage(new HttpMethod(method.ToUpperInvariant()), uri))
                 {
-                    foreach (var h in headers) req.Headers.TryAddWithoutValidation(h.Key, h.Value);
                     if (m_data != null)
                     {
                         var dict = new Dictionary<string, object>();

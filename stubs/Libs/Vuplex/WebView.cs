@@ -7,7 +7,6 @@ namespace Vuplex.WebView
 {
     public class EventArgs<T> : EventArgs
     {
-        public EventArgs(T value) { Value = value; }
         public readonly T Value;
     }
 

@@ -23,7 +23,6 @@ namespace UnityEngine.Networking
         public bool isDone => m_task != null && m_task.IsCompleted;
         public bool isNetworkError { get; private set; }
         public bool isHttpError => responseCode >= 400;
-        public float downloadProgress => isDone ? 1f : 0f;
 
         public static UnityWebRequest Get(string uri) => new UnityWebRequest(uri, "GET");
         public static UnityWebRequest Get(Uri uri) => new UnityWebRequest(uri.AbsoluteUri, "GET");
@@ -96,8 +95,6 @@ namespace UnityEngine.Networking
         private readonly string m_path;
 
         public DownloadHandlerFile(string path) { m_path = path; }
-
-        public bool removeFileOnAbort { get; set; }
 
         internal override void Receive(byte[] body)
         {

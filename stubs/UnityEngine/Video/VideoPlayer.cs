@@ -13,7 +13,6 @@ namespace UnityEngine.Video
         public delegate void EventHandler(VideoPlayer source);
 
         public event EventHandler prepareCompleted;
-        public event EventHandler loopPointReached;
         public event EventHandler started;
 
         public VideoClip clip { get; set; }

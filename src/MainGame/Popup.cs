@@ -1,4 +1,6 @@
-namespace BrinoVex
+using BrinoVex;
+
+namespace MainGame
 {
     /// <summary>
     /// A view opened over the others and destroyed when closed.

@@ -1,0 +1,7 @@
+/// <summary>
+/// Numbered in the order the code first names the values; no table or message gives the numbers.
+/// </summary>
+public enum ChiefJob
+{
+    Leader = 0,
+}

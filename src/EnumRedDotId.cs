@@ -1,0 +1,9 @@
+/// <summary>
+/// Numbered in the order the code first names the values; no table or message gives the numbers.
+/// </summary>
+public enum EnumRedDotId
+{
+    BagContainer = 0,
+    BagGrowth = 1,
+    BagPixieByway = 2,
+}

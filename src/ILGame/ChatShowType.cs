@@ -1,0 +1,11 @@
+namespace ILGame
+{
+    /// <summary>
+    /// Side of a chat bubble.
+    /// </summary>
+    public enum ChatShowType
+    {
+        LEFT_VIEW = 0,
+        RIGHT_VIEW = 1,
+    }
+}

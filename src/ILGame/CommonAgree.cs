@@ -1,0 +1,10 @@
+namespace ILGame
+{
+    /// <summary>
+    /// Answer of ReqTeamInviteDeal.
+    /// </summary>
+    public enum CommonAgree
+    {
+        AGREE = 1,
+    }
+}

@@ -1,0 +1,10 @@
+namespace ILGame
+{
+    /// <summary>
+    /// BagItem.IsEquip: 1 is worn.
+    /// </summary>
+    public enum ConfigEquipVOEquipState
+    {
+        Yes = 1,
+    }
+}

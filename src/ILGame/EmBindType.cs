@@ -1,0 +1,11 @@
+namespace ILGame
+{
+    /// <summary>
+    /// Numbered in the order the code first names the values; no table or message gives the numbers.
+    /// </summary>
+    public enum EmBindType
+    {
+        Bind = 0,
+        bindKeep = 1,
+    }
+}

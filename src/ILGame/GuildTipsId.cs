@@ -1,0 +1,10 @@
+namespace ILGame
+{
+    /// <summary>
+    /// Help popup ids (numbers not known here; sequential).
+    /// </summary>
+    public enum GuildTipsId
+    {
+        FamilyBossTips = 1,
+    }
+}

@@ -1,0 +1,13 @@
+namespace ILGame
+{
+    /// <summary>
+    /// Op of ReqPetOp / ReqLockOrUnLock.
+    /// </summary>
+    public enum PetOpType
+    {
+        Locked = 1,
+        UnLock = 2,
+        AddLoyalty = 3,
+        View = 4,
+    }
+}

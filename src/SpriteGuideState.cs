@@ -1,0 +1,8 @@
+/// <summary>
+/// Numbered in the order the code first names the values; no table or message gives the numbers.
+/// </summary>
+public enum SpriteGuideState
+{
+    Idle = 0,
+    Playing = 1,
+}
