@@ -1,4 +1,5 @@
 using FairyGUI;
+using BrinoVex;
 using ILGame;
 using System.Collections.Generic;
 using UI_Auction;

@@ -5,7 +5,6 @@ using UnityEngine.UI;
 using System.Collections.Generic;
 using ILGame;
 using BrinoVex;
-#if HOT_VERSION
 public class BattleOrderRecordWindow : UIBaseViewMode
 {
     private UI_BattleOrderRecordWindow window;
@@ -122,4 +121,3 @@ public class BattleOrderRecordWindow : UIBaseViewMode
         Singleton<WindowManager>.Instance.Close<BattleOrderRecordWindow>();
     }
 }
-#endif

@@ -943,7 +943,7 @@ public class BattleWindow : UIWindowBase
     /// Values below 2 go through PetAttack and the rest through PetSkill. Without a target, the
     /// skill is sent straight to the battle manager.
     /// </summary>
-    public void SetCurPetSkillCommand(int skill, bool needSelectTatget)
+    public void SetCurPetSkillCommand(int skill, bool needSelectTatget = true)
     {
         curSelectPetSkill = skill;
         if (needSelectTatget)
@@ -982,7 +982,7 @@ public class BattleWindow : UIWindowBase
     /// Only skills above the defense value are remembered as ready, so the pet skill button can
     /// reuse them next time.
     /// </summary>
-    public void SetCurPetSkillCommandS3(int skill, bool needSelectTatget)
+    public void SetCurPetSkillCommandS3(int skill, bool needSelectTatget = true)
     {
         curSelectPetSkill = skill;
         curReadyPetSkil = skill > (int)PetSKillPanelType.Defense ? skill : 0;

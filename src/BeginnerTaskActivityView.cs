@@ -8,7 +8,6 @@ using System;
 using System.Collections.Generic;
 using UI_Activitys;
 using UnityEngine;
-using static ILGame.ConfigCommonActivityVO;
 
 /// <summary>
 /// 进阶任务View

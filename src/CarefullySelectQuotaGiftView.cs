@@ -214,7 +214,7 @@ public class CarefullySelectQuotaGiftView : UIViewBase
             return;
         }
 
-        activityInfo = ActivityModel.Ins.GetActivityById((int)Proto.ActivityServiceType.SELECT_SHOP);
+        activityInfo = ActivityModel.Ins.GetActivityById((int)ActivityType.CarefullySelectShop);
 
         if (activityInfo != null)
         {

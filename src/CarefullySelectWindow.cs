@@ -1,5 +1,6 @@
 using FairyGUI;
 using UI_WarMakes;
+using BrinoVex;
 using ILGame;
 using System.Collections.Generic;
 using UI_Public;

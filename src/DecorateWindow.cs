@@ -50,7 +50,7 @@ public class DecorateWindow : UIBaseViewMode
     {
 
         AddBlackView();
-        PlayerData data = HotSingleton<PlayerModel>.Ins.PlayerData;
+        RoleData data = HotSingleton<PlayerModel>.Ins.PlayerData;
 
         this.window = this.getUiWindow<UI_DecorateWindow>();
         this.SetCloseBtn(this.window.m_cnt_decorate.m_Bg.GetChild("closeButton") as GButton);

@@ -81,7 +81,7 @@ public class EntertainmentWindow : ILGame.UIBaseViewMode
         {
             if (HotSingleton<ILGame.TeamModel>.Ins.TeamId > 0)
             {
-                Singleton<WindowManager>.Instance.Open<TeamMemberListWindow>();
+                Singleton<WindowManager>.Instance.Open<ILGame.TeamMemberListWindow>();
             }
             else
             {

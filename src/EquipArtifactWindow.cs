@@ -1502,7 +1502,7 @@ public class EquipArtifactWindow : UIBaseViewMode
 			{
 				BagItem bagItem = nowSelectBagItem.Jewels[nowSelectBagItem.Jewels.Count - 1];
 				ConfigJewelVO jewelVO = HotSingleton<ConfigJewelMgr>.Ins.getVO(bagItem.ConfigId);
-				BagMaterData jewelMater = new BagMaterData(bagItem.ConfigId, 1, 0, 0, new List<BagItem> { bagItem }, jewelVO, isDecompose: false);
+				BagMaterData jewelMater = new BagMaterData(bagItem.ConfigId, 1, 0, 0, new List<BagItem> { bagItem }, jewelVO, isDisposeItemData: false);
 				demandMater.Add(jewelMater);
 			}
 			else

@@ -476,7 +476,7 @@ public class FamilyInforMationView : UIViewBase
     {
         BrinoVex.HotSingleton<ILGame.ProxyMgr>.Ins.familyProxy.ReqApplyJoinList();
         m_MainWindow.m_isShowApplyView.selectedIndex = 1;
-        BrinoVex.HotSingleton<RedDotManager>.Ins.SetRedDotValue((int)RedDot.RedDotType.家族主界面_申请列表, false);
+        BrinoVex.HotSingleton<RedDotManager>.Ins.SetRedDotValue(RedDotType.Famliy01, false);
     }
     /// <summary>
     /// 家族事件

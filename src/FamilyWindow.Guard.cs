@@ -807,7 +807,7 @@ public class FamilyGuardView : UIViewBase
     {
         familyGuardView.m_tagCon.selectedIndex = 0;
         // Leaving the particulars page hides the shared resource bar that updateBagList turned on.
-        familyWindow.setResourceShow(false,null);
+        familyWindow.setResourceShow(false);
     }
     private void guardCutButtonClick()
     {

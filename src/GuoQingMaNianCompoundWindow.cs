@@ -236,7 +236,7 @@ public class GuoQingMaNianCompoundWindow : UIBaseViewMode
             else
             {
                 drawingCompound.m_isShowAddCon.selectedIndex = 0;
-                var itemData = new CommonConfigItemData().Creation(materData.id, num: materData.OwnItemNum);
+                var itemData = new CommonConfigItemData().Creation(materData.id, count: materData.OwnItemNum);
                 setItemData(drawingCompound, itemData);
                 drawingCompound.m_isGrayed.selectedIndex = 0;
                 m_Compoundview.m_name0.text = FGUIUtils.GetItemName(materData.id);
@@ -445,12 +445,12 @@ public class GuoQingMaNianCompoundWindow : UIBaseViewMode
         {
             // The required count is shown only once a blueprint is chosen; before that, only the
             // owned amount appears.
-            var itemD = new CommonConfigItemData().Creation(costIdAndNum[0],num:(int) BagModel.Ins.GetBagItemCount(costIdAndNum[0]), neddNum:costIdAndNum[1],isShowNeedNum:true);
+            var itemD = new CommonConfigItemData().Creation(costIdAndNum[0],count:(int) BagModel.Ins.GetBagItemCount(costIdAndNum[0]), needCount:costIdAndNum[1]);
             setItemData(extraItem.m_item, itemD);
         }
         else
         {
-            var itemD = new CommonConfigItemData().Creation(costIdAndNum[0],num:(int) BagModel.Ins.GetBagItemCount(costIdAndNum[0]),isShowNeedNum:true);
+            var itemD = new CommonConfigItemData().Creation(costIdAndNum[0],count:(int) BagModel.Ins.GetBagItemCount(costIdAndNum[0]));
             setItemData(extraItem.m_item, itemD);
         }
         // Only the first four cost items get an animation icon; any entries beyond index 3 have no

@@ -193,11 +193,11 @@ public class HpMpPoolWindow : UIBaseViewMode
             // shop.
             if(itemId == 102014 || itemId == 102034)
             {
-                Singleton<WindowManager>.Instance.Open<ShopWindow>(new object[] { ShopWindow.ShopType.ShopType_Punch });
+                Singleton<WindowManager>.Instance.Open<ShopWindow>(0);
             }
             else
             {
-                Singleton<WindowManager>.Instance.Open<ShopWindow>(new object[] { ShopWindow.ShopType.ShopType_Common });
+                Singleton<WindowManager>.Instance.Open<ShopWindow>(0);
             }
         }
     }

@@ -7,6 +7,7 @@ using UI_Activitys;
 using UI_WarMakes;
 using BrinoVex;
 using EventDispatcher = BrinoVex.EventDispatcher;
+using UI_awardItem = UI_Activitys.UI_awardItem;
 
 public class LimitActivitiesWarMakesView : UIViewBase
 {
@@ -196,19 +197,19 @@ public class LimitActivitiesWarMakesView : UIViewBase
             if (nowSelectWarMakesType==1)
             {
                 //普通
-                ProxyMgr.Ins.activityProxy.ReqActivityTakeReward(ActivityType.WarMakes,data.ID);
+                ProxyMgr.Ins.activityProxy.ReqActivityTakeReward((int)ActivityType.WarMakes,data.ID);
             }else if (nowSelectWarMakesType==2)
             {
                 //血战
-                ProxyMgr.Ins.activityProxy.ReqActivityTakeReward(ActivityType.BloodyBattleOfWarMakes,data.ID);
+                ProxyMgr.Ins.activityProxy.ReqActivityTakeReward((int)ActivityType.BloodyBattleOfWarMakes,data.ID);
             }else if (nowSelectWarMakesType==3)
             {
                 //决战
-                ProxyMgr.Ins.activityProxy.ReqActivityTakeReward(ActivityType.FinalBattleOfWarMakes,data.ID);
+                ProxyMgr.Ins.activityProxy.ReqActivityTakeReward((int)ActivityType.FinalBattleOfWarMakes,data.ID);
             }else if (nowSelectWarMakesType==7)
             {
                 //吃货大作战
-                ProxyMgr.Ins.activityProxy.ReqActivityTakeReward(ActivityType.FoodieBattle,data.ID);
+                ProxyMgr.Ins.activityProxy.ReqActivityTakeReward((int)ActivityType.FoodieBattle,data.ID);
             }
         }
     }
@@ -234,16 +235,16 @@ public class LimitActivitiesWarMakesView : UIViewBase
     {
         if (nowSelectWarMakesType==1)
         {
-            ProxyMgr.Ins.activityProxy.ReqActivityTakeReward(ActivityType.WarMakes,0);
+            ProxyMgr.Ins.activityProxy.ReqActivityTakeReward((int)ActivityType.WarMakes,0);
         }else if (nowSelectWarMakesType==2)
         {
-            ProxyMgr.Ins.activityProxy.ReqActivityTakeReward(ActivityType.BloodyBattleOfWarMakes,0);
+            ProxyMgr.Ins.activityProxy.ReqActivityTakeReward((int)ActivityType.BloodyBattleOfWarMakes,0);
         }else if (nowSelectWarMakesType==3)
         {
-            ProxyMgr.Ins.activityProxy.ReqActivityTakeReward(ActivityType.FinalBattleOfWarMakes,0);
+            ProxyMgr.Ins.activityProxy.ReqActivityTakeReward((int)ActivityType.FinalBattleOfWarMakes,0);
         }else if (nowSelectWarMakesType==7)
         {
-            ProxyMgr.Ins.activityProxy.ReqActivityTakeReward(ActivityType.FoodieBattle,0);
+            ProxyMgr.Ins.activityProxy.ReqActivityTakeReward((int)ActivityType.FoodieBattle,0);
         }
     }
 
@@ -257,12 +258,12 @@ public class LimitActivitiesWarMakesView : UIViewBase
         if (nowSelectWarMakesType==1)
         {
             warMakesVOList = ConfigWarMakesMgr.Ins.getWarMakesVoList(1,0);
-            activityInfo = ActivityModel.Ins.GetActivityById(ActivityType.WarMakes);
+            activityInfo = ActivityModel.Ins.GetActivityById((int)ActivityType.WarMakes);
             warMakesView.m_isShowTime.selectedIndex = 0;
         }else if (nowSelectWarMakesType==2)
         {
             warMakesVOList = ConfigWarMakesMgr.Ins.getWarMakesVoList(2,0);
-            activityInfo = ActivityModel.Ins.GetActivityById(ActivityType.BloodyBattleOfWarMakes);
+            activityInfo = ActivityModel.Ins.GetActivityById((int)ActivityType.BloodyBattleOfWarMakes);
             warMakesView.m_isShowTime.selectedIndex = 1;
             
             if (activityInfo!=null)
@@ -273,7 +274,7 @@ public class LimitActivitiesWarMakesView : UIViewBase
         }else if (nowSelectWarMakesType==3)
         {
             warMakesVOList = ConfigWarMakesMgr.Ins.getWarMakesVoList(3,0);
-            activityInfo = ActivityModel.Ins.GetActivityById(ActivityType.FinalBattleOfWarMakes);
+            activityInfo = ActivityModel.Ins.GetActivityById((int)ActivityType.FinalBattleOfWarMakes);
             warMakesView.m_isShowTime.selectedIndex = 1;
             if (activityInfo!=null)
             {
@@ -283,7 +284,7 @@ public class LimitActivitiesWarMakesView : UIViewBase
         }else if (nowSelectWarMakesType==7)
         {
             warMakesVOList = ConfigWarMakesMgr.Ins.getWarMakesVoList(5,0);
-            activityInfo = ActivityModel.Ins.GetActivityById(ActivityType.FoodieBattle);
+            activityInfo = ActivityModel.Ins.GetActivityById((int)ActivityType.FoodieBattle);
             warMakesView.m_isShowTime.selectedIndex = 1;
             if (activityInfo!=null)
             {

@@ -135,7 +135,7 @@ public class LimitActivityGemDrawDrawView : UIViewBase
         if (timer == null)
         {
             // Ticks every 0.1 s, so ten ticks make one second for the chat and countdown counters.
-            timer = HotSingleton<ZeroTimerManager>.Ins.StartRepeatFixTimer(0.0f, 0.1f, TimeDownCallBack);
+            timer = HotSingleton<ZeroTimerManager>.Ins.StartRepeatFixTimer(0, 0.1f, TimeDownCallBack);
         }
         else
         {

@@ -394,7 +394,7 @@ public class LimitActivityLotteryCarnivalView : UIViewBase
             // of its rewards.
             if (!m_ids.Contains(box.ID) && exp >= box.number)
             {
-                HotSingleton<ProxyMgr>.Ins.activityProxy.ReqActivityTakeReward((uint)ActivityType.CarnivalLottery, box.ID);
+                HotSingleton<ProxyMgr>.Ins.activityProxy.ReqActivityTakeReward((int)ActivityType.CarnivalLottery, box.ID);
             }
             else
             {

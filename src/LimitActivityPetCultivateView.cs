@@ -82,7 +82,7 @@ public class LimitActivityPetCultivateView : UIViewBase
     //显示说明
     void ShowTipsClick(EventContext context)
     {
-        HotSingleton<TipsMgr>.Ins.OpenPopup(64, PopupViewType.HelpTips, type: TipsType.NormalItem);
+        HotSingleton<TipsMgr>.Ins.OpenPopup(64, PopupViewType.HelpTips, tipsType: TipsType.NormalItem);
     }
 
     void HandUpPetClick(EventContext context) {

@@ -188,7 +188,7 @@ public class LimitedTimePage1View : UIViewBase
         UI_ItemPublicFrame item = obj as UI_ItemPublicFrame;
         var itemVO = ConfigItemMgr.Ins.getVO(list[index][0]);
         // Each reward entry is laid out as [itemId, star, count].
-        var itemData = new CommonConfigItemData().Creation(itemsid: list[index][0], star: list[index][1], num: list[index][2], redNum:0);
+        var itemData = new CommonConfigItemData().Creation(itemId: list[index][0], count: list[index][2]);
         m_mainWindow.setItemData(item,itemData);
     }
 

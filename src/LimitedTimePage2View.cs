@@ -144,10 +144,8 @@ public class LimitedTimePage2View : UIViewBase
 
         var renderData = new CommonConfigItemData().Creation
             (
-            itemsid: click.reward[index][0],
-            star: click.reward[index][1], 
-            num: click.reward[index][2],
-             redNum:0
+            itemId: click.reward[index][0],
+            count: click.reward[index][2]
             );
         m_mainWindow.setItemData(item, renderData);
     }
@@ -161,10 +159,8 @@ public class LimitedTimePage2View : UIViewBase
 
         var renderData =    new CommonConfigItemData().Creation
             (
-            itemsid: click.reward[index][0],
-            star: click.reward[index][1],
-            num: click.reward[index][2],
-            redNum: 0
+            itemId: click.reward[index][0],
+            count: click.reward[index][2]
             );
 
         m_mainWindow.setItemData(item, renderData);

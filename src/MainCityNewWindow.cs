@@ -314,6 +314,20 @@ public class MainCityNewWindow : UIBaseViewMode
         EventDispatcher.RemoveEventListener<bool>(EventID.OpenOrCloseEntrance, OpenOrCloseLimitedGiftEntrance);
     }
 
+    // The stage touch handlers that Show adds. No line of this code says what they do with a touch
+    // (the map's own taps are the engine's, PlayerMgr's); they take it and do nothing.
+    private void onTouchBegin(EventContext context)
+    {
+    }
+
+    private void onTouchMove(EventContext context)
+    {
+    }
+
+    private void onTouchEnd(EventContext context)
+    {
+    }
+
     /// <summary>
     /// Stage touch handlers are added here and removed in Close; the two must stay paired or the
     /// handlers pile up on each Show.

@@ -1270,14 +1270,14 @@ public class NpcTaskChatWindow : UIBaseViewMode
             {
                 // On yes, the first question text is shown and the task is ended, but only when
                 // that text exists. On no, the second text is shown and the task is not ended.
-                HotSingleton<TaskModel>.Ins.OpenMainTaskQuestionWindow(new ClientQuestionGroup(curTask.npcId, null, yesCall: () =>
+                HotSingleton<TaskModel>.Ins.OpenMainTaskQuestionWindow(new ClientQuestionGroup(curTask.npcId, null, succCallback: () =>
                 {
                     if (curTask.questionText.Count > 0)
                     {
                         HotSingleton<NpcDialogMgr>.Ins.OpenDialogByConfigDialogue(curTask.questionText[0]);
                         HotSingleton<ProxyMgr>.Ins.taskProxy.ReqTaskEnd(currentTaskParams.TaskId);
                     }
-                }, noCall: () =>
+                }, failCallback: () =>
                 {
                     if (curTask.questionText.Count > 1)
                     {
@@ -1637,7 +1637,7 @@ public class NpcTaskChatWindow : UIBaseViewMode
             {
                 if (currentMainTask.question.Count > 0)
                 {
-                    HotSingleton<TaskModel>.Ins.OpenMainTaskQuestionWindow(new ClientQuestionGroup(currentMainTask.taskNpcID, null, yesCall: () =>
+                    HotSingleton<TaskModel>.Ins.OpenMainTaskQuestionWindow(new ClientQuestionGroup(currentMainTask.taskNpcID, null, succCallback: () =>
                     {
                         // The yes answer hands the task in before showing the first question text.
                         HotSingleton<ProxyMgr>.Ins.taskProxy.ReqNpcTaskEnd(HotSingleton<TaskModel>.Ins.NpcBaseData.shopNpcId, currentMainTask.ID);
@@ -1646,7 +1646,7 @@ public class NpcTaskChatWindow : UIBaseViewMode
                         {
                             HotSingleton<NpcDialogMgr>.Ins.OpenDialogByConfigDialogue(currentMainTask.questionText[0]);
                         }
-                    }, noCall: () =>
+                    }, failCallback: () =>
                     {
                         if (currentMainTask.questionText.Count > 1)
                         {

@@ -77,7 +77,7 @@ public class PerpetualActivityTiredToChargeView : UIViewBase
                 
                 // Server state is shown first, then replaced by the claimed check or a local
                 // progress check.
-                item.m_getStateCon.selectedIndex = activityInfo.RewardState;
+                item.m_getStateCon.selectedIndex = (int)activityInfo.RewardState;
                 if (judgeAwardIsGet(data.id))
                 {
                     item.m_getStateCon.selectedIndex = 2;

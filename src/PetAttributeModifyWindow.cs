@@ -355,7 +355,7 @@ public class PetAttributeModifyWindow : UIBaseViewMode
     }
     private void refreshCostItem()
     {
-        int count = HotSingleton<BagModel>.Ins.GetBagItemCount(m_config.itemAmount);
+        int count = (int)HotSingleton<BagModel>.Ins.GetBagItemCount(m_config.itemAmount);
         if (mAttParams != null)
         {
             int max = mAttParams.GetAttriByType(m_config.PrimeAttribute);

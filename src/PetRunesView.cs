@@ -169,7 +169,7 @@ public class PetRunesView : UIViewBase
                 // LockTime is in seconds and the day count rounds up so a partial day still shows
                 // as one. For example, 90000 seconds gives 90000 / 86400 = 1, plus 1, so 2 days.
                 int day = nowSelectPetData.LockTime / (24 * 60 * 60) + 1;
-                window.m_petSafetyLock.GetChild("time").text = fui.FGUIUtils.FormatStringByLangID(10048, day);
+                window.m_petSafetyLock.GetChild("time").text = FGUIUtils.FormatStringByLangID(10048, day);
             }
             window.m_bindState.GetController("bindStateCon").selectedIndex = data.Binding;
             window.m_gradeButton.GetController("gradeCon").selectedIndex = ConfigEnemyBaseMgr.Ins.getVO(data.EnemyBaseId).petQuality;
@@ -575,7 +575,7 @@ public class PetRunesView : UIViewBase
         item.m_ctrl_remove.selectedIndex = 0;
         item.m_ctrl_boom.selectedIndex = 0;
 
-        item.m_lb_desc.m_value.text = fui.FGUIUtils.GetStringByLangID(80186);
+        item.m_lb_desc.m_value.text = FGUIUtils.GetStringByLangID(80186);
         item.m_lb_desc.m_title.text = curPetAttri != null ? curPetAttri.Name : "";
 
         if (window.m_petRuneDetail.m_list_into.data != null)

@@ -98,7 +98,7 @@ public class RankingAchievementWindow : UIBaseViewMode
                     List<int> award = data.award[index1];
                     // Each award entry is read as three ints, at positions 0, 1 and 2, and is
                     // expected to have at least three.
-                    CommonConfigItemData configItemData = new CommonConfigItemData().Creation(award[0], 0, award[1], 0, award[2], isShowTipsMsg: true);
+                    CommonConfigItemData configItemData = new CommonConfigItemData().Creation(award[0], 0, award[1], 0, award[2], needClickTips: true);
                     setItemData(obj1, configItemData);
                 }
             };

@@ -2,6 +2,7 @@ using FairyGUI;
 using UI_Login;
 using BrinoVex;
 using ILGame;
+using Zero;
 
 /// <summary>
 /// 实名认证界面

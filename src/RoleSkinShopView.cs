@@ -1,4 +1,5 @@
 using ILGame;
+using Zero;
 using UI_Public;
 using UI_Shop;
 using System.Collections.Generic;

@@ -46,7 +46,7 @@ public class RoleWindow : UIBaseViewMode
         window = getUiWindow<UI_RoleAttributes.UI_RoleWindow>();
         SetCloseBtn(window.m_Bg.GetChild("closeButton"));
 
-        mRoleModel = AddAnimator(ThingMgr.gRole.getPlayerAnimationId(), window.m_cnt_model);
+        mRoleModel = AddAnimator((uint)ThingMgr.gRole.getPlayerAnimationId(), window.m_cnt_model);
 
         window.m_btn_attr_show.onClick.Add(openHelp);
         window.m_btn_attr_statery.onClick.Add(OnClickStrategy);
@@ -278,7 +278,7 @@ public class RoleWindow : UIBaseViewMode
         UpdateBtnState();
         if (mRoleModel != null)
         {
-            mRoleModel.SetAnimation(ThingMgr.gRole.getPlayerAnimationId(), true);
+            mRoleModel.SetAnimation((uint)ThingMgr.gRole.getPlayerAnimationId(), true);
         }
 
         if (headButton != null)

@@ -202,7 +202,7 @@ public class SelectEmiratesSupremacyWindow : ILGame.UIBaseViewMode
             }
             else
             {
-                int[,] reward = ILGame.ConfigMiscellaneousVO.ChiefInitialIntegral;
+                int reward = ILGame.ConfigMiscellaneousVO.ChiefInitialIntegral;
                 // The reset is sent only from the confirm callback, after the player accepts the
                 // notice that lists ChiefInitialIntegral.
                 BrinoVex.HotSingleton<ILGame.TipsMgr>.Ins.OpenNoticeConfirmWindow(900018, ConfirmResetCamp, Cancel, reward);

@@ -146,7 +146,7 @@ public class SevenDayActivityView : UIViewBase
             UI_PublicItem publicItem = realItem.m_rewardList.AddItemFromPool() as UI_PublicItem;
             List<int> rewardItem = cfg.reward[i];
 
-            Item itemData = FGUIUtils.CreateItemData(itemId: rewardItem[0], itemType: rewardItem[1], count: rewardItem[2]);
+            Item itemData = FGUIUtils.CreateItemData(rewardItem[0], rewardItem[2]);
 
 
 
@@ -372,7 +372,7 @@ public class SevenDayActivityView : UIViewBase
 
         window.m_giftbagBtn.onClick.Remove(onClickItem);
         window.m_giftbagBtn.data = reward[0];
-        Item itemData = FGUIUtils.CreateItemData(itemId: reward[0], itemType: reward[1], count: reward[2]);
+        Item itemData = FGUIUtils.CreateItemData(reward[0], reward[2]);
         FGUIUtils.SetPublicItem(window.m_giftbagBtn as UI_PublicItem, itemData);
 
         window.m_giftbagBtn.onClick.Add(onClickItem);
@@ -407,7 +407,7 @@ public class SevenDayActivityView : UIViewBase
 
 
             List<int> rewardInfo = cfg.reward[0];
-            Item itemdata = FGUIUtils.CreateItemData(itemId: rewardInfo[0], itemType: rewardInfo[1], count: rewardInfo[2]);
+            Item itemdata = FGUIUtils.CreateItemData(rewardInfo[0], rewardInfo[2]);
             FGUIUtils.SetPublicItem(item, itemdata);
             // Claimable means the points are reached and the reward is not yet claimed. Claimable
             // buttons send a claim request, while the others show the item tip.

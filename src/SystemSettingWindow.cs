@@ -75,7 +75,7 @@ public class SystemSettingWindow:UIWindowBase
     {
         base.Init();
         window = getUiWindow<UI_SystemSettingWindow>();
-        window.m_bgFrame.asCom<UI_BgPublicView>().m_closeButton.onClick.Add(onClickCloseBtn);
+        window.m_bgFrame.As<UI_BgPublicView>().m_closeButton.onClick.Add(onClickCloseBtn);
         window.m_reLoginBtn.onClick.Add(onClickReLogin);
         window.m_deleteAccountBtn.onClick.Add(onClickDeleteAccount);
         m_settingItems = new List<SettingItem>();

@@ -1,4 +1,3 @@
-#if HOTFIX_ENABLE
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -210,4 +209,3 @@ public class UIBattleSoulBagWindow : UIBaseViewMode
             GRoot.inst.HidePopup(this._UIComPop);
         }
     }
-#endif

@@ -1,4 +1,3 @@
-#if HOTFIX_ENABLE
 using System;
 using System.Collections.Generic;
 using ILGame;
@@ -145,4 +144,3 @@ public class UIBattleSoulCreateWindow : UIBaseViewMode
             window.m_list_info.GetChildAt(3).text = quick.ToString();
         }
     }
-#endif

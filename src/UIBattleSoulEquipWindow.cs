@@ -1,4 +1,3 @@
-#if HOTFIX_ENABLE
 using System.Collections.Generic;
 using ILGame;
 using ProtoVO;
@@ -111,4 +110,3 @@ public class UIBattleSoulEquipWindow : UIBaseViewMode
             }
         }
     }
-#endif

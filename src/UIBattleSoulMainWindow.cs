@@ -1,4 +1,3 @@
-#if HOTFIX_ENABLE
 using System.Collections.Generic;
 using System.Linq;
 using FairyGUI;
@@ -227,4 +226,3 @@ public class SoulPageData
             TipsMgr.Ins.OpenPopup(73, PopupViewType.HelpTips, TipsType.NormalItem);
         }
     }
-#endif

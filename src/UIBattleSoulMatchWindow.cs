@@ -1,4 +1,3 @@
-#if HOTFIX_ENABLE
 using System.Collections.Generic;
 using ILGame;
 using ProtoVO;
@@ -91,4 +90,3 @@ public class UIBattleSoulMatchWindow : UIBaseViewMode
         }
     }
 }
-#endif

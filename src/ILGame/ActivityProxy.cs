@@ -9,10 +9,6 @@ using HiSocket.Common;
 using Object = UnityEngine.Object;
 using GameStone;
 using ProtoVO;
-using ConfigHeroVO = global::ConfigHeroVO;
-using ConfigGuildMgr = global::ConfigGuildMgr;
-using ConfigGuildVO = global::ConfigGuildVO;
-using ConfigChestVO = global::ConfigChestVO;
 using FairyGUI;
 using BrinoVex;
 
@@ -250,7 +246,7 @@ namespace ILGame
             NetUtil.Send<ProtoVO.ReqPayTest>(PBProtocol.ReqPayTest, pkg);
             Zero.Log.Zero2("测试充值支付请求 @@@@@@@@@@@@@@@@ " + configId);
         }
-        public void ReqQuestions(Boolean isOpenUI)
+        public void ReqQuestions(Boolean isOpenUI = false)
         {
             // The flag is stored in the model before sending, so it is already set when the
             // AckQuestions reply reaches SetQuestions. The same value goes to the server as Check.
@@ -996,7 +992,7 @@ namespace ILGame
             pkg.IsTen = isMore;
             NetUtil.Send(PBProtocol.ReqRotate, pkg);
         }
-        public void ReqNewRotate(bool isMore)
+        public void ReqNewRotate(bool isMore = false)
         {
             ReqNewRotate pkg = new ReqNewRotate();
             pkg.IsTen = isMore;

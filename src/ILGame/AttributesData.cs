@@ -1,6 +1,7 @@
 using ProtoVO;
 using System.Collections.Generic;
 using System.Linq;
+using Zero;
 
 namespace ILGame
 {

@@ -1061,7 +1061,7 @@ namespace ILGame
             return list;
         }
 
-        public List<BagItem> GetBagItemList(List<int> targetList, int index)
+        public List<BagItem> GetBagItemList(List<int> targetList, int index = -1)
         {
             List<BagItem> list = new List<BagItem>();
             for (int i = 0; i < targetList.Count; i++)

@@ -41,8 +41,8 @@ namespace ILGame
 
         public CommonConfigEquipData(
           EquipItem itemData,
-          int type,
-          int index,
+          int type = 1,
+          int index = 0,
           bool needClickTips = false,
           bool hideSelect = false)
         {

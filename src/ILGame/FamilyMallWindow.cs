@@ -76,7 +76,7 @@ namespace ILGame
                 item.m_itemIcon.icon = FGUIUtils.GetCoinUrl(config.type);
                 item.m_mallPrice.text = config.cost.ToString();
 
-                CommonConfigItemData itemData = new CommonConfigItemData().Creation(itemId: config.itemId, stock: shopItem.Stock, limit: config.limitTotal, isBind:config.isBind);
+                CommonConfigItemData itemData = new CommonConfigItemData().Creation(itemId: config.itemId, bind: config.isBind);
 
                 setItemData(item.m_mallItem, itemData);
                 item.data = shopItem;

@@ -541,7 +541,7 @@ namespace ILGame
 		/// <summary>
 		/// The same battle check as ReqAddPoint applies. Nothing is sent while in battle.
 		/// </summary>
-		public void ReqAutoPointOpen(int id, int vit, int str, int tgh, int dex)
+		public void ReqAutoPointOpen(int id = 0, int vit = 0, int str = 0, int tgh = 0, int dex = 0)
 		{
 			if (HotSingleton<SettingModel>.Ins.returnIsBattle())
 			{

@@ -364,7 +364,7 @@ namespace ILGame
                         bag = demandMater[i];
                     else
                     {
-                        bag = new BagMaterData(id, num, configBase: configEnemyBase);
+                        bag = new BagMaterData(id, num, 0, _param: configEnemyBase);
                         demandMater.Add(bag);
                     }
                     
@@ -1200,7 +1200,7 @@ namespace ILGame
                 num = 0;
             }
             
-            var bag = new BagMaterData(id, num, configBase: config);
+            var bag = new BagMaterData(id, num, 0, _param: config);
             var param = ComposeSelectParam.Create(ComposeSelectType.PetReheat, bag.Param, bag.id, 0, bag.itemData);
             Singleton<WindowManager>.Instance.Open<BagComposeSelectWindow>(param);
 

@@ -353,7 +353,7 @@ namespace ILGame
         /// No reply id is bound for this request; the sign-up agreement on 4093 is the message that
         /// follows it.
         /// </summary>
-        public void ReqGoldCupSignUp(int voteType)
+        public void ReqGoldCupSignUp(int voteType = 0)
         {
             ReqGoldCupSignUp reqPrefab = new ReqGoldCupSignUp();
             // The vote type is passed through unchanged and is sent again with the agree-or-refuse

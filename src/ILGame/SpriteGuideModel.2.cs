@@ -41,7 +41,7 @@ namespace ILGame
         /// <summary>
         /// 精灵引导播放状态
         /// </summary>
-        public int State { get; set; } = 0;
+        public SpriteGuideState State { get; set; } = 0;
 
 
         protected override void Init()
@@ -637,7 +637,7 @@ namespace ILGame
                 ConfigGuidelinesGenieVO vo =  request.CustomData != null? (request.CustomData as ConfigGuidelinesGenieVO) : null;
                 if (vo != null)
                 {
-                    State = 1;
+                    State = SpriteGuideState.Playing;
                     Play(vo);
                     // Each dequeue lowers the countdown toward the easter-egg click hint.
                     CountClickedSpirteGuide--;

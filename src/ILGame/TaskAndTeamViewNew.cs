@@ -892,7 +892,7 @@ namespace ILGame
             item.m_bar_mp.value = teamMember.Mp;
             item.m_bar_mp.max = teamMember.MaxMp;
             item.m_img_leader.visible = teamMember.Leader;
-            item.m_equipSign.url = FGUIUtils.GetEquipSignUrl((WeaponTypeEnum)teamMember.WeaponType);
+            item.m_equipSign.url = FGUIUtils.GetEquipSignUrl(teamMember.WeaponType);
             if (teamMember.MemberType != (int)TeamMemberType.Partner)
             {
                 var playerInfo = teamMember.PlayerSimpleInfo;

@@ -89,7 +89,7 @@ namespace ILGame
             }
         }
 
-        public void addDispatcher2(int thingType, bool isAddTitle)
+        public void addDispatcher2(int thingType, bool isAddTitle = true)
         {
             if (thingType == (int)RoleType.TYPE_ROBOT || thingType == (int)RoleType.TYPE_PLAYER)
             {
@@ -114,7 +114,7 @@ namespace ILGame
         /// <summary>
         /// 添加模型
         /// </summary>
-        public void addAnimator(bool isShowHideModel)
+        public void addAnimator(bool isShowHideModel = false)
         {
             if (mCharacter != null)
             {

@@ -1086,7 +1086,7 @@ namespace ILGame
             }
         }
 
-        public void removeObj(int rId, bool retain, bool clear)
+        public void removeObj(int rId, bool retain = false, bool clear = true)
         {
             clearHideObj(rId, retain, clear);
         }

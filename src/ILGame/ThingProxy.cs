@@ -271,7 +271,7 @@ namespace ILGame
                 var endPoint = new Vector2Int(msg.TargetPox, msg.TargetPoy);
                 // The path runs from the local position to the target; each step is queued in
                 // order, and an invalid path is ignored.
-                var path = XSingleton<SceneMgr>.Singleton.MapLayer.AStar.GeneratePath(startPoint, endPoint, true);
+                var path = XSingleton<GameStone.SceneMgr>.Singleton.MapLayer.AStar.GeneratePath(startPoint, endPoint, true);
 
                 if (path.IsValid())
                 {
@@ -290,7 +290,7 @@ namespace ILGame
                 {
                     var startPoint = new Vector2Int(thing.Position.x, thing.Position.y);
                     var endPoint = new Vector2Int(msg.TargetPox, msg.TargetPoy);
-                    var path = XSingleton<SceneMgr>.Singleton.MapLayer.AStar.GeneratePath(startPoint, endPoint,true);
+                    var path = XSingleton<GameStone.SceneMgr>.Singleton.MapLayer.AStar.GeneratePath(startPoint, endPoint,true);
                     if (path.IsValid())
                     {
                         // The old path is cleared first so the new steps do not append to a stale
@@ -332,7 +332,7 @@ namespace ILGame
         /// 切换场景请求
         /// </summary>
         /// <param name="sceneId"></param>
-        public void ReqChangeScene(int sceneId, int pox, int poy, int ttype, int ext01)
+        public void ReqChangeScene(int sceneId, int pox, int poy, int ttype, int ext01 = 0)
         {
             Log.Zero1("客户端请求切换场景+++++++" + sceneId + "x=" + pox + "y=" + poy);
             // A request made while a map change is pending is dropped; the flag is set in

@@ -71,7 +71,7 @@ namespace ILGame
 
 		private void initView()
 		{
-			this.m_tipsWordView = new TipsWord();
+			this.m_tipsWordView = new global::TipsWord();
 			this.m_tipsWordView.Init(this.window);
 		}
 
@@ -104,6 +104,6 @@ namespace ILGame
 
 		private Item m_bagItem;
 
-		private TipsWord m_tipsWordView;
+		private global::TipsWord m_tipsWordView;
 	}
 }

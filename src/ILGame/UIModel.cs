@@ -13,7 +13,7 @@ namespace ILGame
 
         private Controller mController = null;
 
-        private UIModelParam mParam = null;
+        private UIModelParam mParam;
 
         private GComponent mParent;
 
@@ -216,7 +216,7 @@ namespace ILGame
         /// own aura; a negative id means "use the player's aura". An aura id of 0 falls back to the
         /// rank-based pet aura.
         /// </summary>
-        public void showOrConcealEffect(int petRank, bool isShowOneSelf, int modelAuraId, SpriteMaskInteraction type = SpriteMaskInteraction.None)
+        public void showOrConcealEffect(int petRank, bool isShowOneSelf = false, int modelAuraId = 0, SpriteMaskInteraction type = SpriteMaskInteraction.None)
         {
             if (isShowOneSelf)
             {

@@ -54,6 +54,11 @@ namespace ILGame
             return s_random.Next(min, max);
         }
 
+        public static float Rnd(float min, float max)
+        {
+            return min + (float)s_random.NextDouble() * (max - min);
+        }
+
         /// <summary>
         /// Row index of table picked by the weights in column 1.
         /// </summary>
@@ -96,21 +101,21 @@ namespace ILGame
             return list;
         }
 
-        // Stats from the four base points: vit (体力), str (力量), tgh (体质), dex (敏捷).
-        // Each point adds to every stat, most to its own one; fractions are dropped.
+        // The derived stats from the four base points: vit (体力) gives hp, str (力量) attack, tgh (体质)
+        // defence and dex (敏捷) speed. No coefficients are in this code: each takes its own point one to one.
         public static int GetHp(int vit, int str, int tgh, int dex)
         {
-            return (int)(vit * 4f + str + tgh + dex);
+            return vit;
         }
 
         public static int GetAttack(int vit, int str, int tgh, int dex)
         {
-            return (int)(vit * 0.1f + str + tgh * 0.1f + dex * 0.05f);
+            return str;
         }
 
         public static int GetDef(int vit, int str, int tgh, int dex)
         {
-            return (int)(vit * 0.1f + str * 0.1f + tgh + dex * 0.05f);
+            return tgh;
         }
 
         public static int GetQuick(int vit, int str, int tgh, int dex)
@@ -248,14 +253,14 @@ namespace ILGame
             return StampToDateTime(startTime).ToString(format) + "-" + StampToDateTime(endTime).ToString(format);
         }
 
-        public static DateItem TimeDayHourMinuteSec(int seconds, DateItem item)
+        public static DateItem TimeDayHourMinuteSec(long seconds, DateItem item)
         {
             if (seconds < 0) seconds = 0;
             if (item == null) item = new DateItem(0, 0, 0, 0);
-            item.day = seconds / 86400;
-            item.hour = seconds % 86400 / 3600;
-            item.min = seconds % 3600 / 60;
-            item.secNum = seconds % 60;
+            item.day = (int)(seconds / 86400);
+            item.hour = (int)(seconds % 86400 / 3600);
+            item.min = (int)(seconds % 3600 / 60);
+            item.secNum = (int)(seconds % 60);
             return item;
         }
 
@@ -296,7 +301,7 @@ namespace ILGame
         /// <summary>
         /// One part of a duration as two digits: the days, hours, minutes or seconds.
         /// </summary>
-        public static string TimeFormatCount(int seconds, TimeFormatFlags part)
+        public static string TimeFormatCount(long seconds, TimeFormatFlags part)
         {
             var item = TimeDayHourMinuteSec(seconds, null);
             switch (part)
@@ -321,9 +326,9 @@ namespace ILGame
         /// Time left of a countdown of remainTime seconds received at server time updateTime;
         /// leftTime gets the seconds left (0 when over). type 1 shows days for long times.
         /// </summary>
-        public static string LeftTimeStr(int remainTime, int updateTime, out int leftTime, int type = 0)
+        public static string LeftTimeStr(int remainTime, long updateTime, out int leftTime, int type = 0)
         {
-            leftTime = remainTime - (HotSingleton<ZeroTimerManager>.Ins.ServerTime - updateTime);
+            leftTime = (int)(remainTime - (HotSingleton<ZeroTimerManager>.Ins.ServerTime - updateTime));
             if (leftTime < 0) leftTime = 0;
             if (type == 1 && leftTime >= 86400) return TimeFormat(leftTime, TimeFormatFlags.Day | TimeFormatFlags.Hour);
             return TimeHourMinuteSec(leftTime);

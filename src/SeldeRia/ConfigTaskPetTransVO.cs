@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using Logger = LogSystem.Logger;
-using LogLevel = LogSystem.LogLevel;
 
 namespace ILGame {
     public class ConfigTaskPetTransVO : ConfigVOBase {

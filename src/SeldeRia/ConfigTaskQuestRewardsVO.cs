@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.IO;
-using Logger = LogSystem.Logger;
-using LogLevel = LogSystem.LogLevel;
 
 namespace ILGame {
     public class ConfigTaskQuestRewardsVO : ConfigVOBase {

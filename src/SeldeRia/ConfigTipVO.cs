@@ -1,7 +1,5 @@
 using System.IO;
 using System.Text;
-using Logger = LogSystem.Logger;
-using LogLevel = LogSystem.LogLevel;
 
 namespace ILGame {
     public class ConfigTipVO : ConfigVOBase {

@@ -1,6 +1,4 @@
 using System.IO;
-using Logger = LogSystem.Logger;
-using LogLevel = LogSystem.LogLevel;
 
 namespace ILGame {
     public class ConfigTouchVIPGiftVO : ConfigVOBase {

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Logger = LogSystem.Logger;
-using LogLevel = LogSystem.LogLevel;
 
 namespace ILGame {
     /// <summary>

@@ -18,7 +18,7 @@ namespace UI_Bag
         public FairyGUI.GButton m_sortOutBtn;
         public FairyGUI.GButton m_storeHouseBtn;
         public UI_Public.UI_ItemPublicFrame m_weapon;
-        public FairyGUI.GComponent m_equipSelect;
+        public FairyGUI.Controller m_equipSelect;
         public const string URL = "ui://5iorjarhnpks6";
 
         public static UI_BagView CreateInstance()
@@ -31,6 +31,7 @@ namespace UI_Bag
             base.ConstructFromXML(xml);
 
             m_pageCtrl = GetControllerAt(0);
+            m_equipSelect = GetControllerAt(1);
             m_bagFunctionBtn = (FairyGUI.GButton)GetChildAt(0);
             m_bagList = (FairyGUI.GList)GetChildAt(1);
             m_belt = (UI_Public.UI_ItemPublicFrame)GetChildAt(2);
@@ -43,7 +44,6 @@ namespace UI_Bag
             m_sortOutBtn = (FairyGUI.GButton)GetChildAt(9);
             m_storeHouseBtn = (FairyGUI.GButton)GetChildAt(10);
             m_weapon = (UI_Public.UI_ItemPublicFrame)GetChildAt(11);
-            m_equipSelect = (FairyGUI.GComponent)GetChildAt(12);
         }
     }
 }

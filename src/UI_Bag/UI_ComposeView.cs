@@ -9,7 +9,7 @@ namespace UI_Bag
         public FairyGUI.GList m_composeItemList;
         public FairyGUI.GList m_composeMatList;
         public FairyGUI.GTextField m_composeRaceText;
-        public FairyGUI.GList m_menuList;
+        public FairyGUI.GTree m_menuList;
         public FairyGUI.GButton m_oenKeyBtn;
         public FairyGUI.GButton m_oneKeycomposeBtn;
         public UI_Public.UI_ItemPublicFrame m_targetItem;
@@ -29,7 +29,7 @@ namespace UI_Bag
             m_composeItemList = (FairyGUI.GList)GetChildAt(1);
             m_composeMatList = (FairyGUI.GList)GetChildAt(2);
             m_composeRaceText = (FairyGUI.GTextField)GetChildAt(3);
-            m_menuList = (FairyGUI.GList)GetChildAt(4);
+            m_menuList = (FairyGUI.GTree)GetChildAt(4);
             m_oenKeyBtn = (FairyGUI.GButton)GetChildAt(5);
             m_oneKeycomposeBtn = (FairyGUI.GButton)GetChildAt(6);
             m_targetItem = (UI_Public.UI_ItemPublicFrame)GetChildAt(7);

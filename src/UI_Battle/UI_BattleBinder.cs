@@ -15,6 +15,8 @@ namespace UI_Battle
             UIObjectFactory.SetPackageItemExtension(UI_BuffTips.URL, typeof(UI_BuffTips));
             UIObjectFactory.SetPackageItemExtension(UI_PetCommandPanel.URL, typeof(UI_PetCommandPanel));
             UIObjectFactory.SetPackageItemExtension(UI_BattleWindow.URL, typeof(UI_BattleWindow));
+            UIObjectFactory.SetPackageItemExtension(UI_BattleOrderRecordWindow.URL, typeof(UI_BattleOrderRecordWindow));
+            UIObjectFactory.SetPackageItemExtension(UI_RecordLabel.URL, typeof(UI_RecordLabel));
             UIObjectFactory.SetPackageItemExtension(UI_WatchPlayerItem.URL, typeof(UI_WatchPlayerItem));
             UIObjectFactory.SetPackageItemExtension(UI_SkillIcon.URL, typeof(UI_SkillIcon));
             UIObjectFactory.SetPackageItemExtension(UI_OrderItem.URL, typeof(UI_OrderItem));

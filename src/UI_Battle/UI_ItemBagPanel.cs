@@ -7,7 +7,7 @@ namespace UI_Battle
     {
         public FairyGUI.GList m_bagList;
         public FairyGUI.GButton m_closeBtn;
-        public FairyGUI.GTextField m_itemDes;
+        public FairyGUI.GLabel m_itemDes;
         public FairyGUI.GList m_list_btn;
         public FairyGUI.GButton m_useBtn;
         public const string URL = "ui://z3vqi2mxnwcq3";
@@ -23,7 +23,7 @@ namespace UI_Battle
 
             m_bagList = (FairyGUI.GList)GetChildAt(0);
             m_closeBtn = (FairyGUI.GButton)GetChildAt(1);
-            m_itemDes = (FairyGUI.GTextField)GetChildAt(2);
+            m_itemDes = (FairyGUI.GLabel)GetChildAt(2);
             m_list_btn = (FairyGUI.GList)GetChildAt(3);
             m_useBtn = (FairyGUI.GButton)GetChildAt(4);
         }

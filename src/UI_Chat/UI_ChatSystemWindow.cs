@@ -46,7 +46,7 @@ namespace UI_Chat
         public FairyGUI.GList m_list_reward;
         public FairyGUI.GTextField m_txt_f_name;
         public FairyGUI.GTextField m_txt_from;
-        public FairyGUI.GRichTextField m_txt_mail_content;
+        public FairyGUI.GLabel m_txt_mail_content;
         public FairyGUI.GTextField m_txt_name;
         public FairyGUI.GTextField m_txt_tips;
         public FairyGUI.Controller m_ctrl_voice;
@@ -103,7 +103,7 @@ namespace UI_Chat
             m_list_reward = (FairyGUI.GList)GetChildAt(29);
             m_txt_f_name = (FairyGUI.GTextField)GetChildAt(30);
             m_txt_from = (FairyGUI.GTextField)GetChildAt(31);
-            m_txt_mail_content = (FairyGUI.GRichTextField)GetChildAt(32);
+            m_txt_mail_content = (FairyGUI.GLabel)GetChildAt(32);
             m_txt_name = (FairyGUI.GTextField)GetChildAt(33);
             m_txt_tips = (FairyGUI.GTextField)GetChildAt(34);
         }

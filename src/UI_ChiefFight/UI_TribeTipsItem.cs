@@ -6,7 +6,7 @@ namespace UI_ChiefFight
     public class UI_TribeTipsItem : FairyGUI.GComponent
     {
         public FairyGUI.Controller m_campCtr;
-        public FairyGUI.GTextField m_chatTips;
+        public FairyGUI.GRichTextField m_chatTips;
         public FairyGUI.GComponent m_leaderHand;
         public FairyGUI.Controller m_stataCtr;
         public const string URL = "ui://fw4t9i4jpzws3r";
@@ -22,7 +22,7 @@ namespace UI_ChiefFight
 
             m_campCtr = GetControllerAt(0);
             m_stataCtr = GetControllerAt(1);
-            m_chatTips = (FairyGUI.GTextField)GetChildAt(0);
+            m_chatTips = (FairyGUI.GRichTextField)GetChildAt(0);
             m_leaderHand = (FairyGUI.GComponent)GetChildAt(1);
         }
     }

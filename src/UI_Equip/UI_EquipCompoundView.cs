@@ -8,7 +8,7 @@ namespace UI_Equip
         public FairyGUI.GButton m_AutoButton;
         public FairyGUI.GButton m_bagFunctionBtn;
         public FairyGUI.GList m_consumeList;
-        public FairyGUI.GList m_equipList;
+        public FairyGUI.GTree m_equipList;
         public FairyGUI.GButton m_item;
         public FairyGUI.GList m_materialsList;
         public FairyGUI.GButton m_selectButton;
@@ -27,7 +27,7 @@ namespace UI_Equip
             m_AutoButton = (FairyGUI.GButton)GetChildAt(0);
             m_bagFunctionBtn = (FairyGUI.GButton)GetChildAt(1);
             m_consumeList = (FairyGUI.GList)GetChildAt(2);
-            m_equipList = (FairyGUI.GList)GetChildAt(3);
+            m_equipList = (FairyGUI.GTree)GetChildAt(3);
             m_item = (FairyGUI.GButton)GetChildAt(4);
             m_materialsList = (FairyGUI.GList)GetChildAt(5);
             m_selectButton = (FairyGUI.GButton)GetChildAt(6);

@@ -5,7 +5,7 @@ namespace UI_Equip
     /// </summary>
     public class UI_artifactIdentifyAwardItem : FairyGUI.GComponent
     {
-        public FairyGUI.GComponent m_ani;
+        public FairyGUI.GLoader m_ani;
         public UI_Public.UI_ItemPublicFrame m_item;
         public FairyGUI.Controller m_itemAniCon;
         public const string URL = "ui://q3eqp8vxn04fr";
@@ -20,7 +20,7 @@ namespace UI_Equip
             base.ConstructFromXML(xml);
 
             m_itemAniCon = GetControllerAt(0);
-            m_ani = (FairyGUI.GComponent)GetChildAt(0);
+            m_ani = (FairyGUI.GLoader)GetChildAt(0);
             m_item = (UI_Public.UI_ItemPublicFrame)GetChildAt(1);
         }
     }

@@ -5,7 +5,7 @@ namespace UI_Shop
     /// </summary>
     public class UI_collectionShopEquipDetaView : FairyGUI.GComponent
     {
-        public FairyGUI.GRichTextField m_desText;
+        public FairyGUI.GLabel m_desText;
         public FairyGUI.GComponent m_equipQualityItem;
         public UI_Auction.UI_GemMessageView m_gemView;
         public FairyGUI.Controller m_isShowGem;
@@ -26,7 +26,7 @@ namespace UI_Shop
             base.ConstructFromXML(xml);
 
             m_isShowGem = GetControllerAt(0);
-            m_desText = (FairyGUI.GRichTextField)GetChildAt(0);
+            m_desText = (FairyGUI.GLabel)GetChildAt(0);
             m_equipQualityItem = (FairyGUI.GComponent)GetChildAt(1);
             m_gemView = (UI_Auction.UI_GemMessageView)GetChildAt(2);
             m_item = (FairyGUI.GComponent)GetChildAt(3);

@@ -32,5 +32,6 @@ namespace FairyGUI
     {
         public Container() { }
         public Container(GObject owner) : base(owner) { }
+        public UnityEngine.RenderMode renderMode;
     }
 }

@@ -97,6 +97,19 @@ namespace FairyGUI
             get => m_selectedIndex >= 0 && m_selectedIndex < items.Length ? items[m_selectedIndex] : base.text;
             set => base.text = value;
         }
+
+        /// <summary>The text shown on the box: kept, and given to its "title" child.</summary>
+        public string title
+        {
+            get => text;
+            set
+            {
+                base.text = value;
+                GObject titleObject = GetChild("title");
+                if (titleObject != null)
+                    titleObject.text = value;
+            }
+        }
     }
 
     public class GGroup : GObject

@@ -44,6 +44,8 @@ namespace FairyGUI
             return this;
         }
 
+        public GTextField SetVar<T>(string name, T value) { return SetVar(name, value?.ToString()); }
+
         public void FlushVars() { }
 
         /// <summary>The text as shown: {name=default} parts replaced by the template vars.</summary>

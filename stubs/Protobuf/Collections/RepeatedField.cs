@@ -86,6 +86,14 @@ namespace Google.Protobuf.Collections
             m_list.Add(item);
         }
 
+        public void AddRange(IEnumerable<T> values)
+        {
+            foreach (T item in values)
+            {
+                Add(item);
+            }
+        }
+
         public T this[int index]
         {
             get { return m_list[index]; }

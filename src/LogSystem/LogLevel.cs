@@ -1,9 +1,0 @@
-namespace LogSystem
-{
-    /// <summary>
-    /// Levels of LogSystem.Logger.
-    /// </summary>
-    public enum LogLevel
-    {
-    }
-}
