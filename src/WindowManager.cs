@@ -319,9 +319,9 @@ public class WindowManager : Singleton<WindowManager>
         UIWindowBase wnd = GetWindow(data.WindowId);
         if (wnd == null)
         {
-            // The window id must be the assembly-qualifiable type name, since the instance is
-            // built by reflection from it.
-            wnd = Activator.CreateInstance(Type.GetType(data.WindowId)) as UIWindowBase;
+            // The window id is the class name, built by reflection from it: a window at the top level
+            // or in namespace ILGame.
+            wnd = Activator.CreateInstance(Type.GetType(data.WindowId) ?? Type.GetType("ILGame." + data.WindowId)) as UIWindowBase;
             AddActiveUI(data.WindowId, wnd);
             UILoadAgent.Instance.AddPackage(wnd.Package, wnd.DependPackageList, new System.Action(() =>
             {

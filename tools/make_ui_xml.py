@@ -147,7 +147,7 @@ def main():
             c = resolve(comps, ns, t, usings)
             if c:
                 vars_.setdefault(v, []).append((at, c))
-        for p, n in re.findall(r'CreateObject\s*\(\s*"(\w+)"\s*,\s*"([^"]+)"', text):
+        for p, n in re.findall(r'(?:CreateObject|Add\w*Layer)\s*\(\s*"(\w+)"\s*,\s*"([^"]+)"', text):
             named.add((p, n))
         pk = re.search(r'\bPackage\s*(?:=>|\{\s*get\s*\{\s*return)\s*[^;]*?(UI_[A-Za-z]+)', text)
         nm = re.search(r'\bstring\s+name\s*(?:=>|\{\s*get\s*\{\s*return)\s*(?:nameof\()?"?(\w+)', text)
