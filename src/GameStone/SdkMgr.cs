@@ -4,8 +4,9 @@ using UnityEngine;
 namespace GameStone
 {
     /// <summary>
-    /// Bridge to the platform SDK. This build runs as SDKType.FAKE (desktop, no SDK): the calls
-    /// reach no SDK, and payments are never made.
+    /// Stands in for the engine half's bridge to the platform SDK (a sign-in and billing service, not rebuilt).
+    /// This build runs as SDKType.FAKE: Login() answers at once with a made-up user through the callback
+    /// that SDKManager registered; payments are never made.
     /// </summary>
     public class SdkMgr
     {
@@ -45,11 +46,14 @@ namespace GameStone
         }
 
         /// <summary>
-        /// Without an SDK there is no SDK login: the account is typed in on the login screen.
+        /// The made-up SDK user, answered at once; the account typed on the login screen goes to the login server.
         /// </summary>
         public void Login()
         {
-            Debug.Log("[SdkMgr] FAKE: no SDK login");
+            string id = Guid.NewGuid().ToString("N");
+            Debug.Log("[SdkMgr] FAKE: login as " + id);
+            if (m_onLoginSuc != null)
+                m_onLoginSuc(LitJson.JsonMapper.ToJson(new UserLoginData { isSuc = "1", open_id = id, token = "fake-" + id, sign = "fake" }));
         }
 
         public void LoginOut()

@@ -4,7 +4,8 @@ using System.Collections.Concurrent;
 
 namespace GameServer
 {
-    public class Role
+    /// <summary>A role's state; partial: each feature's session file adds the fields that it keeps.</summary>
+    public partial class Role
     {
         public int Id;
         public string Name;

@@ -1,18 +1,29 @@
 // Stands in for the game's server: one client's game connection, answering the login, role and main-city requests.
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using Google.Protobuf;
 using ProtoVO;
 
 namespace GameServer
 {
-    public class GameSession
+    /// <summary>
+    /// One client's session. Partial: each feature's file (Session&lt;Feature&gt;.cs) implements its Register method,
+    /// adding its handlers with On(type, ...); a later registration of the same type replaces an earlier one.
+    /// </summary>
+    public partial class GameSession
     {
         static readonly string[] s_names = { "Aruna", "Bodo", "Cyra", "Dorin", "Elka", "Faro", "Gilda", "Hako" };
 
+        /// <summary>The sessions connected now, so that a message can reach other roles.</summary>
+        public static readonly ConcurrentDictionary<GameSession, bool> Online = new ConcurrentDictionary<GameSession, bool>();
+
         readonly Action<int, IMessage> m_send;
+        readonly Dictionary<int, Action<byte[]>> m_handlers = new Dictionary<int, Action<byte[]>>();
         string m_username;
         Role m_role;
+
+        public Role Role { get { return m_role; } }
 
         /// <summary>The number of the client's last numbered message, reported back in heartbeats.</summary>
         public int ReceivedNo;
@@ -20,6 +31,41 @@ namespace GameServer
         public GameSession(Action<int, IMessage> send)
         {
             m_send = send;
+            RegisterWorld();
+            RegisterBattle();
+            RegisterRole();
+            RegisterBag();
+            RegisterPet();
+            RegisterSocial();
+            RegisterFamily();
+            RegisterTrade();
+            RegisterEvents();
+            RegisterActivity();
+            RegisterRecharge();
+        }
+
+        partial void RegisterWorld();
+        partial void RegisterBattle();
+        partial void RegisterRole();
+        partial void RegisterBag();
+        partial void RegisterPet();
+        partial void RegisterSocial();
+        partial void RegisterFamily();
+        partial void RegisterTrade();
+        partial void RegisterEvents();
+        partial void RegisterActivity();
+        partial void RegisterRecharge();
+
+        /// <summary>Answers request <paramref name="type"/> with <paramref name="handler"/> over its parsed body.</summary>
+        void On<T>(int type, Action<T> handler) where T : IMessage, new()
+        {
+            m_handlers[type] = body => handler(Parse<T>(body));
+        }
+
+        /// <summary>Sends a message to this session's client.</summary>
+        public void Send(int type, IMessage msg)
+        {
+            m_send(type, msg);
         }
 
         static T Parse<T>(byte[] body) where T : IMessage, new()
@@ -32,6 +78,12 @@ namespace GameServer
         /// <summary>Answers one request; false when the client said it quits.</summary>
         public bool Handle(int type, byte[] body)
         {
+            // A feature's handler first; the switch answers login, roles and the main city's first requests.
+            if (m_handlers.TryGetValue(type, out Action<byte[]> handler))
+            {
+                handler(body);
+                return true;
+            }
             switch (type)
             {
                 case 100: Login(Parse<ReqLogin>(body)); break;

@@ -53,6 +53,7 @@ namespace GameServer
                 stream.Write(frame, 0, frame.Length);
                 if (type != 112) Console.WriteLine("tcp: <- {0} {1}", type, msg.GetType().Name);
             });
+            GameSession.Online[session] = true;
             Console.WriteLine("tcp: client connected");
             byte[] buffer = new byte[1 << 16];
             int filled = 0;
@@ -71,6 +72,7 @@ namespace GameServer
                         if (msg.BufType != 111) Console.WriteLine("tcp: -> {0}", msg.BufType);
                         if (!session.Handle(msg.BufType, msg.ReadBytes(msg.ReadableBytes)))
                         {
+                            GameSession.Online.TryRemove(session, out _);
                             client.Close();
                             return;
                         }
@@ -83,6 +85,7 @@ namespace GameServer
             catch (Exception e) when (e is IOException || e is SocketException || e is ObjectDisposedException)
             {
             }
+            GameSession.Online.TryRemove(session, out _);
             Console.WriteLine("tcp: client left");
             client.Close();
         }

@@ -5,7 +5,7 @@ namespace UnityEngine
 {
     public static class Application
     {
-        public static RuntimePlatform platform => RuntimePlatform.WindowsPlayer;
+        public static RuntimePlatform platform => RuntimePlatform.Android;
         public static bool isPlaying => true;
         public static bool isEditor => false;
         public static string identifier { get; set; } = "com.game.client";
