@@ -20,6 +20,8 @@ namespace GameServer
 
         readonly Action<int, IMessage> m_send;
         readonly Dictionary<int, Action<byte[]>> m_handlers = new Dictionary<int, Action<byte[]>>();
+        /// <summary>What the features send once the role has entered the game (its bag, pets, tasks, ...).</summary>
+        readonly List<Action> m_onEnter = new List<Action>();
         string m_username;
         Role m_role;
 
@@ -55,6 +57,8 @@ namespace GameServer
         partial void RegisterEvents();
         partial void RegisterActivity();
         partial void RegisterRecharge();
+        /// <summary>The role's own numbers in the data that entering sends (SessionRole.cs).</summary>
+        partial void FillPlayerInfo(PBPlayerInfo info);
 
         /// <summary>Answers request <paramref name="type"/> with <paramref name="handler"/> over its parsed body.</summary>
         void On<T>(int type, Action<T> handler) where T : IMessage, new()
@@ -195,8 +199,10 @@ namespace GameServer
             };
             for (int key = 1; key <= 8; key++)
                 info.Attributes.Add(new KeyValueMap { AttrKey = key, AttrValue = AttrValue(key) });
+            FillPlayerInfo(info);
             m_send(150, new AckInitPlayerInfo { Playinfo = info });
             m_send(140, new AckEnterGame { NewCreate = newCreate });
+            foreach (Action a in m_onEnter) a();
         }
 
         /// <summary>The base attributes by the keys that ConfigDefinitionVO names: vit 1, str 2, tgh 3, dex 4, earth 5, water 6, fire 7, wind 8.</summary>
@@ -204,6 +210,7 @@ namespace GameServer
         {
             Role r = m_role;
             if (r == null) return 0;
+            if (r.Attrs.TryGetValue(key, out long kept)) return (int)kept;
             switch (key)
             {
                 case 1: return r.Vit;
