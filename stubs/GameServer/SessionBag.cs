@@ -1,33 +1,524 @@
-// Stands in for the game's server: the role's bag, storehouses and equipment.
+// Stands in for the game's server: the role's bag, storehouse, worn equipment, and the item and smithing actions.
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Google.Protobuf;
+using ILGame;
+using ProtoVO;
 
 namespace GameServer
 {
+    /// <summary>One stack in the bag or the storehouse, or one worn piece (Slot is then its equip position).</summary>
+    public class BagEntry
+    {
+        public int Uid, ConfigId, Count, Bind;
+    }
+
     public partial class Role
     {
-        /// <summary>Item config id -> count held.</summary>
-        public readonly Dictionary<int, long> Items = new Dictionary<int, long>();
+        /// <summary>Bag slot -> stack; storehouse slot -> stack; equip position -> worn piece.</summary>
+        public readonly SortedDictionary<int, BagEntry> Bag = new SortedDictionary<int, BagEntry>();
+        public readonly SortedDictionary<int, BagEntry> Store = new SortedDictionary<int, BagEntry>();
+        public readonly SortedDictionary<int, BagEntry> Worn = new SortedDictionary<int, BagEntry>();
+        public int BagCells = 30, StoreCells = 15, NextUid = 1;
+
+        /// <summary>How many of one config id the bag holds.</summary>
+        public long ItemCount(int configId)
+        {
+            return Bag.Values.Where(e => e.ConfigId == configId).Sum(e => (long)e.Count);
+        }
+    }
+
+    /// <summary>The config rows (assets/data) that the bag's answers rest on, read once.</summary>
+    public static class BagTables
+    {
+        public static readonly Dictionary<int, ConfigItemVO> Items = Read<ConfigItemVO>("ConfigItem", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigEquipVO> Equips = Read<ConfigEquipVO>("ConfigEquip", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigItemCompoundVO> Compounds = Read<ConfigItemCompoundVO>("ConfigItemCompound", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigItemResolveVO> Resolves = Read<ConfigItemResolveVO>("ConfigItemResolve", (vo, br) => vo.readFromBytes(br), vo => vo.Id);
+        public static readonly Dictionary<int, ConfigEquipBuildVO> Builds = Read<ConfigEquipBuildVO>("ConfigEquipBuild", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigSelectGiftVO> Gifts = Read<ConfigSelectGiftVO>("ConfigSelectGift", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+
+        static Dictionary<int, T> Read<T>(string table, Action<T, BinaryReader> read, Func<T, int> key) where T : new()
+        {
+            var rows = new Dictionary<int, T>();
+            string file = Path.Combine(Platform.FindRoot(), "assets", "data", table + ".bin");
+            using (var br = new BinaryReader(File.OpenRead(file)))
+            {
+                for (int n = br.ReadInt32(); n > 0; n--)
+                {
+                    var vo = new T();
+                    read(vo, new BinaryReader(new MemoryStream(br.ReadBytes(br.ReadInt32()))));
+                    rows[key(vo)] = vo;
+                }
+            }
+            return rows;
+        }
+
+        /// <summary>Equipment config ids end in 3 (the client's ConfigCategoryVO.equip).</summary>
+        public static bool IsEquip(int configId) { return configId % 10 == 3; }
+
+        /// <summary>Currencies (item type 4) are attributes of the role, by the same key.</summary>
+        public static bool IsMoney(int configId) { return Items.TryGetValue(configId, out var vo) && vo.type == 4; }
+
+        public static int Overlap(int configId)
+        {
+            return IsEquip(configId) || !Items.TryGetValue(configId, out var vo) ? 1 : Math.Max(1, vo.overlap);
+        }
     }
 
     public partial class GameSession
     {
+        // Error codes: ConfigTip rows that the client's ShowErrorTips reads.
+        const int ErrCount = 30001, ErrNoRoom = 30002, ErrMaterials = 30003, ErrMoney = 30004, ErrCannot = 30005;
+
         /// <summary>
         /// Gives (count &gt; 0) or takes (count &lt; 0) items of one config id; false, changing nothing, when the
-        /// role holds too few. Other features give and take items through this.
+        /// role holds too few or the bag has no room. Currencies go to the role's attributes. The client's bag is
+        /// told of the change (AckUpdateBag 300, AckDelBagItem 301). Other features give and take items through this.
         /// </summary>
         public bool ChangeItem(int itemId, long count)
         {
             Role r = m_role;
             if (r == null) return false;
-            r.Items.TryGetValue(itemId, out long held);
-            if (held + count < 0) return false;
-            if (held + count == 0) r.Items.Remove(itemId);
-            else r.Items[itemId] = held + count;
+            if (BagTables.IsMoney(itemId)) return ChangeAttr(itemId, count);
+            var changed = new List<KeyValuePair<int, BagEntry>>();
+            var removed = new List<int>();
+            if (!ChangeItem(r, itemId, count, 0, changed, removed)) return false;
+            SendBagChange(changed, removed);
             return true;
+        }
+
+        /// <summary>The state change of ChangeItem, collecting the touched slots and removed uids.</summary>
+        static bool ChangeItem(Role r, int itemId, long count, int bind, List<KeyValuePair<int, BagEntry>> changed, List<int> removed)
+        {
+            int overlap = BagTables.Overlap(itemId);
+            if (count < 0)
+            {
+                if (r.ItemCount(itemId) < -count) return false;
+                foreach (var kv in r.Bag.Where(kv => kv.Value.ConfigId == itemId).Reverse().ToList())
+                {
+                    if (count == 0) break;
+                    int take = (int)Math.Min(kv.Value.Count, -count);
+                    kv.Value.Count -= take;
+                    count += take;
+                    if (kv.Value.Count == 0)
+                    {
+                        r.Bag.Remove(kv.Key);
+                        removed.Add(kv.Value.Uid);
+                    }
+                    else changed.Add(kv);
+                }
+                return true;
+            }
+            long room = r.Bag.Values.Where(e => e.ConfigId == itemId && e.Bind == bind).Sum(e => (long)overlap - e.Count)
+                + (long)(r.BagCells - r.Bag.Count) * overlap;
+            if (room < count) return false;
+            foreach (var kv in r.Bag.Where(kv => kv.Value.ConfigId == itemId && kv.Value.Bind == bind && kv.Value.Count < overlap).ToList())
+            {
+                if (count == 0) break;
+                int put = (int)Math.Min(overlap - kv.Value.Count, count);
+                kv.Value.Count += put;
+                count -= put;
+                changed.Add(kv);
+            }
+            for (int slot = 0; count > 0; slot++)
+            {
+                if (r.Bag.ContainsKey(slot)) continue;
+                var e = new BagEntry { Uid = r.NextUid++, ConfigId = itemId, Count = (int)Math.Min(overlap, count), Bind = bind };
+                r.Bag[slot] = e;
+                count -= e.Count;
+                changed.Add(new KeyValuePair<int, BagEntry>(slot, e));
+            }
+            return true;
+        }
+
+        void SendBagChange(List<KeyValuePair<int, BagEntry>> changed, List<int> removed)
+        {
+            if (removed.Count > 0)
+            {
+                var del = new AckDelBagItem();
+                del.ItemIds.AddRange(removed);
+                m_send(301, del);
+            }
+            if (changed.Count > 0)
+            {
+                var up = new AckUpdateBag();
+                Fill(changed, up.Props, up.Equips);
+                m_send(300, up);
+            }
+        }
+
+        static void Fill(IEnumerable<KeyValuePair<int, BagEntry>> entries, IList<PropItemInfo> props, IList<EquipItemInfo> equips)
+        {
+            foreach (var kv in entries)
+            {
+                BagEntry e = kv.Value;
+                if (BagTables.IsEquip(e.ConfigId))
+                    equips.Add(new EquipItemInfo { Index = kv.Key, Id = e.Uid, ConfigId = e.ConfigId, Count = e.Count, Bind = e.Bind });
+                else
+                    props.Add(new PropItemInfo { Index = kv.Key, Id = e.Uid, ConfigId = e.ConfigId, Count = e.Count, Bind = e.Bind });
+            }
+        }
+
+        /// <summary>The bag slot holding the item of this uid, or -1.</summary>
+        int SlotOf(SortedDictionary<int, BagEntry> place, int index, int uid)
+        {
+            if (place.TryGetValue(index, out BagEntry e) && (uid == 0 || e.Uid == uid)) return index;
+            foreach (var kv in place) if (kv.Value.Uid == uid) return kv.Key;
+            return -1;
+        }
+
+        /// <summary>Takes count of the stack in one bag slot; the touched slot or removed uid is noted.</summary>
+        void TakeFromSlot(int slot, int count, List<KeyValuePair<int, BagEntry>> changed, List<int> removed)
+        {
+            BagEntry e = m_role.Bag[slot];
+            e.Count -= count;
+            if (e.Count > 0) changed.Add(new KeyValuePair<int, BagEntry>(slot, e));
+            else
+            {
+                m_role.Bag.Remove(slot);
+                removed.Add(e.Uid);
+            }
+        }
+
+        /// <summary>Pays a list of [money key, amount] rows; false, paying nothing, when any is short.</summary>
+        bool Pay(IEnumerable<List<int>> costs)
+        {
+            var rows = costs.Where(c => c.Count > 1).ToList();
+            if (rows.Any(c => AttrValue(c[0]) < c[1])) return false;
+            foreach (var c in rows) ChangeAttr(c[0], -c[1]);
+            return true;
+        }
+
+        void SendStore(bool all, IEnumerable<KeyValuePair<int, BagEntry>> entries)
+        {
+            var up = new AckUpdateStoreHouse { AllRefresh = all };
+            Fill(entries, up.Props, up.Equips);
+            m_send(304, up);
+        }
+
+        void SendWorn(IEnumerable<KeyValuePair<int, BagEntry>> entries)
+        {
+            var up = new AckUpdateUsed();
+            Fill(entries, new List<PropItemInfo>(), up.Equips);
+            m_send(302, up);
         }
 
         partial void RegisterBag()
         {
+            m_onEnter.Add(() =>
+            {
+                Role r = m_role;
+                m_send(311, new AckAddBagCapacity { Capacity = r.BagCells, MaxCapacity = 60, AddCount = (r.BagCells - 30) / 5 });
+                m_send(313, new AckAddStoreHouseCapacity { Capacity = r.StoreCells, MaxCapacity = 40, AddCount = (r.StoreCells - 15) / 5 });
+                var bag = new AckUpdateBag { AllRefresh = true };
+                Fill(r.Bag, bag.Props, bag.Equips);
+                m_send(300, bag);
+                SendStore(true, r.Store);
+                SendWorn(r.Worn);
+            });
+
+            // Sell (306): the stack's whole count or part of it, for ConfigItem.cost / 10 stone coins each.
+            On<ReqSellItem>(306, req =>
+            {
+                int slot = SlotOf(m_role.Bag, req.Index, req.Id);
+                int code = Check(slot, req.Count);
+                if (code == 0 && !(BagTables.Items.TryGetValue(m_role.Bag[slot].ConfigId, out var vo) && vo.cost / 10 > 0)) code = ErrCannot;
+                if (code == 0)
+                {
+                    int price = BagTables.Items[m_role.Bag[slot].ConfigId].cost / 10 * req.Count;
+                    var changed = new List<KeyValuePair<int, BagEntry>>();
+                    var removed = new List<int>();
+                    TakeFromSlot(slot, req.Count, changed, removed);
+                    ChangeAttr(ConfigDefinitionVO.stone_coin, price);
+                    SendBagChange(changed, removed);
+                }
+                m_send(307, new AckSellItem { Code = code });
+            });
+
+            // Delete (318): drops count of one stack.
+            On<ReqDeleteItem>(318, req =>
+            {
+                int code = Check(m_role.Bag.ContainsKey(req.Index) ? req.Index : -1, req.Count);
+                if (code == 0)
+                {
+                    var changed = new List<KeyValuePair<int, BagEntry>>();
+                    var removed = new List<int>();
+                    TakeFromSlot(req.Index, req.Count, changed, removed);
+                    SendBagChange(changed, removed);
+                }
+                m_send(319, new AckDeleteItem { Code = code });
+            });
+
+            // Use (308): the item is spent; a select gift (its argument names a ConfigSelectGift group, the
+            // pick comes in Param.SkillIndex) gives the picked row's item, a plain gift ("id,count;id,count") its items.
+            On<ReqUseItem>(308, req =>
+            {
+                int slot = SlotOf(m_role.Bag, req.Index, req.Id);
+                int code = Check(slot, req.Count);
+                ConfigItemVO vo = null;
+                if (code == 0 && !(BagTables.Items.TryGetValue(m_role.Bag[slot].ConfigId, out vo) && vo.factionName != "0" && vo.factionName != "")) code = ErrCannot;
+                var gives = new List<int[]>();
+                if (code == 0) gives = UseGives(vo, req, out code);
+                if (code == 0)
+                {
+                    var changed = new List<KeyValuePair<int, BagEntry>>();
+                    var removed = new List<int>();
+                    TakeFromSlot(slot, req.Count, changed, removed);
+                    SendBagChange(changed, removed);
+                    foreach (int[] g in gives) ChangeItem(g[0], (long)g[1] * req.Count);
+                }
+                m_send(309, new AckUseItem { Code = code });
+            });
+
+            // Sort (314): stacks merged by config id and bind, laid out from slot 0 by config id.
+            On<ReqSortOutItem>(314, req =>
+            {
+                Role r = m_role;
+                var sorted = new List<BagEntry>();
+                foreach (var g in r.Bag.Values.GroupBy(e => (e.ConfigId, e.Bind)).OrderBy(g => g.Key.ConfigId))
+                {
+                    int overlap = BagTables.Overlap(g.Key.ConfigId);
+                    var stacks = g.ToList();
+                    long total = stacks.Sum(e => (long)e.Count);
+                    foreach (var e in stacks)
+                    {
+                        if (total == 0) break;
+                        e.Count = (int)Math.Min(overlap, total);
+                        total -= e.Count;
+                        sorted.Add(e);
+                    }
+                }
+                r.Bag.Clear();
+                for (int i = 0; i < sorted.Count; i++) r.Bag[i] = sorted[i];
+                var bag = new AckUpdateBag { AllRefresh = true };
+                Fill(r.Bag, bag.Props, bag.Equips);
+                m_send(300, bag);
+                m_send(315, new AckSortOutItem { Code = 0 });
+            });
+
+            // Shift (316): 1 puts the bag slot's stack into the storehouse, 2 (and 0) takes the storehouse slot's back.
+            On<ReqShiftItem>(316, req =>
+            {
+                Role r = m_role;
+                bool toStore = req.ShiftType == 1;
+                var from = toStore ? r.Bag : r.Store;
+                var to = toStore ? r.Store : r.Bag;
+                int cells = toStore ? r.StoreCells : r.BagCells;
+                int code = from.ContainsKey(req.Index) ? 0 : ErrCount;
+                int slot = Enumerable.Range(0, cells).FirstOrDefault(i => !to.ContainsKey(i), -1);
+                if (code == 0 && slot < 0) code = ErrNoRoom;
+                if (code == 0)
+                {
+                    BagEntry e = from[req.Index];
+                    from.Remove(req.Index);
+                    to[slot] = e;
+                    var one = new[] { new KeyValuePair<int, BagEntry>(slot, e) };
+                    var del = new List<int> { e.Uid };
+                    if (toStore)
+                    {
+                        SendBagChange(new List<KeyValuePair<int, BagEntry>>(), del);
+                        SendStore(false, one);
+                    }
+                    else
+                    {
+                        var sd = new AckDelStoreHouseItem();
+                        sd.ItemIds.AddRange(del);
+                        m_send(305, sd);
+                        SendBagChange(one.ToList(), new List<int>());
+                    }
+                }
+                m_send(317, new AckShiftItem { Code = code });
+            });
+
+            // Capacity (310, 312): five cells more, paid with the extension item as ConfigAllControl's cost rows ask.
+            On<ReqAddBagCapacity>(310, req =>
+            {
+                Role r = m_role;
+                if (r.BagCells < 60) r.BagCells += 5;
+                m_send(311, new AckAddBagCapacity { Capacity = r.BagCells, MaxCapacity = 60, AddCount = (r.BagCells - 30) / 5 });
+            });
+            On<ReqAddStoreHouseCapacity>(312, req =>
+            {
+                Role r = m_role;
+                if (r.StoreCells < 40) r.StoreCells += 5;
+                m_send(313, new AckAddStoreHouseCapacity { Capacity = r.StoreCells, MaxCapacity = 40, AddCount = (r.StoreCells - 15) / 5 });
+            });
+
+            // Compose (322): one chosen config id for each row of the target's recipe, its count taken, the
+            // money rows paid, one target given.
+            On<ReqComposeItem>(322, req =>
+            {
+                m_send(323, new AckComposeItem { Code = Compose(req.ItemId, req.MainItemList.ToList()) });
+            });
+            // One-key compose (320): the first material of each row that the bag holds enough of.
+            On<ReqComposeItemAKey>(320, req =>
+            {
+                var picks = new List<int>();
+                if (BagTables.Compounds.TryGetValue(req.ItemId, out var vo))
+                    foreach (List<int> row in vo.compound)
+                    {
+                        int pick = row[0];
+                        for (int j = 0; j + 1 < row.Count; j += 2)
+                            if (m_role.ItemCount(row[j]) >= row[j + 1]) { pick = row[j]; break; }
+                        picks.Add(pick);
+                    }
+                m_send(321, new AckComposeItemAKey { Code = Compose(req.ItemId, picks) });
+            });
+
+            // Resolve (324): count of one stack broken into ConfigItemResolve's [id, count] rows.
+            On<ReqResolveItem>(324, req =>
+            {
+                int code = Check(m_role.Bag.ContainsKey(req.Index) ? req.Index : -1, req.Count);
+                ConfigItemResolveVO vo = null;
+                if (code == 0 && !BagTables.Resolves.TryGetValue(m_role.Bag[req.Index].ConfigId, out vo)) code = ErrCannot;
+                if (code == 0)
+                {
+                    var changed = new List<KeyValuePair<int, BagEntry>>();
+                    var removed = new List<int>();
+                    TakeFromSlot(req.Index, req.Count, changed, removed);
+                    SendBagChange(changed, removed);
+                    foreach (List<int> row in vo.resolveItem) ChangeItem(row[0], (long)row[1] * req.Count);
+                }
+                m_send(325, new AckResolveItem { Code = code });
+            });
+
+            // Put on (326): the bag's piece goes to its ConfigEquip.placeApparel position; what was worn there
+            // goes back to the freed bag slot.
+            On<ReqPutOnItem>(326, req =>
+            {
+                Role r = m_role;
+                int slot = SlotOf(r.Bag, req.Index, req.Id);
+                int code = slot >= 0 && BagTables.Equips.TryGetValue(r.Bag[slot].ConfigId, out var eq) ? 0 : ErrCannot;
+                if (code == 0)
+                {
+                    BagEntry e = r.Bag[slot];
+                    int pos = BagTables.Equips[e.ConfigId].placeApparel;
+                    r.Bag.Remove(slot);
+                    var changed = new List<KeyValuePair<int, BagEntry>>();
+                    if (r.Worn.TryGetValue(pos, out BagEntry old))
+                    {
+                        var gone = new AckDelUsedItem();
+                        gone.ItemIds.Add(old.Uid);
+                        m_send(303, gone);
+                        r.Bag[slot] = old;
+                        changed.Add(new KeyValuePair<int, BagEntry>(slot, old));
+                    }
+                    r.Worn[pos] = e;
+                    SendBagChange(changed, new List<int> { e.Uid });
+                    SendWorn(new[] { new KeyValuePair<int, BagEntry>(pos, e) });
+                }
+                m_send(327, new AckPutOnItem { Code = code });
+            });
+
+            // Put down (328): the worn piece at the position goes to the first free bag slot.
+            On<ReqPutDownItem>(328, req =>
+            {
+                Role r = m_role;
+                int slot = Enumerable.Range(0, r.BagCells).FirstOrDefault(i => !r.Bag.ContainsKey(i), -1);
+                int code = !r.Worn.ContainsKey(req.Pos) ? ErrCannot : slot < 0 ? ErrNoRoom : 0;
+                if (code == 0)
+                {
+                    BagEntry e = r.Worn[req.Pos];
+                    r.Worn.Remove(req.Pos);
+                    r.Bag[slot] = e;
+                    var gone = new AckDelUsedItem();
+                    gone.ItemIds.Add(e.Uid);
+                    m_send(303, gone);
+                    SendBagChange(new List<KeyValuePair<int, BagEntry>> { new KeyValuePair<int, BagEntry>(slot, e) }, new List<int>());
+                }
+                m_send(329, new AckPutDownItem { Code = code });
+            });
+
+            // Unbind (340): num of a bound stack made unbound.
+            On<ReqUnBindItem2>(340, req =>
+            {
+                Role r = m_role;
+                int code = Check(r.Bag.ContainsKey(req.Index) ? req.Index : -1, req.Num);
+                if (code == 0 && r.Bag[req.Index].Bind == 0) code = ErrCannot;
+                if (code == 0)
+                {
+                    int id = r.Bag[req.Index].ConfigId;
+                    var changed = new List<KeyValuePair<int, BagEntry>>();
+                    var removed = new List<int>();
+                    TakeFromSlot(req.Index, req.Num, changed, removed);
+                    if (!ChangeItem(r, id, req.Num, 0, changed, removed))
+                    {
+                        ChangeItem(r, id, req.Num, 1, changed, removed);
+                        code = ErrNoRoom;
+                    }
+                    SendBagChange(changed, removed);
+                }
+                m_send(341, new AckUnBindItem2 { Code = code });
+            });
+
+            // Smithing (1101): ConfigEquipBuild row configId: its necesMaterials [id, count] taken, its currency
+            // [key, amount] paid, the equipment successfullyObtained given.
+            On<ReqStrengthen>(1101, req =>
+            {
+                int result = 0, goodId = 0;
+                if (!BagTables.Builds.TryGetValue(req.ConfigId, out var vo)) result = ErrCannot;
+                else if (vo.necesMaterials.Any(m => m.Count > 1 && m_role.ItemCount(m[0]) < m[1])) result = ErrMaterials;
+                else if (vo.currency.Any(c => c.Count > 1 && AttrValue(c[0]) < c[1])) result = ErrMoney;
+                else if (m_role.Bag.Count >= m_role.BagCells) result = ErrNoRoom;
+                if (result == 0)
+                {
+                    foreach (List<int> m in vo.necesMaterials) if (m.Count > 1) ChangeItem(m[0], -m[1]);
+                    Pay(vo.currency);
+                    ChangeItem(vo.successfullyObtained, 1);
+                    goodId = m_role.Bag.Values.Last(e => e.ConfigId == vo.successfullyObtained).Uid;
+                }
+                m_send(1102, new AckStrengthen { ConfigId = req.ConfigId, Result = result, GoodId = goodId });
+            });
+        }
+
+        /// <summary>0 when the bag slot exists and holds at least count (count &gt; 0), else the count error.</summary>
+        int Check(int slot, int count)
+        {
+            return slot >= 0 && count > 0 && m_role.Bag.TryGetValue(slot, out BagEntry e) && e.Count >= count ? 0 : ErrCount;
+        }
+
+        List<int[]> UseGives(ConfigItemVO vo, ReqUseItem req, out int code)
+        {
+            code = 0;
+            var gives = new List<int[]>();
+            var gifts = BagTables.Gifts.Values.Where(g => int.TryParse(vo.argument, out int group) && g.itemLib == group).ToList();
+            if (gifts.Count > 0)
+            {
+                var pick = gifts.FirstOrDefault(g => g.id == (req.Param?.SkillIndex ?? 0));
+                if (pick == null) code = ErrCannot;
+                else gives.Add(new[] { pick.rewardId, Math.Max(1, pick.petNum) });
+                return gives;
+            }
+            foreach (string part in (vo.argument ?? "").Split(';'))
+            {
+                string[] p = part.Split(',');
+                if (p.Length == 2 && int.TryParse(p[0], out int id) && int.TryParse(p[1], out int n)) gives.Add(new[] { id, n });
+            }
+            return gives;
+        }
+
+        int Compose(int target, List<int> picks)
+        {
+            Role r = m_role;
+            if (!BagTables.Compounds.TryGetValue(target, out var vo)) return ErrCannot;
+            var need = new Dictionary<int, long>();
+            for (int i = 0; i < vo.compound.Count; i++)
+            {
+                List<int> row = vo.compound[i];
+                int j = i < picks.Count ? row.IndexOf(picks[i]) : -1;
+                if (j < 0 || j % 2 != 0 || j + 1 >= row.Count) return ErrMaterials;
+                need[picks[i]] = (need.TryGetValue(picks[i], out long n) ? n : 0) + row[j + 1];
+            }
+            if (need.Any(kv => r.ItemCount(kv.Key) < kv.Value)) return ErrMaterials;
+            if (vo.money.Any(c => c.Count > 1 && AttrValue(c[0]) < c[1])) return ErrMoney;
+            if (r.Bag.Count >= r.BagCells && r.ItemCount(target) == 0) return ErrNoRoom;
+            foreach (var kv in need) ChangeItem(kv.Key, -kv.Value);
+            Pay(vo.money);
+            ChangeItem(target, 1);
+            return 0;
         }
     }
 }
