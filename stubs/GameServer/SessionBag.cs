@@ -22,6 +22,8 @@ namespace GameServer
         public readonly SortedDictionary<int, BagEntry> Store = new SortedDictionary<int, BagEntry>();
         public readonly SortedDictionary<int, BagEntry> Worn = new SortedDictionary<int, BagEntry>();
         public int BagCells = 30, StoreCells = 15, NextUid = 1;
+        /// <summary>Whether the new role's first things (StarterKit) were given.</summary>
+        public bool Started;
 
         /// <summary>How many of one config id the bag holds.</summary>
         public long ItemCount(int configId)
@@ -38,6 +40,7 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigItemCompoundVO> Compounds = Read<ConfigItemCompoundVO>("ConfigItemCompound", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigItemResolveVO> Resolves = Read<ConfigItemResolveVO>("ConfigItemResolve", (vo, br) => vo.readFromBytes(br), vo => vo.Id);
         public static readonly Dictionary<int, ConfigEquipBuildVO> Builds = Read<ConfigEquipBuildVO>("ConfigEquipBuild", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigUnbindItemVO> Unbinds = Read<ConfigUnbindItemVO>("ConfigUnbindItem", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigSelectGiftVO> Gifts = Read<ConfigSelectGiftVO>("ConfigSelectGift", (vo, br) => vo.readFromBytes(br), vo => vo.id);
 
         static Dictionary<int, T> Read<T>(string table, Action<T, BinaryReader> read, Func<T, int> key) where T : new()
@@ -71,6 +74,13 @@ namespace GameServer
     public partial class GameSession
     {
         // Error codes: ConfigTip rows that the client's ShowErrorTips reads.
+        /// <summary>What a new role starts with: config id, count, bind (ConfigItem rows; 400101 stone coins, 400001 diamonds).</summary>
+        static readonly int[][] StarterKit =
+        {
+            new[] { 160014, 5, 0 }, new[] { 160034, 2, 0 }, new[] { 160044, 1, 0 }, new[] { 160054, 4, 1 },
+            new[] { 160013, 1, 0 }, new[] { 160023, 1, 0 }, new[] { 400101, 100, 0 }, new[] { 400001, 20, 0 },
+        };
+
         const int ErrCount = 30001, ErrNoRoom = 30002, ErrMaterials = 30003, ErrMoney = 30004, ErrCannot = 30005;
 
         /// <summary>
@@ -211,6 +221,13 @@ namespace GameServer
             m_onEnter.Add(() =>
             {
                 Role r = m_role;
+                if (!r.Started)
+                {
+                    r.Started = true;
+                    foreach (int[] k in StarterKit)
+                        if (BagTables.IsMoney(k[0])) ChangeAttr(k[0], k[1]);
+                        else ChangeItem(r, k[0], k[1], k[2], new List<KeyValuePair<int, BagEntry>>(), new List<int>());
+                }
                 m_send(311, new AckAddBagCapacity { Capacity = r.BagCells, MaxCapacity = 60, AddCount = (r.BagCells - 30) / 5 });
                 m_send(313, new AckAddStoreHouseCapacity { Capacity = r.StoreCells, MaxCapacity = 40, AddCount = (r.StoreCells - 15) / 5 });
                 var bag = new AckUpdateBag { AllRefresh = true };
@@ -432,12 +449,14 @@ namespace GameServer
                 m_send(329, new AckPutDownItem { Code = code });
             });
 
-            // Unbind (340): num of a bound stack made unbound.
+            // Unbind (340): num of a bound stack that ConfigUnbindItem names made unbound, for access diamonds each.
             On<ReqUnBindItem2>(340, req =>
             {
                 Role r = m_role;
                 int code = Check(r.Bag.ContainsKey(req.Index) ? req.Index : -1, req.Num);
-                if (code == 0 && r.Bag[req.Index].Bind == 0) code = ErrCannot;
+                ConfigUnbindItemVO vo = null;
+                if (code == 0 && (r.Bag[req.Index].Bind == 0 || !BagTables.Unbinds.TryGetValue(r.Bag[req.Index].ConfigId, out vo))) code = ErrCannot;
+                if (code == 0 && AttrValue(ConfigDefinitionVO.diamond) < (long)vo.access * req.Num) code = ErrMoney;
                 if (code == 0)
                 {
                     int id = r.Bag[req.Index].ConfigId;
@@ -449,26 +468,44 @@ namespace GameServer
                         ChangeItem(r, id, req.Num, 1, changed, removed);
                         code = ErrNoRoom;
                     }
+                    else ChangeAttr(ConfigDefinitionVO.diamond, -(long)vo.access * req.Num);
                     SendBagChange(changed, removed);
                 }
                 m_send(341, new AckUnBindItem2 { Code = code });
             });
 
-            // Smithing (1101): ConfigEquipBuild row configId: its necesMaterials [id, count] taken, its currency
-            // [key, amount] paid, the equipment successfullyObtained given.
+            // Smithing (1101): ConfigEquipBuild row configId; the stacks that the request names ([uid, count]) give its
+            // necesMaterials [id, count], its currency [key, amount] is paid, the equipment successfullyObtained given.
             On<ReqStrengthen>(1101, req =>
             {
+                Role r = m_role;
                 int result = 0, goodId = 0;
-                if (!BagTables.Builds.TryGetValue(req.ConfigId, out var vo)) result = ErrCannot;
-                else if (vo.necesMaterials.Any(m => m.Count > 1 && m_role.ItemCount(m[0]) < m[1])) result = ErrMaterials;
+                var picked = req.Stone.Select(kv => (slot: SlotOf(r.Bag, -1, kv.AttrKey), count: kv.AttrValue)).ToList();
+                if (!BagTables.Builds.TryGetValue(req.ConfigId, out var vo) || req.Op != 0) result = ErrCannot;
+                else if (picked.Any(p => p.slot < 0 || p.count <= 0 || r.Bag[p.slot].Count < p.count)
+                    || vo.necesMaterials.Any(m => picked.Where(p => r.Bag[p.slot].ConfigId == m[0]).Sum(p => p.count) < m[1])) result = ErrMaterials;
                 else if (vo.currency.Any(c => c.Count > 1 && AttrValue(c[0]) < c[1])) result = ErrMoney;
-                else if (m_role.Bag.Count >= m_role.BagCells) result = ErrNoRoom;
                 if (result == 0)
                 {
-                    foreach (List<int> m in vo.necesMaterials) if (m.Count > 1) ChangeItem(m[0], -m[1]);
-                    Pay(vo.currency);
-                    ChangeItem(vo.successfullyObtained, 1);
-                    goodId = m_role.Bag.Values.Last(e => e.ConfigId == vo.successfullyObtained).Uid;
+                    var changed = new List<KeyValuePair<int, BagEntry>>();
+                    var removed = new List<int>();
+                    foreach (List<int> m in vo.necesMaterials)
+                    {
+                        int need = m[1];
+                        foreach (var p in picked.Where(p => r.Bag.ContainsKey(p.slot) && r.Bag[p.slot].ConfigId == m[0]).ToList())
+                        {
+                            int take = Math.Min(need, Math.Min(p.count, r.Bag[p.slot].Count));
+                            if (take > 0) TakeFromSlot(p.slot, take, changed, removed);
+                            need -= take;
+                        }
+                    }
+                    if (!ChangeItem(r, vo.successfullyObtained, 1, 0, changed, removed)) result = ErrNoRoom;
+                    else
+                    {
+                        Pay(vo.currency);
+                        goodId = r.Bag.Values.Last(e => e.ConfigId == vo.successfullyObtained).Uid;
+                    }
+                    SendBagChange(changed, removed);
                 }
                 m_send(1102, new AckStrengthen { ConfigId = req.ConfigId, Result = result, GoodId = goodId });
             });
