@@ -144,8 +144,11 @@ namespace GameServer
             return true;
         }
 
+        /// <summary>Tells the client of the removed uids, then of the touched slots that still hold their stack.</summary>
         void SendBagChange(List<KeyValuePair<int, BagEntry>> changed, List<int> removed)
         {
+            changed = changed.Where(kv => m_role.Bag.TryGetValue(kv.Key, out BagEntry e) && e == kv.Value)
+                .GroupBy(kv => kv.Key).Select(g => g.First()).ToList();
             if (removed.Count > 0)
             {
                 var del = new AckDelBagItem();
@@ -364,8 +367,8 @@ namespace GameServer
                 m_send(313, new AckAddStoreHouseCapacity { Capacity = r.StoreCells, MaxCapacity = 40, AddCount = (r.StoreCells - 15) / 5 });
             });
 
-            // Compose (322): one chosen config id for each row of the target's recipe, its count taken, the
-            // money rows paid, one target given.
+            // Compose (322): one chosen config id for each row of the ConfigItemCompound recipe, its count taken,
+            // the money rows paid, getLib's [id, count] given.
             On<ReqComposeItem>(322, req =>
             {
                 m_send(323, new AckComposeItem { Code = Compose(req.ItemId, req.MainItemList.ToList()) });
@@ -551,10 +554,18 @@ namespace GameServer
             }
             if (need.Any(kv => r.ItemCount(kv.Key) < kv.Value)) return ErrMaterials;
             if (vo.money.Any(c => c.Count > 1 && AttrValue(c[0]) < c[1])) return ErrMoney;
-            if (r.Bag.Count >= r.BagCells && r.ItemCount(target) == 0) return ErrNoRoom;
-            foreach (var kv in need) ChangeItem(kv.Key, -kv.Value);
+            int made = vo.getLib.Count > 0 ? vo.getLib[0] : target, count = vo.getLib.Count > 1 ? vo.getLib[1] : 1;
+            var changed = new List<KeyValuePair<int, BagEntry>>();
+            var removed = new List<int>();
+            foreach (var kv in need) ChangeItem(r, kv.Key, -kv.Value, 0, changed, removed);
+            if (!ChangeItem(r, made, count, 0, changed, removed))
+            {
+                foreach (var kv in need) ChangeItem(r, kv.Key, kv.Value, 0, changed, removed);
+                SendBagChange(changed, removed);
+                return ErrNoRoom;
+            }
             Pay(vo.money);
-            ChangeItem(target, 1);
+            SendBagChange(changed, removed);
             return 0;
         }
     }
