@@ -293,17 +293,17 @@ namespace GameServer
                 m_send(309, new AckUseItem { Code = code });
             });
 
-            // Sort (314): stacks merged by config id and bind, laid out from slot 0 by config id.
+            // Sort (314): type 1 the bag, 2 the storehouse: stacks merged by config id and bind, laid out from slot 0.
             On<ReqSortOutItem>(314, req =>
             {
                 Role r = m_role;
+                var place = req.SortType == 2 ? r.Store : r.Bag;
                 var sorted = new List<BagEntry>();
-                foreach (var g in r.Bag.Values.GroupBy(e => (e.ConfigId, e.Bind)).OrderBy(g => g.Key.ConfigId))
+                foreach (var g in place.Values.GroupBy(e => (e.ConfigId, e.Bind)).OrderBy(g => g.Key.ConfigId))
                 {
                     int overlap = BagTables.Overlap(g.Key.ConfigId);
-                    var stacks = g.ToList();
-                    long total = stacks.Sum(e => (long)e.Count);
-                    foreach (var e in stacks)
+                    long total = g.Sum(e => (long)e.Count);
+                    foreach (BagEntry e in g.ToList())
                     {
                         if (total == 0) break;
                         e.Count = (int)Math.Min(overlap, total);
@@ -311,11 +311,15 @@ namespace GameServer
                         sorted.Add(e);
                     }
                 }
-                r.Bag.Clear();
-                for (int i = 0; i < sorted.Count; i++) r.Bag[i] = sorted[i];
-                var bag = new AckUpdateBag { AllRefresh = true };
-                Fill(r.Bag, bag.Props, bag.Equips);
-                m_send(300, bag);
+                place.Clear();
+                for (int i = 0; i < sorted.Count; i++) place[i] = sorted[i];
+                if (req.SortType == 2) SendStore(true, place);
+                else
+                {
+                    var bag = new AckUpdateBag { AllRefresh = true };
+                    Fill(place, bag.Props, bag.Equips);
+                    m_send(300, bag);
+                }
                 m_send(315, new AckSortOutItem { Code = 0 });
             });
 
