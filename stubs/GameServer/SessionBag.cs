@@ -13,6 +13,8 @@ namespace GameServer
     public class BagEntry
     {
         public int Uid, ConfigId, Count, Bind;
+        /// <summary>The gems set in a piece of equipment (config ids).</summary>
+        public readonly List<int> Jewels = new List<int>();
     }
 
     public partial class Role
@@ -41,6 +43,7 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigItemResolveVO> Resolves = Read<ConfigItemResolveVO>("ConfigItemResolve", (vo, br) => vo.readFromBytes(br), vo => vo.Id);
         public static readonly Dictionary<int, ConfigEquipBuildVO> Builds = Read<ConfigEquipBuildVO>("ConfigEquipBuild", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigUnbindItemVO> Unbinds = Read<ConfigUnbindItemVO>("ConfigUnbindItem", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigJewelVO> Jewels = Read<ConfigJewelVO>("ConfigJewel", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigSelectGiftVO> Gifts = Read<ConfigSelectGiftVO>("ConfigSelectGift", (vo, br) => vo.readFromBytes(br), vo => vo.id);
 
         static Dictionary<int, T> Read<T>(string table, Action<T, BinaryReader> read, Func<T, int> key) where T : new()
@@ -74,11 +77,11 @@ namespace GameServer
     public partial class GameSession
     {
         // Error codes: ConfigTip rows that the client's ShowErrorTips reads.
-        /// <summary>What a new role starts with: config id, count, bind (ConfigItem rows; 400101 stone coins, 400001 diamonds).</summary>
+        /// <summary>What a new role starts with: config id, count, bind (ConfigItem rows; 400101 stone coins, 400001 diamonds, 400801 shells).</summary>
         static readonly int[][] StarterKit =
         {
             new[] { 160014, 5, 0 }, new[] { 160034, 2, 0 }, new[] { 160044, 1, 0 }, new[] { 160054, 4, 1 },
-            new[] { 160013, 1, 0 }, new[] { 160023, 1, 0 }, new[] { 400101, 100, 0 }, new[] { 400001, 20, 0 },
+            new[] { 160013, 1, 0 }, new[] { 160023, 1, 0 }, new[] { 160064, 4, 0 }, new[] { 400101, 100, 0 }, new[] { 400001, 20, 0 }, new[] { 400801, 5, 0 },
         };
 
         const int ErrCount = 30001, ErrNoRoom = 30002, ErrMaterials = 30003, ErrMoney = 30004, ErrCannot = 30005;
@@ -169,7 +172,11 @@ namespace GameServer
             {
                 BagEntry e = kv.Value;
                 if (BagTables.IsEquip(e.ConfigId))
-                    equips.Add(new EquipItemInfo { Index = kv.Key, Id = e.Uid, ConfigId = e.ConfigId, Count = e.Count, Bind = e.Bind });
+                {
+                    var info = new EquipItemInfo { Index = kv.Key, Id = e.Uid, ConfigId = e.ConfigId, Count = e.Count, Bind = e.Bind };
+                    for (int i = 0; i < e.Jewels.Count; i++) info.Jewels.Add(new PropItemInfo { Index = i, Id = e.Uid * 100 + i, ConfigId = e.Jewels[i], Count = 1 });
+                    equips.Add(info);
+                }
                 else
                     props.Add(new PropItemInfo { Index = kv.Key, Id = e.Uid, ConfigId = e.ConfigId, Count = e.Count, Bind = e.Bind });
             }
@@ -481,41 +488,111 @@ namespace GameServer
                 m_send(341, new AckUnBindItem2 { Code = code });
             });
 
+            // Gem compound (336): ConfigJewel row ConfigId made from jewel gems of the level below (the stacks named),
+            // its material [key, amount] paid.
+            On<ReqJewelCompound>(336, req =>
+            {
+                Role r = m_role;
+                if (!BagTables.Jewels.TryGetValue(req.ConfigId, out var vo)) return;
+                var lower = BagTables.Jewels.Values.FirstOrDefault(j => j.place == vo.place && j.level == vo.level - 1);
+                if (lower == null || vo.material.Any(c => c.Count > 1 && AttrValue(c[0]) < c[1])) return;
+                if (!TakeNamed(req.Goods, lower.id, vo.jewel, null, null)) return;
+                var changed = new List<KeyValuePair<int, BagEntry>>();
+                var removed = new List<int>();
+                TakeNamed(req.Goods, lower.id, vo.jewel, changed, removed);
+                if (!ChangeItem(r, vo.id, 1, 0, changed, removed)) ChangeItem(r, lower.id, vo.jewel, 0, changed, removed);
+                else Pay(vo.material);
+                SendBagChange(changed, removed);
+            });
+
+            // Gem setting (337): op 0 sets the bag's gem in the next open hole (ConfigEquip.jewel [holes, open]);
+            // op 1 takes all gems out to the bag, for GemstoneDisassembly's money a gem.
+            On<ReqJewelInset>(337, req =>
+            {
+                Role r = m_role;
+                BagEntry equip = EquipOf(req.EquipGoodId, req.Location, out int slot);
+                if (equip == null || !BagTables.Equips.TryGetValue(equip.ConfigId, out var eq) || eq.jewel.Count < 2) return;
+                var changed = new List<KeyValuePair<int, BagEntry>>();
+                var removed = new List<int>();
+                if (req.Op == 0)
+                {
+                    int gemSlot = SlotOf(r.Bag, -1, req.JewelGoodId);
+                    if (gemSlot < 0 || !BagTables.Jewels.ContainsKey(r.Bag[gemSlot].ConfigId) || equip.Jewels.Count >= Math.Min(eq.jewel[0], eq.jewel[1])) return;
+                    equip.Jewels.Add(r.Bag[gemSlot].ConfigId);
+                    TakeFromSlot(gemSlot, 1, changed, removed);
+                }
+                else
+                {
+                    var cost = new List<int> { ConfigAllControlVO.GemstoneDisassembly[0, 0], ConfigAllControlVO.GemstoneDisassembly[0, 1] * equip.Jewels.Count };
+                    if (equip.Jewels.Count == 0 || AttrValue(cost[0]) < cost[1]) return;
+                    foreach (var g in equip.Jewels.GroupBy(j => j))
+                        if (!ChangeItem(r, g.Key, g.Count(), 0, changed, removed)) return;
+                    Pay(new[] { cost });
+                    equip.Jewels.Clear();
+                }
+                SendBagChange(changed, removed);
+                if (req.Location == 1) SendEquip(equip, slot, 1);
+                else if (r.Bag.ContainsKey(slot)) SendBagChange(new List<KeyValuePair<int, BagEntry>> { new KeyValuePair<int, BagEntry>(slot, equip) }, new List<int>());
+            });
+
             // Smithing (1101): ConfigEquipBuild row configId; the stacks that the request names ([uid, count]) give its
             // necesMaterials [id, count], its currency [key, amount] is paid, the equipment successfullyObtained given.
             On<ReqStrengthen>(1101, req =>
             {
                 Role r = m_role;
                 int result = 0, goodId = 0;
-                var picked = req.Stone.Select(kv => (slot: SlotOf(r.Bag, -1, kv.AttrKey), count: kv.AttrValue)).ToList();
+                var changed = new List<KeyValuePair<int, BagEntry>>();
+                var removed = new List<int>();
                 if (!BagTables.Builds.TryGetValue(req.ConfigId, out var vo) || req.Op != 0) result = ErrCannot;
-                else if (picked.Any(p => p.slot < 0 || p.count <= 0 || r.Bag[p.slot].Count < p.count)
-                    || vo.necesMaterials.Any(m => picked.Where(p => r.Bag[p.slot].ConfigId == m[0]).Sum(p => p.count) < m[1])) result = ErrMaterials;
+                else if (vo.necesMaterials.Any(m => !TakeNamed(req.Stone, m[0], m[1], null, null))) result = ErrMaterials;
                 else if (vo.currency.Any(c => c.Count > 1 && AttrValue(c[0]) < c[1])) result = ErrMoney;
+                else if (r.Bag.Count >= r.BagCells) result = ErrNoRoom;
                 if (result == 0)
                 {
-                    var changed = new List<KeyValuePair<int, BagEntry>>();
-                    var removed = new List<int>();
-                    foreach (List<int> m in vo.necesMaterials)
-                    {
-                        int need = m[1];
-                        foreach (var p in picked.Where(p => r.Bag.ContainsKey(p.slot) && r.Bag[p.slot].ConfigId == m[0]).ToList())
-                        {
-                            int take = Math.Min(need, Math.Min(p.count, r.Bag[p.slot].Count));
-                            if (take > 0) TakeFromSlot(p.slot, take, changed, removed);
-                            need -= take;
-                        }
-                    }
-                    if (!ChangeItem(r, vo.successfullyObtained, 1, 0, changed, removed)) result = ErrNoRoom;
-                    else
-                    {
-                        Pay(vo.currency);
-                        goodId = r.Bag.Values.Last(e => e.ConfigId == vo.successfullyObtained).Uid;
-                    }
-                    SendBagChange(changed, removed);
+                    foreach (List<int> m in vo.necesMaterials) TakeNamed(req.Stone, m[0], m[1], changed, removed);
+                    ChangeItem(r, vo.successfullyObtained, 1, 0, changed, removed);
+                    Pay(vo.currency);
+                    goodId = r.Bag.Values.Last(e => e.ConfigId == vo.successfullyObtained).Uid;
                 }
+                SendBagChange(changed, removed);
                 m_send(1102, new AckStrengthen { ConfigId = req.ConfigId, Result = result, GoodId = goodId });
             });
+        }
+
+        /// <summary>
+        /// Takes the stacks that a request names ([uid, count]) as far as need of config id asks; false, taking nothing,
+        /// when they give too few. With changed null it only checks.
+        /// </summary>
+        bool TakeNamed(IEnumerable<KeyValueMap> named, int configId, int need, List<KeyValuePair<int, BagEntry>> changed, List<int> removed)
+        {
+            Role r = m_role;
+            var picked = named.Select(kv => (slot: SlotOf(r.Bag, -1, kv.AttrKey), count: kv.AttrValue))
+                .Where(p => p.slot >= 0 && p.count > 0 && r.Bag[p.slot].ConfigId == configId).ToList();
+            if (picked.Sum(p => Math.Min(p.count, r.Bag[p.slot].Count)) < need) return false;
+            if (changed == null) return true;
+            foreach (var p in picked)
+            {
+                int take = Math.Min(need, Math.Min(p.count, r.Bag[p.slot].Count));
+                if (take > 0) TakeFromSlot(p.slot, take, changed, removed);
+                need -= take;
+            }
+            return true;
+        }
+
+        /// <summary>The piece of equipment of this uid: worn (location 1) or in the bag.</summary>
+        BagEntry EquipOf(int uid, int location, out int slot)
+        {
+            var place = location == 1 ? m_role.Worn : m_role.Bag;
+            slot = SlotOf(place, -1, uid);
+            return slot >= 0 && BagTables.IsEquip(place[slot].ConfigId) ? place[slot] : null;
+        }
+
+        /// <summary>Tells the client of one changed piece of equipment, worn or in the bag.</summary>
+        void SendEquip(BagEntry e, int slot, int location)
+        {
+            var one = new List<KeyValuePair<int, BagEntry>> { new KeyValuePair<int, BagEntry>(slot, e) };
+            if (location == 1) SendWorn(one);
+            else SendBagChange(one, new List<int>());
         }
 
         /// <summary>0 when the bag slot exists and holds at least count (count &gt; 0), else the count error.</summary>
