@@ -23,6 +23,8 @@ namespace GameServer
         public readonly SortedDictionary<int, BagEntry> Bag = new SortedDictionary<int, BagEntry>();
         public readonly SortedDictionary<int, BagEntry> Store = new SortedDictionary<int, BagEntry>();
         public readonly SortedDictionary<int, BagEntry> Worn = new SortedDictionary<int, BagEntry>();
+        /// <summary>The reward storehouse: what lotteries won, kept until taken into the bag.</summary>
+        public readonly List<BagEntry> RewardStore = new List<BagEntry>();
         public int BagCells = 30, StoreCells = 15, NextUid = 1;
         /// <summary>Whether the new role's first things (StarterKit) were given.</summary>
         public bool Started;
@@ -101,6 +103,23 @@ namespace GameServer
             if (!ChangeItem(r, itemId, count, 0, changed, removed)) return false;
             SendBagChange(changed, removed);
             return true;
+        }
+
+        /// <summary>Puts items won (a lottery's prizes) in the role's reward storehouse, to be taken into the bag later.</summary>
+        public void PutInRewardStore(int itemId, int count, int bind = 0)
+        {
+            if (m_role != null && count > 0) m_role.RewardStore.Add(new BagEntry { ConfigId = itemId, Count = count, Bind = bind });
+        }
+
+        void SendRewardStore()
+        {
+            var ack = new AckWarehouse();
+            for (int i = 0; i < m_role.RewardStore.Count; i++)
+            {
+                BagEntry e = m_role.RewardStore[i];
+                ack.InfoList.Add(new PBLotteryPropInfo { Index = i, ConfigId = e.ConfigId, Count = e.Count, BindState = e.Bind });
+            }
+            m_send(3006, ack);
         }
 
         /// <summary>The state change of ChangeItem, collecting the touched slots and removed uids.</summary>
@@ -486,6 +505,41 @@ namespace GameServer
                     SendBagChange(changed, removed);
                 }
                 m_send(341, new AckUnBindItem2 { Code = code });
+            });
+
+            // The reward storehouse (3005 to 3009): shown, taken into the bag (the indexes named, or all), tidied, discarded.
+            On<ReqWarehouse>(3005, req => SendRewardStore());
+            On<ReqWarehouseReceive>(3007, req =>
+            {
+                Role r = m_role;
+                var picked = req.Indexs.Count == 0 ? Enumerable.Range(0, r.RewardStore.Count).ToList() : req.Indexs.Distinct().ToList();
+                var changed = new List<KeyValuePair<int, BagEntry>>();
+                var removed = new List<int>();
+                var taken = new List<BagEntry>();
+                foreach (int i in picked)
+                {
+                    if (i < 0 || i >= r.RewardStore.Count) continue;
+                    BagEntry e = r.RewardStore[i];
+                    if (BagTables.IsMoney(e.ConfigId) ? ChangeAttr(e.ConfigId, e.Count) : ChangeItem(r, e.ConfigId, e.Count, e.Bind, changed, removed)) taken.Add(e);
+                }
+                r.RewardStore.RemoveAll(taken.Contains);
+                SendBagChange(changed, removed);
+                SendRewardStore();
+            });
+            On<ReqWarehouseTidy>(3008, req =>
+            {
+                Role r = m_role;
+                var merged = r.RewardStore.GroupBy(e => (e.ConfigId, e.Bind)).Select(g => new BagEntry { ConfigId = g.Key.ConfigId, Bind = g.Key.Bind, Count = g.Sum(e => e.Count) })
+                    .OrderBy(e => e.ConfigId).ToList();
+                r.RewardStore.Clear();
+                r.RewardStore.AddRange(merged);
+                SendRewardStore();
+            });
+            On<ReqWarehouseDiscard>(3009, req =>
+            {
+                var gone = req.Indexs.Where(i => i >= 0 && i < m_role.RewardStore.Count).Select(i => m_role.RewardStore[i]).ToList();
+                m_role.RewardStore.RemoveAll(gone.Contains);
+                SendRewardStore();
             });
 
             // Gem compound (336): ConfigJewel row ConfigId made from jewel gems of the level below (the stacks named),
