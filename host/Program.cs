@@ -110,15 +110,23 @@ namespace Host
             GObject found = Walk(GRoot.inst, names, 0);
             if (found == null)
             {
+                // Shown objects first: a closed window may stay in the tree, hidden.
                 var all = new List<GObject>();
                 Collect(GRoot.inst, all);
                 foreach (GObject o in all)
                 {
-                    if (Walk(o, names, 0) is GObject hit) { found = hit; break; }
+                    if (Walk(o, names, 0) is GObject hit && (found == null || !Shown(found) && Shown(hit))) found = hit;
                 }
             }
             if (found == null) Console.WriteLine("not found: " + path);
             return found;
+        }
+
+        static bool Shown(GObject obj)
+        {
+            for (; obj != null; obj = obj.parent)
+                if (!obj.visible) return false;
+            return true;
         }
 
         static GObject Walk(GObject from, string[] names, int i)

@@ -33,6 +33,23 @@ PAGES = {'enementCon': 4}  # the element slots (earth, water, fire, wind): 0..3 
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem'}
 LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)}}  # GetChildAt(0): the title
+# Lists that hold items placed in the editor, by (class, list): how many (the nature bars' 10 slots, which
+# UIComNatureInfo.UpdateBar reads by index in the component that the bars use).
+FILLED = {('UI_GemMessageView', 'gemList'): 10}
+# Children placed in the editor in an order that the code reads by index, by (class, list): MainCityNewWindow's
+# InitListBtns gives each button the id base + index, read as MainViewBtnNewType (None: a button no code names).
+M = 'UI_MainCityNewWindow'
+ORDER = {(M, 'list_mainBtns1'): ['sysSettingButton', 'sysLookButton', 'sysContestButton', 'sysFriendButton',
+                                 'sysHandupButton', 'sysBackpackButton'],  # 11 Setting .. 16 Bag
+         (M, 'list_mainBtns2'): ['sysComunityButton', 'sysMailButton', 'sysRankButton', 'sysPartherButton',
+                                 'sysFamilyButton', 'sysPetButton'],  # 5 Comunity .. 10 Pet
+         (M, 'list_leftBtns'): [None, 'WorldBossButton', None],  # 20 Everyday, 21 WorldBoss, 22 Trade
+         (M, 'list_topBtns'): [None, 'newHandOdds', 'weeklyCardButton', None, None, 'holidayGiftButton', 'desktopButton',
+                               'sidebarButton', None, 'carefullySelectButton', 'OutOfPrintFirstRechargeButton',
+                               'NewLimitedTimeGift'],  # 500 .. 511
+         (M, 'list_activityBtns'): [None, 'welfare', 'VipButton', None, 'lottery', 'timerActivity', 'btnJune',
+                                    'activityDiscountButton', None, 'Treasure', 'monthCard', 'anniversaryButton', None,
+                                    'chronicleButton', 'perpetualActivities', None, 'warMakesButton', None]}  # 3999 .. 4016
 
 
 class Comp:
@@ -85,6 +102,62 @@ def parse():
     return comps
 
 
+def split_args(args):
+    """A call's arguments, split at the commas outside brackets, each stripped."""
+    out, depth, cur = [], 0, ''
+    for ch in args:
+        depth += ch in '([{<' and 1 or ch in ')]}>' and -1 or 0
+        if ch == ',' and depth == 0:
+            out.append(cur.strip())
+            cur = ''
+        else:
+            cur += ch
+    return out + [cur.strip()] if cur.strip() else out
+
+
+def param_lookups(texts):
+    """Methods that look children, controllers or transitions up by name in a component parameter, directly or
+    by handing it on to another such method: name -> {argument index: {(what, name, kind)}}."""
+    found, hands = {}, []  # hands: (method, index, callee, callee's index)
+    for text in texts:
+        for m in re.finditer(r'\b(\w+)\s*\(([^()]*\b(?:GComponent|GObject)\s+\w+[^()]*)\)\s*(?::\s*\w+\s*\([^()]*\)\s*)?\{', text):
+            depth, end = 0, m.end() - 1
+            for end in range(m.end() - 1, len(text)):
+                depth += {'{': 1, '}': -1}.get(text[end], 0)
+                if depth == 0:
+                    break
+            body = text[m.end():end]
+            key = (m.group(1), len(split_args(m.group(2))))  # overloads apart by their parameter count
+            for i, prm in enumerate(split_args(m.group(2))):
+                p = re.fullmatch(r'(?:\w+\s+)?(?:FairyGUI\.)?(?:GComponent|GObject)\s+(\w+)(?:\s*=.*)?', prm)
+                if not p:
+                    continue
+                v = p.group(1)
+                for what, name, rest in re.findall(r'\b' + v + r'\s*(?:\.\s*asCom\s*)?\.\s*Get(Child|Controller|Transition)\s*\(\s*"(\w+)"\s*\)([^;]*)', body):
+                    kind = 'component'
+                    if what == 'Child':
+                        a = re.match(r'\s*\.\s*(as\w+)', rest)
+                        var = re.search(r'(\w+)\s*=\s*' + v + r'\s*\.\s*GetChild\s*\(\s*"' + name + '"', body)
+                        a = a or var and re.search(r'\b' + var.group(1) + r'\s*\.\s*(as\w+)', body)
+                        kind = AS.get(a.group(1), 'component') if a else 'component'
+                    found.setdefault(key, {}).setdefault(i, set()).add(
+                        ({'Child': 'child', 'Controller': 'ctrl', 'Transition': 'trans'}[what], name, kind))
+                for t in re.findall(r'\b' + v + r'\s+as\s+' + UI_T + r'|\(\s*' + UI_T + r'\s*\)\s*' + v + r'\b', body):
+                    found.setdefault(key, {}).setdefault(i, set()).add(('as', ''.join(t), None))
+                for n, a in re.findall(r'\b' + v + r'\s*\.\s*GetChildAt\s*\(\s*(\d+)\s*\)\s*\.\s*(as\w+)', body):
+                    found.setdefault(key, {}).setdefault(i, set()).add(('at', int(n), AS.get(a, 'component')))
+                for callee, args in re.findall(r'\b(\w+)\s*\(([^;{}]*?\b' + v + r'\b[^;{}]*?)\)\s*;', body):
+                    for j, a in enumerate(split_args(args)):
+                        if a == v:
+                            hands.append((key, i, (callee, len(split_args(args))), j))
+    for _ in range(4):  # hand-ons a few calls deep
+        for fn, i, callee, j in hands:
+            for got in [found.get(callee, {}).get(j, set())]:
+                if got:
+                    found.setdefault(fn, {}).setdefault(i, set()).update(got)
+    return found
+
+
 def resolve(comps, ns, t, usings=()):
     """The Comp that a type name names, seen from namespace ns (and a file's usings)."""
     t = t.replace('global::', '')
@@ -114,6 +187,8 @@ def main():
             v = int(m.group(2)) if m.group(2) else v + 1
             enums[name + '.' + m.group(1)] = v
     named = set()  # (pkg, name) of the objects that the code creates by name
+    params = param_lookups(texts)  # (method name, parameter count) -> {argument index: {(what, name, kind)}}
+    pnames = sorted({n for n, _ in params})
 
     def kid(c, fld):
         return next((k for k in c.kids.values() if k[0] == fld[2:]), None)
@@ -181,6 +256,39 @@ def main():
                 c.add_kid(name, 'component')
             elif c and name not in c.ctrls.values():
                 c.ctrls[max(list(c.ctrls) + [-1]) + 1] = name
+        for chain, n, a, at in scan(CHAIN + r'\s*\.\s*GetChildAt\s*\(\s*(\d+)\s*\)\s*\.\s*(as\w+)', text):
+            r = walk(vars_, chain, usings, at)
+            if r and kid(*r) and kid(*r)[1] in COMPS and kid(*r)[2] is None:
+                lookups.setdefault((r[0], kid(*r)[0]), {}).setdefault(('at', int(n)), (AS.get(a, 'component'), None))
+        # Components handed to a method that looks children, controllers or transitions up by name in them: as
+        # a chain (x.m_a.m_b) or as a variable got by a name that starts with a prefix (GetChild("player" + i)).
+        for fn, args, at in scan(r'\b(' + '|'.join(pnames) + r')\s*\(([^;{}]*?)\)\s*[;)]', text) if params else []:
+            for i, a in enumerate(split_args(args)):
+                got = params.get((fn, len(split_args(args))), {}).get(i)
+                m = got and re.fullmatch(CHAIN, a)
+                targets = [walk(vars_, m.group(1), usings, at)] if m else []
+                if got and not m and re.fullmatch(r'\w+', a):
+                    before = text[:at][-2000:]
+                    for n in re.findall(r'\b' + a + r'\s*=\s*[\w.]+\s*\.\s*GetChild\s*\(\s*(\w+)\s*\)', before):
+                        pre = re.findall(r'\b' + n + r'\s*=\s*"(\w+)"\s*\+', before)  # a name variable: "player" + index
+                        before = before.replace('GetChild(' + n + ')', 'GetChild("%s" + %s)' % (pre[-1], n)) if pre else before
+                    g = re.search(r'\b' + a + r'\s*=\s*' + CHAIN + r'\s*\.\s*GetChild\s*\(\s*"(\w+)"\s*\+[^;]*;', before)
+                    g = g or re.search(r'\b' + a + r'\s*=\s*(\w+)\s*\.\s*GetChild\s*\(\s*"(\w+)"\s*\+[^;]*;', before)
+                    c = g and ((vars_.get(g.group(1)) or [(0, None)])[-1][1] if '.' not in g.group(1) else
+                               (lambda r: r and resolve(comps, r[0].ns, r[0].fields[r[1]]))(walk(vars_, g.group(1), usings, at)))
+                    for k in (c.kids.values() if c else []):
+                        if re.fullmatch(g.group(2) + r'\d+', k[0]):
+                            targets.append((c, 'm_' + k[0]))
+                for r in targets:
+                    for t in [t for w, t, _ in got if w == 'as' and r and kid(*r) and kid(*r)[2] is None]:
+                        sub = resolve(comps, ns, t, usings)  # the component that the method casts it to
+                        if sub and kid(*r)[1] in COMPS and sub is not r[0]:
+                            kid(*r)[1], kid(*r)[2] = KIND.get(sub.base, 'component'), sub.url
+                    if r and kid(*r) and kid(*r)[1] in COMPS:
+                        names = lookups.setdefault((r[0], kid(*r)[0]), {})
+                        for what, name, kind in [g for g in got if g[0] != 'as']:
+                            key = name if what == 'child' else (what, name)
+                            names.setdefault(key, (kind, None))
         for chain, t, at in scan(r'\(\s*' + CHAIN + r'\s+as\s+((?:UI_\w+\.)?UI_\w+)\s*\)', text) + \
                 [(b, a, at) for a, b, at in scan(r'\(\s*((?:UI_\w+\.)?UI_\w+)\s*\)\s*' + CHAIN + r'\b(?!\s*\.)', text)] + \
                 scan(CHAIN + r'\s*\.\s*As\s*<\s*((?:UI_\w+\.)?UI_\w+)\s*>', text):
@@ -198,9 +306,13 @@ def main():
     for (c, fld), names in lookups.items():
         k = kid(c, 'm_' + fld)
         sub = byurl.get(k[2])
+        others = {n: g for n, g in names.items() if isinstance(n, tuple)}  # controllers and transitions
+        names = {n: g for n, g in names.items() if not isinstance(n, tuple)}
         if sub is None:
             fits = [x for x in comps.values() if x is not c and all(any(y[0] == n and g in (('component', None), tuple(y[1:3]))
                     for y in x.kids.values()) for n, g in names.items())
+                    and all(x.kids.get(n, [0, 0])[1] == others[(w, n)][0] if w == 'at' else
+                            n in (x.ctrls if w == 'ctrl' else x.trans).values() for w, n in others)
                     and KIND.get(x.base, 'component') == k[1]]
             fits.sort(key=lambda x: (x.pkg != c.pkg, x.pkg != 'UI_Public', len(x.kids)))
             base = next(t for t, kind in KIND.items() if kind == k[1])
@@ -211,6 +323,23 @@ def main():
             k[2] = sub.url
         for name, (kind, src) in names.items():
             sub.add_kid(name, kind, src)
+        for what, name in others:
+            if what == 'at':  # a child reached by index: that index holds one of this kind
+                if sub.kids.get(name, [0, 'graph'])[1] == 'graph':
+                    sub.kids[name] = ['n%d' % name, others[(what, name)][0], None, None]
+                continue
+            got = sub.ctrls if what == 'ctrl' else sub.trans
+            if name not in got.values():
+                got[max(list(got) + [-1]) + 1] = name
+    for (cls, fld), names in ORDER.items():
+        c = next(x for x in comps.values() if x.cls == cls)
+        sub, common = byurl[kid(c, 'm_' + fld)[2]], next(x for x in comps.values() if x.cls == 'UI_ButtonMainCityCommon').url
+        have = list(sub.kids.values())
+        kids = [next((k for k in have if k[0] == n), None) or [n or 'btn%d' % i, 'button', common, None] for i, n in enumerate(names)]
+        kids += [k for k in have if k[0] not in names]
+        for k in kids:  # InitListBtns takes every child for a button
+            k[1:3] = ['button', common] if k[1] != 'button' or k[2] is None else k[1:3]
+        sub.kids = dict(enumerate(kids))
     pkgs = {}
     for c in comps.values():
         pkgs.setdefault(c.pkg, []).append(c)
@@ -240,6 +369,7 @@ def main():
             for i in range(max(list(c.kids) + [-1]) + 1):
                 name, kind, src, item = c.kids.get(i, ['n%d' % i, 'graph', None, None])
                 a = (' src=%s' % quoteattr(src) if src else '') + (' defaultItem=%s' % quoteattr(item) if item else '')
+                a += ' items="%d"' % FILLED[(c.cls, name)] if (c.cls, name) in FILLED else ''
                 lines.append('    <child name=%s type=%s%s />' % (quoteattr(name), quoteattr(kind), a))
             for i in range(max(list(c.trans) + [-1]) + 1):
                 lines.append('    <transition name=%s />' % quoteattr(c.trans.get(i, 't%d' % i)))

@@ -13,10 +13,12 @@ namespace GameStone
         public int thingType;
         public float topOffset;
         public GObject thingUI;
-        public GComponent nameLable;
+        /// <summary>The name plate above the thing (name, title, server, family boss bar).</summary>
+        public GComponent nameLable = UIPackage.CreateObject("UI_Common", "Lb_Name").asCom;
         public GComponent headStatueComponent;
         public GComponent mheadStatueComponent;
-        public GComponent titleHeadStatueComponent;
+        /// <summary>The title shown above the name (an image or a text on a background).</summary>
+        public GComponent titleHeadStatueComponent = UIPackage.CreateObject("UI_Components", "TitleHead").asCom;
         public ThingAnimator animator = new ThingAnimator();
         public SyncModule syncModule = new SyncModule();
 

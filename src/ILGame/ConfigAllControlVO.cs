@@ -32,7 +32,7 @@ namespace ILGame
 		public static readonly int[,] capacityexpandWarehouse = { { 400801, 10 }, { 400801, 20 }, { 400801, 30 } };
 		public static readonly int packgaeHouseItemId = 401008;
 		public static readonly int[] canNotPutWare = { 401009 };
-		public static readonly int[,] bloodPools = { { 401010, 401011, 401012 } };
+		public static readonly int[,] bloodPools = { { 1, 401010, 401011 }, { 2, 401012, 401043 } };  // type (1 hp, 2 mp), then its items
 		public static readonly int quick_fight_cost_item = 401013;
 		public static readonly int getPet = 5;
 		public static readonly int getPetMax = 10;

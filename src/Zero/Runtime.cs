@@ -19,9 +19,12 @@ namespace Zero
         public string Version = Application.version;
 
         /// <summary>
-        /// Resource server address; none on this build.
+        /// Resource server address: the local setting.json's netResDir.
         /// </summary>
-        public string netResDir = "";
+        public string netResDir
+        {
+            get { return setting?.netResDir ?? ""; }
+        }
 
         /// <summary>
         /// The resource server's res.json; none on this build.

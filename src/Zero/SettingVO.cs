@@ -8,6 +8,8 @@ namespace Zero
     {
         public ClientVO client;
         public string[] startupResGroups;
+        /// <summary>The resource server's address (the remote setting.json is there).</summary>
+        public string netResDir;
 
         public class ClientVO
         {

@@ -244,7 +244,12 @@ namespace FairyGUI
                 child = UIObjectFactory.NewObject(TypeOf(type));
             child.name = (string)e.Attribute("name") ?? string.Empty;
             if (child is GList list)
+            {
                 list.defaultItem = (string)e.Attribute("defaultItem");
+                // Items placed in the editor: that many of the default item.
+                for (int i = (int?)e.Attribute("items") ?? 0; i > 0; i--)
+                    list.AddItemFromPool();
+            }
             string v;
             if ((v = (string)e.Attribute("text")) != null)
                 child.text = v;

@@ -12,11 +12,13 @@ namespace GameServer
     {
         readonly int m_port;
         readonly int m_gamePort;
+        readonly string m_assets;
         readonly HttpListener m_listener = new HttpListener();
 
-        public LoginHttpServer(int port, int gamePort)
+        public LoginHttpServer(int port, int gamePort, string assets)
         {
             m_port = port;
+            m_assets = assets;
             m_gamePort = gamePort;
             m_listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
         }
@@ -59,7 +61,8 @@ namespace GameServer
 
         /// <summary>
         /// {loginUrl}/official/login (or /{sdk}/login): an AccountLoginResult naming this server's game port;
-        /// {loginUrl}/serverAction/list: the ServerInfo array; /game/login/notice: an empty notice list.
+        /// {loginUrl}/serverAction/list: the ServerInfo array; /game/login/notice: an empty notice list;
+        /// .../setting.json: the resource server's setting, the one that assets/ holds.
         /// </summary>
         string Answer(string path, System.Collections.Specialized.NameValueCollection q)
         {
@@ -95,6 +98,8 @@ namespace GameServer
                 };
                 return Json(list);
             }
+            if (path.EndsWith("/setting.json"))
+                return System.IO.File.ReadAllText(System.IO.Path.Combine(m_assets, "setting.json"));
             if (path.EndsWith("/game/login/notice"))
                 return Json(new { status = 1, data = new { list = new object[0] } });
             return Json(new { code = 0, status = 0 });

@@ -25,13 +25,14 @@ namespace GameServer
                     case "--tcp": tcp = int.Parse(args[i + 1]); break;
                 }
             }
+            assets = assets ?? Path.Combine(Platform.FindRoot(), "assets");
             if (http == 0)
-                http = Platform.LoginPort(assets ?? Path.Combine(Platform.FindRoot(), "assets"));
+                http = Platform.LoginPort(assets);
             if (tcp == 0)
                 tcp = http + 1;
 
             var game = new GameTcpServer(tcp);
-            var login = new LoginHttpServer(http, tcp);
+            var login = new LoginHttpServer(http, tcp, assets);
             game.Start();
             login.Start();
             Console.WriteLine("GameServer: login http://127.0.0.1:{0}/  game tcp 127.0.0.1:{1}", http, tcp);
