@@ -29,13 +29,15 @@ CHAIN = r'((?:this\.)?[A-Za-z_]\w*(?:\.m_\w+)+)'
 UI_T = r'((?:UI_\w+\.)?UI_\w+)'
 # What the code sets where the script can't follow it: controller pages by controller name, list items by
 # (class, list), and the children of a label that the code reaches by index.
-PAGES = {'enementCon': 4}  # the element slots (earth, water, fire, wind): 0..3 from an index or a type
+PAGES = {'enementCon': 4,  # the element slots (earth, water, fire, wind): 0..3 from an index or a type
+         ('UI_BagWindow', 'pageCtrl'): 4}  # the bag's four panels, opened by the page that Show is given
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
-         ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem'}
+         ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem',
+         ('UI_BagWindow', 'pageBtnList'): 'UI_Public.UI_tagButton_01'}
 LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)}}  # GetChildAt(0): the title
 # Lists that hold items placed in the editor, by (class, list): how many (the nature bars' 10 slots, which
 # UIComNatureInfo.UpdateBar reads by index in the component that the bars use).
-FILLED = {('UI_GemMessageView', 'gemList'): 10}
+FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_BagWindow', 'pageBtnList'): 4}  # the bag's tabs, red dots by index
 # Children placed in the editor in an order that the code reads by index, by (class, list): MainCityNewWindow's
 # InitListBtns gives each button the id base + index, read as MainViewBtnNewType (None: a button no code names).
 M = 'UI_MainCityNewWindow'
@@ -187,6 +189,11 @@ def main():
             v = int(m.group(2)) if m.group(2) else v + 1
             enums[name + '.' + m.group(1)] = v
     named = set()  # (pkg, name) of the objects that the code creates by name
+    views = {}  # view class -> (namespace, UI_ type that its getUiWindow names, usings)
+    for text in texts:
+        for cls, t in re.findall(r'\bclass\s+(\w+)\s*:\s*UIViewBase\b(?:(?!\bclass\s).)*?getUiWindow\s*<\s*((?:UI_\w+\.)?UI_\w+)\s*>', text, re.S):
+            m = re.search(r'^namespace\s+(\w+)', text, re.M)
+            views[cls] = (m.group(1) if m else '', t, re.findall(r'^\s*using\s+(UI_\w+)\s*;', text, re.M))
     params = param_lookups(texts)  # (method name, parameter count) -> {argument index: {(what, name, kind)}}
     pnames = sorted({n for n, _ in params})
 
@@ -289,6 +296,13 @@ def main():
                         for what, name, kind in [g for g in got if g[0] != 'as']:
                             key = name if what == 'child' else (what, name)
                             names.setdefault(key, (kind, None))
+        # A view handed its component by Init(window.m_x, ...) gets it as the UI_ type that its getUiWindow<UI_T>() names.
+        for v, chain, at in scan(r'\b(\w+)\s*\.\s*Init\s*\(\s*' + CHAIN + r'\s*[,)]', text):
+            t = re.search(r'\b(\w+)\s+' + v + r'\s*[;=]|\b' + v + r'\s*=\s*new\s+(\w+)\s*\(', text)
+            r, sub = walk(vars_, chain, usings, at), t and views.get(t.group(1) or t.group(2))
+            sub = sub and resolve(comps, sub[0], sub[1], sub[2])
+            if r and kid(*r) and sub and kid(*r)[1] in COMPS and sub is not r[0]:
+                kid(*r)[1], kid(*r)[2] = KIND.get(sub.base, 'component'), sub.url
         for chain, t, at in scan(r'\(\s*' + CHAIN + r'\s+as\s+((?:UI_\w+\.)?UI_\w+)\s*\)', text) + \
                 [(b, a, at) for a, b, at in scan(r'\(\s*((?:UI_\w+\.)?UI_\w+)\s*\)\s*' + CHAIN + r'\b(?!\s*\.)', text)] + \
                 scan(CHAIN + r'\s*\.\s*As\s*<\s*((?:UI_\w+\.)?UI_\w+)\s*>', text):
@@ -362,7 +376,7 @@ def main():
             for i in range(max(list(c.ctrls) + [-1]) + 1):
                 n = c.ctrls.get(i, 'c%d' % i)
                 got = c.pages.get(n, set())
-                count = max([p + 1 for p in got if isinstance(p, int)] + [2, PAGES.get(n, 0)])
+                count = max([p + 1 for p in got if isinstance(p, int)] + [2, PAGES.get(n, 0), PAGES.get((c.cls, n), 0)])
                 pages = [str(j) for j in range(count)]
                 pages += sorted(p for p in got if isinstance(p, str) and p not in pages)
                 lines.append('    <controller name=%s pages=%s />' % (quoteattr(n), quoteattr(','.join(pages))))
