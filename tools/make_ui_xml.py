@@ -145,6 +145,8 @@ def param_lookups(texts):
                     found.setdefault(key, {}).setdefault(i, set()).add(
                         ({'Child': 'child', 'Controller': 'ctrl', 'Transition': 'trans'}[what], name, kind))
                 for t in re.findall(r'\b' + v + r'\s+as\s+' + UI_T + r'|\(\s*' + UI_T + r'\s*\)\s*' + v + r'\b', body):
+                    if re.search(r'\b' + v + r'\s+is\s+' + ''.join(t).replace('.', r'\.') + r'\b', body):
+                        continue  # a cast after a type test: the method takes other kinds too
                     found.setdefault(key, {}).setdefault(i, set()).add(('as', ''.join(t), None))
                 for n, a in re.findall(r'\b' + v + r'\s*\.\s*GetChildAt\s*\(\s*(\d+)\s*\)\s*\.\s*(as\w+)', body):
                     found.setdefault(key, {}).setdefault(i, set()).add(('at', int(n), AS.get(a, 'component')))
@@ -303,7 +305,7 @@ def main():
             sub = sub and resolve(comps, sub[0], sub[1], sub[2])
             if r and kid(*r) and sub and kid(*r)[1] in COMPS and sub is not r[0]:
                 kid(*r)[1], kid(*r)[2] = KIND.get(sub.base, 'component'), sub.url
-        for chain, t, at in scan(r'\(\s*' + CHAIN + r'\s+as\s+((?:UI_\w+\.)?UI_\w+)\s*\)', text) + \
+        for chain, t, at in scan(r'[(=,]\s*' + CHAIN + r'\s+as\s+((?:UI_\w+\.)?UI_\w+)\s*[),;]', text) + \
                 [(b, a, at) for a, b, at in scan(r'\(\s*((?:UI_\w+\.)?UI_\w+)\s*\)\s*' + CHAIN + r'\b(?!\s*\.)', text)] + \
                 scan(CHAIN + r'\s*\.\s*As\s*<\s*((?:UI_\w+\.)?UI_\w+)\s*>', text):
             r, sub = walk(vars_, chain, usings, at), resolve(comps, ns, t, usings)
