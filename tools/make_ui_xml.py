@@ -33,7 +33,9 @@ PAGES = {'enementCon': 4,  # the element slots (earth, water, fire, wind): 0..3 
          ('UI_BagWindow', 'pageCtrl'): 4}  # the bag's four panels, opened by the page that Show is given
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem',
-         ('UI_BagWindow', 'pageBtnList'): 'UI_Public.UI_tagButton_01'}
+         ('UI_BagWindow', 'pageBtnList'): 'UI_Public.UI_tagButton_01',
+         ('UI_StoreHouseWindow', 'pageList'): 'UI_Public.UI_SmallPageButton',  # page marks that no code casts
+         ('UI_ItemPageView', 'pageList'): 'UI_Public.UI_SmallPageButton'}
 LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)}}  # GetChildAt(0): the title
 # Lists that hold items placed in the editor, by (class, list): how many (the nature bars' 10 slots, which
 # UIComNatureInfo.UpdateBar reads by index in the component that the bars use).
@@ -180,7 +182,8 @@ def main():
             k[1], k[2] = (KIND.get(sub.base, 'component'), sub.url) if sub else (KIND.get(k[1].split('.')[-1], 'component'), None)
     byurl = {c.url: c for c in comps.values()}
     lookups = {}  # (comp, child name) -> {name looked up in it: (kind, src)}
-    texts = [read(f) for f in glob.glob(os.path.join(SRC, '**', '*.cs'), recursive=True)]
+    texts = [re.sub(r'\bPublicName\.(\w+)', r'"\1"', read(f))  # PublicName's constants hold their own names
+             for f in glob.glob(os.path.join(SRC, '**', '*.cs'), recursive=True)]
     enums = {}  # 'Enum.Member' -> value, for pages selected as (int)Enum.Member
     for name, body in re.findall(r'\benum\s+(\w+)[^{;]*\{([^}]*)\}', '\n'.join(texts)):
         v = -1
