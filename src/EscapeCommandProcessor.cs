@@ -15,7 +15,7 @@ public class EscapeCommandProcessor : BaseCommandProcessor
     /// Turns one escape attack into one command per hurt entry. An empty hurt list returns before
     /// anything is created or reported.
     /// </summary>
-    private void Process(ProtoVO.AtkInfo data, Dictionary<int, int> comand)
+    public void Process(ProtoVO.AtkInfo data, Dictionary<int, int> comand)
     {
         if (data.HurtInfos.Count <= 0) return;
 

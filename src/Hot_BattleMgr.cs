@@ -19,6 +19,7 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
     private AttackCommandProcessor m_attackProcessor;
     private SpellCommandProcessor m_spellProcessor;
     private CommonCommandProcessor m_commonProcessor;
+    private EscapeCommandProcessor m_escapeProcessor;
 
     // The command waiting for a target tap: command, magic type, skill or item id, and its position.
     private int m_selectCommand = -1;
@@ -70,6 +71,7 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
         m_attackProcessor = new AttackCommandProcessor(this);
         m_spellProcessor = new SpellCommandProcessor(this);
         m_commonProcessor = new CommonCommandProcessor(this);
+        m_escapeProcessor = new EscapeCommandProcessor(this);
         XSingleton<BattleMgr>.Singleton.onPressSelect = OnPressSelect;
     }
 
@@ -100,7 +102,15 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
             m_hptab[fighter.Index] = CreateUnit(fighter);
         }
         AddBattleReport(NowBoud, (int)BattleReportCommand.Enter, "", "", "");
+        // The scene's fighters are up: the battle view and their head bars, then the server is told
+        // that the battle has loaded and sends the first round's count-down.
+        EventID.ShowBattleView.gameEventNotifyAll();
+        EventID.BattleHudInit.gameEventNotifyAll(XSingleton<BattleMgr>.Singleton.BattleUnits);
         EventID.BattleHudUpdate.gameEventNotifyAll(m_hptab);
+        if (!msg.WatchState)
+        {
+            Singleton<BattleProxy>.Instance.reqBattleLoad(0, NowBoud);
+        }
     }
 
     /// <summary>
@@ -139,7 +149,34 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
             }
         }
         m_actionStates.Clear();
+        EventID.BattleRoundStartPlay.gameEventNotifyAll();
+        PlayRoundCommands();
         EventID.BattleHudUpdate.gameEventNotifyAll(m_hptab);
+        // The round has been shown: the server sends the next round's count-down, or the end.
+        if (IsBattleunderway && !IsExit)
+        {
+            Singleton<BattleProxy>.Instance.reqBattleLoad(1, NowBoud);
+        }
+    }
+
+    /// <summary>
+    /// Shows a round's commands in order (nothing is animated here): the units that the round left
+    /// without hp are marked dead, and each command's follow-up runs.
+    /// </summary>
+    private void PlayRoundCommands()
+    {
+        foreach (var pair in m_hptab)
+        {
+            setBattleDieList(pair.Key, pair.Value.hp <= 0);
+        }
+        PlayerIsDeath = DeathFlags.Contains(Srcindex);
+        for (int i = 0; i < m_commandData.Actions.Count; i++)
+        {
+            foreach (GameStone.AttackListInfo info in m_commandData.Actions[i])
+            {
+                info.callbackFunc?.Invoke();
+            }
+        }
     }
 
     /// <summary>
@@ -162,6 +199,9 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
             case SelectCommand.Defense:
                 m_commonProcessor.Process(data, comand, BattleSubCmd.guard);
                 break;
+            case SelectCommand.Escape:
+                m_escapeProcessor.Process(data, comand);
+                break;
         }
     }
 
@@ -175,6 +215,15 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
         data.round = msg.Round;
         data.timer = msg.Time;
         EventID.BattleRoundRefresh.gameEventNotifyAll(data);
+        // The order buttons open while the player has an order to give, unless auto battle gives it.
+        if (isPlayerCanAction() && !HotSingleton<SettingModel>.Ins.IsAutoFight)
+        {
+            EventID.BattleCommandOpen.gameEventNotifyAll();
+        }
+        else
+        {
+            EventID.BattleCommandClose.gameEventNotifyAll(0);
+        }
     }
 
     public void SetBattleRoundState(AckBattleRoundState msg)
@@ -192,20 +241,47 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
         IsBattlePause = msg.PauseFight;
     }
 
+    /// <summary>
+    /// Shows the rewards of the player's side: the exp, then the items won.
+    /// </summary>
     public void showBattleGetAward(AckBattleQuit msg)
     {
         m_lastQuit = msg;
+        for (int i = 0; i < msg.AwardInfos.Count; i++)
+        {
+            ProtoVO.FighterAwardInfo award = msg.AwardInfos[i];
+            if (award.Exp > 0)
+            {
+                HotSingleton<TipsMgr>.Ins.ShowTips(FGUIUtils.GetStringByLangID(156003) + " +" + award.Exp);
+            }
+            List<int> items = new List<int>(award.ItemInfoList);
+            if (items.Count > 1)
+            {
+                HotSingleton<TipsMgr>.Ins.ShowRewardTips(items);
+            }
+        }
     }
 
+    /// <summary>
+    /// Leaves the battle (a null message: an escape): the view and the scene's fighters go, the map
+    /// is back, then the result.
+    /// </summary>
     public void exitBattle(AckBattleQuit msg)
     {
+        if (!IsBattleunderway)
+        {
+            return;
+        }
+        IsBattleunderway = false;
+        EventID.HideBattleView.gameEventNotifyAll();
+        ResetBattle();
+        XSingleton<BattleMgr>.Singleton.RemoveAllBattleUnit();
+        HotSingleton<SettingModel>.Ins.SetBattleState(false);
+        EventID.BattleExit.gameEventNotifyAll();
         if (msg != null)
         {
-            m_lastQuit = msg;
+            showBattleGetAward(msg);
         }
-        ResetBattle();
-        IsBattleunderway = false;
-        XSingleton<BattleMgr>.Singleton.RemoveAllBattleUnit();
     }
 
     public void escapeCallBack()
@@ -570,6 +646,11 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
     {
         m_actionStates[msg.Index] = true;
         IsBattleOverSelect = !isPlayerCanAction() && !isPetCanAction();
+        if (IsBattleOverSelect)
+        {
+            EventID.BattleCommandClose.gameEventNotifyAll(0);
+        }
+        EventID.UpdateBattleCommandStatus.gameEventNotifyAll();
     }
 
     public void receiveBattleCallBack(BattleCmdCancelResp resp)
@@ -578,6 +659,7 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
         {
             m_actionStates[resp.index] = false;
             IsBattleOverSelect = false;
+            EventID.BattleCommandOpen.gameEventNotifyAll();
         }
     }
 

@@ -33,6 +33,13 @@ PAGES = {'enementCon': 4}  # the element slots (earth, water, fire, wind): 0..3 
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem'}
 LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)}}  # GetChildAt(0): the title
+# The fighters' head bars that the battle scene builds (GameStone.BattleMgr) and BattleWindow reads by name:
+# (package, component) -> (controllers, 'child:kind[:component]', transitions).
+BUILT = {('UI_BattleHUD', 'BattleUnitSelect'): ('FightSelectShow orderCtrl', 'n4:text text_StandNumber:text image_FightSelect:graph', ''),
+         ('UI_BattleHUD', 'BattleUnitAttrs'): ('', ' '.join('n%d:loader' % i for i in range(10)), ''),
+         ('UI_BattleHUD', 'BattleUnitHUD'): ('c1 outLineCtrl', 'battleSelect:component:BattleUnitSelect name:text playerHp:progressbar '
+                                            'playerMp:progressbar petHp:progressbar enemyHp:progressbar attrIcon1:loader attrIcon2:loader '
+                                            'attrObj:component:BattleUnitAttrs listPetStar:list listRidePetStar:list n25:movieclip n26:component', 'anim')}
 
 
 class Comp:
@@ -218,10 +225,16 @@ def main():
     for text in texts:
         for p in re.findall(r'\b(UI_\w+)\.UI_\w+Binder\.BindAll|(?:Add|AddPackage)\s*\(\s*"(UI_[A-Za-z]+)"|\bPackageName\.(UI_\w+)', text):
             pkgs.setdefault(''.join(p), [])
-    for p, n in sorted(named):
+    for p, n in sorted(named | set(BUILT)):
         if not any(c.name == n for c in pkgs.get(p, [])):
             pid = pkgs[p][0].url[5:13] if pkgs.get(p) else hashlib.md5(p.encode()).hexdigest()[:8]
             pkgs.setdefault(p, []).append(Comp('', n, 'GComponent', p, n, 'ui://' + pid + 'x' + hashlib.md5(n.encode()).hexdigest()[:5]))
+    for (p, n), (ctrls, kids, trans) in BUILT.items():
+        c = next(x for x in pkgs[p] if x.name == n)
+        c.ctrls, c.trans = dict(enumerate(ctrls.split())), dict(enumerate(trans.split()))
+        for k in kids.split():
+            name, kind, sub = (k.split(':') + [None])[:3]
+            c.add_kid(name, kind, sub and next(x.url for x in pkgs[p] if x.name == sub))
     out = os.path.join(ROOT, 'assets', 'ui')
     os.makedirs(out, exist_ok=True)
     for pkg, cs in sorted(pkgs.items()):

@@ -1,11 +1,14 @@
 using System;
 using System.Collections.Generic;
+using FairyGUI;
+using UnityEngine;
 
 namespace GameStone
 {
     /// <summary>
     /// The engine side of the battle scene: the fighters by battle index and the taps on them.
-    /// Drawing is not done here.
+    /// Drawing is not done here: a fighter's model is its head bar (UI_BattleHUD's BattleUnitHUD,
+    /// named unit&lt;index&gt;) on the fight select layer, and a click on it is a tap on the model.
     /// </summary>
     public class BattleMgr
     {
@@ -17,6 +20,8 @@ namespace GameStone
         /// Receives the taps that UiPressSelect passes on: the press type and the unit.
         /// </summary>
         public Action<int, BattleUnit> onPressSelect;
+
+        public Dictionary<int, BattleUnit> BattleUnits { get { return m_units; } }
 
         public BattleUnit GetBattleUnit(int index)
         {
@@ -36,6 +41,16 @@ namespace GameStone
             {
                 unit = new BattleUnit();
                 m_units[data.index] = unit;
+            }
+            if (unit.entity == null)
+            {
+                unit.entity = new GameObject("fighter" + data.index).AddComponent<ThingObj>();
+                unit.entity.uId = data.uId;
+                unit.entity.thingUI = UIPackage.CreateObject("UI_BattleHUD", "BattleUnitHUD");
+                unit.entity.thingUI.name = "unit" + data.index;
+                BattleUnit tapped = unit;
+                unit.entity.thingUI.onClick.Add(() => UiPressSelect(1, tapped));
+                GameStage.Singleton.FightSelectLayer?.AddChild(unit.entity.thingUI);
             }
             unit.index = data.index;
             unit.data = data;
@@ -59,6 +74,10 @@ namespace GameStone
 
         public void RemoveAllBattleUnit()
         {
+            foreach (BattleUnit unit in m_units.Values)
+            {
+                unit.entity?.thingUI?.Dispose();
+            }
             m_units.Clear();
         }
 

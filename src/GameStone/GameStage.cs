@@ -12,6 +12,8 @@ namespace GameStone
         private GComponent m_headLayer;
         private GComponent m_fightSelectLayer;
 
+        public GComponent FightSelectLayer { get { return m_fightSelectLayer; } }
+
         public void AddHeadLayer(string package, string component)
         {
             m_headLayer = AddLayer(package, component);

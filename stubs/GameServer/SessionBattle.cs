@@ -1,0 +1,352 @@
+// Stands in for the game's server: the turn-based battle (its start, the orders, rounds computed from the units' numbers, the end and its rewards, auto battle, watching).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using ILGame;
+using ProtoVO;
+
+namespace GameServer
+{
+    public partial class Role
+    {
+        /// <summary>The battle that the role fights now, or null.</summary>
+        public Battle Battle;
+        public bool AutoBattle;
+    }
+
+    /// <summary>One unit of a battle: its place (10.. the role's side, 20.. the enemies), kind and numbers.</summary>
+    public class Fighter
+    {
+        public int Index, Kind, Level, Ani, Hp, MaxHp, Mp, MaxMp, Atk, Def, Dex, EnemyId, CatchRate, Exp;
+        public long RoleId;
+        public string Name;
+        public bool Catchable, Defending;
+        public int[] Elements = new int[4];
+
+        public bool Alive { get { return Hp > 0; } }
+    }
+
+    public class Battle
+    {
+        static int s_nextId;
+        public readonly int Id = System.Threading.Interlocked.Increment(ref s_nextId);
+        public int Round = 1;
+        public readonly SortedDictionary<int, Fighter> Units = new SortedDictionary<int, Fighter>();
+        public readonly Dictionary<int, ReqBattleRoundCmd> Orders = new Dictionary<int, ReqBattleRoundCmd>();
+        /// <summary>Item config id and count won on a win (the NPC fight row's item).</summary>
+        public readonly List<int[]> Drops = new List<int[]>();
+        public Role Role;
+        public bool Over;
+    }
+
+    public partial class GameSession
+    {
+        const int RoleIndex = 10, EnemyIndex = 20, RoundTime = 30;
+        static readonly Random s_rnd = new Random();
+        static readonly Dictionary<string, object> s_tables = new Dictionary<string, object>();
+
+        /// <summary>The rows of a config table in assets/data, read with its VO's readFromBytes.</summary>
+        static List<T> Table<T>(string name, Func<BinaryReader, T> read)
+        {
+            lock (s_tables)
+            {
+                if (!s_tables.TryGetValue(name, out object rows))
+                {
+                    var list = new List<T>();
+                    using (var br = new BinaryReader(File.OpenRead(Path.Combine(Platform.FindRoot(), "assets", "data", name + ".bin"))))
+                        for (int n = br.ReadInt32(); n > 0; n--)
+                            list.Add(read(new BinaryReader(new MemoryStream(br.ReadBytes(br.ReadInt32())))));
+                    s_tables[name] = rows = list;
+                }
+                return (List<T>)rows;
+            }
+        }
+
+        static ConfigEnemyVO Enemy(int id)
+        {
+            return Table("ConfigEnemy", br => { var v = new ConfigEnemyVO(); v.readFromBytes(br); return v; }).FirstOrDefault(v => v.id == id && v.isUse);
+        }
+
+        static ConfigEnemyBaseVO EnemyBase(int id)
+        {
+            return Table("ConfigEnemyBase", br => { var v = new ConfigEnemyBaseVO(); v.readFromBytes(br); return v; }).FirstOrDefault(v => v.id == id);
+        }
+
+        partial void RegisterBattle()
+        {
+            // The ways the code starts a battle: the test request, an NPC's fight.
+            On<ReqBattleStart>(800, req => StartBattle(Table("ConfigEnemy", br => { var v = new ConfigEnemyVO(); v.readFromBytes(br); return v; })
+                .Where(v => v.isUse && !v.isBoss).OrderBy(v => s_rnd.Next()).Take(s_rnd.Next(1, 4)).Select(v => v.id), null));
+            On<ReqNpcChallenge>(2103, req =>
+            {
+                var row = Table("ConfigFightNpc", br => { var v = new ConfigFightNpcVO(); v.readFromBytes(br); return v; }).FirstOrDefault(v => v.ID == req.FightNpcId);
+                if (row == null) Console.WriteLine("battle: no ConfigFightNpc row {0}", req.FightNpcId);
+                else StartBattle(row.enemyno, row.item);
+            });
+            On<ReqBattleCountDown>(802, req => CountDown());
+            On<ReqBattleRoundCmd>(804, req => Order(req));
+            On<ReqBattleCmdCancel>(854, req =>
+            {
+                Battle b = m_role?.Battle;
+                bool ok = b != null && !b.Over && req.Round == b.Round && b.Orders.Remove(req.Index);
+                m_send(855, new AckBattleCmdCancel { Index = req.Index, Code = ok ? 0 : 1 });
+            });
+            On<ReqBattleAuto>(856, req =>
+            {
+                if (m_role == null) return;
+                m_role.AutoBattle = req.AutoBattle;
+                m_send(857, new AckBattleAuto { AutoBattle = req.AutoBattle });
+                if (req.AutoBattle && m_role.Battle != null) AutoOrders(m_role.Battle);
+            });
+            On<ReqAutoEnemy>(858, req => m_send(859, new AckAutoEnemy { AutoEnemy = req.AutoEnemy }));
+            On<ReqBattleExit>(809, req => { });
+            // Watching another role's battle: its units, then its rounds as they are played.
+            On<ReqWatchBattle>(863, req =>
+            {
+                Battle b = null;
+                foreach (GameSession s in Online.Keys)
+                    if (s.m_role != null && s.m_role.Id == req.TargetPlayerId && s.m_role.Battle != null) b = s.m_role.Battle;
+                m_send(864, new AckWatchBattle { Code = b == null ? 1 : 0 });
+                if (b != null) m_send(801, EnterMsg(b, true));
+            });
+            On<ReqExitWatchBattle>(865, req => { });
+        }
+
+        /// <summary>
+        /// A random meeting while walking at (x, y) of map sceneId, by the map's ConfigEncount rows (area, chance in
+        /// percent, [enemy id, weight] groups, most enemies): true when a battle starts. The walk's handler calls it.
+        /// </summary>
+        public bool Waylay(int sceneId, int x, int y)
+        {
+            if (m_role == null || m_role.Battle != null) return false;
+            var rows = Table("ConfigEncount", br => { var v = new ConfigEncountVO(); v.readFromBytes(br); return v; });
+            foreach (ConfigEncountVO r in rows)
+            {
+                if (r.scene_id != sceneId || x < r.rect_x || y < r.rect_y || x >= r.rect_x + r.rect_width || y >= r.rect_y + r.rect_height) continue;
+                if (r.groupid.Count == 0 || s_rnd.Next(100) >= s_rnd.Next(r.prob_min, Math.Max(r.prob_min, r.prob_max) + 1)) return false;
+                int total = r.groupid.Sum(g => g.Count > 1 ? g[1] : 1);
+                var ids = new List<int>();
+                for (int n = s_rnd.Next(1, Math.Max(1, r.enemymaxnum) + 1); n > 0; n--)
+                {
+                    int roll = s_rnd.Next(total);
+                    foreach (List<int> g in r.groupid)
+                        if ((roll -= g.Count > 1 ? g[1] : 1) < 0) { ids.Add(g[0]); break; }
+                }
+                return StartBattle(ids, null);
+            }
+            return false;
+        }
+
+        /// <summary>Starts a battle of the role against the enemies of these ConfigEnemy ids; drop is "itemId,count".</summary>
+        bool StartBattle(IEnumerable<int> enemyIds, string drop)
+        {
+            if (m_role == null || m_role.Battle != null) return false;
+            var b = new Battle { Role = m_role };
+            Role r = m_role;
+            int level = Math.Max(1, r.Level);
+            b.Units[RoleIndex] = new Fighter
+            {
+                Index = RoleIndex, Kind = (int)BattleKind.Role, Name = r.Name, RoleId = r.Id, Level = level, Ani = r.Model,
+                MaxHp = 80 + AttrValue(1) * 4 + level * 10, MaxMp = 100, Atk = 15 + AttrValue(2) * 2 + level * 2,
+                Def = 5 + AttrValue(3) * 2 + level, Dex = 5 + AttrValue(4) * 2 + level,
+                Elements = new[] { AttrValue(5), AttrValue(6), AttrValue(7), AttrValue(8) },
+            };
+            int index = EnemyIndex;
+            foreach (int id in enemyIds)
+            {
+                ConfigEnemyVO e = Enemy(id);
+                ConfigEnemyBaseVO eb = e == null ? null : EnemyBase(e.baseFormerId);
+                if (eb == null || index >= EnemyIndex + 10) continue;
+                var a = new Dictionary<int, int>();
+                foreach (List<int> kv in eb.attribute) if (kv.Count > 1) a[kv[0]] = kv[1];
+                int lv = e.level.Count > 0 ? Math.Max(1, e.level[0]) : 1;
+                a.TryGetValue(1, out int vit); a.TryGetValue(2, out int str); a.TryGetValue(3, out int tgh); a.TryGetValue(4, out int dex);
+                b.Units[index] = new Fighter
+                {
+                    Index = index, Kind = (int)BattleKind.Monster, Name = e.name, EnemyId = e.id, Level = lv, Ani = eb.petSkin,
+                    MaxHp = 30 + vit * 4 + lv * 8, MaxMp = 0, Atk = 8 + str * 2 + lv * 3, Def = 3 + tgh * 2 + lv, Dex = 3 + dex * 2 + lv,
+                    Catchable = e.isCatch, CatchRate = eb.catchRate, Exp = e.exp > 0 ? e.exp : lv * 10,
+                    Elements = new[] { a.GetValueOrDefault(5), a.GetValueOrDefault(6), a.GetValueOrDefault(7), a.GetValueOrDefault(8) },
+                };
+                index++;
+            }
+            if (index == EnemyIndex) return false;
+            foreach (Fighter f in b.Units.Values) { f.Hp = f.MaxHp; f.Mp = f.MaxMp; }
+            string[] d = (drop ?? "").Split(',');
+            if (d.Length == 2 && int.TryParse(d[0], out int item) && int.TryParse(d[1], out int count)) b.Drops.Add(new[] { item, count });
+            m_role.Battle = b;
+            Console.WriteLine("battle {0}: {1} against {2}", b.Id, r.Name, string.Join(", ", b.Units.Values.Where(f => f.Index >= EnemyIndex).Select(f => f.Name)));
+            m_send(801, EnterMsg(b, false));
+            return true;
+        }
+
+        static AckBattleEnter EnterMsg(Battle b, bool watch)
+        {
+            var msg = new AckBattleEnter { BattleId = b.Id, SelfSide = 1, Round = b.Round, WatchState = watch, OpenCommand = true };
+            foreach (Fighter f in b.Units.Values)
+                msg.Fighters.Add(new ProtoVO.FighterInfo
+                {
+                    Uid = f.Index, Index = f.Index, Name = f.Name, Kind = f.Kind, Level = f.Level, Ani = f.Ani, RoleId = (int)f.RoleId,
+                    Hp = f.Hp, MaxHp = f.MaxHp, Mp = f.Mp, MaxMp = f.MaxMp, PetHp = -1,
+                    Earth = f.Elements[0], Water = f.Elements[1], Fire = f.Elements[2], Wind = f.Elements[3],
+                });
+            return msg;
+        }
+
+        /// <summary>The client is ready for a round: its count-down, then the orders (auto battle gives them).</summary>
+        void CountDown()
+        {
+            Battle b = m_role?.Battle;
+            if (b == null || b.Over) return;
+            bool roleCan = b.Units[RoleIndex].Alive && !b.Orders.ContainsKey(RoleIndex);
+            m_send(803, new AckBattleCountDown { Round = b.Round, Time = RoundTime, ActionRole = roleCan, ActionPet = false });
+            if (m_role.AutoBattle) AutoOrders(b);
+        }
+
+        /// <summary>The order of the role's auto battle: attack the first living enemy.</summary>
+        void AutoOrders(Battle b)
+        {
+            Fighter target = b.Units.Values.FirstOrDefault(f => f.Index >= EnemyIndex && f.Alive);
+            if (!b.Over && target != null && !b.Orders.ContainsKey(RoleIndex))
+                Order(new ReqBattleRoundCmd { FighterIndex = RoleIndex, Command = (int)SelectCommand.Attack, TarIndex = target.Index, Round = b.Round });
+        }
+
+        /// <summary>One order of the role; once every unit of the role's side has one, the round is played.</summary>
+        void Order(ReqBattleRoundCmd req)
+        {
+            Battle b = m_role?.Battle;
+            if (b == null || b.Over || req.Round != b.Round || !b.Units.TryGetValue(req.FighterIndex, out Fighter me) || me.Index >= EnemyIndex || !me.Alive)
+            {
+                Console.WriteLine("battle: order refused (round {0}, unit {1})", req.Round, req.FighterIndex);
+                return;
+            }
+            b.Units.TryGetValue(req.TarIndex, out Fighter target);
+            bool valid;
+            switch ((SelectCommand)req.Command)
+            {
+                case SelectCommand.Attack: valid = target != null && target.Index >= EnemyIndex; break;
+                case SelectCommand.GetPet: valid = target != null && target.Alive && target.Catchable; break;
+                case SelectCommand.Defense:
+                case SelectCommand.Escape: valid = true; break;
+                default: valid = false; break;
+            }
+            if (!valid)
+            {
+                Console.WriteLine("battle: order {0} on {1} refused", req.Command, req.TarIndex);
+                return;
+            }
+            b.Orders[me.Index] = req;
+            m_send(853, new AckBattleRoundCmdSuccess { Index = me.Index });
+            if (b.Units.Values.Where(f => f.Index < EnemyIndex && f.Alive).All(f => b.Orders.ContainsKey(f.Index))) PlayRound(b);
+        }
+
+        static KeyValueMap KV(BattleAttributeType key, int value)
+        {
+            return new KeyValueMap { AttrKey = (int)key, AttrValue = value };
+        }
+
+        /// <summary>Every living unit acts, the quickest first: the orders of the role's side, the enemies attack.</summary>
+        void PlayRound(Battle b)
+        {
+            var msg = new AckBattleRoundCmd { Round = b.Round };
+            foreach (Fighter f in b.Units.Values) f.Defending = b.Orders.TryGetValue(f.Index, out var o) && o.Command == (int)SelectCommand.Defense;
+            bool escaped = false;
+            foreach (Fighter me in b.Units.Values.OrderByDescending(f => f.Dex).ToList())
+            {
+                if (!me.Alive || escaped || !Side(b, true).Any() || !Side(b, false).Any()) continue;
+                bool mine = me.Index < EnemyIndex;
+                ReqBattleRoundCmd order = mine ? b.Orders[me.Index]
+                    : new ReqBattleRoundCmd { Command = (int)SelectCommand.Attack, TarIndex = Side(b, true).OrderBy(f => s_rnd.Next()).First().Index };
+                var atk = new ProtoVO.AtkInfo { AtkIndex = me.Index, Command = order.Command, Hp = me.Hp, Mp = me.Mp };
+                var hurt = new ProtoVO.HurtInfo();
+                hurt.ExtMap1.Add(KV(BattleAttributeType.sourceIndex, me.Index));
+                b.Units.TryGetValue(order.TarIndex, out Fighter target);
+                switch ((SelectCommand)order.Command)
+                {
+                    case SelectCommand.Attack:
+                        // A target that fell earlier in the round gives way to another living enemy.
+                        if (target == null || !target.Alive) target = Side(b, !mine).First();
+                        hurt.ExtMap1.Add(KV(BattleAttributeType.destinationIndex, target.Index));
+                        if (s_rnd.Next(100) < Math.Min(30, target.Dex * 10 / Math.Max(1, me.Dex + target.Dex)))
+                        {
+                            hurt.ExtMap1.Add(KV(BattleAttributeType.peopleDodge, 1));
+                            break;
+                        }
+                        int damage = Math.Max(1, me.Atk - target.Def / 2 + s_rnd.Next(0, me.Atk / 4 + 1));
+                        if (target.Defending) damage = Math.Max(1, damage / 2);
+                        target.Hp = Math.Max(0, target.Hp - damage);
+                        hurt.ExtMap1.Add(KV(BattleAttributeType.peopleAtkDamage, damage));
+                        break;
+                    case SelectCommand.Defense:
+                        hurt.ExtMap1.Add(KV(BattleAttributeType.destinationIndex, me.Index));
+                        break;
+                    case SelectCommand.GetPet:
+                        if (target == null || !target.Alive) { atk.Nono = true; break; }
+                        // The lower the monster's hp, the likelier the catch.
+                        int chance = Math.Clamp((target.CatchRate > 0 ? target.CatchRate : 30) + 60 * (target.MaxHp - target.Hp) / target.MaxHp, 5, 95);
+                        bool caught = s_rnd.Next(100) < chance;
+                        hurt.ExtMap1.Add(KV(BattleAttributeType.destinationIndex, target.Index));
+                        hurt.ExtMap1.Add(KV(BattleAttributeType.catchResult, caught ? 1 : 0));
+                        if (caught)
+                        {
+                            target.Hp = 0;
+                            GivePet(target.EnemyId);
+                        }
+                        break;
+                    case SelectCommand.Escape:
+                        int enemyDex = (int)Side(b, false).Average(f => f.Dex);
+                        escaped = s_rnd.Next(100) < Math.Clamp(60 + (me.Dex - enemyDex) * 2, 20, 95);
+                        hurt.ExtMap1.Add(KV(BattleAttributeType.destinationIndex, me.Index));
+                        hurt.ExtMap1.Add(KV(BattleAttributeType.escapeResult, escaped ? 1 : 0));
+                        break;
+                }
+                atk.HurtInfos.Add(hurt);
+                msg.AtkInfos.Add(atk);
+            }
+            foreach (Fighter f in b.Units.Values)
+                msg.FighterVoList.Add(new ProtoVO.FighterVo { Index = f.Index, Hp = f.Hp, MaxHp = f.MaxHp, Mp = f.Mp, MaxMp = f.MaxMp });
+            b.Orders.Clear();
+            b.Round++;
+            m_send(805, msg);
+            if (escaped) EndBattle(b, false, true);
+            else if (!Side(b, false).Any()) EndBattle(b, true, false);
+            else if (!Side(b, true).Any()) EndBattle(b, false, false);
+        }
+
+        static IEnumerable<Fighter> Side(Battle b, bool mine)
+        {
+            return b.Units.Values.Where(f => f.Alive && (f.Index < EnemyIndex) == mine);
+        }
+
+        /// <summary>The end: the rewards of a win (the enemies' exp, the fight's items) go to the role, then its quit or escape.</summary>
+        void EndBattle(Battle b, bool win, bool escaped)
+        {
+            b.Over = true;
+            m_role.Battle = null;
+            if (escaped)
+            {
+                m_send(807, new AckBattleScape());
+                return;
+            }
+            var award = new ProtoVO.FighterAwardInfo { Name = m_role.Name };
+            if (win)
+            {
+                award.Exp = b.Units.Values.Where(f => f.Index >= EnemyIndex).Sum(f => f.Exp);
+                AddExp(award.Exp);
+                foreach (int[] d in b.Drops)
+                {
+                    ChangeItem(d[0], d[1]);
+                    award.ItemInfoList.Add(d[0]);
+                    award.ItemInfoList.Add(d[1]);
+                }
+            }
+            var quit = new AckBattleQuit { BattleId = b.Id, Win = win };
+            quit.AwardInfos.Add(award);
+            m_send(806, quit);
+        }
+
+        /// <summary>A caught monster (its ConfigEnemy id) becomes the role's pet; the pets' file gives it.</summary>
+        partial void GivePet(int enemyId);
+    }
+}
