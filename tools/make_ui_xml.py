@@ -33,6 +33,8 @@ PAGES = {'enementCon': 4}  # the element slots (earth, water, fire, wind): 0..3 
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem'}
 LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)}}  # GetChildAt(0): the title
+# Controllers that the code looks up by name on a component held as a plain GComponent: (class, controller).
+CTRLS = {('UI_BattleBtn', 'ctrl_state'), ('UI_BattleSkill', 'ctrl_state')}  # BattleWindow.RefreshRoleBtnState
 # The fighters' head bars that the battle scene builds (GameStone.BattleMgr) and BattleWindow reads by name:
 # (package, component) -> (controllers, 'child:kind[:component]', transitions).
 BUILT = {('UI_BattleHUD', 'BattleUnitSelect'): ('FightSelectShow orderCtrl', 'n4:text text_StandNumber:text image_FightSelect:graph', ''),
@@ -195,6 +197,9 @@ def main():
             k = r and kid(*r)
             if k and sub and k[2] is None and k[1] in COMPS and sub is not r[0]:
                 k[1], k[2] = KIND.get(sub.base, 'component'), sub.url
+    for cls, ctrl in sorted(CTRLS):
+        c = next(x for x in comps.values() if x.cls == cls)
+        c.ctrls[max(list(c.ctrls) + [-1]) + 1] = ctrl
     for (cls, fld), names in LABELS.items():
         c = next(x for x in comps.values() if x.cls == cls)
         lookups.setdefault((c, fld), {}).update(names)

@@ -170,8 +170,12 @@ namespace FairyGUI
     public class GMovieClip : GObject
     {
         private readonly MovieClip m_clip = new MovieClip();
+        private EventListener m_onPlayEnd;
 
-        public EventListener onPlayEnd => m_clip.onPlayEnd;
+        // The clip's end is told as the GMovieClip's own event (its sender is the GMovieClip).
+        public GMovieClip() { m_clip.onPlayEnd.Add(() => onPlayEnd.Call()); }
+
+        public EventListener onPlayEnd => m_onPlayEnd ?? (m_onPlayEnd = new EventListener(this, "onPlayEnd"));
         public bool playing { get => m_clip.playing; set => m_clip.playing = value; }
         public int frame { get => m_clip.frame; set => m_clip.frame = value; }
         public float timeScale { get => m_clip.timeScale; set => m_clip.timeScale = value; }
