@@ -21,7 +21,7 @@ namespace GameServer
         public int Index, Kind, Level, Ani, Hp, MaxHp, Mp, MaxMp, Atk, Def, Dex, EnemyId, CatchRate, Exp;
         public long RoleId;
         public string Name;
-        public bool Catchable, Defending;
+        public bool Catchable, Boss, Defending;
         public int[] Elements = new int[4];
 
         public bool Alive { get { return Hp > 0; } }
@@ -166,7 +166,7 @@ namespace GameServer
                 {
                     Index = index, Kind = (int)BattleKind.Monster, Name = e.name, EnemyId = e.id, Level = lv, Ani = eb.petSkin,
                     MaxHp = 30 + vit * 4 + lv * 8, MaxMp = 0, Atk = 8 + str * 2 + lv * 3, Def = 3 + tgh * 2 + lv, Dex = 3 + dex * 2 + lv,
-                    Catchable = e.isCatch, CatchRate = eb.catchRate, Exp = e.exp > 0 ? e.exp : lv * 10,
+                    Catchable = e.isCatch, Boss = e.isBoss, CatchRate = eb.catchRate, Exp = e.exp > 0 ? e.exp : lv * 10,
                     Elements = new[] { a.GetValueOrDefault(5), a.GetValueOrDefault(6), a.GetValueOrDefault(7), a.GetValueOrDefault(8) },
                 };
                 index++;
@@ -183,7 +183,8 @@ namespace GameServer
 
         static AckBattleEnter EnterMsg(Battle b, bool watch)
         {
-            var msg = new AckBattleEnter { BattleId = b.Id, SelfSide = 1, Round = b.Round, WatchState = watch, OpenCommand = true };
+            // No running away from a boss.
+            var msg = new AckBattleEnter { BattleId = b.Id, SelfSide = 1, Round = b.Round, WatchState = watch, OpenCommand = true, IsLimitEscape = b.Units.Values.Any(f => f.Boss) };
             foreach (Fighter f in b.Units.Values)
                 msg.Fighters.Add(new ProtoVO.FighterInfo
                 {
@@ -227,8 +228,8 @@ namespace GameServer
             {
                 case SelectCommand.Attack: valid = target != null && target.Index >= EnemyIndex; break;
                 case SelectCommand.GetPet: valid = target != null && target.Alive && target.Catchable; break;
-                case SelectCommand.Defense:
-                case SelectCommand.Escape: valid = true; break;
+                case SelectCommand.Defense: valid = true; break;
+                case SelectCommand.Escape: valid = !b.Units.Values.Any(f => f.Boss); break;
                 default: valid = false; break;
             }
             if (!valid)
