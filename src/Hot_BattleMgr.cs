@@ -85,6 +85,7 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
         MaxLimitRound = msg.TotalRound;
         NowBoud = msg.Round;
         IsBattleunderway = true;
+        HotSingleton<SettingModel>.Ins.SetBattleMatchState(msg.WatchState);
 
         long roleId = HotSingleton<PlayerModel>.Ins.PlayerData.RoleId;
         for (int i = 0; i < msg.Fighters.Count; i++)
@@ -277,6 +278,7 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
         ResetBattle();
         XSingleton<BattleMgr>.Singleton.RemoveAllBattleUnit();
         HotSingleton<SettingModel>.Ins.SetBattleState(false);
+        HotSingleton<SettingModel>.Ins.SetBattleMatchState(false);
         EventID.BattleExit.gameEventNotifyAll();
         if (msg != null)
         {

@@ -38,6 +38,8 @@ namespace GameServer
         public readonly List<int[]> Drops = new List<int[]>();
         public Role Role;
         public bool Over;
+        /// <summary>The sessions watching this battle: they get its rounds and its end.</summary>
+        public readonly List<GameSession> Watchers = new List<GameSession>();
     }
 
     public partial class GameSession
@@ -75,6 +77,8 @@ namespace GameServer
 
         partial void RegisterBattle()
         {
+            // A battle left when the client went away does not outlast a new entry into the game.
+            m_onEnter.Add(() => m_role.Battle = null);
             // The ways the code starts a battle: the test request, an NPC's fight.
             On<ReqBattleStart>(800, req => StartBattle(Table("ConfigEnemy", br => { var v = new ConfigEnemyVO(); v.readFromBytes(br); return v; })
                 .Where(v => v.isUse && !v.isBoss).OrderBy(v => s_rnd.Next()).Take(s_rnd.Next(1, 4)).Select(v => v.id), null));
@@ -104,13 +108,44 @@ namespace GameServer
             // Watching another role's battle: its units, then its rounds as they are played.
             On<ReqWatchBattle>(863, req =>
             {
-                Battle b = null;
-                foreach (GameSession s in Online.Keys)
-                    if (s.m_role != null && s.m_role.Id == req.TargetPlayerId && s.m_role.Battle != null) b = s.m_role.Battle;
+                Battle b = Battles().FirstOrDefault(x => x.Role.Id == req.TargetPlayerId);
                 m_send(864, new AckWatchBattle { Code = b == null ? 1 : 0 });
-                if (b != null) m_send(801, EnterMsg(b, true));
+                Watch(b);
             });
-            On<ReqExitWatchBattle>(865, req => { });
+            On<ReqRemotelyWatchBattleList>(867, req =>
+            {
+                var list = new AckRemotelyWatchBattleList();
+                foreach (Battle b in Battles())
+                    list.TypeInfo.Add(new PBRemotelyTypeInfo
+                    {
+                        BattleId = b.Id, ConfigId = 1, AtkNum = Side(b, true).Count(), DefNum = Side(b, false).Count(),
+                        Atk = new WatcherInfo { Uid = b.Role.Id, Name = b.Role.Name, Ani = b.Role.Model, ServerName = Accounts.ServerName },
+                        Def = new WatcherInfo { Name = Side(b, false).Select(f => f.Name).FirstOrDefault() ?? "" },
+                    });
+                m_send(868, list);
+            });
+            On<ReqRemotelyWatchBattle>(869, req => Watch(Battles().FirstOrDefault(x => x.Id == req.BattleId)));
+            On<ReqExitWatchBattle>(865, req => { foreach (Battle b in Battles()) lock (b.Watchers) b.Watchers.Remove(this); });
+        }
+
+        /// <summary>The battles that the roles online fight now (not this session's own).</summary>
+        IEnumerable<Battle> Battles()
+        {
+            return Online.Keys.Where(s => s != this && s.m_role?.Battle != null).Select(s => s.m_role.Battle).ToList();
+        }
+
+        void Watch(Battle b)
+        {
+            if (b == null || m_role?.Battle != null) return;
+            lock (b.Watchers) if (!b.Watchers.Contains(this)) b.Watchers.Add(this);
+            m_send(801, EnterMsg(b, true));
+        }
+
+        /// <summary>Sends a message of the battle to the role and to those who watch it.</summary>
+        void SendAll(Battle b, int type, Google.Protobuf.IMessage msg)
+        {
+            m_send(type, msg);
+            lock (b.Watchers) foreach (GameSession w in b.Watchers) w.Send(type, msg);
         }
 
         /// <summary>
@@ -309,7 +344,7 @@ namespace GameServer
                 msg.FighterVoList.Add(new ProtoVO.FighterVo { Index = f.Index, Hp = f.Hp, MaxHp = f.MaxHp, Mp = f.Mp, MaxMp = f.MaxMp });
             b.Orders.Clear();
             b.Round++;
-            m_send(805, msg);
+            SendAll(b, 805, msg);
             if (escaped) EndBattle(b, false, true);
             else if (!Side(b, false).Any()) EndBattle(b, true, false);
             else if (!Side(b, true).Any()) EndBattle(b, false, false);
@@ -327,7 +362,7 @@ namespace GameServer
             m_role.Battle = null;
             if (escaped)
             {
-                m_send(807, new AckBattleScape());
+                SendAll(b, 807, new AckBattleScape());
                 return;
             }
             var award = new ProtoVO.FighterAwardInfo { Name = m_role.Name };
@@ -345,6 +380,7 @@ namespace GameServer
             var quit = new AckBattleQuit { BattleId = b.Id, Win = win };
             quit.AwardInfos.Add(award);
             m_send(806, quit);
+            lock (b.Watchers) foreach (GameSession w in b.Watchers) w.Send(806, new AckBattleQuit { BattleId = b.Id, Win = win });
         }
 
         /// <summary>A caught monster (its ConfigEnemy id) becomes the role's pet; the pets' file gives it.</summary>
