@@ -33,6 +33,8 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
     private List<int> m_callPetList = new List<int>();
     private AckBattleQuit m_lastQuit;
     private bool m_isEquipBattle;
+    // The battle view has loaded this battle (BattleMgrCallBack): the server is asked for its rounds.
+    private bool m_viewLoaded;
 
     public Dictionary<int, BattleRoundUnitData> Hptab { get { return m_hptab; } }
     public BattleCommandQueue BattleCommandData { get { return m_commandData; } }
@@ -73,6 +75,20 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
         m_commonProcessor = new CommonCommandProcessor(this);
         m_escapeProcessor = new EscapeCommandProcessor(this);
         XSingleton<BattleMgr>.Singleton.onPressSelect = OnPressSelect;
+        EventDispatcher.AddEventListener(EventID.BattleMgrCallBack, OnBattleViewLoaded);
+    }
+
+    /// <summary>
+    /// The battle view is up: the server is told that the battle has loaded and sends the first
+    /// round's count-down. A watcher only looks on.
+    /// </summary>
+    private void OnBattleViewLoaded()
+    {
+        m_viewLoaded = IsBattleunderway && !HotSingleton<SettingModel>.Ins.IsWatchBattle;
+        if (m_viewLoaded)
+        {
+            Singleton<BattleProxy>.Instance.reqBattleLoad(0, NowBoud);
+        }
     }
 
     #region battle flow
@@ -103,15 +119,10 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
             m_hptab[fighter.Index] = CreateUnit(fighter);
         }
         AddBattleReport(NowBoud, (int)BattleReportCommand.Enter, "", "", "");
-        // The scene's fighters are up: the battle view and their head bars, then the server is told
-        // that the battle has loaded and sends the first round's count-down.
+        // The scene's fighters are up: the battle view and their head bars.
         EventID.ShowBattleView.gameEventNotifyAll();
         EventID.BattleHudInit.gameEventNotifyAll(XSingleton<BattleMgr>.Singleton.BattleUnits);
         EventID.BattleHudUpdate.gameEventNotifyAll(m_hptab);
-        if (!msg.WatchState)
-        {
-            Singleton<BattleProxy>.Instance.reqBattleLoad(0, NowBoud);
-        }
     }
 
     /// <summary>
@@ -154,7 +165,7 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
         PlayRoundCommands();
         EventID.BattleHudUpdate.gameEventNotifyAll(m_hptab);
         // The round has been shown: the server sends the next round's count-down, or the end.
-        if (IsBattleunderway && !IsExit)
+        if (m_viewLoaded && IsBattleunderway && !IsExit)
         {
             Singleton<BattleProxy>.Instance.reqBattleLoad(1, NowBoud);
         }
@@ -708,6 +719,7 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
         AttackCount = 0;
         MaxRecordRound = 0;
         m_petIndex = 0;
+        m_viewLoaded = false;
         PlayerIsDeath = false;
         IsExit = false;
         IsBattlePause = false;

@@ -13,6 +13,65 @@ namespace Game.Tests
             return new ProtoVO.FighterInfo { Index = index, Name = name, Kind = 13, RoleId = 900 + index, Hp = hp, MaxHp = hp, Mp = 10, MaxMp = 10 };
         }
 
+        /// <summary>A battle of the player's Knight (10) against a Wolf (20), then one round of one command.</summary>
+        private static Hot_BattleMgr PlayRound(SelectCommand command, params int[] keyValues)
+        {
+            EngineLoop.AssetsRoot = Repo.Assets;
+            ConfigMgrRegister.loadConfigData();
+            ConfigMgrRegister.afterLoadConfigData();
+            Hot_BattleMgr battle = HotSingleton<Hot_BattleMgr>.Ins;
+            AckBattleEnter enter = new AckBattleEnter { BattleId = 8, Round = 1 };
+            enter.Fighters.Add(Fighter(10, "Knight", 100));
+            enter.Fighters.Add(Fighter(20, "Wolf", 80));
+            battle.enterBattle(enter, false);
+            battle.Srcindex = 10;
+            ProtoVO.HurtInfo hurt = new ProtoVO.HurtInfo();
+            for (int i = 0; i < keyValues.Length; i += 2)
+            {
+                hurt.ExtMap1.Add(new KeyValueMap { AttrKey = keyValues[i], AttrValue = keyValues[i + 1] });
+            }
+            ProtoVO.AtkInfo atk = new ProtoVO.AtkInfo { AtkIndex = 10, Command = (int)command };
+            atk.HurtInfos.Add(hurt);
+            AckBattleRoundCmd round = new AckBattleRoundCmd { Round = 1 };
+            round.AtkInfos.Add(atk);
+            battle.sendCommand(round);
+            return battle;
+        }
+
+        [Fact]
+        public void AHitThatTakesAllHpKillsTheTarget()
+        {
+            Hot_BattleMgr battle = PlayRound(SelectCommand.Attack, 301, 10, 401, 80, 302, 20);
+            Assert.Equal(0, battle.Hptab[20].hp);
+            Assert.Contains(20, battle.DeathFlags);
+            Assert.False(battle.PlayerIsDeath);
+            Assert.Contains("Wolf falls", battle.GetBattleReports[1]);
+        }
+
+        [Theory]
+        [InlineData(1, "Knight catches Wolf", 0)]
+        [InlineData(0, "Knight fails to catch Wolf", 80)]
+        public void ACatchTakesTheMonsterOffOnlyWhenItSucceeds(int result, string report, int hpLeft)
+        {
+            Hot_BattleMgr battle = PlayRound(SelectCommand.GetPet, 301, 10, 302, 20, 407, result);
+            Assert.Equal(hpLeft, battle.Hptab[20].hp);
+            Assert.Contains(report, battle.GetBattleReports[1]);
+        }
+
+        [Theory]
+        [InlineData(1, false)]
+        [InlineData(0, true)]
+        public void AnEscapeThatSucceedsLeavesTheBattle(int result, bool stillIn)
+        {
+            Hot_BattleMgr battle = PlayRound(SelectCommand.Escape, 301, 10, 302, 10, 408, result);
+            Assert.Equal(result == 1, battle.IsExit);
+            for (int i = 0; i < 30; i++)
+            {
+                EngineLoop.Step(1f / 30f);
+            }
+            Assert.Equal(stillIn, battle.IsBattleunderway);
+        }
+
         [Fact]
         public void AttackRoundTakesDamageOffTheTargetAndQueuesTheHit()
         {
