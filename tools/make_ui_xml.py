@@ -39,8 +39,9 @@ CTRLS = {('UI_BattleBtn', 'ctrl_state'), ('UI_BattleSkill', 'ctrl_state')}  # Ba
 # (package, component) -> (controllers, 'child:kind[:component]', transitions).
 BUILT = {('UI_BattleHUD', 'BattleUnitSelect'): ('FightSelectShow orderCtrl', 'n4:text text_StandNumber:text image_FightSelect:graph', ''),
          ('UI_BattleHUD', 'BattleUnitAttrs'): ('', ' '.join('n%d:loader' % i for i in range(10)), ''),
-         ('UI_BattleHUD', 'BattleUnitHUD'): ('c1 outLineCtrl', 'battleSelect:component:BattleUnitSelect name:text playerHp:progressbar '
-                                            'playerMp:progressbar petHp:progressbar enemyHp:progressbar attrIcon1:loader attrIcon2:loader '
+         ('UI_BattleHUD', 'BattleUnitBar'): ('', 'title:text', ''),
+         ('UI_BattleHUD', 'BattleUnitHUD'): ('c1 outLineCtrl', 'battleSelect:component:BattleUnitSelect name:text playerHp:progressbar:BattleUnitBar '
+                                            'playerMp:progressbar:BattleUnitBar petHp:progressbar enemyHp:progressbar attrIcon1:loader attrIcon2:loader '
                                             'attrObj:component:BattleUnitAttrs listPetStar:list listRidePetStar:list n25:movieclip n26:component', 'anim')}
 # Lists that hold items placed in the editor, by (class, list): how many (the nature bars' 10 slots, which
 # UIComNatureInfo.UpdateBar reads by index in the component that the bars use).
@@ -368,7 +369,10 @@ def main():
         c.ctrls, c.trans = dict(enumerate(ctrls.split())), dict(enumerate(trans.split()))
         for k in kids.split():
             name, kind, sub = (k.split(':') + [None])[:3]
-            c.add_kid(name, kind, sub and next(x.url for x in pkgs[p] if x.name == sub))
+            sub = sub and next(x for x in pkgs[p] if x.name == sub)
+            if sub:
+                sub.base = next(t for t, k in KIND.items() if k == kind)  # a bar extends progressbar
+            c.add_kid(name, kind, sub and sub.url)
     out = os.path.join(ROOT, 'assets', 'ui')
     os.makedirs(out, exist_ok=True)
     for pkg, cs in sorted(pkgs.items()):

@@ -68,6 +68,7 @@ namespace ILGame
             // The teardown order mostly follows the creation order but is not identical, so no
             // handler's Destroy may rely on another handler still being registered.
             loginProxy?.Destroy();
+            Singleton<BattleProxy>.Instance.Destroy();
             thingProxy?.Destroy();
             bagProxy?.Destroy();
             petProxy?.Destroy();
@@ -215,6 +216,7 @@ namespace ILGame
             // Adding a handler without an Init call here leaves its replies unhandled, because
             // Init is the only place a handler binds its message ids.
             socialProxy.Init();
+            Singleton<BattleProxy>.Instance.Init();
 
         }
   }

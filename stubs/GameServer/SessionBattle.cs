@@ -13,6 +13,8 @@ namespace GameServer
         /// <summary>The battle that the role fights now, or null.</summary>
         public Battle Battle;
         public bool AutoBattle;
+        /// <summary>Meeting enemies in place (the hang-up view's switch): a battle at once, and again after each one.</summary>
+        public bool AutoEnemy;
     }
 
     /// <summary>One unit of a battle: its place (10.. the role's side, 20.. the enemies), kind and numbers.</summary>
@@ -103,7 +105,13 @@ namespace GameServer
                 m_send(857, new AckBattleAuto { AutoBattle = req.AutoBattle });
                 if (req.AutoBattle && m_role.Battle != null) AutoOrders(m_role.Battle);
             });
-            On<ReqAutoEnemy>(858, req => m_send(859, new AckAutoEnemy { AutoEnemy = req.AutoEnemy }));
+            On<ReqAutoEnemy>(858, req =>
+            {
+                if (m_role == null) return;
+                m_role.AutoEnemy = req.AutoEnemy;
+                m_send(859, new AckAutoEnemy { AutoEnemy = req.AutoEnemy });
+                if (req.AutoEnemy) Meet(m_role.MapId, m_role.X, m_role.Y, true);
+            });
             On<ReqBattleExit>(809, req => { });
             // Watching another role's battle: its units, then its rounds as they are played.
             On<ReqWatchBattle>(863, req =>
@@ -154,12 +162,18 @@ namespace GameServer
         /// </summary>
         public bool Waylay(int sceneId, int x, int y)
         {
+            return Meet(sceneId, x, y, false);
+        }
+
+        /// <summary>A meeting at (x, y) of map sceneId by its ConfigEncount row; sure: whatever the row's chance.</summary>
+        bool Meet(int sceneId, int x, int y, bool sure)
+        {
             if (m_role == null || m_role.Battle != null) return false;
             var rows = Table("ConfigEncount", br => { var v = new ConfigEncountVO(); v.readFromBytes(br); return v; });
             foreach (ConfigEncountVO r in rows)
             {
                 if (r.scene_id != sceneId || x < r.rect_x || y < r.rect_y || x >= r.rect_x + r.rect_width || y >= r.rect_y + r.rect_height) continue;
-                if (r.groupid.Count == 0 || s_rnd.Next(100) >= s_rnd.Next(r.prob_min, Math.Max(r.prob_min, r.prob_max) + 1)) return false;
+                if (r.groupid.Count == 0 || !sure && s_rnd.Next(100) >= s_rnd.Next(r.prob_min, Math.Max(r.prob_min, r.prob_max) + 1)) return false;
                 int total = r.groupid.Sum(g => g.Count > 1 ? g[1] : 1);
                 var ids = new List<int>();
                 for (int n = s_rnd.Next(1, Math.Max(1, r.enemymaxnum) + 1); n > 0; n--)
@@ -363,6 +377,7 @@ namespace GameServer
             if (escaped)
             {
                 SendAll(b, 807, new AckBattleScape());
+                MeetAgain();
                 return;
             }
             var award = new ProtoVO.FighterAwardInfo { Name = m_role.Name };
@@ -381,6 +396,12 @@ namespace GameServer
             quit.AwardInfos.Add(award);
             m_send(806, quit);
             lock (b.Watchers) foreach (GameSession w in b.Watchers) w.Send(806, new AckBattleQuit { BattleId = b.Id, Win = win });
+            MeetAgain();
+        }
+
+        void MeetAgain()
+        {
+            if (m_role.AutoEnemy) Meet(m_role.MapId, m_role.X, m_role.Y, true);
         }
 
         /// <summary>A caught monster (its ConfigEnemy id) becomes the role's pet; the pets' file gives it.</summary>
