@@ -225,7 +225,7 @@ namespace GameServer
             string[] d = (drop ?? "").Split(',');
             if (d.Length == 2 && int.TryParse(d[0], out int item) && int.TryParse(d[1], out int count)) b.Drops.Add(new[] { item, count });
             m_role.Battle = b;
-            Console.WriteLine("battle {0}: {1} against {2}", b.Id, r.Name, string.Join(", ", b.Units.Values.Where(f => f.Index >= EnemyIndex).Select(f => f.Name)));
+            Console.WriteLine("battle {0}: {1}", b.Id, string.Join(", ", b.Units.Values.Select(f => string.Format("{0} {1} hp {2} atk {3} def {4} dex {5}", f.Index, f.Name, f.Hp, f.Atk, f.Def, f.Dex))));
             m_send(801, EnterMsg(b, false));
             return true;
         }
@@ -353,6 +353,8 @@ namespace GameServer
                 }
                 atk.HurtInfos.Add(hurt);
                 msg.AtkInfos.Add(atk);
+                Console.WriteLine("battle {0} round {1}: {2} {3} {4}", b.Id, msg.Round, me.Name, (SelectCommand)order.Command,
+                    string.Join(" ", hurt.ExtMap1.Skip(1).Select(kv => (BattleAttributeType)kv.AttrKey + "=" + kv.AttrValue)) + (target != null ? string.Format(" ({0} hp {1}/{2})", target.Name, target.Hp, target.MaxHp) : ""));
             }
             foreach (Fighter f in b.Units.Values)
                 msg.FighterVoList.Add(new ProtoVO.FighterVo { Index = f.Index, Hp = f.Hp, MaxHp = f.MaxHp, Mp = f.Mp, MaxMp = f.MaxMp });
@@ -374,6 +376,7 @@ namespace GameServer
         {
             b.Over = true;
             m_role.Battle = null;
+            Console.WriteLine("battle {0}: {1}", b.Id, escaped ? "escaped" : win ? "won" : "lost");
             if (escaped)
             {
                 SendAll(b, 807, new AckBattleScape());
@@ -392,6 +395,7 @@ namespace GameServer
                     award.ItemInfoList.Add(d[1]);
                 }
             }
+            if (win) Console.WriteLine("battle {0}: exp {1}, items {2}", b.Id, award.Exp, string.Join(",", award.ItemInfoList));
             var quit = new AckBattleQuit { BattleId = b.Id, Win = win };
             quit.AwardInfos.Add(award);
             m_send(806, quit);
