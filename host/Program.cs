@@ -17,7 +17,7 @@ namespace Host
     {
         const float FrameTime = 1f / 30f;
 
-        const string Help = "commands: tree [path] | click <path> | type <path> <text> | wait <seconds> | quit\n" +
+        const string Help = "commands: tree [path] | click <path> | type <path> [text] | wait <seconds> | quit\n" +
                             "  a path is child names from GRoot down, e.g. LoginWindow/pl_login/btn_enterGame;\n" +
                             "  #n picks the n-th child; a path that is not found from GRoot is looked up as a path's end.";
 
@@ -83,9 +83,9 @@ namespace Host
                             if (btn != null) Guard(() => btn.onClick.Call());
                             break;
                         case "type":
-                            if (p.Length < 3) { Console.WriteLine(Help); break; }
+                            if (p.Length < 2) { Console.WriteLine(Help); break; }
                             GObject input = Find(p[1]);
-                            if (input != null) Guard(() => Type(input, p[2]));
+                            if (input != null) Guard(() => Type(input, p.Length > 2 ? p[2] : ""));
                             break;
                         default:
                             Console.WriteLine(Help);

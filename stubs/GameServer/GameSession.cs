@@ -98,12 +98,7 @@ namespace GameServer
                     m_send(103, names);
                     break;
                 case 104: Create(Parse<ReqCreatePlayer>(body)); break;
-                case 106:
-                    string name = Parse<ReqValidName>(body).Name;
-                    bool taken = false;
-                    foreach (var kv in Accounts.Roles) taken |= kv.Key != m_username && kv.Value.Name == name;
-                    m_send(107, new AckValidName { Code = string.IsNullOrWhiteSpace(name) || taken ? 1 : 0 });
-                    break;
+                case 106: m_send(107, new AckValidName { Code = NameRefused(Parse<ReqValidName>(body).Name) }); break;
                 case 108:
                     m_username = Parse<ReqReLogin>(body).UserName;
                     Accounts.Roles.TryGetValue(m_username ?? "", out m_role);
@@ -162,11 +157,20 @@ namespace GameServer
             m_send(114, list);
         }
 
+        /// <summary>0 when the name may be used; else 1001, the tip row for a name that is empty or another role's.</summary>
+        int NameRefused(string name)
+        {
+            bool taken = false;
+            foreach (var kv in Accounts.Roles) taken |= kv.Key != m_username && kv.Value.Name == name;
+            return string.IsNullOrWhiteSpace(name) || taken ? 1001 : 0;
+        }
+
         void Create(ReqCreatePlayer req)
         {
-            if (m_username == null || m_role != null)
+            int refused = m_username == null || m_role != null ? 1 : NameRefused(req.NickName);
+            if (refused != 0)
             {
-                m_send(105, new AckCreatePlayer { Code = 1 });
+                m_send(105, new AckCreatePlayer { Code = refused });
                 return;
             }
             m_role = new Role

@@ -54,7 +54,7 @@ namespace Game.Tests
     }
 
     /// <summary>stubs/GameServer run as a process (on the port that the platform table names), killed at the end.</summary>
-    sealed class ServerProcess : IDisposable
+    public sealed class ServerProcess : IDisposable
     {
         readonly Process m_process;
         readonly ConcurrentQueue<string> m_lines = new ConcurrentQueue<string>();
