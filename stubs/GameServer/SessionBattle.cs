@@ -197,7 +197,7 @@ namespace GameServer
             b.Units[RoleIndex] = new Fighter
             {
                 Index = RoleIndex, Kind = (int)BattleKind.Role, Name = r.Name, RoleId = r.Id, Level = level, Ani = r.Model,
-                MaxHp = 80 + AttrValue(1) * 4 + level * 10, MaxMp = 100, Atk = 15 + AttrValue(2) * 2 + level * 2,
+                MaxHp = 100 + AttrValue(1) * 4 + level * 20, MaxMp = 100, Atk = 15 + AttrValue(2) * 2 + level * 2,
                 Def = 5 + AttrValue(3) * 2 + level, Dex = 5 + AttrValue(4) * 2 + level,
                 Elements = new[] { AttrValue(5), AttrValue(6), AttrValue(7), AttrValue(8) },
             };
@@ -214,7 +214,7 @@ namespace GameServer
                 b.Units[index] = new Fighter
                 {
                     Index = index, Kind = (int)BattleKind.Monster, Name = e.name, EnemyId = e.id, Level = lv, Ani = eb.petSkin,
-                    MaxHp = 30 + vit * 4 + lv * 8, MaxMp = 0, Atk = 8 + str * 2 + lv * 3, Def = 3 + tgh * 2 + lv, Dex = 3 + dex * 2 + lv,
+                    MaxHp = 30 + vit * 4 + lv * 8, MaxMp = 0, Atk = 5 + str * 2 + lv * 2, Def = 3 + tgh * 2 + lv, Dex = 3 + dex * 2 + lv,
                     Catchable = e.isCatch, Boss = e.isBoss, CatchRate = eb.catchRate, Exp = e.exp > 0 ? e.exp : lv * 10,
                     Elements = new[] { a.GetValueOrDefault(5), a.GetValueOrDefault(6), a.GetValueOrDefault(7), a.GetValueOrDefault(8) },
                 };

@@ -13,6 +13,24 @@ namespace Game.Tests
             return new ProtoVO.FighterInfo { Index = index, Name = name, Kind = 13, RoleId = 900 + index, Hp = hp, MaxHp = hp, Mp = 10, MaxMp = 10 };
         }
 
+        [Fact]
+        public void AMetBattleIsOrderedRoundByRoundToItsResult()
+        {
+            using var server = ServerProcess.Start();
+            // The hang-up view's switch meets the enemies in place: the wolves of the map's meeting row.
+            string output = MainCity.Run(MainCity.Enter("battle_test", "Fighter") +
+                "click sysHandupButton\nwait 1\nclick autoMeetEnemyBtm\nwait 2\nclick autoMeetEnmeyBtn\ntree #0/unit20\n" +
+                "click unit20\nwait 1\nclick BtnS3List2/AutoBtn\nwait 2\ntree HUD\nwait 2\ntree #0\n");
+            MainCity.NoError(output);
+            Assert.Contains("name (GTextField) \"[color=#009900]Wolf[/color]\"", output);
+            // The order taken and its round computed, then auto battle plays the rest to the win and its exp.
+            Assert.True(server.Saw("-> 804") && server.Saw("<- 853") && server.Saw("<- 805") && server.Saw("<- 857"), server.Log);
+            Assert.True(server.Saw("battle 1: won"), server.Log);
+            Assert.Contains("tips (GRichTextField) \"Exp +", output);
+            // Back on the map: the fighters are gone.
+            Assert.DoesNotContain("unit", output.Substring(output.LastIndexOf("#0 (GComponent)")));
+        }
+
         /// <summary>A battle of the player's Knight (10) against a Wolf (20), then one round of one command.</summary>
         private static Hot_BattleMgr PlayRound(SelectCommand command, params int[] keyValues)
         {
