@@ -1,5 +1,9 @@
 // Stands in for the game's server: the role's own numbers (attributes, money, level and exp), its settings and GM commands.
+using System;
 using System.Collections.Generic;
+using System.IO;
+using ILGame;
+using ProtoVO;
 
 namespace GameServer
 {
@@ -9,13 +13,29 @@ namespace GameServer
         public readonly Dictionary<int, long> Attrs = new Dictionary<int, long>();
         public int Level = 1;
         public long Exp;
+        /// <summary>System settings (PBSystemSettingType key -> value), as the client last set them.</summary>
+        public readonly Dictionary<int, int> Settings = new Dictionary<int, int>();
+        /// <summary>The password lock: null while none is set.</summary>
+        public string Password, PasswordHint;
+        /// <summary>Title ids won (ConfigTitle rows) and the one worn (0: none).</summary>
+        public readonly List<int> Titles = new List<int>();
+        public int WearTitle;
     }
 
     public partial class GameSession
     {
+        /// <summary>Free attribute points that each level gained gives (the stand-in's own rule; no table holds it).</summary>
+        const int PointsPerLevel = 4;
+        /// <summary>Codes of the refusals, shown by the client through ConfigTip.</summary>
+        const int CodeNoPoints = 1001, CodeNameTaken = 1002, CodeNoItem = 1003, CodeWrongPassword = 1004;
+
+        static Dictionary<int, ConfigExpVO> s_exp;
+        bool m_gmHooked;
+
         /// <summary>
         /// Changes one attribute of the role (money is one, by the key that the client reads); false, changing
-        /// nothing, when it would fall below 0. Other features pay and give money through this.
+        /// nothing, when it would fall below 0. Other features pay and give money through this. The client is told
+        /// with AckUpdatePlayerInfo (151), which RoleData.Update merges into its attributes.
         /// </summary>
         public bool ChangeAttr(int key, long delta)
         {
@@ -24,17 +44,238 @@ namespace GameServer
             long now = AttrValue(key) + delta;
             if (now < 0) return false;
             r.Attrs[key] = now;
+            SendAttrs();
             return true;
         }
 
-        /// <summary>Gives the role exp (rewards of tasks, battles, ...).</summary>
+        /// <summary>Gives the role exp (rewards of tasks, battles, ...), raising its level by the ConfigExp rows.</summary>
         public void AddExp(long exp)
         {
-            if (m_role != null) m_role.Exp += exp;
+            Role r = m_role;
+            if (r == null || exp <= 0) return;
+            r.Exp += exp;
+            int levels = 0;
+            while (ExpRow(r.Level) is ConfigExpVO row && ExpRow(r.Level + 1) != null && r.Exp >= row.exp)
+            {
+                r.Exp -= row.exp;
+                r.Level++;
+                levels++;
+            }
+            if (levels > 0) r.Attrs[ConfigDefinitionVO.freepoint] = AttrValue(ConfigDefinitionVO.freepoint) + levels * PointsPerLevel;
+            var info = new PBPlayerInfo { Level = r.Level, Exp = r.Exp, MaxExp = ExpRow(r.Level)?.exp ?? 0 };
+            AddAttrs(info.Attributes);
+            m_send(151, new AckUpdatePlayerInfo { Playinfo = info });
+        }
+
+        partial void FillPlayerInfo(PBPlayerInfo info)
+        {
+            Role r = m_role;
+            info.Level = r.Level;
+            info.Exp = r.Exp;
+            info.MaxExp = ExpRow(r.Level)?.exp ?? 0;
+            info.TitleId = r.WearTitle;
+            info.Attributes.Clear();
+            AddAttrs(info.Attributes);
+            foreach (KeyValueMap kv in info.Attributes)
+            {
+                if (kv.AttrKey == ConfigDefinitionVO.maxHp) info.MaxHp = info.Hp = kv.AttrValue;
+                if (kv.AttrKey == ConfigDefinitionVO.maxMp) info.MaxMp = info.Mp = kv.AttrValue;
+            }
         }
 
         partial void RegisterRole()
         {
+            // The attribute panel: every attribute, since the client zeroes the ones left out.
+            On<ReqPlayerAttr>(166, req =>
+            {
+                var ack = new AckPlayerAttr { Code = 0 };
+                AddAttrs(ack.Attrs);
+                m_send(167, ack);
+            });
+            On<ReqAddPoint>(152, AddPoint);
+            On<ReqModifyNickName>(156, Rename);
+            On<ReqSystemSettingItem>(702, req =>
+            {
+                if (m_role == null) return;
+                m_role.Settings[req.Key] = req.Value;
+                m_send(703, new AckSystemSettingItem { Code = 0 });
+                SendSettings();
+            });
+            On<ReqConfirmPwdLock>(720, req => SetPassword(null, req.Password, req.PointOut));
+            On<ReqConfirmPwdModifyPwd>(723, req => SetPassword(req.OldPwd, req.Password, req.PointOut));
+            On<ReqConfirmPwdUnLock>(722, req => SetPassword(req.Password, null, null));
+            On<ReqConfirmPwdVerify>(724, req =>
+            {
+                if (m_role?.Password != null && req.Password == m_role.Password) m_send(725, new AckConfirmPwdVerify());
+                else m_send(182, new AckTips { TipsId = CodeWrongPassword });
+            });
+            On<ReqWearTitle>(170, req =>
+            {
+                if (m_role == null || (req.TitleId != 0 && !m_role.Titles.Contains(req.TitleId))) return;
+                m_role.WearTitle = req.TitleId;
+                SendTitles();
+            });
+            m_onEnter.Add(() =>
+            {
+                SendSettings();
+                SendPassword();
+                SendTitles();
+                HookGm();
+            });
+        }
+
+        /// <summary>Spends free points on the four base attributes; more than the role has free is refused.</summary>
+        void AddPoint(ReqAddPoint req)
+        {
+            int sum = req.Vit + req.Str + req.Tgh + req.Dex;
+            bool ok = m_role != null && req.Vit >= 0 && req.Str >= 0 && req.Tgh >= 0 && req.Dex >= 0
+                && sum > 0 && sum <= AttrValue(ConfigDefinitionVO.freepoint);
+            if (ok)
+            {
+                int[] add = { req.Vit, req.Str, req.Tgh, req.Dex };
+                for (int i = 0; i < 4; i++) m_role.Attrs[i + 1] = AttrValue(i + 1) + add[i];
+                m_role.Attrs[ConfigDefinitionVO.freepoint] = AttrValue(ConfigDefinitionVO.freepoint) - sum;
+                SendAttrs();
+            }
+            m_send(153, new AckAddPoint { Code = ok ? 0 : CodeNoPoints });
+        }
+
+        /// <summary>Renames the role for one rename item; an empty or taken name changes nothing.</summary>
+        void Rename(ReqModifyNickName req)
+        {
+            string name = (req.Name ?? "").Trim();
+            int code = 0;
+            if (m_role == null || name.Length == 0) code = CodeNameTaken;
+            else
+                foreach (var kv in Accounts.Roles)
+                    if (kv.Value.Name == name) code = CodeNameTaken;
+            if (code == 0 && (Array.IndexOf(ConfigAllControlVO.changeNameId, req.ItemConfigId) < 0 || !ChangeItem(req.ItemConfigId, -1)))
+                code = CodeNoItem;
+            if (code == 0)
+            {
+                m_role.Name = name;
+                m_send(151, new AckUpdatePlayerInfo { Playinfo = new PBPlayerInfo { RoleName = name } });
+            }
+            m_send(157, new AckModifyNickName { Code = code });
+        }
+
+        void SetPassword(string old, string password, string hint)
+        {
+            Role r = m_role;
+            if (r == null) return;
+            if (r.Password != old)
+            {
+                m_send(182, new AckTips { TipsId = CodeWrongPassword });
+                return;
+            }
+            r.Password = string.IsNullOrEmpty(password) ? null : password;
+            r.PasswordHint = r.Password == null ? null : hint;
+            SendPassword();
+        }
+
+        void SendPassword()
+        {
+            m_send(721, new AckConfirmPwdInfo { Status = m_role.Password == null ? 0 : 1, PointOut = m_role.PasswordHint ?? "" });
+        }
+
+        void SendSettings()
+        {
+            var ack = new AckSystemSetting();
+            foreach (var kv in m_role.Settings) ack.Items.Add(new KeyValueMap { AttrKey = kv.Key, AttrValue = kv.Value });
+            m_send(701, ack);
+        }
+
+        void SendTitles()
+        {
+            var ack = new AckTitleInfo { WearLook = m_role.WearTitle };
+            foreach (int id in m_role.Titles) ack.AckTitles.Add(new KeyValueMap { AttrKey = id, AttrValue = 0 });
+            m_send(169, ack);
+        }
+
+        /// <summary>Tells the client all of the role's attributes.</summary>
+        void SendAttrs()
+        {
+            var info = new PBPlayerInfo();
+            AddAttrs(info.Attributes);
+            m_send(151, new AckUpdatePlayerInfo { Playinfo = info });
+        }
+
+        /// <summary>The base and kept attributes, and those derived from the base points by the client's own formulas.</summary>
+        void AddAttrs(Google.Protobuf.Collections.RepeatedField<KeyValueMap> list)
+        {
+            var keys = new SortedSet<int> { 1, 2, 3, 4, 5, 6, 7, 8, ConfigDefinitionVO.freepoint };
+            keys.UnionWith(m_role.Attrs.Keys);
+            foreach (int key in keys) list.Add(new KeyValueMap { AttrKey = key, AttrValue = AttrValue(key) });
+            int vit = AttrValue(1), str = AttrValue(2), tgh = AttrValue(3), dex = AttrValue(4);
+            int hp = 100 + Utils.GetHp(vit, str, tgh, dex);
+            list.Add(new KeyValueMap { AttrKey = ConfigDefinitionVO.maxHp, AttrValue = hp });
+            list.Add(new KeyValueMap { AttrKey = ConfigDefinitionVO.hp, AttrValue = hp });
+            list.Add(new KeyValueMap { AttrKey = ConfigDefinitionVO.maxMp, AttrValue = 100 });
+            list.Add(new KeyValueMap { AttrKey = ConfigDefinitionVO.mp, AttrValue = 100 });
+            list.Add(new KeyValueMap { AttrKey = ConfigDefinitionVO.attack, AttrValue = Utils.GetAttack(vit, str, tgh, dex) });
+            list.Add(new KeyValueMap { AttrKey = ConfigDefinitionVO.def, AttrValue = Utils.GetDef(vit, str, tgh, dex) });
+            list.Add(new KeyValueMap { AttrKey = ConfigDefinitionVO.quick, AttrValue = Utils.GetQuick(vit, str, tgh, dex) });
+        }
+
+        /// <summary>
+        /// GM commands come as chat text (ReqChat 1295): "@bag id,count", "@player key,delta", "@exp,n", "@level,n".
+        /// Hooked once the role is in, around whatever chat handler the other features registered.
+        /// </summary>
+        void HookGm()
+        {
+            if (m_gmHooked) return;
+            m_gmHooked = true;
+            m_handlers.TryGetValue(1295, out Action<byte[]> chat);
+            m_handlers[1295] = body =>
+            {
+                if (!Gm(Parse<ReqChat>(body).Content ?? "")) chat?.Invoke(body);
+            };
+        }
+
+        /// <summary>Carries out a GM command on the role's state; false when the text is no command.</summary>
+        public bool Gm(string text)
+        {
+            if (!text.StartsWith("@")) return false;
+            int cut = text.IndexOfAny(new[] { ' ', ',' });
+            string cmd = cut < 0 ? text : text.Substring(0, cut);
+            var args = new List<long>();
+            if (cut >= 0)
+                foreach (string part in text.Substring(cut + 1).Split(','))
+                    if (long.TryParse(part.Trim(), out long v)) args.Add(v);
+            Console.WriteLine("tcp: GM {0} [{1}]", cmd, string.Join(",", args));
+            switch (cmd)
+            {
+                case "@bag": if (args.Count == 2) ChangeItem((int)args[0], args[1]); break;
+                case "@player": if (args.Count == 2) ChangeAttr((int)args[0], args[1]); break;
+                case "@exp": if (args.Count == 1) AddExp(args[0]); break;
+                case "@level":
+                    if (args.Count != 1 || m_role == null) break;
+                    long need = -m_role.Exp;
+                    for (int lv = m_role.Level; lv < m_role.Level + args[0]; lv++) need += ExpRow(lv)?.exp ?? 0;
+                    AddExp(need);
+                    break;
+            }
+            return true;
+        }
+
+        /// <summary>The ConfigExp row of a level (the exp that it needs), read from the client's table.</summary>
+        static ConfigExpVO ExpRow(int level)
+        {
+            if (s_exp == null)
+            {
+                var rows = new Dictionary<int, ConfigExpVO>();
+                string file = Path.Combine(Platform.FindRoot(), "assets", "data", "ConfigExp.bin");
+                using (var br = new BinaryReader(File.OpenRead(file)))
+                    for (int n = br.ReadInt32(); n > 0; n--)
+                    {
+                        var vo = new ConfigExpVO();
+                        vo.readFromBytes(new BinaryReader(new MemoryStream(br.ReadBytes(br.ReadInt32()))));
+                        rows[vo.id] = vo;
+                    }
+                s_exp = rows;
+            }
+            s_exp.TryGetValue(level, out ConfigExpVO row);
+            return row;
         }
     }
 }
