@@ -434,6 +434,8 @@ public class MainCityNewWindow : UIBaseViewMode
 
         window.m_modelButton.onClick.Add(openViewModelLook);
         window.m_modelButton.visible = false;
+        window.m_GmBtn.onClick.Add(OpenGm);
+        window.m_btn_gm.onClick.Add(sendGM);
 
         m_hangUpView = new HangUpView();
         m_hangUpView.Init(window.m_hangUpView);

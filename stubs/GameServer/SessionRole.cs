@@ -19,7 +19,16 @@ namespace GameServer
         public string Password, PasswordHint;
         /// <summary>Title ids won (ConfigTitle rows) and the one worn (0: none).</summary>
         public readonly List<int> Titles = new List<int>();
-        public int WearTitle;
+        public int WearLook, WearAttr;
+        /// <summary>Unlocked point plans (ConfigAttributePoint ids: below 200 nature, earth/water/fire/wind; else talent, vit/str/tgh/dex).</summary>
+        public readonly Dictionary<int, Plan> Plans = new Dictionary<int, Plan>();
+        public int NaturePlan, TalentPlan;
+    }
+
+    public class Plan
+    {
+        public string Name = "";
+        public int[] Values = new int[4];
     }
 
     public partial class GameSession
@@ -29,7 +38,7 @@ namespace GameServer
         /// <summary>Codes of the refusals, shown by the client through ConfigTip.</summary>
         const int CodeNoPoints = 1001, CodeNameTaken = 1002, CodeNoItem = 1003, CodeWrongPassword = 1004;
 
-        static Dictionary<int, ConfigExpVO> s_exp;
+        static readonly Dictionary<string, object> s_tables = new Dictionary<string, object>();
         bool m_gmHooked;
 
         /// <summary>
@@ -70,10 +79,21 @@ namespace GameServer
         partial void FillPlayerInfo(PBPlayerInfo info)
         {
             Role r = m_role;
+            if (r.Plans.Count == 0)
+            {
+                // The first plan of each kind comes unlocked and in use, holding the elements chosen at creation.
+                r.Plans[101] = new Plan { Values = new[] { AttrValue(5), AttrValue(6), AttrValue(7), AttrValue(8) } };
+                r.Plans[201] = new Plan();
+                r.NaturePlan = 101;
+                r.TalentPlan = 201;
+            }
             info.Level = r.Level;
             info.Exp = r.Exp;
             info.MaxExp = ExpRow(r.Level)?.exp ?? 0;
-            info.TitleId = r.WearTitle;
+            info.TitleId = r.WearLook;
+            info.StoneCoin = AttrValue(ConfigDefinitionVO.stone_coin);
+            info.ShellCoin = AttrValue(ConfigDefinitionVO.shell);
+            FillPlans(info);
             info.Attributes.Clear();
             AddAttrs(info.Attributes);
             foreach (KeyValueMap kv in info.Attributes)
@@ -99,7 +119,6 @@ namespace GameServer
                 if (m_role == null) return;
                 m_role.Settings[req.Key] = req.Value;
                 m_send(703, new AckSystemSettingItem { Code = 0 });
-                SendSettings();
             });
             On<ReqConfirmPwdLock>(720, req => SetPassword(null, req.Password, req.PointOut));
             On<ReqConfirmPwdModifyPwd>(723, req => SetPassword(req.OldPwd, req.Password, req.PointOut));
@@ -112,8 +131,28 @@ namespace GameServer
             On<ReqWearTitle>(170, req =>
             {
                 if (m_role == null || (req.TitleId != 0 && !m_role.Titles.Contains(req.TitleId))) return;
-                m_role.WearTitle = req.TitleId;
+                if (req.WearType == 0) m_role.WearLook = req.TitleId;
+                else m_role.WearAttr = req.TitleId;
                 SendTitles();
+            });
+            On<ReqPointInfo>(171, req => SendPointInfo());
+            // Nature plans: 1 unlocks (for needMoney), 2 sets the four elements and uses the plan, 3 switches (for change).
+            On<ReqSxPoint>(173, req =>
+            {
+                int code = PlanOp(req.SxUsed, req.Status == 2 ? 3 : req.Status, req.Status == 2 ? new[] { req.Earth, req.Water, req.Fire, req.Wind } : null);
+                m_send(174, new AckSxPoint { Code = code });
+            });
+            // Talent plans: 1 unlocks, 2 switches.
+            On<ReqAdPoint>(175, req => m_send(176, new AckAdPoint { Code = PlanOp(req.AdUsed, req.Status == 2 ? 3 : req.Status, null) }));
+            On<ReqPointName>(177, req =>
+            {
+                bool ok = m_role != null && m_role.Plans.TryGetValue(req.Index, out Plan plan) && !string.IsNullOrWhiteSpace(req.PointName);
+                if (ok)
+                {
+                    m_role.Plans[req.Index].Name = req.PointName.Trim();
+                    SendPlans();
+                }
+                m_send(178, new AckPointName { Code = ok ? 0 : CodeNameTaken });
             });
             m_onEnter.Add(() =>
             {
@@ -159,6 +198,98 @@ namespace GameServer
             m_send(157, new AckModifyNickName { Code = code });
         }
 
+        /// <summary>Unlocks (op 1) or switches to (op 3, setting the elements when given) a point plan.</summary>
+        int PlanOp(int id, int op, int[] values)
+        {
+            ConfigAttributePointVO cfg = Row<ConfigAttributePointVO>("ConfigAttributePoint", id, v => v.ID);
+            Role r = m_role;
+            if (r == null || cfg == null) return CodeNoItem;
+            bool unlocked = r.Plans.ContainsKey(id);
+            if (op == 1)
+            {
+                if (unlocked || r.Level < cfg.needLevel || !Pay(cfg.needMoney)) return CodeNoItem;
+                r.Plans[id] = new Plan();
+            }
+            else if (op == 3)
+            {
+                bool isNature = id < 200;
+                if (!unlocked || (id != (isNature ? r.NaturePlan : r.TalentPlan) && !Pay(cfg.change))) return CodeNoItem;
+                if (values != null) r.Plans[id].Values = values;
+                if (isNature)
+                {
+                    r.NaturePlan = id;
+                    int[] v = r.Plans[id].Values;
+                    // The elements of the plan in use are the role's: earth 5, water 6, fire 7, wind 8.
+                    for (int i = 0; i < 4; i++) r.Attrs[5 + i] = v[i];
+                }
+                else r.TalentPlan = id;
+            }
+            else return CodeNoItem;
+            SendPlans();
+            return 0;
+        }
+
+        /// <summary>Pays a cost [id, count]: currencies (ids 4xxxxx, attribute keys) from the attributes, else items.</summary>
+        bool Pay(List<int> cost)
+        {
+            if (cost == null || cost.Count < 2) return true;
+            return cost[0] / 100000 == 4 ? ChangeAttr(cost[0], -cost[1]) : ChangeItem(cost[0], -cost[1]);
+        }
+
+        void SendPlans()
+        {
+            var info = new PBPlayerInfo();
+            FillPlans(info);
+            AddAttrs(info.Attributes);
+            m_send(151, new AckUpdatePlayerInfo { Playinfo = info });
+            SendPointInfo();
+        }
+
+        void FillPlans(PBPlayerInfo info)
+        {
+            Role r = m_role;
+            foreach (var kv in r.Plans)
+            {
+                int[] v = kv.Value.Values;
+                if (kv.Key < 200)
+                    info.ElementSchemes.Add(new PBElementScheme { Id = kv.Key, Name = kv.Value.Name, Earth = v[0], Water = v[1], Fire = v[2], Wind = v[3] });
+                else
+                    info.TalentAllocationSchemes.Add(new PBTalentAllocationScheme
+                    {
+                        Id = kv.Key, Name = kv.Value.Name, TalentsScheme = new PBTalentsScheme(),
+                        Vit = AttrValue(1), Str = AttrValue(2), Tgh = AttrValue(3), Dex = AttrValue(4),
+                    });
+            }
+            info.EnableElementSchemeId = r.NaturePlan;
+            info.EnableTalentAllocationSchemeId = r.TalentPlan;
+        }
+
+        /// <summary>The three nature (101-103) and three talent (201-203) plans of the role screen's plan page.</summary>
+        void SendPointInfo()
+        {
+            Role r = m_role;
+            if (r == null) return;
+            var ack = new AckPointInfo { SxUsed = r.NaturePlan, AdUsed = r.TalentPlan };
+            for (int i = 0; i < 3; i++)
+            {
+                r.Plans.TryGetValue(101 + i, out Plan n);
+                r.Plans.TryGetValue(201 + i, out Plan t);
+                var sx = i == 0 ? ack.SxAttrs1 : i == 1 ? ack.SxAttrs2 : ack.SxAttrs3;
+                var ad = i == 0 ? ack.AdAttrs1 : i == 1 ? ack.AdAttrs2 : ack.AdAttrs3;
+                for (int k = 0; k < 4; k++)
+                {
+                    sx.Add(new KeyValueMap { AttrKey = 5 + k, AttrValue = n?.Values[k] ?? 0 });
+                    ad.Add(new KeyValueMap { AttrKey = 1 + k, AttrValue = t == null ? 0 : AttrValue(1 + k) });
+                }
+                string sxName = n?.Name ?? "", adName = t?.Name ?? "";
+                int sxState = n == null ? 1 : 0, adState = t == null ? 1 : 0;
+                if (i == 0) { ack.SxName1 = sxName; ack.AdName1 = adName; }
+                if (i == 1) { ack.SxName2 = sxName; ack.SxState2 = sxState; ack.AdName2 = adName; ack.AdState2 = adState; }
+                if (i == 2) { ack.SxName3 = sxName; ack.SxState3 = sxState; ack.AdName3 = adName; ack.AdState3 = adState; }
+            }
+            m_send(172, ack);
+        }
+
         void SetPassword(string old, string password, string hint)
         {
             Role r = m_role;
@@ -187,15 +318,16 @@ namespace GameServer
 
         void SendTitles()
         {
-            var ack = new AckTitleInfo { WearLook = m_role.WearTitle };
-            foreach (int id in m_role.Titles) ack.AckTitles.Add(new KeyValueMap { AttrKey = id, AttrValue = 0 });
+            var ack = new AckTitleInfo { WearLook = m_role.WearLook, WearAttr = m_role.WearAttr };
+            var titles = ack.AckTitles;
+            foreach (int id in m_role.Titles) titles.Add(new KeyValueMap { AttrKey = id, AttrValue = 0 });
             m_send(169, ack);
         }
 
         /// <summary>Tells the client all of the role's attributes.</summary>
         void SendAttrs()
         {
-            var info = new PBPlayerInfo();
+            var info = new PBPlayerInfo { StoneCoin = AttrValue(ConfigDefinitionVO.stone_coin), ShellCoin = AttrValue(ConfigDefinitionVO.shell) };
             AddAttrs(info.Attributes);
             m_send(151, new AckUpdatePlayerInfo { Playinfo = info });
         }
@@ -248,6 +380,13 @@ namespace GameServer
                 case "@bag": if (args.Count == 2) ChangeItem((int)args[0], args[1]); break;
                 case "@player": if (args.Count == 2) ChangeAttr((int)args[0], args[1]); break;
                 case "@exp": if (args.Count == 1) AddExp(args[0]); break;
+                case "@title":
+                    if (args.Count == 1 && m_role != null && Row<ConfigTitleVO>("ConfigTitle", (int)args[0], v => v.id) != null && !m_role.Titles.Contains((int)args[0]))
+                    {
+                        m_role.Titles.Add((int)args[0]);
+                        SendTitles();
+                    }
+                    break;
                 case "@level":
                     if (args.Count != 1 || m_role == null) break;
                     long need = -m_role.Exp;
@@ -258,24 +397,29 @@ namespace GameServer
             return true;
         }
 
-        /// <summary>The ConfigExp row of a level (the exp that it needs), read from the client's table.</summary>
-        static ConfigExpVO ExpRow(int level)
+        static ConfigExpVO ExpRow(int level) => Row<ConfigExpVO>("ConfigExp", level, v => v.id);
+
+        /// <summary>A row of one of the client's config tables (assets/data/Table.bin), read once with the VO's own reader.</summary>
+        static T Row<T>(string table, int id, Func<T, int> key) where T : new()
         {
-            if (s_exp == null)
+            lock (s_tables)
             {
-                var rows = new Dictionary<int, ConfigExpVO>();
-                string file = Path.Combine(Platform.FindRoot(), "assets", "data", "ConfigExp.bin");
-                using (var br = new BinaryReader(File.OpenRead(file)))
-                    for (int n = br.ReadInt32(); n > 0; n--)
-                    {
-                        var vo = new ConfigExpVO();
-                        vo.readFromBytes(new BinaryReader(new MemoryStream(br.ReadBytes(br.ReadInt32()))));
-                        rows[vo.id] = vo;
-                    }
-                s_exp = rows;
+                if (!s_tables.TryGetValue(table, out object rows))
+                {
+                    var dic = new Dictionary<int, T>();
+                    string file = Path.Combine(Platform.FindRoot(), "assets", "data", table + ".bin");
+                    using (var br = new BinaryReader(File.OpenRead(file)))
+                        for (int n = br.ReadInt32(); n > 0; n--)
+                        {
+                            var vo = new T();
+                            typeof(T).GetMethod("readFromBytes").Invoke(vo, new object[] { new BinaryReader(new MemoryStream(br.ReadBytes(br.ReadInt32()))) });
+                            dic[key(vo)] = vo;
+                        }
+                    s_tables[table] = rows = dic;
+                }
+                ((Dictionary<int, T>)rows).TryGetValue(id, out T row);
+                return row;
             }
-            s_exp.TryGetValue(level, out ConfigExpVO row);
-            return row;
         }
     }
 }
