@@ -23,6 +23,10 @@ namespace GameServer
         /// <summary>Unlocked point plans (ConfigAttributePoint ids: below 200 nature, earth/water/fire/wind; else talent, vit/str/tgh/dex).</summary>
         public readonly Dictionary<int, Plan> Plans = new Dictionary<int, Plan>();
         public int NaturePlan, TalentPlan;
+        /// <summary>The automatic points: the ConfigAutoAddPoint/ConfigPointScheme id (-1 custom, 0 none) and the vit/str/tgh/dex weights.</summary>
+        public int AutoId;
+        public int[] AutoWeights = new int[4];
+        public bool AutoAddSetting;
     }
 
     public class Plan
@@ -70,7 +74,23 @@ namespace GameServer
                 r.Level++;
                 levels++;
             }
-            if (levels > 0) r.Attrs[ConfigDefinitionVO.freepoint] = AttrValue(ConfigDefinitionVO.freepoint) + levels * PointsPerLevel;
+            if (levels > 0)
+            {
+                int gained = levels * PointsPerLevel, sum = 0;
+                foreach (int w in r.AutoWeights) sum += w;
+                // With automatic points on, the points gained go by the weights (the rest of the division to vit).
+                if (sum > 0 && r.AutoId != 0)
+                {
+                    int given = 0;
+                    for (int i = 3; i >= 0; i--)
+                    {
+                        int add = i == 0 ? gained - given : gained * r.AutoWeights[i] / sum;
+                        r.Attrs[i + 1] = AttrValue(i + 1) + add;
+                        given += add;
+                    }
+                }
+                else r.Attrs[ConfigDefinitionVO.freepoint] = AttrValue(ConfigDefinitionVO.freepoint) + gained;
+            }
             var info = new PBPlayerInfo { Level = r.Level, Exp = r.Exp, MaxExp = ExpRow(r.Level)?.exp ?? 0 };
             AddAttrs(info.Attributes);
             m_send(151, new AckUpdatePlayerInfo { Playinfo = info });
@@ -91,6 +111,7 @@ namespace GameServer
             info.Exp = r.Exp;
             info.MaxExp = ExpRow(r.Level)?.exp ?? 0;
             info.TitleId = r.WearLook;
+            info.TalentsScheme = Scheme();
             info.StoneCoin = AttrValue(ConfigDefinitionVO.stone_coin);
             info.ShellCoin = AttrValue(ConfigDefinitionVO.shell);
             FillPlans(info);
@@ -136,6 +157,33 @@ namespace GameServer
                 SendTitles();
             });
             On<ReqPointInfo>(171, req => SendPointInfo());
+            // The automatic points: a preset/scheme id with its weights, or all zeros to clear.
+            On<ReqAutoPointOpen>(158, req =>
+            {
+                if (m_role == null) return;
+                m_role.AutoId = req.ConfigId;
+                m_role.AutoWeights = new[] { req.Vit, req.Str, req.Tgh, req.Dex };
+                // A point scheme (AddPointPlanWindow) comes as its id alone: its weights are its row's.
+                if (req.Vit + req.Str + req.Tgh + req.Dex == 0 && Row<ConfigPointSchemeVO>("ConfigPointScheme", req.ConfigId, v => v.ID) is ConfigPointSchemeVO row)
+                    foreach (List<int> kv in row.scheme)
+                        if (kv.Count > 1 && kv[0] >= 1 && kv[0] <= 4) m_role.AutoWeights[kv[0] - 1] = kv[1];
+                SendAutoPoint();
+                m_send(159, new AckAutoPointOpen { Code = 0 });
+            });
+            On<ReqAutoPointRest>(160, req =>
+            {
+                if (m_role == null) return;
+                m_role.AutoId = 0;
+                m_role.AutoWeights = new int[4];
+                SendAutoPoint();
+                m_send(161, new AckAutoPointRest { Code = 0 });
+            });
+            On<ReqSettingAutoAddPoint>(195, req =>
+            {
+                if (m_role == null) return;
+                m_role.AutoAddSetting = req.State;
+                m_send(196, new AckSettingAutoAddPoint { State = req.State });
+            });
             // Nature plans: 1 unlocks (for needMoney), 2 sets the four elements and uses the plan, 3 switches (for change).
             On<ReqSxPoint>(173, req =>
             {
@@ -159,6 +207,8 @@ namespace GameServer
                 SendSettings();
                 SendPassword();
                 SendTitles();
+                SendAutoPoint();
+                m_send(196, new AckSettingAutoAddPoint { State = m_role.AutoAddSetting });
                 HookGm();
             });
         }
@@ -234,6 +284,23 @@ namespace GameServer
         {
             if (cost == null || cost.Count < 2) return true;
             return cost[0] / 100000 == 4 ? ChangeAttr(cost[0], -cost[1]) : ChangeItem(cost[0], -cost[1]);
+        }
+
+        void SendAutoPoint()
+        {
+            Role r = m_role;
+            var cfg = new AckAutoPointConfig { ConfigId = r.AutoId };
+            for (int i = 0; i < 4; i++) cfg.Attributes.Add(new KeyValueMap { AttrKey = i + 1, AttrValue = r.AutoWeights[i] });
+            m_send(162, cfg);
+            var info = new PBPlayerInfo { TalentsScheme = Scheme() };
+            m_send(151, new AckUpdatePlayerInfo { Playinfo = info });
+        }
+
+        PBTalentsScheme Scheme()
+        {
+            Role r = m_role;
+            int id = Row<ConfigPointSchemeVO>("ConfigPointScheme", r.AutoId, v => v.ID) == null ? 0 : r.AutoId;
+            return new PBTalentsScheme { SchemeId = id, Vit = r.AutoWeights[0], Str = r.AutoWeights[1], Tgh = r.AutoWeights[2], Dex = r.AutoWeights[3] };
         }
 
         void SendPlans()
