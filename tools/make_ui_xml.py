@@ -31,11 +31,12 @@ UI_T = r'((?:UI_\w+\.)?UI_\w+)'
 # (class, list), and the children of a label that the code reaches by index.
 PAGES = {'enementCon': 4}  # the element slots (earth, water, fire, wind): 0..3 from an index or a type
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
-         ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem'}
+         ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem',
+         ('UI_cnt_bar_wind', 'list_cell'): 'UI_Public.UI_gemHoleButton'}  # the nature bars' pips
 LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)}}  # GetChildAt(0): the title
 # Lists that hold items placed in the editor, by (class, list): how many (the nature bars' 10 slots, which
 # UIComNatureInfo.UpdateBar reads by index in the component that the bars use).
-FILLED = {('UI_GemMessageView', 'gemList'): 10}
+FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_cnt_bar_wind', 'list_cell'): 10}
 # Children placed in the editor in an order that the code reads by index, by (class, list): MainCityNewWindow's
 # InitListBtns gives each button the id base + index, read as MainViewBtnNewType (None: a button no code names).
 M = 'UI_MainCityNewWindow'
@@ -300,8 +301,8 @@ def main():
         c = next(x for x in comps.values() if x.cls == cls)
         lookups.setdefault((c, fld), {}).update(names)
     for (cls, fld), item in ITEMS.items():
-        c = next(x for x in comps.values() if x.cls == cls)
-        kid(c, 'm_' + fld)[3] = resolve(comps, c.ns, item).url
+        for c in [x for x in comps.values() if x.cls == cls]:
+            kid(c, 'm_' + fld)[3] = resolve(comps, c.ns, item).url
     # Children looked up by name: in the nested component, or in one that has them all, or in a new one.
     for (c, fld), names in lookups.items():
         k = kid(c, 'm_' + fld)

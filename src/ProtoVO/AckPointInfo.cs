@@ -246,14 +246,14 @@ namespace ProtoVO {
 				output.WriteInt32(AdState2);
 			}
 			if(AdName3Flag_) {
-				output.WriteRawTag(130);
+				output.WriteRawTag(130, 1);
 				output.WriteString(AdName3);
 			}
 			if(AdAttrs3Flag_) {
 				adAttrs3_.WriteTo(output, _repeated_adAttrs3_codec);
 			}
 			if(AdState3Flag_) {
-				output.WriteRawTag(144);
+				output.WriteRawTag(144, 1);
 				output.WriteInt32(AdState3);
 			}
 		}
