@@ -32,7 +32,8 @@ UI_T = r'((?:UI_\w+\.)?UI_\w+)'
 PAGES = {'enementCon': 4}  # the element slots (earth, water, fire, wind): 0..3 from an index or a type
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem',
-         ('UI_cnt_bar_wind', 'list_cell'): 'UI_Public.UI_gemHoleButton'}  # the nature bars' pips
+         ('UI_cnt_bar_wind', 'list_cell'): 'UI_Public.UI_gemHoleButton',
+         ('UI_TestGMWindow', 'paramList'): 'UI_ParamItem'}  # the nature bars' pips
 LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)}}  # GetChildAt(0): the title
 # Lists that hold items placed in the editor, by (class, list): how many (the nature bars' 10 slots, which
 # UIComNatureInfo.UpdateBar reads by index in the component that the bars use).

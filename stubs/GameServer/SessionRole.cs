@@ -279,11 +279,11 @@ namespace GameServer
             return 0;
         }
 
-        /// <summary>Pays a cost [id, count]: currencies (ids 4xxxxx, attribute keys) from the attributes, else items.</summary>
+        /// <summary>Pays a cost [id, count]: currencies (ids ending in 1, the coin category that FGUIUtils.ParseItemCategory reads) from the attributes, else items.</summary>
         bool Pay(List<int> cost)
         {
             if (cost == null || cost.Count < 2) return true;
-            return cost[0] / 100000 == 4 ? ChangeAttr(cost[0], -cost[1]) : ChangeItem(cost[0], -cost[1]);
+            return cost[0] % 10 == 1 ? ChangeAttr(cost[0], -cost[1]) : ChangeItem(cost[0], -cost[1]);
         }
 
         void SendAutoPoint()
@@ -399,14 +399,14 @@ namespace GameServer
             m_send(151, new AckUpdatePlayerInfo { Playinfo = info });
         }
 
-        /// <summary>The base and kept attributes, and those derived from the base points by the client's own formulas.</summary>
+        /// <summary>The base and kept attributes, and those derived from the base points by the client's own formulas (as AddPointWindow shows them).</summary>
         void AddAttrs(Google.Protobuf.Collections.RepeatedField<KeyValueMap> list)
         {
             var keys = new SortedSet<int> { 1, 2, 3, 4, 5, 6, 7, 8, ConfigDefinitionVO.freepoint };
             keys.UnionWith(m_role.Attrs.Keys);
             foreach (int key in keys) list.Add(new KeyValueMap { AttrKey = key, AttrValue = AttrValue(key) });
             int vit = AttrValue(1), str = AttrValue(2), tgh = AttrValue(3), dex = AttrValue(4);
-            int hp = 100 + Utils.GetHp(vit, str, tgh, dex);
+            int hp = Utils.GetHp(vit, str, tgh, dex);
             list.Add(new KeyValueMap { AttrKey = ConfigDefinitionVO.maxHp, AttrValue = hp });
             list.Add(new KeyValueMap { AttrKey = ConfigDefinitionVO.hp, AttrValue = hp });
             list.Add(new KeyValueMap { AttrKey = ConfigDefinitionVO.maxMp, AttrValue = 100 });
