@@ -40,7 +40,7 @@ namespace GameServer
         /// <summary>Free attribute points that each level gained gives (the stand-in's own rule; no table holds it).</summary>
         const int PointsPerLevel = 4;
         /// <summary>Codes of the refusals, shown by the client through ConfigTip.</summary>
-        const int CodeNoPoints = 1001, CodeNameTaken = 1002, CodeNoItem = 1003, CodeWrongPassword = 1004;
+        const int CodeNoPoints = 1102, CodeNoItem = 1103, CodeWrongPassword = 1104;
 
         static readonly Dictionary<string, object> s_tables = new Dictionary<string, object>();
         bool m_gmHooked;
@@ -200,7 +200,7 @@ namespace GameServer
                     m_role.Plans[req.Index].Name = req.PointName.Trim();
                     SendPlans();
                 }
-                m_send(178, new AckPointName { Code = ok ? 0 : CodeNameTaken });
+                m_send(178, new AckPointName { Code = ok ? 0 : NameRefused("") });
             });
             m_onEnter.Add(() =>
             {
@@ -233,11 +233,7 @@ namespace GameServer
         void Rename(ReqModifyNickName req)
         {
             string name = (req.Name ?? "").Trim();
-            int code = 0;
-            if (m_role == null || name.Length == 0) code = CodeNameTaken;
-            else
-                foreach (var kv in Accounts.Roles)
-                    if (kv.Value.Name == name) code = CodeNameTaken;
+            int code = m_role == null ? CodeNoItem : NameRefused(name);
             if (code == 0 && (Array.IndexOf(ConfigAllControlVO.changeNameId, req.ItemConfigId) < 0 || !ChangeItem(req.ItemConfigId, -1)))
                 code = CodeNoItem;
             if (code == 0)
