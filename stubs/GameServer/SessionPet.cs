@@ -1,0 +1,360 @@
+// Stands in for the game's server: the role's pets and partners, with their numbers and the actions on them.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using ILGame;
+using ProtoVO;
+
+namespace GameServer
+{
+    /// <summary>One pet of a role; ConfigId is its ConfigEnemyBase row.</summary>
+    public class RolePet
+    {
+        public int Id, ConfigId, Level = 1, Rebirth, Status, Loyal = 100, MeltQuality;
+        public string Name;
+        public long Exp;
+        public int Hp, MaxHp, Mp, MaxMp, Attack, Def, Quick;
+        /// <summary>Growth (base) values by attribute key: maxHp 9, attack 13, def 15, quick 17.</summary>
+        public Dictionary<int, int> Growth = new Dictionary<int, int>();
+        /// <summary>A melt's rolled growth waiting to be saved, or null.</summary>
+        public Dictionary<int, int> PendingGrowth;
+        public List<int> Skills = new List<int>();
+    }
+
+    /// <summary>One partner of a role; ConfigId is its ConfigPartnerBase row, Place its seat (1..4) when it fights.</summary>
+    public class RolePartner
+    {
+        public int ConfigId, Level = 1, Exp, ReLv, Status, Command, Place;
+        public int Hp, MaxHp, Attack, Def, Quick;
+    }
+
+    public partial class Role
+    {
+        public readonly List<RolePet> Pets = new List<RolePet>();
+        public int PetBagSize = ConfigAllControlVO.getPet;
+        public int PetHouseSize = ConfigAllControlVO.capacityPet;
+        public bool PetsGiven;
+        /// <summary>Partners recruited (status rest 1 or fighting 2).</summary>
+        public readonly List<RolePartner> Partners = new List<RolePartner>();
+        int m_nextPet = 1;
+
+        public int NewPetId() { return Id * 100 + m_nextPet++; }
+        /// <summary>The fighting pet's id, 0 when none fights.</summary>
+        public int FightPetId { get { return Pets.FirstOrDefault(p => p.Status == 1)?.Id ?? 0; } }
+        /// <summary>The placed partners, by seat.</summary>
+        public List<RolePartner> PlacedPartners { get { return Partners.Where(p => p.Status == 2).OrderBy(p => p.Place).ToList(); } }
+    }
+
+    /// <summary>The config rows (assets/data) that the pets' and partners' answers rest on, read once.</summary>
+    public static class PetTables
+    {
+        public static readonly Dictionary<int, ConfigEnemyBaseVO> Bases = Read<ConfigEnemyBaseVO>("ConfigEnemyBase", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigEnemyVO> Enemies = Read<ConfigEnemyVO>("ConfigEnemy", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigPartnerBaseVO> Partners = Read<ConfigPartnerBaseVO>("ConfigPartnerBase", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigLanguageVO> Names = Read<ConfigLanguageVO>("ConfigLanguage", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+
+        static Dictionary<int, T> Read<T>(string table, Action<T, BinaryReader> read, Func<T, int> key) where T : new()
+        {
+            var rows = new Dictionary<int, T>();
+            string file = Path.Combine(Platform.FindRoot(), "assets", "data", table + ".bin");
+            using (var br = new BinaryReader(File.OpenRead(file)))
+            {
+                for (int n = br.ReadInt32(); n > 0; n--)
+                {
+                    var vo = new T();
+                    read(vo, new BinaryReader(new MemoryStream(br.ReadBytes(br.ReadInt32()))));
+                    rows[key(vo)] = vo;
+                }
+            }
+            return rows;
+        }
+    }
+
+    public partial class GameSession
+    {
+        // ConfigTip rows of the refusals.
+        public const int TipReleaseFighting = 17001, TipEmptyName = 17002, TipLacking = 17003, TipNoSuch = 17004, TipBagFull = 17005;
+        const int TeamSeats = 4;
+        static readonly Random s_petRandom = new Random();
+
+        /// <summary>A new pet of enemy base <paramref name="configId"/> into the role's pet bag; null when the bag is full.</summary>
+        public RolePet GivePet(int configId, int level = 1)
+        {
+            Role r = m_role;
+            if (r == null || r.Pets.Count >= r.PetBagSize || !PetTables.Bases.TryGetValue(configId, out var vo)) return null;
+            var pet = new RolePet { Id = r.NewPetId(), ConfigId = configId, Level = level, Name = LangName(vo.name) };
+            pet.Growth[ConfigDefinitionVO.maxHp] = 100;
+            pet.Growth[ConfigDefinitionVO.attack] = 100;
+            pet.Growth[ConfigDefinitionVO.def] = 100;
+            pet.Growth[ConfigDefinitionVO.quick] = 100;
+            Recount(pet);
+            pet.Hp = pet.MaxHp;
+            pet.Mp = pet.MaxMp;
+            r.Pets.Add(pet);
+            SendPets(pet);
+            return pet;
+        }
+
+        /// <summary>The numbers from level and growth: growth 100 gives the plain values.</summary>
+        static void Recount(RolePet p)
+        {
+            int lv = p.Rebirth * 140 + p.Level;
+            p.MaxHp = (80 + 20 * lv) * p.Growth[ConfigDefinitionVO.maxHp] / 100;
+            p.MaxMp = 40 + 10 * lv;
+            p.Attack = (20 + 5 * lv) * p.Growth[ConfigDefinitionVO.attack] / 100;
+            p.Def = (15 + 4 * lv) * p.Growth[ConfigDefinitionVO.def] / 100;
+            p.Quick = (10 + 3 * lv) * p.Growth[ConfigDefinitionVO.quick] / 100;
+            p.Hp = Math.Min(p.Hp, p.MaxHp);
+            p.Mp = Math.Min(p.Mp, p.MaxMp);
+        }
+
+        static string LangName(int id)
+        {
+            return PetTables.Names.TryGetValue(id, out var vo) ? vo.Chinese : id.ToString();
+        }
+
+        static PBPet ToPB(RolePet p)
+        {
+            var pb = new PBPet
+            {
+                Id = p.Id, ConfigId = p.ConfigId, Name = p.Name, Level = p.Level, Transmigration = p.Rebirth, Exp = p.Exp,
+                Status = p.Status, Loyal = p.Loyal, MeltQuality = p.MeltQuality, SkillSize = ConfigAllControlVO.petSkillList,
+            };
+            int[,] attrs =
+            {
+                { ConfigDefinitionVO.hp, p.Hp }, { ConfigDefinitionVO.maxHp, p.MaxHp }, { ConfigDefinitionVO.mp, p.Mp },
+                { ConfigDefinitionVO.maxMp, p.MaxMp }, { ConfigDefinitionVO.attack, p.Attack }, { ConfigDefinitionVO.def, p.Def },
+                { ConfigDefinitionVO.quick, p.Quick }, { ConfigDefinitionVO.loyal, p.Loyal },
+            };
+            for (int i = 0; i < attrs.GetLength(0); i++) pb.Attributes.Add(new KeyValueMap { AttrKey = attrs[i, 0], AttrValue = attrs[i, 1] });
+            foreach (var kv in p.Growth) pb.BaseAttrs.Add(new KeyValueMap { AttrKey = kv.Key, AttrValue = kv.Value });
+            pb.Skills.AddRange(p.Skills);
+            return pb;
+        }
+
+        static PBPetBack ToBack(Dictionary<int, int> growth, int quality)
+        {
+            var back = new PBPetBack { MeltQuality = quality };
+            foreach (var kv in growth) back.Attributes.Add(new KeyValueMap { AttrKey = kv.Key, AttrValue = kv.Value });
+            return back;
+        }
+
+        /// <summary>Sends the given pets (all of them when none is named) with the bag size.</summary>
+        void SendPets(params RolePet[] pets)
+        {
+            var msg = new AckUpdatePet { BagSize = m_role.PetBagSize };
+            foreach (RolePet p in pets.Length > 0 ? pets : m_role.Pets.ToArray()) msg.PetList.Add(ToPB(p));
+            m_send(1001, msg);
+        }
+
+        void SendPartners()
+        {
+            var msg = new AckUpdatePartner();
+            foreach (RolePartner p in m_role.Partners)
+            {
+                msg.Partners.Add(new PBPartner
+                {
+                    ConfigId = p.ConfigId, Level = p.Level, Exp = p.Exp, ReLv = p.ReLv, Status = p.Status, Command = p.Command,
+                    Place = p.Place, Hp = p.Hp, MaxHp = p.MaxHp, Attack = p.Attack, Def = p.Def, Quick = p.Quick,
+                });
+            }
+            m_send(402, msg);
+        }
+
+        void Tip(int tipId)
+        {
+            m_send(182, new AckTips { TipsId = tipId });
+        }
+
+        RolePet PetOf(int id)
+        {
+            return m_role?.Pets.FirstOrDefault(p => p.Id == id);
+        }
+
+        /// <summary>Pays a config cost list of [item id, count] pairs; false, paying nothing, when any is lacking.</summary>
+        bool PayItems(List<List<int>> cost, int times = 1)
+        {
+            var need = (cost ?? new List<List<int>>()).Where(c => c.Count > 1 && c[0] != 0).ToList();
+            var paid = new List<List<int>>();
+            foreach (var c in need)
+            {
+                if (!ChangeItem(c[0], -(long)c[1] * times))
+                {
+                    foreach (var back in paid) ChangeItem(back[0], (long)back[1] * times);
+                    return false;
+                }
+                paid.Add(c);
+            }
+            return true;
+        }
+
+        static void RecountPartner(RolePartner p)
+        {
+            int lv = p.ReLv * 100 + p.Level;
+            p.MaxHp = 120 + 25 * lv;
+            p.Hp = p.MaxHp;
+            p.Attack = 25 + 6 * lv;
+            p.Def = 20 + 5 * lv;
+            p.Quick = 15 + 4 * lv;
+        }
+
+        partial void RegisterPet()
+        {
+            m_onEnter.Add(() =>
+            {
+                Role r = m_role;
+                // The pet of the birth place that the create screen showed (ConfigAllControlVO.birth_pos, an enemy id).
+                if (!r.PetsGiven)
+                {
+                    r.PetsGiven = true;
+                    foreach (var place in System.Text.Json.JsonDocument.Parse(ConfigAllControlVO.birth_pos).RootElement.EnumerateArray())
+                        if (place.GetProperty("mapid").GetInt32() == r.MapId && PetTables.Enemies.TryGetValue(place.GetProperty("pet").GetInt32(), out var enemy))
+                            GivePet(enemy.baseFormerId);
+                }
+                SendPets();
+                m_send(1009, new AckUpdatePetHouse { StoreSize = r.PetHouseSize });
+            });
+
+            // Pet actions: 1 fight, 2 rest, 3 ride, 4 release, 7 loyalty.
+            On<ReqPetOp>(1003, req =>
+            {
+                RolePet pet = PetOf(req.PetId);
+                int code = pet == null ? TipNoSuch : 0;
+                var changed = new List<RolePet>();
+                if (code == 0)
+                {
+                    switch (req.Op)
+                    {
+                        case 1:
+                        case 3:
+                            int status = req.Op == 1 ? 1 : 2;
+                            foreach (RolePet other in m_role.Pets.Where(p => p.Status == status)) { other.Status = 0; changed.Add(other); }
+                            pet.Status = status;
+                            break;
+                        case 2: pet.Status = 0; break;
+                        case 4:
+                            if (pet.Status == 1) code = TipReleaseFighting;
+                            else
+                            {
+                                m_role.Pets.Remove(pet);
+                                var removed = new AckRemovePet();
+                                removed.PetIds.Add(pet.Id);
+                                m_send(1002, removed);
+                                pet = null;
+                            }
+                            break;
+                        case 7:
+                            if (!ChangeItem(ConfigAllControlVO.addPetLoyal[0], -ConfigAllControlVO.addPetLoyal[1])) code = TipLacking;
+                            else pet.Loyal = 100;
+                            break;
+                        default: code = TipNoSuch; break;
+                    }
+                }
+                if (code != 0) Tip(code);
+                else if (pet != null) { changed.Add(pet); SendPets(changed.ToArray()); }
+                m_send(1004, new AckPetOp { Code = code });
+            });
+
+            On<ReqModifyPetName>(1014, req =>
+            {
+                RolePet pet = PetOf(req.PetId);
+                string name = (req.NewName ?? "").Trim();
+                if (pet == null) Tip(TipNoSuch);
+                else if (name.Length == 0) Tip(TipEmptyName);
+                else
+                {
+                    pet.Name = name;
+                    SendPets(pet);
+                }
+            });
+
+            // Melt: op 0 shows the pending roll, 1 rolls once (resetConsume paid), 3 saves the roll.
+            On<ReqPetMelt>(1005, req =>
+            {
+                RolePet pet = PetOf(req.PetId);
+                if (pet == null) { Tip(TipNoSuch); return; }
+                if (req.Op == 1)
+                {
+                    if (pet.Status != 0 || !PayItems(PetTables.Bases[pet.ConfigId].resetConsume)) { Tip(TipLacking); return; }
+                    pet.PendingGrowth = pet.Growth.ToDictionary(kv => kv.Key, kv => 80 + s_petRandom.Next(41));
+                }
+                else if (req.Op == 3 && pet.PendingGrowth != null)
+                {
+                    pet.Growth = pet.PendingGrowth;
+                    pet.PendingGrowth = null;
+                    Recount(pet);
+                    SendPets(pet);
+                }
+                var ack = new AckPetMelt { PetId = pet.Id };
+                if (pet.PendingGrowth != null) ack.NormalBack = ToBack(pet.PendingGrowth, pet.MeltQuality);
+                m_send(1006, ack);
+            });
+
+            On<ReqExtendsPet>(1017, req =>
+            {
+                Role r = m_role;
+                int row = r.PetBagSize - ConfigAllControlVO.getPet;
+                if (r.PetBagSize >= ConfigAllControlVO.getPetMax || row < 0
+                    || !ChangeItem(ConfigAllControlVO.petListExtendCost[row, 0], -ConfigAllControlVO.petListExtendCost[row, 1]))
+                {
+                    Tip(TipLacking);
+                    return;
+                }
+                r.PetBagSize++;
+                SendPets();
+            });
+
+            On<ReqPartner>(401, req => SendPartners());
+
+            // Partner actions: 0 recruit (its unlock cost paid), 1 fight (to the first free seat), 2 rest.
+            On<ReqPartnerOp>(403, req =>
+            {
+                Role r = m_role;
+                RolePartner p = r.Partners.FirstOrDefault(x => x.ConfigId == req.PartnerId);
+                int code = PetTables.Partners.TryGetValue(req.PartnerId, out var vo) ? 0 : TipNoSuch;
+                if (code == 0 && req.Op == 0)
+                {
+                    bool levelOk = vo.unlockEvent.Count < 2 || r.Level >= vo.unlockEvent[1];
+                    if (p != null || !levelOk || (vo.unlockCost.Count > 1 && !ChangeItem(vo.unlockCost[0], -vo.unlockCost[1]))) code = TipLacking;
+                    else
+                    {
+                        p = new RolePartner { ConfigId = vo.id, Status = 1, Command = vo.CombatBehavior };
+                        RecountPartner(p);
+                        r.Partners.Add(p);
+                    }
+                }
+                else if (code == 0 && p == null) code = TipNoSuch;
+                else if (code == 0 && req.Op == 1 && p.Status != 2)
+                {
+                    var used = r.Partners.Where(x => x.Status == 2).Select(x => x.Place).ToList();
+                    int seat = Enumerable.Range(1, TeamSeats).FirstOrDefault(s => !used.Contains(s));
+                    if (seat == 0) code = TipLacking;
+                    else { p.Status = 2; p.Place = seat; }
+                }
+                else if (code == 0 && req.Op == 2) { p.Status = 1; p.Place = 0; }
+                m_send(404, new AckPartnerOp { Code = code });
+                if (code == 0) SendPartners();
+            });
+
+            On<ReqSetPartnerCommand>(407, req =>
+            {
+                RolePartner p = m_role.Partners.FirstOrDefault(x => x.ConfigId == req.PartnerId);
+                if (p != null) p.Command = req.Command;
+                m_send(404, new AckPartnerOp { Code = p == null ? TipNoSuch : 0 });
+                if (p != null) SendPartners();
+            });
+
+            // A fighting partner moves to a seat; the one sitting there takes its old seat.
+            On<ReqExchangeParner>(406, req =>
+            {
+                RolePartner p = m_role.Partners.FirstOrDefault(x => x.ConfigId == req.PartnerId && x.Status == 2);
+                if (p == null || req.Place < 1 || req.Place > TeamSeats) { m_send(404, new AckPartnerOp { Code = TipNoSuch }); return; }
+                RolePartner there = m_role.Partners.FirstOrDefault(x => x.Status == 2 && x.Place == req.Place);
+                if (there != null) there.Place = p.Place;
+                p.Place = req.Place;
+                SendPartners();
+            });
+        }
+    }
+}
