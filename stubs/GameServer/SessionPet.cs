@@ -15,10 +15,10 @@ namespace GameServer
         public string Name;
         public long Exp;
         public int Hp, MaxHp, Mp, MaxMp, Attack, Def, Quick;
-        /// <summary>Growth (base) values by attribute key: maxHp 9, attack 13, def 15, quick 17.</summary>
-        public Dictionary<int, int> Growth = new Dictionary<int, int>();
-        /// <summary>A melt's rolled growth waiting to be saved, or null.</summary>
-        public Dictionary<int, int> PendingGrowth;
+        /// <summary>The level-1 (base) values by attribute key: maxHp 9, attack 13, def 15, quick 17; each level adds Gain.</summary>
+        public Dictionary<int, int> Initial = new Dictionary<int, int>();
+        /// <summary>A melt's rolled base values waiting to be saved, or null.</summary>
+        public Dictionary<int, int> PendingInitial;
         public List<int> Skills = new List<int>();
     }
 
@@ -84,10 +84,7 @@ namespace GameServer
             Role r = m_role;
             if (r == null || r.Pets.Count >= r.PetBagSize || !PetTables.Bases.TryGetValue(configId, out var vo)) return null;
             var pet = new RolePet { Id = r.NewPetId(), ConfigId = configId, Level = level, Name = LangName(vo.name) };
-            pet.Growth[ConfigDefinitionVO.maxHp] = 100;
-            pet.Growth[ConfigDefinitionVO.attack] = 100;
-            pet.Growth[ConfigDefinitionVO.def] = 100;
-            pet.Growth[ConfigDefinitionVO.quick] = 100;
+            foreach (var kv in s_initial) pet.Initial[kv.Key] = kv.Value;
             Recount(pet);
             pet.Hp = pet.MaxHp;
             pet.Mp = pet.MaxMp;
@@ -96,15 +93,22 @@ namespace GameServer
             return pet;
         }
 
-        /// <summary>The numbers from level and growth: growth 100 gives the plain values.</summary>
+        /// <summary>A new pet's base values, and what each level adds to them.</summary>
+        static readonly Dictionary<int, int> s_initial = new Dictionary<int, int>
+            { { ConfigDefinitionVO.maxHp, 100 }, { ConfigDefinitionVO.attack, 20 }, { ConfigDefinitionVO.def, 15 }, { ConfigDefinitionVO.quick, 10 } };
+        static readonly Dictionary<int, int> s_gain = new Dictionary<int, int>
+            { { ConfigDefinitionVO.maxHp, 20 }, { ConfigDefinitionVO.attack, 5 }, { ConfigDefinitionVO.def, 4 }, { ConfigDefinitionVO.quick, 3 } };
+
+        /// <summary>The numbers from the base values and the level.</summary>
         static void Recount(RolePet p)
         {
-            int lv = p.Rebirth * 140 + p.Level;
-            p.MaxHp = (80 + 20 * lv) * p.Growth[ConfigDefinitionVO.maxHp] / 100;
-            p.MaxMp = 40 + 10 * lv;
-            p.Attack = (20 + 5 * lv) * p.Growth[ConfigDefinitionVO.attack] / 100;
-            p.Def = (15 + 4 * lv) * p.Growth[ConfigDefinitionVO.def] / 100;
-            p.Quick = (10 + 3 * lv) * p.Growth[ConfigDefinitionVO.quick] / 100;
+            int up = p.Rebirth * 140 + p.Level - 1;
+            Func<int, int> at = key => p.Initial[key] + s_gain[key] * up;
+            p.MaxHp = at(ConfigDefinitionVO.maxHp);
+            p.MaxMp = 50 + 10 * up;
+            p.Attack = at(ConfigDefinitionVO.attack);
+            p.Def = at(ConfigDefinitionVO.def);
+            p.Quick = at(ConfigDefinitionVO.quick);
             p.Hp = Math.Min(p.Hp, p.MaxHp);
             p.Mp = Math.Min(p.Mp, p.MaxMp);
         }
@@ -128,15 +132,15 @@ namespace GameServer
                 { ConfigDefinitionVO.quick, p.Quick }, { ConfigDefinitionVO.loyal, p.Loyal },
             };
             for (int i = 0; i < attrs.GetLength(0); i++) pb.Attributes.Add(new KeyValueMap { AttrKey = attrs[i, 0], AttrValue = attrs[i, 1] });
-            foreach (var kv in p.Growth) pb.BaseAttrs.Add(new KeyValueMap { AttrKey = kv.Key, AttrValue = kv.Value });
+            foreach (var kv in p.Initial) pb.BaseAttrs.Add(new KeyValueMap { AttrKey = kv.Key, AttrValue = kv.Value });
             pb.Skills.AddRange(p.Skills);
             return pb;
         }
 
-        static PBPetBack ToBack(Dictionary<int, int> growth, int quality)
+        static PBPetBack ToBack(Dictionary<int, int> initial, int quality)
         {
             var back = new PBPetBack { MeltQuality = quality };
-            foreach (var kv in growth) back.Attributes.Add(new KeyValueMap { AttrKey = kv.Key, AttrValue = kv.Value });
+            foreach (var kv in initial) back.Attributes.Add(new KeyValueMap { AttrKey = kv.Key, AttrValue = kv.Value });
             return back;
         }
 
@@ -277,17 +281,18 @@ namespace GameServer
                 if (req.Op == 1)
                 {
                     if (pet.Status != 0 || !PayItems(PetTables.Bases[pet.ConfigId].resetConsume)) { Tip(TipLacking); return; }
-                    pet.PendingGrowth = pet.Growth.ToDictionary(kv => kv.Key, kv => 80 + s_petRandom.Next(41));
+                    // Each base value rolls between 80% and 120% of a new pet's.
+                    pet.PendingInitial = s_initial.ToDictionary(kv => kv.Key, kv => kv.Value * (80 + s_petRandom.Next(41)) / 100);
                 }
-                else if (req.Op == 3 && pet.PendingGrowth != null)
+                else if (req.Op == 3 && pet.PendingInitial != null)
                 {
-                    pet.Growth = pet.PendingGrowth;
-                    pet.PendingGrowth = null;
+                    pet.Initial = pet.PendingInitial;
+                    pet.PendingInitial = null;
                     Recount(pet);
                     SendPets(pet);
                 }
                 var ack = new AckPetMelt { PetId = pet.Id };
-                if (pet.PendingGrowth != null) ack.NormalBack = ToBack(pet.PendingGrowth, pet.MeltQuality);
+                if (pet.PendingInitial != null) ack.NormalBack = ToBack(pet.PendingInitial, pet.MeltQuality);
                 m_send(1006, ack);
             });
 
