@@ -12,6 +12,7 @@ namespace GameServer
     public class RolePet
     {
         public int Id, ConfigId, Level = 1, Rebirth, Status, Loyal = 100, MeltQuality;
+        public bool Locked;
         public string Name;
         public long Exp;
         public int Hp, MaxHp, Mp, MaxMp, Attack, Def, Quick;
@@ -32,6 +33,8 @@ namespace GameServer
     public partial class Role
     {
         public readonly List<RolePet> Pets = new List<RolePet>();
+        /// <summary>The pets in the storehouse.</summary>
+        public readonly List<RolePet> HousePets = new List<RolePet>();
         public int PetBagSize = ConfigAllControlVO.getPet;
         public int PetHouseSize = ConfigAllControlVO.capacityPet;
         public bool PetsGiven;
@@ -123,7 +126,7 @@ namespace GameServer
             var pb = new PBPet
             {
                 Id = p.Id, ConfigId = p.ConfigId, Name = p.Name, Level = p.Level, Transmigration = p.Rebirth, Exp = p.Exp,
-                Status = p.Status, Loyal = p.Loyal, MeltQuality = p.MeltQuality, SkillSize = ConfigAllControlVO.petSkillList,
+                Status = p.Status, Loyal = p.Loyal, MeltQuality = p.MeltQuality, SkillSize = ConfigAllControlVO.petSkillList, IsLock = p.Locked,
             };
             int[,] attrs =
             {
@@ -152,6 +155,13 @@ namespace GameServer
             m_send(1001, msg);
         }
 
+        void SendHouse(params RolePet[] pets)
+        {
+            var msg = new AckUpdatePetHouse { StoreSize = m_role.PetHouseSize };
+            foreach (RolePet p in pets) msg.PetList.Add(ToPB(p));
+            m_send(1009, msg);
+        }
+
         void SendPartners()
         {
             var msg = new AckUpdatePartner();
@@ -174,6 +184,11 @@ namespace GameServer
         RolePet PetOf(int id)
         {
             return m_role?.Pets.FirstOrDefault(p => p.Id == id);
+        }
+
+        RolePet HousePetOf(int id)
+        {
+            return m_role?.HousePets.FirstOrDefault(p => p.Id == id);
         }
 
         /// <summary>Pays a config cost list of [item id, count] pairs; false, paying nothing, when any is lacking.</summary>
@@ -203,6 +218,24 @@ namespace GameServer
             p.Quick = 15 + 4 * lv;
         }
 
+        /// <summary>A storehouse pet's action: 4 release, 5 or 6 back to the bag.</summary>
+        int HouseOp(RolePet pet, int op)
+        {
+            Role r = m_role;
+            if (op != 4 && op != 5 && op != 6) return TipNoSuch;
+            if (op != 4 && r.Pets.Count >= r.PetBagSize) return TipBagFull;
+            r.HousePets.Remove(pet);
+            var gone = new AckRemovePetHouse();
+            gone.PetIds.Add(pet.Id);
+            m_send(1010, gone);
+            if (op != 4)
+            {
+                r.Pets.Add(pet);
+                SendPets(pet);
+            }
+            return 0;
+        }
+
         partial void RegisterPet()
         {
             m_onEnter.Add(() =>
@@ -217,14 +250,22 @@ namespace GameServer
                             GivePet(enemy.baseFormerId);
                 }
                 SendPets();
-                m_send(1009, new AckUpdatePetHouse { StoreSize = r.PetHouseSize });
+                SendHouse(r.HousePets.ToArray());
             });
 
-            // Pet actions: 1 fight, 2 rest, 3 ride, 4 release, 7 loyalty.
+            // Pet actions: 1 fight, 2 rest, 3 ride, 4 release, 5 bag to storehouse and back, 6 storehouse to bag, 7 loyalty.
             On<ReqPetOp>(1003, req =>
             {
                 RolePet pet = PetOf(req.PetId);
-                int code = pet == null ? TipNoSuch : 0;
+                RolePet housed = HousePetOf(req.PetId);
+                int code = pet == null && housed == null ? TipNoSuch : 0;
+                if (code == 0 && housed != null)
+                {
+                    code = HouseOp(housed, req.Op);
+                    if (code != 0) Tip(code);
+                    m_send(1004, new AckPetOp { Code = code });
+                    return;
+                }
                 var changed = new List<RolePet>();
                 if (code == 0)
                 {
@@ -248,6 +289,20 @@ namespace GameServer
                                 pet = null;
                             }
                             break;
+                        case 5:
+                            if (pet.Status != 0) code = TipNoSuch;
+                            else if (m_role.HousePets.Count >= m_role.PetHouseSize) code = TipBagFull;
+                            else
+                            {
+                                m_role.Pets.Remove(pet);
+                                m_role.HousePets.Add(pet);
+                                var gone = new AckRemovePet();
+                                gone.PetIds.Add(pet.Id);
+                                m_send(1002, gone);
+                                SendHouse(pet);
+                                pet = null;
+                            }
+                            break;
                         case 7:
                             if (!ChangeItem(ConfigAllControlVO.addPetLoyal[0], -ConfigAllControlVO.addPetLoyal[1])) code = TipLacking;
                             else pet.Loyal = 100;
@@ -258,6 +313,14 @@ namespace GameServer
                 if (code != 0) Tip(code);
                 else if (pet != null) { changed.Add(pet); SendPets(changed.ToArray()); }
                 m_send(1004, new AckPetOp { Code = code });
+            });
+
+            On<ReqLockOrUnLock>(1032, req =>
+            {
+                RolePet pet = PetOf(req.PetId);
+                if (pet == null) { Tip(TipNoSuch); return; }
+                pet.Locked = req.Type == 1;
+                SendPets(pet);
             });
 
             On<ReqModifyPetName>(1014, req =>
