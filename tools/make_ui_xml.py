@@ -32,7 +32,10 @@ UI_T = r'((?:UI_\w+\.)?UI_\w+)'
 PAGES = {'enementCon': 4}  # the element slots (earth, water, fire, wind): 0..3 from an index or a type
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem'}
-LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)}}  # GetChildAt(0): the title
+LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)},  # GetChildAt(0): the title
+          ('UI_PetSkillNewView', 'titleList'): {'skillTab': ('button', None), 'talentTab': ('button', None)},  # its two tabs
+          ('UI_PetNewWindow', 'pageBtnList'): {n: ('button', None) for n in ('attriBtn', 'runeBtn', 'aptitudeBtn', 'skillBtn', 'skinBtn')}}
+CALLS = {'PetUtil': 'UI_Public.UI_petNewPropertyItem'}  # lists handed to these classes' methods: their item
 # Lists that hold items placed in the editor, by (class, list): how many (the nature bars' 10 slots, which
 # UIComNatureInfo.UpdateBar reads by index in the component that the bars use).
 FILLED = {('UI_GemMessageView', 'gemList'): 10}
@@ -234,6 +237,14 @@ def main():
             v = int(v) if v.isdigit() else enums.get('.'.join(v[5:].strip().split('.')[-2:])) if v[0] == '(' else v.strip('"')
             if r and r[1][2:] in r[0].ctrls.values() and v is not None:
                 r[0].pages.setdefault(r[1][2:], set()).add(v)
+        for cls, chain, at in scan(r'\b(' + '|'.join(CALLS) + r')\.\w+\s*\(\s*' + CHAIN, text):
+            r = walk(vars_, chain, usings, at)
+            if r and kid(*r) and kid(*r)[1] == 'list' and kid(*r)[3] is None:
+                kid(*r)[3] = resolve(comps, ns, CALLS[cls]).url
+        for chain, name, at in scan(CHAIN + r'\s*\.\s*GetController\s*\(\s*"(\w+)"\s*\)', text):
+            r = walk(vars_, chain, usings, at)
+            if r and kid(*r) and kid(*r)[1] in COMPS:
+                lookups.setdefault((r[0], kid(*r)[0]), {}).setdefault(('ctrl', name), ('component', None))
         for chain, fn, at in scan(CHAIN + r'\s*\.\s*itemRenderer\s*=\s*(?:new\s+ListItemRenderer\s*\(\s*)?(\w+)', text):
             r = walk(vars_, chain, usings, at)
             body = re.search(r'\b' + fn + r'\s*\(\s*int\s+\w+\s*,\s*(?:FairyGUI\.)?GObject\s+(\w+)\s*\)\s*\{(.{0,600})', text, re.S)
@@ -289,7 +300,7 @@ def main():
                         for what, name, kind in [g for g in got if g[0] != 'as']:
                             key = name if what == 'child' else (what, name)
                             names.setdefault(key, (kind, None))
-        for chain, t, at in scan(r'\(\s*' + CHAIN + r'\s+as\s+((?:UI_\w+\.)?UI_\w+)\s*\)', text) + \
+        for chain, t, at in scan(r'(?:\(|=)\s*' + CHAIN + r'\s+as\s+((?:UI_\w+\.)?UI_\w+)\s*[);]', text) + \
                 [(b, a, at) for a, b, at in scan(r'\(\s*((?:UI_\w+\.)?UI_\w+)\s*\)\s*' + CHAIN + r'\b(?!\s*\.)', text)] + \
                 scan(CHAIN + r'\s*\.\s*As\s*<\s*((?:UI_\w+\.)?UI_\w+)\s*>', text):
             r, sub = walk(vars_, chain, usings, at), resolve(comps, ns, t, usings)

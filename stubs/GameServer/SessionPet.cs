@@ -247,7 +247,10 @@ namespace GameServer
                     r.PetsGiven = true;
                     foreach (var place in System.Text.Json.JsonDocument.Parse(ConfigAllControlVO.birth_pos).RootElement.EnumerateArray())
                         if (place.GetProperty("mapid").GetInt32() == r.MapId && PetTables.Enemies.TryGetValue(place.GetProperty("pet").GetInt32(), out var enemy))
-                            GivePet(enemy.baseFormerId);
+                        {
+                            RolePet first = GivePet(enemy.baseFormerId);
+                            if (first != null) first.Status = 1;
+                        }
                 }
                 SendPets();
                 SendHouse(r.HousePets.ToArray());
