@@ -31,10 +31,13 @@ UI_T = r'((?:UI_\w+\.)?UI_\w+)'
 # (class, list), and the children of a label that the code reaches by index.
 PAGES = {'enementCon': 4}  # the element slots (earth, water, fire, wind): 0..3 from an index or a type
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
-         ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem'}
+         ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem',
+         ('UI_NaturalAttrItem', 'attributeValue'): 'UI_NaturalAttr'}
 LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)},  # GetChildAt(0): the title
           ('UI_PetSkillNewView', 'titleList'): {'skillTab': ('button', None), 'talentTab': ('button', None)},  # its two tabs
-          ('UI_PetNewWindow', 'pageBtnList'): {n: ('button', None) for n in ('attriBtn', 'runeBtn', 'aptitudeBtn', 'skillBtn', 'skinBtn')}}
+          ('UI_PetNewWindow', 'pageBtnList'): {n: ('button', None) for n in ('attriBtn', 'runeBtn', 'aptitudeBtn', 'skillBtn', 'skinBtn')},
+          # a model holder reached as posComps[i].m_partnerModel (AddAnimator: model, touch, ctrl_model)
+          ('UI_partnerPosComp', 'partnerModel'): {'model': ('graph', None), 'touch': ('image', None), ('ctrl', 'ctrl_model'): ('component', None)}}
 CALLS = {'PetUtil': 'UI_Public.UI_petNewPropertyItem'}  # lists handed to these classes' methods: their item
 # Lists that hold items placed in the editor, by (class, list): how many (the nature bars' 10 slots, which
 # UIComNatureInfo.UpdateBar reads by index in the component that the bars use).
