@@ -183,6 +183,9 @@ def main():
     byurl = {c.url: c for c in comps.values()}
     lookups = {}  # (comp, child name) -> {name looked up in it: (kind, src)}
     texts = [read(f) for f in glob.glob(os.path.join(SRC, '**', '*.cs'), recursive=True)]
+    # Names given as constants of PublicName: their text.
+    consts = dict(re.findall(r'\bconst\s+string\s+(\w+)\s*=\s*("\w+")', read(os.path.join(SRC, 'PublicName.cs'))))
+    texts = [re.sub(r'\bPublicName\.(\w+)\b', lambda m: consts.get(m.group(1), m.group(0)), t) for t in texts]
     enums = {}  # 'Enum.Member' -> value, for pages selected as (int)Enum.Member
     for name, body in re.findall(r'\benum\s+(\w+)[^{;]*\{([^}]*)\}', '\n'.join(texts)):
         v = -1
