@@ -251,7 +251,7 @@ def main():
             r = walk(vars_, chain, usings, at)
             if r and kid(*r) and kid(*r)[1] in COMPS:
                 lookups.setdefault((r[0], kid(*r)[0]), {}).setdefault(('ctrl', name), ('component', None))
-        for chain, fn, at in scan(CHAIN + r'\s*\.\s*itemRenderer\s*=\s*(?:new\s+ListItemRenderer\s*\(\s*)?(\w+)', text):
+        for chain, fn, at in scan(CHAIN + r'\s*\.\s*itemRenderer\s*=\s*(?:new\s+ListItemRenderer\s*\(\s*)?(?:this\.)?(\w+)', text):
             r = walk(vars_, chain, usings, at)
             body = re.search(r'\b' + fn + r'\s*\(\s*int\s+\w+\s*,\s*(?:FairyGUI\.)?GObject\s+(\w+)\s*\)\s*\{(.{0,600})', text, re.S)
             cast = body and re.search(r'\(\s*((?:UI_\w+\.)?UI_\w+)\s*\)\s*' + body.group(1) + r'\b|\b' + body.group(1) + r'\s+as\s+((?:UI_\w+\.)?UI_\w+)', body.group(2))
