@@ -251,9 +251,11 @@ def main():
             r = walk(vars_, chain, usings, at)
             if r and kid(*r) and kid(*r)[1] in COMPS:
                 lookups.setdefault((r[0], kid(*r)[0]), {}).setdefault(('ctrl', name), ('component', None))
-        for chain, fn, at in scan(CHAIN + r'\s*\.\s*itemRenderer\s*=\s*(?:new\s+ListItemRenderer\s*\(\s*)?(?:this\.)?(\w+)', text):
+        for chain, fn, at in scan(CHAIN + r'\s*\.\s*itemRenderer\s*=\s*(?:new\s+ListItemRenderer\s*\(\s*)?(?:this\.)?\(?\s*(\w+)', text):
             r = walk(vars_, chain, usings, at)
-            body = re.search(r'\b' + fn + r'\s*\(\s*int\s+\w+\s*,\s*(?:FairyGUI\.)?GObject\s+(\w+)\s*\)\s*\{(.{0,600})', text, re.S)
+            # a method, or a lambda written in place: (int index, GObject obj) => { ... }
+            body = re.search(r'\b' + fn + r'\s*\(\s*int\s+\w+\s*,\s*(?:FairyGUI\.)?GObject\s+(\w+)\s*\)\s*\{(.{0,600})', text, re.S) \
+                if fn != 'int' else re.compile(r'\(\s*int\s+\w+\s*,\s*(?:FairyGUI\.)?GObject\s+(\w+)\s*\)\s*=>\s*\{(.{0,600})', re.S).match(text, at + len(chain) + text[at + len(chain):].index('('))
             cast = body and re.search(r'\(\s*((?:UI_\w+\.)?UI_\w+)\s*\)\s*' + body.group(1) + r'\b|\b' + body.group(1) + r'\s+as\s+((?:UI_\w+\.)?UI_\w+)', body.group(2))
             item = cast and resolve(comps, ns, cast.group(1) or cast.group(2), usings)
             if r and item and kid(*r) and kid(*r)[1] == 'list':

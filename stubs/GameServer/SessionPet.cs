@@ -11,7 +11,7 @@ namespace GameServer
     /// <summary>One pet of a role; ConfigId is its ConfigEnemyBase row.</summary>
     public class RolePet
     {
-        public int Id, ConfigId, Level = 1, Rebirth, Status, Loyal = 100, MeltQuality;
+        public int Id, ConfigId, Level = 1, Rebirth, Status, Loyal = 100, MeltQuality = 1, PendingQuality;
         public bool Locked;
         public string Name;
         public long Exp;
@@ -349,16 +349,18 @@ namespace GameServer
                     if (pet.Status != 0 || !PayItems(PetTables.Bases[pet.ConfigId].resetConsume)) { Tip(TipLacking); return; }
                     // Each base value rolls between 80% and 120% of a new pet's.
                     pet.PendingInitial = s_initial.ToDictionary(kv => kv.Key, kv => kv.Value * (80 + s_petRandom.Next(41)) / 100);
+                    pet.PendingQuality = 1 + s_petRandom.Next(3);  // a melt grade: a row of ConfigAllControlVO.petUpgradeRatio
                 }
                 else if (req.Op == 3 && pet.PendingInitial != null)
                 {
                     pet.Initial = pet.PendingInitial;
+                    pet.MeltQuality = pet.PendingQuality;
                     pet.PendingInitial = null;
                     Recount(pet);
                     SendPets(pet);
                 }
                 var ack = new AckPetMelt { PetId = pet.Id };
-                if (pet.PendingInitial != null) ack.NormalBack = ToBack(pet.PendingInitial, pet.MeltQuality);
+                if (pet.PendingInitial != null) ack.NormalBack = ToBack(pet.PendingInitial, pet.PendingQuality);
                 m_send(1006, ack);
             });
 
