@@ -32,9 +32,15 @@ UI_T = r'((?:UI_\w+\.)?UI_\w+)'
 PAGES = {'enementCon': 4}  # the element slots (earth, water, fire, wind): 0..3 from an index or a type
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem',
-         ('UI_cnt_bar_wind', 'list_cell'): 'UI_Public.UI_gemHoleButton',
-         ('UI_TestGMWindow', 'paramList'): 'UI_ParamItem'}  # the nature bars' pips
-LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)}}  # GetChildAt(0): the title
+         ('UI_cnt_bar_wind', 'list_cell'): 'UI_Public.UI_gemHoleButton',  # the nature bars' pips
+         ('UI_TestGMWindow', 'paramList'): 'UI_ParamItem',
+         ('UI_NaturalAttrItem', 'attributeValue'): 'UI_NaturalAttr'}
+LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)},  # GetChildAt(0): the title
+          ('UI_PetSkillNewView', 'titleList'): {'skillTab': ('button', None), 'talentTab': ('button', None)},  # its two tabs
+          ('UI_PetNewWindow', 'pageBtnList'): {n: ('button', None) for n in ('attriBtn', 'runeBtn', 'aptitudeBtn', 'skillBtn', 'skinBtn')},
+          # a model holder reached as posComps[i].m_partnerModel (AddAnimator: model, touch, ctrl_model)
+          ('UI_partnerPosComp', 'partnerModel'): {'model': ('graph', None), 'touch': ('image', None), ('ctrl', 'ctrl_model'): ('component', None)}}
+CALLS = {'PetUtil': 'UI_Public.UI_petNewPropertyItem'}  # lists handed to these classes' methods: their item
 # Controllers that the code looks up by name on a component held as a plain GComponent: (class, controller).
 CTRLS = {('UI_BattleBtn', 'ctrl_state'), ('UI_BattleSkill', 'ctrl_state')}  # BattleWindow.RefreshRoleBtnState
 # The fighters' head bars that the battle scene builds (GameStone.BattleMgr) and BattleWindow reads by name:
@@ -189,6 +195,9 @@ def main():
     byurl = {c.url: c for c in comps.values()}
     lookups = {}  # (comp, child name) -> {name looked up in it: (kind, src)}
     texts = [read(f) for f in glob.glob(os.path.join(SRC, '**', '*.cs'), recursive=True)]
+    # Names given as constants of PublicName: their text.
+    consts = dict(re.findall(r'\bconst\s+string\s+(\w+)\s*=\s*("\w+")', read(os.path.join(SRC, 'PublicName.cs'))))
+    texts = [re.sub(r'\bPublicName\.(\w+)\b', lambda m: consts.get(m.group(1), m.group(0)), t) for t in texts]
     enums = {}  # 'Enum.Member' -> value, for pages selected as (int)Enum.Member
     for name, body in re.findall(r'\benum\s+(\w+)[^{;]*\{([^}]*)\}', '\n'.join(texts)):
         v = -1
@@ -246,9 +255,19 @@ def main():
             v = int(v) if v.isdigit() else enums.get('.'.join(v[5:].strip().split('.')[-2:])) if v[0] == '(' else v.strip('"')
             if r and r[1][2:] in r[0].ctrls.values() and v is not None:
                 r[0].pages.setdefault(r[1][2:], set()).add(v)
-        for chain, fn, at in scan(CHAIN + r'\s*\.\s*itemRenderer\s*=\s*(?:new\s+ListItemRenderer\s*\(\s*)?(\w+)', text):
+        for cls, chain, at in scan(r'\b(' + '|'.join(CALLS) + r')\.\w+\s*\(\s*' + CHAIN, text):
             r = walk(vars_, chain, usings, at)
-            body = re.search(r'\b' + fn + r'\s*\(\s*int\s+\w+\s*,\s*(?:FairyGUI\.)?GObject\s+(\w+)\s*\)\s*\{(.{0,600})', text, re.S)
+            if r and kid(*r) and kid(*r)[1] == 'list' and kid(*r)[3] is None:
+                kid(*r)[3] = resolve(comps, ns, CALLS[cls]).url
+        for chain, name, at in scan(CHAIN + r'\s*\.\s*GetController\s*\(\s*"(\w+)"\s*\)', text):
+            r = walk(vars_, chain, usings, at)
+            if r and kid(*r) and kid(*r)[1] in COMPS:
+                lookups.setdefault((r[0], kid(*r)[0]), {}).setdefault(('ctrl', name), ('component', None))
+        for chain, fn, at in scan(CHAIN + r'\s*\.\s*itemRenderer\s*=\s*(?:new\s+ListItemRenderer\s*\(\s*)?(?:this\.)?\(?\s*(\w+)', text):
+            r = walk(vars_, chain, usings, at)
+            # a method, or a lambda written in place: (int index, GObject obj) => { ... }
+            body = re.search(r'\b' + fn + r'\s*\(\s*int\s+\w+\s*,\s*(?:FairyGUI\.)?GObject\s+(\w+)\s*\)\s*\{(.{0,600})', text, re.S) \
+                if fn != 'int' else re.compile(r'\(\s*int\s+\w+\s*,\s*(?:FairyGUI\.)?GObject\s+(\w+)\s*\)\s*=>\s*\{(.{0,600})', re.S).match(text, at + len(chain) + text[at + len(chain):].index('('))
             cast = body and re.search(r'\(\s*((?:UI_\w+\.)?UI_\w+)\s*\)\s*' + body.group(1) + r'\b|\b' + body.group(1) + r'\s+as\s+((?:UI_\w+\.)?UI_\w+)', body.group(2))
             item = cast and resolve(comps, ns, cast.group(1) or cast.group(2), usings)
             if r and item and kid(*r) and kid(*r)[1] == 'list':
@@ -301,7 +320,7 @@ def main():
                         for what, name, kind in [g for g in got if g[0] != 'as']:
                             key = name if what == 'child' else (what, name)
                             names.setdefault(key, (kind, None))
-        for chain, t, at in scan(r'\(\s*' + CHAIN + r'\s+as\s+((?:UI_\w+\.)?UI_\w+)\s*\)', text) + \
+        for chain, t, at in scan(r'(?:\(|=)\s*' + CHAIN + r'\s+as\s+((?:UI_\w+\.)?UI_\w+)\s*[);]', text) + \
                 [(b, a, at) for a, b, at in scan(r'\(\s*((?:UI_\w+\.)?UI_\w+)\s*\)\s*' + CHAIN + r'\b(?!\s*\.)', text)] + \
                 scan(CHAIN + r'\s*\.\s*As\s*<\s*((?:UI_\w+\.)?UI_\w+)\s*>', text):
             r, sub = walk(vars_, chain, usings, at), resolve(comps, ns, t, usings)
