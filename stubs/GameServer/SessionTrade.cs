@@ -27,7 +27,7 @@ namespace GameServer
         static Dictionary<int, Dictionary<int, Goods>> s_shops;
 
         /// <summary>The client's config table <paramref name="name"/> from assets/data, read row by row.</summary>
-        public static List<T> ReadTable<T>(string name, Func<BinaryReader, T> read)
+        public static List<T> ShopTable<T>(string name, Func<BinaryReader, T> read)
         {
             var rows = new List<T>();
             string file = Path.Combine(Platform.FindRoot(), "assets", "data", name + ".bin");
@@ -52,11 +52,11 @@ namespace GameServer
                     if (!shops.ContainsKey(type)) shops[type] = new Dictionary<int, Goods>();
                     shops[type][g.Id] = g;
                 };
-                foreach (var v in ReadTable("ConfigDiamondShop", br => { var vo = new ConfigDiamondShopVO(); vo.readFromBytes(br); return vo; }))
+                foreach (var v in ShopTable("ConfigDiamondShop", br => { var vo = new ConfigDiamondShopVO(); vo.readFromBytes(br); return vo; }))
                     if (v.isShow == 1) add(1, new Goods { Id = v.id, ItemId = v.itemId, Cost = v.cost, CostType = v.type, Limit = v.limitTotal });
-                foreach (var v in ReadTable("ConfigBindingDiamondShop", br => { var vo = new ConfigBindingDiamondShopVO(); vo.readFromBytes(br); return vo; }))
+                foreach (var v in ShopTable("ConfigBindingDiamondShop", br => { var vo = new ConfigBindingDiamondShopVO(); vo.readFromBytes(br); return vo; }))
                     if (v.isShow == 1) add(2, new Goods { Id = v.id, ItemId = v.itemId, Cost = v.cost, CostType = v.type, Limit = v.limitTotal });
-                foreach (var v in ReadTable("ConfigStoneShop", br => { var vo = new ConfigStoneShopVO(); vo.readFromBytes(br); return vo; }))
+                foreach (var v in ShopTable("ConfigStoneShop", br => { var vo = new ConfigStoneShopVO(); vo.readFromBytes(br); return vo; }))
                     add(5, new Goods { Id = v.id, ItemId = v.itemID, Cost = v.cost, CostType = ConfigDefinitionVO.stone_coin, Limit = -1 });
                 return s_shops = shops;
             }
@@ -67,6 +67,7 @@ namespace GameServer
             On<ReqShopItemList>(750, req => SendShop(req.ShopType));
             On<ReqBuyShopItem>(752, req => m_send(753, new AckBuyShopItem { Code = BuyGoods(req.ShopType, req.ConfigId, req.Count) }));
             On<ReqRefreshShop>(754, req => SendShop(req.ShopType));
+            On<ReqRank>(600, req => m_send(601, Ranking(req.Type)));
         }
 
         /// <summary>The goods of one shop with the counts that the role bought.</summary>
@@ -94,27 +95,42 @@ namespace GameServer
             if (!m_role.Bought.TryGetValue(type, out var bought)) m_role.Bought[type] = bought = new Dictionary<int, int>();
             bought.TryGetValue(id, out int before);
             if (g.Limit != -1 && before + count > g.Limit) return ErrSoldOut;
-            if (!Pay(g.CostType, (long)g.Cost * count)) return ErrNoMoney;
+            if (!ChangeAttr(g.CostType, -(long)g.Cost * count)) return ErrNoMoney;
             ChangeItem(g.ItemId, count);
             bought[id] = before + count;
             SendShop(type);
             return 0;
         }
 
-        /// <summary>Takes money of one kind and tells the client its new amount; false, taking nothing, when too little.</summary>
-        bool Pay(int key, long price)
+        static readonly string[] s_rankNames = { "Mirelle", "Torvin", "Sabeth", "Quill", "Ondra", "Bastro", "Lyse", "Karn" };
+
+        /// <summary>
+        /// One ranking: the roles of this server and made-up players, by score (Param2; Param1 the tier,
+        /// Param3 the rounds), best first, with the asking role's own row.
+        /// </summary>
+        AckRank Ranking(int type)
         {
-            if (!ChangeAttr(key, -price)) return false;
-            SendAttrs(key);
-            return true;
+            var rows = new List<PBRankInfo>();
+            foreach (Role r in Accounts.Roles.Values)
+                rows.Add(RankRow(r.Id, r.Name, 4 + r.Level % 3, r.Level * 10, r.Level));
+            var rnd = new Random(type);
+            for (int i = 0; i < s_rankNames.Length; i++)
+                rows.Add(RankRow(2000000 + i, s_rankNames[i], 4 + rnd.Next(3), rnd.Next(5, 300), rnd.Next(1, 40)));
+            rows.Sort((a, b) => b.Param2.CompareTo(a.Param2));
+            var ack = new AckRank { Type = type };
+            for (int i = 0; i < rows.Count; i++)
+            {
+                rows[i].Rank = i + 1;
+                ack.Items.Add(rows[i]);
+                if (m_role != null && rows[i].Player.PlayerId == m_role.Id) ack.MyRank = rows[i];
+            }
+            return ack;
         }
 
-        /// <summary>The role's current values of some attribute keys (money kinds too), as the client asks them.</summary>
-        void SendAttrs(params int[] keys)
+        static PBRankInfo RankRow(int id, string name, int tier, int score, int rounds)
         {
-            var attrs = new AckPlayerAttr { Code = 0 };
-            foreach (int key in keys) attrs.Attrs.Add(new KeyValueMap { AttrKey = key, AttrValue = AttrValue(key) });
-            m_send(167, attrs);
+            var player = new PBRankPlayerInfo { PlayerId = id, NickName = name, FamilyName = "", ServerId = Accounts.ServerId, ServerName = Accounts.ServerName };
+            return new PBRankInfo { Player = player, Param1 = tier, Param2 = score, Param3 = rounds };
         }
     }
 }

@@ -1,0 +1,89 @@
+// Stands in for the game's server: recharge and VIP. Billing is not rebuilt: every payment answers unpaid.
+using System.Collections.Generic;
+using System.Linq;
+using ILGame;
+using ProtoVO;
+
+namespace GameServer
+{
+    public partial class Role
+    {
+        /// <summary>What the role's paid payments added up to (ConfigPayVO.cumulativeRecharge each): the VIP progress.</summary>
+        public int RechargeAmount;
+        /// <summary>The VIP levels whose gift the role claimed.</summary>
+        public readonly HashSet<int> VipClaimed = new HashSet<int>();
+    }
+
+    public partial class GameSession
+    {
+        /// <summary>Tips (ConfigTip rows): the payment was not made; VIP level not reached; VIP gift already claimed.</summary>
+        public const int TipUnpaid = 7505, TipVipLocked = 7506, TipVipClaimed = 7507;
+        /// <summary>VipRewardStatus: 0 reached and not claimed; 1 not reached; 2 claimed.</summary>
+        const int VipClaimable = 0, VipLocked = 1, VipActive = 2;
+
+        static List<ConfigVIPUserVO> s_vips;
+        static List<ConfigPayVO> s_pays;
+
+        static List<ConfigVIPUserVO> Vips => s_vips ?? (s_vips = ShopTable("ConfigVIPUser", br => { var vo = new ConfigVIPUserVO(); vo.readFromBytes(br); return vo; }));
+        static List<ConfigPayVO> Pays => s_pays ?? (s_pays = ShopTable("ConfigPay", br => { var vo = new ConfigPayVO(); vo.readFromBytes(br); return vo; }));
+
+        partial void RegisterRecharge()
+        {
+            m_onEnter.Add(SendVip);
+            // The billing stand-in: a test payment is never made.
+            On<ReqPayTest>(2752, req => m_send(182, new AckTips { TipsId = TipUnpaid, TipsContent = "" }));
+            On<ReqActiveVIP>(2751, req => ClaimVip(req.Id));
+        }
+
+        /// <summary>The role's VIP progress and the state of each level's gift.</summary>
+        void SendVip()
+        {
+            if (m_role == null) return;
+            var ack = new AckVIPActivityInfo { RechargeAmount = m_role.RechargeAmount, Progress = VipLevel() };
+            foreach (ConfigVIPUserVO v in Vips)
+                ack.ItemStates.Add(new KeyValueMap { AttrKey = v.ID, AttrValue = VipState(v) });
+            m_send(2750, ack);
+        }
+
+        int VipState(ConfigVIPUserVO v)
+        {
+            if (m_role.RechargeAmount < v.pay) return VipLocked;
+            return m_role.VipClaimed.Contains(v.ID) ? VipActive : VipClaimable;
+        }
+
+        /// <summary>The highest VIP level whose pay the role's recharges reach (0: none).</summary>
+        int VipLevel()
+        {
+            return Vips.Where(v => m_role.RechargeAmount >= v.pay).Select(v => v.ID).DefaultIfEmpty(0).Max();
+        }
+
+        /// <summary>Gives a reached level's gift once; a level above the role's, or claimed, is refused with a tip.</summary>
+        void ClaimVip(int id)
+        {
+            ConfigVIPUserVO v = Vips.FirstOrDefault(x => x.ID == id);
+            if (m_role == null || v == null) return;
+            int state = VipState(v);
+            if (state != VipClaimable)
+            {
+                m_send(182, new AckTips { TipsId = state == VipLocked ? TipVipLocked : TipVipClaimed, TipsContent = "" });
+                return;
+            }
+            m_role.VipClaimed.Add(id);
+            foreach (List<int> g in v.gift) ChangeItem(g[0], g[1]);
+            SendVip();
+        }
+
+        /// <summary>
+        /// A payment made: the recharge's diamonds and VIP progress. Billing is not rebuilt, so nothing in the
+        /// stand-in calls this; only a test's own call does, to show the client's paid path.
+        /// </summary>
+        public void Paid(int payId)
+        {
+            ConfigPayVO pay = Pays.FirstOrDefault(p => p.ID == payId);
+            if (m_role == null || pay == null) return;
+            m_role.RechargeAmount += pay.cumulativeRecharge;
+            ChangeItem(pay.item, pay.award);
+            SendVip();
+        }
+    }
+}
