@@ -29,10 +29,12 @@ CHAIN = r'((?:this\.)?[A-Za-z_]\w*(?:\.m_\w+)+)'
 UI_T = r'((?:UI_\w+\.)?UI_\w+)'
 # What the code sets where the script can't follow it: controller pages by controller name, list items by
 # (class, list), and the children of a label that the code reaches by index.
-PAGES = {'enementCon': 4}  # the element slots (earth, water, fire, wind): 0..3 from an index or a type
+PAGES = {'enementCon': 4,  # the element slots (earth, water, fire, wind): 0..3 from an index or a type
+         'vipLevel': 11, 'ctrl_type': 5}  # VipWindow: the VIP id 1..10; AuctionNewWindow: an AuctionViewType
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem'}
 LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)}}  # GetChildAt(0): the title
+LABELS.update({('UI_VipLevelView', 'vip%d' % i): {'icon': ('loader', None), 'title': ('text', None)} for i in range(1, 11)})
 
 
 class Comp:
@@ -114,6 +116,13 @@ def main():
             v = int(m.group(2)) if m.group(2) else v + 1
             enums[name + '.' + m.group(1)] = v
     named = set()  # (pkg, name) of the objects that the code creates by name
+    late = []  # x = chain as UI_X;, or chain handed to a method that casts it: after the other casts, where they leave it open
+    casts = {}  # method -> the UI_ type that it casts its one component parameter to
+    for text in texts:
+        for fn, v, body in re.findall(r'\b(\w+)\s*\(\s*(?:FairyGUI\.)?GComponent\s+(\w+)\s*\)\s*\{([^{}]*)\}', text):
+            m = re.search(r'\b' + v + r'\s+as\s+' + UI_T, body)
+            if m:
+                casts[fn] = m.group(1)
 
     def kid(c, fld):
         return next((k for k in c.kids.values() if k[0] == fld[2:]), None)
@@ -181,6 +190,8 @@ def main():
                 c.add_kid(name, 'component')
             elif c and name not in c.ctrls.values():
                 c.ctrls[max(list(c.ctrls) + [-1]) + 1] = name
+        late += [(vars_, usings, ns) + m for m in scan(r'=\s*' + CHAIN + r'\s+as\s+((?:UI_\w+\.)?UI_\w+)\s*;', text)]
+        late += [(vars_, usings, ns, chain, casts[fn], at) for fn, chain, at in scan(r'\b(' + '|'.join(casts) + r')\s*\(\s*' + CHAIN + r'\s*\)', text)] if casts else []
         for chain, t, at in scan(r'\(\s*' + CHAIN + r'\s+as\s+((?:UI_\w+\.)?UI_\w+)\s*\)', text) + \
                 [(b, a, at) for a, b, at in scan(r'\(\s*((?:UI_\w+\.)?UI_\w+)\s*\)\s*' + CHAIN + r'\b(?!\s*\.)', text)] + \
                 scan(CHAIN + r'\s*\.\s*As\s*<\s*((?:UI_\w+\.)?UI_\w+)\s*>', text):
@@ -188,6 +199,11 @@ def main():
             k = r and kid(*r)
             if k and sub and k[2] is None and k[1] in COMPS and sub is not r[0]:
                 k[1], k[2] = KIND.get(sub.base, 'component'), sub.url
+    for vars_, usings, ns, chain, t, at in late:
+        r, sub = walk(vars_, chain, usings, at), resolve(comps, ns, t, usings)
+        k = r and kid(*r)
+        if k and sub and k[2] is None and k[1] in COMPS and sub is not r[0]:
+            k[1], k[2] = KIND.get(sub.base, 'component'), sub.url
     for (cls, fld), names in LABELS.items():
         c = next(x for x in comps.values() if x.cls == cls)
         lookups.setdefault((c, fld), {}).update(names)
