@@ -33,10 +33,17 @@ PAGES = {'enementCon': 4,  # the element slots (earth, water, fire, wind): 0..3 
          'vipLevel': 11, 'ctrl_type': 5}  # VipWindow: the VIP id 1..10; AuctionNewWindow: an AuctionViewType
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem'}
+ITEMS.update({(c, l): 'UI_Public.UI_littleTagButton' for c, l in [('UI_ShopWindow', 'pageBtnList'), ('UI_ShopWindow', 'roleShopGradeSelectListBtn'),
+              ('UI_ShopWindow', 'roleShopAuraSelectListBtn'), ('UI_RankingView', 'rankingType')]})
+ITEMS[('UI_AuctionNewWindow', 'pageBtnList')] = 'UI_BtnTag'
 LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)}}  # GetChildAt(0): the title
 # Lists that hold items placed in the editor, by (class, list): how many (the nature bars' 10 slots, which
 # UIComNatureInfo.UpdateBar reads by index in the component that the bars use).
-FILLED = {('UI_GemMessageView', 'gemList'): 10}
+FILLED = {('UI_GemMessageView', 'gemList'): 10,
+          # the tabs that the shop, ranking and trade-house windows reach by index
+          ('UI_ShopWindow', 'pageBtnList'): 8, ('UI_ShopWindow', 'roleShopGradeSelectListBtn'): 4,
+          ('UI_ShopWindow', 'roleShopAuraSelectListBtn'): 3, ('UI_RankingView', 'rankingType'): 8,
+          ('UI_AuctionNewWindow', 'pageBtnList'): 5}
 # Children placed in the editor in an order that the code reads by index, by (class, list): MainCityNewWindow's
 # InitListBtns gives each button the id base + index, read as MainViewBtnNewType (None: a button no code names).
 M = 'UI_MainCityNewWindow'
