@@ -36,6 +36,9 @@ ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
 ITEMS.update({(c, l): 'UI_Public.UI_littleTagButton' for c, l in [('UI_ShopWindow', 'pageBtnList'), ('UI_ShopWindow', 'roleShopGradeSelectListBtn'),
               ('UI_ShopWindow', 'roleShopAuraSelectListBtn'), ('UI_RankingView', 'rankingType')]})
 ITEMS[('UI_AuctionNewWindow', 'pageBtnList')] = 'UI_BtnTag'
+# Tab lists whose selected item sets a controller of their component (set in the editor), by (class, list).
+SELECT = {('UI_ShopWindow', 'pageBtnList'): 'pageCtrl', ('UI_RankingView', 'rankingType'): 'Ranking',
+          ('UI_AuctionNewWindow', 'pageBtnList'): 'ctrl_type'}
 LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)}}  # GetChildAt(0): the title
 # Lists that hold items placed in the editor, by (class, list): how many (the nature bars' 10 slots, which
 # UIComNatureInfo.UpdateBar reads by index in the component that the bars use).
@@ -386,6 +389,7 @@ def main():
                 name, kind, src, item = c.kids.get(i, ['n%d' % i, 'graph', None, None])
                 a = (' src=%s' % quoteattr(src) if src else '') + (' defaultItem=%s' % quoteattr(item) if item else '')
                 a += ' items="%d"' % FILLED[(c.cls, name)] if (c.cls, name) in FILLED else ''
+                a += ' selectionController=%s' % quoteattr(SELECT[(c.cls, name)]) if (c.cls, name) in SELECT else ''
                 lines.append('    <child name=%s type=%s%s />' % (quoteattr(name), quoteattr(kind), a))
             for i in range(max(list(c.trans) + [-1]) + 1):
                 lines.append('    <transition name=%s />' % quoteattr(c.trans.get(i, 't%d' % i)))

@@ -15,6 +15,8 @@ namespace FairyGUI
         public ListItemRenderer itemRenderer;
         public ListItemProvider itemProvider;
         public ListSelectionMode selectionMode = ListSelectionMode.Single;
+        /// <summary>The parent's controller that follows the selected item (set in the editor).</summary>
+        public Controller selectionController;
         public AlignType align;
         public VertAlignType verticalAlign;
         public int lineGap;
@@ -227,6 +229,8 @@ namespace FairyGUI
                 {
                     button.selected = !button.selected;
                 }
+                if (selectionController != null && button.selected)
+                    selectionController.selectedIndex = GetChildIndex(item);
             }
             DispatchItemEvent(item, context);
         }

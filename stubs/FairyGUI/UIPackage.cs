@@ -213,7 +213,9 @@ namespace FairyGUI
                     }
                     else if (tag == "child")
                     {
-                        com.AddChild(CreateChild(e));
+                        GObject child = com.AddChild(CreateChild(e));
+                        if (child is GList list && (string)e.Attribute("selectionController") is string ctrl)
+                            list.selectionController = com.GetController(ctrl);
                     }
                     else if (tag == "transition")
                     {
