@@ -49,8 +49,11 @@ namespace GameServer
             int sentNo = 0;
             var session = new GameSession((type, msg) =>
             {
-                byte[] frame = package.Pack(new ByteBuf(type, ++sentNo, msg.ToByteArray()));
-                stream.Write(frame, 0, frame.Length);
+                lock (package)  // other roles' sessions send to this one from their own threads
+                {
+                    byte[] frame = package.Pack(new ByteBuf(type, ++sentNo, msg.ToByteArray()));
+                    stream.Write(frame, 0, frame.Length);
+                }
                 if (type != 112) Console.WriteLine("tcp: <- {0} {1}", type, msg.GetType().Name);
             });
             GameSession.Online[session] = true;

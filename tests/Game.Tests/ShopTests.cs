@@ -1,0 +1,234 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using Google.Protobuf;
+using Xunit;
+
+namespace Game.Tests
+{
+    public class ShopTests
+    {
+        const string Shop = "click list_activityBtns/btn3\nwait 2\n";  // the main city's shop button (MainViewBtnNewType.Shop)
+
+        [Fact]
+        public void ShopBuysGoodsForMoneyAndRefusesWhatTheRoleCannotPay()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("shop_buy", "Buyer") + Shop);
+            Assert.True(host.WaitFor("OpenWinClass:ShopWindow"), host.Output);
+            object s = server.Session("Buyer");
+            LocalServer.Call(s, "ChangeAttr", 400001, 30L - LocalServer.Money(s, 400001));  // the role holds 30 diamonds
+            // The diamond tab lists the shop rows with the first (160014 for 10) selected: buy 2 of it.
+            host.Send("tree shopItemList2\nclick counter/addBtn\nclick buyBtn\nwait 1\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400001) == 10), host.Output);
+            Assert.Equal(2L, LocalServer.Items(s, 160014));
+            // Two more cost 20: refused with the code's tip, nothing taken.
+            host.Send("click buyBtn\nwait 1\ntree HUD\n");
+            string output = host.Finish();
+            MainCity.NoError(output);
+            Assert.Contains("count (GTextField) \"10\"", output);
+            Assert.Contains("\"Not enough money\"", output);
+            Assert.Equal(10L, LocalServer.Money(s, 400001));
+            Assert.Equal(2L, LocalServer.Items(s, 160014));
+        }
+
+        [Fact]
+        public void BuyingRefusesCountZeroUnknownGoodsAndMoreThanTheLimit()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("shop_rules", "Ruler"));
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
+            host.Send("wait 3\n");
+            object s = server.Session("Ruler");
+            LocalServer.Call(s, "ChangeAttr", 400001, 1000L - LocalServer.Money(s, 400001));
+            // Requests as the client sends them (ReqBuyShopItem); the answers go to the client, which shows the tips.
+            Func<int, int, int, string> buy = (type, id, count) =>
+            {
+                LocalServer.Call(s, "Handle", 752, new ProtoVO.ReqBuyShopItem { ShopType = type, ConfigId = id, Count = count }.ToByteArray());
+                int trees = host.Count("HUD (GComponent)");
+                host.Send("wait 1\ntree HUD\n");
+                Assert.True(LocalServer.Until(() => host.Count("HUD (GComponent)") > trees), host.Output);
+                string output = host.Output;
+                return output.Substring(output.LastIndexOf("HUD (GComponent)"));
+            };
+            buy(0, 0, 1);  // once the main city has settled (its tips window open)
+            Assert.Contains("\"Choose a count of at least 1\"", buy(1, 101, 0));
+            Assert.Contains("\"These goods are not sold here\"", buy(1, 999, 1));
+            Assert.Equal(1000L, LocalServer.Money(s, 400001));
+            buy(1, 102, 2);                                                     // the limit is 2, 50 each
+            Assert.Contains("\"Sold out: the purchase limit is reached\"", buy(1, 102, 1));
+            Assert.Equal(900L, LocalServer.Money(s, 400001));
+            Assert.Equal(2L, LocalServer.Items(s, 160024));
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
+        public void RankingListsTheRolesAndMadeUpPlayersBestFirst()
+        {
+            using var server = ServerProcess.Start();
+            string output = MainCity.Run(MainCity.Enter("rank_test", "Ranked") +
+                "click sysRankButton\nwait 2\nclick rankingType/#3\nwait 2\ntree theBraveCopyRankingView\n");
+            MainCity.NoError(output);
+            Assert.True(server.Saw("<- 601 AckRank"), server.Log);
+            // The list, then the role's own row below it.
+            string[] scores = output.Split('\n').Where(l => l.Contains("number (GTextField)")).Select(l => l.Split('"')[1]).ToArray();
+            int[] list = scores.Take(scores.Length - 1).Select(int.Parse).ToArray();
+            Assert.True(list.Length >= 9, output);
+            Assert.Equal(list.OrderByDescending(x => x), list);
+            Assert.Contains("name (GTextField) \"Ranked\"", output);
+        }
+    }
+
+    /// <summary>
+    /// The server stand-in (stubs/GameServer, the dll that the build made) run in the test's own process, so that a
+    /// test can look at a role's state and make its own calls on a session.
+    /// </summary>
+    public sealed class LocalServer : IDisposable
+    {
+        static Assembly s_asm;
+        readonly object m_tcp, m_http;
+
+        public LocalServer()
+        {
+            s_asm ??= Assembly.LoadFrom(Directory.GetFiles(Path.Combine(Repo.Root, "stubs", "GameServer", "bin"), "GameServer.dll", SearchOption.AllDirectories)
+                .OrderByDescending(File.GetLastWriteTimeUtc).First());
+            int http = (int)s_asm.GetType("GameServer.Platform").GetMethod("LoginPort").Invoke(null, new object[] { Repo.Assets });
+            m_tcp = Activator.CreateInstance(s_asm.GetType("GameServer.GameTcpServer"), http + 1);
+            m_http = Activator.CreateInstance(s_asm.GetType("GameServer.LoginHttpServer"), http, http + 1, Repo.Assets);
+            // The ports of an earlier test's server are free again within a few seconds of its end.
+            Assert.True(Until(() => Start(m_tcp)) && Until(() => Start(m_http)), "the server stand-in's ports stay taken");
+        }
+
+        static bool Start(object server)
+        {
+            try { server.GetType().GetMethod("Start").Invoke(server, null); return true; }
+            catch (TargetInvocationException) { return false; }
+        }
+
+        /// <summary>Calls a method of a server object (public or not).</summary>
+        public static object Call(object obj, string name, params object[] args)
+        {
+            return obj.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(obj, args);
+        }
+
+        static object Role(object session) => session.GetType().GetProperty("Role").GetValue(session);
+
+        /// <summary>A money kind (attribute key) that the session's role holds.</summary>
+        public static long Money(object session, int key)
+        {
+            var attrs = (System.Collections.Generic.IDictionary<int, long>)Role(session).GetType().GetField("Attrs").GetValue(Role(session));
+            return attrs.TryGetValue(key, out long v) ? v : 0;
+        }
+
+        /// <summary>How many of an item the session's role holds.</summary>
+        public static long Items(object session, int itemId)
+        {
+            object role = Role(session);
+            MethodInfo count = role.GetType().GetMethod("ItemCount");
+            if (count != null) return (long)count.Invoke(role, new object[] { itemId });
+            var items = (System.Collections.Generic.IDictionary<int, long>)role.GetType().GetField("Items").GetValue(role);
+            return items.TryGetValue(itemId, out long v) ? v : 0;
+        }
+
+        public static bool Until(Func<bool> done, double seconds = 20)
+        {
+            var clock = Stopwatch.StartNew();
+            while (!done() && clock.Elapsed.TotalSeconds < seconds) Thread.Sleep(50);
+            return done();
+        }
+
+        /// <summary>The online session of the role named name.</summary>
+        public object Session(string name)
+        {
+            var online = (System.Collections.IDictionary)s_asm.GetType("GameServer.GameSession").GetField("Online").GetValue(null);
+            foreach (object s in online.Keys)
+            {
+                object role = s.GetType().GetProperty("Role").GetValue(s);
+                if (role != null && (string)role.GetType().GetField("Name").GetValue(role) == name) return s;
+            }
+            throw new InvalidOperationException("no session of " + name);
+        }
+
+        public void Dispose()
+        {
+            m_http.GetType().GetMethod("Stop").Invoke(m_http, null);
+            m_tcp.GetType().GetMethod("Stop").Invoke(m_tcp, null);
+        }
+    }
+
+    /// <summary>The host (the README's start) as a process, fed commands as the test goes on; its output is what the user sees.</summary>
+    public sealed class HostRun : IDisposable
+    {
+        readonly Process m_host;
+        readonly StringBuilder m_out = new StringBuilder();
+
+        public string Output { get { lock (m_out) return m_out.ToString(); } }
+
+        public HostRun(string commands)
+        {
+            var info = new ProcessStartInfo("dotnet")
+            {
+                RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false,
+                WorkingDirectory = Repo.Root,
+            };
+            info.ArgumentList.Add(Directory.GetFiles(Path.Combine(Repo.Root, "host", "bin"), "Host.dll", SearchOption.AllDirectories)
+                .OrderByDescending(File.GetLastWriteTimeUtc).First());
+            info.Environment["GAME_ROOT"] = Repo.Root;
+            m_host = Process.Start(info);
+            m_host.OutputDataReceived += (s, e) => { if (e.Data != null) lock (m_out) m_out.AppendLine(e.Data); };
+            m_host.ErrorDataReceived += (s, e) => { if (e.Data != null) lock (m_out) m_out.AppendLine(e.Data); };
+            m_host.BeginOutputReadLine();
+            m_host.BeginErrorReadLine();
+            Send(commands);
+        }
+
+        public int Count(string text)
+        {
+            string output = Output;
+            int n = 0;
+            for (int at = output.IndexOf(text); at >= 0; at = output.IndexOf(text, at + 1)) n++;
+            return n;
+        }
+
+        public void Send(string commands)
+        {
+            m_host.StandardInput.Write(commands);
+            m_host.StandardInput.Flush();
+        }
+
+        /// <summary>Waits until the output (the host's, and the in-process server's on the console) shows text.</summary>
+        public bool WaitFor(string text, double seconds = 60)
+        {
+            var clock = Stopwatch.StartNew();
+            while (clock.Elapsed.TotalSeconds < seconds)
+            {
+                if (Output.Contains(text)) return true;
+                Thread.Sleep(50);
+            }
+            return false;
+        }
+
+        /// <summary>Quits the host and returns all that it printed.</summary>
+        public string Finish()
+        {
+            if (!m_host.HasExited)
+            {
+                Send("quit\n");
+                m_host.StandardInput.Close();
+                if (!m_host.WaitForExit(60000)) m_host.Kill(true);
+            }
+            m_host.WaitForExit();
+            return Output;
+        }
+
+        public void Dispose()
+        {
+            Finish();
+            m_host.Dispose();
+        }
+    }
+}
