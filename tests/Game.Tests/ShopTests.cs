@@ -124,6 +124,9 @@ namespace Game.Tests
             return attrs.TryGetValue(key, out long v) ? v : 0;
         }
 
+        /// <summary>A field of the session's role.</summary>
+        public static object Field(object session, string name) => Role(session).GetType().GetField(name).GetValue(Role(session));
+
         /// <summary>How many of an item the session's role holds.</summary>
         public static long Items(object session, int itemId)
         {

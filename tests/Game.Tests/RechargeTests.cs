@@ -1,0 +1,98 @@
+using System;
+using System.Linq;
+using Google.Protobuf;
+using Xunit;
+
+namespace Game.Tests
+{
+    public class RechargeTests
+    {
+        /// <summary>The role's state after a main-city start, with a way to send requests as its client does and see the tips.</summary>
+        sealed class Started : IDisposable
+        {
+            public readonly LocalServer Server = new LocalServer();
+            public readonly HostRun Host;
+            public readonly object Session;
+
+            public Started(string account, string name, string commands)
+            {
+                Host = new HostRun(MainCity.Enter(account, name) + "wait 3\n" + commands);
+                Assert.True(Host.WaitFor("OpenWinClass:MainCityNewWindow"), Host.Output);
+                Session = Server.Session(name);
+            }
+
+            /// <summary>Runs host commands and returns the output that the last tree printed.</summary>
+            public string Tree(string commands, string tree)
+            {
+                string mark = tree.Split('/').Last() + " (";
+                int trees = Host.Count(mark);
+                Host.Send(commands + "tree " + tree + "\n");
+                Assert.True(LocalServer.Until(() => Host.Count(mark) > trees, 60), Host.Output);
+                string output = Host.Output;
+                return output.Substring(output.LastIndexOf(mark));
+            }
+
+            /// <summary>A request as the client sends it, then the tips that the client shows.</summary>
+            public string Request(int type, IMessage req)
+            {
+                Tree("", "HUD");  // the tips window is open
+                LocalServer.Call(Session, "Handle", type, req.ToByteArray());
+                return Tree("wait 1\n", "HUD");
+            }
+
+            public void Dispose()
+            {
+                MainCity.NoError(Host.Finish());
+                Host.Dispose();
+                Server.Dispose();
+            }
+        }
+
+        static string Vip1Title(string tree)
+        {
+            string[] lines = tree.Split('\n');
+            int at = Array.FindIndex(lines, l => l.Contains("vip1 (GButton)"));
+            return lines.Skip(at).First(l => l.Contains("title (GTextField)"));
+        }
+
+        static long Bound(object s) => LocalServer.Money(s, 400011) + LocalServer.Items(s, 400011);
+
+        [Fact]
+        public void RechargeShowsThePayRowsAndAPaymentAnswersUnpaid()
+        {
+            using var run = new Started("pay_unpaid", "Payer", "click btn_recharge\nwait 2\n");
+            object s = run.Session;
+            long diamonds = LocalServer.Money(s, 400001);
+            // The pay rows; choosing one goes the SDK type's way (FAKE: no order is made, nothing is charged).
+            string window = run.Tree("click list_items/#0\nwait 2\n", "list_items");
+            Assert.Contains("txt_price (GTextField) \"$0.99\"", window);
+            Assert.Contains("txt_reward (GTextField) \"300\"", window);
+            // The stand-in's test payment (the STANDALONE SDK's way): unpaid, nothing given.
+            Assert.Contains("\"The payment was not made\"", run.Request(2752, new ProtoVO.ReqPayTest { PayId = 1001 }));
+            Assert.Equal(diamonds, LocalServer.Money(s, 400001));
+            Assert.Equal(0, (int)LocalServer.Field(s, "RechargeAmount"));
+        }
+
+        [Fact]
+        public void VipGiftAboveTheLevelIsRefusedAndAPaidPaymentLetsTheLevelsGiftBeClaimedOnce()
+        {
+            using var run = new Started("pay_vip", "Patron", "click VipButton\nwait 2\n");
+            object s = run.Session;
+            Assert.Contains("[hidden]", Vip1Title(run.Tree("", "vipView")));
+            Assert.Contains("\"This VIP level is not reached yet\"", run.Request(2751, new ProtoVO.ReqActiveVIP { Id = 1 }));
+            Assert.Equal(0L, Bound(s));
+
+            // Billing is not rebuilt: only this test's own call makes a payment paid (60 towards VIP 1).
+            LocalServer.Call(s, "Paid", 1001);
+            Assert.DoesNotContain("[hidden]", Vip1Title(run.Tree("wait 1\n", "vipView")));  // VIP 1's gift to claim
+            Assert.Equal(60, (int)LocalServer.Field(s, "RechargeAmount"));
+
+            // Choosing VIP 1 claims its gift (100 bound diamonds, 2 of 160014), once.
+            Assert.Contains("[hidden]", Vip1Title(run.Tree("click vip1\nwait 1\n", "vipView")));
+            Assert.Equal(100L, Bound(s));
+            Assert.Equal(2L, LocalServer.Items(s, 160014));
+            Assert.Contains("\"This reward is already claimed\"", run.Request(2751, new ProtoVO.ReqActiveVIP { Id = 1 }));
+            Assert.Equal(100L, Bound(s));
+        }
+    }
+}
