@@ -29,12 +29,19 @@ CHAIN = r'((?:this\.)?[A-Za-z_]\w*(?:\.m_\w+)+)'
 UI_T = r'((?:UI_\w+\.)?UI_\w+)'
 # What the code sets where the script can't follow it: controller pages by controller name, list items by
 # (class, list), and the children of a label that the code reaches by index.
-PAGES = {'enementCon': 4}  # the element slots (earth, water, fire, wind): 0..3 from an index or a type
+PAGES = {'enementCon': 4,  # the element slots (earth, water, fire, wind): 0..3 from an index or a type
+         'vipLevel': 11, 'ctrl_type': 5}  # VipWindow: the VIP id 1..10; AuctionNewWindow: an AuctionViewType
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem',
          ('UI_cnt_bar_wind', 'list_cell'): 'UI_Public.UI_gemHoleButton',  # the nature bars' pips
          ('UI_TestGMWindow', 'paramList'): 'UI_ParamItem',
          ('UI_NaturalAttrItem', 'attributeValue'): 'UI_NaturalAttr'}
+ITEMS.update({(c, l): 'UI_Public.UI_littleTagButton' for c, l in [('UI_ShopWindow', 'pageBtnList'), ('UI_ShopWindow', 'roleShopGradeSelectListBtn'),
+              ('UI_ShopWindow', 'roleShopAuraSelectListBtn'), ('UI_RankingView', 'rankingType')]})
+ITEMS[('UI_AuctionNewWindow', 'pageBtnList')] = 'UI_BtnTag'
+# Tab lists whose selected item sets a controller of their component (set in the editor), by (class, list).
+SELECT = {('UI_ShopWindow', 'pageBtnList'): 'pageCtrl', ('UI_RankingView', 'rankingType'): 'Ranking',
+          ('UI_AuctionNewWindow', 'pageBtnList'): 'ctrl_type'}
 LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)},  # GetChildAt(0): the title
           ('UI_PetSkillNewView', 'titleList'): {'skillTab': ('button', None), 'talentTab': ('button', None)},  # its two tabs
           ('UI_PetNewWindow', 'pageBtnList'): {n: ('button', None) for n in ('attriBtn', 'runeBtn', 'aptitudeBtn', 'skillBtn', 'skinBtn')},
@@ -53,7 +60,11 @@ BUILT = {('UI_BattleHUD', 'BattleUnitSelect'): ('FightSelectShow orderCtrl', 'n4
                                             'attrObj:component:BattleUnitAttrs listPetStar:list listRidePetStar:list n25:movieclip n26:component', 'anim')}
 # Lists that hold items placed in the editor, by (class, list): how many (the nature bars' 10 slots, which
 # UIComNatureInfo.UpdateBar reads by index in the component that the bars use).
-FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_cnt_bar_wind', 'list_cell'): 10}
+FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_cnt_bar_wind', 'list_cell'): 10,
+          # the tabs that the shop, ranking and trade-house windows reach by index
+          ('UI_ShopWindow', 'pageBtnList'): 8, ('UI_ShopWindow', 'roleShopGradeSelectListBtn'): 4,
+          ('UI_ShopWindow', 'roleShopAuraSelectListBtn'): 3, ('UI_RankingView', 'rankingType'): 8,
+          ('UI_AuctionNewWindow', 'pageBtnList'): 5}
 # Children placed in the editor in an order that the code reads by index, by (class, list): MainCityNewWindow's
 # InitListBtns gives each button the id base + index, read as MainViewBtnNewType (None: a button no code names).
 M = 'UI_MainCityNewWindow'
@@ -68,6 +79,7 @@ ORDER = {(M, 'list_mainBtns1'): ['sysSettingButton', 'sysLookButton', 'sysContes
          (M, 'list_activityBtns'): [None, 'welfare', 'VipButton', None, 'lottery', 'timerActivity', 'btnJune',
                                     'activityDiscountButton', None, 'Treasure', 'monthCard', 'anniversaryButton', None,
                                     'chronicleButton', 'perpetualActivities', None, 'warMakesButton', None]}  # 3999 .. 4016
+LABELS.update({('UI_VipLevelView', 'vip%d' % i): {'icon': ('loader', None), 'title': ('text', None)} for i in range(1, 11)})
 
 
 class Comp:
@@ -210,6 +222,7 @@ def main():
     named = set()  # (pkg, name) of the objects that the code creates by name
     params = param_lookups(texts)  # (method name, parameter count) -> {argument index: {(what, name, kind)}}
     pnames = sorted({n for n, _ in params})
+    late = []  # x = chain as UI_X;: taken after the other casts, where they leave the child open
 
     def kid(c, fld):
         return next((k for k in c.kids.values() if k[0] == fld[2:]), None)
@@ -320,7 +333,8 @@ def main():
                         for what, name, kind in [g for g in got if g[0] != 'as']:
                             key = name if what == 'child' else (what, name)
                             names.setdefault(key, (kind, None))
-        for chain, t, at in scan(r'(?:\(|=)\s*' + CHAIN + r'\s+as\s+((?:UI_\w+\.)?UI_\w+)\s*[);]', text) + \
+        late += [(vars_, usings, ns) + m for m in scan(r'=\s*' + CHAIN + r'\s+as\s+((?:UI_\w+\.)?UI_\w+)\s*;', text)]
+        for chain, t, at in scan(r'\(\s*' + CHAIN + r'\s+as\s+((?:UI_\w+\.)?UI_\w+)\s*\)', text) + \
                 [(b, a, at) for a, b, at in scan(r'\(\s*((?:UI_\w+\.)?UI_\w+)\s*\)\s*' + CHAIN + r'\b(?!\s*\.)', text)] + \
                 scan(CHAIN + r'\s*\.\s*As\s*<\s*((?:UI_\w+\.)?UI_\w+)\s*>', text):
             r, sub = walk(vars_, chain, usings, at), resolve(comps, ns, t, usings)
@@ -330,6 +344,11 @@ def main():
     for cls, ctrl in sorted(CTRLS):
         c = next(x for x in comps.values() if x.cls == cls)
         c.ctrls[max(list(c.ctrls) + [-1]) + 1] = ctrl
+    for vars_, usings, ns, chain, t, at in late:
+        r, sub = walk(vars_, chain, usings, at), resolve(comps, ns, t, usings)
+        k = r and kid(*r)
+        if k and sub and k[2] is None and k[1] in COMPS and sub is not r[0]:
+            k[1], k[2] = KIND.get(sub.base, 'component'), sub.url
     for (cls, fld), names in LABELS.items():
         c = next(x for x in comps.values() if x.cls == cls)
         lookups.setdefault((c, fld), {}).update(names)
@@ -413,6 +432,7 @@ def main():
                 name, kind, src, item = c.kids.get(i, ['n%d' % i, 'graph', None, None])
                 a = (' src=%s' % quoteattr(src) if src else '') + (' defaultItem=%s' % quoteattr(item) if item else '')
                 a += ' items="%d"' % FILLED[(c.cls, name)] if (c.cls, name) in FILLED else ''
+                a += ' selectionController=%s' % quoteattr(SELECT[(c.cls, name)]) if (c.cls, name) in SELECT else ''
                 lines.append('    <child name=%s type=%s%s />' % (quoteattr(name), quoteattr(kind), a))
             for i in range(max(list(c.trans) + [-1]) + 1):
                 lines.append('    <transition name=%s />' % quoteattr(c.trans.get(i, 't%d' % i)))
