@@ -1,0 +1,250 @@
+// Stands in for the game's server: the day's activities and their points, the daily check-in and the online lottery.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using ILGame;
+using ProtoVO;
+
+namespace GameServer
+{
+    public partial class Role
+    {
+        /// <summary>The day (server clock) that the daily counts and claims below belong to.</summary>
+        public DateTime ActivityDay;
+        /// <summary>Daily activity id (ConfigActivitiesDaily) -> times done today.</summary>
+        public readonly Dictionary<int, int> DailyCounts = new Dictionary<int, int>();
+        /// <summary>Degree reward ids (ConfigActivitiesDegreereward) claimed today.</summary>
+        public readonly HashSet<int> DailyBoxes = new HashSet<int>();
+        /// <summary>Check-in days done (ConfigSign days), the last check-in's day, the continuous days and the streak rewards claimed.</summary>
+        public readonly HashSet<int> SignDays = new HashSet<int>();
+        public DateTime LastSign;
+        public int ContinuousDay;
+        public readonly HashSet<int> StreakClaims = new HashSet<int>();
+        /// <summary>The online lottery's slot drawn for today (-1 once taken) and when the role came online.</summary>
+        public int LotterySlot = -2;
+        public long OnlineSince;
+    }
+
+    /// <summary>The config rows that the activities read (assets/data).</summary>
+    public static class ActivityTables
+    {
+        public static readonly Dictionary<int, ConfigActivitiesDailyVO> Daily = Read<ConfigActivitiesDailyVO>("ConfigActivitiesDaily", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigActivitiesDegreerewardVO> Degrees = Read<ConfigActivitiesDegreerewardVO>("ConfigActivitiesDegreereward", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigSignVO> Signs = Read<ConfigSignVO>("ConfigSign", (vo, br) => vo.readFromBytes(br), vo => vo.day);
+        public static readonly Dictionary<int, ConfigMoreDayRewardsVO> Streaks = Read<ConfigMoreDayRewardsVO>("ConfigMoreDayRewards", (vo, br) => vo.readFromBytes(br), vo => vo.day);
+        public static readonly Dictionary<int, ConfigActivityDropsVO> Drops = Read<ConfigActivityDropsVO>("ConfigActivityDrops", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+
+        public static Dictionary<int, T> Read<T>(string table, Action<T, BinaryReader> read, Func<T, int> key) where T : new()
+        {
+            var rows = new Dictionary<int, T>();
+            string file = Path.Combine(Platform.FindRoot(), "assets", "data", table + ".bin");
+            using (var br = new BinaryReader(File.OpenRead(file)))
+            {
+                for (int n = br.ReadInt32(); n > 0; n--)
+                {
+                    var vo = new T();
+                    read(vo, new BinaryReader(new MemoryStream(br.ReadBytes(br.ReadInt32()))));
+                    rows[key(vo)] = vo;
+                }
+            }
+            return rows;
+        }
+    }
+
+    public partial class GameSession
+    {
+        /// <summary>Daily activity ids that the stand-in counts: the check-in, the quiz and the tower.</summary>
+        public const int DailySign = 210, DailyQuiz = 201, DailyTower = 205;
+        /// <summary>ActivityType.WelfareOnlineLottery and the config id that the stand-in gives it.</summary>
+        const int OnlineLotteryType = 2, OnlineLotteryId = 20001;
+        /// <summary>ConfigTip ids of the refusals: already claimed, not reached yet, not open.</summary>
+        public const int TipClaimed = 31001, TipNotReached = 31002, TipNotOpen = 31003;
+
+        static readonly Random s_rnd = new Random();
+
+        partial void RegisterActivity()
+        {
+            m_onEnter.Add(() =>
+            {
+                m_role.OnlineSince = Accounts.NowSeconds();
+                SendDaily(ActivityTables.Daily.Keys, true);
+                SendOnlineLottery();
+            });
+            // Claim a degree reward (2731): reached and not claimed yet, else refused.
+            On<ReqActivitiesDailyReward>(2731, req =>
+            {
+                NewDay();
+                if (!ActivityTables.Degrees.TryGetValue(req.BoxId, out var vo)) return;
+                if (m_role.DailyBoxes.Contains(vo.id)) { Tip(TipClaimed); return; }
+                if (TotalDegree() < vo.degree) { Tip(TipNotReached); return; }
+                m_role.DailyBoxes.Add(vo.id);
+                foreach (var r in vo.degreereward) ChangeItem(r[0], r[1]);
+                var ack = new AckActivitiesDailyInfo();
+                ack.RewardedBox.AddRange(m_role.DailyBoxes);
+                m_send(2730, ack);
+            });
+            // The week's schedule (2732): a row a daily activity, its name on each weekday.
+            On<ReqActivitiesWeek>(2732, req =>
+            {
+                var ack = new AckActivitiesWeek();
+                foreach (var vo in ActivityTables.Daily.Values.OrderBy(v => v.id))
+                {
+                    var row = new PBActivitiesWeekRow { Id = vo.id, Time = "00:00-24:00" };
+                    for (int d = 0; d < 7; d++) row.Items.Add(new PBActivitiesWeekItem { LangId = vo.text });
+                    ack.Datas.Add(row);
+                }
+                m_send(2733, ack);
+            });
+            On<ReqSignInfo>(2740, req => SendSign());
+            // Check in (2742): once a day, the day's ConfigSign reward.
+            On<ReqSign>(2742, req =>
+            {
+                DateTime today = Today();
+                int day = m_role.SignDays.Count + 1;
+                if (m_role.LastSign == today || !ActivityTables.Signs.TryGetValue(day, out var vo)) { Tip(TipClaimed); return; }
+                m_role.ContinuousDay = m_role.LastSign == today.AddDays(-1) ? m_role.ContinuousDay + 1 : 1;
+                m_role.LastSign = today;
+                m_role.SignDays.Add(day);
+                foreach (var r in vo.award) ChangeItem(r[0], r[1]);
+                DailyDone(DailySign);
+                SendSign();
+            });
+            // A streak reward (2743): its days reached and not claimed yet.
+            On<ReqContinuousReward>(2743, req =>
+            {
+                if (!ActivityTables.Streaks.TryGetValue(req.ConfigId, out var vo)) return;
+                if (m_role.StreakClaims.Contains(vo.day)) { Tip(TipClaimed); return; }
+                if (m_role.ContinuousDay < vo.day) { Tip(TipNotReached); return; }
+                m_role.StreakClaims.Add(vo.day);
+                foreach (var r in vo.rewards) ChangeItem(r[0], r[1]);
+                SendSign();
+            });
+            // Take an activity's reward (3502): the online lottery's drawn slot, once the role has been online long enough.
+            On<ReqActivityTakeReward>(3502, req =>
+            {
+                var pool = LotteryPool();
+                if (req.ConfigId != OnlineLotteryId || pool == null) return;
+                if (m_role.LotterySlot < 0) { Tip(TipClaimed); return; }
+                if (Accounts.NowSeconds() - m_role.OnlineSince < LotteryWait(pool)) { Tip(TipNotReached); return; }
+                var r = pool.rewardWeight[m_role.LotterySlot];
+                ChangeItem(r[0], r[1]);
+                m_role.LotterySlot = -1;
+                SendOnlineLottery();
+            });
+        }
+
+        /// <summary>Sends AckTips with a ConfigTip id.</summary>
+        void Tip(int tipId)
+        {
+            m_send(182, new AckTips { TipsId = tipId });
+        }
+
+        static DateTime Today()
+        {
+            return DateTimeOffset.FromUnixTimeSeconds(Accounts.NowSeconds()).UtcDateTime.Date;
+        }
+
+        /// <summary>A new day clears the day's counts and claims.</summary>
+        void NewDay()
+        {
+            if (m_role.ActivityDay == Today()) return;
+            m_role.ActivityDay = Today();
+            m_role.DailyCounts.Clear();
+            m_role.DailyBoxes.Clear();
+        }
+
+        /// <summary>Counts one more of a daily activity (other features call this when the role does it) and sends the change.</summary>
+        public void DailyDone(int id)
+        {
+            if (m_role == null || !ActivityTables.Daily.TryGetValue(id, out var vo)) return;
+            NewDay();
+            m_role.DailyCounts.TryGetValue(id, out int n);
+            if (vo.maxCount >= 0 && n >= vo.maxCount) return;
+            m_role.DailyCounts[id] = n + 1;
+            SendDaily(new[] { id }, false);
+        }
+
+        int Degree(ConfigActivitiesDailyVO vo)
+        {
+            m_role.DailyCounts.TryGetValue(vo.id, out int n);
+            return Math.Min(n * vo.onceDegree, vo.maxDegree);
+        }
+
+        int TotalDegree()
+        {
+            return ActivityTables.Daily.Values.Sum(Degree);
+        }
+
+        /// <summary>
+        /// The activities' rows with the role's progress. State: 0 open, 2 the role's level is below the row's,
+        /// 3 done for today (count at maxCount).
+        /// </summary>
+        void SendDaily(IEnumerable<int> ids, bool all)
+        {
+            NewDay();
+            var ack = new AckActivitiesDailyInfo { IsSendAll = all, TotalDegree = TotalDegree() };
+            foreach (int id in ids)
+            {
+                var vo = ActivityTables.Daily[id];
+                m_role.DailyCounts.TryGetValue(id, out int n);
+                int state = m_role.Level < vo.level ? 2 : vo.maxCount >= 0 && n >= vo.maxCount ? 3 : 0;
+                ack.Datas.Add(new PBActivitiesDailyInfo { Id = id, State = state, Count = n, Degree = Degree(vo), TotalCount = Math.Max(vo.maxCount, 0) });
+            }
+            if (all) ack.RewardedBox.AddRange(m_role.DailyBoxes);
+            m_send(2730, ack);
+        }
+
+        void SendSign()
+        {
+            var ack = new AckSignInfo
+            {
+                SignDay = m_role.SignDays.Count, ContinuousDay = m_role.ContinuousDay,
+                CanSign = m_role.LastSign != Today() && ActivityTables.Signs.ContainsKey(m_role.SignDays.Count + 1),
+            };
+            ack.ContinuousRewardIds.AddRange(m_role.StreakClaims);
+            foreach (int day in ActivityTables.Signs.Keys.OrderBy(d => d))
+                ack.SignInfo.Add(new PBSignInfo { ConfigId = day, State = m_role.SignDays.Contains(day) ? 1 : 0 });
+            m_send(2741, ack);
+        }
+
+        /// <summary>The online lottery's pool: the ConfigActivityDrops row of its activity type ([item, count, weight] a slot).</summary>
+        static ConfigActivityDropsVO LotteryPool()
+        {
+            return ActivityTables.Drops.Values.FirstOrDefault(v => v.actId == OnlineLotteryType && v.rewardWeight.Count > 0);
+        }
+
+        /// <summary>The seconds online before the draw may be taken: the row's first param.</summary>
+        static int LotteryWait(ConfigActivityDropsVO pool)
+        {
+            return pool.param.Count > 0 ? pool.param[0] : 0;
+        }
+
+        /// <summary>
+        /// The online lottery as an activity open for today: its slots, the slot drawn at random by the slots' weights
+        /// (Extend1, -1 once taken) and the seconds online that it still waits for (Extend2).
+        /// </summary>
+        void SendOnlineLottery()
+        {
+            var pool = LotteryPool();
+            if (pool == null) return;
+            if (m_role.LotterySlot == -2)
+            {
+                int roll = s_rnd.Next(pool.rewardWeight.Sum(r => r[2]));
+                m_role.LotterySlot = pool.rewardWeight.FindIndex(r => (roll -= r[2]) < 0);
+            }
+            long start = new DateTimeOffset(Today()).ToUnixTimeMilliseconds();
+            var info = new PBActivityInfo
+            {
+                ConfigId = OnlineLotteryId, ActivityType = OnlineLotteryType, StartTime = start, EndTime = start + 86400000L,
+                Extend1 = m_role.LotterySlot.ToString(), Extend2 = Math.Max(0, LotteryWait(pool) - (Accounts.NowSeconds() - m_role.OnlineSince)).ToString(), IsShow = true,
+                RewardState = m_role.LotterySlot < 0 ? 2 : 0,
+            };
+            foreach (var r in pool.rewardWeight)
+                info.Rewards.Add(new RewardInfo { ConfigId = r[0], Count = r[1], Binding = pool.isBind });
+            var ack = new AckActivityInfo();
+            ack.Infos.Add(info);
+            m_send(3501, ack);
+        }
+    }
+}
