@@ -32,7 +32,8 @@ UI_T = r'((?:UI_\w+\.)?UI_\w+)'
 PAGES = {'enementCon': 4}  # the element slots (earth, water, fire, wind): 0..3 from an index or a type
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem'}
-LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)}}  # GetChildAt(0): the title
+LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)},  # GetChildAt(0): the title
+          ('UI_WelfareWindow', 'tagButtonList'): {'tab%d' % i: ('button', 'ui://h3h6a5f0hll1bf2') for i in range(9)}}  # tabs 0..8 by index
 
 
 class Comp:
