@@ -58,8 +58,8 @@ namespace GameServer
         public const int DailySign = 210, DailyQuiz = 201, DailyTower = 205;
         /// <summary>ActivityType.WelfareOnlineLottery and the config id that the stand-in gives it.</summary>
         const int OnlineLotteryType = 2, OnlineLotteryId = 20001;
-        /// <summary>ConfigTip ids of the refusals: already claimed, not reached yet, not open.</summary>
-        public const int TipClaimed = 31001, TipNotReached = 31002, TipNotOpen = 31003;
+        /// <summary>ConfigTip ids of the refusals: already claimed, not reached yet, not open, the role's level too low.</summary>
+        public const int TipClaimed = 31001, TipNotReached = 31002, TipNotOpen = 31003, TipLevelLow = 31004;
 
         static readonly Random s_rnd = new Random();
 
