@@ -24,6 +24,10 @@ namespace GameServer
         /// <summary>The online lottery's slot drawn for today (-1 once taken) and when the role came online.</summary>
         public int LotterySlot = -2;
         public long OnlineSince;
+        /// <summary>The day's quiz: its questions (ConfigQuestion ids), the next one's index, the right answers, the reward taken.</summary>
+        public readonly List<int> QuizIds = new List<int>();
+        public int QuizIndex, QuizRight;
+        public bool QuizGift;
     }
 
     /// <summary>The config rows that the activities read (assets/data).</summary>
@@ -33,6 +37,8 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigActivitiesDegreerewardVO> Degrees = Read<ConfigActivitiesDegreerewardVO>("ConfigActivitiesDegreereward", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigSignVO> Signs = Read<ConfigSignVO>("ConfigSign", (vo, br) => vo.readFromBytes(br), vo => vo.day);
         public static readonly Dictionary<int, ConfigMoreDayRewardsVO> Streaks = Read<ConfigMoreDayRewardsVO>("ConfigMoreDayRewards", (vo, br) => vo.readFromBytes(br), vo => vo.day);
+        public static readonly Dictionary<int, ConfigQuestionVO> Questions = Read<ConfigQuestionVO>("ConfigQuestion", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigLanguageVO> Texts = Read<ConfigLanguageVO>("ConfigLanguage", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigActivityDropsVO> Drops = Read<ConfigActivityDropsVO>("ConfigActivityDrops", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
 
         public static Dictionary<int, T> Read<T>(string table, Action<T, BinaryReader> read, Func<T, int> key) where T : new()
@@ -58,6 +64,8 @@ namespace GameServer
         public const int DailySign = 210, DailyQuiz = 201, DailyTower = 205;
         /// <summary>ActivityType.WelfareOnlineLottery and the config id that the stand-in gives it.</summary>
         const int OnlineLotteryType = 2, OnlineLotteryId = 20001;
+        /// <summary>The quiz's questions a day (the client's ActivityModel.MaxQuestion) and the item that each right answer gives.</summary>
+        const int QuizLength = 15, QuizRewardItem = 100001;
         /// <summary>ConfigTip ids of the refusals: already claimed, not reached yet, not open, the role's level too low.</summary>
         public const int TipClaimed = 31001, TipNotReached = 31002, TipNotOpen = 31003, TipLevelLow = 31004;
 
@@ -120,6 +128,30 @@ namespace GameServer
                 foreach (var r in vo.rewards) ChangeItem(r[0], r[1]);
                 SendSign();
             });
+            // The quiz (2701): the day's questions, drawn from the ConfigQuestion rows, and the progress.
+            On<ReqQuestions>(2701, req => SendQuiz());
+            // An answer (2703): right when it is the text of the question's answer_1.
+            On<ReqAnswer>(2703, req =>
+            {
+                NewDay();
+                Role r = m_role;
+                if (r.QuizIndex >= r.QuizIds.Count || r.QuizIds[r.QuizIndex] != req.Id) { Tip(TipNotOpen); return; }
+                string right = Text(ActivityTables.Questions[req.Id].answer_1);
+                bool ok = req.Answer == right;
+                r.QuizIndex++;
+                if (ok) r.QuizRight++;
+                m_send(2704, new AckAnswer { Result = ok ? 1 : 0, RightAnswer = right });
+            });
+            // The quiz's reward (2705): once every question is answered, a Small Potion a right answer.
+            On<ReqGetAnswerReward>(2705, req =>
+            {
+                NewDay();
+                if (m_role.QuizGift) { Tip(TipClaimed); return; }
+                if (m_role.QuizIds.Count == 0 || m_role.QuizIndex < m_role.QuizIds.Count) { Tip(TipNotReached); return; }
+                m_role.QuizGift = true;
+                if (m_role.QuizRight > 0) ChangeItem(QuizRewardItem, m_role.QuizRight);
+                DailyDone(DailyQuiz);
+            });
             // Take an activity's reward (3502): the online lottery's drawn slot, once the role has been online long enough.
             On<ReqActivityTakeReward>(3502, req =>
             {
@@ -152,6 +184,25 @@ namespace GameServer
             m_role.ActivityDay = Today();
             m_role.DailyCounts.Clear();
             m_role.DailyBoxes.Clear();
+            m_role.QuizIds.Clear();
+            m_role.QuizIndex = m_role.QuizRight = 0;
+            m_role.QuizGift = false;
+        }
+
+        static string Text(int langId)
+        {
+            return ActivityTables.Texts.TryGetValue(langId, out var vo) ? vo.Chinese : "";
+        }
+
+        void SendQuiz()
+        {
+            NewDay();
+            Role r = m_role;
+            var ids = ActivityTables.Questions.Keys.ToList();
+            while (r.QuizIds.Count < QuizLength && ids.Count > 0) r.QuizIds.Add(ids[s_rnd.Next(ids.Count)]);
+            var ack = new AckQuestions { RightCount = r.QuizRight, TotalCount = r.QuizIds.Count, CurrentIndex = r.QuizIndex, GiftState = r.QuizGift ? 1 : 0 };
+            ack.QuestionList.AddRange(r.QuizIds);
+            m_send(2702, ack);
         }
 
         /// <summary>Counts one more of a daily activity (other features call this when the role does it) and sends the change.</summary>
