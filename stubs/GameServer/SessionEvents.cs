@@ -1,4 +1,4 @@
-// Stands in for the game's server: the dungeons' spirit tower (its tries, damage, ranks and rewards).
+// Stands in for the game's server: the dungeons' spirit tower (its tries, damage, ranks and rewards) and the arena (season, matching against made-up players, score).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,6 +13,11 @@ namespace GameServer
         public DateTime TowerDay;
         public int TowerTries;
         public readonly Dictionary<int, int> TowerBest = new Dictionary<int, int>();
+        /// <summary>The arena: score a pvp type (1 1v1, 2 2v2, 3 5v5), the day that ArenaTries counts, the fights' results (winner, loser).</summary>
+        public readonly Dictionary<int, int> ArenaScore = new Dictionary<int, int>();
+        public DateTime ArenaDay;
+        public int ArenaTries, ArenaType = 1;
+        public readonly List<KeyValuePair<string, string>> ArenaFights = new List<KeyValuePair<string, string>>();
     }
 
     /// <summary>The config rows that the events read (assets/data).</summary>
@@ -23,6 +28,8 @@ namespace GameServer
         /// <summary>The tower's rules a mode (ConfigElfTowerRuler id = mode): turn is the rounds that the boss lasts.</summary>
         public static readonly Dictionary<int, ConfigElfTowerRulerVO> TowerRules = ActivityTables.Read<ConfigElfTowerRulerVO>("ConfigElfTowerRuler", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         /// <summary>Damage tiers (type 1: harm reached, Award given) and rank tiers.</summary>
+        /// <summary>The arena's tiers: UpgradeTerm is the score that reaches it.</summary>
+        public static readonly Dictionary<int, ConfigRankingVO> ArenaTiers = ActivityTables.Read<ConfigRankingVO>("ConfigRanking", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
         public static readonly Dictionary<int, ConfigElfAwardVO> TowerAwards = ActivityTables.Read<ConfigElfAwardVO>("ConfigElfAward", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
     }
 
@@ -40,8 +47,40 @@ namespace GameServer
         /// </summary>
         partial void StartEventFight(List<int> enemyIds, ref bool started);
 
+        /// <summary>The arena's fights a day, the score a win gives (a loss takes half), and the ConfigEnemy id that stands for a rival in the fight.</summary>
+        const int ArenaTriesADay = 10, ArenaWinScore = 20, ArenaRivalEnemy = 2001;
+
         partial void RegisterEvents()
         {
+            On<ReqArenaHomePage>(3301, req =>
+            {
+                m_role.ArenaType = req.ArenaType >= 1 && req.ArenaType <= 3 ? req.ArenaType : 1;
+                SendArenaPage(req.Type);
+            });
+            // Matching (3305): in the season with a fight left today; the rival is a made-up player near the role's score,
+            // the fight starts on the battle's stand-in and its result moves the score.
+            On<ReqArenaMatch>(3305, req =>
+            {
+                ArenaNewDay();
+                if (ArenaSeasonLeft() <= 0) { m_send(3306, new AckArenaMatch { Code = TipNotOpen }); return; }
+                if (m_role.ArenaTries >= ArenaTriesADay) { m_send(3306, new AckArenaMatch { Code = TipNotReached }); return; }
+                m_send(3306, new AckArenaMatch { Code = 0 });
+                m_send(3309, new AckArenaMatchState { State = 1 });
+                int type = m_role.ArenaType, score = m_role.ArenaScore.GetValueOrDefault(type);
+                string rival = s_names[s_rnd.Next(s_names.Length)];
+                int rivalScore = Math.Max(0, score + s_rnd.Next(-40, 41));
+                m_send(3309, new AckArenaMatchState { State = 0 });
+                bool started = false;
+                StartEventFight(new List<int> { ArenaRivalEnemy }, ref started);
+                m_role.ArenaTries++;
+                // The stand-in's rule: the higher score wins more often (50% at the same score, 1% a point apart).
+                bool win = s_rnd.Next(100) < Math.Clamp(50 + score - rivalScore, 10, 90);
+                m_role.ArenaScore[type] = Math.Max(0, score + (win ? ArenaWinScore : -ArenaWinScore / 2));
+                m_role.ArenaFights.Insert(0, win ? new KeyValuePair<string, string>(m_role.Name, rival) : new KeyValuePair<string, string>(rival, m_role.Name));
+                if (m_role.ArenaFights.Count > 10) m_role.ArenaFights.RemoveAt(10);
+                SendArenaPage(0);
+            });
+            On<ReqArenaCancelMatch>(3307, req => m_send(3308, new AckArenaCancelMatch { Code = 0 }));
             On<ReqElfTowerPage>(3201, req => SendTowerPage());
             // Challenge (3203): the role's level at least the code's ElfBattleLevel, a try left today.
             On<ReqElfTowerBattle>(3203, req =>
@@ -67,6 +106,38 @@ namespace GameServer
                 ack.MyRank = new PBElfTowerRank { Rank = mine + 1, Name = m_role.Name, Hurt = mine < 0 ? 0 : ranks[mine].Value };
                 m_send(3207, ack);
             });
+        }
+
+        /// <summary>The season is the week (server clock, from Monday): ms left of it.</summary>
+        static long ArenaSeasonLeft()
+        {
+            DateTime today = Today();
+            DateTime end = today.AddDays(7 - ((int)today.DayOfWeek + 6) % 7);
+            return (long)(end - DateTimeOffset.FromUnixTimeSeconds(Accounts.NowSeconds()).UtcDateTime).TotalMilliseconds;
+        }
+
+        void ArenaNewDay()
+        {
+            if (m_role.ArenaDay == Today()) return;
+            m_role.ArenaDay = Today();
+            m_role.ArenaTries = 0;
+        }
+
+        /// <summary>The arena's page of the role's pvp type: the season's time left, the tier reached by the score, the fights left and the last fights.</summary>
+        void SendArenaPage(int cross)
+        {
+            ArenaNewDay();
+            int type = m_role.ArenaType, score = m_role.ArenaScore.GetValueOrDefault(type);
+            var tier = EventTables.ArenaTiers.Values.Where(t => t.UpgradeTerm <= score).OrderByDescending(t => t.UpgradeTerm).FirstOrDefault();
+            var ack = new AckArenaHomePage
+            {
+                RemainTime = ArenaSeasonLeft(), RankConfigId = tier?.ID ?? 0, RemainTimes = ArenaTriesADay - m_role.ArenaTries,
+                RankRatio = score, CrossType = cross, Type = type,
+            };
+            foreach (var f in m_role.ArenaFights) ack.MyBattleMsg.Add(new PBBattleMsg { Win = f.Key, Lose = f.Value });
+            foreach (Role r in Accounts.Roles.Values)
+                foreach (var f in r.ArenaFights.Take(3)) ack.BattleMsg.Add(new PBBattleMsg { Win = f.Key, Lose = f.Value });
+            m_send(3302, ack);
         }
 
         /// <summary>A new day gives the tries back.</summary>
