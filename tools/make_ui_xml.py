@@ -235,11 +235,13 @@ def main():
             v = int(v) if v.isdigit() else enums.get('.'.join(v[5:].strip().split('.')[-2:])) if v[0] == '(' else v.strip('"')
             if r and r[1][2:] in r[0].ctrls.values() and v is not None:
                 r[0].pages.setdefault(r[1][2:], set()).add(v)
-        for chain, fn, at in scan(CHAIN + r'\s*\.\s*itemRenderer\s*=\s*(?:new\s+ListItemRenderer\s*\(\s*)?(\w+)', text):
+        for chain, fn, at in scan(CHAIN + r'\s*\.\s*itemRenderer\s*=\s*(?:new\s+ListItemRenderer\s*\(\s*)?(?:this\s*\.\s*)?(\w+)', text):
             r = walk(vars_, chain, usings, at)
             body = re.search(r'\b' + fn + r'\s*\(\s*int\s+\w+\s*,\s*(?:FairyGUI\.)?GObject\s+(\w+)\s*\)\s*\{(.{0,600})', text, re.S)
             cast = body and re.search(r'\(\s*((?:UI_\w+\.)?UI_\w+)\s*\)\s*' + body.group(1) + r'\b|\b' + body.group(1) + r'\s+as\s+((?:UI_\w+\.)?UI_\w+)', body.group(2))
             item = cast and resolve(comps, ns, cast.group(1) or cast.group(2), usings)
+            if body and not cast and re.search(r'\bsetItemData\s*\(\s*' + body.group(1) + r'\b', body.group(2)):
+                item = resolve(comps, ns, 'UI_ItemPublicFrame')  # what setItemData fills
             if r and item and kid(*r) and kid(*r)[1] == 'list':
                 kid(*r)[3] = item.url
         for var, cast, chain, name, as1, as2, at in scan(r'(?:\b(\w+)\s*=\s*)?(?:\(\s*((?:FairyGUI\.)?G\w+|(?:UI_\w+\.)?UI_\w+)\s*\)\s*)?' + CHAIN + r'(?:\s+as\s+[\w.]+\s*\))?\s*(?:\.\s*asCom\s*)?\.\s*GetChild\s*\(\s*"(\w+)"\s*\)(?:\s*\.\s*(as\w+)|\s*\)?\s+as\s+(?:FairyGUI\.)?([\w.]+))?', text):
