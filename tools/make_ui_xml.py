@@ -32,11 +32,13 @@ UI_T = r'((?:UI_\w+\.)?UI_\w+)'
 PAGES = {'enementCon': 4}  # the element slots (earth, water, fire, wind): 0..3 from an index or a type
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem',
-         ('UI_WelfareWindow', 'tagButtonList'): 'UI_activityButton'}  # the welfare window's tabs, read by index
+         ('UI_WelfareWindow', 'tagButtonList'): 'UI_activityButton',  # the welfare window's tabs, read by index
+         ('UI_DungeonWindow', 'pageList'): 'UI_generalButton5', ('UI_DungeonPage1', 'difficultyList'): 'UI_generalButton5'}
 LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)}}  # GetChildAt(0): the title
 # Lists that hold items placed in the editor, by (class, list): how many (the nature bars' 10 slots, which
 # UIComNatureInfo.UpdateBar reads by index in the component that the bars use).
-FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_WelfareWindow', 'tagButtonList'): 9}  # the welfare window's 9 tabs
+FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_WelfareWindow', 'tagButtonList'): 9,  # the welfare window's 9 tabs
+          ('UI_DungeonWindow', 'pageList'): 2, ('UI_DungeonPage1', 'difficultyList'): 2}  # the dungeon's pages, the tower's easy and hard
 # Children placed in the editor in an order that the code reads by index, by (class, list): MainCityNewWindow's
 # InitListBtns gives each button the id base + index, read as MainViewBtnNewType (None: a button no code names).
 M = 'UI_MainCityNewWindow'
