@@ -246,6 +246,11 @@ def main():
                 item = resolve(comps, ns, 'UI_ItemPublicFrame')  # what setItemData fills
             if r and item and kid(*r) and kid(*r)[1] == 'list':
                 kid(*r)[3] = item.url
+        # A list's items taken by index and cast (list.GetChildAt(i) as UI_X): its items are UI_X.
+        for chain, t, at in scan(CHAIN + r'\s*\.\s*GetChildAt\s*\([^()]*\)\s+as\s+' + UI_T, text):
+            r, item = walk(vars_, chain, usings, at), resolve(comps, ns, t, usings)
+            if r and item and kid(*r) and kid(*r)[1] == 'list' and kid(*r)[3] is None:
+                kid(*r)[3] = item.url
         for var, cast, chain, name, as1, as2, at in scan(r'(?:\b(\w+)\s*=\s*)?(?:\(\s*((?:FairyGUI\.)?G\w+|(?:UI_\w+\.)?UI_\w+)\s*\)\s*)?' + CHAIN + r'(?:\s+as\s+[\w.]+\s*\))?\s*(?:\.\s*asCom\s*)?\.\s*GetChild\s*\(\s*"(\w+)"\s*\)(?:\s*\.\s*(as\w+)|\s*\)?\s+as\s+(?:FairyGUI\.)?([\w.]+))?', text):
             r = walk(vars_, chain, usings, at)
             if r and kid(*r) and kid(*r)[1] in COMPS + ('list',):

@@ -65,7 +65,7 @@ namespace GameServer
         /// <summary>ActivityType.WelfareOnlineLottery and the config id that the stand-in gives it.</summary>
         const int OnlineLotteryType = 2, OnlineLotteryId = 20001;
         /// <summary>The quiz's questions a day (the client's ActivityModel.MaxQuestion) and the item that each right answer gives.</summary>
-        const int QuizLength = 15, QuizRewardItem = 100001;
+        const int QuizLength = 15, QuizRewardItem = 170014;
         /// <summary>ConfigTip ids of the refusals: already claimed, not reached yet, not open, the role's level too low.</summary>
         public const int TipClaimed = 31001, TipNotReached = 31002, TipNotOpen = 31003, TipLevelLow = 31004;
 
@@ -142,7 +142,7 @@ namespace GameServer
                 if (ok) r.QuizRight++;
                 m_send(2704, new AckAnswer { Result = ok ? 1 : 0, RightAnswer = right });
             });
-            // The quiz's reward (2705): once every question is answered, a Small Potion a right answer.
+            // The quiz's reward (2705): once every question is answered, a Vigor Tonic a right answer.
             On<ReqGetAnswerReward>(2705, req =>
             {
                 NewDay();
