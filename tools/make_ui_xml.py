@@ -35,7 +35,9 @@ ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem',
          ('UI_cnt_bar_wind', 'list_cell'): 'UI_Public.UI_gemHoleButton',  # the nature bars' pips
          ('UI_TestGMWindow', 'paramList'): 'UI_ParamItem',
-         ('UI_NaturalAttrItem', 'attributeValue'): 'UI_NaturalAttr'}
+         ('UI_NaturalAttrItem', 'attributeValue'): 'UI_NaturalAttr',
+         ('UI_WelfareWindow', 'tagButtonList'): 'UI_activityButton',  # the welfare window's tabs, read by index
+         ('UI_DungeonWindow', 'pageList'): 'UI_generalButton5', ('UI_DungeonPage1', 'difficultyList'): 'UI_generalButton5'}
 ITEMS.update({(c, l): 'UI_Public.UI_littleTagButton' for c, l in [('UI_ShopWindow', 'pageBtnList'), ('UI_ShopWindow', 'roleShopGradeSelectListBtn'),
               ('UI_ShopWindow', 'roleShopAuraSelectListBtn'), ('UI_RankingView', 'rankingType')]})
 ITEMS[('UI_AuctionNewWindow', 'pageBtnList')] = 'UI_BtnTag'
@@ -64,7 +66,8 @@ FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_cnt_bar_wind', 'list_cell')
           # the tabs that the shop, ranking and trade-house windows reach by index
           ('UI_ShopWindow', 'pageBtnList'): 8, ('UI_ShopWindow', 'roleShopGradeSelectListBtn'): 4,
           ('UI_ShopWindow', 'roleShopAuraSelectListBtn'): 3, ('UI_RankingView', 'rankingType'): 8,
-          ('UI_AuctionNewWindow', 'pageBtnList'): 5}
+          ('UI_AuctionNewWindow', 'pageBtnList'): 5, ('UI_WelfareWindow', 'tagButtonList'): 9,  # the welfare window's 9 tabs
+          ('UI_DungeonWindow', 'pageList'): 2, ('UI_DungeonPage1', 'difficultyList'): 2}  # the dungeon's pages, the tower's easy and hard
 # Children placed in the editor in an order that the code reads by index, by (class, list): MainCityNewWindow's
 # InitListBtns gives each button the id base + index, read as MainViewBtnNewType (None: a button no code names).
 M = 'UI_MainCityNewWindow'
@@ -283,7 +286,14 @@ def main():
                 if fn != 'int' else re.compile(r'\(\s*int\s+\w+\s*,\s*(?:FairyGUI\.)?GObject\s+(\w+)\s*\)\s*=>\s*\{(.{0,600})', re.S).match(text, at + len(chain) + text[at + len(chain):].index('('))
             cast = body and re.search(r'\(\s*((?:UI_\w+\.)?UI_\w+)\s*\)\s*' + body.group(1) + r'\b|\b' + body.group(1) + r'\s+as\s+((?:UI_\w+\.)?UI_\w+)', body.group(2))
             item = cast and resolve(comps, ns, cast.group(1) or cast.group(2), usings)
+            if body and not cast and re.search(r'\bsetItemData\s*\(\s*' + body.group(1) + r'\b', body.group(2)):
+                item = resolve(comps, ns, 'UI_ItemPublicFrame')  # what setItemData fills
             if r and item and kid(*r) and kid(*r)[1] == 'list':
+                kid(*r)[3] = item.url
+        # A list's items taken by index and cast (list.GetChildAt(i) as UI_X): its items are UI_X.
+        for chain, t, at in scan(CHAIN + r'\s*\.\s*GetChildAt\s*\([^()]*\)\s+as\s+' + UI_T, text):
+            r, item = walk(vars_, chain, usings, at), resolve(comps, ns, t, usings)
+            if r and item and kid(*r) and kid(*r)[1] == 'list' and kid(*r)[3] is None:
                 kid(*r)[3] = item.url
         for var, cast, chain, name, as1, as2, at in scan(r'(?:\b(\w+)\s*=\s*)?(?:\(\s*((?:FairyGUI\.)?G\w+|(?:UI_\w+\.)?UI_\w+)\s*\)\s*)?' + CHAIN + r'(?:\s+as\s+[\w.]+\s*\))?\s*(?:\.\s*asCom\s*)?\.\s*GetChild\s*\(\s*"(\w+)"\s*\)(?:\s*\.\s*(as\w+)|\s*\)?\s+as\s+(?:FairyGUI\.)?([\w.]+))?', text):
             r = walk(vars_, chain, usings, at)
