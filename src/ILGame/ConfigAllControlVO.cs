@@ -128,7 +128,7 @@ namespace ILGame
 		public static readonly int[] WorldCharCostSton = { 400801, 1 };
 
 		// Families, forts and wars
-		public static readonly int[] SetFamilyCost = { 1, 100 };
+		public static readonly int[] SetFamilyCost = { 400401, 100 };
 		public static readonly int[,] assignment = { { 400801, 1 } };
 		public static readonly int[,] FamilyBOSSParticipationAward = { { 401040, 1, 0 } };
 		public static readonly int[,] ShuiGuoBOSSReward = { { 401040, 1, 0 } };

@@ -1,0 +1,274 @@
+// Stands in for the game's server: the families, their members, posts, funds, applications and events.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ILGame;
+using ProtoVO;
+
+namespace GameServer
+{
+    public partial class Role
+    {
+        public Family Family;
+        public int FamilyPost, FamilyDevote;
+        public long FamilyJoinTime;
+    }
+
+    public class Family
+    {
+        public int Id, Level = 1, Guard, AutoJoin;
+        public string Name, Purpose;
+        public readonly List<Role> Members = new List<Role>();
+        /// <summary>Applicant id -> reason.</summary>
+        public readonly Dictionary<int, string> Applies = new Dictionary<int, string>();
+        /// <summary>Funds by the attribute keys that the client reads (ConfigDefinitionVO.clanMoney, clanPower, clanSnack).</summary>
+        public readonly Dictionary<int, int> Funds = new Dictionary<int, int>();
+        public readonly List<PBFamilyEvent> Events = new List<PBFamilyEvent>();
+        public readonly HashSet<int> CheckedIn = new HashSet<int>();
+    }
+
+    public partial class GameSession
+    {
+        // Posts (ConfigClanJob ids): the patriarch, the vice patriarch, an elder; a new member's post.
+        const int PostLeader = 1, PostVice = 2, PostMember = 100;
+        // Family events (language ids that FamilyWindow formats with the event's params).
+        const int EventCreated = 19001, EventJoined = 19002, EventLeft = 19003;
+        static readonly List<Family> s_families = new List<Family>();
+        static int s_nextFamily = 100;
+
+        /// <summary>The stand-in's family: led by its third player, with its fourth as a member.</summary>
+        static List<Family> Families
+        {
+            get
+            {
+                if (s_families.Count == 0 && Others.Count >= 4)
+                {
+                    Family f = NewFamily(Others[2], Others[2].Name + "'s Hall", "Friends of the forest", 0);
+                    FamilyJoin(f, Others[3]);
+                }
+                return s_families;
+            }
+        }
+
+        static Family NewFamily(Role leader, string name, string purpose, int guard)
+        {
+            var f = new Family { Id = ++s_nextFamily, Name = name, Purpose = purpose ?? "", Guard = guard };
+            f.Funds[ConfigDefinitionVO.clanMoney] = 1000;
+            f.Funds[ConfigDefinitionVO.clanPower] = 100;
+            f.Funds[ConfigDefinitionVO.clanSnack] = 0;
+            s_families.Add(f);
+            FamilyJoin(f, leader);
+            leader.FamilyPost = PostLeader;
+            FamilyEvent(f, EventCreated, leader.Name);
+            return f;
+        }
+
+        static void FamilyEvent(Family f, int id, params string[] args)
+        {
+            var e = new PBFamilyEvent { Time = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), ConfigId = id };
+            e.Params.AddRange(args);
+            f.Events.Insert(0, e);
+        }
+
+        static void FamilyJoin(Family f, Role r)
+        {
+            f.Applies.Remove(r.Id);
+            f.Members.Add(r);
+            r.Family = f;
+            r.FamilyPost = PostMember;
+            r.FamilyDevote = 0;
+            r.FamilyJoinTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+            foreach (Family other in s_families) other.Applies.Remove(r.Id);
+            if (f.Members.Count > 1) FamilyEvent(f, EventJoined, r.Name);
+            SendFamilyId(r);
+        }
+
+        static void FamilyLeave(Role r)
+        {
+            Family f = r.Family;
+            f.Members.Remove(r);
+            r.Family = null;
+            r.FamilyPost = 0;
+            if (f.Members.Count == 0) s_families.Remove(f);
+            else
+            {
+                // The patriarch's post passes to the member of the highest post.
+                if (!f.Members.Any(m => m.FamilyPost == PostLeader)) f.Members.OrderBy(m => m.FamilyPost).First().FamilyPost = PostLeader;
+                FamilyEvent(f, EventLeft, r.Name);
+            }
+            SendFamilyId(r);
+            SendTo(r, 3106, new AckMyFamilyInfo());
+            foreach (Role m in f.Members) SendMyFamily(m);
+        }
+
+        /// <summary>The role's family id and name in its player data (AckUpdatePlayerInfo).</summary>
+        static void SendFamilyId(Role r)
+        {
+            SendTo(r, 151, new AckUpdatePlayerInfo { Playinfo = new PBPlayerInfo { FamilyId = r.Family?.Id ?? 0, FamilyName = r.Family?.Name ?? "" } });
+        }
+
+        static PBFamilySimpleInfo FamilySimple(Family f)
+        {
+            var s = new PBFamilySimpleInfo
+            {
+                FamilyId = f.Id, FamilyName = f.Name, MemberSzie = f.Members.Count, Level = f.Level, Purpose = f.Purpose,
+                Guard = f.Guard, AutoJoin = f.AutoJoin, LeaderInfo = Simple(f.Members.First(m => m.FamilyPost == PostLeader), null),
+            };
+            foreach (var kv in f.Funds) s.Attributes.Add(new KeyValueMap { AttrKey = kv.Key, AttrValue = kv.Value });
+            return s;
+        }
+
+        static void SendMyFamily(Role r)
+        {
+            Family f = r.Family;
+            var ack = new AckMyFamilyInfo();
+            if (f != null)
+            {
+                ack.Info = new PBFamilyInfo { SimpleInfo = FamilySimple(f) };
+                foreach (Role m in f.Members)
+                    ack.Info.Members.Add(new PBFamilyMember { FamilyMemberId = m.Id, Position = m.FamilyPost, JoinTime = m.FamilyJoinTime, Devote = m.FamilyDevote, PlayerInfo = Simple(m, r) });
+            }
+            SendTo(r, 3106, ack);
+        }
+
+        static void SendFamilyApplies(Family f)
+        {
+            var ack = new AckApplyJoinList();
+            foreach (var kv in f.Applies)
+                if (FindRole(kv.Key) is Role r)
+                    ack.Infos.Add(new PBFamilyApplyInfo { PlayerId = r.Id, PlayerName = r.Name, Level = r.Level, Reason = kv.Value });
+            foreach (Role m in f.Members.Where(m => m.FamilyPost <= PostVice)) SendTo(m, 3108, ack);
+        }
+
+        static partial void FillSimple(PBSimplePlayerInfo p, Role r)
+        {
+            if (r.Family == null) return;
+            p.ClanId = r.Family.Id;
+            p.ClanName = r.Family.Name;
+            p.ClanJoinTime = r.FamilyJoinTime;
+        }
+
+        static partial void SameFamily(Role a, Role b, ref bool same)
+        {
+            same = a.Family != null && a.Family == b.Family;
+        }
+
+        /// <summary>The acting role's family when its post is at least <paramref name="post"/> (a lower number is a higher post).</summary>
+        Family MyFamily(int post)
+        {
+            Family f = m_role.Family;
+            return f != null && m_role.FamilyPost <= post ? f : null;
+        }
+
+        partial void RegisterFamily()
+        {
+            On<ReqAllFamilyList>(3101, req =>
+            {
+                var ack = new AckAllFamilyList();
+                lock (s_social) foreach (Family f in Families) ack.Infos.Add(FamilySimple(f));
+                m_send(3102, ack);
+            });
+            On<ReqMyFamilyInfo>(3105, req => { lock (s_social) SendMyFamily(m_role); });
+            On<ReqCreateFamily>(3104, req =>
+            {
+                lock (s_social)
+                {
+                    // Refused with an empty or taken name, in a family already, or without the cost (SetFamilyCost: item, count).
+                    string name = (req.FamilyName ?? "").Trim();
+                    if (name.Length == 0 || m_role.Family != null || Families.Any(f => f.Name == name)) return;
+                    if (!ChangeItem(ConfigAllControlVO.SetFamilyCost[0], -ConfigAllControlVO.SetFamilyCost[1])) return;
+                    NewFamily(m_role, name, req.Purpose, req.Guard);
+                    SendMyFamily(m_role);
+                }
+            });
+            On<ReqApplyJoinFamily>(3103, req =>
+            {
+                lock (s_social)
+                {
+                    Family f = Families.FirstOrDefault(x => x.Id == req.FamilyId);
+                    if (f == null || m_role.Family != null) return;
+                    // The stand-in's family, or one that takes members at once, lets the applicant in.
+                    if (f.AutoJoin == 1 || f.Members.All(m => m.IsOther))
+                    {
+                        FamilyJoin(f, m_role);
+                        foreach (Role m in f.Members) SendMyFamily(m);
+                        return;
+                    }
+                    f.Applies[m_role.Id] = req.Reason ?? "";
+                    SendFamilyApplies(f);
+                }
+            });
+            On<ReqApplyJoinList>(3109, req => { lock (s_social) if (MyFamily(PostVice) is Family f) SendFamilyApplies(f); });
+            On<ReqFamilyAcceptJoin>(3118, req =>
+            {
+                lock (s_social)
+                {
+                    Family f = MyFamily(PostVice);
+                    Role r = FindRole(req.PlayerId);
+                    if (f == null || r == null || !f.Applies.ContainsKey(r.Id)) return;
+                    if (r.Family == null) FamilyJoin(f, r);
+                    else f.Applies.Remove(r.Id);
+                    SendFamilyApplies(f);
+                    foreach (Role m in f.Members) SendMyFamily(m);
+                }
+            });
+            On<ReqClearApplyJoinList>(3110, req => { lock (s_social) if (MyFamily(PostVice) is Family f) { f.Applies.Clear(); SendFamilyApplies(f); } });
+            On<ReqAutoJoin>(3111, req => { lock (s_social) if (MyFamily(PostVice) is Family f) { f.AutoJoin = req.Op; SendMyFamily(m_role); } });
+            On<ReqQuitFamily>(3107, req => { lock (s_social) if (m_role.Family != null) FamilyLeave(m_role); });
+            On<ReqKickFamilyMember>(3117, req =>
+            {
+                lock (s_social)
+                {
+                    Role r = FindRole(req.PlayerId);
+                    if (MyFamily(PostVice) is Family f && r?.Family == f && r.FamilyPost > m_role.FamilyPost) FamilyLeave(r);
+                }
+            });
+            On<ReqAppointFamilyPosition>(3116, req =>
+            {
+                lock (s_social)
+                {
+                    // A higher post appoints a lower member; appointing a patriarch hands the post over.
+                    Role r = FindRole(req.PlayerId);
+                    Family f = MyFamily(PostVice);
+                    if (f == null || r?.Family != f || r.FamilyPost <= m_role.FamilyPost || req.ConfigId < m_role.FamilyPost) return;
+                    if (req.ConfigId == PostLeader) m_role.FamilyPost = PostMember;
+                    r.FamilyPost = req.ConfigId;
+                    foreach (Role m in f.Members) SendMyFamily(m);
+                }
+            });
+            On<ReqModifyFamilyString>(3113, req =>
+            {
+                lock (s_social)
+                {
+                    if (!(MyFamily(PostVice) is Family f) || string.IsNullOrWhiteSpace(req.Value)) return;
+                    if (req.Type == 1) f.Name = req.Value;
+                    else f.Purpose = req.Value;
+                    foreach (Role m in f.Members) { SendMyFamily(m); if (req.Type == 1) SendFamilyId(m); }
+                }
+            });
+            On<ReqFamilyEvent>(3124, req =>
+            {
+                var ack = new AckFamilyEvent();
+                lock (s_social) if (m_role.Family != null) ack.Infos.AddRange(m_role.Family.Events);
+                m_send(3112, ack);
+            });
+            On<ReqFamilyCheckIn>(3119, req =>
+            {
+                lock (s_social)
+                {
+                    Family f = m_role.Family;
+                    if (f == null) return;
+                    // One check-in a role: funds and the role's devotion grow.
+                    if (f.CheckedIn.Add(m_role.Id))
+                    {
+                        f.Funds[ConfigDefinitionVO.clanMoney] += 10;
+                        m_role.FamilyDevote += 10;
+                    }
+                    m_send(3120, new AckFamilyCheckIn { Status = 1 });
+                    SendMyFamily(m_role);
+                }
+            });
+            m_onEnter.Add(() => { lock (s_social) SendFamilyId(m_role); });
+        }
+    }
+}
