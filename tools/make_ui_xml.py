@@ -175,10 +175,13 @@ def main():
                 names = lookups.setdefault((r[0], kid(*r)[0]), {})
                 if name not in names or names[name][1] is None and (got[1] or names[name][0] == 'component'):
                     names[name] = got
-        for v, what, name in re.findall(r'\b(\w+)\s*\.\s*Get(Child|Controller)\s*\(\s*"(\w+)"\s*\)', text):
+        for v, what, name in re.findall(r'\b(\w+)\s*\.\s*Get(Child|Controller|Transition)\s*\(\s*"(\w+)"\s*\)', text):
             c = (vars_.get(v) or [(0, None)])[-1][1]
             if c and what == 'Child':
                 c.add_kid(name, 'component')
+            elif c and what == 'Transition':
+                if name not in c.trans.values():
+                    c.trans[max(list(c.trans) + [-1]) + 1] = name
             elif c and name not in c.ctrls.values():
                 c.ctrls[max(list(c.ctrls) + [-1]) + 1] = name
         for chain, t, at in scan(r'\(\s*' + CHAIN + r'\s+as\s+((?:UI_\w+\.)?UI_\w+)\s*\)', text) + \
