@@ -43,6 +43,7 @@ namespace GameServer
         public static readonly Dictionary<int, string> Texts = Read<ConfigLanguageVO>("ConfigLanguage", (vo, br) => vo.readFromBytes(br))
             .GroupBy(vo => vo.id).ToDictionary(g => g.Key, g => g.First().Chinese);
         public static readonly List<ConfigRoleModelVO> Models = Read<ConfigRoleModelVO>("ConfigRoleModel", (vo, br) => vo.readFromBytes(br));
+        public static readonly List<ConfigTransferVO> Transfers = Read<ConfigTransferVO>("ConfigTransfer", (vo, br) => vo.readFromBytes(br));
 
         static List<T> Read<T>(string table, Action<T, BinaryReader> read) where T : new()
         {
@@ -76,7 +77,8 @@ namespace GameServer
 
         /// <summary>
         /// The stand-in's own players: one a role model of the config rows, named from the name list; the first
-        /// two make a team, and all of them are always online and take friend applications and team invites.
+        /// two make a team on the first map of the team list, and all of them are always online and take friend
+        /// applications and team invites.
         /// </summary>
         static List<Role> Others
         {
@@ -86,7 +88,8 @@ namespace GameServer
                 var list = new List<Role>();
                 var models = SocialTables.Models;
                 for (int i = 0; i < models.Count && i < 4; i++)
-                    list.Add(new Role { Id = 900001 + i, Name = s_names[i], Model = models[i * models.Count / 4].id, MapId = 0, IsOther = true, VerifyState = i % 2 });
+                    list.Add(new Role { Id = 900001 + i, Name = s_names[i], Model = models[i * models.Count / 4].id,
+                        MapId = SocialTables.Transfers.Select(t => t.mapId).FirstOrDefault(), IsOther = true, VerifyState = i % 2 });
                 for (int i = 0; i < list.Count; i++) list[i].Level = 10 + i * 5;
                 if (list.Count >= 2) NewTeam(list[0]).Members.Add(list[1]);
                 if (list.Count >= 2) list[1].Team = list[0].Team;
@@ -242,7 +245,7 @@ namespace GameServer
             {
                 var ack = new AckTeamList();
                 lock (s_social)
-                    foreach (Team t in Teams().Where(t => t != m_role.Team))
+                    foreach (Team t in Teams().Where(t => t != m_role.Team && t.Leader.MapId == req.MapId))
                         ack.TeamListInfos.Add(new PBTeamListInfo { PlayerSimpleInfo = Simple(t.Leader, m_role), CurrentMember = t.Members.Count });
                 m_send(2213, ack);
             });
