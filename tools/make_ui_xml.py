@@ -31,7 +31,8 @@ UI_T = r'((?:UI_\w+\.)?UI_\w+)'
 # (class, list), and the children of a label that the code reaches by index.
 PAGES = {'enementCon': 4}  # the element slots (earth, water, fire, wind): 0..3 from an index or a type
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
-         ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem'}
+         ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem',
+         ('UI_MainCity.UI_ComChatInfo', 'list_chat'): 'UI_ComChatContent'}  # MainChatViewNew renders the main city's chat line
 LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)}}  # GetChildAt(0): the title
 # Lists that hold items placed in the editor, by (class, list): how many (the nature bars' 10 slots, which
 # UIComNatureInfo.UpdateBar reads by index in the component that the bars use).
@@ -271,6 +272,9 @@ def main():
                 m = got and re.fullmatch(CHAIN, a)
                 targets = [walk(vars_, m.group(1), usings, at)] if m else []
                 if got and not m and re.fullmatch(r'\w+', a):
+                    start = max(0, at - 10000)  # a variable set from a chain before the call: var head = item.m_head;
+                    for g in re.finditer(r'\b' + a + r'\s*=\s*' + CHAIN + r'\s*;', text[start:at]):
+                        targets.append(walk(vars_, g.group(1), usings, start + g.start()))
                     before = text[:at][-2000:]
                     for n in re.findall(r'\b' + a + r'\s*=\s*[\w.]+\s*\.\s*GetChild\s*\(\s*(\w+)\s*\)', before):
                         pre = re.findall(r'\b' + n + r'\s*=\s*"(\w+)"\s*\+', before)  # a name variable: "player" + index
@@ -303,7 +307,7 @@ def main():
         c = next(x for x in comps.values() if x.cls == cls)
         lookups.setdefault((c, fld), {}).update(names)
     for (cls, fld), item in ITEMS.items():
-        c = next(x for x in comps.values() if x.cls == cls)
+        c = resolve(comps, '', cls)
         kid(c, 'm_' + fld)[3] = resolve(comps, c.ns, item).url
     # Children looked up by name: in the nested component, or in one that has them all, or in a new one.
     for (c, fld), names in lookups.items():

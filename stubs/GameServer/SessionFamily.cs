@@ -268,7 +268,7 @@ namespace GameServer
                     SendMyFamily(m_role);
                 }
             });
-            m_onEnter.Add(() => { lock (s_social) SendFamilyId(m_role); });
+            m_onEnter.Add(() => { lock (s_social) if (m_role.Family != null) SendFamilyId(m_role); });
         }
     }
 }
