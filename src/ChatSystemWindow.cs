@@ -1632,18 +1632,18 @@ public class ChatSystemWindow : UIBaseViewMode
 
         if (chatMsgs == null || chatMsgs.Count == 0)
         {
-            return "ui://feg8ydt6m76v1q";
+            return UI_ComChatLeft.URL;
         }
         else
         {
             if (chatMsgs[index] == null)
             {
-                return "ui://feg8ydt6m76v1q";
+                return UI_ComChatLeft.URL;
             }
 
             if (chatMsgs[index].IsShowTime)
             {
-                return "ui://feg8ydt6m76v1u";
+                return UI_ComChatTime.URL;
             }
 
             // Messages with no role, or with a role id below 1, use the system-style item. Own
@@ -1651,7 +1651,7 @@ public class ChatSystemWindow : UIBaseViewMode
             // voice variant.
             if (chatMsgs[index].RoleInfo == null || chatMsgs[index].RoleInfo.RoleId < 1)
             {
-                return "ui://feg8ydt6m76v1r";
+                return UI_ComChatCommon.URL;
             }
 
             if (chatMsgs[index].RoleInfo.RoleId == HotSingleton<PlayerModel>.Ins.PlayerData.RoleId)
@@ -1661,7 +1661,7 @@ public class ChatSystemWindow : UIBaseViewMode
                     return "ui://feg8ydt6e53k10j";
                 }
 
-                return "ui://feg8ydt6m76v1y";
+                return UI_ComChatRight.URL;
             }
             else
             {
@@ -1670,7 +1670,7 @@ public class ChatSystemWindow : UIBaseViewMode
                     return "ui://feg8ydt6e53k10i";
                 }
 
-                return "ui://feg8ydt6m76v1q";
+                return UI_ComChatLeft.URL;
             }
         }
     }

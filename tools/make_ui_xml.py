@@ -50,7 +50,9 @@ ORDER = {(M, 'list_mainBtns1'): ['sysSettingButton', 'sysLookButton', 'sysContes
                                'NewLimitedTimeGift'],  # 500 .. 511
          (M, 'list_activityBtns'): [None, 'welfare', 'VipButton', None, 'lottery', 'timerActivity', 'btnJune',
                                     'activityDiscountButton', None, 'Treasure', 'monthCard', 'anniversaryButton', None,
-                                    'chronicleButton', 'perpetualActivities', None, 'warMakesButton', None]}  # 3999 .. 4016
+                                    'chronicleButton', 'perpetualActivities', None, 'warMakesButton', None],  # 3999 .. 4016
+         # ChatSystemWindow's tabs: the list's selected index is the ChatSelectType (0 All .. 8 Mail, 9 Camp)
+         ('UI_ChatSystemWindow', 'list_btns'): [None] * 9 + ['campBtn']}
 
 
 class Comp:
