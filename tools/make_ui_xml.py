@@ -39,7 +39,8 @@ ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_TestGMWindow', 'paramList'): 'UI_ParamItem',
          ('UI_NaturalAttrItem', 'attributeValue'): 'UI_NaturalAttr',
          ('UI_WelfareWindow', 'tagButtonList'): 'UI_activityButton',  # the welfare window's tabs, read by index
-         ('UI_DungeonWindow', 'pageList'): 'UI_generalButton5', ('UI_DungeonPage1', 'difficultyList'): 'UI_generalButton5'}
+         ('UI_DungeonWindow', 'pageList'): 'UI_generalButton5', ('UI_DungeonPage1', 'difficultyList'): 'UI_generalButton5',
+         ('UI_MainCity.UI_ComChatInfo', 'list_chat'): 'UI_ComChatContent'}  # MainChatViewNew renders the main city's chat line
 ITEMS.update({(c, l): 'UI_Public.UI_littleTagButton' for c, l in [('UI_ShopWindow', 'pageBtnList'), ('UI_ShopWindow', 'roleShopGradeSelectListBtn'),
               ('UI_ShopWindow', 'roleShopAuraSelectListBtn'), ('UI_RankingView', 'rankingType')]})
 ITEMS[('UI_AuctionNewWindow', 'pageBtnList')] = 'UI_BtnTag'
@@ -84,7 +85,9 @@ ORDER = {(M, 'list_mainBtns1'): ['sysSettingButton', 'sysLookButton', 'sysContes
                                'NewLimitedTimeGift'],  # 500 .. 511
          (M, 'list_activityBtns'): [None, 'welfare', 'VipButton', None, 'lottery', 'timerActivity', 'btnJune',
                                     'activityDiscountButton', None, 'Treasure', 'monthCard', 'anniversaryButton', None,
-                                    'chronicleButton', 'perpetualActivities', None, 'warMakesButton', None]}  # 3999 .. 4016
+                                    'chronicleButton', 'perpetualActivities', None, 'warMakesButton', None],  # 3999 .. 4016
+         # ChatSystemWindow's tabs: the list's selected index is the ChatSelectType (0 All .. 8 Mail, 9 Camp)
+         ('UI_ChatSystemWindow', 'list_btns'): [None] * 9 + ['campBtn']}
 LABELS.update({('UI_VipLevelView', 'vip%d' % i): {'icon': ('loader', None), 'title': ('text', None)} for i in range(1, 11)})
 
 
@@ -314,10 +317,13 @@ def main():
                 names = lookups.setdefault((r[0], kid(*r)[0]), {})
                 if name not in names or names[name][1] is None and (got[1] or names[name][0] == 'component'):
                     names[name] = got
-        for v, what, name in re.findall(r'\b(\w+)\s*\.\s*Get(Child|Controller)\s*\(\s*"(\w+)"\s*\)', text):
+        for v, what, name in re.findall(r'\b(\w+)\s*\.\s*Get(Child|Controller|Transition)\s*\(\s*"(\w+)"\s*\)', text):
             c = (vars_.get(v) or [(0, None)])[-1][1]
             if c and what == 'Child':
                 c.add_kid(name, 'component')
+            elif c and what == 'Transition':
+                if name not in c.trans.values():
+                    c.trans[max(list(c.trans) + [-1]) + 1] = name
             elif c and name not in c.ctrls.values():
                 c.ctrls[max(list(c.ctrls) + [-1]) + 1] = name
         for chain, n, a, at in scan(CHAIN + r'\s*\.\s*GetChildAt\s*\(\s*(\d+)\s*\)\s*\.\s*(as\w+)', text):
@@ -332,6 +338,9 @@ def main():
                 m = got and re.fullmatch(CHAIN, a)
                 targets = [walk(vars_, m.group(1), usings, at)] if m else []
                 if got and not m and re.fullmatch(r'\w+', a):
+                    start = max(0, at - 10000)  # a variable set from a chain before the call: var head = item.m_head;
+                    for g in re.finditer(r'\b' + a + r'\s*=\s*' + CHAIN + r'\s*;', text[start:at]):
+                        targets.append(walk(vars_, g.group(1), usings, start + g.start()))
                     before = text[:at][-2000:]
                     for n in re.findall(r'\b' + a + r'\s*=\s*[\w.]+\s*\.\s*GetChild\s*\(\s*(\w+)\s*\)', before):
                         pre = re.findall(r'\b' + n + r'\s*=\s*"(\w+)"\s*\+', before)  # a name variable: "player" + index
@@ -380,7 +389,7 @@ def main():
         c = next(x for x in comps.values() if x.cls == cls)
         lookups.setdefault((c, fld), {}).update(names)
     for (cls, fld), item in ITEMS.items():
-        for c in [x for x in comps.values() if x.cls == cls]:
+        for c in [resolve(comps, '', cls)] if '.' in cls else [x for x in comps.values() if x.cls == cls]:
             kid(c, 'm_' + fld)[3] = resolve(comps, c.ns, item).url
     # Children looked up by name: in the nested component, or in one that has them all, or in a new one.
     for (c, fld), names in lookups.items():
