@@ -18,6 +18,7 @@ namespace Host
         const float FrameTime = 1f / 30f;
 
         const string Help = "commands: tree [path] | click <path> | type <path> <text> | wait <seconds> | quit\n" +
+                            "  | walk <x> <y> (tap map cell x, y: the player walks there) | tapnpc <id> (tap the NPC or thing with that id on the map)\n" +
                             "  a path is child names from GRoot down, e.g. LoginWindow/pl_login/btn_enterGame;\n" +
                             "  #n picks the n-th child; a path that is not found from GRoot is looked up as a path's end.";
 
@@ -86,6 +87,15 @@ namespace Host
                             if (p.Length < 3) { Console.WriteLine(Help); break; }
                             GObject input = Find(p[1]);
                             if (input != null) Guard(() => Type(input, p[2]));
+                            break;
+                        // The engine's part of a tap on the map: a walk, or a tap on a thing standing there.
+                        case "walk":
+                            if (p.Length < 3 || !int.TryParse(p[1], out int wx) || !int.TryParse(p[2], out int wy)) { Console.WriteLine(Help); break; }
+                            Guard(() => GameStone.XSingleton<GameStone.PlayerMgr>.Singleton.ClickMove(wx, wy));
+                            break;
+                        case "tapnpc":
+                            if (p.Length < 2 || !long.TryParse(p[1], out long uid)) { Console.WriteLine(Help); break; }
+                            Guard(() => { if (!GameStone.XSingleton<GameStone.SceneMgr>.Singleton.ClickThing(uid)) Console.WriteLine("no thing " + uid + " on the map"); });
                             break;
                         default:
                             Console.WriteLine(Help);

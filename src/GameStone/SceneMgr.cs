@@ -60,6 +60,42 @@ namespace GameStone
         }
 
         /// <summary>
+        /// The things on a cell that the player walks onto; true when one of them waylays him.
+        /// </summary>
+        internal bool OnWaylay(List<FindThingObj> things)
+        {
+            isWaylay = false;
+            m_onIsWaylay?.Invoke(things);
+            return isWaylay;
+        }
+
+        /// <summary>
+        /// The player stopped on (x, y): a transport point there (the maps' warp table) changes the map.
+        /// </summary>
+        internal void OnTransportPoint(int x, int y)
+        {
+            ILGame.ConfigMapwarpVO warp = ILGame.ConfigMapwarpMgr.Ins.GetWarpConfigByMapId(currentMapId, x, y);
+            if (warp != null && warp.afterX.Count >= 2)
+                m_onChangeMap?.Invoke(warp.afterScene, warp.afterX[0], warp.afterX[1]);
+        }
+
+        /// <summary>
+        /// A tap on the thing uid on the map: an NPC goes to the NPC handler, any other thing (the
+        /// player, other roles) to the scene-object one. False when no such thing stands there.
+        /// </summary>
+        public bool ClickThing(long uid)
+        {
+            ThingObj obj = XSingleton<PlayerMgr>.Singleton.FindThing(uid);
+            if (obj == null) return false;
+            var things = new List<FindThingObj> { new FindThingObj { thingType = obj.thingType, uid = uid.ToString() } };
+            if (obj.thingType == 4)
+                m_onClickNpc?.Invoke(things);
+            else
+                m_onClickSceneObject?.Invoke(things);
+            return true;
+        }
+
+        /// <summary>
         /// Loads map mapId with the player at (x, y), then calls onLoaded.
         /// </summary>
         public void LoadMap(int mapId, int x, int y, Action onLoaded)
@@ -87,7 +123,7 @@ namespace GameStone
         }
 
         /// <summary>
-        /// Reads the maps' transfer points; walking onto them is not done here.
+        /// Reads the maps' transfer points: here they are looked up in the warp table when the player stops (OnTransportPoint).
         /// </summary>
         public void LoadTransportPointMessage()
         {

@@ -1,0 +1,190 @@
+// Stands in for the game's server: the world (the role's map and position, the map's NPCs, NPC events), the main-line task and the guide.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using ILGame;
+using ProtoVO;
+
+namespace GameServer
+{
+    public partial class Role
+    {
+        /// <summary>The main-line step in progress (a ConfigTask ID; 0 before the first entry, -1 when all are done).</summary>
+        public int TaskStep;
+        /// <summary>Task panels (ConfigTask.taskpanelid) whose steps are all handed in.</summary>
+        public readonly List<int> TasksDone = new List<int>();
+        /// <summary>Guide groups finished, and the sprite guide's counts by type.</summary>
+        public readonly List<int> GuidesDone = new List<int>();
+        public readonly Dictionary<int, int> GuideElfCounts = new Dictionary<int, int>();
+    }
+
+    public partial class GameSession
+    {
+        /// <summary>The rows of a config table in assets/data, read as the client reads them.</summary>
+        static List<T> Rows<T>(string table, Action<T, BinaryReader> read) where T : new()
+        {
+            var rows = new List<T>();
+            string file = Path.Combine(Platform.FindRoot(), "assets", "data", table + ".bin");
+            using (var br = new BinaryReader(File.OpenRead(file)))
+            {
+                for (int i = br.ReadInt32(); i > 0; i--)
+                {
+                    var vo = new T();
+                    read(vo, new BinaryReader(new MemoryStream(br.ReadBytes(br.ReadInt32()))));
+                    rows.Add(vo);
+                }
+            }
+            return rows;
+        }
+
+        static readonly Lazy<List<ConfigSceneVO>> s_scenes = new Lazy<List<ConfigSceneVO>>(() => Rows<ConfigSceneVO>("ConfigScene", (v, br) => v.readFromBytes(br)));
+        static readonly Lazy<List<ConfigNpcVO>> s_npcs = new Lazy<List<ConfigNpcVO>>(() => Rows<ConfigNpcVO>("ConfigNpc", (v, br) => v.readFromBytes(br)));
+        static readonly Lazy<List<ConfigNpcEventVO>> s_npcEvents = new Lazy<List<ConfigNpcEventVO>>(() => Rows<ConfigNpcEventVO>("ConfigNpcEvent", (v, br) => v.readFromBytes(br)));
+        static readonly Lazy<List<ConfigTaskVO>> s_steps = new Lazy<List<ConfigTaskVO>>(() =>
+        {
+            var steps = Rows<ConfigTaskVO>("ConfigTask", (v, br) => v.readFromBytes(br));
+            steps.Sort((a, b) => a.ID.CompareTo(b.ID));
+            return steps;
+        });
+
+        partial void RegisterWorld()
+        {
+            On<ReqSceneLoadComplete>(909, req =>
+            {
+                // The role stands where the client loaded the map: it gets the NPCs that the map's rows place there.
+                m_role.MapId = req.SceneId;
+                m_role.X = req.Pox;
+                m_role.Y = req.Poy;
+                var info = new AckMapInfo();
+                foreach (ConfigNpcVO npc in s_npcs.Value)
+                {
+                    if (npc.floorid != req.SceneId || npc.hiding != 0 || npc.borncenter.Count < 2) continue;
+                    info.NpcInfos.Add(new PBNpcInfo { Id = npc.id, ConfigId = npc.id, X = npc.borncenter[0], Y = npc.borncenter[1] });
+                }
+                m_send(900, info);
+            });
+            On<ReqPlayerMove>(908, req =>
+            {
+                // The path is x, y pairs; the role ends on the last one.
+                if (req.Path.Count < 2) return;
+                m_role.X = req.Path[req.Path.Count - 2];
+                m_role.Y = req.Path[req.Path.Count - 1];
+            });
+            On<ReqEnterScene>(907, req => EnterScene(req.SceneId, req.Pox, req.Poy));
+            On<ReqNpcEvent>(2115, req =>
+            {
+                // An event names the chat menu that follows it (eventValue1) or a place it takes the role to (eventValue2: map, x, y).
+                ConfigNpcEventVO ev = s_npcEvents.Value.Find(e => e.id == req.EventId);
+                if (ev == null) return;
+                if (int.TryParse(ev.eventValue1, out int chat) && chat > 0)
+                    m_send(2024, new AckNpcTaskEvent { Id = chat });
+                else if (ev.eventValue2.Count >= 3)
+                    EnterScene(ev.eventValue2[0], ev.eventValue2[1], ev.eventValue2[2]);
+            });
+
+            // The main line: one step in progress; its NPC starts it, handing it in gives its rewards and the next step.
+            m_onEnter.Add(() =>
+            {
+                if (m_role.TaskStep == 0) m_role.TaskStep = s_steps.Value.Count > 0 ? s_steps.Value[0].ID : -1;
+                SendTaskState();
+            });
+            On<ReqNpcTaskStart>(2001, req =>
+            {
+                ConfigTaskVO step = Step(m_role.TaskStep);
+                m_send(2002, new AckNpcTaskStart { NpcId = req.NpcId, ConfigId = step != null && step.task_npc_id == req.NpcId ? step.ID : 0 });
+            });
+            On<ReqNpcTaskEnd>(2000, req => HandIn(req.NpcId, req.ConfigId));
+            On<ReqNpcTaskCompletedList>(2011, req =>
+            {
+                var done = new AckNpcTaskCompletedList();
+                done.CompleteTaskIds.AddRange(m_role.TasksDone);
+                m_send(2012, done);
+            });
+
+            // The guide: the groups finished so far; a finished group is recorded.
+            On<ReqGuideStepList>(3901, req =>
+            {
+                var list = new AckGuideStepList { IsOpenGuide = true };
+                list.GuideList.AddRange(m_role.GuidesDone);
+                m_send(3902, list);
+            });
+            On<ReqFinishGuideStep>(3903, req =>
+            {
+                if (!m_role.GuidesDone.Contains(req.GuideId)) m_role.GuidesDone.Add(req.GuideId);
+            });
+            On<ReqGuideElfInfo>(3905, req => SendGuideElf());
+            On<ReqCountGuideElfTrigger>(3907, req =>
+            {
+                m_role.GuideElfCounts.TryGetValue(req.Type, out int count);
+                m_role.GuideElfCounts[req.Type] = count + req.Count;
+                SendGuideElf();
+            });
+        }
+
+        /// <summary>Moves the role to (x, y) of a map that the scene table holds.</summary>
+        void EnterScene(int sceneId, int x, int y)
+        {
+            if (!s_scenes.Value.Exists(s => s.id == sceneId))
+            {
+                Console.WriteLine("tcp: no scene {0}", sceneId);
+                return;
+            }
+            m_role.MapId = sceneId;
+            m_role.X = x;
+            m_role.Y = y;
+            m_send(902, new AckEnterSence { SceneId = sceneId, MapId = sceneId, Pox = x, Poy = y });
+        }
+
+        static ConfigTaskVO Step(int id)
+        {
+            return s_steps.Value.Find(s => s.ID == id);
+        }
+
+        void SendTaskState()
+        {
+            var list = new AckNpcTaskStateList();
+            ConfigTaskVO step = Step(m_role.TaskStep);
+            if (step != null)
+                list.NpcTaskStates.Add(new PBNpcTaskState { TaskId = step.taskpanelid, State = 1, GoingEvnetId = step.ID });
+            m_send(2008, list);
+        }
+
+        /// <summary>
+        /// Hands in the step in progress: the items that it takes (DelItem) must be held; it gives its exp and items,
+        /// then the next step (the next ID) or, at the end of its panel, the panel is done.
+        /// </summary>
+        void HandIn(int npcId, int stepId)
+        {
+            ConfigTaskVO step = Step(stepId);
+            bool ok = step != null && stepId == m_role.TaskStep;
+            if (ok)
+                foreach (List<int> del in step.DelItem)
+                    ok &= del.Count >= 2 && m_role.Items.TryGetValue(del[0], out long held) && held >= del[1];
+            m_send(2003, new AckNpcTaskResult { NpcId = npcId, ConfigId = stepId, Result = ok ? 0 : 1 });
+            if (!ok) return;
+            foreach (List<int> del in step.DelItem) ChangeItem(del[0], -del[1]);
+            var rewards = new AckRewards();
+            foreach (List<int> get in step.GetItem)
+            {
+                if (get.Count < 2) continue;
+                ChangeItem(get[0], get[1]);
+                rewards.Rewards.Add(new RewardInfo { ConfigId = get[0], Count = get[1] });
+            }
+            if (step.addExp.Count > 0) AddExp(step.addExp[0]);
+            if (rewards.Rewards.Count > 0) m_send(183, rewards);
+
+            int at = s_steps.Value.IndexOf(step);
+            ConfigTaskVO next = at + 1 < s_steps.Value.Count ? s_steps.Value[at + 1] : null;
+            if (next == null || next.taskpanelid != step.taskpanelid) m_role.TasksDone.Add(step.taskpanelid);
+            m_role.TaskStep = next != null ? next.ID : -1;
+            SendTaskState();
+        }
+
+        void SendGuideElf()
+        {
+            var info = new AckGuideElfInfo();
+            foreach (var kv in m_role.GuideElfCounts) info.GuildElfInfo.Add(new PBGuideElfInfo { Type = kv.Key, Count = kv.Value });
+            m_send(3906, info);
+        }
+    }
+}
