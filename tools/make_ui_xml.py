@@ -33,6 +33,8 @@ PAGES = {'enementCon': 4}  # the element slots (earth, water, fire, wind): 0..3 
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem'}
 LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)}}  # GetChildAt(0): the title
+# Buttons that the code looks up by a name it builds (string.Format), by class: names, their controllers.
+BUILT = {'UI_WorldPageView': (['n%d' % i for i in list(range(1, 15)) + list(range(101, 105))], ['isShowOccupy'])}
 
 
 class Comp:
@@ -191,6 +193,17 @@ def main():
     for (cls, fld), names in LABELS.items():
         c = next(x for x in comps.values() if x.cls == cls)
         lookups.setdefault((c, fld), {}).update(names)
+    for cls, (names, ctrls) in BUILT.items():
+        c = next(x for x in comps.values() if x.cls == cls)
+        sub = Comp(c.ns, cls + '_built', 'GButton', c.pkg, c.name + '_built', c.url[:13] + 'x' + hashlib.md5(cls.encode()).hexdigest()[:5])
+        sub.ctrls = dict(enumerate(ctrls))
+        comps[(c.ns, sub.cls)] = byurl[sub.url] = sub
+        for n in names:  # a name that an unbound gap would get takes the gap's place
+            i = int(n[1:])
+            if i not in c.kids and i < max(c.kids):
+                c.kids[i] = [n, 'button', sub.url, None]
+            else:
+                c.add_kid(n, 'button', sub.url)
     for (cls, fld), item in ITEMS.items():
         c = next(x for x in comps.values() if x.cls == cls)
         kid(c, 'm_' + fld)[3] = resolve(comps, c.ns, item).url
