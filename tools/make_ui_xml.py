@@ -31,7 +31,8 @@ UI_T = r'((?:UI_\w+\.)?UI_\w+)'
 # (class, list), and the children of a label that the code reaches by index.
 PAGES = {'enementCon': 4}  # the element slots (earth, water, fire, wind): 0..3 from an index or a type
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
-         ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem'}
+         ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem',
+         ('UI_ComMainTaskAndTeamNew', 'list_task'): 'UI_TaskItem', ('UI_NpcTaskChatWindow', 'list_btns'): 'GButton'}
 LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)}}  # GetChildAt(0): the title
 # Buttons that the code looks up by a name it builds (string.Format), by class: names, their controllers.
 BUILT = {'UI_WorldPageView': (['n%d' % i for i in list(range(1, 15)) + list(range(101, 105))], ['isShowOccupy'])}
@@ -314,7 +315,11 @@ def main():
                 c.add_kid(n, 'button', sub.url)
     for (cls, fld), item in ITEMS.items():
         c = next(x for x in comps.values() if x.cls == cls)
-        kid(c, 'm_' + fld)[3] = resolve(comps, c.ns, item).url
+        sub = resolve(comps, c.ns, item)
+        if sub is None:  # a plain item of a base class (GButton): a component of its own
+            sub = Comp(c.ns, c.cls + '_' + fld, item, c.pkg, c.name + '_' + fld, c.url[:13] + 'x' + hashlib.md5((cls + fld).encode()).hexdigest()[:5])
+            comps[(c.ns, sub.cls)] = byurl[sub.url] = sub
+        kid(c, 'm_' + fld)[3] = sub.url
     # Children looked up by name: in the nested component, or in one that has them all, or in a new one.
     for (c, fld), names in lookups.items():
         k = kid(c, 'm_' + fld)

@@ -34,6 +34,8 @@ namespace GameStone
             ThingObj obj = new GameObject("Thing_" + id).AddComponent<ThingObj>();
             obj.uId = id;
             obj.thingType = thingType;
+            // The name plate stands on the thing, as the UI panel under the thing's object does in Unity.
+            obj.nameLable.displayObject.gameObject.transform.SetParent(obj.transform);
             obj.SetPosWithLocationXY(x, y);
             if (isSelf)
                 Character = obj;

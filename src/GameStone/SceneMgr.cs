@@ -103,6 +103,8 @@ namespace GameStone
             currentMapId = mapId;
             MapLayer.currentFloor = mapId;
             m_mapLoaded = true;
+            // The player may move on the loaded map (the game stops him while it clears the old one).
+            XSingleton<PlayerMgr>.Singleton.SetMovable(true);
             senceChangePosition(mapId, x, y);
             onLoaded?.Invoke();
         }
