@@ -32,7 +32,8 @@ UI_T = r'((?:UI_\w+\.)?UI_\w+)'
 PAGES = {'enementCon': 4}  # the element slots (earth, water, fire, wind): 0..3 from an index or a type
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem',
-         ('UI_ComMainTaskAndTeamNew', 'list_task'): 'UI_TaskItem', ('UI_NpcTaskChatWindow', 'list_btns'): 'GButton'}
+         ('UI_ComMainTaskAndTeamNew', 'list_task'): 'UI_TaskItem', ('UI_NpcTaskChatWindow', 'list_btns'): 'GButton',
+         ('UI_LevelPageView', 'pageList'): 'GButton'}
 LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)}}  # GetChildAt(0): the title
 # Buttons that the code looks up by a name it builds (string.Format), by class: names, their controllers.
 BUILT = {'UI_WorldPageView': (['n%d' % i for i in list(range(1, 15)) + list(range(101, 105))], ['isShowOccupy'])}
