@@ -33,13 +33,15 @@ PAGES = {'enementCon': 4}  # the element slots (earth, water, fire, wind): 0..3 
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem',
          ('UI_ComMainTaskAndTeamNew', 'list_task'): 'UI_TaskItem', ('UI_NpcTaskChatWindow', 'list_btns'): 'GButton',
-         ('UI_LevelPageView', 'pageList'): 'GButton'}
+         ('UI_LevelPageView', 'pageList'): 'GButton',
+         ('UI_Award', 'list_reward'): 'UI_Public.UI_ItemPublicFrame', ('UI_Award', 'list_rewardExtra'): 'UI_Public.UI_ItemPublicFrame',
+         ('UI_CntGuide1', 'list_guide'): 'GButton'}
 LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)}}  # GetChildAt(0): the title
 # Buttons that the code looks up by a name it builds (string.Format), by class: names, their controllers.
 BUILT = {'UI_WorldPageView': (['n%d' % i for i in list(range(1, 15)) + list(range(101, 105))], ['isShowOccupy'])}
 # Lists that hold items placed in the editor, by (class, list): how many (the nature bars' 10 slots, which
 # UIComNatureInfo.UpdateBar reads by index in the component that the bars use).
-FILLED = {('UI_GemMessageView', 'gemList'): 10}
+FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_CntGuide1', 'list_guide'): 3}  # the sprite's buttons 2000..2002
 # Children placed in the editor in an order that the code reads by index, by (class, list): MainCityNewWindow's
 # InitListBtns gives each button the id base + index, read as MainViewBtnNewType (None: a button no code names).
 M = 'UI_MainCityNewWindow'

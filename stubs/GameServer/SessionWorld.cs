@@ -94,6 +94,11 @@ namespace GameServer
                 m_send(2002, new AckNpcTaskStart { NpcId = req.NpcId, ConfigId = step != null && step.task_npc_id == req.NpcId ? step.ID : 0 });
             });
             On<ReqNpcTaskEnd>(2000, req => HandIn(req.NpcId, req.ConfigId));
+            On<ReqNpcSigleTaskState>(2006, req =>
+            {
+                PBNpcTaskState state = TaskState();
+                if (state != null && state.TaskId == req.TaskId) m_send(2007, new AckNpcSigleTaskState { NpcTaskState = state });
+            });
             On<ReqNpcTaskCompletedList>(2011, req =>
             {
                 var done = new AckNpcTaskCompletedList();
@@ -140,12 +145,18 @@ namespace GameServer
             return s_steps.Value.Find(s => s.ID == id);
         }
 
+        /// <summary>The main-line step in progress, or null when all are done.</summary>
+        PBNpcTaskState TaskState()
+        {
+            ConfigTaskVO step = Step(m_role.TaskStep);
+            return step == null ? null : new PBNpcTaskState { TaskId = step.taskpanelid, State = 1, GoingEvnetId = step.ID };
+        }
+
         void SendTaskState()
         {
             var list = new AckNpcTaskStateList();
-            ConfigTaskVO step = Step(m_role.TaskStep);
-            if (step != null)
-                list.NpcTaskStates.Add(new PBNpcTaskState { TaskId = step.taskpanelid, State = 1, GoingEvnetId = step.ID });
+            PBNpcTaskState state = TaskState();
+            if (state != null) list.NpcTaskStates.Add(state);
             m_send(2008, list);
         }
 
