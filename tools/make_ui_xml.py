@@ -40,7 +40,11 @@ ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_NaturalAttrItem', 'attributeValue'): 'UI_NaturalAttr',
          ('UI_WelfareWindow', 'tagButtonList'): 'UI_activityButton',  # the welfare window's tabs, read by index
          ('UI_DungeonWindow', 'pageList'): 'UI_generalButton5', ('UI_DungeonPage1', 'difficultyList'): 'UI_generalButton5',
-         ('UI_MainCity.UI_ComChatInfo', 'list_chat'): 'UI_ComChatContent'}  # MainChatViewNew renders the main city's chat line
+         ('UI_MainCity.UI_ComChatInfo', 'list_chat'): 'UI_ComChatContent',  # MainChatViewNew renders the main city's chat line
+         ('UI_ComMainTaskAndTeamNew', 'list_task'): 'UI_TaskItem', ('UI_NpcTaskChatWindow', 'list_btns'): 'GButton',
+         ('UI_LevelPageView', 'pageList'): 'GButton',
+         ('UI_Award', 'list_reward'): 'UI_Public.UI_ItemPublicFrame', ('UI_Award', 'list_rewardExtra'): 'UI_Public.UI_ItemPublicFrame',
+         ('UI_CntGuide1', 'list_guide'): 'GButton'}
 ITEMS.update({(c, l): 'UI_Public.UI_littleTagButton' for c, l in [('UI_ShopWindow', 'pageBtnList'), ('UI_ShopWindow', 'roleShopGradeSelectListBtn'),
               ('UI_ShopWindow', 'roleShopAuraSelectListBtn'), ('UI_RankingView', 'rankingType')]})
 ITEMS[('UI_AuctionNewWindow', 'pageBtnList')] = 'UI_BtnTag'
@@ -52,6 +56,8 @@ LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)},  # GetC
           ('UI_PetNewWindow', 'pageBtnList'): {n: ('button', None) for n in ('attriBtn', 'runeBtn', 'aptitudeBtn', 'skillBtn', 'skinBtn')},
           # a model holder reached as posComps[i].m_partnerModel (AddAnimator: model, touch, ctrl_model)
           ('UI_partnerPosComp', 'partnerModel'): {'model': ('graph', None), 'touch': ('image', None), ('ctrl', 'ctrl_model'): ('component', None)}}
+# Buttons that the code looks up by a name it builds (string.Format), by class: names, their controllers.
+FORMED = {'UI_WorldPageView': (['n%d' % i for i in list(range(1, 15)) + list(range(101, 105))], ['isShowOccupy'])}
 CALLS = {'PetUtil': 'UI_Public.UI_petNewPropertyItem'}  # lists handed to these classes' methods: their item
 # Controllers that the code looks up by name on a component held as a plain GComponent: (class, controller).
 CTRLS = {('UI_BattleBtn', 'ctrl_state'), ('UI_BattleSkill', 'ctrl_state')}  # BattleWindow.RefreshRoleBtnState
@@ -71,7 +77,8 @@ FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_cnt_bar_wind', 'list_cell')
           ('UI_ShopWindow', 'roleShopAuraSelectListBtn'): 3, ('UI_RankingView', 'rankingType'): 8,
           ('UI_AuctionNewWindow', 'pageBtnList'): 5, ('UI_WelfareWindow', 'tagButtonList'): 9,  # the welfare window's 9 tabs
           ('UI_DungeonWindow', 'pageList'): 2, ('UI_DungeonPage1', 'difficultyList'): 2,  # the dungeon's pages, the tower's easy and hard
-          ('UI_BagWindow', 'pageBtnList'): 4}  # the bag's tabs, red dots by index
+          ('UI_BagWindow', 'pageBtnList'): 4,  # the bag's tabs, red dots by index
+          ('UI_CntGuide1', 'list_guide'): 3}  # the sprite's buttons 2000..2002
 # Children placed in the editor in an order that the code reads by index, by (class, list): MainCityNewWindow's
 # InitListBtns gives each button the id base + index, read as MainViewBtnNewType (None: a button no code names).
 M = 'UI_MainCityNewWindow'
@@ -388,9 +395,24 @@ def main():
     for (cls, fld), names in LABELS.items():
         c = next(x for x in comps.values() if x.cls == cls)
         lookups.setdefault((c, fld), {}).update(names)
+    for cls, (names, ctrls) in FORMED.items():
+        c = next(x for x in comps.values() if x.cls == cls)
+        sub = Comp(c.ns, cls + '_built', 'GButton', c.pkg, c.name + '_built', c.url[:13] + 'x' + hashlib.md5(cls.encode()).hexdigest()[:5])
+        sub.ctrls = dict(enumerate(ctrls))
+        comps[(c.ns, sub.cls)] = byurl[sub.url] = sub
+        for n in names:  # a name that an unbound gap would get takes the gap's place
+            i = int(n[1:])
+            if i not in c.kids and i < max(c.kids):
+                c.kids[i] = [n, 'button', sub.url, None]
+            else:
+                c.add_kid(n, 'button', sub.url)
     for (cls, fld), item in ITEMS.items():
         for c in [resolve(comps, '', cls)] if '.' in cls else [x for x in comps.values() if x.cls == cls]:
-            kid(c, 'm_' + fld)[3] = resolve(comps, c.ns, item).url
+            sub = resolve(comps, c.ns, item)
+            if sub is None:  # a plain item of a base class (GButton): a component of its own
+                sub = Comp(c.ns, c.cls + '_' + fld, item, c.pkg, c.name + '_' + fld, c.url[:13] + 'x' + hashlib.md5((cls + fld).encode()).hexdigest()[:5])
+                comps[(c.ns, sub.cls)] = byurl[sub.url] = sub
+            kid(c, 'm_' + fld)[3] = sub.url
     # Children looked up by name: in the nested component, or in one that has them all, or in a new one.
     for (c, fld), names in lookups.items():
         k = kid(c, 'm_' + fld)
