@@ -60,6 +60,14 @@ namespace GameServer
         /// <summary>The role's own numbers in the data that entering sends (SessionRole.cs).</summary>
         partial void FillPlayerInfo(PBPlayerInfo info);
 
+        static readonly Random s_rnd = new Random();
+
+        /// <summary>Sends AckTips with a ConfigTip id.</summary>
+        void Tip(int tipId)
+        {
+            m_send(182, new AckTips { TipsId = tipId });
+        }
+
         /// <summary>Answers request <paramref name="type"/> with <paramref name="handler"/> over its parsed body.</summary>
         void On<T>(int type, Action<T> handler) where T : IMessage, new()
         {

@@ -69,7 +69,6 @@ namespace GameServer
         /// <summary>ConfigTip ids of the refusals: already claimed, not reached yet, not open, the role's level too low.</summary>
         public const int TipClaimed = 31001, TipNotReached = 31002, TipNotOpen = 31003, TipLevelLow = 31004;
 
-        static readonly Random s_rnd = new Random();
 
         partial void RegisterActivity()
         {
@@ -164,12 +163,6 @@ namespace GameServer
                 m_role.LotterySlot = -1;
                 SendOnlineLottery();
             });
-        }
-
-        /// <summary>Sends AckTips with a ConfigTip id.</summary>
-        void Tip(int tipId)
-        {
-            m_send(182, new AckTips { TipsId = tipId });
         }
 
         static DateTime Today()

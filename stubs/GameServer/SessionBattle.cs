@@ -47,7 +47,6 @@ namespace GameServer
     public partial class GameSession
     {
         const int RoleIndex = 10, EnemyIndex = 20, RoundTime = 30;
-        static readonly Random s_rnd = new Random();
         static readonly Dictionary<string, object> s_tables = new Dictionary<string, object>();
 
         /// <summary>The rows of a config table in assets/data, read with its VO's readFromBytes.</summary>
@@ -341,7 +340,7 @@ namespace GameServer
                         if (caught)
                         {
                             target.Hp = 0;
-                            GivePet(target.EnemyId);
+                            if (PetTables.Enemies.TryGetValue(target.EnemyId, out ConfigEnemyVO pet)) GivePet(pet.baseFormerId);
                         }
                         break;
                     case SelectCommand.Escape:
@@ -407,8 +406,5 @@ namespace GameServer
         {
             if (m_role.AutoEnemy) Meet(m_role.MapId, m_role.X, m_role.Y, true);
         }
-
-        /// <summary>A caught monster (its ConfigEnemy id) becomes the role's pet; the pets' file gives it.</summary>
-        partial void GivePet(int enemyId);
     }
 }

@@ -176,11 +176,6 @@ namespace GameServer
             m_send(402, msg);
         }
 
-        void Tip(int tipId)
-        {
-            m_send(182, new AckTips { TipsId = tipId });
-        }
-
         RolePet PetOf(int id)
         {
             return m_role?.Pets.FirstOrDefault(p => p.Id == id);

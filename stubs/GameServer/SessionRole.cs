@@ -42,7 +42,7 @@ namespace GameServer
         /// <summary>Codes of the refusals, shown by the client through ConfigTip.</summary>
         const int CodeNoPoints = 1102, CodeNoItem = 1103, CodeWrongPassword = 1104;
 
-        static readonly Dictionary<string, object> s_tables = new Dictionary<string, object>();
+        static readonly Dictionary<string, object> s_rows = new Dictionary<string, object>();
         bool m_gmHooked;
 
         /// <summary>
@@ -465,9 +465,9 @@ namespace GameServer
         /// <summary>A row of one of the client's config tables (assets/data/Table.bin), read once with the VO's own reader.</summary>
         static T Row<T>(string table, int id, Func<T, int> key) where T : new()
         {
-            lock (s_tables)
+            lock (s_rows)
             {
-                if (!s_tables.TryGetValue(table, out object rows))
+                if (!s_rows.TryGetValue(table, out object rows))
                 {
                     var dic = new Dictionary<int, T>();
                     string file = Path.Combine(Platform.FindRoot(), "assets", "data", table + ".bin");
@@ -478,7 +478,7 @@ namespace GameServer
                             typeof(T).GetMethod("readFromBytes").Invoke(vo, new object[] { new BinaryReader(new MemoryStream(br.ReadBytes(br.ReadInt32()))) });
                             dic[key(vo)] = vo;
                         }
-                    s_tables[table] = rows = dic;
+                    s_rows[table] = rows = dic;
                 }
                 ((Dictionary<int, T>)rows).TryGetValue(id, out T row);
                 return row;

@@ -170,7 +170,7 @@ namespace GameServer
             bool ok = step != null && stepId == m_role.TaskStep;
             if (ok)
                 foreach (List<int> del in step.DelItem)
-                    ok &= del.Count >= 2 && m_role.Items.TryGetValue(del[0], out long held) && held >= del[1];
+                    ok &= del.Count >= 2 && m_role.ItemCount(del[0]) >= del[1];
             m_send(2003, new AckNpcTaskResult { NpcId = npcId, ConfigId = stepId, Result = ok ? 0 : 1 });
             if (!ok) return;
             foreach (List<int> del in step.DelItem) ChangeItem(del[0], -del[1]);
