@@ -26,8 +26,6 @@ namespace GameServer
         /// <summary>The reward storehouse: what lotteries won, kept until taken into the bag.</summary>
         public readonly List<BagEntry> RewardStore = new List<BagEntry>();
         public int BagCells = 30, StoreCells = 15, NextUid = 1;
-        /// <summary>Whether the new role's first things (StarterKit) were given.</summary>
-        public bool Started;
 
         /// <summary>How many of one config id the bag holds.</summary>
         public long ItemCount(int configId)
@@ -79,13 +77,6 @@ namespace GameServer
     public partial class GameSession
     {
         // Error codes: ConfigTip rows that the client's ShowErrorTips reads.
-        /// <summary>What a new role starts with: config id, count, bind (ConfigItem rows; 400101 stone coins, 400001 diamonds, 400801 shells).</summary>
-        static readonly int[][] StarterKit =
-        {
-            new[] { 160014, 5, 0 }, new[] { 160034, 2, 0 }, new[] { 160044, 1, 0 }, new[] { 160054, 4, 1 },
-            new[] { 160013, 1, 0 }, new[] { 160023, 1, 0 }, new[] { 160064, 4, 0 }, new[] { 400101, 100, 0 }, new[] { 400001, 20, 0 }, new[] { 400801, 5, 0 },
-        };
-
         const int ErrCount = 30001, ErrNoRoom = 30002, ErrMaterials = 30003, ErrMoney = 30004, ErrCannot = 30005;
 
         /// <summary>
@@ -250,13 +241,6 @@ namespace GameServer
             m_onEnter.Add(() =>
             {
                 Role r = m_role;
-                if (!r.Started)
-                {
-                    r.Started = true;
-                    foreach (int[] k in StarterKit)
-                        if (BagTables.IsMoney(k[0])) ChangeAttr(k[0], k[1]);
-                        else ChangeItem(r, k[0], k[1], k[2], new List<KeyValuePair<int, BagEntry>>(), new List<int>());
-                }
                 m_send(311, new AckAddBagCapacity { Capacity = r.BagCells, MaxCapacity = 60, AddCount = (r.BagCells - 30) / 5 });
                 m_send(313, new AckAddStoreHouseCapacity { Capacity = r.StoreCells, MaxCapacity = 40, AddCount = (r.StoreCells - 15) / 5 });
                 var bag = new AckUpdateBag { AllRefresh = true };
@@ -299,7 +283,8 @@ namespace GameServer
             });
 
             // Use (308): the item is spent; a select gift (its argument names a ConfigSelectGift group, the
-            // pick comes in Param.SkillIndex) gives the picked row's item, a plain gift ("id,count;id,count") its items.
+            // pick comes in Param.SkillIndex) gives the picked row's item (bound as isBinding says), a plain gift
+            // ("id,count;id,count") its items.
             On<ReqUseItem>(308, req =>
             {
                 int slot = SlotOf(m_role.Bag, req.Index, req.Id);
@@ -314,7 +299,9 @@ namespace GameServer
                     var removed = new List<int>();
                     TakeFromSlot(slot, req.Count, changed, removed);
                     SendBagChange(changed, removed);
-                    foreach (int[] g in gives) ChangeItem(g[0], (long)g[1] * req.Count);
+                    foreach (int[] g in gives)
+                        if (BagTables.IsMoney(g[0]) || g[2] == 0) ChangeItem(g[0], (long)g[1] * req.Count);
+                        else if (ChangeItem(m_role, g[0], (long)g[1] * req.Count, g[2], changed = new List<KeyValuePair<int, BagEntry>>(), removed)) SendBagChange(changed, removed);
                 }
                 m_send(309, new AckUseItem { Code = code });
             });
@@ -664,13 +651,13 @@ namespace GameServer
             {
                 var pick = gifts.FirstOrDefault(g => g.id == (req.Param?.SkillIndex ?? 0));
                 if (pick == null) code = ErrCannot;
-                else gives.Add(new[] { pick.rewardId, Math.Max(1, pick.petNum) });
+                else gives.Add(new[] { pick.rewardId, Math.Max(1, pick.petNum), pick.isBinding });
                 return gives;
             }
             foreach (string part in (vo.argument ?? "").Split(';'))
             {
                 string[] p = part.Split(',');
-                if (p.Length == 2 && int.TryParse(p[0], out int id) && int.TryParse(p[1], out int n)) gives.Add(new[] { id, n });
+                if (p.Length == 2 && int.TryParse(p[0], out int id) && int.TryParse(p[1], out int n)) gives.Add(new[] { id, n, 0 });
             }
             return gives;
         }
