@@ -301,7 +301,7 @@ namespace GameServer
                     SendBagChange(changed, removed);
                     foreach (int[] g in gives)
                         if (BagTables.IsMoney(g[0]) || g[2] == 0) ChangeItem(g[0], (long)g[1] * req.Count);
-                        else if (ChangeItem(m_role, g[0], (long)g[1] * req.Count, g[2], changed = new List<KeyValuePair<int, BagEntry>>(), removed)) SendBagChange(changed, removed);
+                        else if (ChangeItem(m_role, g[0], (long)g[1] * req.Count, g[2], changed = new List<KeyValuePair<int, BagEntry>>(), removed = new List<int>())) SendBagChange(changed, removed);
                 }
                 m_send(309, new AckUseItem { Code = code });
             });
