@@ -76,6 +76,7 @@ public class BagComposeView : UIViewBase
 
     public override void Show(params object[] data)
     {
+        base.Show(data);
         refreshRedPoint();
     }
 
