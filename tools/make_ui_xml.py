@@ -31,7 +31,8 @@ UI_T = r'((?:UI_\w+\.)?UI_\w+)'
 # (class, list), and the children of a label that the code reaches by index.
 PAGES = {'enementCon': 4,  # the element slots (earth, water, fire, wind): 0..3 from an index or a type
          'vipLevel': 11, 'ctrl_type': 5,  # VipWindow: the VIP id 1..10; AuctionNewWindow: an AuctionViewType
-         ('UI_BagWindow', 'pageCtrl'): 4}  # the bag's four panels, opened by the page that Show is given
+         ('UI_BagWindow', 'pageCtrl'): 4,  # the bag's four panels, opened by the page that Show is given
+         ('UI_EquipSmithingWindow', 'pageCon'): 6}  # smithing's pages: build, upgrade, refine, gems, reset, inherit
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem',
          ('UI_BagWindow', 'pageBtnList'): 'UI_Public.UI_tagButton_01',
@@ -50,9 +51,12 @@ ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
 ITEMS.update({(c, l): 'UI_Public.UI_littleTagButton' for c, l in [('UI_ShopWindow', 'pageBtnList'), ('UI_ShopWindow', 'roleShopGradeSelectListBtn'),
               ('UI_ShopWindow', 'roleShopAuraSelectListBtn'), ('UI_RankingView', 'rankingType')]})
 ITEMS[('UI_AuctionNewWindow', 'pageBtnList')] = 'UI_BtnTag'
+ITEMS.update({('UI_EquipSmithingWindow', 'pageBtnList'): 'GButton', ('UI_EquipSmithingWindow', 'equipTypeList'): 'GButton',
+              ('UI_EquipRefineView', 'luckySelectList'): 'GButton'})
 # Tab lists whose selected item sets a controller of their component (set in the editor), by (class, list).
 SELECT = {('UI_ShopWindow', 'pageBtnList'): 'pageCtrl', ('UI_RankingView', 'rankingType'): 'Ranking',
-          ('UI_AuctionNewWindow', 'pageBtnList'): 'ctrl_type'}
+          ('UI_AuctionNewWindow', 'pageBtnList'): 'ctrl_type', ('UI_BagWindow', 'pageBtnList'): 'pageCtrl',
+          ('UI_EquipSmithingWindow', 'pageBtnList'): 'pageCon'}
 LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)},  # GetChildAt(0): the title
           ('UI_PetSkillNewView', 'titleList'): {'skillTab': ('button', None), 'talentTab': ('button', None)},  # its two tabs
           ('UI_PetNewWindow', 'pageBtnList'): {n: ('button', None) for n in ('attriBtn', 'runeBtn', 'aptitudeBtn', 'skillBtn', 'skinBtn')},
@@ -80,6 +84,7 @@ FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_cnt_bar_wind', 'list_cell')
           ('UI_AuctionNewWindow', 'pageBtnList'): 5, ('UI_WelfareWindow', 'tagButtonList'): 9,  # the welfare window's 9 tabs
           ('UI_DungeonWindow', 'pageList'): 2, ('UI_DungeonPage1', 'difficultyList'): 2,  # the dungeon's pages, the tower's easy and hard
           ('UI_BagWindow', 'pageBtnList'): 4,  # the bag's tabs, red dots by index
+          ('UI_EquipSmithingWindow', 'pageBtnList'): 6, ('UI_EquipSmithingWindow', 'equipTypeList'): 5,  # smithing's pages, the 5 kinds
           ('UI_CntGuide1', 'list_guide'): 3}  # the sprite's buttons 2000..2002
 # Children placed in the editor in an order that the code reads by index, by (class, list): MainCityNewWindow's
 # InitListBtns gives each button the id base + index, read as MainViewBtnNewType (None: a button no code names).
@@ -312,6 +317,15 @@ def main():
                 item = resolve(comps, ns, 'UI_ItemPublicFrame')  # what setItemData fills
             if r and item and kid(*r) and kid(*r)[1] == 'list':
                 kid(*r)[3] = item.url
+        # A list handed to a method of the file that sets its renderer in place and casts the items: those items.
+        for fn, prm, body in re.findall(r'\b(\w+)\s*\(\s*(?:FairyGUI\.)?GList\s+(\w+)\s*,[^()]*\)\s*\{(.{0,800})', text, re.S):
+            m = re.search(r'\b' + prm + r'\s*\.\s*itemRenderer\s*=\s*\(\s*(?:int\s+)?\w+\s*,\s*(?:(?:FairyGUI\.)?GObject\s+)?(\w+)\s*\)\s*=>', body)
+            cast = m and re.search(r'\(\s*' + UI_T + r'\s*\)\s*' + m.group(1) + r'\b|\b' + m.group(1) + r'\s+as\s+' + UI_T, body[m.end():])
+            item = cast and resolve(comps, ns, cast.group(1) or cast.group(2), usings)
+            for chain, at in scan(r'\b' + fn + r'\s*\(\s*' + CHAIN + r'\s*,', text) if item else []:
+                r = walk(vars_, chain, usings, at)
+                if r and kid(*r) and kid(*r)[1] == 'list' and kid(*r)[3] is None:
+                    kid(*r)[3] = item.url
         # A list's items taken by index and cast (list.GetChildAt(i) as UI_X): its items are UI_X.
         for chain, t, at in scan(CHAIN + r'\s*\.\s*GetChildAt\s*\([^()]*\)\s+as\s+' + UI_T, text):
             r, item = walk(vars_, chain, usings, at), resolve(comps, ns, t, usings)
