@@ -1,0 +1,144 @@
+using System;
+using System.Collections;
+using Google.Protobuf;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>The bag, its items' tips and actions, the storehouse, equipment and smithing, through the host.</summary>
+    public class BagTests
+    {
+        const string Bag = "click sysBackpackButton\nwait 2\n";
+
+        /// <summary>The host in the main city as the role named name, with the server's session of that role.</summary>
+        static HostRun Enter(LocalServer server, string name, out object session)
+        {
+            var host = new HostRun(MainCity.Enter("bag_" + name.ToLowerInvariant(), name));
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
+            host.Send("wait 3\n");
+            session = server.Session(name);
+            return host;
+        }
+
+        static void Give(object s, int itemId, long count) => Assert.True((bool)LocalServer.Call(s, "ChangeItem", itemId, count));
+
+        static int Held(object s, string place) => ((ICollection)LocalServer.Field(s, place)).Count;
+
+        /// <summary>The uid of the stack in a bag slot.</summary>
+        static int Uid(object s, int slot)
+        {
+            object e = ((IDictionary)LocalServer.Field(s, "Bag"))[slot];
+            return (int)e.GetType().GetField("Uid").GetValue(e);
+        }
+
+        [Fact]
+        public void BagShowsTheItemsAndUsingAGiftPouchGivesItsHerbs()
+        {
+            using var server = new LocalServer();
+            using HostRun host = Enter(server, "Opener", out object s);
+            Give(s, 160014, 5);  // herbs, slot 0
+            Give(s, 160034, 2);  // gift pouches (two herbs each), slot 1
+            host.Send(Bag + "click bagPanel/bagList/#1\nwait 1\nclick ItemTipsView/btnList/#0\nwait 1\ntree bagPanel/bagList/#0/num\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == 7), host.Output);
+            Assert.Equal(1L, LocalServer.Items(s, 160034));
+            Assert.True(host.WaitFor("num (GTextField) \"7\""), host.Output);
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
+        public void EquipmentIsWornTakenOffAndSold()
+        {
+            using var server = new LocalServer();
+            using HostRun host = Enter(server, "Wearer", out object s);
+            Give(s, 160013, 1);  // a sword, slot 0
+            Give(s, 160023, 1);  // an armor (cost 150), slot 1
+            host.Send(Bag + "click bagPanel/bagList/#0\nwait 1\nclick ItemTipsView/btnList/#1\nwait 1\n");
+            Assert.True(LocalServer.Until(() => Held(s, "Worn") == 1 && LocalServer.Items(s, 160013) == 0), host.Output);
+            host.Send("click bagPanel/weapon\nwait 1\nclick ItemTipsView/btnList/#1\nwait 1\n");
+            Assert.True(LocalServer.Until(() => Held(s, "Worn") == 0 && LocalServer.Items(s, 160013) == 1), host.Output);
+            // Selling the armor: the sale window, then its button; cost / 10 stone coins.
+            host.Send("click bagPanel/bagList/#1\nwait 1\nclick ItemTipsView/btnList/#5\nwait 1\nclick useBtn\nwait 1\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160023) == 0), host.Output);
+            Assert.Equal(15L, LocalServer.Money(s, 400101));
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
+        public void ComposingFromTheTipsWayAndTheStorehouseKeepsTheHerbs()
+        {
+            using var server = new LocalServer();
+            using HostRun host = Enter(server, "Composer", out object s);
+            Give(s, 160014, 5);
+            LocalServer.Call(s, "ChangeAttr", 400101, 100L);
+            // The herb's way to get it opens the bag's compose page: one bundle from three herbs and 10 stone coins.
+            host.Send(Bag + "click bagPanel/bagList/#0\nwait 1\nclick ItemTipsView/getBtnList/#0\nwait 2\n" +
+                      "click menuList/#0/expandButton\nwait 1\nclick menuList/#1\nwait 1\nclick composeItemList/#0\nwait 1\n" +
+                      "click oenKeyBtn\nwait 1\nclick composeBtn\nwait 1\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160024) == 1), host.Output);
+            Assert.Equal(2L, LocalServer.Items(s, 160014));
+            Assert.Equal(90L, LocalServer.Money(s, 400101));
+            // Into the storehouse and back out.
+            host.Send("click bagPanel/storeHouseBtn\nwait 2\nclick itemPage/bagList/#0\nwait 1\nclick ItemTipsView/btnList/#7\nwait 1\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == 0 && Held(s, "Store") == 1), host.Output);
+            host.Send("click itemPage/storeHouseList/#0\nwait 1\nclick ItemTipsView/btnList/#7\nwait 1\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == 2 && Held(s, "Store") == 0), host.Output);
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
+        public void SmithingMakesTheSwordFromOreAndRefusesWithoutEnough()
+        {
+            using var server = new LocalServer();
+            using HostRun host = Enter(server, "Smith", out object s);
+            Give(s, 160054, 4);  // iron ore, slot 0
+            Give(s, 160013, 1);  // a sword, slot 1: its tips open smithing
+            LocalServer.Call(s, "ChangeAttr", 400101, 100L);
+            // The build page: three ore and 20 stone coins for a sword.
+            host.Send(Bag + "click bagPanel/bagList/#1\nwait 1\nclick ItemTipsView/btnList/#3\nwait 2\n" +
+                      "click Middle/#5/pageBtnList/#0\nwait 2\nclick AutoButton\nwait 1\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160013) == 2), host.Output);
+            Assert.Equal(1L, LocalServer.Items(s, 160054));
+            Assert.Equal(80L, LocalServer.Money(s, 400101));
+            // One ore left: refused, nothing taken or given.
+            host.Send("click AutoButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => host.Count("请求强化") == 2), host.Output);
+            LocalServer.Until(() => false, 3);  // the answer's time
+            Assert.Equal(1L, LocalServer.Items(s, 160054));
+            Assert.Equal(2L, LocalServer.Items(s, 160013));
+            Assert.Equal(80L, LocalServer.Money(s, 400101));
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
+        public void UsingSellingAndComposingWithTooFewAreRefusedWithTheTipAndChangeNothing()
+        {
+            using var server = new LocalServer();
+            using HostRun host = Enter(server, "Careful", out object s);
+            Give(s, 160034, 2);  // gift pouches, slot 0
+            Give(s, 160013, 1);  // a sword, slot 1
+            Give(s, 160014, 2);  // two herbs (a bundle needs three), slot 2
+            LocalServer.Call(s, "ChangeAttr", 400101, 100L);
+            Func<int, IMessage, string> send = (type, msg) =>
+            {
+                LocalServer.Call(s, "Handle", type, msg.ToByteArray());
+                int trees = host.Count("HUD (GComponent)");
+                host.Send("wait 1\ntree HUD\n");
+                Assert.True(LocalServer.Until(() => host.Count("HUD (GComponent)") > trees), host.Output);
+                return host.Output.Substring(host.Output.LastIndexOf("HUD (GComponent)"));
+            };
+            send(3005, new ProtoVO.ReqWarehouse());  // once the main city has settled
+            Assert.Contains("\"Not enough items for that.\"", send(308, new ProtoVO.ReqUseItem { Id = Uid(s, 0), Index = 0, Count = 0 }));
+            Assert.Contains("\"Not enough items for that.\"", send(308, new ProtoVO.ReqUseItem { Id = Uid(s, 0), Index = 0, Count = 3 }));
+            Assert.Contains("\"Not enough items for that.\"", send(306, new ProtoVO.ReqSellItem { Id = Uid(s, 1), Index = 1, Count = 2 }));
+            var compose = new ProtoVO.ReqComposeItem { ItemId = 160024 };
+            compose.MainItemList.Add(160014);
+            Assert.Contains("\"Materials are missing.\"", send(322, compose));
+            Assert.Equal(2L, LocalServer.Items(s, 160034));
+            Assert.Equal(1L, LocalServer.Items(s, 160013));
+            Assert.Equal(2L, LocalServer.Items(s, 160014));
+            Assert.Equal(0L, LocalServer.Items(s, 160024));
+            Assert.Equal(100L, LocalServer.Money(s, 400101));
+            MainCity.NoError(host.Finish());
+        }
+    }
+}
