@@ -546,7 +546,7 @@ namespace GameServer
                 SendBagChange(changed, removed);
             });
 
-            // Gem setting (337): op 0 sets the bag's gem in the next open hole (ConfigEquip.jewel [holes, open]);
+            // Gem setting (337): op 0 sets the bag's gem (of the place jewelEquipmentType) in the next open hole (ConfigEquip.jewel [holes, open]);
             // op 1 takes all gems out to the bag, for GemstoneDisassembly's money a gem.
             On<ReqJewelInset>(337, req =>
             {
@@ -558,7 +558,8 @@ namespace GameServer
                 if (req.Op == 0)
                 {
                     int gemSlot = SlotOf(r.Bag, -1, req.JewelGoodId);
-                    if (gemSlot < 0 || !BagTables.Jewels.ContainsKey(r.Bag[gemSlot].ConfigId) || equip.Jewels.Count >= Math.Min(eq.jewel[0], eq.jewel[1])) return;
+                    if (gemSlot < 0 || !BagTables.Jewels.TryGetValue(r.Bag[gemSlot].ConfigId, out var gem) || gem.place != eq.jewelEquipmentType
+                        || equip.Jewels.Count >= Math.Min(eq.jewel[0], eq.jewel[1])) return;
                     equip.Jewels.Add(r.Bag[gemSlot].ConfigId);
                     TakeFromSlot(gemSlot, 1, changed, removed);
                 }
