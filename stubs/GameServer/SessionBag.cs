@@ -370,17 +370,22 @@ namespace GameServer
                 m_send(317, new AckShiftItem { Code = code });
             });
 
-            // Capacity (310, 312): five cells more, paid with the extension item as ConfigAllControl's cost rows ask.
+            // Capacity (310, 312): five cells more, paid with the extender item (packgaeHouseItemId) as ConfigAllControl's cost
+            // row of the extensions made so far asks.
             On<ReqAddBagCapacity>(310, req =>
             {
                 Role r = m_role;
-                if (r.BagCells < 60) r.BagCells += 5;
+                int made = (r.BagCells - 30) / 5;
+                if (r.BagCells < 60 && made < ConfigAllControlVO.packageExtendCost.GetLength(0)
+                    && ChangeItem(ConfigAllControlVO.packgaeHouseItemId, -ConfigAllControlVO.packageExtendCost[made, 1])) r.BagCells += 5;
                 m_send(311, new AckAddBagCapacity { Capacity = r.BagCells, MaxCapacity = 60, AddCount = (r.BagCells - 30) / 5 });
             });
             On<ReqAddStoreHouseCapacity>(312, req =>
             {
                 Role r = m_role;
-                if (r.StoreCells < 40) r.StoreCells += 5;
+                int made = (r.StoreCells - 15) / 5;
+                if (r.StoreCells < 40 && made < ConfigAllControlVO.capacityexpandWarehouse.GetLength(0)
+                    && ChangeItem(ConfigAllControlVO.packgaeHouseItemId, -ConfigAllControlVO.capacityexpandWarehouse[made, 1])) r.StoreCells += 5;
                 m_send(313, new AckAddStoreHouseCapacity { Capacity = r.StoreCells, MaxCapacity = 40, AddCount = (r.StoreCells - 15) / 5 });
             });
 
