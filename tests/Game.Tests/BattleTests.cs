@@ -34,9 +34,7 @@ namespace Game.Tests
         /// <summary>A battle of the player's Knight (10) against a Wolf (20), then one round of one command.</summary>
         private static Hot_BattleMgr PlayRound(SelectCommand command, params int[] keyValues)
         {
-            EngineLoop.AssetsRoot = Repo.Assets;
-            ConfigMgrRegister.loadConfigData();
-            ConfigMgrRegister.afterLoadConfigData();
+            Repo.LoadConfig();
             Hot_BattleMgr battle = HotSingleton<Hot_BattleMgr>.Ins;
             AckBattleEnter enter = new AckBattleEnter { BattleId = 8, Round = 1 };
             enter.Fighters.Add(Fighter(10, "Knight", 100));
@@ -93,9 +91,7 @@ namespace Game.Tests
         [Fact]
         public void AttackRoundTakesDamageOffTheTargetAndQueuesTheHit()
         {
-            EngineLoop.AssetsRoot = Repo.Assets;
-            ConfigMgrRegister.loadConfigData();
-            ConfigMgrRegister.afterLoadConfigData();
+            Repo.LoadConfig();
 
             Hot_BattleMgr battle = HotSingleton<Hot_BattleMgr>.Ins;
             AckBattleEnter enter = new AckBattleEnter { BattleId = 7, Round = 1 };

@@ -10,9 +10,7 @@ namespace Game.Tests
         [Fact]
         public void AllTablesLoadAndRowsReadBack()
         {
-            EngineLoop.AssetsRoot = Repo.Assets;
-            ConfigMgrRegister.loadConfigData();
-            ConfigMgrRegister.afterLoadConfigData();
+            Repo.LoadConfig();
 
             // Rows from tools/config_data, read back through the managers' lookups.
             ConfigPlatformVO platform = HotSingleton<ConfigPlatformMgr>.Ins.getVO(1);

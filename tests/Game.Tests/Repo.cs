@@ -24,5 +24,17 @@ namespace Game.Tests
         }
 
         public static string Assets => Path.Combine(Root, "assets");
+
+        /// <summary>
+        /// Loads the config tables from assets/data unless this test process has loaded them (a test's own load or
+        /// a start): a second load throws, as ConfigNpcMgr.complete says.
+        /// </summary>
+        public static void LoadConfig()
+        {
+            if (BrinoVex.HotSingleton<ILGame.ConfigPlatformMgr>.Ins.getVO(1) != null) return;
+            UnityEngine.EngineLoop.AssetsRoot = Assets;
+            ILGame.ConfigMgrRegister.loadConfigData();
+            ILGame.ConfigMgrRegister.afterLoadConfigData();
+        }
     }
 }

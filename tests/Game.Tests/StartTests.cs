@@ -12,43 +12,16 @@ namespace Game.Tests
 {
     public class StartTests
     {
-        /// <summary>Steps frames in real time (the server answers on its own threads) until done() or the timeout.</summary>
-        static bool StepUntil(Func<bool> done, double seconds)
-        {
-            var clock = Stopwatch.StartNew();
-            while (clock.Elapsed.TotalSeconds < seconds)
-            {
-                EngineLoop.Step(1f / 30f);
-                if (done()) return true;
-                Thread.Sleep(5);
-            }
-            return false;
-        }
-
-        static GObject Find(GObject obj, string name)
-        {
-            if (obj.name == name) return obj;
-            if (obj is GComponent com)
-                for (int i = 0; i < com.numChildren; i++)
-                    if (Find(com.GetChildAt(i), name) is GObject hit) return hit;
-            return null;
-        }
-
         [Fact]
         public void StartOpensLoginThatAsksTheLoginServer()
         {
             using var server = ServerProcess.Start();
-            EngineLoop.Reset();
-            EngineLoop.AssetsRoot = Repo.Assets;
-            EngineLoop.PersistentRoot = Directory.CreateTempSubdirectory("game-run").FullName;
-
-            BrinoVex.Main.Startup();
-            var windows = Singleton<WindowManager>.Instance;
             // The config tables load, the packages are added, then the login screen opens and asks the
             // login server (at the platform row's 127.0.0.1 address) for the recommended server.
-            Assert.True(StepUntil(() => windows.IsOpenWindow<LoginWindow>() && BrinoVex.HotSingleton<ILGame.AccountModel>.Ins.CurServerInfoNew != null, 30),
-                "login screen\n" + server.Log);
-            Assert.NotNull(Find(GRoot.inst, "btn_enterGame"));
+            string output = MainCity.Run("wait 8\ntree LoginWindow\n");
+            MainCity.NoError(output);
+            Assert.Contains("OpenWinClass:LoginWindow", output);
+            Assert.Contains("btn_enterGame (GButton)", output);
             Assert.True(server.Saw("/official/login"), server.Log);
         }
     }
