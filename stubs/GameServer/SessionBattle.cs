@@ -46,7 +46,7 @@ namespace GameServer
 
     public partial class GameSession
     {
-        const int RoleIndex = 10, EnemyIndex = 20, RoundTime = 30;
+        const int RoleIndex = 10, EnemyIndex = 20, RoundTime = 30, RefusedTip = 8001;
         static readonly Random s_rnd = new Random();
         static readonly Dictionary<string, object> s_tables = new Dictionary<string, object>();
 
@@ -91,11 +91,12 @@ namespace GameServer
                 else StartBattle(row.enemyno, row.item);
             });
             On<ReqBattleCountDown>(802, req => CountDown());
-            On<ReqBattleRoundCmd>(804, req => Order(req));
+            On<ReqBattleRoundCmd>(804, req => { Battle b = m_role?.Battle; if (b != null) lock (b) Order(req); });
             On<ReqBattleCmdCancel>(854, req =>
             {
                 Battle b = m_role?.Battle;
-                bool ok = b != null && !b.Over && req.Round == b.Round && b.Orders.Remove(req.Index);
+                bool ok = false;
+                if (b != null) lock (b) ok = !b.Over && req.Round == b.Round && b.Orders.Remove(req.Index);
                 m_send(855, new AckBattleCmdCancel { Index = req.Index, Code = ok ? 0 : 1 });
             });
             On<ReqBattleAuto>(856, req =>
@@ -103,7 +104,8 @@ namespace GameServer
                 if (m_role == null) return;
                 m_role.AutoBattle = req.AutoBattle;
                 m_send(857, new AckBattleAuto { AutoBattle = req.AutoBattle });
-                if (req.AutoBattle && m_role.Battle != null) AutoOrders(m_role.Battle);
+                Battle b = m_role.Battle;
+                if (req.AutoBattle && b != null) lock (b) AutoOrders(b);
             });
             On<ReqAutoEnemy>(858, req =>
             {
@@ -249,9 +251,20 @@ namespace GameServer
         {
             Battle b = m_role?.Battle;
             if (b == null || b.Over) return;
-            bool roleCan = b.Units[RoleIndex].Alive && !b.Orders.ContainsKey(RoleIndex);
-            m_send(803, new AckBattleCountDown { Round = b.Round, Time = RoundTime, ActionRole = roleCan, ActionPet = false });
-            if (m_role.AutoBattle) AutoOrders(b);
+            lock (b)
+            {
+                bool roleCan = b.Units[RoleIndex].Alive && !b.Orders.ContainsKey(RoleIndex);
+                m_send(803, new AckBattleCountDown { Round = b.Round, Time = RoundTime, ActionRole = roleCan, ActionPet = false });
+                if (m_role.AutoBattle) AutoOrders(b);
+            }
+            // When the count-down runs out without the orders, the role defends.
+            int round = b.Round;
+            new System.Threading.Timer(_ =>
+            {
+                lock (b)
+                    if (!b.Over && b.Round == round && !b.Orders.ContainsKey(RoleIndex))
+                        Order(new ReqBattleRoundCmd { FighterIndex = RoleIndex, Command = (int)SelectCommand.Defense, Round = round });
+            }, null, (RoundTime + 1) * 1000, System.Threading.Timeout.Infinite);
         }
 
         /// <summary>The order of the role's auto battle: attack the first living enemy.</summary>
@@ -283,7 +296,9 @@ namespace GameServer
             }
             if (!valid)
             {
+                // The round waits for a valid order; the client shows why (ConfigTip row).
                 Console.WriteLine("battle: order {0} on {1} refused", req.Command, req.TarIndex);
+                m_send(182, new AckTips { TipsId = RefusedTip });
                 return;
             }
             b.Orders[me.Index] = req;
