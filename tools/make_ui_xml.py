@@ -29,10 +29,25 @@ CHAIN = r'((?:this\.)?[A-Za-z_]\w*(?:\.m_\w+)+)'
 UI_T = r'((?:UI_\w+\.)?UI_\w+)'
 # What the code sets where the script can't follow it: controller pages by controller name, list items by
 # (class, list), and the children of a label that the code reaches by index.
-PAGES = {'enementCon': 4}  # the element slots (earth, water, fire, wind): 0..3 from an index or a type
+PAGES = {'enementCon': 4,  # the element slots (earth, water, fire, wind): 0..3 from an index or a type
+         'vipLevel': 11, 'ctrl_type': 5}  # VipWindow: the VIP id 1..10; AuctionNewWindow: an AuctionViewType
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
-         ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem'}
-LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)}}  # GetChildAt(0): the title
+         ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem',
+         ('UI_cnt_bar_wind', 'list_cell'): 'UI_Public.UI_gemHoleButton',  # the nature bars' pips
+         ('UI_TestGMWindow', 'paramList'): 'UI_ParamItem',
+         ('UI_NaturalAttrItem', 'attributeValue'): 'UI_NaturalAttr'}
+ITEMS.update({(c, l): 'UI_Public.UI_littleTagButton' for c, l in [('UI_ShopWindow', 'pageBtnList'), ('UI_ShopWindow', 'roleShopGradeSelectListBtn'),
+              ('UI_ShopWindow', 'roleShopAuraSelectListBtn'), ('UI_RankingView', 'rankingType')]})
+ITEMS[('UI_AuctionNewWindow', 'pageBtnList')] = 'UI_BtnTag'
+# Tab lists whose selected item sets a controller of their component (set in the editor), by (class, list).
+SELECT = {('UI_ShopWindow', 'pageBtnList'): 'pageCtrl', ('UI_RankingView', 'rankingType'): 'Ranking',
+          ('UI_AuctionNewWindow', 'pageBtnList'): 'ctrl_type'}
+LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)},  # GetChildAt(0): the title
+          ('UI_PetSkillNewView', 'titleList'): {'skillTab': ('button', None), 'talentTab': ('button', None)},  # its two tabs
+          ('UI_PetNewWindow', 'pageBtnList'): {n: ('button', None) for n in ('attriBtn', 'runeBtn', 'aptitudeBtn', 'skillBtn', 'skinBtn')},
+          # a model holder reached as posComps[i].m_partnerModel (AddAnimator: model, touch, ctrl_model)
+          ('UI_partnerPosComp', 'partnerModel'): {'model': ('graph', None), 'touch': ('image', None), ('ctrl', 'ctrl_model'): ('component', None)}}
+CALLS = {'PetUtil': 'UI_Public.UI_petNewPropertyItem'}  # lists handed to these classes' methods: their item
 # Controllers that the code looks up by name on a component held as a plain GComponent: (class, controller).
 CTRLS = {('UI_BattleBtn', 'ctrl_state'), ('UI_BattleSkill', 'ctrl_state')}  # BattleWindow.RefreshRoleBtnState
 # The fighters' head bars that the battle scene builds (GameStone.BattleMgr) and BattleWindow reads by name:
@@ -45,7 +60,11 @@ BUILT = {('UI_BattleHUD', 'BattleUnitSelect'): ('FightSelectShow orderCtrl', 'n4
                                             'attrObj:component:BattleUnitAttrs listPetStar:list listRidePetStar:list n25:movieclip n26:component', 'anim')}
 # Lists that hold items placed in the editor, by (class, list): how many (the nature bars' 10 slots, which
 # UIComNatureInfo.UpdateBar reads by index in the component that the bars use).
-FILLED = {('UI_GemMessageView', 'gemList'): 10}
+FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_cnt_bar_wind', 'list_cell'): 10,
+          # the tabs that the shop, ranking and trade-house windows reach by index
+          ('UI_ShopWindow', 'pageBtnList'): 8, ('UI_ShopWindow', 'roleShopGradeSelectListBtn'): 4,
+          ('UI_ShopWindow', 'roleShopAuraSelectListBtn'): 3, ('UI_RankingView', 'rankingType'): 8,
+          ('UI_AuctionNewWindow', 'pageBtnList'): 5}
 # Children placed in the editor in an order that the code reads by index, by (class, list): MainCityNewWindow's
 # InitListBtns gives each button the id base + index, read as MainViewBtnNewType (None: a button no code names).
 M = 'UI_MainCityNewWindow'
@@ -60,6 +79,7 @@ ORDER = {(M, 'list_mainBtns1'): ['sysSettingButton', 'sysLookButton', 'sysContes
          (M, 'list_activityBtns'): [None, 'welfare', 'VipButton', None, 'lottery', 'timerActivity', 'btnJune',
                                     'activityDiscountButton', None, 'Treasure', 'monthCard', 'anniversaryButton', None,
                                     'chronicleButton', 'perpetualActivities', None, 'warMakesButton', None]}  # 3999 .. 4016
+LABELS.update({('UI_VipLevelView', 'vip%d' % i): {'icon': ('loader', None), 'title': ('text', None)} for i in range(1, 11)})
 
 
 class Comp:
@@ -187,6 +207,9 @@ def main():
     byurl = {c.url: c for c in comps.values()}
     lookups = {}  # (comp, child name) -> {name looked up in it: (kind, src)}
     texts = [read(f) for f in glob.glob(os.path.join(SRC, '**', '*.cs'), recursive=True)]
+    # Names given as constants of PublicName: their text.
+    consts = dict(re.findall(r'\bconst\s+string\s+(\w+)\s*=\s*("\w+")', read(os.path.join(SRC, 'PublicName.cs'))))
+    texts = [re.sub(r'\bPublicName\.(\w+)\b', lambda m: consts.get(m.group(1), m.group(0)), t) for t in texts]
     enums = {}  # 'Enum.Member' -> value, for pages selected as (int)Enum.Member
     for name, body in re.findall(r'\benum\s+(\w+)[^{;]*\{([^}]*)\}', '\n'.join(texts)):
         v = -1
@@ -199,6 +222,7 @@ def main():
     named = set()  # (pkg, name) of the objects that the code creates by name
     params = param_lookups(texts)  # (method name, parameter count) -> {argument index: {(what, name, kind)}}
     pnames = sorted({n for n, _ in params})
+    late = []  # x = chain as UI_X;: taken after the other casts, where they leave the child open
 
     def kid(c, fld):
         return next((k for k in c.kids.values() if k[0] == fld[2:]), None)
@@ -244,9 +268,19 @@ def main():
             v = int(v) if v.isdigit() else enums.get('.'.join(v[5:].strip().split('.')[-2:])) if v[0] == '(' else v.strip('"')
             if r and r[1][2:] in r[0].ctrls.values() and v is not None:
                 r[0].pages.setdefault(r[1][2:], set()).add(v)
-        for chain, fn, at in scan(CHAIN + r'\s*\.\s*itemRenderer\s*=\s*(?:new\s+ListItemRenderer\s*\(\s*)?(\w+)', text):
+        for cls, chain, at in scan(r'\b(' + '|'.join(CALLS) + r')\.\w+\s*\(\s*' + CHAIN, text):
             r = walk(vars_, chain, usings, at)
-            body = re.search(r'\b' + fn + r'\s*\(\s*int\s+\w+\s*,\s*(?:FairyGUI\.)?GObject\s+(\w+)\s*\)\s*\{(.{0,600})', text, re.S)
+            if r and kid(*r) and kid(*r)[1] == 'list' and kid(*r)[3] is None:
+                kid(*r)[3] = resolve(comps, ns, CALLS[cls]).url
+        for chain, name, at in scan(CHAIN + r'\s*\.\s*GetController\s*\(\s*"(\w+)"\s*\)', text):
+            r = walk(vars_, chain, usings, at)
+            if r and kid(*r) and kid(*r)[1] in COMPS:
+                lookups.setdefault((r[0], kid(*r)[0]), {}).setdefault(('ctrl', name), ('component', None))
+        for chain, fn, at in scan(CHAIN + r'\s*\.\s*itemRenderer\s*=\s*(?:new\s+ListItemRenderer\s*\(\s*)?(?:this\.)?\(?\s*(\w+)', text):
+            r = walk(vars_, chain, usings, at)
+            # a method, or a lambda written in place: (int index, GObject obj) => { ... }
+            body = re.search(r'\b' + fn + r'\s*\(\s*int\s+\w+\s*,\s*(?:FairyGUI\.)?GObject\s+(\w+)\s*\)\s*\{(.{0,600})', text, re.S) \
+                if fn != 'int' else re.compile(r'\(\s*int\s+\w+\s*,\s*(?:FairyGUI\.)?GObject\s+(\w+)\s*\)\s*=>\s*\{(.{0,600})', re.S).match(text, at + len(chain) + text[at + len(chain):].index('('))
             cast = body and re.search(r'\(\s*((?:UI_\w+\.)?UI_\w+)\s*\)\s*' + body.group(1) + r'\b|\b' + body.group(1) + r'\s+as\s+((?:UI_\w+\.)?UI_\w+)', body.group(2))
             item = cast and resolve(comps, ns, cast.group(1) or cast.group(2), usings)
             if r and item and kid(*r) and kid(*r)[1] == 'list':
@@ -299,6 +333,7 @@ def main():
                         for what, name, kind in [g for g in got if g[0] != 'as']:
                             key = name if what == 'child' else (what, name)
                             names.setdefault(key, (kind, None))
+        late += [(vars_, usings, ns) + m for m in scan(r'=\s*' + CHAIN + r'\s+as\s+((?:UI_\w+\.)?UI_\w+)\s*;', text)]
         for chain, t, at in scan(r'\(\s*' + CHAIN + r'\s+as\s+((?:UI_\w+\.)?UI_\w+)\s*\)', text) + \
                 [(b, a, at) for a, b, at in scan(r'\(\s*((?:UI_\w+\.)?UI_\w+)\s*\)\s*' + CHAIN + r'\b(?!\s*\.)', text)] + \
                 scan(CHAIN + r'\s*\.\s*As\s*<\s*((?:UI_\w+\.)?UI_\w+)\s*>', text):
@@ -309,12 +344,17 @@ def main():
     for cls, ctrl in sorted(CTRLS):
         c = next(x for x in comps.values() if x.cls == cls)
         c.ctrls[max(list(c.ctrls) + [-1]) + 1] = ctrl
+    for vars_, usings, ns, chain, t, at in late:
+        r, sub = walk(vars_, chain, usings, at), resolve(comps, ns, t, usings)
+        k = r and kid(*r)
+        if k and sub and k[2] is None and k[1] in COMPS and sub is not r[0]:
+            k[1], k[2] = KIND.get(sub.base, 'component'), sub.url
     for (cls, fld), names in LABELS.items():
         c = next(x for x in comps.values() if x.cls == cls)
         lookups.setdefault((c, fld), {}).update(names)
     for (cls, fld), item in ITEMS.items():
-        c = next(x for x in comps.values() if x.cls == cls)
-        kid(c, 'm_' + fld)[3] = resolve(comps, c.ns, item).url
+        for c in [x for x in comps.values() if x.cls == cls]:
+            kid(c, 'm_' + fld)[3] = resolve(comps, c.ns, item).url
     # Children looked up by name: in the nested component, or in one that has them all, or in a new one.
     for (c, fld), names in lookups.items():
         k = kid(c, 'm_' + fld)
@@ -392,6 +432,7 @@ def main():
                 name, kind, src, item = c.kids.get(i, ['n%d' % i, 'graph', None, None])
                 a = (' src=%s' % quoteattr(src) if src else '') + (' defaultItem=%s' % quoteattr(item) if item else '')
                 a += ' items="%d"' % FILLED[(c.cls, name)] if (c.cls, name) in FILLED else ''
+                a += ' selectionController=%s' % quoteattr(SELECT[(c.cls, name)]) if (c.cls, name) in SELECT else ''
                 lines.append('    <child name=%s type=%s%s />' % (quoteattr(name), quoteattr(kind), a))
             for i in range(max(list(c.trans) + [-1]) + 1):
                 lines.append('    <transition name=%s />' % quoteattr(c.trans.get(i, 't%d' % i)))
