@@ -20,7 +20,7 @@ namespace GameServer
     /// <summary>One unit of a battle: its place (10.. the role's side, 20.. the enemies), kind and numbers.</summary>
     public class Fighter
     {
-        public int Index, Kind, Level, Ani, Hp, MaxHp, Mp, MaxMp, Atk, Def, Dex, EnemyId, CatchRate, Exp;
+        public int Index, Kind, Level, Ani, Hp, MaxHp, Mp, MaxMp, Atk, Def, Dex, EnemyId, BaseId, CatchRate, Exp;
         public long RoleId;
         public string Name;
         public bool Catchable, Boss, Defending;
@@ -48,20 +48,20 @@ namespace GameServer
     {
         const int RoleIndex = 10, EnemyIndex = 20, RoundTime = 30, RefusedTip = 8001;
         static readonly Random s_rnd = new Random();
-        static readonly Dictionary<string, object> s_tables = new Dictionary<string, object>();
+        static readonly Dictionary<string, object> s_battleTables = new Dictionary<string, object>();
 
         /// <summary>The rows of a config table in assets/data, read with its VO's readFromBytes.</summary>
         static List<T> Table<T>(string name, Func<BinaryReader, T> read)
         {
-            lock (s_tables)
+            lock (s_battleTables)
             {
-                if (!s_tables.TryGetValue(name, out object rows))
+                if (!s_battleTables.TryGetValue(name, out object rows))
                 {
                     var list = new List<T>();
                     using (var br = new BinaryReader(File.OpenRead(Path.Combine(Platform.FindRoot(), "assets", "data", name + ".bin"))))
                         for (int n = br.ReadInt32(); n > 0; n--)
                             list.Add(read(new BinaryReader(new MemoryStream(br.ReadBytes(br.ReadInt32())))));
-                    s_tables[name] = rows = list;
+                    s_battleTables[name] = rows = list;
                 }
                 return (List<T>)rows;
             }
@@ -215,7 +215,7 @@ namespace GameServer
                 a.TryGetValue(1, out int vit); a.TryGetValue(2, out int str); a.TryGetValue(3, out int tgh); a.TryGetValue(4, out int dex);
                 b.Units[index] = new Fighter
                 {
-                    Index = index, Kind = (int)BattleKind.Monster, Name = e.name, EnemyId = e.id, Level = lv, Ani = eb.petSkin,
+                    Index = index, Kind = (int)BattleKind.Monster, Name = e.name, EnemyId = e.id, BaseId = eb.id, Level = lv, Ani = eb.petSkin,
                     MaxHp = 30 + vit * 4 + lv * 8, MaxMp = 0, Atk = 5 + str * 2 + lv * 2, Def = 3 + tgh * 2 + lv, Dex = 3 + dex * 2 + lv,
                     Catchable = e.isCatch, Boss = e.isBoss, CatchRate = eb.catchRate, Exp = e.exp > 0 ? e.exp : lv * 10,
                     Elements = new[] { a.GetValueOrDefault(5), a.GetValueOrDefault(6), a.GetValueOrDefault(7), a.GetValueOrDefault(8) },
@@ -289,7 +289,7 @@ namespace GameServer
             switch ((SelectCommand)req.Command)
             {
                 case SelectCommand.Attack: valid = target != null && target.Index >= EnemyIndex; break;
-                case SelectCommand.GetPet: valid = target != null && target.Alive && target.Catchable; break;
+                case SelectCommand.GetPet: valid = target != null && target.Alive && target.Catchable && m_role.Pets.Count < m_role.PetBagSize; break;
                 case SelectCommand.Defense: valid = true; break;
                 case SelectCommand.Escape: valid = !b.Units.Values.Any(f => f.Boss); break;
                 default: valid = false; break;
@@ -356,7 +356,7 @@ namespace GameServer
                         if (caught)
                         {
                             target.Hp = 0;
-                            GivePet(target.EnemyId);
+                            GivePet(target.BaseId, target.Level);
                         }
                         break;
                     case SelectCommand.Escape:
@@ -422,8 +422,5 @@ namespace GameServer
         {
             if (m_role.AutoEnemy) Meet(m_role.MapId, m_role.X, m_role.Y, true);
         }
-
-        /// <summary>A caught monster (its ConfigEnemy id) becomes the role's pet; the pets' file gives it.</summary>
-        partial void GivePet(int enemyId);
     }
 }
