@@ -118,6 +118,11 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
             AddBattleUnitData(fighter, SetBattleUnitData(fighter));
             m_hptab[fighter.Index] = CreateUnit(fighter);
         }
+        // The player's own pet stands five places after the player.
+        if (m_hptab.ContainsKey(Srcindex + 5))
+        {
+            setBattlePetIndex(Srcindex + 5);
+        }
         AddBattleReport(NowBoud, (int)BattleReportCommand.Enter, "", "", "");
         // The scene's fighters are up: the battle view and their head bars.
         EventID.ShowBattleView.gameEventNotifyAll();
@@ -227,10 +232,15 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
         data.round = msg.Round;
         data.timer = msg.Time;
         EventID.BattleRoundRefresh.gameEventNotifyAll(data);
-        // The order buttons open while the player has an order to give, unless auto battle gives it.
-        if (isPlayerCanAction() && !HotSingleton<SettingModel>.Ins.IsAutoFight)
+        // The order buttons open while the player or the pet has an order to give, unless auto
+        // battle gives them; the pet's buttons when only the pet has.
+        if ((isPlayerCanAction() || isPetCanAction()) && !HotSingleton<SettingModel>.Ins.IsAutoFight)
         {
             EventID.BattleCommandOpen.gameEventNotifyAll();
+            if (!isPlayerCanAction())
+            {
+                EventID.BattleOpenPetSkillPanel.gameEventNotifyAll();
+            }
         }
         else
         {
@@ -662,6 +672,11 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
         if (IsBattleOverSelect)
         {
             EventID.BattleCommandClose.gameEventNotifyAll(0);
+        }
+        else if (msg.Index == Srcindex)
+        {
+            // The player's order is in: the pet's order next.
+            EventID.BattleOpenPetSkillPanel.gameEventNotifyAll();
         }
         EventID.UpdateBattleCommandStatus.gameEventNotifyAll();
     }

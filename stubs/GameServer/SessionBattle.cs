@@ -24,6 +24,8 @@ namespace GameServer
         public long RoleId;
         public string Name;
         public bool Catchable, Boss, Defending;
+        /// <summary>Acts by the role's orders (the role and its pet); the others (partners, enemies) act by themselves.</summary>
+        public bool Ordered;
         public int[] Elements = new int[4];
 
         public bool Alive { get { return Hp > 0; } }
@@ -46,7 +48,7 @@ namespace GameServer
 
     public partial class GameSession
     {
-        const int RoleIndex = 10, EnemyIndex = 20, RoundTime = 30, RefusedTip = 8001;
+        const int RoleIndex = 10, PetIndex = 15, EnemyIndex = 20, RoundTime = 30, RefusedTip = 8001;
         static readonly Random s_rnd = new Random();
         static readonly Dictionary<string, object> s_battleTables = new Dictionary<string, object>();
 
@@ -201,8 +203,26 @@ namespace GameServer
                 Index = RoleIndex, Kind = (int)BattleKind.Role, Name = r.Name, RoleId = r.Id, Level = level, Ani = r.Model,
                 MaxHp = 100 + AttrValue(1) * 4 + level * 20, MaxMp = 100, Atk = 15 + AttrValue(2) * 2 + level * 2,
                 Def = 5 + AttrValue(3) * 2 + level, Dex = 5 + AttrValue(4) * 2 + level,
-                Elements = new[] { AttrValue(5), AttrValue(6), AttrValue(7), AttrValue(8) },
+                Elements = new[] { AttrValue(5), AttrValue(6), AttrValue(7), AttrValue(8) }, Ordered = true,
             };
+            // The fighting pet five places after the role, the placed partners beside it.
+            RolePet pet = r.Pets.FirstOrDefault(p => p.Id == r.FightPetId);
+            if (pet != null)
+                b.Units[PetIndex] = new Fighter
+                {
+                    Index = PetIndex, Kind = (int)BattleKind.NoControlPetLonGu, Name = pet.Name, Level = pet.Level, Ani = EnemyBase(pet.ConfigId)?.petSkin ?? 0,
+                    MaxHp = pet.MaxHp, MaxMp = pet.MaxMp, Atk = pet.Attack, Def = pet.Def, Dex = pet.Quick, Ordered = true,
+                };
+            int seat = RoleIndex + 1;
+            foreach (RolePartner p in r.PlacedPartners.Take(4))
+            {
+                PetTables.Partners.TryGetValue(p.ConfigId, out ConfigPartnerBaseVO pb);
+                b.Units[seat] = new Fighter
+                {
+                    Index = seat++, Kind = (int)BattleKind.Monster2, Name = pb == null ? p.ConfigId.ToString() : LangName(pb.name), Level = p.Level,
+                    MaxHp = p.MaxHp, MaxMp = pb?.mp ?? 0, Atk = p.Attack, Def = p.Def, Dex = p.Quick,
+                };
+            }
             int index = EnemyIndex;
             foreach (int id in enemyIds)
             {
@@ -229,6 +249,11 @@ namespace GameServer
             m_role.Battle = b;
             Console.WriteLine("battle {0}: {1}", b.Id, string.Join(", ", b.Units.Values.Select(f => string.Format("{0} {1} hp {2} atk {3} def {4} dex {5}", f.Index, f.Name, f.Hp, f.Atk, f.Def, f.Dex))));
             m_send(801, EnterMsg(b, false));
+            // The pets that the role may still call in, and the one in the battle.
+            var ctrl = new AckBattlePetCtrl { RemainCall = pet == null ? 0 : 3 };
+            ctrl.NoCallPet.AddRange(r.Pets.Where(p => p != pet).Select(p => p.Id));
+            if (pet != null) ctrl.CalledPet.Add(pet.Id);
+            m_send(808, ctrl);
             return true;
         }
 
@@ -254,7 +279,8 @@ namespace GameServer
             lock (b)
             {
                 bool roleCan = b.Units[RoleIndex].Alive && !b.Orders.ContainsKey(RoleIndex);
-                m_send(803, new AckBattleCountDown { Round = b.Round, Time = RoundTime, ActionRole = roleCan, ActionPet = false });
+                bool petCan = b.Units.TryGetValue(PetIndex, out Fighter pet) && pet.Alive && !b.Orders.ContainsKey(PetIndex);
+                m_send(803, new AckBattleCountDown { Round = b.Round, Time = RoundTime, ActionRole = roleCan, ActionPet = petCan });
                 if (m_role.AutoBattle) AutoOrders(b);
             }
             // When the count-down runs out without the orders, the role defends.
@@ -262,36 +288,43 @@ namespace GameServer
             new System.Threading.Timer(_ =>
             {
                 lock (b)
-                    if (!b.Over && b.Round == round && !b.Orders.ContainsKey(RoleIndex))
-                        Order(new ReqBattleRoundCmd { FighterIndex = RoleIndex, Command = (int)SelectCommand.Defense, Round = round });
+                    foreach (Fighter f in b.Units.Values.Where(f => f.Ordered && f.Alive).ToList())
+                        if (!b.Over && b.Round == round && !b.Orders.ContainsKey(f.Index))
+                            Order(new ReqBattleRoundCmd { FighterIndex = f.Index, Command = (int)SelectCommand.Defense, Round = round });
             }, null, (RoundTime + 1) * 1000, System.Threading.Timeout.Infinite);
         }
 
-        /// <summary>The order of the role's auto battle: attack the first living enemy.</summary>
+        /// <summary>The orders of the role's auto battle: the role and its pet attack the first living enemy.</summary>
         void AutoOrders(Battle b)
         {
-            Fighter target = b.Units.Values.FirstOrDefault(f => f.Index >= EnemyIndex && f.Alive);
-            if (!b.Over && target != null && !b.Orders.ContainsKey(RoleIndex))
-                Order(new ReqBattleRoundCmd { FighterIndex = RoleIndex, Command = (int)SelectCommand.Attack, TarIndex = target.Index, Round = b.Round });
+            foreach (Fighter f in b.Units.Values.Where(f => f.Ordered && f.Alive).ToList())
+            {
+                Fighter target = b.Units.Values.FirstOrDefault(e => e.Index >= EnemyIndex && e.Alive);
+                if (!b.Over && target != null && !b.Orders.ContainsKey(f.Index))
+                    Order(new ReqBattleRoundCmd { FighterIndex = f.Index, Command = (int)(f.Index == PetIndex ? SelectCommand.PetAttack : SelectCommand.Attack), TarIndex = target.Index, Round = b.Round });
+            }
         }
 
         /// <summary>One order of the role; once every unit of the role's side has one, the round is played.</summary>
         void Order(ReqBattleRoundCmd req)
         {
             Battle b = m_role?.Battle;
-            if (b == null || b.Over || req.Round != b.Round || !b.Units.TryGetValue(req.FighterIndex, out Fighter me) || me.Index >= EnemyIndex || !me.Alive)
+            if (b == null || b.Over || req.Round != b.Round || !b.Units.TryGetValue(req.FighterIndex, out Fighter me) || !me.Ordered || !me.Alive)
             {
                 Console.WriteLine("battle: order refused (round {0}, unit {1})", req.Round, req.FighterIndex);
                 return;
             }
             b.Units.TryGetValue(req.TarIndex, out Fighter target);
             bool valid;
+            // The pet's order: its attack (skill 0 or 1) or its defence (skill 2).
+            if (me.Index == PetIndex && (req.Command == (int)SelectCommand.PetAttack || req.Command == (int)SelectCommand.PetSkill) && req.SkillId <= 2)
+                req.Command = (int)(req.SkillId == 2 ? SelectCommand.Defense : SelectCommand.Attack);
             switch ((SelectCommand)req.Command)
             {
                 case SelectCommand.Attack: valid = target != null && target.Index >= EnemyIndex; break;
-                case SelectCommand.GetPet: valid = target != null && target.Alive && target.Catchable && m_role.Pets.Count < m_role.PetBagSize; break;
+                case SelectCommand.GetPet: valid = me.Index == RoleIndex && target != null && target.Alive && target.Catchable && m_role.Pets.Count < m_role.PetBagSize; break;
                 case SelectCommand.Defense: valid = true; break;
-                case SelectCommand.Escape: valid = !b.Units.Values.Any(f => f.Boss); break;
+                case SelectCommand.Escape: valid = me.Index == RoleIndex && !b.Units.Values.Any(f => f.Boss); break;
                 default: valid = false; break;
             }
             if (!valid)
@@ -303,7 +336,7 @@ namespace GameServer
             }
             b.Orders[me.Index] = req;
             m_send(853, new AckBattleRoundCmdSuccess { Index = me.Index });
-            if (b.Units.Values.Where(f => f.Index < EnemyIndex && f.Alive).All(f => b.Orders.ContainsKey(f.Index))) PlayRound(b);
+            if (b.Units.Values.Where(f => f.Ordered && f.Alive).All(f => b.Orders.ContainsKey(f.Index))) PlayRound(b);
         }
 
         static KeyValueMap KV(BattleAttributeType key, int value)
@@ -321,8 +354,8 @@ namespace GameServer
             {
                 if (!me.Alive || escaped || !Side(b, true).Any() || !Side(b, false).Any()) continue;
                 bool mine = me.Index < EnemyIndex;
-                ReqBattleRoundCmd order = mine ? b.Orders[me.Index]
-                    : new ReqBattleRoundCmd { Command = (int)SelectCommand.Attack, TarIndex = Side(b, true).OrderBy(f => s_rnd.Next()).First().Index };
+                ReqBattleRoundCmd order = me.Ordered ? b.Orders[me.Index]
+                    : new ReqBattleRoundCmd { Command = (int)SelectCommand.Attack, TarIndex = Side(b, !mine).OrderBy(f => s_rnd.Next()).First().Index };
                 var atk = new ProtoVO.AtkInfo { AtkIndex = me.Index, Command = order.Command, Hp = me.Hp, Mp = me.Mp };
                 var hurt = new ProtoVO.HurtInfo();
                 hurt.ExtMap1.Add(KV(BattleAttributeType.sourceIndex, me.Index));
