@@ -49,7 +49,6 @@ namespace GameServer
     public partial class GameSession
     {
         const int RoleIndex = 10, PetIndex = 15, EnemyIndex = 20, RoundTime = 30, RefusedTip = 8001;
-        static readonly Random s_rnd = new Random();
         static readonly Dictionary<string, object> s_battleTables = new Dictionary<string, object>();
 
         /// <summary>The rows of a config table in assets/data, read with its VO's readFromBytes.</summary>
@@ -331,7 +330,7 @@ namespace GameServer
             {
                 // The round waits for a valid order; the client shows why (ConfigTip row).
                 Console.WriteLine("battle: order {0} on {1} refused", req.Command, req.TarIndex);
-                m_send(182, new AckTips { TipsId = RefusedTip });
+                Tip(RefusedTip);
                 return;
             }
             b.Orders[me.Index] = req;
