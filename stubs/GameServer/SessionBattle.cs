@@ -85,12 +85,16 @@ namespace GameServer
             // The ways the code starts a battle: the test request, an NPC's fight.
             On<ReqBattleStart>(800, req => StartBattle(Table("ConfigEnemy", br => { var v = new ConfigEnemyVO(); v.readFromBytes(br); return v; })
                 .Where(v => v.isUse && !v.isBoss).OrderBy(v => s_rnd.Next()).Take(s_rnd.Next(1, 4)).Select(v => v.id), null));
-            On<ReqNpcChallenge>(2103, req =>
+            On<ReqNpcChallenge>(2103, req => NpcFight(req.FightNpcId));
+            // An NPC's event of type FIGHT (its eventValue1: the ConfigFightNpc row); the other events go on to the world's handler.
+            m_handlers.TryGetValue(2115, out Action<byte[]> npcEvent);
+            m_handlers[2115] = body =>
             {
-                var row = Table("ConfigFightNpc", br => { var v = new ConfigFightNpcVO(); v.readFromBytes(br); return v; }).FirstOrDefault(v => v.ID == req.FightNpcId);
-                if (row == null) Console.WriteLine("battle: no ConfigFightNpc row {0}", req.FightNpcId);
-                else StartBattle(row.enemyno, row.item);
-            });
+                ReqNpcEvent req = Parse<ReqNpcEvent>(body);
+                ConfigNpcEventVO ev = Table("ConfigNpcEvent", br => { var v = new ConfigNpcEventVO(); v.readFromBytes(br); return v; }).FirstOrDefault(v => v.id == req.EventId);
+                if (ev != null && ev.eventType == "FIGHT" && int.TryParse(ev.eventValue1, out int fight)) NpcFight(fight);
+                else npcEvent?.Invoke(body);
+            };
             On<ReqBattleCountDown>(802, req => CountDown());
             On<ReqBattleRoundCmd>(804, req => { Battle b = m_role?.Battle; if (b != null) lock (b) Order(req); });
             On<ReqBattleCmdCancel>(854, req =>
@@ -137,6 +141,13 @@ namespace GameServer
             });
             On<ReqRemotelyWatchBattle>(869, req => Watch(Battles().FirstOrDefault(x => x.Id == req.BattleId)));
             On<ReqExitWatchBattle>(865, req => { foreach (Battle b in Battles()) lock (b.Watchers) b.Watchers.Remove(this); });
+        }
+
+        void NpcFight(int fightId)
+        {
+            var row = Table("ConfigFightNpc", br => { var v = new ConfigFightNpcVO(); v.readFromBytes(br); return v; }).FirstOrDefault(v => v.ID == fightId);
+            if (row == null) Console.WriteLine("battle: no ConfigFightNpc row {0}", fightId);
+            else StartBattle(row.enemyno, row.item);
         }
 
         /// <summary>The battles that the roles online fight now (not this session's own).</summary>
