@@ -31,12 +31,26 @@ namespace Game.Tests
             Assert.DoesNotContain("unit", output.Substring(output.LastIndexOf("#0 (GComponent)")));
         }
 
+        /// <summary>The config tables, once a process (the start may have loaded them).</summary>
+        private static void LoadConfig()
+        {
+            EngineLoop.AssetsRoot = Repo.Assets;
+            try
+            {
+                HotSingleton<ConfigFightReportMgr>.Ins.getVO(102);
+            }
+            catch (System.NullReferenceException)
+            {
+                // Not loaded yet (a second load would add the map index of the NPC rows again).
+                ConfigMgrRegister.loadConfigData();
+                ConfigMgrRegister.afterLoadConfigData();
+            }
+        }
+
         /// <summary>A battle of the player's Knight (10) against a Wolf (20), then one round of one command.</summary>
         private static Hot_BattleMgr PlayRound(SelectCommand command, params int[] keyValues)
         {
-            EngineLoop.AssetsRoot = Repo.Assets;
-            ConfigMgrRegister.loadConfigData();
-            ConfigMgrRegister.afterLoadConfigData();
+            LoadConfig();
             Hot_BattleMgr battle = HotSingleton<Hot_BattleMgr>.Ins;
             AckBattleEnter enter = new AckBattleEnter { BattleId = 8, Round = 1 };
             enter.Fighters.Add(Fighter(10, "Knight", 100));
@@ -93,9 +107,7 @@ namespace Game.Tests
         [Fact]
         public void AttackRoundTakesDamageOffTheTargetAndQueuesTheHit()
         {
-            EngineLoop.AssetsRoot = Repo.Assets;
-            ConfigMgrRegister.loadConfigData();
-            ConfigMgrRegister.afterLoadConfigData();
+            LoadConfig();
 
             Hot_BattleMgr battle = HotSingleton<Hot_BattleMgr>.Ins;
             AckBattleEnter enter = new AckBattleEnter { BattleId = 7, Round = 1 };
