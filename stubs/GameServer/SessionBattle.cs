@@ -20,10 +20,12 @@ namespace GameServer
     /// <summary>One unit of a battle: its place (10.. the role's side, 20.. the enemies), kind and numbers.</summary>
     public class Fighter
     {
-        public int Index, Kind, Level, Ani, Hp, MaxHp, Mp, MaxMp, Atk, Def, Dex, EnemyId, CatchRate, Exp;
+        public int Index, Kind, Level, Ani, Hp, MaxHp, Mp, MaxMp, Atk, Def, Dex, EnemyId, BaseId, CatchRate, Exp;
         public long RoleId;
         public string Name;
         public bool Catchable, Boss, Defending;
+        /// <summary>Acts by the role's orders (the role and its pet); the others (partners, enemies) act by themselves.</summary>
+        public bool Ordered;
         public int[] Elements = new int[4];
 
         public bool Alive { get { return Hp > 0; } }
@@ -46,21 +48,21 @@ namespace GameServer
 
     public partial class GameSession
     {
-        const int RoleIndex = 10, EnemyIndex = 20, RoundTime = 30;
-        static readonly Dictionary<string, object> s_tables = new Dictionary<string, object>();
+        const int RoleIndex = 10, PetIndex = 15, EnemyIndex = 20, RoundTime = 30, RefusedTip = 8001;
+        static readonly Dictionary<string, object> s_battleTables = new Dictionary<string, object>();
 
         /// <summary>The rows of a config table in assets/data, read with its VO's readFromBytes.</summary>
         static List<T> Table<T>(string name, Func<BinaryReader, T> read)
         {
-            lock (s_tables)
+            lock (s_battleTables)
             {
-                if (!s_tables.TryGetValue(name, out object rows))
+                if (!s_battleTables.TryGetValue(name, out object rows))
                 {
                     var list = new List<T>();
                     using (var br = new BinaryReader(File.OpenRead(Path.Combine(Platform.FindRoot(), "assets", "data", name + ".bin"))))
                         for (int n = br.ReadInt32(); n > 0; n--)
                             list.Add(read(new BinaryReader(new MemoryStream(br.ReadBytes(br.ReadInt32())))));
-                    s_tables[name] = rows = list;
+                    s_battleTables[name] = rows = list;
                 }
                 return (List<T>)rows;
             }
@@ -83,18 +85,23 @@ namespace GameServer
             // The ways the code starts a battle: the test request, an NPC's fight.
             On<ReqBattleStart>(800, req => StartBattle(Table("ConfigEnemy", br => { var v = new ConfigEnemyVO(); v.readFromBytes(br); return v; })
                 .Where(v => v.isUse && !v.isBoss).OrderBy(v => s_rnd.Next()).Take(s_rnd.Next(1, 4)).Select(v => v.id), null));
-            On<ReqNpcChallenge>(2103, req =>
+            On<ReqNpcChallenge>(2103, req => NpcFight(req.FightNpcId));
+            // An NPC's event of type FIGHT (its eventValue1: the ConfigFightNpc row); the other events go on to the world's handler.
+            m_handlers.TryGetValue(2115, out Action<byte[]> npcEvent);
+            m_handlers[2115] = body =>
             {
-                var row = Table("ConfigFightNpc", br => { var v = new ConfigFightNpcVO(); v.readFromBytes(br); return v; }).FirstOrDefault(v => v.ID == req.FightNpcId);
-                if (row == null) Console.WriteLine("battle: no ConfigFightNpc row {0}", req.FightNpcId);
-                else StartBattle(row.enemyno, row.item);
-            });
+                ReqNpcEvent req = Parse<ReqNpcEvent>(body);
+                ConfigNpcEventVO ev = Table("ConfigNpcEvent", br => { var v = new ConfigNpcEventVO(); v.readFromBytes(br); return v; }).FirstOrDefault(v => v.id == req.EventId);
+                if (ev != null && ev.eventType == "FIGHT" && int.TryParse(ev.eventValue1, out int fight)) NpcFight(fight);
+                else npcEvent?.Invoke(body);
+            };
             On<ReqBattleCountDown>(802, req => CountDown());
-            On<ReqBattleRoundCmd>(804, req => Order(req));
+            On<ReqBattleRoundCmd>(804, req => { Battle b = m_role?.Battle; if (b != null) lock (b) Order(req); });
             On<ReqBattleCmdCancel>(854, req =>
             {
                 Battle b = m_role?.Battle;
-                bool ok = b != null && !b.Over && req.Round == b.Round && b.Orders.Remove(req.Index);
+                bool ok = false;
+                if (b != null) lock (b) ok = !b.Over && req.Round == b.Round && b.Orders.Remove(req.Index);
                 m_send(855, new AckBattleCmdCancel { Index = req.Index, Code = ok ? 0 : 1 });
             });
             On<ReqBattleAuto>(856, req =>
@@ -102,7 +109,8 @@ namespace GameServer
                 if (m_role == null) return;
                 m_role.AutoBattle = req.AutoBattle;
                 m_send(857, new AckBattleAuto { AutoBattle = req.AutoBattle });
-                if (req.AutoBattle && m_role.Battle != null) AutoOrders(m_role.Battle);
+                Battle b = m_role.Battle;
+                if (req.AutoBattle && b != null) lock (b) AutoOrders(b);
             });
             On<ReqAutoEnemy>(858, req =>
             {
@@ -133,6 +141,13 @@ namespace GameServer
             });
             On<ReqRemotelyWatchBattle>(869, req => Watch(Battles().FirstOrDefault(x => x.Id == req.BattleId)));
             On<ReqExitWatchBattle>(865, req => { foreach (Battle b in Battles()) lock (b.Watchers) b.Watchers.Remove(this); });
+        }
+
+        void NpcFight(int fightId)
+        {
+            var row = Table("ConfigFightNpc", br => { var v = new ConfigFightNpcVO(); v.readFromBytes(br); return v; }).FirstOrDefault(v => v.ID == fightId);
+            if (row == null) Console.WriteLine("battle: no ConfigFightNpc row {0}", fightId);
+            else StartBattle(row.enemyno, row.item);
         }
 
         /// <summary>The battles that the roles online fight now (not this session's own).</summary>
@@ -198,8 +213,26 @@ namespace GameServer
                 Index = RoleIndex, Kind = (int)BattleKind.Role, Name = r.Name, RoleId = r.Id, Level = level, Ani = r.Model,
                 MaxHp = 100 + AttrValue(1) * 4 + level * 20, MaxMp = 100, Atk = 15 + AttrValue(2) * 2 + level * 2,
                 Def = 5 + AttrValue(3) * 2 + level, Dex = 5 + AttrValue(4) * 2 + level,
-                Elements = new[] { AttrValue(5), AttrValue(6), AttrValue(7), AttrValue(8) },
+                Elements = new[] { AttrValue(5), AttrValue(6), AttrValue(7), AttrValue(8) }, Ordered = true,
             };
+            // The fighting pet five places after the role, the placed partners beside it.
+            RolePet pet = r.Pets.FirstOrDefault(p => p.Id == r.FightPetId);
+            if (pet != null)
+                b.Units[PetIndex] = new Fighter
+                {
+                    Index = PetIndex, Kind = (int)BattleKind.NoControlPetLonGu, Name = pet.Name, Level = pet.Level, Ani = EnemyBase(pet.ConfigId)?.petSkin ?? 0,
+                    MaxHp = pet.MaxHp, MaxMp = pet.MaxMp, Atk = pet.Attack, Def = pet.Def, Dex = pet.Quick, Ordered = true,
+                };
+            int seat = RoleIndex + 1;
+            foreach (RolePartner p in r.PlacedPartners.Take(4))
+            {
+                PetTables.Partners.TryGetValue(p.ConfigId, out ConfigPartnerBaseVO pb);
+                b.Units[seat] = new Fighter
+                {
+                    Index = seat++, Kind = (int)BattleKind.Monster2, Name = pb == null ? p.ConfigId.ToString() : LangName(pb.name), Level = p.Level,
+                    MaxHp = p.MaxHp, MaxMp = pb?.mp ?? 0, Atk = p.Attack, Def = p.Def, Dex = p.Quick,
+                };
+            }
             int index = EnemyIndex;
             foreach (int id in enemyIds)
             {
@@ -212,7 +245,7 @@ namespace GameServer
                 a.TryGetValue(1, out int vit); a.TryGetValue(2, out int str); a.TryGetValue(3, out int tgh); a.TryGetValue(4, out int dex);
                 b.Units[index] = new Fighter
                 {
-                    Index = index, Kind = (int)BattleKind.Monster, Name = e.name, EnemyId = e.id, Level = lv, Ani = eb.petSkin,
+                    Index = index, Kind = (int)BattleKind.Monster, Name = e.name, EnemyId = e.id, BaseId = eb.id, Level = lv, Ani = eb.petSkin,
                     MaxHp = 30 + vit * 4 + lv * 8, MaxMp = 0, Atk = 5 + str * 2 + lv * 2, Def = 3 + tgh * 2 + lv, Dex = 3 + dex * 2 + lv,
                     Catchable = e.isCatch, Boss = e.isBoss, CatchRate = eb.catchRate, Exp = e.exp > 0 ? e.exp : lv * 10,
                     Elements = new[] { a.GetValueOrDefault(5), a.GetValueOrDefault(6), a.GetValueOrDefault(7), a.GetValueOrDefault(8) },
@@ -226,6 +259,11 @@ namespace GameServer
             m_role.Battle = b;
             Console.WriteLine("battle {0}: {1}", b.Id, string.Join(", ", b.Units.Values.Select(f => string.Format("{0} {1} hp {2} atk {3} def {4} dex {5}", f.Index, f.Name, f.Hp, f.Atk, f.Def, f.Dex))));
             m_send(801, EnterMsg(b, false));
+            // The pets that the role may still call in, and the one in the battle.
+            var ctrl = new AckBattlePetCtrl { RemainCall = pet == null ? 0 : 3 };
+            ctrl.NoCallPet.AddRange(r.Pets.Where(p => p != pet).Select(p => p.Id));
+            if (pet != null) ctrl.CalledPet.Add(pet.Id);
+            m_send(808, ctrl);
             return true;
         }
 
@@ -248,46 +286,67 @@ namespace GameServer
         {
             Battle b = m_role?.Battle;
             if (b == null || b.Over) return;
-            bool roleCan = b.Units[RoleIndex].Alive && !b.Orders.ContainsKey(RoleIndex);
-            m_send(803, new AckBattleCountDown { Round = b.Round, Time = RoundTime, ActionRole = roleCan, ActionPet = false });
-            if (m_role.AutoBattle) AutoOrders(b);
+            lock (b)
+            {
+                bool roleCan = b.Units[RoleIndex].Alive && !b.Orders.ContainsKey(RoleIndex);
+                bool petCan = b.Units.TryGetValue(PetIndex, out Fighter pet) && pet.Alive && !b.Orders.ContainsKey(PetIndex);
+                m_send(803, new AckBattleCountDown { Round = b.Round, Time = RoundTime, ActionRole = roleCan, ActionPet = petCan });
+                if (m_role.AutoBattle) AutoOrders(b);
+            }
+            // When the count-down runs out without the orders, the role defends.
+            int round = b.Round;
+            new System.Threading.Timer(_ =>
+            {
+                lock (b)
+                    foreach (Fighter f in b.Units.Values.Where(f => f.Ordered && f.Alive).ToList())
+                        if (!b.Over && b.Round == round && !b.Orders.ContainsKey(f.Index))
+                            Order(new ReqBattleRoundCmd { FighterIndex = f.Index, Command = (int)SelectCommand.Defense, Round = round });
+            }, null, (RoundTime + 1) * 1000, System.Threading.Timeout.Infinite);
         }
 
-        /// <summary>The order of the role's auto battle: attack the first living enemy.</summary>
+        /// <summary>The orders of the role's auto battle: the role and its pet attack the first living enemy.</summary>
         void AutoOrders(Battle b)
         {
-            Fighter target = b.Units.Values.FirstOrDefault(f => f.Index >= EnemyIndex && f.Alive);
-            if (!b.Over && target != null && !b.Orders.ContainsKey(RoleIndex))
-                Order(new ReqBattleRoundCmd { FighterIndex = RoleIndex, Command = (int)SelectCommand.Attack, TarIndex = target.Index, Round = b.Round });
+            foreach (Fighter f in b.Units.Values.Where(f => f.Ordered && f.Alive).ToList())
+            {
+                Fighter target = b.Units.Values.FirstOrDefault(e => e.Index >= EnemyIndex && e.Alive);
+                if (!b.Over && target != null && !b.Orders.ContainsKey(f.Index))
+                    Order(new ReqBattleRoundCmd { FighterIndex = f.Index, Command = (int)(f.Index == PetIndex ? SelectCommand.PetAttack : SelectCommand.Attack), TarIndex = target.Index, Round = b.Round });
+            }
         }
 
         /// <summary>One order of the role; once every unit of the role's side has one, the round is played.</summary>
         void Order(ReqBattleRoundCmd req)
         {
             Battle b = m_role?.Battle;
-            if (b == null || b.Over || req.Round != b.Round || !b.Units.TryGetValue(req.FighterIndex, out Fighter me) || me.Index >= EnemyIndex || !me.Alive)
+            if (b == null || b.Over || req.Round != b.Round || !b.Units.TryGetValue(req.FighterIndex, out Fighter me) || !me.Ordered || !me.Alive)
             {
                 Console.WriteLine("battle: order refused (round {0}, unit {1})", req.Round, req.FighterIndex);
                 return;
             }
             b.Units.TryGetValue(req.TarIndex, out Fighter target);
             bool valid;
+            // The pet's order: its attack (skill 0 or 1) or its defence (skill 2).
+            if (me.Index == PetIndex && (req.Command == (int)SelectCommand.PetAttack || req.Command == (int)SelectCommand.PetSkill) && req.SkillId <= 2)
+                req.Command = (int)(req.SkillId == 2 ? SelectCommand.Defense : SelectCommand.Attack);
             switch ((SelectCommand)req.Command)
             {
                 case SelectCommand.Attack: valid = target != null && target.Index >= EnemyIndex; break;
-                case SelectCommand.GetPet: valid = target != null && target.Alive && target.Catchable; break;
+                case SelectCommand.GetPet: valid = me.Index == RoleIndex && target != null && target.Alive && target.Catchable && m_role.Pets.Count < m_role.PetBagSize; break;
                 case SelectCommand.Defense: valid = true; break;
-                case SelectCommand.Escape: valid = !b.Units.Values.Any(f => f.Boss); break;
+                case SelectCommand.Escape: valid = me.Index == RoleIndex && !b.Units.Values.Any(f => f.Boss); break;
                 default: valid = false; break;
             }
             if (!valid)
             {
+                // The round waits for a valid order; the client shows why (ConfigTip row).
                 Console.WriteLine("battle: order {0} on {1} refused", req.Command, req.TarIndex);
+                Tip(RefusedTip);
                 return;
             }
             b.Orders[me.Index] = req;
             m_send(853, new AckBattleRoundCmdSuccess { Index = me.Index });
-            if (b.Units.Values.Where(f => f.Index < EnemyIndex && f.Alive).All(f => b.Orders.ContainsKey(f.Index))) PlayRound(b);
+            if (b.Units.Values.Where(f => f.Ordered && f.Alive).All(f => b.Orders.ContainsKey(f.Index))) PlayRound(b);
         }
 
         static KeyValueMap KV(BattleAttributeType key, int value)
@@ -305,8 +364,8 @@ namespace GameServer
             {
                 if (!me.Alive || escaped || !Side(b, true).Any() || !Side(b, false).Any()) continue;
                 bool mine = me.Index < EnemyIndex;
-                ReqBattleRoundCmd order = mine ? b.Orders[me.Index]
-                    : new ReqBattleRoundCmd { Command = (int)SelectCommand.Attack, TarIndex = Side(b, true).OrderBy(f => s_rnd.Next()).First().Index };
+                ReqBattleRoundCmd order = me.Ordered ? b.Orders[me.Index]
+                    : new ReqBattleRoundCmd { Command = (int)SelectCommand.Attack, TarIndex = Side(b, !mine).OrderBy(f => s_rnd.Next()).First().Index };
                 var atk = new ProtoVO.AtkInfo { AtkIndex = me.Index, Command = order.Command, Hp = me.Hp, Mp = me.Mp };
                 var hurt = new ProtoVO.HurtInfo();
                 hurt.ExtMap1.Add(KV(BattleAttributeType.sourceIndex, me.Index));
@@ -340,7 +399,7 @@ namespace GameServer
                         if (caught)
                         {
                             target.Hp = 0;
-                            if (PetTables.Enemies.TryGetValue(target.EnemyId, out ConfigEnemyVO pet)) GivePet(pet.baseFormerId);
+                            GivePet(target.BaseId, target.Level);
                         }
                         break;
                     case SelectCommand.Escape:
