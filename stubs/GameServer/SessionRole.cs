@@ -226,6 +226,7 @@ namespace GameServer
                 m_role.Attrs[ConfigDefinitionVO.freepoint] = AttrValue(ConfigDefinitionVO.freepoint) - sum;
                 SendAttrs();
             }
+            if (!ok) m_send(182, new AckTips { TipsId = CodeNoPoints });
             m_send(153, new AckAddPoint { Code = ok ? 0 : CodeNoPoints });
         }
 
