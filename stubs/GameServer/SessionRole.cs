@@ -139,6 +139,7 @@ namespace GameServer
             {
                 if (m_role == null) return;
                 m_role.Settings[req.Key] = req.Value;
+                Console.WriteLine("tcp: setting {0} = {1}", req.Key, req.Value);
                 m_send(703, new AckSystemSettingItem { Code = 0 });
             });
             On<ReqConfirmPwdLock>(720, req => SetPassword(null, req.Password, req.PointOut));
