@@ -48,9 +48,10 @@ ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
 ITEMS.update({(c, l): 'UI_Public.UI_littleTagButton' for c, l in [('UI_ShopWindow', 'pageBtnList'), ('UI_ShopWindow', 'roleShopGradeSelectListBtn'),
               ('UI_ShopWindow', 'roleShopAuraSelectListBtn'), ('UI_RankingView', 'rankingType')]})
 ITEMS[('UI_AuctionNewWindow', 'pageBtnList')] = 'UI_BtnTag'
+ITEMS[('UI_TitleView', 'tagList')] = 'UI_Public.UI_littleTagButton'  # the owned / all titles tabs
 # Tab lists whose selected item sets a controller of their component (set in the editor), by (class, list).
 SELECT = {('UI_ShopWindow', 'pageBtnList'): 'pageCtrl', ('UI_RankingView', 'rankingType'): 'Ranking',
-          ('UI_AuctionNewWindow', 'pageBtnList'): 'ctrl_type'}
+          ('UI_AuctionNewWindow', 'pageBtnList'): 'ctrl_type', ('UI_TitleView', 'tagList'): 'tagCut'}
 LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)},  # GetChildAt(0): the title
           ('UI_PetSkillNewView', 'titleList'): {'skillTab': ('button', None), 'talentTab': ('button', None)},  # its two tabs
           ('UI_PetNewWindow', 'pageBtnList'): {n: ('button', None) for n in ('attriBtn', 'runeBtn', 'aptitudeBtn', 'skillBtn', 'skinBtn')},
@@ -78,7 +79,7 @@ FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_cnt_bar_wind', 'list_cell')
           ('UI_AuctionNewWindow', 'pageBtnList'): 5, ('UI_WelfareWindow', 'tagButtonList'): 9,  # the welfare window's 9 tabs
           ('UI_DungeonWindow', 'pageList'): 2, ('UI_DungeonPage1', 'difficultyList'): 2,  # the dungeon's pages, the tower's easy and hard
           ('UI_BagWindow', 'pageBtnList'): 4,  # the bag's tabs, red dots by index
-          ('UI_CntGuide1', 'list_guide'): 3}  # the sprite's buttons 2000..2002
+          ('UI_CntGuide1', 'list_guide'): 3, ('UI_TitleView', 'tagList'): 2}  # the sprite's buttons 2000..2002
 # Children placed in the editor in an order that the code reads by index, by (class, list): MainCityNewWindow's
 # InitListBtns gives each button the id base + index, read as MainViewBtnNewType (None: a button no code names).
 M = 'UI_MainCityNewWindow'

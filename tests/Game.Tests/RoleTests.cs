@@ -1,126 +1,91 @@
-using System;
-using System.Diagnostics;
-using System.IO;
-using System.Threading;
-using FairyGUI;
-using UnityEngine;
 using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>The role's screens, settings and GM commands, from the main city, with the server stand-in answering.</summary>
+    /// <summary>The role's screens, the settings and the GM window, from the main city through the host.</summary>
     public class RoleTests
     {
-        static void Step(double seconds)
+        /// <summary>Host commands that send the GM window's command number index (ConfigGM row order) with its parameters.</summary>
+        static string Gm(int index, params string[] args)
         {
-            var clock = Stopwatch.StartNew();
-            while (clock.Elapsed.TotalSeconds < seconds)
-            {
-                EngineLoop.Step(1f / 30f);
-                Thread.Sleep(5);
-            }
+            string s = "click GmBtn\nwait 1\nclick GmBtnList/#" + index + "\n";
+            for (int i = 0; i < args.Length; i++) s += "type paramList/#" + i + "/ParamInput " + args[i] + "\n";
+            return s + "click SendBtn\nwait 1\nclick GmBtn\n";
         }
 
-        /// <summary>The object at a path of child names below the root, else the shown one whose path ends so (the last opened first).</summary>
-        static GObject Find(string path, GObject from = null)
-        {
-            from ??= GRoot.inst;
-            string[] names = path.Split('/');
-            GObject at = from;
-            foreach (string n in names)
-            {
-                var com = at as GComponent;
-                at = com == null ? null : n.StartsWith("#") ? com.GetChildAt(int.Parse(n.Substring(1))) : com.GetChild(n);
-                if (at == null) break;
-            }
-            if (at != null) return at;
-            if (from is GComponent c)
-                for (int i = c.numChildren - 1; i >= 0; i--)
-                    if (c.GetChildAt(i).visible && Find(path, c.GetChildAt(i)) is GObject hit) return hit;
-            return null;
-        }
+        const string RoleScreen = "click roleInfoView/cnt_head\nwait 2\n";
 
-        static string Dump(GObject o, string ind) { string s = ind + o.name + " " + o.GetType().Name + (o.visible ? "" : " [hidden]") + "\n"; if (o.visible && o is GComponent c && ind.Length < 8) for (int i = 0; i < c.numChildren; i++) s += Dump(c.GetChildAt(i), ind + "  "); return s; }
-        static string Text(string path) => Find(path)?.text;
-
-        static void Click(string path, double wait = 0.5)
+        [Fact]
+        public void GmLevelsGiveFreePointsThatAddPointWindowSpendsAndMoreThanFreeIsRefused()
         {
-            GObject obj = Find(path);
-            Assert.True(obj != null, "not found: " + path + "\n" + Dump(GRoot.inst, ""));
-            obj.onClick.Call();
-            Step(wait);
-        }
-
-        static void Type(string path, string text)
-        {
-            var input = (GTextInput)Find(path);
-            input.text = text;
-            input.onChanged.Call();
-        }
-
-        /// <summary>A proxy of ProxyMgr (internal to the game), to send what a screen sends.</summary>
-        static object Proxy(string name)
-        {
-            Type mgr = typeof(RoleWindow).Assembly.GetType("ILGame.ProxyMgr");
-            object ins = typeof(BrinoVex.HotSingleton<>).MakeGenericType(mgr).GetProperty("Ins").GetValue(null);
-            return mgr.GetField(name).GetValue(ins);
-        }
-
-        /// <summary>Starts the game, logs in as a new account, creates its role and waits for the main city.</summary>
-        static ServerProcess EnterMainCity()
-        {
-            var server = ServerProcess.Start();
-            EngineLoop.Reset();
-            EngineLoop.AssetsRoot = Repo.Assets;
-            EngineLoop.PersistentRoot = Directory.CreateTempSubdirectory("game-run").FullName;
-            BrinoVex.Main.Startup();
-            Step(4);
-            Type("pl_login/input_account", "role" + Environment.TickCount);
-            Click("pl_login/btn_enterGame", 1);
-            Click("pl_login/btn_enterGame", 3);
-            Click("goButton", 2);
-            Click("goButton", 2);
-            Click("btn_village1", 1);
-            Click("btn_ok", 4);
-            Assert.True(Singleton<WindowManager>.Instance.IsOpenWindow<MainCityNewWindow>(), server.Log);
-            return server;
-        }
-
-        /// <summary>Sends the GM window's command number <paramref name="index"/> with its parameters.</summary>
-        static void Gm(int index, params string[] args)
-        {
-            Click("GmBtn");
-            Click("GmBtnList/#" + index);
-            for (int i = 0; i < args.Length; i++) Type("paramList/#" + i + "/ParamInput", args[i]);
-            Click("SendBtn", 1);
-            Click("GmBtn");
+            using var server = ServerProcess.Start();
+            string output = MainCity.Run(MainCity.Enter("points", "Pointer") + Gm(3, "2") + RoleScreen +
+                "tree Middle/#4/cnt_base/txt_level\ntree Middle/#4/cnt_base/txt_point\n" +
+                // AddPointWindow holds all 8 free points, pending; the role screen spends 2 of them meanwhile.
+                "click cnt_base/btn_add_point\nwait 2\n" + string.Concat(System.Linq.Enumerable.Repeat("click Middle/#5/btn_vit_r\n", 8)) +
+                "click Middle/#4/btn_dex_r\nclick Middle/#4/btn_dex_r\nclick Middle/#4/btn_ok\nwait 1\n" +
+                "tree Middle/#4/cnt_base/cnt_baseAtrris/txt_dex\ntree Middle/#4/cnt_base/txt_point\n" +
+                // Now the 8 pending are more than the 6 free: refused with the tip, nothing changes.
+                "click Middle/#5/sureButton\nwait 1\ntree HUD\ntree Middle/#4/cnt_base/cnt_baseAtrris/txt_vit\ntree Middle/#4/cnt_base/txt_point\n");
+            MainCity.NoError(output);
+            Assert.Contains("tcp: GM @level [2]", server.Log);
+            Assert.Contains("txt_level (GTextField) \"[color=#FFFFFF]Lv.3[/color]\"", output);
+            Assert.Contains("txt_point (GTextField) \"8\"", output);
+            Assert.Contains("txt_dex (GButton) \"7\"", output);
+            Assert.Contains("\"Not enough free points\"", output);
+            Assert.Contains("txt_vit (GButton) \"0\"", output);
+            Assert.DoesNotContain("txt_point (GTextField) \"0\"", output.Substring(output.LastIndexOf("txt_dex (GButton)")));
         }
 
         [Fact]
-        public void GmLevelsGivePointsThatTheRoleScreenAddsAndMoreThanFreeIsRefused()
+        public void GmMoneyShowsInTheResourcesAndAWornGmTitleOnTheRoleScreen()
         {
-            using var server = EnterMainCity();
-            Gm(3, "2");
-            Click("roleInfoView/cnt_head", 2);
-            Assert.Equal("[color=#FFFFFF]Lv.3[/color]", Text("cnt_base/txt_level"));
-            Assert.Equal("8", Text("cnt_base/txt_point"));
+            using var server = ServerProcess.Start();
+            string output = MainCity.Run(MainCity.Enter("titles", "Titled") + Gm(1, "400001", "500") + Gm(4, "1") + RoleScreen +
+                "tree Middle/#4/cnt_resource/resourceList/#0\nclick btn_title\nwait 2\ntree Middle/#5/TitleView/list_title\n" +
+                "click Middle/#5/TitleView/btn_show_model\nwait 1\nclick TitleView/btn_close\nwait 1\ntree Middle/#4/RoleTitleCom\n");
+            MainCity.NoError(output);
+            Assert.Contains("#0 (UI_resourceItem) \"500\"", output);
+            Assert.Contains("roleTitleCom (UI_RoleTitleCom) \"Brave\"", output);
+            Assert.Contains("RoleTitleCom (UI_RoleTitleCom) \"Brave\"", output);
+            Assert.True(server.Saw("-> 170"), server.Log);
+        }
 
-            Click("cnt_base/btn_add_point", 2);
-            Click("btn_vit_r");
-            Click("btn_vit_r");
-            Click("btn_str_r");
-            Assert.Equal("5", Text("txt_point"));
-            Click("sureButton", 2);
-            Assert.Equal("2", Text("cnt_baseAtrris/txt_vit"));
-            Assert.Equal("16", Text("cnt_baseAtrris/txt_str"));
-            Assert.Equal("5", Text("cnt_base/txt_point"));
+        [Fact]
+        public void RenameRefusesAnEmptyNameAndWithoutACardOffersTheShop()
+        {
+            using var server = ServerProcess.Start();
+            string output = MainCity.Run(MainCity.Enter("rename", "Namer") + RoleScreen +
+                "click btn_change_name\nwait 1\nclick CharacterRename/btn_ok\nwait 0.5\ntree HUD\n" +
+                "type CharacterRename/input_name Zed\nclick CharacterRename/btn_ok\nwait 1\ntree PopUp\n");
+            MainCity.NoError(output);
+            Assert.Contains("\"Please enter a name\"", output);
+            Assert.Contains("\"You have no rename card. Go to the shop?\"", output);
+            Assert.False(server.Saw("-> 156"), server.Log);
+        }
 
-            // More than the free points: the stand-in refuses and nothing changes.
-            object login = Proxy("loginProxy");
-            login.GetType().GetMethod("ReqAddPoint").Invoke(login, new object[] { 6, 0, 0, 0 });
-            Step(2);
-            Assert.Equal("2", Text("cnt_baseAtrris/txt_vit"));
-            Assert.Equal("5", Text("cnt_base/txt_point"));
+        [Fact]
+        public void SettingsAndThePasswordLockAreKeptByTheServer()
+        {
+            using var server = ServerProcess.Start();
+            const string settings = "click list_mainBtns1/sysSettingButton\nwait 2\n";
+            string output = MainCity.Run(MainCity.Enter("settings", "Setter") + settings +
+                "click Middle/#4/systemSetting/swicth4\n" +
+                "click Middle/#4/passwordLockerView/lockButton\nwait 1\ntype locksetPassword 1234\ntype locknotarizePassword 1234\n" +
+                "click lockConfirmButton\nwait 1\ntree Middle/#4/passwordLockerView/titleButton\n" +
+                "click Middle/#4/passwordLockerView/unlockButton\nwait 1\ntype unLockPassword 9999\nclick unLockConfirmButton\nwait 1\ntree HUD\n" +
+                "click Middle/#4/bgFrame/closeButton\nwait 1\n");
+            MainCity.NoError(output);
+            Assert.Contains("titleButton (GTextField) \"Password lock: on\"", output);
+            Assert.Contains("\"Wrong password\"", output);
+            Assert.Contains("tcp: setting 4 = 1", server.Log);
+
+            // A second start: the kept setting and the lock come back with the role.
+            string second = MainCity.Run(MainCity.Enter("settings", null) + settings + "tree Middle/#4/passwordLockerView/titleButton\n");
+            MainCity.NoError(second);
+            Assert.Contains("titleButton (GTextField) \"Password lock: on\"", second);
+            Assert.Contains("更新系统设置 +++++++++++++++", second);
+            Assert.DoesNotContain("更新系统设置 +++++++++++++++0", second);
         }
     }
 }
