@@ -10,7 +10,7 @@ namespace Game.Tests
         {
             string s = "click GmBtn\nwait 1\nclick GmBtnList/#" + index + "\n";
             for (int i = 0; i < args.Length; i++) s += "type paramList/#" + i + "/ParamInput " + args[i] + "\n";
-            return s + "click SendBtn\nwait 1\nclick GmBtn\n";
+            return s + "click SendBtn\nwait 1\nclick GmBtn\nwait 1\n";
         }
 
         const string RoleScreen = "click roleInfoView/cnt_head\nwait 2\n";
@@ -41,11 +41,15 @@ namespace Game.Tests
         public void GmMoneyShowsInTheResourcesAndAWornGmTitleOnTheRoleScreen()
         {
             using var server = ServerProcess.Start();
-            string output = MainCity.Run(MainCity.Enter("titles", "Titled") + Gm(1, "400001", "500") + Gm(4, "1") + RoleScreen +
-                "tree Middle/#4/cnt_resource/resourceList/#0\nclick btn_title\nwait 2\ntree Middle/#5/TitleView/list_title\n" +
-                "click Middle/#5/TitleView/btn_show_model\nwait 1\nclick TitleView/btn_close\nwait 1\ntree Middle/#4/RoleTitleCom\n");
+            const string diamonds = "tree cnt_resource/resourceList/#0\n";
+            string output = MainCity.Run(MainCity.Enter("titles", "Titled") + RoleScreen + diamonds + "click Bg/closeButton\nwait 1\n" +
+                Gm(1, "400001", "500") + Gm(4, "1") + RoleScreen + diamonds +
+                "click btn_title\nwait 2\ntree TitleView/list_title\n" +
+                "click TitleView/btn_show_model\nwait 1\nclick TitleView/btn_close\nwait 1\ntree RoleTitleCom\n");
             MainCity.NoError(output);
-            Assert.Contains("#0 (UI_resourceItem) \"500\"", output);
+            var held = System.Text.RegularExpressions.Regex.Matches(output, "#0 \\(UI_resourceItem\\) \"(\\d+)\"");
+            Assert.Equal(2, held.Count);
+            Assert.Equal(500, int.Parse(held[1].Groups[1].Value) - int.Parse(held[0].Groups[1].Value));
             Assert.Contains("roleTitleCom (UI_RoleTitleCom) \"Brave\"", output);
             Assert.Contains("RoleTitleCom (UI_RoleTitleCom) \"Brave\"", output);
             Assert.True(server.Saw("-> 170"), server.Log);
@@ -70,18 +74,18 @@ namespace Game.Tests
             using var server = ServerProcess.Start();
             const string settings = "click list_mainBtns1/sysSettingButton\nwait 2\n";
             string output = MainCity.Run(MainCity.Enter("settings", "Setter") + settings +
-                "click Middle/#4/systemSetting/swicth4\n" +
-                "click Middle/#4/passwordLockerView/lockButton\nwait 1\ntype locksetPassword 1234\ntype locknotarizePassword 1234\n" +
-                "click lockConfirmButton\nwait 1\ntree Middle/#4/passwordLockerView/titleButton\n" +
-                "click Middle/#4/passwordLockerView/unlockButton\nwait 1\ntype unLockPassword 9999\nclick unLockConfirmButton\nwait 1\ntree HUD\n" +
-                "click Middle/#4/bgFrame/closeButton\nwait 1\n");
+                "click systemSetting/swicth4\n" +
+                "click passwordLockerView/lockButton\nwait 1\ntype locksetPassword 1234\ntype locknotarizePassword 1234\n" +
+                "click lockConfirmButton\nwait 1\ntree passwordLockerView/titleButton\n" +
+                "click passwordLockerView/unlockButton\nwait 1\ntype unLockPassword 9999\nclick unLockConfirmButton\nwait 1\ntree HUD\n" +
+                "click bgFrame/closeButton\nwait 1\n");
             MainCity.NoError(output);
             Assert.Contains("titleButton (GTextField) \"Password lock: on\"", output);
             Assert.Contains("\"Wrong password\"", output);
             Assert.Contains("tcp: setting 4 = 1", server.Log);
 
             // A second start: the kept setting and the lock come back with the role.
-            string second = MainCity.Run(MainCity.Enter("settings", null) + settings + "tree Middle/#4/passwordLockerView/titleButton\n");
+            string second = MainCity.Run(MainCity.Enter("settings", null) + settings + "tree passwordLockerView/titleButton\n");
             MainCity.NoError(second);
             Assert.Contains("titleButton (GTextField) \"Password lock: on\"", second);
             Assert.Contains("更新系统设置 +++++++++++++++", second);
