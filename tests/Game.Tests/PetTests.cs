@@ -1,0 +1,83 @@
+using System.Linq;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>Pets and partners, through their screens in the host against the server stand-in.</summary>
+    public class PetTests
+    {
+        /// <summary>The text of the last line naming <paramref name="child"/> in the output.</summary>
+        static string Last(string output, string child)
+        {
+            return output.Split('\n').Last(l => l.TrimStart().StartsWith(child + " ("));
+        }
+
+        [Fact]
+        public void PetScreenRenamesRestsAndReleasesTheRolesPet()
+        {
+            using var server = ServerProcess.Start();
+            string output = MainCity.Run(MainCity.Enter("pet_test", "Petter") +
+                "click sysPetButton\nwait 2\ntree petList/#0/petName\n" +
+                "click alterName\nwait 1\ntype nowName\nclick sureButton\nwait 1\ntree HUD\n" +
+                "click alterName\nwait 1\ntype nowName Fluffy\nclick sureButton\nwait 1\ntree petList/#0/petName\n" +
+                "click delete\nwait 1\nclick PopUp/#0/sureButton\nwait 1\ntree HUD\n" +
+                "click outBoundBtn\nwait 1\nclick delete\nwait 1\nclick PopUp/#0/sureButton\nwait 1\ntree noName\n");
+            MainCity.NoError(output);
+            // The birth place's pet (River Town: enemy 2002, base 3002), renamed; an empty name is refused.
+            Assert.Contains("petName (GTextField) \"Ripple\"", output);
+            Assert.Contains("\"A pet name cannot be empty\"", output);
+            Assert.Contains("petName (GTextField) \"Fluffy\"", output);
+            // The fighting pet is not released; once resting it is.
+            Assert.Contains("\"The fighting pet cannot be released\"", output);
+            Assert.Single(server.Log.Split('\n'), l => l.Contains("<- 1002 AckRemovePet"));
+            Assert.Equal("noName (GTextField)", Last(output, "noName").Trim());  // shown: no pet left
+        }
+
+        [Fact]
+        public void PartnersAreRecruitedSentToFightAndSeated()
+        {
+            using var server = ServerProcess.Start();
+            string output = MainCity.Run(MainCity.Enter("partner_test", "Partnered") +
+                "click sysPartherButton\nwait 2\nclick unlockBtn\nwait 1\nclick goBattleBtn\nwait 1\ntree partnerList/#0\n" +
+                "click partnerList/#1\nwait 1\nclick unlockBtn\nwait 1\ntree HUD\n" +
+                "click btnPos\nwait 1\nclick partnerModel_1/btnSelect\nclick partnerModel_3/btnPosChange\nwait 1\ntree partnerModel_3\n");
+            MainCity.NoError(output);
+            Assert.Contains("lv (GTextField) \"Rebirth 0 Lv.1\"", output);
+            // The second partner costs more stone coins than a new role holds.
+            Assert.Contains("\"Not enough to pay for this\"", output);
+            // Mira fights in seat 1 and moves to seat 3.
+            Assert.Matches(@"partnerModel_3 \(UI_partnerPosComp\)\r?\n(  .*\n)*?  partnerModel \(UI_ComModel\)\r?\n", output);
+            Assert.True(server.Saw("-> 406"), server.Log);
+        }
+
+        [Fact]
+        public void StorehouseTakesAndGivesBackAPetAndShowsItsDetails()
+        {
+            using var server = ServerProcess.Start();
+            string output = MainCity.Run(MainCity.Enter("house_test", "Keeper") +
+                "click sysPetButton\nwait 2\nclick storeHouseButton\nwait 2\n" +
+                "click bagList/#0/depositButton\nwait 1\nclick bagList/#0/depositButton\nwait 1\ntree storeHouseNum\n" +
+                "click storeHouseList/#0/depositButton\nwait 1\ntree bagNum\nclick bagList/#0/touch\nwait 2\ntree Top\n");
+            MainCity.NoError(output);
+            // A fighting pet rests first, then goes to the storehouse, then comes back to the bag.
+            Assert.Contains("storeHouseNum (GTextField) \"1/5\"", output);
+            Assert.Contains("bagNum (GTextField) \"1/5\"", Last(output, "bagNum"));
+            Assert.Contains("OpenWinClass:PetDetailsPopUpNewWindow", output);
+            Assert.Contains("petName (GTextField) \"Ripple\"", Last(output, "petName"));
+        }
+
+        [Fact]
+        public void MeltWithoutItsStonesIsRefusedAndTheAtlasListsThePets()
+        {
+            using var server = ServerProcess.Start();
+            string output = MainCity.Run(MainCity.Enter("melt_test", "Melter") +
+                "click sysPetButton\nwait 2\nclick outBoundBtn\nwait 1\nclick melTedBtn\nwait 2\nclick reheatButton\nwait 1\ntree HUD\n" +
+                "click petReheatNewView/closeButton\nclick petAtlasButton\nwait 2\ntree petList/#1/name\n");
+            MainCity.NoError(output);
+            Assert.Contains("OpenWinClass:PetReheatNewWindow", output);
+            Assert.Contains("\"Not enough materials\"", output);
+            Assert.Single(server.Log.Split('\n'), l => l.Contains("-> 1005"));  // the opening, no melt
+            Assert.Contains("name (GTextField) \"Sprout\"", output);
+        }
+    }
+}
