@@ -39,12 +39,14 @@ namespace Game.Tests
             using var server = ServerProcess.Start();
             string output = MainCity.Run(MainCity.Enter("partner_test", "Partnered") +
                 "click sysPartherButton\nwait 2\nclick unlockBtn\nwait 1\nclick goBattleBtn\nwait 1\ntree partnerList/#0\n" +
-                "click partnerList/#1\nwait 1\nclick unlockBtn\nwait 1\ntree HUD\n" +
+                "click partnerList/#1\nwait 1\nclick unlockBtn\nwait 1\nclick partnerList/#2\nwait 1\nclick unlockBtn\nwait 1\ntree HUD\ntree partnerList\n" +
                 "click btnPos\nwait 1\nclick partnerModel_1/btnSelect\nclick partnerModel_3/btnPosChange\nwait 1\ntree partnerModel_3\n");
             MainCity.NoError(output);
-            Assert.Contains("lv (GTextField) \"Rebirth 0 Lv.1\"", output);
-            // The second partner costs more stone coins than a new role holds.
+            // Mira is free, Tovan costs 50 of a new role's 100 stone coins, Selka more than it holds.
+            Assert.Matches(@"name \(GTextField\) ""Mira""\r?\n *lv \(GTextField\) ""Rebirth 0 Lv.1""", output);
+            Assert.Matches(@"name \(GTextField\) ""Tovan""\r?\n *lv \(GTextField\) ""Rebirth 0 Lv.1""", output);
             Assert.Contains("\"Not enough to pay for this\"", output);
+            Assert.True(server.Saw("<- 151 AckUpdatePlayerInfo"), server.Log);  // the coins paid
             // Mira fights in seat 1 and moves to seat 3.
             Assert.Matches(@"partnerModel_3 \(UI_partnerPosComp\)\r?\n(  .*\n)*?  partnerModel \(UI_ComModel\)\r?\n", output);
             Assert.True(server.Saw("-> 406"), server.Log);
