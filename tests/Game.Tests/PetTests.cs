@@ -69,16 +69,25 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void MeltWithoutItsStonesIsRefusedAndTheAtlasListsThePets()
+        public void MeltPaysItsStoneSavesTheRollAndIsRefusedWithoutOne()
         {
             using var server = ServerProcess.Start();
+            const string confirm = "click PopUp/#0/sureButton\nwait 1\n";
             string output = MainCity.Run(MainCity.Enter("melt_test", "Melter") +
-                "click sysPetButton\nwait 2\nclick outBoundBtn\nwait 1\nclick melTedBtn\nwait 2\nclick reheatButton\nwait 1\ntree HUD\n" +
+                // One melt stone, through the GM chat command of the role's stand-in.
+                "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 401031,1\nclick btn_send\nwait 2\nclick btn_back\n" +
+                "click sysPetButton\nwait 2\nclick outBoundBtn\nwait 1\nclick melTedBtn\nwait 2\nclick reheatButton\nwait 2\n" +
+                "click saveButton\nwait 1\n" + confirm + confirm + confirm + "click reheatButton\nwait 1\ntree HUD\n" +
                 "click petReheatNewView/closeButton\nclick petAtlasButton\nwait 2\ntree petList/#1/name\n");
             MainCity.NoError(output);
             Assert.Contains("OpenWinClass:PetReheatNewWindow", output);
+            // The stone is spent (the bag changes), the roll saved into the pet; the second melt lacks its stone.
+            string log = server.Log.Replace("\r", "");
+            Assert.Matches(@"-> 1005\ntcp: <- 30[01] Ack\w+Bag\w*\ntcp: <- 1006", log);
+            Assert.Matches(@"-> 1005\ntcp: <- 1001 AckUpdatePet\ntcp: <- 1006", log);
             Assert.Contains("\"Not enough materials\"", output);
-            Assert.Single(server.Log.Split('\n'), l => l.Contains("-> 1005"));  // the opening, no melt
+            Assert.Equal(3, log.Split('\n').Count(l => l.Contains("-> 1005")));  // open, melt, save
+            // The atlas, opened from the pet screen, lists the pets of the config rows.
             Assert.Contains("name (GTextField) \"Sprout\"", output);
         }
     }
