@@ -54,6 +54,9 @@ namespace GameServer
     {
         public static readonly Dictionary<int, ConfigEnemyBaseVO> Bases = Read<ConfigEnemyBaseVO>("ConfigEnemyBase", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigEnemyVO> Enemies = Read<ConfigEnemyVO>("ConfigEnemy", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigPartnerLevelVO> PartnerLevels = Read<ConfigPartnerLevelVO>("ConfigPartnerLevel", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        /// <summary>The exp each level needs (pets level by it).</summary>
+        public static readonly Dictionary<int, ConfigExpVO> Levels = Read<ConfigExpVO>("ConfigExp", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigPartnerBaseVO> Partners = Read<ConfigPartnerBaseVO>("ConfigPartnerBase", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigLanguageVO> Names = Read<ConfigLanguageVO>("ConfigLanguage", (vo, br) => vo.readFromBytes(br), vo => vo.id);
 
@@ -231,8 +234,93 @@ namespace GameServer
             return 0;
         }
 
+        /// <summary>
+        /// An item used on a pet (exp items, "ITEM_usePetAddExp", the argument the exp of one) or a partner
+        /// ("ITEM_usePartnerAddExp" likewise, "ITEM_useRePartner" its rebirth): the code of AckUseItem, or -1
+        /// when the item is neither and the bag's use answers.
+        /// </summary>
+        int UseOnPetOrPartner(ReqUseItem req)
+        {
+            Role r = m_role;
+            if (r == null || req.PetId == 0 || req.Count <= 0 || !r.Bag.TryGetValue(req.Index, out BagEntry e)
+                || (e.Uid != req.Id && e.ConfigId != req.Id) || !BagTables.Items.TryGetValue(e.ConfigId, out ConfigItemVO vo)) return -1;
+            string use = vo.factionName ?? "";
+            int.TryParse(vo.argument, out int each);
+            RolePet pet = PetOf(req.PetId);
+            RolePartner partner = r.Partners.FirstOrDefault(p => p.ConfigId == req.PetId);
+            if (use.Contains("ITEM_usePetAddExp") && pet != null)
+            {
+                if (!LevelsUp(pet, (long)each * req.Count, true) || !ChangeItem(e.ConfigId, -req.Count)) return TipLacking;
+                Recount(pet);
+                SendPets(pet);
+            }
+            else if (use.Contains("ITEM_usePartnerAddExp") && partner != null)
+            {
+                var at = PartnerLevel(partner.ReLv, partner.Level);
+                if (at == null || PartnerLevel(partner.ReLv, partner.Level + 1) == null && partner.Exp >= at.experience
+                    || !ChangeItem(e.ConfigId, -req.Count)) return TipLacking;
+                partner.Exp += each * req.Count;
+                for (var next = PartnerLevel(partner.ReLv, partner.Level + 1); next != null && partner.Exp >= at.experience;
+                     at = next, next = PartnerLevel(partner.ReLv, partner.Level + 1))
+                {
+                    partner.Exp -= at.experience;
+                    partner.Level++;
+                }
+                partner.Exp = Math.Min(partner.Exp, at.experience);
+                RecountPartner(partner);
+                SendPartners();
+            }
+            else if (use.Contains("ITEM_useRePartner") && partner != null)
+            {
+                // At the top level of its rebirth, with that level's exp, a partner starts the next rebirth.
+                var at = PartnerLevel(partner.ReLv, partner.Level);
+                if (at == null || PartnerLevel(partner.ReLv, partner.Level + 1) != null || partner.Exp < at.experience
+                    || PartnerLevel(partner.ReLv + 1, 1) == null || !ChangeItem(e.ConfigId, -req.Count)) return TipLacking;
+                partner.ReLv++;
+                partner.Level = 1;
+                partner.Exp = 0;
+                RecountPartner(partner);
+                SendPartners();
+            }
+            else return -1;
+            return 0;
+        }
+
+        static ConfigPartnerLevelVO PartnerLevel(int reLv, int level)
+        {
+            return PetTables.PartnerLevels.Values.FirstOrDefault(v => v.reincarnation == reLv && v.level == level);
+        }
+
+        /// <summary>Adds exp to a pet, levelling it while ConfigExp has a next level; false when it is at the top already.</summary>
+        public bool LevelsUp(RolePet pet, long exp, bool refuseAtTop = false)
+        {
+            if (!PetTables.Levels.TryGetValue(pet.Level, out var at) || refuseAtTop && !PetTables.Levels.ContainsKey(pet.Level + 1) && pet.Exp >= at.exp)
+                return false;
+            pet.Exp += exp;
+            for (; PetTables.Levels.ContainsKey(pet.Level + 1) && pet.Exp >= at.exp; at = PetTables.Levels[pet.Level])
+            {
+                pet.Exp -= at.exp;
+                pet.Level++;
+            }
+            pet.Exp = Math.Min(pet.Exp, at.exp);
+            return true;
+        }
+
         partial void RegisterPet()
         {
+            // Items used on a pet or partner; the bag's own use (SessionBag) answers the rest.
+            m_handlers.TryGetValue(308, out Action<byte[]> bagUse);
+            m_handlers[308] = body =>
+            {
+                int code = UseOnPetOrPartner(Parse<ReqUseItem>(body));
+                if (code < 0) bagUse?.Invoke(body);
+                else
+                {
+                    if (code != 0) Tip(code);
+                    m_send(309, new AckUseItem { Code = code });
+                }
+            };
+
             m_onEnter.Add(() =>
             {
                 Role r = m_role;
