@@ -90,5 +90,24 @@ namespace Game.Tests
             // The atlas, opened from the pet screen, lists the pets of the config rows.
             Assert.Contains("name (GTextField) \"Sprout\"", output);
         }
+
+        [Fact]
+        public void ExpItemsLevelThePetAndAPartner()
+        {
+            using var server = ServerProcess.Start();
+            string output = MainCity.Run(MainCity.Enter("level_test", "Leveller") +
+                "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 401014,2\nclick btn_send\nwait 1\n" +
+                "type cnt_input/input_content @bag 401036,2\nclick btn_send\nwait 2\nclick btn_back\n" +
+                "click sysPetButton\nwait 2\nclick expAddLoyal\nwait 2\nclick useButton\nwait 1\nclick useButton\nwait 1\ntree basicsAttriList/#0\n" +
+                "click sysPartherButton\nwait 2\nclick unlockBtn\nwait 1\nclick btnAdd\nwait 2\nclick btnUse\nwait 1\nclick btnUse\nwait 1\n" +
+                "tree txtLevel\ntree txtExp\n");
+            MainCity.NoError(output);
+            // 2 x 150 exp: level 1 (100) to 3, max hp 100 + 2 x 20.
+            Assert.Contains("attriText (GTextField) \"140\"", output);
+            // 2 x 100 exp: level 1 (100) to 2, with 100 of the 200 of level 2.
+            Assert.Contains("txtLevel (GTextField) \"Rebirth 0 Lv.2\"", output);
+            Assert.Contains("txtExp (GTextField) \"100/200\"", output);
+            Assert.Equal(4, server.Log.Split('\n').Count(l => l.Contains("<- 309 AckUseItem")));
+        }
     }
 }
