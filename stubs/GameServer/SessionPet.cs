@@ -80,7 +80,7 @@ namespace GameServer
     public partial class GameSession
     {
         // ConfigTip rows of the refusals.
-        public const int TipReleaseFighting = 17001, TipEmptyName = 17002, TipLacking = 17003, TipNoSuch = 17004, TipBagFull = 17005;
+        public const int TipReleaseFighting = 17001, TipEmptyName = 17002, TipLacking = 17003, TipNoSuch = 17004, TipBagFull = 17005, TipLocked = 17006;
         const int TeamSeats = 4;
         static readonly Random s_petRandom = new Random();
 
@@ -366,6 +366,7 @@ namespace GameServer
                         case 2: pet.Status = 0; break;
                         case 4:
                             if (pet.Status == 1) code = TipReleaseFighting;
+                            else if (pet.Locked) code = TipLocked;
                             else
                             {
                                 m_role.Pets.Remove(pet);
