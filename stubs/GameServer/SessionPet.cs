@@ -254,6 +254,16 @@ namespace GameServer
                 Recount(pet);
                 SendPets(pet);
             }
+            else if (use.Contains("ITEM_useSkillCanned") && pet != null)
+            {
+                // A skill book: its skill (the argument) into the slot picked (Param.SkillIndex), else the next free one.
+                int slot = req.Param?.SkillIndex ?? pet.Skills.Count;
+                if (each == 0 || pet.Skills.Contains(each) || slot < 0 || slot >= ConfigAllControlVO.petSkillList
+                    || !ChangeItem(e.ConfigId, -1)) return TipLacking;
+                if (slot < pet.Skills.Count) pet.Skills[slot] = each;
+                else pet.Skills.Add(each);
+                SendPets(pet);
+            }
             else if (use.Contains("ITEM_usePartnerAddExp") && partner != null)
             {
                 var at = PartnerLevel(partner.ReLv, partner.Level);
