@@ -68,6 +68,11 @@ namespace GameServer
             On<ReqBuyShopItem>(752, req => m_send(753, new AckBuyShopItem { Code = BuyGoods(req.ShopType, req.ConfigId, req.Count) }));
             On<ReqRefreshShop>(754, req => SendShop(req.ShopType));
             On<ReqRank>(600, req => m_send(601, Ranking(req.Type)));
+            // The trade house: goods that roles (and made-up sellers) put up, seen and bought by every role.
+            On<ReqTradeHouseInfo>(5401, req => SendTradeHouse());
+            On<ReqTradeHouseBuy>(5413, req => TradeBuy(req.UniqueId, req.Count));
+            On<ReqTradeHouseOffshelf>(5407, req => TradeOffshelf(req.UniqueId));
+            On<ReqTradeHouseRecord>(5421, req => m_send(5422, TradeRecords()));
         }
 
         /// <summary>The goods of one shop with the counts that the role bought.</summary>
@@ -100,6 +105,112 @@ namespace GameServer
             bought[id] = before + count;
             SendShop(type);
             return 0;
+        }
+
+        /// <summary>The trade house's goods on sale (UniqueId -> goods) and its deals, shared by all sessions.</summary>
+        static readonly Dictionary<int, PBTradeHouseGoodInfo> s_trade = new Dictionary<int, PBTradeHouseGoodInfo>();
+        static readonly List<KeyValuePair<int, PBTradeHouseBuyRecord>> s_deals = new List<KeyValuePair<int, PBTradeHouseBuyRecord>>();
+        static int s_nextGoods = 1;
+        static List<ConfigStockExchangeVO> s_exchange;
+
+        /// <summary>The trade-house rows (ConfigStockExchange): what may be sold, its item and its coin.</summary>
+        static List<ConfigStockExchangeVO> Exchange
+        {
+            get
+            {
+                if (s_exchange != null) return s_exchange;
+                s_exchange = ShopTable("ConfigStockExchange", br => { var vo = new ConfigStockExchangeVO(); vo.readFromBytes(br); return vo; });
+                // Made-up sellers' goods, so that the house is not empty before roles sell.
+                foreach (ConfigStockExchangeVO vo in s_exchange)
+                    AddGoods(2000000 + vo.id, s_rankNames[vo.id % s_rankNames.Length], vo, 5, vo.referencePricing[0][1]);
+                return s_exchange;
+            }
+        }
+
+        static PBTradeHouseGoodInfo AddGoods(int seller, string name, ConfigStockExchangeVO vo, int count, int price)
+        {
+            var g = new PBTradeHouseGoodInfo
+            {
+                UniqueId = s_nextGoods++, Index = vo.id, Id = vo.contentOnShelves, ConfigId = vo.contentOnShelves, Type = vo.largeTABID[0],
+                Count = count, Price = price, PlayerId = seller, Status = 1, ServerId = Accounts.ServerId,
+                EndTime = 3 * 86400, ItemInfo = new PropItemInfo { Id = s_nextGoods, ConfigId = vo.contentOnShelves, Count = count },
+                OtherPlayer = new PBSimplePlayerInfo { RoleId = seller, RoleName = name, ServerId = Accounts.ServerId, ServerName = Accounts.ServerName },
+            };
+            s_trade[g.UniqueId] = g;
+            return g;
+        }
+
+        /// <summary>The goods on sale, as every role sees them.</summary>
+        void SendTradeHouse()
+        {
+            var ack = new AckTradeHouseInfo { BoothCount = 4, AppointCount = 3, BeAppointCount = 3, CrossOpen = 7 * 86400 };
+            lock (s_trade)
+            {
+                var rows = Exchange;  // read once, with the made-up sellers' goods
+                ack.Goods.AddRange(s_trade.Values);
+            }
+            m_send(5402, ack);
+        }
+
+        /// <summary>Buys count of one goods: the buyer pays the seller in the row's coin and gets the item.</summary>
+        void TradeBuy(int uniqueId, int count)
+        {
+            lock (s_trade)
+            {
+                if (!s_trade.TryGetValue(uniqueId, out PBTradeHouseGoodInfo g) || count <= 0 || count > g.Count || m_role == null || g.PlayerId == m_role.Id)
+                {
+                    m_send(182, new AckTips { TipsId = ErrNoGoods, TipsContent = "" });
+                    return;
+                }
+                int coin = Exchange.Find(v => v.id == g.Index).referencePricing[0][0];
+                if (!ChangeAttr(coin, -(long)g.Price * count))
+                {
+                    m_send(182, new AckTips { TipsId = ErrNoMoney, TipsContent = "" });
+                    return;
+                }
+                ChangeItem(g.ConfigId, count);
+                g.Count -= count;
+                g.ItemInfo.Count = g.Count;
+                if (g.Count == 0) s_trade.Remove(uniqueId);
+                s_deals.Add(new KeyValuePair<int, PBTradeHouseBuyRecord>(m_role.Id, new PBTradeHouseBuyRecord
+                {
+                    UniqueId = uniqueId, Index = g.Index, Type = g.Type, ConfigId = g.ConfigId, Count = count, Status = 1,
+                    Seller = g.PlayerId, SellerName = g.OtherPlayer.RoleName, Time = Accounts.NowSeconds() * 1000,
+                    Cost = { new KeyValueMap { AttrKey = coin, AttrValue = g.Price * count } },
+                }));
+                // The seller is paid: online through its session, else in its kept role.
+                foreach (GameSession other in Online.Keys)
+                    if (other.m_role != null && other.m_role.Id == g.PlayerId)
+                    {
+                        other.ChangeAttr(coin, (long)g.Price * count);
+                        other.SendTradeHouse();
+                    }
+                m_send(5414, new AckTradeHouseBuy { GoodInfo = g });
+            }
+            SendTradeHouse();
+        }
+
+        /// <summary>Takes the role's own goods off sale, back into its bag.</summary>
+        void TradeOffshelf(int uniqueId)
+        {
+            lock (s_trade)
+            {
+                if (!s_trade.TryGetValue(uniqueId, out PBTradeHouseGoodInfo g) || m_role == null || g.PlayerId != m_role.Id) return;
+                s_trade.Remove(uniqueId);
+                ChangeItem(g.ConfigId, g.Count);
+                m_send(5408, new AckTradeHouseOffshelf { UniqueId = uniqueId });
+            }
+            SendTradeHouse();
+        }
+
+        /// <summary>What the role bought.</summary>
+        AckTradeHouseRecord TradeRecords()
+        {
+            var ack = new AckTradeHouseRecord();
+            lock (s_trade)
+                foreach (var kv in s_deals)
+                    if (m_role != null && kv.Key == m_role.Id) ack.BuyRecord.Add(kv.Value);
+            return ack;
         }
 
         static readonly string[] s_rankNames = { "Mirelle", "Torvin", "Sabeth", "Quill", "Ondra", "Bastro", "Lyse", "Karn" };
