@@ -30,23 +30,55 @@ UI_T = r'((?:UI_\w+\.)?UI_\w+)'
 # What the code sets where the script can't follow it: controller pages by controller name, list items by
 # (class, list), and the children of a label that the code reaches by index.
 PAGES = {'enementCon': 4,  # the element slots (earth, water, fire, wind): 0..3 from an index or a type
-         'vipLevel': 11, 'ctrl_type': 5}  # VipWindow: the VIP id 1..10; AuctionNewWindow: an AuctionViewType
+         'vipLevel': 11, 'ctrl_type': 5,  # VipWindow: the VIP id 1..10; AuctionNewWindow: an AuctionViewType
+         ('UI_BagWindow', 'pageCtrl'): 4}  # the bag's four panels, opened by the page that Show is given
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
-         ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem'}
+         ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem',
+         ('UI_BagWindow', 'pageBtnList'): 'UI_Public.UI_tagButton_01',
+         ('UI_cnt_bar_wind', 'list_cell'): 'UI_Public.UI_gemHoleButton',  # the nature bars' pips
+         ('UI_TestGMWindow', 'paramList'): 'UI_ParamItem',
+         ('UI_NaturalAttrItem', 'attributeValue'): 'UI_NaturalAttr',
+         ('UI_WelfareWindow', 'tagButtonList'): 'UI_activityButton',  # the welfare window's tabs, read by index
+         ('UI_DungeonWindow', 'pageList'): 'UI_generalButton5', ('UI_DungeonPage1', 'difficultyList'): 'UI_generalButton5',
+         ('UI_MainCity.UI_ComChatInfo', 'list_chat'): 'UI_ComChatContent',  # MainChatViewNew renders the main city's chat line
+         ('UI_ComMainTaskAndTeamNew', 'list_task'): 'UI_TaskItem', ('UI_NpcTaskChatWindow', 'list_btns'): 'GButton',
+         ('UI_LevelPageView', 'pageList'): 'GButton',
+         ('UI_Award', 'list_reward'): 'UI_Public.UI_ItemPublicFrame', ('UI_Award', 'list_rewardExtra'): 'UI_Public.UI_ItemPublicFrame',
+         ('UI_CntGuide1', 'list_guide'): 'GButton'}
 ITEMS.update({(c, l): 'UI_Public.UI_littleTagButton' for c, l in [('UI_ShopWindow', 'pageBtnList'), ('UI_ShopWindow', 'roleShopGradeSelectListBtn'),
               ('UI_ShopWindow', 'roleShopAuraSelectListBtn'), ('UI_RankingView', 'rankingType')]})
 ITEMS[('UI_AuctionNewWindow', 'pageBtnList')] = 'UI_BtnTag'
 # Tab lists whose selected item sets a controller of their component (set in the editor), by (class, list).
 SELECT = {('UI_ShopWindow', 'pageBtnList'): 'pageCtrl', ('UI_RankingView', 'rankingType'): 'Ranking',
           ('UI_AuctionNewWindow', 'pageBtnList'): 'ctrl_type'}
-LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)}}  # GetChildAt(0): the title
+LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)},  # GetChildAt(0): the title
+          ('UI_PetSkillNewView', 'titleList'): {'skillTab': ('button', None), 'talentTab': ('button', None)},  # its two tabs
+          ('UI_PetNewWindow', 'pageBtnList'): {n: ('button', None) for n in ('attriBtn', 'runeBtn', 'aptitudeBtn', 'skillBtn', 'skinBtn')},
+          # a model holder reached as posComps[i].m_partnerModel (AddAnimator: model, touch, ctrl_model)
+          ('UI_partnerPosComp', 'partnerModel'): {'model': ('graph', None), 'touch': ('image', None), ('ctrl', 'ctrl_model'): ('component', None)}}
+# Buttons that the code looks up by a name it builds (string.Format), by class: names, their controllers.
+FORMED = {'UI_WorldPageView': (['n%d' % i for i in list(range(1, 15)) + list(range(101, 105))], ['isShowOccupy'])}
+CALLS = {'PetUtil': 'UI_Public.UI_petNewPropertyItem'}  # lists handed to these classes' methods: their item
+# Controllers that the code looks up by name on a component held as a plain GComponent: (class, controller).
+CTRLS = {('UI_BattleBtn', 'ctrl_state'), ('UI_BattleSkill', 'ctrl_state')}  # BattleWindow.RefreshRoleBtnState
+# The fighters' head bars that the battle scene builds (GameStone.BattleMgr) and BattleWindow reads by name:
+# (package, component) -> (controllers, 'child:kind[:component]', transitions).
+BUILT = {('UI_BattleHUD', 'BattleUnitSelect'): ('FightSelectShow orderCtrl', 'n4:text text_StandNumber:text image_FightSelect:graph', ''),
+         ('UI_BattleHUD', 'BattleUnitAttrs'): ('', ' '.join('n%d:loader' % i for i in range(10)), ''),
+         ('UI_BattleHUD', 'BattleUnitBar'): ('', 'title:text', ''),
+         ('UI_BattleHUD', 'BattleUnitHUD'): ('c1 outLineCtrl', 'battleSelect:component:BattleUnitSelect name:text playerHp:progressbar:BattleUnitBar '
+                                            'playerMp:progressbar:BattleUnitBar petHp:progressbar enemyHp:progressbar attrIcon1:loader attrIcon2:loader '
+                                            'attrObj:component:BattleUnitAttrs listPetStar:list listRidePetStar:list n25:movieclip n26:component', 'anim')}
 # Lists that hold items placed in the editor, by (class, list): how many (the nature bars' 10 slots, which
 # UIComNatureInfo.UpdateBar reads by index in the component that the bars use).
-FILLED = {('UI_GemMessageView', 'gemList'): 10,
+FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_cnt_bar_wind', 'list_cell'): 10,
           # the tabs that the shop, ranking and trade-house windows reach by index
           ('UI_ShopWindow', 'pageBtnList'): 8, ('UI_ShopWindow', 'roleShopGradeSelectListBtn'): 4,
           ('UI_ShopWindow', 'roleShopAuraSelectListBtn'): 3, ('UI_RankingView', 'rankingType'): 8,
-          ('UI_AuctionNewWindow', 'pageBtnList'): 5}
+          ('UI_AuctionNewWindow', 'pageBtnList'): 5, ('UI_WelfareWindow', 'tagButtonList'): 9,  # the welfare window's 9 tabs
+          ('UI_DungeonWindow', 'pageList'): 2, ('UI_DungeonPage1', 'difficultyList'): 2,  # the dungeon's pages, the tower's easy and hard
+          ('UI_BagWindow', 'pageBtnList'): 4,  # the bag's tabs, red dots by index
+          ('UI_CntGuide1', 'list_guide'): 3}  # the sprite's buttons 2000..2002
 # Children placed in the editor in an order that the code reads by index, by (class, list): MainCityNewWindow's
 # InitListBtns gives each button the id base + index, read as MainViewBtnNewType (None: a button no code names).
 M = 'UI_MainCityNewWindow'
@@ -60,7 +92,9 @@ ORDER = {(M, 'list_mainBtns1'): ['sysSettingButton', 'sysLookButton', 'sysContes
                                'NewLimitedTimeGift'],  # 500 .. 511
          (M, 'list_activityBtns'): [None, 'welfare', 'VipButton', None, 'lottery', 'timerActivity', 'btnJune',
                                     'activityDiscountButton', None, 'Treasure', 'monthCard', 'anniversaryButton', None,
-                                    'chronicleButton', 'perpetualActivities', None, 'warMakesButton', None]}  # 3999 .. 4016
+                                    'chronicleButton', 'perpetualActivities', None, 'warMakesButton', None],  # 3999 .. 4016
+         # ChatSystemWindow's tabs: the list's selected index is the ChatSelectType (0 All .. 8 Mail, 9 Camp)
+         ('UI_ChatSystemWindow', 'list_btns'): [None] * 9 + ['campBtn']}
 LABELS.update({('UI_VipLevelView', 'vip%d' % i): {'icon': ('loader', None), 'title': ('text', None)} for i in range(1, 11)})
 
 
@@ -155,6 +189,8 @@ def param_lookups(texts):
                     found.setdefault(key, {}).setdefault(i, set()).add(
                         ({'Child': 'child', 'Controller': 'ctrl', 'Transition': 'trans'}[what], name, kind))
                 for t in re.findall(r'\b' + v + r'\s+as\s+' + UI_T + r'|\(\s*' + UI_T + r'\s*\)\s*' + v + r'\b', body):
+                    if re.search(r'\b' + v + r'\s+is\s+' + ''.join(t).replace('.', r'\.') + r'\b', body):
+                        continue  # a cast after a type test: the method takes other kinds too
                     found.setdefault(key, {}).setdefault(i, set()).add(('as', ''.join(t), None))
                 for n, a in re.findall(r'\b' + v + r'\s*\.\s*GetChildAt\s*\(\s*(\d+)\s*\)\s*\.\s*(as\w+)', body):
                     found.setdefault(key, {}).setdefault(i, set()).add(('at', int(n), AS.get(a, 'component')))
@@ -189,6 +225,9 @@ def main():
     byurl = {c.url: c for c in comps.values()}
     lookups = {}  # (comp, child name) -> {name looked up in it: (kind, src)}
     texts = [read(f) for f in glob.glob(os.path.join(SRC, '**', '*.cs'), recursive=True)]
+    # Names given as constants of PublicName: their text.
+    consts = dict(re.findall(r'\bconst\s+string\s+(\w+)\s*=\s*("\w+")', read(os.path.join(SRC, 'PublicName.cs'))))
+    texts = [re.sub(r'\bPublicName\.(\w+)\b', lambda m: consts.get(m.group(1), m.group(0)), t) for t in texts]
     enums = {}  # 'Enum.Member' -> value, for pages selected as (int)Enum.Member
     for name, body in re.findall(r'\benum\s+(\w+)[^{;]*\{([^}]*)\}', '\n'.join(texts)):
         v = -1
@@ -199,6 +238,11 @@ def main():
             v = int(m.group(2)) if m.group(2) else v + 1
             enums[name + '.' + m.group(1)] = v
     named = set()  # (pkg, name) of the objects that the code creates by name
+    views = {}  # view class -> (namespace, UI_ type that its getUiWindow names, usings)
+    for text in texts:
+        for cls, t in re.findall(r'\bclass\s+(\w+)\s*:\s*UIViewBase\b(?:(?!\bclass\s).)*?getUiWindow\s*<\s*((?:UI_\w+\.)?UI_\w+)\s*>', text, re.S):
+            m = re.search(r'^namespace\s+(\w+)', text, re.M)
+            views[cls] = (m.group(1) if m else '', t, re.findall(r'^\s*using\s+(UI_\w+)\s*;', text, re.M))
     params = param_lookups(texts)  # (method name, parameter count) -> {argument index: {(what, name, kind)}}
     pnames = sorted({n for n, _ in params})
     late = []  # x = chain as UI_X;: taken after the other casts, where they leave the child open
@@ -247,12 +291,29 @@ def main():
             v = int(v) if v.isdigit() else enums.get('.'.join(v[5:].strip().split('.')[-2:])) if v[0] == '(' else v.strip('"')
             if r and r[1][2:] in r[0].ctrls.values() and v is not None:
                 r[0].pages.setdefault(r[1][2:], set()).add(v)
-        for chain, fn, at in scan(CHAIN + r'\s*\.\s*itemRenderer\s*=\s*(?:new\s+ListItemRenderer\s*\(\s*)?(\w+)', text):
+        for cls, chain, at in scan(r'\b(' + '|'.join(CALLS) + r')\.\w+\s*\(\s*' + CHAIN, text):
             r = walk(vars_, chain, usings, at)
-            body = re.search(r'\b' + fn + r'\s*\(\s*int\s+\w+\s*,\s*(?:FairyGUI\.)?GObject\s+(\w+)\s*\)\s*\{(.{0,600})', text, re.S)
+            if r and kid(*r) and kid(*r)[1] == 'list' and kid(*r)[3] is None:
+                kid(*r)[3] = resolve(comps, ns, CALLS[cls]).url
+        for chain, name, at in scan(CHAIN + r'\s*\.\s*GetController\s*\(\s*"(\w+)"\s*\)', text):
+            r = walk(vars_, chain, usings, at)
+            if r and kid(*r) and kid(*r)[1] in COMPS:
+                lookups.setdefault((r[0], kid(*r)[0]), {}).setdefault(('ctrl', name), ('component', None))
+        for chain, fn, at in scan(CHAIN + r'\s*\.\s*itemRenderer\s*=\s*(?:new\s+ListItemRenderer\s*\(\s*)?(?:this\.)?\(?\s*(\w+)', text):
+            r = walk(vars_, chain, usings, at)
+            # a method, or a lambda written in place: (int index, GObject obj) => { ... }
+            body = re.search(r'\b' + fn + r'\s*\(\s*int\s+\w+\s*,\s*(?:FairyGUI\.)?GObject\s+(\w+)\s*\)\s*\{(.{0,600})', text, re.S) \
+                if fn != 'int' else re.compile(r'\(\s*int\s+\w+\s*,\s*(?:FairyGUI\.)?GObject\s+(\w+)\s*\)\s*=>\s*\{(.{0,600})', re.S).match(text, at + len(chain) + text[at + len(chain):].index('('))
             cast = body and re.search(r'\(\s*((?:UI_\w+\.)?UI_\w+)\s*\)\s*' + body.group(1) + r'\b|\b' + body.group(1) + r'\s+as\s+((?:UI_\w+\.)?UI_\w+)', body.group(2))
             item = cast and resolve(comps, ns, cast.group(1) or cast.group(2), usings)
+            if body and not cast and re.search(r'\bsetItemData\s*\(\s*' + body.group(1) + r'\b', body.group(2)):
+                item = resolve(comps, ns, 'UI_ItemPublicFrame')  # what setItemData fills
             if r and item and kid(*r) and kid(*r)[1] == 'list':
+                kid(*r)[3] = item.url
+        # A list's items taken by index and cast (list.GetChildAt(i) as UI_X): its items are UI_X.
+        for chain, t, at in scan(CHAIN + r'\s*\.\s*GetChildAt\s*\([^()]*\)\s+as\s+' + UI_T, text):
+            r, item = walk(vars_, chain, usings, at), resolve(comps, ns, t, usings)
+            if r and item and kid(*r) and kid(*r)[1] == 'list' and kid(*r)[3] is None:
                 kid(*r)[3] = item.url
         for var, cast, chain, name, as1, as2, at in scan(r'(?:\b(\w+)\s*=\s*)?(?:\(\s*((?:FairyGUI\.)?G\w+|(?:UI_\w+\.)?UI_\w+)\s*\)\s*)?' + CHAIN + r'(?:\s+as\s+[\w.]+\s*\))?\s*(?:\.\s*asCom\s*)?\.\s*GetChild\s*\(\s*"(\w+)"\s*\)(?:\s*\.\s*(as\w+)|\s*\)?\s+as\s+(?:FairyGUI\.)?([\w.]+))?', text):
             r = walk(vars_, chain, usings, at)
@@ -263,10 +324,13 @@ def main():
                 names = lookups.setdefault((r[0], kid(*r)[0]), {})
                 if name not in names or names[name][1] is None and (got[1] or names[name][0] == 'component'):
                     names[name] = got
-        for v, what, name in re.findall(r'\b(\w+)\s*\.\s*Get(Child|Controller)\s*\(\s*"(\w+)"\s*\)', text):
+        for v, what, name in re.findall(r'\b(\w+)\s*\.\s*Get(Child|Controller|Transition)\s*\(\s*"(\w+)"\s*\)', text):
             c = (vars_.get(v) or [(0, None)])[-1][1]
             if c and what == 'Child':
                 c.add_kid(name, 'component')
+            elif c and what == 'Transition':
+                if name not in c.trans.values():
+                    c.trans[max(list(c.trans) + [-1]) + 1] = name
             elif c and name not in c.ctrls.values():
                 c.ctrls[max(list(c.ctrls) + [-1]) + 1] = name
         for chain, n, a, at in scan(CHAIN + r'\s*\.\s*GetChildAt\s*\(\s*(\d+)\s*\)\s*\.\s*(as\w+)', text):
@@ -281,6 +345,9 @@ def main():
                 m = got and re.fullmatch(CHAIN, a)
                 targets = [walk(vars_, m.group(1), usings, at)] if m else []
                 if got and not m and re.fullmatch(r'\w+', a):
+                    start = max(0, at - 10000)  # a variable set from a chain before the call: var head = item.m_head;
+                    for g in re.finditer(r'\b' + a + r'\s*=\s*' + CHAIN + r'\s*;', text[start:at]):
+                        targets.append(walk(vars_, g.group(1), usings, start + g.start()))
                     before = text[:at][-2000:]
                     for n in re.findall(r'\b' + a + r'\s*=\s*[\w.]+\s*\.\s*GetChild\s*\(\s*(\w+)\s*\)', before):
                         pre = re.findall(r'\b' + n + r'\s*=\s*"(\w+)"\s*\+', before)  # a name variable: "player" + index
@@ -303,13 +370,23 @@ def main():
                             key = name if what == 'child' else (what, name)
                             names.setdefault(key, (kind, None))
         late += [(vars_, usings, ns) + m for m in scan(r'=\s*' + CHAIN + r'\s+as\s+((?:UI_\w+\.)?UI_\w+)\s*;', text)]
-        for chain, t, at in scan(r'\(\s*' + CHAIN + r'\s+as\s+((?:UI_\w+\.)?UI_\w+)\s*\)', text) + \
+        # A view handed its component by Init(window.m_x, ...) gets it as the UI_ type that its getUiWindow<UI_T>() names.
+        for v, chain, at in scan(r'\b(\w+)\s*\.\s*Init\s*\(\s*' + CHAIN + r'\s*[,)]', text):
+            t = re.search(r'\b(\w+)\s+' + v + r'\s*[;=]|\b' + v + r'\s*=\s*new\s+(\w+)\s*\(', text)
+            r, sub = walk(vars_, chain, usings, at), t and views.get(t.group(1) or t.group(2))
+            sub = sub and resolve(comps, sub[0], sub[1], sub[2])
+            if r and kid(*r) and sub and kid(*r)[1] in COMPS and sub is not r[0]:
+                kid(*r)[1], kid(*r)[2] = KIND.get(sub.base, 'component'), sub.url
+        for chain, t, at in scan(r'[(,]\s*' + CHAIN + r'\s+as\s+((?:UI_\w+\.)?UI_\w+)\s*[),]', text) + \
                 [(b, a, at) for a, b, at in scan(r'\(\s*((?:UI_\w+\.)?UI_\w+)\s*\)\s*' + CHAIN + r'\b(?!\s*\.)', text)] + \
                 scan(CHAIN + r'\s*\.\s*As\s*<\s*((?:UI_\w+\.)?UI_\w+)\s*>', text):
             r, sub = walk(vars_, chain, usings, at), resolve(comps, ns, t, usings)
             k = r and kid(*r)
             if k and sub and k[2] is None and k[1] in COMPS and sub is not r[0]:
                 k[1], k[2] = KIND.get(sub.base, 'component'), sub.url
+    for cls, ctrl in sorted(CTRLS):
+        c = next(x for x in comps.values() if x.cls == cls)
+        c.ctrls[max(list(c.ctrls) + [-1]) + 1] = ctrl
     for vars_, usings, ns, chain, t, at in late:
         r, sub = walk(vars_, chain, usings, at), resolve(comps, ns, t, usings)
         k = r and kid(*r)
@@ -318,9 +395,24 @@ def main():
     for (cls, fld), names in LABELS.items():
         c = next(x for x in comps.values() if x.cls == cls)
         lookups.setdefault((c, fld), {}).update(names)
-    for (cls, fld), item in ITEMS.items():
+    for cls, (names, ctrls) in FORMED.items():
         c = next(x for x in comps.values() if x.cls == cls)
-        kid(c, 'm_' + fld)[3] = resolve(comps, c.ns, item).url
+        sub = Comp(c.ns, cls + '_built', 'GButton', c.pkg, c.name + '_built', c.url[:13] + 'x' + hashlib.md5(cls.encode()).hexdigest()[:5])
+        sub.ctrls = dict(enumerate(ctrls))
+        comps[(c.ns, sub.cls)] = byurl[sub.url] = sub
+        for n in names:  # a name that an unbound gap would get takes the gap's place
+            i = int(n[1:])
+            if i not in c.kids and i < max(c.kids):
+                c.kids[i] = [n, 'button', sub.url, None]
+            else:
+                c.add_kid(n, 'button', sub.url)
+    for (cls, fld), item in ITEMS.items():
+        for c in [resolve(comps, '', cls)] if '.' in cls else [x for x in comps.values() if x.cls == cls]:
+            sub = resolve(comps, c.ns, item)
+            if sub is None:  # a plain item of a base class (GButton): a component of its own
+                sub = Comp(c.ns, c.cls + '_' + fld, item, c.pkg, c.name + '_' + fld, c.url[:13] + 'x' + hashlib.md5((cls + fld).encode()).hexdigest()[:5])
+                comps[(c.ns, sub.cls)] = byurl[sub.url] = sub
+            kid(c, 'm_' + fld)[3] = sub.url
     # Children looked up by name: in the nested component, or in one that has them all, or in a new one.
     for (c, fld), names in lookups.items():
         k = kid(c, 'm_' + fld)
@@ -366,10 +458,19 @@ def main():
     for text in texts:
         for p in re.findall(r'\b(UI_\w+)\.UI_\w+Binder\.BindAll|(?:Add|AddPackage)\s*\(\s*"(UI_[A-Za-z]+)"|\bPackageName\.(UI_\w+)', text):
             pkgs.setdefault(''.join(p), [])
-    for p, n in sorted(named):
+    for p, n in sorted(named | set(BUILT)):
         if not any(c.name == n for c in pkgs.get(p, [])):
             pid = pkgs[p][0].url[5:13] if pkgs.get(p) else hashlib.md5(p.encode()).hexdigest()[:8]
             pkgs.setdefault(p, []).append(Comp('', n, 'GComponent', p, n, 'ui://' + pid + 'x' + hashlib.md5(n.encode()).hexdigest()[:5]))
+    for (p, n), (ctrls, kids, trans) in BUILT.items():
+        c = next(x for x in pkgs[p] if x.name == n)
+        c.ctrls, c.trans = dict(enumerate(ctrls.split())), dict(enumerate(trans.split()))
+        for k in kids.split():
+            name, kind, sub = (k.split(':') + [None])[:3]
+            sub = sub and next(x for x in pkgs[p] if x.name == sub)
+            if sub:
+                sub.base = next(t for t, k in KIND.items() if k == kind)  # a bar extends progressbar
+            c.add_kid(name, kind, sub and sub.url)
     out = os.path.join(ROOT, 'assets', 'ui')
     os.makedirs(out, exist_ok=True)
     for pkg, cs in sorted(pkgs.items()):
@@ -381,7 +482,7 @@ def main():
             for i in range(max(list(c.ctrls) + [-1]) + 1):
                 n = c.ctrls.get(i, 'c%d' % i)
                 got = c.pages.get(n, set())
-                count = max([p + 1 for p in got if isinstance(p, int)] + [2, PAGES.get(n, 0)])
+                count = max([p + 1 for p in got if isinstance(p, int)] + [2, PAGES.get(n, 0), PAGES.get((c.cls, n), 0)])
                 pages = [str(j) for j in range(count)]
                 pages += sorted(p for p in got if isinstance(p, str) and p not in pages)
                 lines.append('    <controller name=%s pages=%s />' % (quoteattr(n), quoteattr(','.join(pages))))
