@@ -1,7 +1,7 @@
 /// <summary>
-/// Numbered in the order the code first names the values; no table or message gives the numbers.
+/// The trade house's goods types, as the listings read them (AuctionItemInfo.Type): 1 an item, 2 a pet.
 /// </summary>
 public static class AuctionBaseType
 {
-    public const int TYPE_PET = 1;
+    public const int TYPE_PET = 2;
 }
