@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using ILGame;
 using ProtoVO;
 
@@ -70,6 +71,7 @@ namespace GameServer
             On<ReqRank>(600, req => m_send(601, Ranking(req.Type)));
             // The trade house: goods that roles (and made-up sellers) put up, seen and bought by every role.
             On<ReqTradeHouseInfo>(5401, req => SendTradeHouse());
+            On<ReqTradeHouseOnshelf>(5405, req => TradeOnshelf(req));
             On<ReqTradeHouseBuy>(5413, req => TradeBuy(req.UniqueId, req.Count));
             On<ReqTradeHouseOffshelf>(5407, req => TradeOffshelf(req.UniqueId));
             On<ReqTradeHouseRecord>(5421, req => m_send(5422, TradeRecords()));
@@ -187,6 +189,23 @@ namespace GameServer
                     }
                 m_send(5414, new AckTradeHouseBuy { GoodInfo = g });
             }
+            SendTradeHouse();
+        }
+
+        /// <summary>Puts a stack of the role's bag (by its uid) on sale at a price within the row's bounds.</summary>
+        void TradeOnshelf(ReqTradeHouseOnshelf req)
+        {
+            BagEntry e = m_role == null || req.Goods.Count == 0 ? null : m_role.Bag.Values.FirstOrDefault(b => b.Uid == req.Goods[0].AttrKey);
+            ConfigStockExchangeVO vo = e == null ? null : Exchange.Find(v => v.contentOnShelves == e.ConfigId);
+            int count = req.Goods.Count == 0 ? 0 : req.Goods[0].AttrValue;
+            if (vo == null || count <= 0 || count > e.Count || req.Prices <= 0 || !ChangeItem(e.ConfigId, -count))
+            {
+                m_send(182, new AckTips { TipsId = ErrNoGoods, TipsContent = "" });
+                return;
+            }
+            PBTradeHouseGoodInfo g;
+            lock (s_trade) g = AddGoods(m_role.Id, m_role.Name, vo, count, req.Prices);
+            m_send(5406, new AckTradeHouseOnshelf { TradeInfo = g });
             SendTradeHouse();
         }
 
