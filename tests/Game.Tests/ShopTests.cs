@@ -67,6 +67,31 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TradeHouseListsGoodsAndBuyingPaysTheSellerPrice()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("trade_buy", "Dealer") + "wait 2\n");
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
+            object s = server.Session("Dealer");
+            LocalServer.Call(s, "ChangeAttr", 400101, 50L - LocalServer.Money(s, 400101));  // 50 stone coins
+            long herbs = LocalServer.Items(s, 160014);
+            // The main city's trade button; the goods on sale; the second (Herb, 20 each) bought through its notice.
+            host.Send("click list_leftBtns/btn2\nwait 3\ntree list_goods\nclick list_goods/#1\nwait 2\n" +
+                      "click Middle/#5/btn_buy\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400101) == 30), host.Output);
+            Assert.Equal(herbs + 1, LocalServer.Items(s, 160014));
+            host.Send("click list_goods/#1\nwait 2\nclick Middle/#5/btn_buy\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n" +
+                      "click list_goods/#1\nwait 2\nclick Middle/#5/btn_buy\nwait 1\nclick PopUp/#0/sureButton\nwait 2\ntree HUD\n");
+            string output = host.Finish();
+            MainCity.NoError(output);
+            Assert.Contains("name (GTextField) \"Herb\"", output);
+            Assert.Contains("priceNum (GTextField) \"20\"", output);
+            Assert.Contains("\"Not enough money\"", output);  // 10 left for the third
+            Assert.Equal(10L, LocalServer.Money(s, 400101));
+            Assert.Equal(herbs + 2, LocalServer.Items(s, 160014));
+        }
+
+        [Fact]
         public void RankingListsTheRolesAndMadeUpPlayersBestFirst()
         {
             using var server = ServerProcess.Start();
