@@ -324,6 +324,10 @@ def main():
                 names = lookups.setdefault((r[0], kid(*r)[0]), {})
                 if name not in names or names[name][1] is None and (got[1] or names[name][0] == 'component'):
                     names[name] = got
+        for v, name, cast, at in scan(r'\b(\w+)\s*\.\s*GetChild\s*\(\s*"(\w+)"\s*\)\s+as\s+(?:FairyGUI\.)?(G\w+)', text):
+            near = sorted((d for d in vars_.get(v, []) if d[0] <= at), key=lambda d: d[0])  # the declaration before it
+            if near and near[-1][1]:
+                near[-1][1].add_kid(name, KIND.get(cast, 'component'))
         for v, what, name in re.findall(r'\b(\w+)\s*\.\s*Get(Child|Controller|Transition)\s*\(\s*"(\w+)"\s*\)', text):
             c = (vars_.get(v) or [(0, None)])[-1][1]
             if c and what == 'Child':

@@ -10,6 +10,8 @@ namespace GameServer
     {
         /// <summary>What the role's paid payments added up to (ConfigPayVO.cumulativeRecharge each): the VIP progress.</summary>
         public int RechargeAmount;
+        /// <summary>The first-recharge rewards (ConfigExclusiveFirstCharge ids) that the role claimed.</summary>
+        public readonly HashSet<int> FirstChargeClaimed = new HashSet<int>();
         /// <summary>The VIP levels whose gift the role claimed.</summary>
         public readonly HashSet<int> VipClaimed = new HashSet<int>();
     }
@@ -17,14 +19,16 @@ namespace GameServer
     public partial class GameSession
     {
         /// <summary>Tips (ConfigTip rows): the payment was not made; VIP level not reached; VIP gift already claimed.</summary>
-        public const int TipUnpaid = 7505, TipVipLocked = 7506, TipVipClaimed = 7507;
+        public const int TipUnpaid = 7505, TipVipLocked = 7506, TipVipClaimed = 7507, TipNoRecharge = 7508;
         /// <summary>VipRewardStatus: 0 reached and not claimed; 1 not reached; 2 claimed.</summary>
         const int VipClaimable = 0, VipLocked = 1, VipActive = 2;
 
         static List<ConfigVIPUserVO> s_vips;
         static List<ConfigPayVO> s_pays;
+        static List<ConfigExclusiveFirstChargeVO> s_firstCharges;
 
         static List<ConfigVIPUserVO> Vips => s_vips ?? (s_vips = ShopTable("ConfigVIPUser", br => { var vo = new ConfigVIPUserVO(); vo.readFromBytes(br); return vo; }));
+        static List<ConfigExclusiveFirstChargeVO> FirstCharges => s_firstCharges ?? (s_firstCharges = ShopTable("ConfigExclusiveFirstCharge", br => { var vo = new ConfigExclusiveFirstChargeVO(); vo.readFromBytes(br); return vo; }));
         static List<ConfigPayVO> Pays => s_pays ?? (s_pays = ShopTable("ConfigPay", br => { var vo = new ConfigPayVO(); vo.readFromBytes(br); return vo; }));
 
         partial void RegisterRecharge()
@@ -33,6 +37,8 @@ namespace GameServer
             // The billing stand-in: a test payment is never made.
             On<ReqPayTest>(2752, req => m_send(182, new AckTips { TipsId = TipUnpaid, TipsContent = "" }));
             On<ReqActiveVIP>(2751, req => ClaimVip(req.Id));
+            On<ReqFirstChargePage>(7810, req => SendFirstCharge());
+            On<ReqFirstCharge>(7809, req => ClaimFirstCharge(req.ConfigId));
         }
 
         /// <summary>The role's VIP progress and the state of each level's gift.</summary>
@@ -73,6 +79,35 @@ namespace GameServer
             SendVip();
         }
 
+        /// <summary>The first-recharge rewards: 0 no recharge yet, 1 to claim, 2 claimed.</summary>
+        void SendFirstCharge()
+        {
+            if (m_role == null) return;
+            var ack = new AckFirstChargeState();
+            foreach (ConfigExclusiveFirstChargeVO v in FirstCharges)
+                ack.FirstChargeInfos.Add(new PBFirstChargeInfo
+                {
+                    ConfigId = v.id, IsShow = true, EndTime = 0,
+                    Status = m_role.FirstChargeClaimed.Contains(v.id) ? 2 : m_role.RechargeAmount > 0 ? 1 : 0,
+                });
+            m_send(7808, ack);
+        }
+
+        /// <summary>Gives a first-recharge reward once, after a recharge; without one it is refused with a tip.</summary>
+        void ClaimFirstCharge(int id)
+        {
+            ConfigExclusiveFirstChargeVO v = FirstCharges.FirstOrDefault(x => x.id == id);
+            if (m_role == null || v == null) return;
+            if (m_role.RechargeAmount == 0 || m_role.FirstChargeClaimed.Contains(id))
+            {
+                m_send(182, new AckTips { TipsId = m_role.RechargeAmount == 0 ? TipNoRecharge : TipVipClaimed, TipsContent = "" });
+                return;
+            }
+            m_role.FirstChargeClaimed.Add(id);
+            foreach (List<int> r in v.reward) ChangeItem(r[0], r[1]);
+            SendFirstCharge();
+        }
+
         /// <summary>
         /// A payment made: the recharge's diamonds and VIP progress. Billing is not rebuilt, so nothing in the
         /// stand-in calls this; only a test's own call does, to show the client's paid path.
@@ -84,6 +119,7 @@ namespace GameServer
             m_role.RechargeAmount += pay.cumulativeRecharge;
             ChangeItem(pay.item, pay.award);
             SendVip();
+            SendFirstCharge();
         }
     }
 }

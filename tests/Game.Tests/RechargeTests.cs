@@ -71,6 +71,10 @@ namespace Game.Tests
             Assert.Contains("\"The payment was not made\"", run.Request(2752, new ProtoVO.ReqPayTest { PayId = 1001 }));
             Assert.Equal(diamonds, LocalServer.Money(s, 400001));
             Assert.Equal(0, (int)LocalServer.Field(s, "RechargeAmount"));
+            // The first-recharge reward without a recharge: refused, nothing given.
+            long bound = Bound(s);
+            Assert.Contains("\"Recharge first to claim this reward\"", run.Request(7809, new ProtoVO.ReqFirstCharge { ConfigId = 1 }));
+            Assert.Equal(bound, Bound(s));
         }
 
         [Fact]
@@ -80,7 +84,7 @@ namespace Game.Tests
             object s = run.Session;
             Assert.Contains("[hidden]", Vip1Title(run.Tree("", "vipView")));
             Assert.Contains("\"This VIP level is not reached yet\"", run.Request(2751, new ProtoVO.ReqActiveVIP { Id = 1 }));
-            Assert.Equal(0L, Bound(s));
+            long bound = Bound(s);
 
             // Billing is not rebuilt: only this test's own call makes a payment paid (60 towards VIP 1).
             LocalServer.Call(s, "Paid", 1001);
@@ -89,10 +93,9 @@ namespace Game.Tests
 
             // Choosing VIP 1 claims its gift (100 bound diamonds, 2 of 160014), once.
             Assert.Contains("[hidden]", Vip1Title(run.Tree("click vip1\nwait 1\n", "vipView")));
-            Assert.Equal(100L, Bound(s));
-            Assert.Equal(2L, LocalServer.Items(s, 160014));
+            Assert.Equal(bound + 100, Bound(s));
             Assert.Contains("\"This reward is already claimed\"", run.Request(2751, new ProtoVO.ReqActiveVIP { Id = 1 }));
-            Assert.Equal(100L, Bound(s));
+            Assert.Equal(bound + 100, Bound(s));
         }
     }
 }

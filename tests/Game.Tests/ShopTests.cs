@@ -22,10 +22,11 @@ namespace Game.Tests
             Assert.True(host.WaitFor("OpenWinClass:ShopWindow"), host.Output);
             object s = server.Session("Buyer");
             LocalServer.Call(s, "ChangeAttr", 400001, 30L - LocalServer.Money(s, 400001));  // the role holds 30 diamonds
+            long herbs = LocalServer.Items(s, 160014);
             // The diamond tab lists the shop rows with the first (160014 for 10) selected: buy 2 of it.
             host.Send("tree shopItemList2\nclick counter/addBtn\nclick buyBtn\nwait 1\n");
             Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400001) == 10), host.Output);
-            Assert.Equal(2L, LocalServer.Items(s, 160014));
+            Assert.Equal(herbs + 2, LocalServer.Items(s, 160014));
             // Two more cost 20: refused with the code's tip, nothing taken.
             host.Send("click buyBtn\nwait 1\ntree HUD\n");
             string output = host.Finish();
@@ -33,7 +34,7 @@ namespace Game.Tests
             Assert.Contains("count (GTextField) \"10\"", output);
             Assert.Contains("\"Not enough money\"", output);
             Assert.Equal(10L, LocalServer.Money(s, 400001));
-            Assert.Equal(2L, LocalServer.Items(s, 160014));
+            Assert.Equal(herbs + 2, LocalServer.Items(s, 160014));
         }
 
         [Fact]
@@ -59,10 +60,11 @@ namespace Game.Tests
             Assert.Contains("\"Choose a count of at least 1\"", buy(1, 101, 0));
             Assert.Contains("\"These goods are not sold here\"", buy(1, 999, 1));
             Assert.Equal(1000L, LocalServer.Money(s, 400001));
+            long bundles = LocalServer.Items(s, 160024);
             buy(1, 102, 2);                                                     // the limit is 2, 50 each
             Assert.Contains("\"Sold out: the purchase limit is reached\"", buy(1, 102, 1));
             Assert.Equal(900L, LocalServer.Money(s, 400001));
-            Assert.Equal(2L, LocalServer.Items(s, 160024));
+            Assert.Equal(bundles + 2, LocalServer.Items(s, 160024));
             MainCity.NoError(host.Finish());
         }
 
