@@ -22,10 +22,11 @@ namespace Game.Tests
             Assert.True(host.WaitFor("OpenWinClass:ShopWindow"), host.Output);
             object s = server.Session("Buyer");
             LocalServer.Call(s, "ChangeAttr", 400001, 30L - LocalServer.Money(s, 400001));  // the role holds 30 diamonds
+            long herbs = LocalServer.Items(s, 160014);
             // The diamond tab lists the shop rows with the first (160014 for 10) selected: buy 2 of it.
             host.Send("tree shopItemList2\nclick counter/addBtn\nclick buyBtn\nwait 1\n");
             Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400001) == 10), host.Output);
-            Assert.Equal(2L, LocalServer.Items(s, 160014));
+            Assert.Equal(herbs + 2, LocalServer.Items(s, 160014));
             // Two more cost 20: refused with the code's tip, nothing taken.
             host.Send("click buyBtn\nwait 1\ntree HUD\n");
             string output = host.Finish();
@@ -33,7 +34,7 @@ namespace Game.Tests
             Assert.Contains("count (GTextField) \"10\"", output);
             Assert.Contains("\"Not enough money\"", output);
             Assert.Equal(10L, LocalServer.Money(s, 400001));
-            Assert.Equal(2L, LocalServer.Items(s, 160014));
+            Assert.Equal(herbs + 2, LocalServer.Items(s, 160014));
         }
 
         [Fact]
@@ -59,11 +60,37 @@ namespace Game.Tests
             Assert.Contains("\"Choose a count of at least 1\"", buy(1, 101, 0));
             Assert.Contains("\"These goods are not sold here\"", buy(1, 999, 1));
             Assert.Equal(1000L, LocalServer.Money(s, 400001));
+            long bundles = LocalServer.Items(s, 160024);
             buy(1, 102, 2);                                                     // the limit is 2, 50 each
             Assert.Contains("\"Sold out: the purchase limit is reached\"", buy(1, 102, 1));
             Assert.Equal(900L, LocalServer.Money(s, 400001));
-            Assert.Equal(2L, LocalServer.Items(s, 160024));
+            Assert.Equal(bundles + 2, LocalServer.Items(s, 160024));
             MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
+        public void TradeHouseListsGoodsAndBuyingPaysTheSellerPrice()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("trade_buy", "Dealer") + "wait 2\n");
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
+            object s = server.Session("Dealer");
+            LocalServer.Call(s, "ChangeAttr", 400101, 50L - LocalServer.Money(s, 400101));  // 50 stone coins
+            long herbs = LocalServer.Items(s, 160014);
+            // The main city's trade button; the goods on sale; the second (Herb, 20 each) bought through its notice.
+            host.Send("click list_leftBtns/btn2\nwait 3\ntree list_goods\nclick list_goods/#1\nwait 2\n" +
+                      "click Middle/#5/btn_buy\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400101) == 30), host.Output);
+            Assert.Equal(herbs + 1, LocalServer.Items(s, 160014));
+            host.Send("click list_goods/#1\nwait 2\nclick Middle/#5/btn_buy\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n" +
+                      "click list_goods/#1\nwait 2\nclick Middle/#5/btn_buy\nwait 1\nclick PopUp/#0/sureButton\nwait 2\ntree HUD\n");
+            string output = host.Finish();
+            MainCity.NoError(output);
+            Assert.Contains("name (GTextField) \"Herb\"", output);
+            Assert.Contains("priceNum (GTextField) \"20\"", output);
+            Assert.Contains("\"Not enough money\"", output);  // 10 left for the third
+            Assert.Equal(10L, LocalServer.Money(s, 400101));
+            Assert.Equal(herbs + 2, LocalServer.Items(s, 160014));
         }
 
         [Fact]
