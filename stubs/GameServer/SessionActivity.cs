@@ -198,8 +198,9 @@ namespace GameServer
         {
             NewDay();
             Role r = m_role;
-            var ids = ActivityTables.Questions.Keys.ToList();
-            while (r.QuizIds.Count < QuizLength && ids.Count > 0) r.QuizIds.Add(ids[s_rnd.Next(ids.Count)]);
+            // The rows in a random order, again and again until the day's count.
+            var ids = ActivityTables.Questions.Keys.OrderBy(id => s_rnd.Next()).ToList();
+            while (r.QuizIds.Count < QuizLength && ids.Count > 0) r.QuizIds.Add(ids[r.QuizIds.Count % ids.Count]);
             var ack = new AckQuestions { RightCount = r.QuizRight, TotalCount = r.QuizIds.Count, CurrentIndex = r.QuizIndex, GiftState = r.QuizGift ? 1 : 0 };
             ack.QuestionList.AddRange(r.QuizIds);
             m_send(2702, ack);

@@ -1,0 +1,78 @@
+using System.Linq;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>The day's activities, the check-in, the online lottery and the quiz, through the host from the main city.</summary>
+    public class ActivityTests
+    {
+        const string Daily = "click list_leftBtns/#0\nwait 2\n";
+        const string Welfare = "click list_activityBtns/welfare\nwait 2\n";
+
+        static int Count(ServerProcess server, string text)
+        {
+            return server.Log.Split('\n').Count(l => l.Contains(text));
+        }
+
+        [Fact]
+        public void DailyActivitiesCountTheCheckInAndGiveTheReachedRewardOnce()
+        {
+            using var server = ServerProcess.Start();
+            string output = MainCity.Run(MainCity.Enter("daily_test", "Daily") + Daily + "tree Middle\n" +
+                "click activitiesList/#2/particiButton\nwait 2\nclick WelfareDailyCheckInView/signInButton\nwait 2\n" +
+                "click Middle/#5/Bg/closeButton\nwait 1\ntree Middle/#4\n" +
+                "click awardView/awardItemButton1\nwait 2\nclick awardView/awardItemButton1\nwait 2\n");
+            MainCity.NoError(output);
+            // The rows of ConfigActivitiesDaily with the role's progress; the level-30 row is locked.
+            Assert.Contains("#2 (UI_generalButton5) \"Challenge\"", output);
+            Assert.Contains("num (GTextField) \"0/3\"", output);
+            Assert.Contains("txtLevel (GTextField) \"Needs level 30\"", output);
+            // The check-in row opened the welfare window; checking in counted it and gave its points.
+            Assert.Contains("OpenWinClass:WelfareWindow", output);
+            Assert.Contains("num (GTextField) \"1/1\"", output);
+            Assert.Contains("activeAllNum (GTextField) \"10\"", output);
+            // The first reward (10 points) is claimed once; the second click only shows what it holds.
+            Assert.Equal(1, Count(server, "-> 2731"));
+            Assert.Contains("OpenWinClass:GiftBagItemListWindow", output);
+        }
+
+        [Fact]
+        public void CheckInGivesTheDaysRewardOnceADay()
+        {
+            using var server = ServerProcess.Start();
+            string output = MainCity.Run(MainCity.Enter("sign_test", "Signer") + Welfare + "tree Middle/#4/WelfareDailyCheckInView\n" +
+                "click WelfareDailyCheckInView/signInButton\nwait 2\nclick WelfareDailyCheckInView/signInButton\nwait 2\ntree HUD\n");
+            MainCity.NoError(output);
+            Assert.Contains("#6 (UI_signInAwardItem) \"Day 7\"", output);
+            Assert.Equal(2, Count(server, "-> 2742"));
+            // The second check-in of the day is refused with its tip.
+            Assert.Contains("\"Already claimed\"", output);
+        }
+
+        [Fact]
+        public void OnlineLotteryTakesTheSlotDrawnFromThePoolOnce()
+        {
+            using var server = ServerProcess.Start();
+            string output = MainCity.Run(MainCity.Enter("lottery_test", "Lucky") + Welfare + "click tagButtonList/#2\nwait 8\n" +
+                "click cnt_wheel_point/btn_click\nwait 12\nclick cnt_wheel_point/btn_click\nwait 6\n");
+            MainCity.NoError(output);
+            // The wheel stops on the slot that the stand-in drew (one of the pool row's 8) and takes it.
+            Assert.Matches(new Regex("旋转结束转盘结果id=[0-7],"), output);
+            Assert.Contains("OpenWinClass:RewardTipsWindow", output);
+            Assert.Equal(1, Count(server, "-> 3502"));
+        }
+
+        [Fact]
+        public void QuizOpensFromTheDayListAndChecksTheAnswer()
+        {
+            using var server = ServerProcess.Start();
+            string output = MainCity.Run(MainCity.Enter("quiz_test", "Quizzer") + Daily +
+                "click activitiesList/#0/particiButton\nwait 2\ntree Middle/#5/list_anwser\nclick list_anwser/#0\nwait 2\n");
+            MainCity.NoError(output);
+            Assert.Contains("OpenWinClass:AnswerWindow", output);
+            Assert.Contains("(UI_ComAnswer)", output);
+            Assert.True(server.Saw("<- 2704 AckAnswer"), server.Log);
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>The dungeons' tower, through the host from the main city.</summary>
+    public class EventsTests
+    {
+        [Fact]
+        public void TowerOpensFromTheDayListAndRefusesARoleBelowItsLevel()
+        {
+            using var server = ServerProcess.Start();
+            string output = MainCity.Run(MainCity.Enter("tower_test", "Climber") + "click list_leftBtns/#0\nwait 2\n" +
+                "click activitiesList/#1/particiButton\nwait 2\ntree Middle/#5/page1\nclick challengeBtn\nwait 2\n" +
+                "tree Middle/#5/page1/count\ntree HUD\n");
+            MainCity.NoError(output);
+            // The tower's page from the stand-in: the easy boss of ConfigElfIntroduce, 3 tries of 3 left.
+            Assert.Contains("bossName (GTextField) \"Spirit of Dawn\"", output);
+            Assert.Contains("challengeLv (GTextField) \"30\"", output);
+            // A level-1 role is refused with its tip: no fight, no try used, no result.
+            Assert.Contains("\"Your level is too low\"", output);
+            Assert.DoesNotContain("count (GTextField) \"2 / 3\"", output);
+            Assert.False(server.Saw("<- 3205"), server.Log);
+        }
+    }
+}
