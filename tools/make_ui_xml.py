@@ -33,6 +33,7 @@ PAGES = {'enementCon': 4}  # the element slots (earth, water, fire, wind): 0..3 
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem',
          ('UI_WelfareWindow', 'tagButtonList'): 'UI_activityButton',  # the welfare window's tabs, read by index
+         ('UI_Welfare.UI_CheckInAwardItem', 'awardList'): 'UI_ItemPublicFrame',  # a lambda renderer that setItemData fills
          ('UI_DungeonWindow', 'pageList'): 'UI_generalButton5', ('UI_DungeonPage1', 'difficultyList'): 'UI_generalButton5'}
 LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)}}  # GetChildAt(0): the title
 # Lists that hold items placed in the editor, by (class, list): how many (the nature bars' 10 slots, which
@@ -310,7 +311,7 @@ def main():
         c = next(x for x in comps.values() if x.cls == cls)
         lookups.setdefault((c, fld), {}).update(names)
     for (cls, fld), item in ITEMS.items():
-        c = next(x for x in comps.values() if x.cls == cls)
+        c = next(x for x in comps.values() if cls in (x.cls, x.ns + '.' + x.cls))
         kid(c, 'm_' + fld)[3] = resolve(comps, c.ns, item).url
     # Children looked up by name: in the nested component, or in one that has them all, or in a new one.
     for (c, fld), names in lookups.items():
