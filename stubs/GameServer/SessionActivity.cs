@@ -28,6 +28,8 @@ namespace GameServer
         public readonly List<int> QuizIds = new List<int>();
         public int QuizIndex, QuizRight;
         public bool QuizGift;
+        /// <summary>The social rewards (ConfigSocial types) taken, once each.</summary>
+        public readonly HashSet<int> SocialRewards = new HashSet<int>();
     }
 
     /// <summary>The config rows that the activities read (assets/data).</summary>
@@ -39,6 +41,7 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigMoreDayRewardsVO> Streaks = Read<ConfigMoreDayRewardsVO>("ConfigMoreDayRewards", (vo, br) => vo.readFromBytes(br), vo => vo.day);
         public static readonly Dictionary<int, ConfigQuestionVO> Questions = Read<ConfigQuestionVO>("ConfigQuestion", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigLanguageVO> Texts = Read<ConfigLanguageVO>("ConfigLanguage", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigSocialVO> Socials = Read<ConfigSocialVO>("ConfigSocial", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigActivityDropsVO> Drops = Read<ConfigActivityDropsVO>("ConfigActivityDrops", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
 
         public static Dictionary<int, T> Read<T>(string table, Action<T, BinaryReader> read, Func<T, int> key) where T : new()
@@ -150,6 +153,14 @@ namespace GameServer
                 m_role.QuizGift = true;
                 if (m_role.QuizRight > 0) ChangeItem(QuizRewardItem, m_role.QuizRight);
                 DailyDone(DailyQuiz);
+            });
+            // The rating's reward (8102, EvaluateWindow): its ConfigSocial row's rewards, once.
+            On<ReqGetSocialReward>(8102, req =>
+            {
+                bool ok = ActivityTables.Socials.TryGetValue(req.Type, out var vo) && m_role.SocialRewards.Add(req.Type);
+                if (ok) foreach (var r in vo.rewards) ChangeItem(r[0], r[1]);
+                else Tip(TipClaimed);
+                m_send(8103, new AckGetSocialReward { Success = ok });
             });
             // Take an activity's reward (3502): the online lottery's drawn slot, once the role has been online long enough.
             On<ReqActivityTakeReward>(3502, req =>

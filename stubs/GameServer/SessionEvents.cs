@@ -41,14 +41,8 @@ namespace GameServer
         static readonly Dictionary<string, int> s_towerRivals = s_names.Take(5).Select((n, i) => new { n, i })
             .ToDictionary(x => x.n, x => 4000 - x.i * 700 + new Random().Next(200));
 
-        /// <summary>
-        /// Starts a fight against these ConfigEnemy ids on the battle's stand-in (SessionBattle.cs), setting started;
-        /// without it the tower's damage is settled at once.
-        /// </summary>
-        partial void StartEventFight(List<int> enemyIds, ref bool started);
-
         /// <summary>The arena's fights a day, the score a win gives (a loss takes half), and the ConfigEnemy id that stands for a rival in the fight.</summary>
-        const int ArenaTriesADay = 10, ArenaWinScore = 20, ArenaRivalEnemy = 2001;
+        const int ArenaTriesADay = 10, ArenaWinScore = 20, ArenaRivalEnemy = 2102;
 
         partial void RegisterEvents()
         {
@@ -70,8 +64,8 @@ namespace GameServer
                 string rival = s_names[s_rnd.Next(s_names.Length)];
                 int rivalScore = Math.Max(0, score + s_rnd.Next(-40, 41));
                 m_send(3309, new AckArenaMatchState { State = 0 });
-                bool started = false;
-                StartEventFight(new List<int> { ArenaRivalEnemy }, ref started);
+                // The fight itself runs on the battle's stand-in; the score follows the stand-in's rule below.
+                StartBattle(new[] { ArenaRivalEnemy }, null);
                 m_role.ArenaTries++;
                 // The stand-in's rule: the higher score wins more often (50% at the same score, 1% a point apart).
                 bool win = s_rnd.Next(100) < Math.Clamp(50 + score - rivalScore, 10, 90);
@@ -91,8 +85,8 @@ namespace GameServer
                 if (m_role.TowerTries >= TowerTriesADay || !EventTables.TowerBosses.TryGetValue(mode, out var boss)) { Tip(TipNotOpen); return; }
                 m_role.TowerTries++;
                 DailyDone(DailyTower);
-                bool started = false;
-                StartEventFight(new List<int> { boss.model }, ref started);
+                // The boss fight runs on the battle's stand-in; the try's damage is settled at once.
+                StartBattle(new[] { boss.model }, null);
                 TowerResult(mode, TowerDamage(mode));
                 SendTowerPage();
             });
