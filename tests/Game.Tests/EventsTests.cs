@@ -21,5 +21,23 @@ namespace Game.Tests
             Assert.DoesNotContain("count (GTextField) \"2 / 3\"", output);
             Assert.False(server.Saw("<- 3205"), server.Log);
         }
+
+        [Fact]
+        public void TowerTryAtItsLevelFightsTheBossAndShowsTheDamage()
+        {
+            using var server = ServerProcess.Start();
+            // The GM window's "add levels" (ConfigGM row 4) brings the role to level 30; the rating window opens on it.
+            string output = MainCity.Run(MainCity.Enter("tower_win", "Victor") +
+                "click GmBtn\nwait 1\nclick GmBtnList/#3\ntype paramList/#0/ParamInput 29\nclick SendBtn\nwait 1\nclick GmBtn\nwait 1\n" +
+                "click list_stars/#3\nclick btn_submit\nwait 1\nclick list_leftBtns/#0\nwait 2\n" +
+                "click activitiesList/#1/particiButton\nwait 2\nclick challengeBtn\nwait 3\ntree Middle\n");
+            MainCity.NoError(output);
+            Assert.Contains("OpenWinClass:EvaluateWindow", output);
+            Assert.True(server.Saw("<- 8103 AckGetSocialReward"), server.Log);
+            // The try starts the boss fight on the battle stand-in; the damage and its result come back.
+            Assert.True(server.Saw("<- 801 AckBattleEnter"), server.Log);
+            Assert.Contains("OpenWinClass:BattleDungeonResultWindow", output);
+            Assert.Matches("maxHurt \\(GTextField\\) \"[1-9][0-9]*\"", output);
+        }
     }
 }
