@@ -73,6 +73,7 @@ BUILT = {('UI_BattleHUD', 'BattleUnitSelect'): ('FightSelectShow orderCtrl', 'n4
 # Lists that hold items placed in the editor, by (class, list): how many (the nature bars' 10 slots, which
 # UIComNatureInfo.UpdateBar reads by index in the component that the bars use).
 FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_EvaluateWindow', 'list_stars'): 5,  # the rating's five stars
+          ('UI_ArenaRankingWindow', 'rewardBtnList'): 4,  # the arena's four reward buttons
           ('UI_cnt_bar_wind', 'list_cell'): 10,
           # the tabs that the shop, ranking and trade-house windows reach by index
           ('UI_ShopWindow', 'pageBtnList'): 8, ('UI_ShopWindow', 'roleShopGradeSelectListBtn'): 4,

@@ -59,7 +59,8 @@ namespace GameServer
                 if (ArenaSeasonLeft() <= 0) { m_send(3306, new AckArenaMatch { Code = TipNotOpen }); return; }
                 if (m_role.ArenaTries >= ArenaTriesADay) { m_send(3306, new AckArenaMatch { Code = TipNotReached }); return; }
                 m_send(3306, new AckArenaMatch { Code = 0 });
-                m_send(3309, new AckArenaMatchState { State = 1 });
+                // Match states as the screens read them: 2 matching (the match window opens), 0 found (it closes), 1 cancelled.
+                m_send(3309, new AckArenaMatchState { State = 2 });
                 int type = m_role.ArenaType, score = m_role.ArenaScore.GetValueOrDefault(type);
                 string rival = s_names[s_rnd.Next(s_names.Length)];
                 int rivalScore = Math.Max(0, score + s_rnd.Next(-40, 41));
@@ -74,7 +75,11 @@ namespace GameServer
                 if (m_role.ArenaFights.Count > 10) m_role.ArenaFights.RemoveAt(10);
                 SendArenaPage(0);
             });
-            On<ReqArenaCancelMatch>(3307, req => m_send(3308, new AckArenaCancelMatch { Code = 0 }));
+            On<ReqArenaCancelMatch>(3307, req =>
+            {
+                m_send(3308, new AckArenaCancelMatch { Code = 0 });
+                m_send(3309, new AckArenaMatchState { State = 1 });
+            });
             On<ReqElfTowerPage>(3201, req => SendTowerPage());
             // Challenge (3203): the role's level at least the code's ElfBattleLevel, a try left today.
             On<ReqElfTowerBattle>(3203, req =>
