@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>The dungeons' tower, through the host from the main city.</summary>
+    /// <summary>The dungeons' tower and the arena, through the host from the main city.</summary>
     public class EventsTests
     {
         [Fact]
@@ -38,6 +38,24 @@ namespace Game.Tests
             Assert.True(server.Saw("<- 801 AckBattleEnter"), server.Log);
             Assert.Contains("OpenWinClass:BattleDungeonResultWindow", output);
             Assert.Matches("maxHurt \\(GTextField\\) \"[1-9][0-9]*\"", output);
+        }
+
+        [Fact]
+        public void ArenaMatchesAgainstARivalAndCountsTheFight()
+        {
+            using var server = ServerProcess.Start();
+            const string Open = "tapnpc 200105\nwait 1\nclick list_btns/#0\nwait 2\n";
+            string output = MainCity.Run(MainCity.Enter("arena_test", "Gladius") + Open + "tree infoView\n" +
+                "click infoView/goRankBtn\nwait 3\n" + Open + "tree infoView/challngeNum\n");
+            MainCity.NoError(output);
+            // The week's season is open: the role's tier (ConfigRanking row 1) and its 10 fights a day.
+            Assert.Contains("rankTitleText (GTextField) \"Local 1v1 ranking\"", output);
+            Assert.Contains("rankText (TextureGLoader) \"Bronze\"", output);
+            Assert.Contains("challngeNum (GTextField) \"10\"", output);
+            // Matching opens the match window, finds a rival and starts the fight on the battle stand-in; one fight is used.
+            Assert.Contains("OpenWinClass:ArenaMatchWindow", output);
+            Assert.True(server.Saw("<- 801 AckBattleEnter"), server.Log);
+            Assert.Contains("challngeNum (GTextField) \"9\"", output);
         }
     }
 }
