@@ -72,7 +72,6 @@ namespace GameServer
         /// <summary>ConfigTip ids of the refusals: already claimed, not reached yet, not open, the role's level too low.</summary>
         public const int TipClaimed = 31001, TipNotReached = 31002, TipNotOpen = 31003, TipLevelLow = 31004;
 
-
         partial void RegisterActivity()
         {
             m_onEnter.Add(() =>
@@ -181,7 +180,7 @@ namespace GameServer
             return DateTimeOffset.FromUnixTimeSeconds(Accounts.NowSeconds()).UtcDateTime.Date;
         }
 
-        /// <summary>A new day clears the day's counts and claims.</summary>
+        /// <summary>A new day clears the day's counts, claims, quiz and lottery draw.</summary>
         void NewDay()
         {
             if (m_role.ActivityDay == Today()) return;
@@ -191,6 +190,7 @@ namespace GameServer
             m_role.QuizIds.Clear();
             m_role.QuizIndex = m_role.QuizRight = 0;
             m_role.QuizGift = false;
+            m_role.LotterySlot = -2;
         }
 
         static string Text(int langId)

@@ -1,4 +1,4 @@
-// Stands in for the game's server: the dungeons' spirit tower (its tries, damage, ranks and rewards) and the arena (season, matching against made-up players, score).
+// Stands in for the game's server: the dungeons' spirit tower (its tries, damage, rank and rewards) and the arena (season, matching against made-up players, score).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -27,9 +27,9 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigElfIntroduceVO> TowerBosses = ActivityTables.Read<ConfigElfIntroduceVO>("ConfigElfIntroduce", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         /// <summary>The tower's rules a mode (ConfigElfTowerRuler id = mode): turn is the rounds that the boss lasts.</summary>
         public static readonly Dictionary<int, ConfigElfTowerRulerVO> TowerRules = ActivityTables.Read<ConfigElfTowerRulerVO>("ConfigElfTowerRuler", (vo, br) => vo.readFromBytes(br), vo => vo.id);
-        /// <summary>Damage tiers (type 1: harm reached, Award given) and rank tiers.</summary>
         /// <summary>The arena's tiers: UpgradeTerm is the score that reaches it.</summary>
         public static readonly Dictionary<int, ConfigRankingVO> ArenaTiers = ActivityTables.Read<ConfigRankingVO>("ConfigRanking", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+        /// <summary>Damage tiers (type 1: harm reached, Award given) and rank tiers.</summary>
         public static readonly Dictionary<int, ConfigElfAwardVO> TowerAwards = ActivityTables.Read<ConfigElfAwardVO>("ConfigElfAward", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
     }
 
@@ -37,9 +37,8 @@ namespace GameServer
     {
         /// <summary>The tower's tries a day.</summary>
         const int TowerTriesADay = 3;
-        /// <summary>The made-up players of the tower's hard mode rank, with their damage.</summary>
-        static readonly Dictionary<string, int> s_towerRivals = s_names.Take(5).Select((n, i) => new { n, i })
-            .ToDictionary(x => x.n, x => 4000 - x.i * 700 + new Random().Next(200));
+        /// <summary>The made-up players of the tower's hard mode rank, with their damage (made on first use).</summary>
+        static Dictionary<string, int> s_towerRivals;
 
         /// <summary>The arena's fights a day, the score a win gives (a loss takes half), and the ConfigEnemy id that stands for a rival in the fight.</summary>
         const int ArenaTriesADay = 10, ArenaWinScore = 20, ArenaRivalEnemy = 2102;
@@ -94,16 +93,6 @@ namespace GameServer
                 StartBattle(new[] { boss.model }, null);
                 TowerResult(mode, TowerDamage(mode));
                 SendTowerPage();
-            });
-            On<ReqElfTowerRank>(3206, req =>
-            {
-                var ack = new AckElfTowerRank();
-                var ranks = TowerRanks();
-                for (int i = 0; i < ranks.Count && i < 10; i++)
-                    ack.Ranks.Add(new PBElfTowerRank { Rank = i + 1, Name = ranks[i].Key, Hurt = ranks[i].Value });
-                int mine = ranks.FindIndex(kv => kv.Key == m_role.Name);
-                ack.MyRank = new PBElfTowerRank { Rank = mine + 1, Name = m_role.Name, Hurt = mine < 0 ? 0 : ranks[mine].Value };
-                m_send(3207, ack);
             });
         }
 
@@ -174,6 +163,7 @@ namespace GameServer
         /// <summary>The rank of the hard mode: the made-up players and the roles that have tried, by damage.</summary>
         static List<KeyValuePair<string, int>> TowerRanks()
         {
+            s_towerRivals ??= s_names.Take(5).Select((n, i) => new { n, i }).ToDictionary(x => x.n, x => 4000 - x.i * 700 + s_rnd.Next(200));
             var all = new Dictionary<string, int>(s_towerRivals);
             foreach (Role r in Accounts.Roles.Values)
                 if (r.TowerBest.TryGetValue(2, out int h)) all[r.Name] = h;
