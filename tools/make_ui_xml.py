@@ -40,6 +40,7 @@ ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_NaturalAttrItem', 'attributeValue'): 'UI_NaturalAttr',
          ('UI_WelfareWindow', 'tagButtonList'): 'UI_activityButton',  # the welfare window's tabs, read by index
          ('UI_DungeonWindow', 'pageList'): 'UI_generalButton5', ('UI_DungeonPage1', 'difficultyList'): 'UI_generalButton5',
+         ('UI_Welfare.UI_CheckInAwardItem', 'awardList'): 'UI_Public.UI_ItemPublicFrame',  # a lambda renderer that setItemData fills
          ('UI_MainCity.UI_ComChatInfo', 'list_chat'): 'UI_ComChatContent',  # MainChatViewNew renders the main city's chat line
          ('UI_ComMainTaskAndTeamNew', 'list_task'): 'UI_TaskItem', ('UI_NpcTaskChatWindow', 'list_btns'): 'GButton',
          ('UI_LevelPageView', 'pageList'): 'GButton',
@@ -75,6 +76,8 @@ BUILT = {('UI_BattleHUD', 'BattleUnitSelect'): ('FightSelectShow orderCtrl', 'n4
 # Lists that hold items placed in the editor, by (class, list): how many (the nature bars' 10 slots, which
 # UIComNatureInfo.UpdateBar reads by index in the component that the bars use).
 FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_BagPetSkillLearningWindow', 'skillList'): 8, ('UI_cnt_bar_wind', 'list_cell'): 10,
+          ('UI_EvaluateWindow', 'list_stars'): 5,  # the rating's five stars
+          ('UI_ArenaRankingWindow', 'rewardBtnList'): 4,  # the arena's four reward buttons
           # the tabs that the shop, ranking and trade-house windows reach by index
           ('UI_ShopWindow', 'pageBtnList'): 8, ('UI_ShopWindow', 'roleShopGradeSelectListBtn'): 4,
           ('UI_ShopWindow', 'roleShopAuraSelectListBtn'): 3, ('UI_RankingView', 'rankingType'): 8,

@@ -1,4 +1,4 @@
-// Stands in for the game's server: the dungeons' spirit tower (its tries, damage, ranks and rewards) and the arena (season, matching against made-up players, score).
+// Stands in for the game's server: the dungeons' spirit tower (its tries, damage, rank and rewards) and the arena (season, matching against made-up players, score).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -27,9 +27,9 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigElfIntroduceVO> TowerBosses = ActivityTables.Read<ConfigElfIntroduceVO>("ConfigElfIntroduce", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         /// <summary>The tower's rules a mode (ConfigElfTowerRuler id = mode): turn is the rounds that the boss lasts.</summary>
         public static readonly Dictionary<int, ConfigElfTowerRulerVO> TowerRules = ActivityTables.Read<ConfigElfTowerRulerVO>("ConfigElfTowerRuler", (vo, br) => vo.readFromBytes(br), vo => vo.id);
-        /// <summary>Damage tiers (type 1: harm reached, Award given) and rank tiers.</summary>
         /// <summary>The arena's tiers: UpgradeTerm is the score that reaches it.</summary>
         public static readonly Dictionary<int, ConfigRankingVO> ArenaTiers = ActivityTables.Read<ConfigRankingVO>("ConfigRanking", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+        /// <summary>Damage tiers (type 1: harm reached, Award given) and rank tiers.</summary>
         public static readonly Dictionary<int, ConfigElfAwardVO> TowerAwards = ActivityTables.Read<ConfigElfAwardVO>("ConfigElfAward", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
     }
 
@@ -37,18 +37,11 @@ namespace GameServer
     {
         /// <summary>The tower's tries a day.</summary>
         const int TowerTriesADay = 3;
-        /// <summary>The made-up players of the tower's hard mode rank, with their damage.</summary>
-        static readonly Dictionary<string, int> s_towerRivals = s_names.Take(5).Select((n, i) => new { n, i })
-            .ToDictionary(x => x.n, x => 4000 - x.i * 700 + new Random().Next(200));
-
-        /// <summary>
-        /// Starts a fight against these ConfigEnemy ids on the battle's stand-in (SessionBattle.cs), setting started;
-        /// without it the tower's damage is settled at once.
-        /// </summary>
-        partial void StartEventFight(List<int> enemyIds, ref bool started);
+        /// <summary>The made-up players of the tower's hard mode rank, with their damage (made on first use).</summary>
+        static Dictionary<string, int> s_towerRivals;
 
         /// <summary>The arena's fights a day, the score a win gives (a loss takes half), and the ConfigEnemy id that stands for a rival in the fight.</summary>
-        const int ArenaTriesADay = 10, ArenaWinScore = 20, ArenaRivalEnemy = 2001;
+        const int ArenaTriesADay = 10, ArenaWinScore = 20, ArenaRivalEnemy = 2102;
 
         partial void RegisterEvents()
         {
@@ -65,13 +58,14 @@ namespace GameServer
                 if (ArenaSeasonLeft() <= 0) { m_send(3306, new AckArenaMatch { Code = TipNotOpen }); return; }
                 if (m_role.ArenaTries >= ArenaTriesADay) { m_send(3306, new AckArenaMatch { Code = TipNotReached }); return; }
                 m_send(3306, new AckArenaMatch { Code = 0 });
-                m_send(3309, new AckArenaMatchState { State = 1 });
+                // Match states as the screens read them: 2 matching (the match window opens), 0 found (it closes), 1 cancelled.
+                m_send(3309, new AckArenaMatchState { State = 2 });
                 int type = m_role.ArenaType, score = m_role.ArenaScore.GetValueOrDefault(type);
                 string rival = s_names[s_rnd.Next(s_names.Length)];
                 int rivalScore = Math.Max(0, score + s_rnd.Next(-40, 41));
                 m_send(3309, new AckArenaMatchState { State = 0 });
-                bool started = false;
-                StartEventFight(new List<int> { ArenaRivalEnemy }, ref started);
+                // The fight itself runs on the battle's stand-in; the score follows the stand-in's rule below.
+                StartBattle(new[] { ArenaRivalEnemy }, null);
                 m_role.ArenaTries++;
                 // The stand-in's rule: the higher score wins more often (50% at the same score, 1% a point apart).
                 bool win = s_rnd.Next(100) < Math.Clamp(50 + score - rivalScore, 10, 90);
@@ -80,7 +74,11 @@ namespace GameServer
                 if (m_role.ArenaFights.Count > 10) m_role.ArenaFights.RemoveAt(10);
                 SendArenaPage(0);
             });
-            On<ReqArenaCancelMatch>(3307, req => m_send(3308, new AckArenaCancelMatch { Code = 0 }));
+            On<ReqArenaCancelMatch>(3307, req =>
+            {
+                m_send(3308, new AckArenaCancelMatch { Code = 0 });
+                m_send(3309, new AckArenaMatchState { State = 1 });
+            });
             On<ReqElfTowerPage>(3201, req => SendTowerPage());
             // Challenge (3203): the role's level at least the code's ElfBattleLevel, a try left today.
             On<ReqElfTowerBattle>(3203, req =>
@@ -91,20 +89,10 @@ namespace GameServer
                 if (m_role.TowerTries >= TowerTriesADay || !EventTables.TowerBosses.TryGetValue(mode, out var boss)) { Tip(TipNotOpen); return; }
                 m_role.TowerTries++;
                 DailyDone(DailyTower);
-                bool started = false;
-                StartEventFight(new List<int> { boss.model }, ref started);
+                // The boss fight runs on the battle's stand-in; the try's damage is settled at once.
+                StartBattle(new[] { boss.model }, null);
                 TowerResult(mode, TowerDamage(mode));
                 SendTowerPage();
-            });
-            On<ReqElfTowerRank>(3206, req =>
-            {
-                var ack = new AckElfTowerRank();
-                var ranks = TowerRanks();
-                for (int i = 0; i < ranks.Count && i < 10; i++)
-                    ack.Ranks.Add(new PBElfTowerRank { Rank = i + 1, Name = ranks[i].Key, Hurt = ranks[i].Value });
-                int mine = ranks.FindIndex(kv => kv.Key == m_role.Name);
-                ack.MyRank = new PBElfTowerRank { Rank = mine + 1, Name = m_role.Name, Hurt = mine < 0 ? 0 : ranks[mine].Value };
-                m_send(3207, ack);
             });
         }
 
@@ -175,6 +163,7 @@ namespace GameServer
         /// <summary>The rank of the hard mode: the made-up players and the roles that have tried, by damage.</summary>
         static List<KeyValuePair<string, int>> TowerRanks()
         {
+            s_towerRivals ??= s_names.Take(5).Select((n, i) => new { n, i }).ToDictionary(x => x.n, x => 4000 - x.i * 700 + s_rnd.Next(200));
             var all = new Dictionary<string, int>(s_towerRivals);
             foreach (Role r in Accounts.Roles.Values)
                 if (r.TowerBest.TryGetValue(2, out int h)) all[r.Name] = h;

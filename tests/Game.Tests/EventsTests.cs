@@ -1,0 +1,61 @@
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>The dungeons' tower and the arena, through the host from the main city.</summary>
+    public class EventsTests
+    {
+        [Fact]
+        public void TowerOpensFromTheDayListAndRefusesARoleBelowItsLevel()
+        {
+            using var server = ServerProcess.Start();
+            string output = MainCity.Run(MainCity.Enter("tower_test", "Climber") + "click list_leftBtns/#0\nwait 2\n" +
+                "click activitiesList/#1/particiButton\nwait 2\ntree Middle/#5/page1\nclick challengeBtn\nwait 2\n" +
+                "tree Middle/#5/page1/count\ntree HUD\n");
+            MainCity.NoError(output);
+            // The tower's page from the stand-in: the easy boss of ConfigElfIntroduce, 3 tries of 3 left.
+            Assert.Contains("bossName (GTextField) \"Spirit of Dawn\"", output);
+            Assert.Contains("challengeLv (GTextField) \"30\"", output);
+            // A level-1 role is refused with its tip: no fight, no try used, no result.
+            Assert.Contains("\"Your level is too low\"", output);
+            Assert.DoesNotContain("count (GTextField) \"2 / 3\"", output);
+            Assert.False(server.Saw("<- 3205"), server.Log);
+        }
+
+        [Fact]
+        public void TowerTryAtItsLevelFightsTheBossAndShowsTheDamage()
+        {
+            using var server = ServerProcess.Start();
+            // The GM window's "add levels" (ConfigGM row 4) brings the role to level 30; the rating window opens on it.
+            string output = MainCity.Run(MainCity.Enter("tower_win", "Victor") +
+                "click GmBtn\nwait 1\nclick GmBtnList/#3\ntype paramList/#0/ParamInput 29\nclick SendBtn\nwait 1\nclick GmBtn\nwait 1\n" +
+                "click list_stars/#3\nclick btn_submit\nwait 1\nclick list_leftBtns/#0\nwait 2\n" +
+                "click activitiesList/#1/particiButton\nwait 2\nclick challengeBtn\nwait 3\ntree Middle\n");
+            MainCity.NoError(output);
+            Assert.Contains("OpenWinClass:EvaluateWindow", output);
+            Assert.True(server.Saw("<- 8103 AckGetSocialReward"), server.Log);
+            // The try starts the boss fight on the battle stand-in; the damage and its result come back.
+            Assert.True(server.Saw("<- 801 AckBattleEnter"), server.Log);
+            Assert.Contains("OpenWinClass:BattleDungeonResultWindow", output);
+            Assert.Matches("maxHurt \\(GTextField\\) \"[1-9][0-9]*\"", output);
+        }
+
+        [Fact]
+        public void ArenaMatchesAgainstARivalAndCountsTheFight()
+        {
+            using var server = ServerProcess.Start();
+            const string Open = "tapnpc 200106\nwait 1\nclick list_btns/#0\nwait 2\n";
+            string output = MainCity.Run(MainCity.Enter("arena_test", "Gladius") + Open + "tree infoView\n" +
+                "click infoView/goRankBtn\nwait 3\n" + Open + "tree infoView/challngeNum\n");
+            MainCity.NoError(output);
+            // The week's season is open: the role's tier (ConfigRanking row 1) and its 10 fights a day.
+            Assert.Contains("rankTitleText (GTextField) \"Local 1v1 ranking\"", output);
+            Assert.Contains("rankText (TextureGLoader) \"Bronze\"", output);
+            Assert.Contains("challngeNum (GTextField) \"10\"", output);
+            // Matching opens the match window, finds a rival and starts the fight on the battle stand-in; one fight is used.
+            Assert.Contains("OpenWinClass:ArenaMatchWindow", output);
+            Assert.True(server.Saw("<- 801 AckBattleEnter"), server.Log);
+            Assert.Contains("challngeNum (GTextField) \"9\"", output);
+        }
+    }
+}
