@@ -52,7 +52,9 @@ ORDER = {(M, 'list_mainBtns1'): ['sysSettingButton', 'sysLookButton', 'sysContes
                                     'activityDiscountButton', None, 'Treasure', 'monthCard', 'anniversaryButton', None,
                                     'chronicleButton', 'perpetualActivities', None, 'warMakesButton', None],  # 3999 .. 4016
          # ChatSystemWindow's tabs: the list's selected index is the ChatSelectType (0 All .. 8 Mail, 9 Camp)
-         ('UI_ChatSystemWindow', 'list_btns'): [None] * 9 + ['campBtn']}
+         ('UI_ChatSystemWindow', 'list_btns'): [None] * 9 + ['campBtn'],
+         ('UI_TeamListWindow', 'list_btn_teams'): ['teamBtn', None]}  # the team list tab, the invite tab (red dot 801)
+ORDER_ITEM = {('UI_TeamListWindow', 'list_btn_teams'): 'UI_littleTagButton_02'}  # else the main city's button
 
 
 class Comp:
@@ -342,7 +344,12 @@ def main():
                 got[max(list(got) + [-1]) + 1] = name
     for (cls, fld), names in ORDER.items():
         c = next(x for x in comps.values() if x.cls == cls)
-        sub, common = byurl[kid(c, 'm_' + fld)[2]], next(x for x in comps.values() if x.cls == 'UI_ButtonMainCityCommon').url
+        k = kid(c, 'm_' + fld)
+        if k[2] is None:  # a list of its own for the items
+            sub = Comp(c.ns, c.cls + '_' + fld, 'GList', c.pkg, c.name + '_' + fld)
+            sub.url = k[2] = c.url[:13] + 'x' + hashlib.md5(sub.name.encode()).hexdigest()[:5]
+            comps[(c.ns, sub.cls)] = byurl[sub.url] = sub
+        sub, common = byurl[k[2]], next(x for x in comps.values() if x.cls == ORDER_ITEM.get((cls, fld), 'UI_ButtonMainCityCommon')).url
         have = list(sub.kids.values())
         kids = [next((k for k in have if k[0] == n), None) or [n or 'btn%d' % i, 'button', common, None] for i, n in enumerate(names)]
         kids += [k for k in have if k[0] not in names]

@@ -15,7 +15,8 @@ namespace GameStone
         public GObject thingUI;
         /// <summary>The name plate above the thing (name, title, server, family boss bar).</summary>
         public GComponent nameLable = UIPackage.CreateObject("UI_Common", "Lb_Name").asCom;
-        public GComponent headStatueComponent;
+        /// <summary>The mark above the head (team leader, trade); its "contrullor" picks the mark.</summary>
+        public GComponent headStatueComponent = HeadStatue();
         public GComponent mheadStatueComponent;
         /// <summary>The title shown above the name (an image or a text on a background).</summary>
         public GComponent titleHeadStatueComponent = UIPackage.CreateObject("UI_Components", "TitleHead").asCom;
@@ -31,6 +32,13 @@ namespace GameStone
         public uint animationDataId { get { return m_aniId; } }
 
         public SpriteRenderer spriteRenderer { get { return animator.spriteRenderer; } }
+
+        static GComponent HeadStatue()
+        {
+            var com = new GComponent();
+            com.AddController(new Controller("contrullor", new[] { "0", "1" }));
+            return com;
+        }
 
         public void InitAnimation(uint aniId)
         {
