@@ -32,7 +32,9 @@ UI_T = r'((?:UI_\w+\.)?UI_\w+)'
 PAGES = {'enementCon': 4}  # the element slots (earth, water, fire, wind): 0..3 from an index or a type
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem',
-         ('UI_MainCity.UI_ComChatInfo', 'list_chat'): 'UI_ComChatContent'}  # MainChatViewNew renders the main city's chat line
+         ('UI_MainCity.UI_ComChatInfo', 'list_chat'): 'UI_ComChatContent',  # MainChatViewNew renders the main city's chat line
+         ('UI_RoleDetailsView', 'list_btns'): 'UI_ComItemChatButton',  # the card's action buttons (GButton)
+         ('UI_ComBtnList', 'list_btns'): 'UI_Public.UI_generalButton'}  # the team member menu (AddItemFromPool().asButton)
 LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)}}  # GetChildAt(0): the title
 # Lists that hold items placed in the editor, by (class, list): how many (the nature bars' 10 slots, which
 # UIComNatureInfo.UpdateBar reads by index in the component that the bars use).
@@ -54,7 +56,7 @@ ORDER = {(M, 'list_mainBtns1'): ['sysSettingButton', 'sysLookButton', 'sysContes
          # ChatSystemWindow's tabs: the list's selected index is the ChatSelectType (0 All .. 8 Mail, 9 Camp)
          ('UI_ChatSystemWindow', 'list_btns'): [None] * 9 + ['campBtn'],
          ('UI_TeamListWindow', 'list_btn_teams'): ['teamBtn', None]}  # the team list tab, the invite tab (red dot 801)
-ORDER_ITEM = {('UI_TeamListWindow', 'list_btn_teams'): 'UI_littleTagButton_02'}  # else the main city's button
+ORDER_ITEM = {('UI_TeamListWindow', 'list_btn_teams'): 'UI_littleTagButton_02', ('UI_ChatSystemWindow', 'list_btns'): 'UI_ComItemChatButton'}  # else the main city's button
 
 
 class Comp:
@@ -300,7 +302,7 @@ def main():
                         for what, name, kind in [g for g in got if g[0] != 'as']:
                             key = name if what == 'child' else (what, name)
                             names.setdefault(key, (kind, None))
-        for chain, t, at in scan(r'\(\s*' + CHAIN + r'\s+as\s+((?:UI_\w+\.)?UI_\w+)\s*\)', text) + \
+        for chain, t, at in scan(r'(?:\(|=)\s*' + CHAIN + r'\s+as\s+((?:UI_\w+\.)?UI_\w+)\s*[);]', text) + \
                 [(b, a, at) for a, b, at in scan(r'\(\s*((?:UI_\w+\.)?UI_\w+)\s*\)\s*' + CHAIN + r'\b(?!\s*\.)', text)] + \
                 scan(CHAIN + r'\s*\.\s*As\s*<\s*((?:UI_\w+\.)?UI_\w+)\s*>', text):
             r, sub = walk(vars_, chain, usings, at), resolve(comps, ns, t, usings)
