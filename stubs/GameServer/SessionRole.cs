@@ -1,5 +1,9 @@
 // Stands in for the game's server: the role's own numbers (attributes, money, level and exp), its settings and GM commands.
+using System;
 using System.Collections.Generic;
+using System.IO;
+using ILGame;
+using ProtoVO;
 
 namespace GameServer
 {
@@ -9,13 +13,42 @@ namespace GameServer
         public readonly Dictionary<int, long> Attrs = new Dictionary<int, long>();
         public int Level = 1;
         public long Exp;
+        /// <summary>System settings (PBSystemSettingType key -> value), as the client last set them.</summary>
+        public readonly Dictionary<int, int> Settings = new Dictionary<int, int>();
+        /// <summary>The password lock: null while none is set.</summary>
+        public string Password, PasswordHint;
+        /// <summary>Title ids won (ConfigTitle rows) and the one worn (0: none).</summary>
+        public readonly List<int> Titles = new List<int>();
+        public int WearLook, WearAttr;
+        /// <summary>Unlocked point plans (ConfigAttributePoint ids: below 200 nature, earth/water/fire/wind; else talent, vit/str/tgh/dex).</summary>
+        public readonly Dictionary<int, Plan> Plans = new Dictionary<int, Plan>();
+        public int NaturePlan, TalentPlan;
+        /// <summary>The automatic points: the ConfigAutoAddPoint/ConfigPointScheme id (-1 custom, 0 none) and the vit/str/tgh/dex weights.</summary>
+        public int AutoId;
+        public int[] AutoWeights = new int[4];
+        public bool AutoAddSetting;
+    }
+
+    public class Plan
+    {
+        public string Name = "";
+        public int[] Values = new int[4];
     }
 
     public partial class GameSession
     {
+        /// <summary>Free attribute points that each level gained gives (the stand-in's own rule; no table holds it).</summary>
+        const int PointsPerLevel = 4;
+        /// <summary>Codes of the refusals, shown by the client through ConfigTip.</summary>
+        const int CodeNoPoints = 1102, CodeNoItem = 1103, CodeWrongPassword = 1104;
+
+        static readonly Dictionary<string, object> s_rows = new Dictionary<string, object>();
+        bool m_gmHooked;
+
         /// <summary>
         /// Changes one attribute of the role (money is one, by the key that the client reads); false, changing
-        /// nothing, when it would fall below 0. Other features pay and give money through this.
+        /// nothing, when it would fall below 0. Other features pay and give money through this. The client is told
+        /// with AckUpdatePlayerInfo (151), which RoleData.Update merges into its attributes.
         /// </summary>
         public bool ChangeAttr(int key, long delta)
         {
@@ -24,17 +57,432 @@ namespace GameServer
             long now = AttrValue(key) + delta;
             if (now < 0) return false;
             r.Attrs[key] = now;
+            SendAttrs();
             return true;
         }
 
-        /// <summary>Gives the role exp (rewards of tasks, battles, ...).</summary>
+        /// <summary>Gives the role exp (rewards of tasks, battles, ...), raising its level by the ConfigExp rows.</summary>
         public void AddExp(long exp)
         {
-            if (m_role != null) m_role.Exp += exp;
+            Role r = m_role;
+            if (r == null || exp <= 0) return;
+            r.Exp += exp;
+            int levels = 0;
+            while (ExpRow(r.Level) is ConfigExpVO row && ExpRow(r.Level + 1) != null && r.Exp >= row.exp)
+            {
+                r.Exp -= row.exp;
+                r.Level++;
+                levels++;
+            }
+            if (levels > 0)
+            {
+                int gained = levels * PointsPerLevel, sum = 0;
+                foreach (int w in r.AutoWeights) sum += w;
+                // With automatic points on, the points gained go by the weights (the rest of the division to vit).
+                if (sum > 0 && r.AutoId != 0)
+                {
+                    int given = 0;
+                    for (int i = 3; i >= 0; i--)
+                    {
+                        int add = i == 0 ? gained - given : gained * r.AutoWeights[i] / sum;
+                        r.Attrs[i + 1] = AttrValue(i + 1) + add;
+                        given += add;
+                    }
+                }
+                else r.Attrs[ConfigDefinitionVO.freepoint] = AttrValue(ConfigDefinitionVO.freepoint) + gained;
+            }
+            var info = new PBPlayerInfo { Level = r.Level, Exp = r.Exp, MaxExp = ExpRow(r.Level)?.exp ?? 0 };
+            AddAttrs(info.Attributes);
+            m_send(151, new AckUpdatePlayerInfo { Playinfo = info });
+        }
+
+        partial void FillPlayerInfo(PBPlayerInfo info)
+        {
+            Role r = m_role;
+            if (r.Plans.Count == 0)
+            {
+                // The first plan of each kind comes unlocked and in use, holding the elements chosen at creation.
+                r.Plans[101] = new Plan { Values = new[] { AttrValue(5), AttrValue(6), AttrValue(7), AttrValue(8) } };
+                r.Plans[201] = new Plan();
+                r.NaturePlan = 101;
+                r.TalentPlan = 201;
+            }
+            info.Level = r.Level;
+            info.Exp = r.Exp;
+            info.MaxExp = ExpRow(r.Level)?.exp ?? 0;
+            info.TitleId = r.WearLook;
+            info.TalentsScheme = Scheme();
+            info.StoneCoin = AttrValue(ConfigDefinitionVO.stone_coin);
+            info.ShellCoin = AttrValue(ConfigDefinitionVO.shell);
+            FillPlans(info);
+            info.Attributes.Clear();
+            AddAttrs(info.Attributes);
+            foreach (KeyValueMap kv in info.Attributes)
+            {
+                if (kv.AttrKey == ConfigDefinitionVO.maxHp) info.MaxHp = info.Hp = kv.AttrValue;
+                if (kv.AttrKey == ConfigDefinitionVO.maxMp) info.MaxMp = info.Mp = kv.AttrValue;
+            }
         }
 
         partial void RegisterRole()
         {
+            // The attribute panel: every attribute, since the client zeroes the ones left out.
+            On<ReqPlayerAttr>(166, req =>
+            {
+                var ack = new AckPlayerAttr { Code = 0 };
+                AddAttrs(ack.Attrs);
+                m_send(167, ack);
+            });
+            On<ReqAddPoint>(152, AddPoint);
+            On<ReqModifyNickName>(156, Rename);
+            On<ReqSystemSettingItem>(702, req =>
+            {
+                if (m_role == null) return;
+                m_role.Settings[req.Key] = req.Value;
+                m_send(703, new AckSystemSettingItem { Code = 0 });
+            });
+            On<ReqConfirmPwdLock>(720, req => SetPassword(null, req.Password, req.PointOut));
+            On<ReqConfirmPwdModifyPwd>(723, req => SetPassword(req.OldPwd, req.Password, req.PointOut));
+            On<ReqConfirmPwdUnLock>(722, req => SetPassword(req.Password, null, null));
+            On<ReqConfirmPwdVerify>(724, req =>
+            {
+                if (m_role?.Password != null && req.Password == m_role.Password) m_send(725, new AckConfirmPwdVerify());
+                else m_send(182, new AckTips { TipsId = CodeWrongPassword });
+            });
+            On<ReqWearTitle>(170, req =>
+            {
+                if (m_role == null || (req.TitleId != 0 && !m_role.Titles.Contains(req.TitleId))) return;
+                if (req.WearType == 0) m_role.WearLook = req.TitleId;
+                else m_role.WearAttr = req.TitleId;
+                SendTitles();
+            });
+            On<ReqPointInfo>(171, req => SendPointInfo());
+            // The automatic points: a preset/scheme id with its weights, or all zeros to clear.
+            On<ReqAutoPointOpen>(158, req =>
+            {
+                if (m_role == null) return;
+                m_role.AutoId = req.ConfigId;
+                m_role.AutoWeights = new[] { req.Vit, req.Str, req.Tgh, req.Dex };
+                // A point scheme (AddPointPlanWindow) comes as its id alone: its weights are its row's.
+                if (req.Vit + req.Str + req.Tgh + req.Dex == 0 && Row<ConfigPointSchemeVO>("ConfigPointScheme", req.ConfigId, v => v.ID) is ConfigPointSchemeVO row)
+                    foreach (List<int> kv in row.scheme)
+                        if (kv.Count > 1 && kv[0] >= 1 && kv[0] <= 4) m_role.AutoWeights[kv[0] - 1] = kv[1];
+                SendAutoPoint();
+                m_send(159, new AckAutoPointOpen { Code = 0 });
+            });
+            On<ReqAutoPointRest>(160, req =>
+            {
+                if (m_role == null) return;
+                m_role.AutoId = 0;
+                m_role.AutoWeights = new int[4];
+                SendAutoPoint();
+                m_send(161, new AckAutoPointRest { Code = 0 });
+            });
+            On<ReqSettingAutoAddPoint>(195, req =>
+            {
+                if (m_role == null) return;
+                m_role.AutoAddSetting = req.State;
+                m_send(196, new AckSettingAutoAddPoint { State = req.State });
+            });
+            // Nature plans: 1 unlocks (for needMoney), 2 sets the four elements and uses the plan, 3 switches (for change).
+            On<ReqSxPoint>(173, req =>
+            {
+                int code = PlanOp(req.SxUsed, req.Status == 2 ? 3 : req.Status, req.Status == 2 ? new[] { req.Earth, req.Water, req.Fire, req.Wind } : null);
+                m_send(174, new AckSxPoint { Code = code });
+            });
+            // Talent plans: 1 unlocks, 2 switches.
+            On<ReqAdPoint>(175, req => m_send(176, new AckAdPoint { Code = PlanOp(req.AdUsed, req.Status == 2 ? 3 : req.Status, null) }));
+            On<ReqPointName>(177, req =>
+            {
+                bool ok = m_role != null && m_role.Plans.TryGetValue(req.Index, out Plan plan) && !string.IsNullOrWhiteSpace(req.PointName);
+                if (ok)
+                {
+                    m_role.Plans[req.Index].Name = req.PointName.Trim();
+                    SendPlans();
+                }
+                m_send(178, new AckPointName { Code = ok ? 0 : NameRefused("") });
+            });
+            m_onEnter.Add(() =>
+            {
+                SendSettings();
+                SendPassword();
+                SendTitles();
+                SendAutoPoint();
+                m_send(196, new AckSettingAutoAddPoint { State = m_role.AutoAddSetting });
+                HookGm();
+            });
+        }
+
+        /// <summary>Spends free points on the four base attributes; more than the role has free is refused.</summary>
+        void AddPoint(ReqAddPoint req)
+        {
+            int sum = req.Vit + req.Str + req.Tgh + req.Dex;
+            bool ok = m_role != null && req.Vit >= 0 && req.Str >= 0 && req.Tgh >= 0 && req.Dex >= 0
+                && sum > 0 && sum <= AttrValue(ConfigDefinitionVO.freepoint);
+            if (ok)
+            {
+                int[] add = { req.Vit, req.Str, req.Tgh, req.Dex };
+                for (int i = 0; i < 4; i++) m_role.Attrs[i + 1] = AttrValue(i + 1) + add[i];
+                m_role.Attrs[ConfigDefinitionVO.freepoint] = AttrValue(ConfigDefinitionVO.freepoint) - sum;
+                SendAttrs();
+            }
+            m_send(153, new AckAddPoint { Code = ok ? 0 : CodeNoPoints });
+        }
+
+        /// <summary>Renames the role for one rename item; an empty or taken name changes nothing.</summary>
+        void Rename(ReqModifyNickName req)
+        {
+            string name = (req.Name ?? "").Trim();
+            int code = m_role == null ? CodeNoItem : NameRefused(name);
+            if (code == 0 && (Array.IndexOf(ConfigAllControlVO.changeNameId, req.ItemConfigId) < 0 || !ChangeItem(req.ItemConfigId, -1)))
+                code = CodeNoItem;
+            if (code == 0)
+            {
+                m_role.Name = name;
+                m_send(151, new AckUpdatePlayerInfo { Playinfo = new PBPlayerInfo { RoleName = name } });
+            }
+            m_send(157, new AckModifyNickName { Code = code });
+        }
+
+        /// <summary>Unlocks (op 1) or switches to (op 3, setting the elements when given) a point plan.</summary>
+        int PlanOp(int id, int op, int[] values)
+        {
+            ConfigAttributePointVO cfg = Row<ConfigAttributePointVO>("ConfigAttributePoint", id, v => v.ID);
+            Role r = m_role;
+            if (r == null || cfg == null) return CodeNoItem;
+            bool unlocked = r.Plans.ContainsKey(id);
+            if (op == 1)
+            {
+                if (unlocked || r.Level < cfg.needLevel || !Pay(cfg.needMoney)) return CodeNoItem;
+                r.Plans[id] = new Plan();
+            }
+            else if (op == 3)
+            {
+                bool isNature = id < 200;
+                if (!unlocked || (id != (isNature ? r.NaturePlan : r.TalentPlan) && !Pay(cfg.change))) return CodeNoItem;
+                if (values != null) r.Plans[id].Values = values;
+                if (isNature)
+                {
+                    r.NaturePlan = id;
+                    int[] v = r.Plans[id].Values;
+                    // The elements of the plan in use are the role's: earth 5, water 6, fire 7, wind 8.
+                    for (int i = 0; i < 4; i++) r.Attrs[5 + i] = v[i];
+                }
+                else r.TalentPlan = id;
+            }
+            else return CodeNoItem;
+            SendPlans();
+            return 0;
+        }
+
+        /// <summary>Pays a cost [id, count]: currencies (ids ending in 1, the coin category that FGUIUtils.ParseItemCategory reads) from the attributes, else items.</summary>
+        bool Pay(List<int> cost)
+        {
+            if (cost == null || cost.Count < 2) return true;
+            return cost[0] % 10 == 1 ? ChangeAttr(cost[0], -cost[1]) : ChangeItem(cost[0], -cost[1]);
+        }
+
+        void SendAutoPoint()
+        {
+            Role r = m_role;
+            var cfg = new AckAutoPointConfig { ConfigId = r.AutoId };
+            for (int i = 0; i < 4; i++) cfg.Attributes.Add(new KeyValueMap { AttrKey = i + 1, AttrValue = r.AutoWeights[i] });
+            m_send(162, cfg);
+            var info = new PBPlayerInfo { TalentsScheme = Scheme() };
+            m_send(151, new AckUpdatePlayerInfo { Playinfo = info });
+        }
+
+        PBTalentsScheme Scheme()
+        {
+            Role r = m_role;
+            int id = Row<ConfigPointSchemeVO>("ConfigPointScheme", r.AutoId, v => v.ID) == null ? 0 : r.AutoId;
+            return new PBTalentsScheme { SchemeId = id, Vit = r.AutoWeights[0], Str = r.AutoWeights[1], Tgh = r.AutoWeights[2], Dex = r.AutoWeights[3] };
+        }
+
+        void SendPlans()
+        {
+            var info = new PBPlayerInfo();
+            FillPlans(info);
+            AddAttrs(info.Attributes);
+            m_send(151, new AckUpdatePlayerInfo { Playinfo = info });
+            SendPointInfo();
+        }
+
+        void FillPlans(PBPlayerInfo info)
+        {
+            Role r = m_role;
+            foreach (var kv in r.Plans)
+            {
+                int[] v = kv.Value.Values;
+                if (kv.Key < 200)
+                    info.ElementSchemes.Add(new PBElementScheme { Id = kv.Key, Name = kv.Value.Name, Earth = v[0], Water = v[1], Fire = v[2], Wind = v[3] });
+                else
+                    info.TalentAllocationSchemes.Add(new PBTalentAllocationScheme
+                    {
+                        Id = kv.Key, Name = kv.Value.Name, TalentsScheme = new PBTalentsScheme(),
+                        Vit = AttrValue(1), Str = AttrValue(2), Tgh = AttrValue(3), Dex = AttrValue(4),
+                    });
+            }
+            info.EnableElementSchemeId = r.NaturePlan;
+            info.EnableTalentAllocationSchemeId = r.TalentPlan;
+        }
+
+        /// <summary>The three nature (101-103) and three talent (201-203) plans of the role screen's plan page.</summary>
+        void SendPointInfo()
+        {
+            Role r = m_role;
+            if (r == null) return;
+            var ack = new AckPointInfo { SxUsed = r.NaturePlan, AdUsed = r.TalentPlan };
+            for (int i = 0; i < 3; i++)
+            {
+                r.Plans.TryGetValue(101 + i, out Plan n);
+                r.Plans.TryGetValue(201 + i, out Plan t);
+                var sx = i == 0 ? ack.SxAttrs1 : i == 1 ? ack.SxAttrs2 : ack.SxAttrs3;
+                var ad = i == 0 ? ack.AdAttrs1 : i == 1 ? ack.AdAttrs2 : ack.AdAttrs3;
+                for (int k = 0; k < 4; k++)
+                {
+                    sx.Add(new KeyValueMap { AttrKey = 5 + k, AttrValue = n?.Values[k] ?? 0 });
+                    ad.Add(new KeyValueMap { AttrKey = 1 + k, AttrValue = t == null ? 0 : AttrValue(1 + k) });
+                }
+                string sxName = n?.Name ?? "", adName = t?.Name ?? "";
+                int sxState = n == null ? 1 : 0, adState = t == null ? 1 : 0;
+                if (i == 0) { ack.SxName1 = sxName; ack.AdName1 = adName; }
+                if (i == 1) { ack.SxName2 = sxName; ack.SxState2 = sxState; ack.AdName2 = adName; ack.AdState2 = adState; }
+                if (i == 2) { ack.SxName3 = sxName; ack.SxState3 = sxState; ack.AdName3 = adName; ack.AdState3 = adState; }
+            }
+            m_send(172, ack);
+        }
+
+        void SetPassword(string old, string password, string hint)
+        {
+            Role r = m_role;
+            if (r == null) return;
+            if (r.Password != old)
+            {
+                m_send(182, new AckTips { TipsId = CodeWrongPassword });
+                return;
+            }
+            r.Password = string.IsNullOrEmpty(password) ? null : password;
+            r.PasswordHint = r.Password == null ? null : hint;
+            SendPassword();
+        }
+
+        void SendPassword()
+        {
+            m_send(721, new AckConfirmPwdInfo { Status = m_role.Password == null ? 0 : 1, PointOut = m_role.PasswordHint ?? "" });
+        }
+
+        void SendSettings()
+        {
+            var ack = new AckSystemSetting();
+            foreach (var kv in m_role.Settings) ack.Items.Add(new KeyValueMap { AttrKey = kv.Key, AttrValue = kv.Value });
+            m_send(701, ack);
+        }
+
+        void SendTitles()
+        {
+            var ack = new AckTitleInfo { WearLook = m_role.WearLook, WearAttr = m_role.WearAttr };
+            var titles = ack.AckTitles;
+            foreach (int id in m_role.Titles) titles.Add(new KeyValueMap { AttrKey = id, AttrValue = 0 });
+            m_send(169, ack);
+        }
+
+        /// <summary>Tells the client all of the role's attributes.</summary>
+        void SendAttrs()
+        {
+            var info = new PBPlayerInfo { StoneCoin = AttrValue(ConfigDefinitionVO.stone_coin), ShellCoin = AttrValue(ConfigDefinitionVO.shell) };
+            AddAttrs(info.Attributes);
+            m_send(151, new AckUpdatePlayerInfo { Playinfo = info });
+        }
+
+        /// <summary>The base and kept attributes, and those derived from the base points by the client's own formulas (as AddPointWindow shows them).</summary>
+        void AddAttrs(Google.Protobuf.Collections.RepeatedField<KeyValueMap> list)
+        {
+            var keys = new SortedSet<int> { 1, 2, 3, 4, 5, 6, 7, 8, ConfigDefinitionVO.freepoint };
+            keys.UnionWith(m_role.Attrs.Keys);
+            foreach (int key in keys) list.Add(new KeyValueMap { AttrKey = key, AttrValue = AttrValue(key) });
+            int vit = AttrValue(1), str = AttrValue(2), tgh = AttrValue(3), dex = AttrValue(4);
+            int hp = Utils.GetHp(vit, str, tgh, dex);
+            list.Add(new KeyValueMap { AttrKey = ConfigDefinitionVO.maxHp, AttrValue = hp });
+            list.Add(new KeyValueMap { AttrKey = ConfigDefinitionVO.hp, AttrValue = hp });
+            list.Add(new KeyValueMap { AttrKey = ConfigDefinitionVO.maxMp, AttrValue = 100 });
+            list.Add(new KeyValueMap { AttrKey = ConfigDefinitionVO.mp, AttrValue = 100 });
+            list.Add(new KeyValueMap { AttrKey = ConfigDefinitionVO.attack, AttrValue = Utils.GetAttack(vit, str, tgh, dex) });
+            list.Add(new KeyValueMap { AttrKey = ConfigDefinitionVO.def, AttrValue = Utils.GetDef(vit, str, tgh, dex) });
+            list.Add(new KeyValueMap { AttrKey = ConfigDefinitionVO.quick, AttrValue = Utils.GetQuick(vit, str, tgh, dex) });
+        }
+
+        /// <summary>
+        /// GM commands come as chat text (ReqChat 1295): "@bag id,count", "@player key,delta", "@exp,n", "@level,n".
+        /// Hooked once the role is in, around whatever chat handler the other features registered.
+        /// </summary>
+        void HookGm()
+        {
+            if (m_gmHooked) return;
+            m_gmHooked = true;
+            m_handlers.TryGetValue(1295, out Action<byte[]> chat);
+            m_handlers[1295] = body =>
+            {
+                if (!Gm(Parse<ReqChat>(body).Content ?? "")) chat?.Invoke(body);
+            };
+        }
+
+        /// <summary>Carries out a GM command on the role's state; false when the text is no command.</summary>
+        public bool Gm(string text)
+        {
+            if (!text.StartsWith("@")) return false;
+            int cut = text.IndexOfAny(new[] { ' ', ',' });
+            string cmd = cut < 0 ? text : text.Substring(0, cut);
+            var args = new List<long>();
+            if (cut >= 0)
+                foreach (string part in text.Substring(cut + 1).Split(','))
+                    if (long.TryParse(part.Trim(), out long v)) args.Add(v);
+            Console.WriteLine("tcp: GM {0} [{1}]", cmd, string.Join(",", args));
+            switch (cmd)
+            {
+                case "@bag": if (args.Count == 2) ChangeItem((int)args[0], args[1]); break;
+                case "@player": if (args.Count == 2) ChangeAttr((int)args[0], args[1]); break;
+                case "@exp": if (args.Count == 1) AddExp(args[0]); break;
+                case "@title":
+                    if (args.Count == 1 && m_role != null && Row<ConfigTitleVO>("ConfigTitle", (int)args[0], v => v.id) != null && !m_role.Titles.Contains((int)args[0]))
+                    {
+                        m_role.Titles.Add((int)args[0]);
+                        SendTitles();
+                    }
+                    break;
+                case "@level":
+                    if (args.Count != 1 || m_role == null) break;
+                    long need = -m_role.Exp;
+                    for (int lv = m_role.Level; lv < m_role.Level + args[0]; lv++) need += ExpRow(lv)?.exp ?? 0;
+                    AddExp(need);
+                    break;
+            }
+            return true;
+        }
+
+        static ConfigExpVO ExpRow(int level) => Row<ConfigExpVO>("ConfigExp", level, v => v.id);
+
+        /// <summary>A row of one of the client's config tables (assets/data/Table.bin), read once with the VO's own reader.</summary>
+        static T Row<T>(string table, int id, Func<T, int> key) where T : new()
+        {
+            lock (s_rows)
+            {
+                if (!s_rows.TryGetValue(table, out object rows))
+                {
+                    var dic = new Dictionary<int, T>();
+                    string file = Path.Combine(Platform.FindRoot(), "assets", "data", table + ".bin");
+                    using (var br = new BinaryReader(File.OpenRead(file)))
+                        for (int n = br.ReadInt32(); n > 0; n--)
+                        {
+                            var vo = new T();
+                            typeof(T).GetMethod("readFromBytes").Invoke(vo, new object[] { new BinaryReader(new MemoryStream(br.ReadBytes(br.ReadInt32()))) });
+                            dic[key(vo)] = vo;
+                        }
+                    s_rows[table] = rows = dic;
+                }
+                ((Dictionary<int, T>)rows).TryGetValue(id, out T row);
+                return row;
+            }
         }
     }
 }
