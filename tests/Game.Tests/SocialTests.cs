@@ -1,0 +1,120 @@
+using System.Linq;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>Friends, chat, mail and teams from the main city, with the server stand-in and its own players answering.</summary>
+    public class SocialTests
+    {
+        const string Friends = "click sysFriendButton\nwait 2\n";
+
+        [Fact]
+        public void FriendApplicationIsAcceptedAndAPrivateLineComesBack()
+        {
+            using var server = ServerProcess.Start();
+            // The stand-in's first player (Aruna) has asked to be the new role's friend: accepted, then a private line.
+            string output = MainCity.Run(MainCity.Enter("friend_test", "Friendly") + Friends + "tree list_friend\n" +
+                "click list_friend/#0/btn_apply\nwait 1\nclick list_friend/#0/btn_touch\nwait 1\n" +
+                "type cnt_input/input_content hello there\nclick btn_send\nwait 2\ntree list_friend_chat\n");
+            MainCity.NoError(output);
+            Assert.Contains("txt_name (GTextField) \"Aruna\"", output);
+            string chat = output.Substring(output.LastIndexOf("list_friend_chat (GList)"));
+            Assert.Contains("(UI_ComChatRight)", chat);  // the own line, back through the stand-in
+            Assert.Contains("(UI_ComChatLeft)", chat);  // Aruna's answer
+            Assert.Equal(2, chat.Split('\n').Count(l => l.Contains("\"hello there\"")));
+            Assert.True(server.Saw("-> 2407") && server.Saw("-> 1295"), server.Log);
+        }
+
+        [Fact]
+        public void ChatLineReachesAnotherRoleAndAnEmptyOneIsNotSent()
+        {
+            using var server = new LocalServer();
+            using var listener = new HostRun(MainCity.Enter("chat_listener", "Listener"));
+            Assert.True(listener.WaitFor("OpenWinClass:MainCityNewWindow"), listener.Output);
+            // The sender opens the chat from the main city's chat line, on the local world tab (ChatSelectType 4).
+            string output = MainCity.Run(MainCity.Enter("chat_sender", "Sender") + "click chatInfo/list_chat\nwait 2\n" +
+                "click list_btns/btn4\nwait 1\nclick btn_send\nwait 1\ntree HUD\n" +
+                "type cnt_input/input_content hi all\nclick btn_send\nwait 2\ntree list_common_chat\n");
+            MainCity.NoError(output);
+            Assert.Contains("\"The message is empty\"", output);
+            Assert.Contains("txt_content (GRichTextField) \"hi all\"", output);
+            // The other role's main city chat line shows it too.
+            listener.Send("wait 1\ntree chatInfo/list_chat\n");
+            Assert.True(listener.WaitFor("hi all</a>"), listener.Output);
+            MainCity.NoError(listener.Finish());
+        }
+
+        [Fact]
+        public void MailAttachmentsGoToTheBagAndTakenMailIsDeleted()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("mail_test", "Mailer") + "click sysMailButton\nwait 2\ntree list_mail\n");
+            Assert.True(host.WaitFor("\"Welcome gifts\""), host.Output);
+            object s = server.Session("Mailer");
+            long gold = LocalServer.Money(s, 400401);
+            // Mails come newest first: the gifts (100001 x5, gold 400401 x1000) are the second.
+            host.Send("click list_mail/#1\nwait 1\nclick btn_del_mail\nwait 1\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 100001) == 5), host.Output);
+            Assert.Equal(gold + 1000, LocalServer.Money(s, 400401));
+            // Taken, it can be deleted; the notice without attachments was never opened and stays.
+            host.Send("click btn_del_mail\nwait 1\ntree list_mail\n");
+            Assert.True(LocalServer.Until(() => host.Output.Split("list_mail (GList)").Last().Contains("\"Server notice\"")
+                                               && !host.Output.Split("list_mail (GList)").Last().Contains("\"Welcome gifts\"")), host.Output);
+            MainCity.NoError(host.Finish());
+            Assert.Equal(5L, LocalServer.Items(s, 100001));
+        }
+
+        [Fact]
+        public void TeamIsJoinedFromTheListAndLeft()
+        {
+            using var server = new LocalServer();
+            // The stand-in's team (led by Aruna) on the team list's first map: applied to, joined, then left.
+            using var host = new HostRun(MainCity.Enter("team_test", "Teamer") +
+                "click cnt_task/btn_team\nwait 1\nclick cnt_task/btn_join_team\nwait 2\ntree list_team_item\n" +
+                "click list_team_item/#0/btn_apply\nwait 2\ntree Middle\n");
+            Assert.True(host.WaitFor("(UI_TeamMemberListWindow)"), host.Output);
+            object s = server.Session("Teamer");
+            Assert.Contains("txt_num (GTextField) \"2/5\"", host.Output);
+            Assert.Equal(3, Members(s));
+            host.Send("click Middle/" + Index(host.Output, "UI_TeamMemberListWindow") + "/btn_exit_team\nwait 1\nclick PopUp/#0/sureButton\nwait 1\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Field(s, "Team") == null), host.Output);
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
+        public void LeaderInvitesKicksAndHandsTheLead()
+        {
+            using var server = new LocalServer();
+            // A team of one's own; two of the stand-in's players found by name and invited from their cards.
+            string invite = "type cnt_search_id/input_id {0}\nclick btn_search\nwait 2\nclick RoleDetailsView/list_btns/#1\nwait 1\n";
+            using var host = new HostRun(MainCity.Enter("lead_test", "Leader") + "click cnt_task/btn_team\nwait 1\nclick cnt_task/btn_create_team\nwait 1\n" +
+                Friends + string.Format(invite, "Cyra") + string.Format(invite, "Dorin") + "click cnt_task/btn_team\nwait 2\ntree Middle\n");
+            Assert.True(host.WaitFor("(UI_TeamMemberListWindow)", 90), host.Output);
+            object s = server.Session("Leader");
+            Assert.Equal(3, Members(s));
+            // The member menu of the third slot (Dorin): kick (its fourth entry); then the second (Cyra): hand the lead.
+            string list = "click Middle/" + Index(host.Output, "UI_TeamMemberListWindow") + "/list_team/";
+            host.Send(list + "#2\nwait 1\nclick cnt_btns/list_btns/#3\nwait 1\n");
+            Assert.True(LocalServer.Until(() => Members(s) == 2), host.Output);
+            host.Send(list + "#1\nwait 1\nclick cnt_btns/list_btns/#2\nwait 1\n");
+            object team = LocalServer.Field(s, "Team");
+            Assert.True(LocalServer.Until(() => (string)Name(team.GetType().GetProperty("Leader").GetValue(team)) == "Cyra"), host.Output);
+            MainCity.NoError(host.Finish());
+        }
+
+        static object Name(object role) => role.GetType().GetField("Name").GetValue(role);
+
+        static int Members(object session)
+        {
+            object team = LocalServer.Field(session, "Team");
+            return ((System.Collections.IList)team.GetType().GetField("Members").GetValue(team)).Count;
+        }
+
+        /// <summary>The "#n" of the last tree line that shows a window of this class.</summary>
+        static string Index(string output, string cls)
+        {
+            string line = output.Split('\n').Last(l => l.Contains("(" + cls + ")"));
+            return line.Trim().Split(' ')[0];
+        }
+    }
+}
