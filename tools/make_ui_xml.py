@@ -31,7 +31,7 @@ UI_T = r'((?:UI_\w+\.)?UI_\w+)'
 # (class, list), and the children of a label that the code reaches by index.
 PAGES = {'enementCon': 4,  # the element slots (earth, water, fire, wind): 0..3 from an index or a type
          'vipLevel': 11, 'ctrl_type': 5,  # VipWindow: the VIP id 1..10; AuctionNewWindow: an AuctionViewType
-         ('UI_BagWindow', 'pageCtrl'): 4}  # the bag's four panels, opened by the page that Show is given
+         ('UI_BagWindow', 'pageCtrl'): 4, ('UI_FamilyWindow', 'Family'): 5}  # the bag's four panels, opened by the page that Show is given
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem',
          ('UI_BagWindow', 'pageBtnList'): 'UI_Public.UI_tagButton_01',
@@ -52,7 +52,10 @@ ITEMS.update({(c, l): 'UI_Public.UI_littleTagButton' for c, l in [('UI_ShopWindo
 ITEMS[('UI_AuctionNewWindow', 'pageBtnList')] = 'UI_BtnTag'
 # Tab lists whose selected item sets a controller of their component (set in the editor), by (class, list).
 SELECT = {('UI_ShopWindow', 'pageBtnList'): 'pageCtrl', ('UI_RankingView', 'rankingType'): 'Ranking',
-          ('UI_AuctionNewWindow', 'pageBtnList'): 'ctrl_type'}
+          ('UI_AuctionNewWindow', 'pageBtnList'): 'ctrl_type', ('UI_FamilyWindow', 'Button'): 'Family'}
+# FamilyWindow's five tabs (information, boss, assessment, guard, pets) and the boss view's three tags, read by index.
+ITEMS.update({('UI_FamilyWindow', 'Button'): 'UI_Public.UI_tagButton_01', ('UI_FamilyBossNewView', 'tagList'): 'GButton',
+              ('UI_FamilyInforMationView', 'familyMessage'): 'UI_Information'})  # the family's 8 numbers (FamilyShowType 1..8)
 LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)},  # GetChildAt(0): the title
           ('UI_PetSkillNewView', 'titleList'): {'skillTab': ('button', None), 'talentTab': ('button', None)},  # its two tabs
           ('UI_PetNewWindow', 'pageBtnList'): {n: ('button', None) for n in ('attriBtn', 'runeBtn', 'aptitudeBtn', 'skillBtn', 'skinBtn')},
@@ -80,7 +83,8 @@ FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_cnt_bar_wind', 'list_cell')
           ('UI_AuctionNewWindow', 'pageBtnList'): 5, ('UI_WelfareWindow', 'tagButtonList'): 9,  # the welfare window's 9 tabs
           ('UI_DungeonWindow', 'pageList'): 2, ('UI_DungeonPage1', 'difficultyList'): 2,  # the dungeon's pages, the tower's easy and hard
           ('UI_BagWindow', 'pageBtnList'): 4,  # the bag's tabs, red dots by index
-          ('UI_CntGuide1', 'list_guide'): 3}  # the sprite's buttons 2000..2002
+          ('UI_CntGuide1', 'list_guide'): 3, ('UI_FamilyWindow', 'Button'): 5, ('UI_FamilyBossNewView', 'tagList'): 3,
+          ('UI_FamilyInforMationView', 'familyMessage'): 8}  # the sprite's buttons 2000..2002
 # Children placed in the editor in an order that the code reads by index, by (class, list): MainCityNewWindow's
 # InitListBtns gives each button the id base + index, read as MainViewBtnNewType (None: a button no code names).
 M = 'UI_MainCityNewWindow'
@@ -319,7 +323,7 @@ def main():
             r, item = walk(vars_, chain, usings, at), resolve(comps, ns, t, usings)
             if r and item and kid(*r) and kid(*r)[1] == 'list' and kid(*r)[3] is None:
                 kid(*r)[3] = item.url
-        for var, cast, chain, name, as1, as2, at in scan(r'(?:\b(\w+)\s*=\s*)?(?:\(\s*((?:FairyGUI\.)?G\w+|(?:UI_\w+\.)?UI_\w+)\s*\)\s*)?' + CHAIN + r'(?:\s+as\s+[\w.]+\s*\))?\s*(?:\.\s*asCom\s*)?\.\s*GetChild\s*\(\s*"(\w+)"\s*\)(?:\s*\.\s*(as\w+)|\s*\)?\s+as\s+(?:FairyGUI\.)?([\w.]+))?', text):
+        for var, cast, chain, name, as1, as2, at in scan(r'(?:\b(\w+)\s*=\s*)?(?:\(\s*((?:FairyGUI\.)?G\w+|(?:UI_\w+\.)?UI_\w+)\s*\)\s*)?' + CHAIN + r'(?:\s+as\s+[\w.]+)?\s*\)?\s*(?:\.\s*asCom\s*)?\.\s*GetChild\s*\(\s*"(\w+)"\s*\)(?:\s*\.\s*(as\w+)|\s*\)?\s+as\s+(?:FairyGUI\.)?([\w.]+))?', text):
             r = walk(vars_, chain, usings, at)
             if r and kid(*r) and kid(*r)[1] in COMPS + ('list',):
                 later = var and re.search(r'\b' + var + r'\s+as\s+' + UI_T + r'|\(\s*' + UI_T + r'\s*\)\s*' + var + r'\b', text)
@@ -328,6 +332,11 @@ def main():
                 names = lookups.setdefault((r[0], kid(*r)[0]), {})
                 if name not in names or names[name][1] is None and (got[1] or names[name][0] == 'component'):
                     names[name] = got
+        # (x as UI_T).GetChild("name"), cast as (GTextField)(...): a child of UI_T
+        for cast, t, name in re.findall(r'(?:\(\s*(?:FairyGUI\.)?(G\w+)\s*\)\s*)?\((?:[^()]|\([^()]*\))*\bas\s+' + UI_T + r'\s*\)\s*\.\s*GetChild\s*\(\s*"(\w+)"\s*\)', text):
+            c = resolve(comps, ns, t, usings)
+            if c:
+                c.add_kid(name, KIND.get(cast, 'component'))
         for v, what, name in re.findall(r'\b(\w+)\s*\.\s*Get(Child|Controller|Transition)\s*\(\s*"(\w+)"\s*\)', text):
             c = (vars_.get(v) or [(0, None)])[-1][1]
             if c and what == 'Child':

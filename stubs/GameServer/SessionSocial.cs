@@ -126,7 +126,7 @@ namespace GameServer
         {
             var p = new PBSimplePlayerInfo
             {
-                RoleId = r.Id, RoleName = r.Name, Ani = r.Model, Level = r.Level, Online = IsOnline(r),
+                RoleId = r.Id, RoleName = r.Name, Ani = r.Model, Level = r.Level, Online = IsOnline(r), LastLoginTime = Accounts.NowSeconds() * 1000,
                 Eye = r.Eye ?? "", Nose = r.Nose ?? "", Mouth = r.Mouth ?? "",
                 ServerId = Accounts.ServerId, ServerName = Accounts.ServerName, FriendInviteCheck = r.VerifyState,
                 TeamLeaderId = r.Team != null ? r.Team.Leader.Id : 0, TeamLeaderName = r.Team != null ? r.Team.Leader.Name : "",
