@@ -17,7 +17,7 @@ namespace Host
     {
         const float FrameTime = 1f / 30f;
 
-        const string Help = "commands: tree [path] | click <path> | type <path> <text> | wait <seconds> | quit\n" +
+        const string Help = "commands: tree [path] | click <path> | type <path> [text] | wait <seconds> | quit\n" +
                             "  | walk <x> <y> (tap map cell x, y: the player walks there) | tapnpc <id> (tap the NPC or thing with that id on the map)\n" +
                             "  a path is child names from GRoot down, e.g. LoginWindow/pl_login/btn_enterGame;\n" +
                             "  #n picks the n-th child; a path that is not found from GRoot is looked up as a path's end.";
@@ -84,9 +84,9 @@ namespace Host
                             if (btn != null) Guard(() => btn.onClick.Call());
                             break;
                         case "type":
-                            if (p.Length < 3) { Console.WriteLine(Help); break; }
+                            if (p.Length < 2) { Console.WriteLine(Help); break; }
                             GObject input = Find(p[1]);
-                            if (input != null) Guard(() => Type(input, p[2]));
+                            if (input != null) Guard(() => Type(input, p.Length > 2 ? p[2] : ""));
                             break;
                         // The engine's part of a tap on the map: a walk, or a tap on a thing standing there.
                         case "walk":

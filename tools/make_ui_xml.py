@@ -32,16 +32,29 @@ UI_T = r'((?:UI_\w+\.)?UI_\w+)'
 PAGES = {'enementCon': 4}  # the element slots (earth, water, fire, wind): 0..3 from an index or a type
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem',
+         ('UI_cnt_bar_wind', 'list_cell'): 'UI_Public.UI_gemHoleButton',
+         ('UI_TestGMWindow', 'paramList'): 'UI_ParamItem',  # the nature bars' pips
          ('UI_ComMainTaskAndTeamNew', 'list_task'): 'UI_TaskItem', ('UI_NpcTaskChatWindow', 'list_btns'): 'GButton',
          ('UI_LevelPageView', 'pageList'): 'GButton',
          ('UI_Award', 'list_reward'): 'UI_Public.UI_ItemPublicFrame', ('UI_Award', 'list_rewardExtra'): 'UI_Public.UI_ItemPublicFrame',
          ('UI_CntGuide1', 'list_guide'): 'GButton'}
 LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)}}  # GetChildAt(0): the title
-# Buttons that the code looks up by a name it builds (string.Format), by class: names, their controllers.
-BUILT = {'UI_WorldPageView': (['n%d' % i for i in list(range(1, 15)) + list(range(101, 105))], ['isShowOccupy'])}
+# Controllers that the code looks up by name on a component held as a plain GComponent: (class, controller).
+CTRLS = {('UI_BattleBtn', 'ctrl_state'), ('UI_BattleSkill', 'ctrl_state')}  # BattleWindow.RefreshRoleBtnState
+# The fighters' head bars that the battle scene builds (GameStone.BattleMgr) and BattleWindow reads by name:
+# (package, component) -> (controllers, 'child:kind[:component]', transitions).
+BUILT = {('UI_BattleHUD', 'BattleUnitSelect'): ('FightSelectShow orderCtrl', 'n4:text text_StandNumber:text image_FightSelect:graph', ''),
+         ('UI_BattleHUD', 'BattleUnitAttrs'): ('', ' '.join('n%d:loader' % i for i in range(10)), ''),
+         ('UI_BattleHUD', 'BattleUnitBar'): ('', 'title:text', ''),
+         ('UI_BattleHUD', 'BattleUnitHUD'): ('c1 outLineCtrl', 'battleSelect:component:BattleUnitSelect name:text playerHp:progressbar:BattleUnitBar '
+                                            'playerMp:progressbar:BattleUnitBar petHp:progressbar enemyHp:progressbar attrIcon1:loader attrIcon2:loader '
+                                            'attrObj:component:BattleUnitAttrs listPetStar:list listRidePetStar:list n25:movieclip n26:component', 'anim')}
 # Lists that hold items placed in the editor, by (class, list): how many (the nature bars' 10 slots, which
 # UIComNatureInfo.UpdateBar reads by index in the component that the bars use).
-FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_CntGuide1', 'list_guide'): 3}  # the sprite's buttons 2000..2002
+FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_cnt_bar_wind', 'list_cell'): 10,
+          ('UI_CntGuide1', 'list_guide'): 3}  # the sprite's buttons 2000..2002
+# Buttons that the code looks up by a name it builds (string.Format), by class: names, their controllers.
+FORMED = {'UI_WorldPageView': (['n%d' % i for i in list(range(1, 15)) + list(range(101, 105))], ['isShowOccupy'])}
 # Children placed in the editor in an order that the code reads by index, by (class, list): MainCityNewWindow's
 # InitListBtns gives each button the id base + index, read as MainViewBtnNewType (None: a button no code names).
 M = 'UI_MainCityNewWindow'
@@ -302,10 +315,13 @@ def main():
             k = r and kid(*r)
             if k and sub and k[2] is None and k[1] in COMPS and sub is not r[0]:
                 k[1], k[2] = KIND.get(sub.base, 'component'), sub.url
+    for cls, ctrl in sorted(CTRLS):
+        c = next(x for x in comps.values() if x.cls == cls)
+        c.ctrls[max(list(c.ctrls) + [-1]) + 1] = ctrl
     for (cls, fld), names in LABELS.items():
         c = next(x for x in comps.values() if x.cls == cls)
         lookups.setdefault((c, fld), {}).update(names)
-    for cls, (names, ctrls) in BUILT.items():
+    for cls, (names, ctrls) in FORMED.items():
         c = next(x for x in comps.values() if x.cls == cls)
         sub = Comp(c.ns, cls + '_built', 'GButton', c.pkg, c.name + '_built', c.url[:13] + 'x' + hashlib.md5(cls.encode()).hexdigest()[:5])
         sub.ctrls = dict(enumerate(ctrls))
@@ -317,12 +333,12 @@ def main():
             else:
                 c.add_kid(n, 'button', sub.url)
     for (cls, fld), item in ITEMS.items():
-        c = next(x for x in comps.values() if x.cls == cls)
-        sub = resolve(comps, c.ns, item)
-        if sub is None:  # a plain item of a base class (GButton): a component of its own
-            sub = Comp(c.ns, c.cls + '_' + fld, item, c.pkg, c.name + '_' + fld, c.url[:13] + 'x' + hashlib.md5((cls + fld).encode()).hexdigest()[:5])
-            comps[(c.ns, sub.cls)] = byurl[sub.url] = sub
-        kid(c, 'm_' + fld)[3] = sub.url
+        for c in [x for x in comps.values() if x.cls == cls]:
+            sub = resolve(comps, c.ns, item)
+            if sub is None:  # a plain item of a base class (GButton): a component of its own
+                sub = Comp(c.ns, c.cls + '_' + fld, item, c.pkg, c.name + '_' + fld, c.url[:13] + 'x' + hashlib.md5((cls + fld).encode()).hexdigest()[:5])
+                comps[(c.ns, sub.cls)] = byurl[sub.url] = sub
+            kid(c, 'm_' + fld)[3] = sub.url
     # Children looked up by name: in the nested component, or in one that has them all, or in a new one.
     for (c, fld), names in lookups.items():
         k = kid(c, 'm_' + fld)
@@ -368,10 +384,19 @@ def main():
     for text in texts:
         for p in re.findall(r'\b(UI_\w+)\.UI_\w+Binder\.BindAll|(?:Add|AddPackage)\s*\(\s*"(UI_[A-Za-z]+)"|\bPackageName\.(UI_\w+)', text):
             pkgs.setdefault(''.join(p), [])
-    for p, n in sorted(named):
+    for p, n in sorted(named | set(BUILT)):
         if not any(c.name == n for c in pkgs.get(p, [])):
             pid = pkgs[p][0].url[5:13] if pkgs.get(p) else hashlib.md5(p.encode()).hexdigest()[:8]
             pkgs.setdefault(p, []).append(Comp('', n, 'GComponent', p, n, 'ui://' + pid + 'x' + hashlib.md5(n.encode()).hexdigest()[:5]))
+    for (p, n), (ctrls, kids, trans) in BUILT.items():
+        c = next(x for x in pkgs[p] if x.name == n)
+        c.ctrls, c.trans = dict(enumerate(ctrls.split())), dict(enumerate(trans.split()))
+        for k in kids.split():
+            name, kind, sub = (k.split(':') + [None])[:3]
+            sub = sub and next(x for x in pkgs[p] if x.name == sub)
+            if sub:
+                sub.base = next(t for t, k in KIND.items() if k == kind)  # a bar extends progressbar
+            c.add_kid(name, kind, sub and sub.url)
     out = os.path.join(ROOT, 'assets', 'ui')
     os.makedirs(out, exist_ok=True)
     for pkg, cs in sorted(pkgs.items()):

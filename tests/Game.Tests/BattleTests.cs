@@ -14,6 +14,83 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AMetBattleIsOrderedRoundByRoundToItsResult()
+        {
+            using var server = ServerProcess.Start();
+            // The hang-up view's switch meets the enemies in place: the wolves of the map's meeting row.
+            string output = MainCity.Run(MainCity.Enter("battle_test", "Fighter") +
+                "click sysHandupButton\nwait 1\nclick autoMeetEnemyBtm\nwait 2\nclick autoMeetEnmeyBtn\ntree #0/unit20\n" +
+                "click unit20\nwait 1\nclick BtnS3List2/AutoBtn\nwait 2\ntree HUD\nwait 2\ntree #0\n");
+            MainCity.NoError(output);
+            Assert.Contains("name (GTextField) \"[color=#009900]Wolf[/color]\"", output);
+            // The order taken and its round computed, then auto battle plays the rest to the win and its exp.
+            Assert.True(server.Saw("-> 804") && server.Saw("<- 853") && server.Saw("<- 805") && server.Saw("<- 857"), server.Log);
+            Assert.True(server.Saw("battle 1: won"), server.Log);
+            Assert.Contains("tips (GRichTextField) \"Exp +", output);
+            // Back on the map: the fighters are gone.
+            Assert.DoesNotContain("unit", output.Substring(output.LastIndexOf("#0 (GComponent)")));
+        }
+
+        /// <summary>A battle of the player's Knight (10) against a Wolf (20), then one round of one command.</summary>
+        private static Hot_BattleMgr PlayRound(SelectCommand command, params int[] keyValues)
+        {
+            EngineLoop.AssetsRoot = Repo.Assets;
+            ConfigMgrRegister.loadConfigData();
+            ConfigMgrRegister.afterLoadConfigData();
+            Hot_BattleMgr battle = HotSingleton<Hot_BattleMgr>.Ins;
+            AckBattleEnter enter = new AckBattleEnter { BattleId = 8, Round = 1 };
+            enter.Fighters.Add(Fighter(10, "Knight", 100));
+            enter.Fighters.Add(Fighter(20, "Wolf", 80));
+            battle.enterBattle(enter, false);
+            battle.Srcindex = 10;
+            ProtoVO.HurtInfo hurt = new ProtoVO.HurtInfo();
+            for (int i = 0; i < keyValues.Length; i += 2)
+            {
+                hurt.ExtMap1.Add(new KeyValueMap { AttrKey = keyValues[i], AttrValue = keyValues[i + 1] });
+            }
+            ProtoVO.AtkInfo atk = new ProtoVO.AtkInfo { AtkIndex = 10, Command = (int)command };
+            atk.HurtInfos.Add(hurt);
+            AckBattleRoundCmd round = new AckBattleRoundCmd { Round = 1 };
+            round.AtkInfos.Add(atk);
+            battle.sendCommand(round);
+            return battle;
+        }
+
+        [Fact]
+        public void AHitThatTakesAllHpKillsTheTarget()
+        {
+            Hot_BattleMgr battle = PlayRound(SelectCommand.Attack, 301, 10, 401, 80, 302, 20);
+            Assert.Equal(0, battle.Hptab[20].hp);
+            Assert.Contains(20, battle.DeathFlags);
+            Assert.False(battle.PlayerIsDeath);
+            Assert.Contains("Wolf falls", battle.GetBattleReports[1]);
+        }
+
+        [Theory]
+        [InlineData(1, "Knight catches Wolf", 0)]
+        [InlineData(0, "Knight fails to catch Wolf", 80)]
+        public void ACatchTakesTheMonsterOffOnlyWhenItSucceeds(int result, string report, int hpLeft)
+        {
+            Hot_BattleMgr battle = PlayRound(SelectCommand.GetPet, 301, 10, 302, 20, 407, result);
+            Assert.Equal(hpLeft, battle.Hptab[20].hp);
+            Assert.Contains(report, battle.GetBattleReports[1]);
+        }
+
+        [Theory]
+        [InlineData(1, false)]
+        [InlineData(0, true)]
+        public void AnEscapeThatSucceedsLeavesTheBattle(int result, bool stillIn)
+        {
+            Hot_BattleMgr battle = PlayRound(SelectCommand.Escape, 301, 10, 302, 10, 408, result);
+            Assert.Equal(result == 1, battle.IsExit);
+            for (int i = 0; i < 30; i++)
+            {
+                EngineLoop.Step(1f / 30f);
+            }
+            Assert.Equal(stillIn, battle.IsBattleunderway);
+        }
+
+        [Fact]
         public void AttackRoundTakesDamageOffTheTargetAndQueuesTheHit()
         {
             EngineLoop.AssetsRoot = Repo.Assets;
