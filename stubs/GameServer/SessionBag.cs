@@ -1,33 +1,707 @@
-// Stands in for the game's server: the role's bag, storehouses and equipment.
+// Stands in for the game's server: the role's bag, storehouse, worn equipment, and the item and smithing actions.
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Google.Protobuf;
+using ILGame;
+using ProtoVO;
 
 namespace GameServer
 {
+    /// <summary>One stack in the bag or the storehouse, or one worn piece (Slot is then its equip position).</summary>
+    public class BagEntry
+    {
+        public int Uid, ConfigId, Count, Bind;
+        /// <summary>The gems set in a piece of equipment (config ids).</summary>
+        public readonly List<int> Jewels = new List<int>();
+    }
+
     public partial class Role
     {
-        /// <summary>Item config id -> count held.</summary>
-        public readonly Dictionary<int, long> Items = new Dictionary<int, long>();
+        /// <summary>Bag slot -> stack; storehouse slot -> stack; equip position -> worn piece.</summary>
+        public readonly SortedDictionary<int, BagEntry> Bag = new SortedDictionary<int, BagEntry>();
+        public readonly SortedDictionary<int, BagEntry> Store = new SortedDictionary<int, BagEntry>();
+        public readonly SortedDictionary<int, BagEntry> Worn = new SortedDictionary<int, BagEntry>();
+        /// <summary>The reward storehouse: what lotteries won, kept until taken into the bag.</summary>
+        public readonly List<BagEntry> RewardStore = new List<BagEntry>();
+        public int BagCells = 30, StoreCells = 15, NextUid = 1;
+        /// <summary>Whether the new role's first things (StarterKit) were given.</summary>
+        public bool Started;
+
+        /// <summary>How many of one config id the bag holds.</summary>
+        public long ItemCount(int configId)
+        {
+            return Bag.Values.Where(e => e.ConfigId == configId).Sum(e => (long)e.Count);
+        }
+    }
+
+    /// <summary>The config rows (assets/data) that the bag's answers rest on, read once.</summary>
+    public static class BagTables
+    {
+        public static readonly Dictionary<int, ConfigItemVO> Items = Read<ConfigItemVO>("ConfigItem", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigEquipVO> Equips = Read<ConfigEquipVO>("ConfigEquip", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigItemCompoundVO> Compounds = Read<ConfigItemCompoundVO>("ConfigItemCompound", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigItemResolveVO> Resolves = Read<ConfigItemResolveVO>("ConfigItemResolve", (vo, br) => vo.readFromBytes(br), vo => vo.Id);
+        public static readonly Dictionary<int, ConfigEquipBuildVO> Builds = Read<ConfigEquipBuildVO>("ConfigEquipBuild", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigUnbindItemVO> Unbinds = Read<ConfigUnbindItemVO>("ConfigUnbindItem", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigJewelVO> Jewels = Read<ConfigJewelVO>("ConfigJewel", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigSelectGiftVO> Gifts = Read<ConfigSelectGiftVO>("ConfigSelectGift", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+
+        static Dictionary<int, T> Read<T>(string table, Action<T, BinaryReader> read, Func<T, int> key) where T : new()
+        {
+            var rows = new Dictionary<int, T>();
+            string file = Path.Combine(Platform.FindRoot(), "assets", "data", table + ".bin");
+            using (var br = new BinaryReader(File.OpenRead(file)))
+            {
+                for (int n = br.ReadInt32(); n > 0; n--)
+                {
+                    var vo = new T();
+                    read(vo, new BinaryReader(new MemoryStream(br.ReadBytes(br.ReadInt32()))));
+                    rows[key(vo)] = vo;
+                }
+            }
+            return rows;
+        }
+
+        /// <summary>Equipment config ids end in 3 (the client's ConfigCategoryVO.equip).</summary>
+        public static bool IsEquip(int configId) { return configId % 10 == 3; }
+
+        /// <summary>Currencies (item type 4) are attributes of the role, by the same key.</summary>
+        public static bool IsMoney(int configId) { return Items.TryGetValue(configId, out var vo) && vo.type == 4; }
+
+        public static int Overlap(int configId)
+        {
+            return IsEquip(configId) || !Items.TryGetValue(configId, out var vo) ? 1 : Math.Max(1, vo.overlap);
+        }
     }
 
     public partial class GameSession
     {
+        // Error codes: ConfigTip rows that the client's ShowErrorTips reads.
+        /// <summary>What a new role starts with: config id, count, bind (ConfigItem rows; 400101 stone coins, 400001 diamonds, 400801 shells).</summary>
+        static readonly int[][] StarterKit =
+        {
+            new[] { 160014, 5, 0 }, new[] { 160034, 2, 0 }, new[] { 160044, 1, 0 }, new[] { 160054, 4, 1 },
+            new[] { 160013, 1, 0 }, new[] { 160023, 1, 0 }, new[] { 160064, 4, 0 }, new[] { 400101, 100, 0 }, new[] { 400001, 20, 0 }, new[] { 400801, 5, 0 },
+        };
+
+        const int ErrCount = 30001, ErrNoRoom = 30002, ErrMaterials = 30003, ErrMoney = 30004, ErrCannot = 30005;
+
         /// <summary>
         /// Gives (count &gt; 0) or takes (count &lt; 0) items of one config id; false, changing nothing, when the
-        /// role holds too few. Other features give and take items through this.
+        /// role holds too few or the bag has no room. Currencies go to the role's attributes. The client's bag is
+        /// told of the change (AckUpdateBag 300, AckDelBagItem 301). Other features give and take items through this.
         /// </summary>
         public bool ChangeItem(int itemId, long count)
         {
             Role r = m_role;
             if (r == null) return false;
-            r.Items.TryGetValue(itemId, out long held);
-            if (held + count < 0) return false;
-            if (held + count == 0) r.Items.Remove(itemId);
-            else r.Items[itemId] = held + count;
+            if (BagTables.IsMoney(itemId)) return ChangeAttr(itemId, count);
+            var changed = new List<KeyValuePair<int, BagEntry>>();
+            var removed = new List<int>();
+            if (!ChangeItem(r, itemId, count, 0, changed, removed)) return false;
+            SendBagChange(changed, removed);
             return true;
+        }
+
+        /// <summary>Puts items won (a lottery's prizes) in the role's reward storehouse, to be taken into the bag later.</summary>
+        public void PutInRewardStore(int itemId, int count, int bind = 0)
+        {
+            if (m_role != null && count > 0) m_role.RewardStore.Add(new BagEntry { ConfigId = itemId, Count = count, Bind = bind });
+        }
+
+        void SendRewardStore()
+        {
+            var ack = new AckWarehouse();
+            for (int i = 0; i < m_role.RewardStore.Count; i++)
+            {
+                BagEntry e = m_role.RewardStore[i];
+                ack.InfoList.Add(new PBLotteryPropInfo { Index = i, ConfigId = e.ConfigId, Count = e.Count, BindState = e.Bind });
+            }
+            m_send(3006, ack);
+        }
+
+        /// <summary>The state change of ChangeItem, collecting the touched slots and removed uids.</summary>
+        static bool ChangeItem(Role r, int itemId, long count, int bind, List<KeyValuePair<int, BagEntry>> changed, List<int> removed)
+        {
+            int overlap = BagTables.Overlap(itemId);
+            if (count < 0)
+            {
+                if (r.ItemCount(itemId) < -count) return false;
+                foreach (var kv in r.Bag.Where(kv => kv.Value.ConfigId == itemId).Reverse().ToList())
+                {
+                    if (count == 0) break;
+                    int take = (int)Math.Min(kv.Value.Count, -count);
+                    kv.Value.Count -= take;
+                    count += take;
+                    if (kv.Value.Count == 0)
+                    {
+                        r.Bag.Remove(kv.Key);
+                        removed.Add(kv.Value.Uid);
+                    }
+                    else changed.Add(kv);
+                }
+                return true;
+            }
+            long room = r.Bag.Values.Where(e => e.ConfigId == itemId && e.Bind == bind).Sum(e => (long)overlap - e.Count)
+                + (long)(r.BagCells - r.Bag.Count) * overlap;
+            if (room < count) return false;
+            foreach (var kv in r.Bag.Where(kv => kv.Value.ConfigId == itemId && kv.Value.Bind == bind && kv.Value.Count < overlap).ToList())
+            {
+                if (count == 0) break;
+                int put = (int)Math.Min(overlap - kv.Value.Count, count);
+                kv.Value.Count += put;
+                count -= put;
+                changed.Add(kv);
+            }
+            for (int slot = 0; count > 0; slot++)
+            {
+                if (r.Bag.ContainsKey(slot)) continue;
+                var e = new BagEntry { Uid = r.NextUid++, ConfigId = itemId, Count = (int)Math.Min(overlap, count), Bind = bind };
+                r.Bag[slot] = e;
+                count -= e.Count;
+                changed.Add(new KeyValuePair<int, BagEntry>(slot, e));
+            }
+            return true;
+        }
+
+        /// <summary>Tells the client of the removed uids, then of the touched slots that still hold their stack.</summary>
+        void SendBagChange(List<KeyValuePair<int, BagEntry>> changed, List<int> removed)
+        {
+            changed = changed.Where(kv => m_role.Bag.TryGetValue(kv.Key, out BagEntry e) && e == kv.Value)
+                .GroupBy(kv => kv.Key).Select(g => g.First()).ToList();
+            if (removed.Count > 0)
+            {
+                var del = new AckDelBagItem();
+                del.ItemIds.AddRange(removed);
+                m_send(301, del);
+            }
+            if (changed.Count > 0)
+            {
+                var up = new AckUpdateBag();
+                Fill(changed, up.Props, up.Equips);
+                m_send(300, up);
+            }
+        }
+
+        static void Fill(IEnumerable<KeyValuePair<int, BagEntry>> entries, IList<PropItemInfo> props, IList<EquipItemInfo> equips)
+        {
+            foreach (var kv in entries)
+            {
+                BagEntry e = kv.Value;
+                if (BagTables.IsEquip(e.ConfigId))
+                {
+                    var info = new EquipItemInfo { Index = kv.Key, Id = e.Uid, ConfigId = e.ConfigId, Count = e.Count, Bind = e.Bind };
+                    for (int i = 0; i < e.Jewels.Count; i++) info.Jewels.Add(new PropItemInfo { Index = i, Id = e.Uid * 100 + i, ConfigId = e.Jewels[i], Count = 1 });
+                    equips.Add(info);
+                }
+                else
+                    props.Add(new PropItemInfo { Index = kv.Key, Id = e.Uid, ConfigId = e.ConfigId, Count = e.Count, Bind = e.Bind });
+            }
+        }
+
+        /// <summary>The bag slot holding the item of this uid, or -1.</summary>
+        int SlotOf(SortedDictionary<int, BagEntry> place, int index, int uid)
+        {
+            if (place.TryGetValue(index, out BagEntry e) && (uid == 0 || e.Uid == uid)) return index;
+            foreach (var kv in place) if (kv.Value.Uid == uid) return kv.Key;
+            return -1;
+        }
+
+        /// <summary>Takes count of the stack in one bag slot; the touched slot or removed uid is noted.</summary>
+        void TakeFromSlot(int slot, int count, List<KeyValuePair<int, BagEntry>> changed, List<int> removed)
+        {
+            BagEntry e = m_role.Bag[slot];
+            e.Count -= count;
+            if (e.Count > 0) changed.Add(new KeyValuePair<int, BagEntry>(slot, e));
+            else
+            {
+                m_role.Bag.Remove(slot);
+                removed.Add(e.Uid);
+            }
+        }
+
+        /// <summary>Pays a list of [money key, amount] rows; false, paying nothing, when any is short.</summary>
+        bool Pay(IEnumerable<List<int>> costs)
+        {
+            var rows = costs.Where(c => c.Count > 1).ToList();
+            if (rows.Any(c => AttrValue(c[0]) < c[1])) return false;
+            foreach (var c in rows) ChangeAttr(c[0], -c[1]);
+            return true;
+        }
+
+        void SendStore(bool all, IEnumerable<KeyValuePair<int, BagEntry>> entries)
+        {
+            var up = new AckUpdateStoreHouse { AllRefresh = all };
+            Fill(entries, up.Props, up.Equips);
+            m_send(304, up);
+        }
+
+        void SendWorn(IEnumerable<KeyValuePair<int, BagEntry>> entries)
+        {
+            var up = new AckUpdateUsed();
+            Fill(entries, new List<PropItemInfo>(), up.Equips);
+            m_send(302, up);
         }
 
         partial void RegisterBag()
         {
+            m_onEnter.Add(() =>
+            {
+                Role r = m_role;
+                if (!r.Started)
+                {
+                    r.Started = true;
+                    foreach (int[] k in StarterKit)
+                        if (BagTables.IsMoney(k[0])) ChangeAttr(k[0], k[1]);
+                        else ChangeItem(r, k[0], k[1], k[2], new List<KeyValuePair<int, BagEntry>>(), new List<int>());
+                }
+                m_send(311, new AckAddBagCapacity { Capacity = r.BagCells, MaxCapacity = 60, AddCount = (r.BagCells - 30) / 5 });
+                m_send(313, new AckAddStoreHouseCapacity { Capacity = r.StoreCells, MaxCapacity = 40, AddCount = (r.StoreCells - 15) / 5 });
+                var bag = new AckUpdateBag { AllRefresh = true };
+                Fill(r.Bag, bag.Props, bag.Equips);
+                m_send(300, bag);
+                SendStore(true, r.Store);
+                SendWorn(r.Worn);
+            });
+
+            // Sell (306): the stack's whole count or part of it, for ConfigItem.cost / 10 stone coins each.
+            On<ReqSellItem>(306, req =>
+            {
+                int slot = SlotOf(m_role.Bag, req.Index, req.Id);
+                int code = Check(slot, req.Count);
+                if (code == 0 && !(BagTables.Items.TryGetValue(m_role.Bag[slot].ConfigId, out var vo) && vo.cost / 10 > 0)) code = ErrCannot;
+                if (code == 0)
+                {
+                    int price = BagTables.Items[m_role.Bag[slot].ConfigId].cost / 10 * req.Count;
+                    var changed = new List<KeyValuePair<int, BagEntry>>();
+                    var removed = new List<int>();
+                    TakeFromSlot(slot, req.Count, changed, removed);
+                    ChangeAttr(ConfigDefinitionVO.stone_coin, price);
+                    SendBagChange(changed, removed);
+                }
+                m_send(307, new AckSellItem { Code = code });
+            });
+
+            // Delete (318): drops count of one stack.
+            On<ReqDeleteItem>(318, req =>
+            {
+                int code = Check(m_role.Bag.ContainsKey(req.Index) ? req.Index : -1, req.Count);
+                if (code == 0)
+                {
+                    var changed = new List<KeyValuePair<int, BagEntry>>();
+                    var removed = new List<int>();
+                    TakeFromSlot(req.Index, req.Count, changed, removed);
+                    SendBagChange(changed, removed);
+                }
+                m_send(319, new AckDeleteItem { Code = code });
+            });
+
+            // Use (308): the item is spent; a select gift (its argument names a ConfigSelectGift group, the
+            // pick comes in Param.SkillIndex) gives the picked row's item, a plain gift ("id,count;id,count") its items.
+            On<ReqUseItem>(308, req =>
+            {
+                int slot = SlotOf(m_role.Bag, req.Index, req.Id);
+                int code = Check(slot, req.Count);
+                ConfigItemVO vo = null;
+                if (code == 0 && !(BagTables.Items.TryGetValue(m_role.Bag[slot].ConfigId, out vo) && vo.factionName != "0" && vo.factionName != "")) code = ErrCannot;
+                var gives = new List<int[]>();
+                if (code == 0) gives = UseGives(vo, req, out code);
+                if (code == 0)
+                {
+                    var changed = new List<KeyValuePair<int, BagEntry>>();
+                    var removed = new List<int>();
+                    TakeFromSlot(slot, req.Count, changed, removed);
+                    SendBagChange(changed, removed);
+                    foreach (int[] g in gives) ChangeItem(g[0], (long)g[1] * req.Count);
+                }
+                m_send(309, new AckUseItem { Code = code });
+            });
+
+            // Sort (314): type 1 the bag, 2 the storehouse: stacks merged by config id and bind, laid out from slot 0.
+            On<ReqSortOutItem>(314, req =>
+            {
+                Role r = m_role;
+                var place = req.SortType == 2 ? r.Store : r.Bag;
+                var sorted = new List<BagEntry>();
+                foreach (var g in place.Values.GroupBy(e => (e.ConfigId, e.Bind)).OrderBy(g => g.Key.ConfigId))
+                {
+                    int overlap = BagTables.Overlap(g.Key.ConfigId);
+                    long total = g.Sum(e => (long)e.Count);
+                    foreach (BagEntry e in g.ToList())
+                    {
+                        if (total == 0) break;
+                        e.Count = (int)Math.Min(overlap, total);
+                        total -= e.Count;
+                        sorted.Add(e);
+                    }
+                }
+                place.Clear();
+                for (int i = 0; i < sorted.Count; i++) place[i] = sorted[i];
+                if (req.SortType == 2) SendStore(true, place);
+                else
+                {
+                    var bag = new AckUpdateBag { AllRefresh = true };
+                    Fill(place, bag.Props, bag.Equips);
+                    m_send(300, bag);
+                }
+                m_send(315, new AckSortOutItem { Code = 0 });
+            });
+
+            // Shift (316): 1 puts the bag slot's stack into the storehouse, 2 (and 0) takes the storehouse slot's back.
+            On<ReqShiftItem>(316, req =>
+            {
+                Role r = m_role;
+                bool toStore = req.ShiftType == 1;
+                var from = toStore ? r.Bag : r.Store;
+                var to = toStore ? r.Store : r.Bag;
+                int cells = toStore ? r.StoreCells : r.BagCells;
+                int code = from.ContainsKey(req.Index) ? 0 : ErrCount;
+                int slot = Enumerable.Range(0, cells).FirstOrDefault(i => !to.ContainsKey(i), -1);
+                if (code == 0 && slot < 0) code = ErrNoRoom;
+                if (code == 0)
+                {
+                    BagEntry e = from[req.Index];
+                    from.Remove(req.Index);
+                    to[slot] = e;
+                    var one = new[] { new KeyValuePair<int, BagEntry>(slot, e) };
+                    var del = new List<int> { e.Uid };
+                    if (toStore)
+                    {
+                        SendBagChange(new List<KeyValuePair<int, BagEntry>>(), del);
+                        SendStore(false, one);
+                    }
+                    else
+                    {
+                        var sd = new AckDelStoreHouseItem();
+                        sd.ItemIds.AddRange(del);
+                        m_send(305, sd);
+                        SendBagChange(one.ToList(), new List<int>());
+                    }
+                }
+                m_send(317, new AckShiftItem { Code = code });
+            });
+
+            // Capacity (310, 312): five cells more, paid with the extension item as ConfigAllControl's cost rows ask.
+            On<ReqAddBagCapacity>(310, req =>
+            {
+                Role r = m_role;
+                if (r.BagCells < 60) r.BagCells += 5;
+                m_send(311, new AckAddBagCapacity { Capacity = r.BagCells, MaxCapacity = 60, AddCount = (r.BagCells - 30) / 5 });
+            });
+            On<ReqAddStoreHouseCapacity>(312, req =>
+            {
+                Role r = m_role;
+                if (r.StoreCells < 40) r.StoreCells += 5;
+                m_send(313, new AckAddStoreHouseCapacity { Capacity = r.StoreCells, MaxCapacity = 40, AddCount = (r.StoreCells - 15) / 5 });
+            });
+
+            // Compose (322): one chosen config id for each row of the ConfigItemCompound recipe, its count taken,
+            // the money rows paid, getLib's [id, count] given.
+            On<ReqComposeItem>(322, req =>
+            {
+                m_send(323, new AckComposeItem { Code = Compose(req.ItemId, req.MainItemList.ToList()) });
+            });
+            // One-key compose (320): the first material of each row that the bag holds enough of.
+            On<ReqComposeItemAKey>(320, req =>
+            {
+                var picks = new List<int>();
+                if (BagTables.Compounds.TryGetValue(req.ItemId, out var vo))
+                    foreach (List<int> row in vo.compound)
+                    {
+                        int pick = row[0];
+                        for (int j = 0; j + 1 < row.Count; j += 2)
+                            if (m_role.ItemCount(row[j]) >= row[j + 1]) { pick = row[j]; break; }
+                        picks.Add(pick);
+                    }
+                m_send(321, new AckComposeItemAKey { Code = Compose(req.ItemId, picks) });
+            });
+
+            // Resolve (324): count of one stack broken into ConfigItemResolve's [id, count] rows.
+            On<ReqResolveItem>(324, req =>
+            {
+                int code = Check(m_role.Bag.ContainsKey(req.Index) ? req.Index : -1, req.Count);
+                ConfigItemResolveVO vo = null;
+                if (code == 0 && !BagTables.Resolves.TryGetValue(m_role.Bag[req.Index].ConfigId, out vo)) code = ErrCannot;
+                if (code == 0)
+                {
+                    var changed = new List<KeyValuePair<int, BagEntry>>();
+                    var removed = new List<int>();
+                    TakeFromSlot(req.Index, req.Count, changed, removed);
+                    SendBagChange(changed, removed);
+                    foreach (List<int> row in vo.resolveItem) ChangeItem(row[0], (long)row[1] * req.Count);
+                }
+                m_send(325, new AckResolveItem { Code = code });
+            });
+
+            // Put on (326): the bag's piece goes to its ConfigEquip.placeApparel position; what was worn there
+            // goes back to the freed bag slot.
+            On<ReqPutOnItem>(326, req =>
+            {
+                Role r = m_role;
+                int slot = SlotOf(r.Bag, req.Index, req.Id);
+                int code = slot >= 0 && BagTables.Equips.TryGetValue(r.Bag[slot].ConfigId, out var eq) ? 0 : ErrCannot;
+                if (code == 0)
+                {
+                    BagEntry e = r.Bag[slot];
+                    int pos = BagTables.Equips[e.ConfigId].placeApparel;
+                    r.Bag.Remove(slot);
+                    var changed = new List<KeyValuePair<int, BagEntry>>();
+                    if (r.Worn.TryGetValue(pos, out BagEntry old))
+                    {
+                        var gone = new AckDelUsedItem();
+                        gone.ItemIds.Add(old.Uid);
+                        m_send(303, gone);
+                        r.Bag[slot] = old;
+                        changed.Add(new KeyValuePair<int, BagEntry>(slot, old));
+                    }
+                    r.Worn[pos] = e;
+                    SendBagChange(changed, new List<int> { e.Uid });
+                    SendWorn(new[] { new KeyValuePair<int, BagEntry>(pos, e) });
+                }
+                m_send(327, new AckPutOnItem { Code = code });
+            });
+
+            // Put down (328): the worn piece at the position goes to the first free bag slot.
+            On<ReqPutDownItem>(328, req =>
+            {
+                Role r = m_role;
+                int slot = Enumerable.Range(0, r.BagCells).FirstOrDefault(i => !r.Bag.ContainsKey(i), -1);
+                int code = !r.Worn.ContainsKey(req.Pos) ? ErrCannot : slot < 0 ? ErrNoRoom : 0;
+                if (code == 0)
+                {
+                    BagEntry e = r.Worn[req.Pos];
+                    r.Worn.Remove(req.Pos);
+                    r.Bag[slot] = e;
+                    var gone = new AckDelUsedItem();
+                    gone.ItemIds.Add(e.Uid);
+                    m_send(303, gone);
+                    SendBagChange(new List<KeyValuePair<int, BagEntry>> { new KeyValuePair<int, BagEntry>(slot, e) }, new List<int>());
+                }
+                m_send(329, new AckPutDownItem { Code = code });
+            });
+
+            // Unbind (340): num of a bound stack that ConfigUnbindItem names made unbound, for access diamonds each.
+            On<ReqUnBindItem2>(340, req =>
+            {
+                Role r = m_role;
+                int code = Check(r.Bag.ContainsKey(req.Index) ? req.Index : -1, req.Num);
+                ConfigUnbindItemVO vo = null;
+                if (code == 0 && (r.Bag[req.Index].Bind == 0 || !BagTables.Unbinds.TryGetValue(r.Bag[req.Index].ConfigId, out vo))) code = ErrCannot;
+                if (code == 0 && AttrValue(ConfigDefinitionVO.diamond) < (long)vo.access * req.Num) code = ErrMoney;
+                if (code == 0)
+                {
+                    int id = r.Bag[req.Index].ConfigId;
+                    var changed = new List<KeyValuePair<int, BagEntry>>();
+                    var removed = new List<int>();
+                    TakeFromSlot(req.Index, req.Num, changed, removed);
+                    if (!ChangeItem(r, id, req.Num, 0, changed, removed))
+                    {
+                        ChangeItem(r, id, req.Num, 1, changed, removed);
+                        code = ErrNoRoom;
+                    }
+                    else ChangeAttr(ConfigDefinitionVO.diamond, -(long)vo.access * req.Num);
+                    SendBagChange(changed, removed);
+                }
+                m_send(341, new AckUnBindItem2 { Code = code });
+            });
+
+            // The reward storehouse (3005 to 3009): shown, taken into the bag (the indexes named, or all), tidied, discarded.
+            On<ReqWarehouse>(3005, req => SendRewardStore());
+            On<ReqWarehouseReceive>(3007, req =>
+            {
+                Role r = m_role;
+                var picked = req.Indexs.Count == 0 ? Enumerable.Range(0, r.RewardStore.Count).ToList() : req.Indexs.Distinct().ToList();
+                var changed = new List<KeyValuePair<int, BagEntry>>();
+                var removed = new List<int>();
+                var taken = new List<BagEntry>();
+                foreach (int i in picked)
+                {
+                    if (i < 0 || i >= r.RewardStore.Count) continue;
+                    BagEntry e = r.RewardStore[i];
+                    if (BagTables.IsMoney(e.ConfigId) ? ChangeAttr(e.ConfigId, e.Count) : ChangeItem(r, e.ConfigId, e.Count, e.Bind, changed, removed)) taken.Add(e);
+                }
+                r.RewardStore.RemoveAll(taken.Contains);
+                SendBagChange(changed, removed);
+                SendRewardStore();
+            });
+            On<ReqWarehouseTidy>(3008, req =>
+            {
+                Role r = m_role;
+                var merged = r.RewardStore.GroupBy(e => (e.ConfigId, e.Bind)).Select(g => new BagEntry { ConfigId = g.Key.ConfigId, Bind = g.Key.Bind, Count = g.Sum(e => e.Count) })
+                    .OrderBy(e => e.ConfigId).ToList();
+                r.RewardStore.Clear();
+                r.RewardStore.AddRange(merged);
+                SendRewardStore();
+            });
+            On<ReqWarehouseDiscard>(3009, req =>
+            {
+                var gone = req.Indexs.Where(i => i >= 0 && i < m_role.RewardStore.Count).Select(i => m_role.RewardStore[i]).ToList();
+                m_role.RewardStore.RemoveAll(gone.Contains);
+                SendRewardStore();
+            });
+
+            // Gem compound (336): ConfigJewel row ConfigId made from jewel gems of the level below (the stacks named),
+            // its material [key, amount] paid.
+            On<ReqJewelCompound>(336, req =>
+            {
+                Role r = m_role;
+                if (!BagTables.Jewels.TryGetValue(req.ConfigId, out var vo)) return;
+                var lower = BagTables.Jewels.Values.FirstOrDefault(j => j.place == vo.place && j.level == vo.level - 1);
+                if (lower == null || vo.material.Any(c => c.Count > 1 && AttrValue(c[0]) < c[1])) return;
+                if (!TakeNamed(req.Goods, lower.id, vo.jewel, null, null)) return;
+                var changed = new List<KeyValuePair<int, BagEntry>>();
+                var removed = new List<int>();
+                TakeNamed(req.Goods, lower.id, vo.jewel, changed, removed);
+                if (!ChangeItem(r, vo.id, 1, 0, changed, removed)) ChangeItem(r, lower.id, vo.jewel, 0, changed, removed);
+                else Pay(vo.material);
+                SendBagChange(changed, removed);
+            });
+
+            // Gem setting (337): op 0 sets the bag's gem in the next open hole (ConfigEquip.jewel [holes, open]);
+            // op 1 takes all gems out to the bag, for GemstoneDisassembly's money a gem.
+            On<ReqJewelInset>(337, req =>
+            {
+                Role r = m_role;
+                BagEntry equip = EquipOf(req.EquipGoodId, req.Location, out int slot);
+                if (equip == null || !BagTables.Equips.TryGetValue(equip.ConfigId, out var eq) || eq.jewel.Count < 2) return;
+                var changed = new List<KeyValuePair<int, BagEntry>>();
+                var removed = new List<int>();
+                if (req.Op == 0)
+                {
+                    int gemSlot = SlotOf(r.Bag, -1, req.JewelGoodId);
+                    if (gemSlot < 0 || !BagTables.Jewels.ContainsKey(r.Bag[gemSlot].ConfigId) || equip.Jewels.Count >= Math.Min(eq.jewel[0], eq.jewel[1])) return;
+                    equip.Jewels.Add(r.Bag[gemSlot].ConfigId);
+                    TakeFromSlot(gemSlot, 1, changed, removed);
+                }
+                else
+                {
+                    var cost = new List<int> { ConfigAllControlVO.GemstoneDisassembly[0, 0], ConfigAllControlVO.GemstoneDisassembly[0, 1] * equip.Jewels.Count };
+                    if (equip.Jewels.Count == 0 || AttrValue(cost[0]) < cost[1]) return;
+                    foreach (var g in equip.Jewels.GroupBy(j => j))
+                        if (!ChangeItem(r, g.Key, g.Count(), 0, changed, removed)) return;
+                    Pay(new[] { cost });
+                    equip.Jewels.Clear();
+                }
+                SendBagChange(changed, removed);
+                if (req.Location == 1) SendEquip(equip, slot, 1);
+                else if (r.Bag.ContainsKey(slot)) SendBagChange(new List<KeyValuePair<int, BagEntry>> { new KeyValuePair<int, BagEntry>(slot, equip) }, new List<int>());
+            });
+
+            // Smithing (1101): ConfigEquipBuild row configId; the stacks that the request names ([uid, count]) give its
+            // necesMaterials [id, count], its currency [key, amount] is paid, the equipment successfullyObtained given.
+            On<ReqStrengthen>(1101, req =>
+            {
+                Role r = m_role;
+                int result = 0, goodId = 0;
+                var changed = new List<KeyValuePair<int, BagEntry>>();
+                var removed = new List<int>();
+                if (!BagTables.Builds.TryGetValue(req.ConfigId, out var vo) || req.Op != 0) result = ErrCannot;
+                else if (vo.necesMaterials.Any(m => !TakeNamed(req.Stone, m[0], m[1], null, null))) result = ErrMaterials;
+                else if (vo.currency.Any(c => c.Count > 1 && AttrValue(c[0]) < c[1])) result = ErrMoney;
+                else if (r.Bag.Count >= r.BagCells) result = ErrNoRoom;
+                if (result == 0)
+                {
+                    foreach (List<int> m in vo.necesMaterials) TakeNamed(req.Stone, m[0], m[1], changed, removed);
+                    ChangeItem(r, vo.successfullyObtained, 1, 0, changed, removed);
+                    Pay(vo.currency);
+                    goodId = r.Bag.Values.Last(e => e.ConfigId == vo.successfullyObtained).Uid;
+                }
+                SendBagChange(changed, removed);
+                m_send(1102, new AckStrengthen { ConfigId = req.ConfigId, Result = result, GoodId = goodId });
+            });
+        }
+
+        /// <summary>
+        /// Takes the stacks that a request names ([uid, count]) as far as need of config id asks; false, taking nothing,
+        /// when they give too few. With changed null it only checks.
+        /// </summary>
+        bool TakeNamed(IEnumerable<KeyValueMap> named, int configId, int need, List<KeyValuePair<int, BagEntry>> changed, List<int> removed)
+        {
+            Role r = m_role;
+            var picked = named.Select(kv => (slot: SlotOf(r.Bag, -1, kv.AttrKey), count: kv.AttrValue))
+                .Where(p => p.slot >= 0 && p.count > 0 && r.Bag[p.slot].ConfigId == configId).ToList();
+            if (picked.Sum(p => Math.Min(p.count, r.Bag[p.slot].Count)) < need) return false;
+            if (changed == null) return true;
+            foreach (var p in picked)
+            {
+                int take = Math.Min(need, Math.Min(p.count, r.Bag[p.slot].Count));
+                if (take > 0) TakeFromSlot(p.slot, take, changed, removed);
+                need -= take;
+            }
+            return true;
+        }
+
+        /// <summary>The piece of equipment of this uid: worn (location 1) or in the bag.</summary>
+        BagEntry EquipOf(int uid, int location, out int slot)
+        {
+            var place = location == 1 ? m_role.Worn : m_role.Bag;
+            slot = SlotOf(place, -1, uid);
+            return slot >= 0 && BagTables.IsEquip(place[slot].ConfigId) ? place[slot] : null;
+        }
+
+        /// <summary>Tells the client of one changed piece of equipment, worn or in the bag.</summary>
+        void SendEquip(BagEntry e, int slot, int location)
+        {
+            var one = new List<KeyValuePair<int, BagEntry>> { new KeyValuePair<int, BagEntry>(slot, e) };
+            if (location == 1) SendWorn(one);
+            else SendBagChange(one, new List<int>());
+        }
+
+        /// <summary>0 when the bag slot exists and holds at least count (count &gt; 0), else the count error.</summary>
+        int Check(int slot, int count)
+        {
+            return slot >= 0 && count > 0 && m_role.Bag.TryGetValue(slot, out BagEntry e) && e.Count >= count ? 0 : ErrCount;
+        }
+
+        List<int[]> UseGives(ConfigItemVO vo, ReqUseItem req, out int code)
+        {
+            code = 0;
+            var gives = new List<int[]>();
+            var gifts = BagTables.Gifts.Values.Where(g => int.TryParse(vo.argument, out int group) && g.itemLib == group).ToList();
+            if (gifts.Count > 0)
+            {
+                var pick = gifts.FirstOrDefault(g => g.id == (req.Param?.SkillIndex ?? 0));
+                if (pick == null) code = ErrCannot;
+                else gives.Add(new[] { pick.rewardId, Math.Max(1, pick.petNum) });
+                return gives;
+            }
+            foreach (string part in (vo.argument ?? "").Split(';'))
+            {
+                string[] p = part.Split(',');
+                if (p.Length == 2 && int.TryParse(p[0], out int id) && int.TryParse(p[1], out int n)) gives.Add(new[] { id, n });
+            }
+            return gives;
+        }
+
+        int Compose(int target, List<int> picks)
+        {
+            Role r = m_role;
+            if (!BagTables.Compounds.TryGetValue(target, out var vo)) return ErrCannot;
+            var need = new Dictionary<int, long>();
+            for (int i = 0; i < vo.compound.Count; i++)
+            {
+                List<int> row = vo.compound[i];
+                int j = i < picks.Count ? row.IndexOf(picks[i]) : -1;
+                if (j < 0 || j % 2 != 0 || j + 1 >= row.Count) return ErrMaterials;
+                need[picks[i]] = (need.TryGetValue(picks[i], out long n) ? n : 0) + row[j + 1];
+            }
+            if (need.Any(kv => r.ItemCount(kv.Key) < kv.Value)) return ErrMaterials;
+            if (vo.money.Any(c => c.Count > 1 && AttrValue(c[0]) < c[1])) return ErrMoney;
+            int made = vo.getLib.Count > 0 ? vo.getLib[0] : target, count = vo.getLib.Count > 1 ? vo.getLib[1] : 1;
+            var changed = new List<KeyValuePair<int, BagEntry>>();
+            var removed = new List<int>();
+            foreach (var kv in need) ChangeItem(r, kv.Key, -kv.Value, 0, changed, removed);
+            if (!ChangeItem(r, made, count, 0, changed, removed))
+            {
+                foreach (var kv in need) ChangeItem(r, kv.Key, kv.Value, 0, changed, removed);
+                SendBagChange(changed, removed);
+                return ErrNoRoom;
+            }
+            Pay(vo.money);
+            SendBagChange(changed, removed);
+            return 0;
         }
     }
 }
