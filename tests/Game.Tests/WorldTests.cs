@@ -46,7 +46,7 @@ namespace Game.Tests
             Assert.Contains("\"Bring the Elder's letter to Ferryman Ulo in River Town\"", first);
 
             // A second start: the stand-in still holds the step; tracking leads back to River Town's ferryman.
-            string second = MainCity.Run(MainCity.Enter("world_task", null) + Track + "tapnpc 200201\nwait 1\nclick Middle/#1/btn_ok\nwait 2\ntree tipsView\ntree cnt_task/list_task\n");
+            string second = MainCity.Run(MainCity.Enter("world_task", null) + Track + "tapnpc 200201\nwait 1\nclick Middle/#1/btn_ok\nclick Middle/#1/btn_ok\nwait 2\ntree tipsView\ntree cnt_task/list_task\n");
             MainCity.NoError(second);
             Assert.Contains("\"Got Small Potion x2\"", second);
             Assert.Contains("主线任务完成==>500001", second);
