@@ -13,6 +13,8 @@ namespace GameServer
         public int TaskStep;
         /// <summary>Task panels (ConfigTask.taskpanelid) whose steps are all handed in.</summary>
         public readonly List<int> TasksDone = new List<int>();
+        /// <summary>The questions of the step in progress answered right.</summary>
+        public readonly List<int> QuestionsRight = new List<int>();
         /// <summary>Guide groups finished, and the sprite guide's counts by type.</summary>
         public readonly List<int> GuidesDone = new List<int>();
         public readonly Dictionary<int, int> GuideElfCounts = new Dictionary<int, int>();
@@ -40,6 +42,7 @@ namespace GameServer
         static readonly Lazy<List<ConfigSceneVO>> s_scenes = new Lazy<List<ConfigSceneVO>>(() => Rows<ConfigSceneVO>("ConfigScene", (v, br) => v.readFromBytes(br)));
         static readonly Lazy<List<ConfigNpcVO>> s_npcs = new Lazy<List<ConfigNpcVO>>(() => Rows<ConfigNpcVO>("ConfigNpc", (v, br) => v.readFromBytes(br)));
         static readonly Lazy<List<ConfigNpcEventVO>> s_npcEvents = new Lazy<List<ConfigNpcEventVO>>(() => Rows<ConfigNpcEventVO>("ConfigNpcEvent", (v, br) => v.readFromBytes(br)));
+        static readonly Lazy<List<ConfigDialogQuestionVO>> s_questions = new Lazy<List<ConfigDialogQuestionVO>>(() => Rows<ConfigDialogQuestionVO>("ConfigDialogQuestion", (v, br) => v.readFromBytes(br)));
         static readonly Lazy<List<ConfigTaskVO>> s_steps = new Lazy<List<ConfigTaskVO>>(() =>
         {
             var steps = Rows<ConfigTaskVO>("ConfigTask", (v, br) => v.readFromBytes(br));
@@ -98,6 +101,22 @@ namespace GameServer
             {
                 PBNpcTaskState state = TaskState();
                 if (state != null && state.TaskId == req.TaskId) m_send(2007, new AckNpcSigleTaskState { NpcTaskState = state });
+            });
+            // A step's questions (ConfigTask.question): asked, then each answer checked against its row.
+            On<ReqNpcQuestions>(2125, req =>
+            {
+                var ask = new AckNpcQuestions();
+                ConfigTaskVO step = Step(m_role.TaskStep);
+                if (step != null) ask.QuestionList.AddRange(step.question);
+                m_role.QuestionsRight.Clear();
+                m_send(2126, ask);
+            });
+            On<ReqNpcAnswer>(2127, req =>
+            {
+                ConfigDialogQuestionVO q = s_questions.Value.Find(x => x.ID == req.Id);
+                bool right = q != null && q.answerIndex == req.Index;
+                if (right && !m_role.QuestionsRight.Contains(req.Id)) m_role.QuestionsRight.Add(req.Id);
+                m_send(2128, new AckNpcAnswer { Id = req.Id, Result = right });
             });
             On<ReqNpcTaskCompletedList>(2011, req =>
             {
@@ -161,7 +180,8 @@ namespace GameServer
         }
 
         /// <summary>
-        /// Hands in the step in progress: the items that it takes (DelItem) must be held; it gives its exp and items,
+        /// Hands in the step in progress: the items that it takes (DelItem) must be held and its questions answered
+        /// right; it gives its exp and items,
         /// then the next step (the next ID) or, at the end of its panel, the panel is done.
         /// </summary>
         void HandIn(int npcId, int stepId)
@@ -171,6 +191,8 @@ namespace GameServer
             if (ok)
                 foreach (List<int> del in step.DelItem)
                     ok &= del.Count >= 2 && m_role.ItemCount(del[0]) >= del[1];
+            if (ok)
+                foreach (int q in step.question) ok &= m_role.QuestionsRight.Contains(q);
             m_send(2003, new AckNpcTaskResult { NpcId = npcId, ConfigId = stepId, Result = ok ? 0 : 1 });
             if (!ok) return;
             foreach (List<int> del in step.DelItem) ChangeItem(del[0], -del[1]);
@@ -188,6 +210,7 @@ namespace GameServer
             ConfigTaskVO next = at + 1 < s_steps.Value.Count ? s_steps.Value[at + 1] : null;
             if (next == null || next.taskpanelid != step.taskpanelid) m_role.TasksDone.Add(step.taskpanelid);
             m_role.TaskStep = next != null ? next.ID : -1;
+            m_role.QuestionsRight.Clear();
             SendTaskState();
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 namespace Game.Tests
@@ -51,6 +52,17 @@ namespace Game.Tests
             Assert.Contains("\"Got Small Potion x2\"", second);
             Assert.Contains("主线任务完成==>500001", second);
             Assert.DoesNotContain("Bring the Elder's letter", second);
+
+            // The next step asks a riddle: a wrong answer gets the step's own refusal and no hand-in, the right one hands it in.
+            const string Ask = "tapnpc 200201\nwait 1\nclick Middle/#1/btn_ok\nwait 1\n";
+            string third = MainCity.Run(MainCity.Enter("world_task", null) + Ask + "click answer/#0\nwait 1\ntree txt_talk\n" + Ask + "click answer/#1\nwait 2\ntree txt_talk\n");
+            MainCity.NoError(third);
+            Assert.Contains("\"Not quite. Think again and come back.\"", third);
+            Assert.Contains("\"Well answered! Safe travels.\"", third);
+            // Two answers sent, but three hand-ins in all: the errand's two steps and the riddle once.
+            Assert.Equal(2, server.Log.Split('\n').Count(l => l.Contains("-> 2127")));
+            Assert.Equal(3, server.Log.Split('\n').Count(l => l.Contains("-> 2000")));
+            Assert.Contains("主线任务完成==>500002", third);
         }
 
         [Fact]
