@@ -70,11 +70,14 @@ namespace Game.Tests
         {
             using var server = ServerProcess.Start();
             string output = MainCity.Run(MainCity.Enter("world_guide", "Pupil") + Accept +
-                "tree Guide/#2/txtContent\nclick Guide/#2/target\nwait 1\ntree Guide/#2/txtContent\nclick Guide/#2/btnView\nwait 1\n");
+                "tree Guide/#2/txtContent\nclick Guide/#2/target\nwait 1\ntree Guide/#2/txtContent\nclick Guide/#2/btnView\nwait 2\n" +
+                "tree content\nclick btn_next\nwait 1\nclick btn_next\nwait 1\nclick Guide/#2/btnView\nwait 1\n");
             MainCity.NoError(output);
             Assert.Contains("\"Tap here to open the world map\"", output);
             Assert.Contains("OpenWinClass:WorldMapWindow", output);
             Assert.Contains("\"Choose a village to travel to\"", output);
+            // The last step tells its lines in the dialog window (ConfigPlot), then a click ends the guide.
+            Assert.Contains("content (GRichTextField) \"Every village on the map is a gate away.\"", output);
             Assert.True(server.Saw("-> 3903"), server.Log);
             // Recorded: the next start brings no guide.
             Assert.DoesNotContain("OpenWinClass:GuideWindow", MainCity.Run(MainCity.Enter("world_guide", null)));
