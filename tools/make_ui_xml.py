@@ -47,7 +47,7 @@ ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_ComMainTaskAndTeamNew', 'list_task'): 'UI_TaskItem', ('UI_NpcTaskChatWindow', 'list_btns'): 'GButton',
          ('UI_LevelPageView', 'pageList'): 'GButton',
          ('UI_Award', 'list_reward'): 'UI_Public.UI_ItemPublicFrame', ('UI_Award', 'list_rewardExtra'): 'UI_Public.UI_ItemPublicFrame',
-         ('UI_CntGuide1', 'list_guide'): 'GButton',
+         ('UI_CntGuide1', 'list_guide'): 'GButton', ('UI_QuestionDialogWindow', 'answer'): 'UI_Public.UI_generalButton2',
          ('UI_StoreHouseWindow', 'pageList'): 'UI_Public.UI_SmallPageButton',  # page marks that no code casts
          ('UI_ItemPageView', 'pageList'): 'UI_Public.UI_SmallPageButton',
          ('UI_RoleDetailsView', 'list_btns'): 'UI_ComItemChatButton',  # the card's action buttons (GButton)
