@@ -1,5 +1,7 @@
-// Stands in for the game's server: finds its login port in the client's platform table (assets/data).
+// Stands in for the game's server: finds its login port in the client's platform table, and reads the client's
+// config tables (assets/data) for the features' answers.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using ILGame;
 
@@ -24,6 +26,29 @@ namespace GameServer
                 }
             }
             throw new InvalidDataException("no platform row with a 127.0.0.1 loginUrl in " + file);
+        }
+
+        /// <summary>The rows of one of the client's config tables (assets/data/table.bin), each read as the client reads it.</summary>
+        public static List<T> Rows<T>(string table, Func<BinaryReader, T> read)
+        {
+            var rows = new List<T>();
+            using (var br = new BinaryReader(File.OpenRead(Path.Combine(FindRoot(), "assets", "data", table + ".bin"))))
+                for (int n = br.ReadInt32(); n > 0; n--)
+                    rows.Add(read(new BinaryReader(new MemoryStream(br.ReadBytes(br.ReadInt32())))));
+            return rows;
+        }
+
+        public static List<T> Rows<T>(string table, Action<T, BinaryReader> read) where T : new()
+        {
+            return Rows(table, br => { var vo = new T(); read(vo, br); return vo; });
+        }
+
+        /// <summary>The rows of a config table by their key (a later row with the same key wins).</summary>
+        public static Dictionary<int, T> Read<T>(string table, Action<T, BinaryReader> read, Func<T, int> key) where T : new()
+        {
+            var rows = new Dictionary<int, T>();
+            foreach (T vo in Rows(table, read)) rows[key(vo)] = vo;
+            return rows;
         }
 
         public static string FindRoot()

@@ -18,7 +18,7 @@ namespace Game.Tests
             using var server = ServerProcess.Start();
             // The config tables load, the packages are added, then the login screen opens and asks the
             // login server (at the platform row's 127.0.0.1 address) for the recommended server.
-            string output = MainCity.Run("wait 8\ntree LoginWindow\n");
+            string output = MainCity.Run("wait 8\ntree pl_login\n");
             MainCity.NoError(output);
             Assert.Contains("OpenWinClass:LoginWindow", output);
             Assert.Contains("btn_enterGame (GButton)", output);
