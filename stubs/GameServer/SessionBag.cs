@@ -1,7 +1,6 @@
 // Stands in for the game's server: the role's bag, storehouse, worn equipment, and the item and smithing actions.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using Google.Protobuf;
 using ILGame;
@@ -37,30 +36,14 @@ namespace GameServer
     /// <summary>The config rows (assets/data) that the bag's answers rest on, read once.</summary>
     public static class BagTables
     {
-        public static readonly Dictionary<int, ConfigItemVO> Items = Read<ConfigItemVO>("ConfigItem", (vo, br) => vo.readFromBytes(br), vo => vo.id);
-        public static readonly Dictionary<int, ConfigEquipVO> Equips = Read<ConfigEquipVO>("ConfigEquip", (vo, br) => vo.readFromBytes(br), vo => vo.id);
-        public static readonly Dictionary<int, ConfigItemCompoundVO> Compounds = Read<ConfigItemCompoundVO>("ConfigItemCompound", (vo, br) => vo.readFromBytes(br), vo => vo.id);
-        public static readonly Dictionary<int, ConfigItemResolveVO> Resolves = Read<ConfigItemResolveVO>("ConfigItemResolve", (vo, br) => vo.readFromBytes(br), vo => vo.Id);
-        public static readonly Dictionary<int, ConfigEquipBuildVO> Builds = Read<ConfigEquipBuildVO>("ConfigEquipBuild", (vo, br) => vo.readFromBytes(br), vo => vo.id);
-        public static readonly Dictionary<int, ConfigUnbindItemVO> Unbinds = Read<ConfigUnbindItemVO>("ConfigUnbindItem", (vo, br) => vo.readFromBytes(br), vo => vo.id);
-        public static readonly Dictionary<int, ConfigJewelVO> Jewels = Read<ConfigJewelVO>("ConfigJewel", (vo, br) => vo.readFromBytes(br), vo => vo.id);
-        public static readonly Dictionary<int, ConfigSelectGiftVO> Gifts = Read<ConfigSelectGiftVO>("ConfigSelectGift", (vo, br) => vo.readFromBytes(br), vo => vo.id);
-
-        static Dictionary<int, T> Read<T>(string table, Action<T, BinaryReader> read, Func<T, int> key) where T : new()
-        {
-            var rows = new Dictionary<int, T>();
-            string file = Path.Combine(Platform.FindRoot(), "assets", "data", table + ".bin");
-            using (var br = new BinaryReader(File.OpenRead(file)))
-            {
-                for (int n = br.ReadInt32(); n > 0; n--)
-                {
-                    var vo = new T();
-                    read(vo, new BinaryReader(new MemoryStream(br.ReadBytes(br.ReadInt32()))));
-                    rows[key(vo)] = vo;
-                }
-            }
-            return rows;
-        }
+        public static readonly Dictionary<int, ConfigItemVO> Items = Platform.Read<ConfigItemVO>("ConfigItem", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigEquipVO> Equips = Platform.Read<ConfigEquipVO>("ConfigEquip", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigItemCompoundVO> Compounds = Platform.Read<ConfigItemCompoundVO>("ConfigItemCompound", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigItemResolveVO> Resolves = Platform.Read<ConfigItemResolveVO>("ConfigItemResolve", (vo, br) => vo.readFromBytes(br), vo => vo.Id);
+        public static readonly Dictionary<int, ConfigEquipBuildVO> Builds = Platform.Read<ConfigEquipBuildVO>("ConfigEquipBuild", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigUnbindItemVO> Unbinds = Platform.Read<ConfigUnbindItemVO>("ConfigUnbindItem", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigJewelVO> Jewels = Platform.Read<ConfigJewelVO>("ConfigJewel", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigSelectGiftVO> Gifts = Platform.Read<ConfigSelectGiftVO>("ConfigSelectGift", (vo, br) => vo.readFromBytes(br), vo => vo.id);
 
         /// <summary>Equipment config ids end in 3 (the client's ConfigCategoryVO.equip).</summary>
         public static bool IsEquip(int configId) { return configId % 10 == 3; }
