@@ -1,4 +1,5 @@
 using System.Linq;
+using Google.Protobuf;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -73,6 +74,41 @@ namespace Game.Tests
             Assert.Contains("OpenWinClass:AnswerWindow", output);
             Assert.Contains("(UI_ComAnswer)", output);
             Assert.True(server.Saw("<- 2704 AckAnswer"), server.Log);
+        }
+
+        [Fact]
+        public void ClaimsNotReachedOrTakenTwiceAreRefusedWithTheirTipAndGiveNothing()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("rules_test", "Ruler") + "wait 3\n");
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
+            object s = server.Session("Ruler");
+            void Request(int type, IMessage req, string tip)
+            {
+                int before = host.Count(tip), trees = host.Count("HUD (");
+                host.Send("tree HUD\n");  // the tips window is open
+                Assert.True(LocalServer.Until(() => host.Count("HUD (") > trees, 30), host.Output);
+                LocalServer.Call(s, "Handle", type, req.ToByteArray());
+                host.Send("wait 1\ntree HUD\n");
+                Assert.True(LocalServer.Until(() => host.Count(tip) > before, 30), host.Output);
+            }
+
+            // The second degree reward needs 20 points; the role has none.
+            Request(2731, new ProtoVO.ReqActivitiesDailyReward { BoxId = 2 }, "\"Not reached yet\"");
+            Assert.Empty((System.Collections.IEnumerable)LocalServer.Field(s, "DailyBoxes"));
+            // The online lottery: refused before its 10 s online, taken once after, refused the second time.
+            object role = s.GetType().GetProperty("Role").GetValue(s);
+            role.GetType().GetField("OnlineSince").SetValue(role, long.MaxValue / 2);
+            Request(3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 20001 }, "\"Not reached yet\"");
+            Assert.True((int)LocalServer.Field(s, "LotterySlot") >= 0);
+            role.GetType().GetField("OnlineSince").SetValue(role, 0L);
+            LocalServer.Call(s, "Handle", 3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 20001 }.ToByteArray());
+            Assert.Equal(-1, (int)LocalServer.Field(s, "LotterySlot"));
+            long held = LocalServer.Items(s, 170014) + LocalServer.Items(s, 170024);
+            Assert.True(held > 0);
+            Request(3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 20001 }, "\"Already claimed\"");
+            Assert.Equal(held, LocalServer.Items(s, 170014) + LocalServer.Items(s, 170024));
+            MainCity.NoError(host.Finish());
         }
     }
 }
