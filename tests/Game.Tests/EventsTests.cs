@@ -44,7 +44,7 @@ namespace Game.Tests
         public void ArenaMatchesAgainstARivalAndCountsTheFight()
         {
             using var server = ServerProcess.Start();
-            const string Open = "tapnpc 200105\nwait 1\nclick list_btns/#0\nwait 2\n";
+            const string Open = "tapnpc 200106\nwait 1\nclick list_btns/#0\nwait 2\n";
             string output = MainCity.Run(MainCity.Enter("arena_test", "Gladius") + Open + "tree infoView\n" +
                 "click infoView/goRankBtn\nwait 3\n" + Open + "tree infoView/challngeNum\n");
             MainCity.NoError(output);

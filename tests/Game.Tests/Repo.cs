@@ -31,10 +31,16 @@ namespace Game.Tests
         /// </summary>
         public static void LoadConfig()
         {
-            if (BrinoVex.HotSingleton<ILGame.ConfigPlatformMgr>.Ins.getVO(1) != null) return;
-            UnityEngine.EngineLoop.AssetsRoot = Assets;
-            ILGame.ConfigMgrRegister.loadConfigData();
-            ILGame.ConfigMgrRegister.afterLoadConfigData();
+            try
+            {
+                BrinoVex.HotSingleton<ILGame.ConfigPlatformMgr>.Ins.getVO(1);  // throws until its table is loaded
+            }
+            catch (NullReferenceException)
+            {
+                UnityEngine.EngineLoop.AssetsRoot = Assets;
+                ILGame.ConfigMgrRegister.loadConfigData();
+                ILGame.ConfigMgrRegister.afterLoadConfigData();
+            }
         }
     }
 }
