@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using ILGame;
 using ProtoVO;
+using static GameServer.Platform;
 
 namespace GameServer
 {
@@ -43,22 +44,6 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigLanguageVO> Texts = Read<ConfigLanguageVO>("ConfigLanguage", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigSocialVO> Socials = Read<ConfigSocialVO>("ConfigSocial", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigActivityDropsVO> Drops = Read<ConfigActivityDropsVO>("ConfigActivityDrops", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
-
-        public static Dictionary<int, T> Read<T>(string table, Action<T, BinaryReader> read, Func<T, int> key) where T : new()
-        {
-            var rows = new Dictionary<int, T>();
-            string file = Path.Combine(Platform.FindRoot(), "assets", "data", table + ".bin");
-            using (var br = new BinaryReader(File.OpenRead(file)))
-            {
-                for (int n = br.ReadInt32(); n > 0; n--)
-                {
-                    var vo = new T();
-                    read(vo, new BinaryReader(new MemoryStream(br.ReadBytes(br.ReadInt32()))));
-                    rows[key(vo)] = vo;
-                }
-            }
-            return rows;
-        }
     }
 
     public partial class GameSession

@@ -24,13 +24,13 @@ namespace GameServer
     public static class EventTables
     {
         /// <summary>The tower's bosses a mode (ConfigElfIntroduce id = mode): level, name, and in model the ConfigEnemy id fought.</summary>
-        public static readonly Dictionary<int, ConfigElfIntroduceVO> TowerBosses = ActivityTables.Read<ConfigElfIntroduceVO>("ConfigElfIntroduce", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigElfIntroduceVO> TowerBosses = Platform.Read<ConfigElfIntroduceVO>("ConfigElfIntroduce", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         /// <summary>The tower's rules a mode (ConfigElfTowerRuler id = mode): turn is the rounds that the boss lasts.</summary>
-        public static readonly Dictionary<int, ConfigElfTowerRulerVO> TowerRules = ActivityTables.Read<ConfigElfTowerRulerVO>("ConfigElfTowerRuler", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigElfTowerRulerVO> TowerRules = Platform.Read<ConfigElfTowerRulerVO>("ConfigElfTowerRuler", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         /// <summary>The arena's tiers: UpgradeTerm is the score that reaches it.</summary>
-        public static readonly Dictionary<int, ConfigRankingVO> ArenaTiers = ActivityTables.Read<ConfigRankingVO>("ConfigRanking", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+        public static readonly Dictionary<int, ConfigRankingVO> ArenaTiers = Platform.Read<ConfigRankingVO>("ConfigRanking", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
         /// <summary>Damage tiers (type 1: harm reached, Award given) and rank tiers.</summary>
-        public static readonly Dictionary<int, ConfigElfAwardVO> TowerAwards = ActivityTables.Read<ConfigElfAwardVO>("ConfigElfAward", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+        public static readonly Dictionary<int, ConfigElfAwardVO> TowerAwards = Platform.Read<ConfigElfAwardVO>("ConfigElfAward", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
     }
 
     public partial class GameSession

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using ILGame;
 using ProtoVO;
+using static GameServer.Platform;
 
 namespace GameServer
 {
@@ -22,23 +23,6 @@ namespace GameServer
 
     public partial class GameSession
     {
-        /// <summary>The rows of a config table in assets/data, read as the client reads them.</summary>
-        static List<T> Rows<T>(string table, Action<T, BinaryReader> read) where T : new()
-        {
-            var rows = new List<T>();
-            string file = Path.Combine(Platform.FindRoot(), "assets", "data", table + ".bin");
-            using (var br = new BinaryReader(File.OpenRead(file)))
-            {
-                for (int i = br.ReadInt32(); i > 0; i--)
-                {
-                    var vo = new T();
-                    read(vo, new BinaryReader(new MemoryStream(br.ReadBytes(br.ReadInt32()))));
-                    rows.Add(vo);
-                }
-            }
-            return rows;
-        }
-
         static readonly Lazy<List<ConfigSceneVO>> s_scenes = new Lazy<List<ConfigSceneVO>>(() => Rows<ConfigSceneVO>("ConfigScene", (v, br) => v.readFromBytes(br)));
         static readonly Lazy<List<ConfigNpcVO>> s_npcs = new Lazy<List<ConfigNpcVO>>(() => Rows<ConfigNpcVO>("ConfigNpc", (v, br) => v.readFromBytes(br)));
         static readonly Lazy<List<ConfigNpcEventVO>> s_npcEvents = new Lazy<List<ConfigNpcEventVO>>(() => Rows<ConfigNpcEventVO>("ConfigNpcEvent", (v, br) => v.readFromBytes(br)));
