@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 namespace Game.Tests
@@ -56,16 +57,22 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void RenameRefusesAnEmptyNameAndWithoutACardOffersTheShop()
+        public void RenameSpendsTheCardAndRefusesAnEmptyOrTakenName()
         {
             using var server = ServerProcess.Start();
+            MainCity.Run(MainCity.Enter("first", "Taken"));
+            const string rename = "click CharacterRename/btn_ok\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n";
             string output = MainCity.Run(MainCity.Enter("rename", "Namer") + RoleScreen +
                 "click btn_change_name\nwait 1\nclick CharacterRename/btn_ok\nwait 0.5\ntree HUD\n" +
-                "type CharacterRename/input_name Zed\nclick CharacterRename/btn_ok\nwait 1\ntree PopUp\n");
+                "type CharacterRename/input_name Zed\nclick CharacterRename/btn_ok\nwait 1\ntree PopUp\nclick PopUp/#0/cancelButton\nwait 1\n" +
+                Gm(0, "401004", "1") + "type CharacterRename/input_name Taken\n" + rename + "tree HUD\n" +
+                "type CharacterRename/input_name Zed\n" + rename + "tree txt_name\n");
             MainCity.NoError(output);
             Assert.Contains("\"Please enter a name\"", output);
             Assert.Contains("\"You have no rename card. Go to the shop?\"", output);
-            Assert.False(server.Saw("-> 156"), server.Log);
+            Assert.Contains("\"This name is taken or not allowed\"", output);
+            Assert.Contains("txt_name (GTextField) \"Zed\"", output);
+            Assert.Equal(2, server.Log.Split('\n').Count(l => l.Contains("-> 156")));
         }
 
         [Fact]
