@@ -185,10 +185,11 @@ namespace GameServer
                 m_role.AutoAddSetting = req.State;
                 m_send(196, new AckSettingAutoAddPoint { State = req.State });
             });
-            // Nature plans: 1 unlocks (for needMoney), 2 sets the four elements and uses the plan, 3 switches (for change).
+            // Nature plans: 1 unlocks (for needMoney), 2 and 3 switch (for change); the four elements, when sent, are the plan's.
             On<ReqSxPoint>(173, req =>
             {
-                int code = PlanOp(req.SxUsed, req.Status == 2 ? 3 : req.Status, req.Status == 2 ? new[] { req.Earth, req.Water, req.Fire, req.Wind } : null);
+                int[] values = req.Earth + req.Water + req.Fire + req.Wind > 0 ? new[] { req.Earth, req.Water, req.Fire, req.Wind } : null;
+                int code = PlanOp(req.SxUsed, req.Status == 2 ? 3 : req.Status, values);
                 m_send(174, new AckSxPoint { Code = code });
             });
             // Talent plans: 1 unlocks, 2 switches.
@@ -257,6 +258,7 @@ namespace GameServer
             {
                 if (unlocked || r.Level < cfg.needLevel || !Pay(cfg.needMoney)) return CodeNoItem;
                 r.Plans[id] = new Plan();
+                if (values != null) r.Plans[id].Values = values;
             }
             else if (op == 3)
             {
