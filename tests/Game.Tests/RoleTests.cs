@@ -27,7 +27,7 @@ namespace Game.Tests
                 "click Middle/#4/btn_dex_r\nclick Middle/#4/btn_dex_r\nclick Middle/#4/btn_ok\nwait 1\n" +
                 "tree Middle/#4/cnt_base/cnt_baseAtrris/txt_dex\ntree Middle/#4/cnt_base/txt_point\n" +
                 // Now the 8 pending are more than the 6 free: refused with the tip, nothing changes.
-                "click Middle/#5/sureButton\nwait 1\ntree HUD\ntree Middle/#4/cnt_base/cnt_baseAtrris/txt_vit\ntree Middle/#4/cnt_base/txt_point\n");
+                "click Middle/#5/sureButton\nwait 1\ntree HUD\ntree cnt_base/cnt_baseAtrris/txt_vit\ntree cnt_base/txt_point\n");
             MainCity.NoError(output);
             Assert.Contains("tcp: GM @level [2]", server.Log);
             Assert.Contains("txt_level (GTextField) \"[color=#FFFFFF]Lv.3[/color]\"", output);
