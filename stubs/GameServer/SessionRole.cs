@@ -472,18 +472,7 @@ namespace GameServer
             lock (s_rows)
             {
                 if (!s_rows.TryGetValue(table, out object rows))
-                {
-                    var dic = new Dictionary<int, T>();
-                    string file = Path.Combine(Platform.FindRoot(), "assets", "data", table + ".bin");
-                    using (var br = new BinaryReader(File.OpenRead(file)))
-                        for (int n = br.ReadInt32(); n > 0; n--)
-                        {
-                            var vo = new T();
-                            typeof(T).GetMethod("readFromBytes").Invoke(vo, new object[] { new BinaryReader(new MemoryStream(br.ReadBytes(br.ReadInt32()))) });
-                            dic[key(vo)] = vo;
-                        }
-                    s_rows[table] = rows = dic;
-                }
+                    s_rows[table] = rows = Platform.Read<T>(table, (vo, br) => typeof(T).GetMethod("readFromBytes").Invoke(vo, new object[] { br }), key);
                 ((Dictionary<int, T>)rows).TryGetValue(id, out T row);
                 return row;
             }
