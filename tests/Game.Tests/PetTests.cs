@@ -117,7 +117,7 @@ namespace Game.Tests
             string output = MainCity.Run(MainCity.Enter("skill_test", "Teacher") +
                 "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 401037,1\nclick btn_send\nwait 2\nclick btn_back\n" +
                 // The book from the bag: its tips' use button, the pet, a skill slot, learn.
-                "click sysBackpackButton\nwait 2\nclick bagPanel/bagList/#7\nwait 1\nclick ItemTipsView/btnList/#0\nwait 2\n" +
+                "click sysBackpackButton\nwait 2\nclick bagPanel/bagList/#0\nwait 1\nclick ItemTipsView/btnList/#0\nwait 2\n" +
                 "click Middle/#4/petList/#0\nwait 2\nclick Top/#0/skillList/#1\nclick learnBtn\nwait 2\n" +
                 "click sysPetButton\nwait 2\nclick pageBtnList/skillBtn\nwait 1\ntree petSkillNewView/skillList/#0\n");
             MainCity.NoError(output);
