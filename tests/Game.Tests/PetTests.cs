@@ -38,11 +38,12 @@ namespace Game.Tests
         {
             using var server = ServerProcess.Start();
             string output = MainCity.Run(MainCity.Enter("partner_test", "Partnered") +
+                "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 400101,100\nclick btn_send\nwait 2\nclick btn_back\n" +
                 "click sysPartherButton\nwait 2\nclick unlockBtn\nwait 1\nclick goBattleBtn\nwait 1\ntree partnerList/#0\n" +
                 "click partnerList/#1\nwait 1\nclick unlockBtn\nwait 1\nclick partnerList/#2\nwait 1\nclick unlockBtn\nwait 1\ntree HUD\ntree partnerList\n" +
                 "click btnPos\nwait 1\nclick partnerModel_1/btnSelect\nclick partnerModel_3/btnPosChange\nwait 1\ntree partnerModel_3\n");
             MainCity.NoError(output);
-            // Mira is free, Tovan costs 50 of a new role's 100 stone coins, Selka more than it holds.
+            // Mira is free, Tovan costs 50 of the role's 100 stone coins (given by GM chat), Selka more than it holds.
             Assert.Matches(@"name \(GTextField\) ""Mira""\r?\n *lv \(GTextField\) ""Rebirth 0 Lv.1""", output);
             Assert.Matches(@"name \(GTextField\) ""Tovan""\r?\n *lv \(GTextField\) ""Rebirth 0 Lv.1""", output);
             Assert.Contains("\"Not enough to pay for this\"", output);
