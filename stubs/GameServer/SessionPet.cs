@@ -1,7 +1,6 @@
 // Stands in for the game's server: the role's pets and partners, with their numbers and the actions on them.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using ILGame;
 using ProtoVO;
@@ -52,29 +51,13 @@ namespace GameServer
     /// <summary>The config rows (assets/data) that the pets' and partners' answers rest on, read once.</summary>
     public static class PetTables
     {
-        public static readonly Dictionary<int, ConfigEnemyBaseVO> Bases = Read<ConfigEnemyBaseVO>("ConfigEnemyBase", (vo, br) => vo.readFromBytes(br), vo => vo.id);
-        public static readonly Dictionary<int, ConfigEnemyVO> Enemies = Read<ConfigEnemyVO>("ConfigEnemy", (vo, br) => vo.readFromBytes(br), vo => vo.id);
-        public static readonly Dictionary<int, ConfigPartnerLevelVO> PartnerLevels = Read<ConfigPartnerLevelVO>("ConfigPartnerLevel", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigEnemyBaseVO> Bases = Platform.Read<ConfigEnemyBaseVO>("ConfigEnemyBase", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigEnemyVO> Enemies = Platform.Read<ConfigEnemyVO>("ConfigEnemy", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigPartnerLevelVO> PartnerLevels = Platform.Read<ConfigPartnerLevelVO>("ConfigPartnerLevel", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         /// <summary>The exp each level needs (pets level by it).</summary>
-        public static readonly Dictionary<int, ConfigExpVO> Levels = Read<ConfigExpVO>("ConfigExp", (vo, br) => vo.readFromBytes(br), vo => vo.id);
-        public static readonly Dictionary<int, ConfigPartnerBaseVO> Partners = Read<ConfigPartnerBaseVO>("ConfigPartnerBase", (vo, br) => vo.readFromBytes(br), vo => vo.id);
-        public static readonly Dictionary<int, ConfigLanguageVO> Names = Read<ConfigLanguageVO>("ConfigLanguage", (vo, br) => vo.readFromBytes(br), vo => vo.id);
-
-        static Dictionary<int, T> Read<T>(string table, Action<T, BinaryReader> read, Func<T, int> key) where T : new()
-        {
-            var rows = new Dictionary<int, T>();
-            string file = Path.Combine(Platform.FindRoot(), "assets", "data", table + ".bin");
-            using (var br = new BinaryReader(File.OpenRead(file)))
-            {
-                for (int n = br.ReadInt32(); n > 0; n--)
-                {
-                    var vo = new T();
-                    read(vo, new BinaryReader(new MemoryStream(br.ReadBytes(br.ReadInt32()))));
-                    rows[key(vo)] = vo;
-                }
-            }
-            return rows;
-        }
+        public static readonly Dictionary<int, ConfigExpVO> Levels = Platform.Read<ConfigExpVO>("ConfigExp", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigPartnerBaseVO> Partners = Platform.Read<ConfigPartnerBaseVO>("ConfigPartnerBase", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigLanguageVO> Names = Platform.Read<ConfigLanguageVO>("ConfigLanguage", (vo, br) => vo.readFromBytes(br), vo => vo.id);
     }
 
     public partial class GameSession
