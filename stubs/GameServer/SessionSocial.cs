@@ -69,7 +69,7 @@ namespace GameServer
 
     public partial class GameSession
     {
-        const int ChFriend = 0, ChTeam = 1, ChClan = 2, ChLoop = 8;
+        const int ChFriend = 0, ChTeam = 1, ChClan = 2;
         static readonly object s_social = new object();
         static int s_nextChat, s_nextMail, s_nextTeam;
         static List<Role> s_others;
@@ -321,11 +321,15 @@ namespace GameServer
                     SendApplies(m_role);
                     if (m_role.Team != null) SendTeam(m_role.Team);
                     foreach (int id in m_role.Friends) SendTo(FindRole(id), 2414, new AckFriendOnlineStatus { RoleId = m_role.Id, Online = true });
-                    // The stand-in's notice: a marquee line and a system line.
+                    // The stand-in's notice to every role online: a marquee line (AckRunHorse, shown twice) and a system line.
+                    string text = m_role.Name + " " + SocialTables.Text(18001);
                     var notice = new AckChat();
-                    foreach (int ch in new[] { ChLoop, 5 })
-                        notice.Chats.Add(new ChatInfo { Id = ++s_nextChat, Channel = ch, SendTime = Accounts.NowSeconds() * 1000, Content = m_role.Name + " " + SocialTables.Text(18001) });
-                    m_send(1296, notice);
+                    notice.Chats.Add(new ChatInfo { Id = ++s_nextChat, Channel = 5, SendTime = Accounts.NowSeconds() * 1000, Content = text });
+                    foreach (GameSession o in Online.Keys.Where(o => o.m_role != null).Append(this).Distinct())
+                    {
+                        o.Send(1296, notice);
+                        o.Send(188, new AckRunHorse { RunTimes = 2, Weight = 1, Content = text });
+                    }
                 }
             });
         }
