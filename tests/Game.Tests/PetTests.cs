@@ -1,0 +1,129 @@
+using System.Linq;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>Pets and partners, through their screens in the host against the server stand-in.</summary>
+    public class PetTests
+    {
+        /// <summary>The text of the last line naming <paramref name="child"/> in the output.</summary>
+        static string Last(string output, string child)
+        {
+            return output.Split('\n').Last(l => l.TrimStart().StartsWith(child + " ("));
+        }
+
+        [Fact]
+        public void PetScreenRenamesRestsAndReleasesTheRolesPet()
+        {
+            using var server = ServerProcess.Start();
+            string output = MainCity.Run(MainCity.Enter("pet_test", "Petter") +
+                "click sysPetButton\nwait 2\ntree petList/#0/petName\n" +
+                "click alterName\nwait 1\ntype nowName\nclick sureButton\nwait 1\ntree HUD\n" +
+                "click alterName\nwait 1\ntype nowName Fluffy\nclick sureButton\nwait 1\ntree petList/#0/petName\n" +
+                "click delete\nwait 1\nclick PopUp/#0/sureButton\nwait 1\ntree HUD\n" +
+                "click outBoundBtn\nwait 1\nclick delete\nwait 1\nclick PopUp/#0/sureButton\nwait 1\ntree noName\n");
+            MainCity.NoError(output);
+            // The birth place's pet (River Town: enemy 2002, base 3002), renamed; an empty name is refused.
+            Assert.Contains("petName (GTextField) \"Ripple\"", output);
+            Assert.Contains("\"A pet name cannot be empty\"", output);
+            Assert.Contains("petName (GTextField) \"Fluffy\"", output);
+            // The fighting pet is not released; once resting it is.
+            Assert.Contains("\"The fighting pet cannot be released\"", output);
+            Assert.Single(server.Log.Split('\n'), l => l.Contains("<- 1002 AckRemovePet"));
+            Assert.Equal("noName (GTextField)", Last(output, "noName").Trim());  // shown: no pet left
+        }
+
+        [Fact]
+        public void PartnersAreRecruitedSentToFightAndSeated()
+        {
+            using var server = ServerProcess.Start();
+            string output = MainCity.Run(MainCity.Enter("partner_test", "Partnered") +
+                "click sysPartherButton\nwait 2\nclick unlockBtn\nwait 1\nclick goBattleBtn\nwait 1\ntree partnerList/#0\n" +
+                "click partnerList/#1\nwait 1\nclick unlockBtn\nwait 1\nclick partnerList/#2\nwait 1\nclick unlockBtn\nwait 1\ntree HUD\ntree partnerList\n" +
+                "click btnPos\nwait 1\nclick partnerModel_1/btnSelect\nclick partnerModel_3/btnPosChange\nwait 1\ntree partnerModel_3\n");
+            MainCity.NoError(output);
+            // Mira is free, Tovan costs 50 of a new role's 100 stone coins, Selka more than it holds.
+            Assert.Matches(@"name \(GTextField\) ""Mira""\r?\n *lv \(GTextField\) ""Rebirth 0 Lv.1""", output);
+            Assert.Matches(@"name \(GTextField\) ""Tovan""\r?\n *lv \(GTextField\) ""Rebirth 0 Lv.1""", output);
+            Assert.Contains("\"Not enough to pay for this\"", output);
+            Assert.True(server.Saw("<- 151 AckUpdatePlayerInfo"), server.Log);  // the coins paid
+            // Mira fights in seat 1 and moves to seat 3.
+            Assert.Matches(@"partnerModel_3 \(UI_partnerPosComp\)\r?\n(  .*\n)*?  partnerModel \(UI_ComModel\)\r?\n", output);
+            Assert.True(server.Saw("-> 406"), server.Log);
+        }
+
+        [Fact]
+        public void StorehouseTakesAndGivesBackAPetAndShowsItsDetails()
+        {
+            using var server = ServerProcess.Start();
+            string output = MainCity.Run(MainCity.Enter("house_test", "Keeper") +
+                "click sysPetButton\nwait 2\nclick storeHouseButton\nwait 2\n" +
+                "click bagList/#0/depositButton\nwait 1\nclick bagList/#0/depositButton\nwait 1\ntree storeHouseNum\n" +
+                "click storeHouseList/#0/depositButton\nwait 1\ntree bagNum\nclick bagList/#0/touch\nwait 2\ntree Top\n");
+            MainCity.NoError(output);
+            // A fighting pet rests first, then goes to the storehouse, then comes back to the bag.
+            Assert.Contains("storeHouseNum (GTextField) \"1/5\"", output);
+            Assert.Contains("bagNum (GTextField) \"1/5\"", Last(output, "bagNum"));
+            Assert.Contains("OpenWinClass:PetDetailsPopUpNewWindow", output);
+            Assert.Contains("petName (GTextField) \"Ripple\"", Last(output, "petName"));
+        }
+
+        [Fact]
+        public void MeltPaysItsStoneSavesTheRollAndIsRefusedWithoutOne()
+        {
+            using var server = ServerProcess.Start();
+            const string confirm = "click PopUp/#0/sureButton\nwait 1\n";
+            string output = MainCity.Run(MainCity.Enter("melt_test", "Melter") +
+                // One melt stone, through the GM chat command of the role's stand-in.
+                "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 401031,1\nclick btn_send\nwait 2\nclick btn_back\n" +
+                "click sysPetButton\nwait 2\nclick outBoundBtn\nwait 1\nclick melTedBtn\nwait 2\nclick reheatButton\nwait 2\n" +
+                "click saveButton\nwait 1\n" + confirm + confirm + confirm + "click reheatButton\nwait 1\ntree HUD\n" +
+                "click petReheatNewView/closeButton\nclick petAtlasButton\nwait 2\ntree petList/#1/name\n");
+            MainCity.NoError(output);
+            Assert.Contains("OpenWinClass:PetReheatNewWindow", output);
+            // The stone is spent (the bag changes), the roll saved into the pet; the second melt lacks its stone.
+            string log = server.Log.Replace("\r", "");
+            Assert.Matches(@"-> 1005\ntcp: <- 30[01] Ack\w+Bag\w*\ntcp: <- 1006", log);
+            Assert.Matches(@"-> 1005\ntcp: <- 1001 AckUpdatePet\ntcp: <- 1006", log);
+            Assert.Contains("\"Not enough materials\"", output);
+            Assert.Equal(3, log.Split('\n').Count(l => l.Contains("-> 1005")));  // open, melt, save
+            // The atlas, opened from the pet screen, lists the pets of the config rows.
+            Assert.Contains("name (GTextField) \"Sprout\"", output);
+        }
+
+        [Fact]
+        public void ExpItemsLevelThePetAndAPartner()
+        {
+            using var server = ServerProcess.Start();
+            string output = MainCity.Run(MainCity.Enter("level_test", "Leveller") +
+                "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 401014,2\nclick btn_send\nwait 1\n" +
+                "type cnt_input/input_content @bag 401036,2\nclick btn_send\nwait 2\nclick btn_back\n" +
+                "click sysPetButton\nwait 2\nclick expAddLoyal\nwait 2\nclick useButton\nwait 1\nclick useButton\nwait 1\ntree basicsAttriList/#0\n" +
+                "click sysPartherButton\nwait 2\nclick unlockBtn\nwait 1\nclick btnAdd\nwait 2\nclick btnUse\nwait 1\nclick btnUse\nwait 1\n" +
+                "tree txtLevel\ntree txtExp\n");
+            MainCity.NoError(output);
+            // 2 x 150 exp: level 1 (100) to 3, max hp 100 + 2 x 20.
+            Assert.Contains("attriText (GTextField) \"140\"", output);
+            // 2 x 100 exp: level 1 (100) to 2, with 100 of the 200 of level 2.
+            Assert.Contains("txtLevel (GTextField) \"Rebirth 0 Lv.2\"", output);
+            Assert.Contains("txtExp (GTextField) \"100/200\"", output);
+            Assert.Equal(4, server.Log.Split('\n').Count(l => l.Contains("<- 309 AckUseItem")));
+        }
+
+        [Fact]
+        public void SkillBookTeachesThePetItsSkill()
+        {
+            using var server = ServerProcess.Start();
+            string output = MainCity.Run(MainCity.Enter("skill_test", "Teacher") +
+                "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 401037,1\nclick btn_send\nwait 2\nclick btn_back\n" +
+                // The book from the bag: its tips' use button, the pet, a skill slot, learn.
+                "click sysBackpackButton\nwait 2\nclick bagPanel/bagList/#7\nwait 1\nclick ItemTipsView/btnList/#0\nwait 2\n" +
+                "click Middle/#4/petList/#0\nwait 2\nclick Top/#0/skillList/#1\nclick learnBtn\nwait 2\n" +
+                "click sysPetButton\nwait 2\nclick pageBtnList/skillBtn\nwait 1\ntree petSkillNewView/skillList/#0\n");
+            MainCity.NoError(output);
+            Assert.Contains("OpenWinClass:BagPetSkillLearningWindow", output);
+            Assert.Contains("skillName (GTextField) \"Bite\"", output);
+            Assert.True(server.Saw("<- 301 AckDelBagItem"), server.Log);  // the book is spent
+        }
+    }
+}
