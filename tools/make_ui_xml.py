@@ -301,6 +301,11 @@ def main():
             c = resolve(comps, ns, t, usings)
             if c:
                 vars_.setdefault(v, []).append((at, c))
+        for v, chain, at in scan(r'\bvar\s+(\w+)\s*=\s*' + CHAIN + r'\s*;', text):  # var item = row.m_child;
+            r = walk(vars_, chain, usings, at)
+            c = r and resolve(comps, r[0].ns, r[0].fields[r[1]])
+            if c:
+                vars_.setdefault(v, []).append((at, c))
         for p, n in re.findall(r'(?:CreateObject|Add\w*Layer)\s*\(\s*"(\w+)"\s*,\s*"([^"]+)"', text):
             named.add((p, n))
         pk = re.search(r'\bPackage\s*(?:=>|\{\s*get\s*\{\s*return)\s*[^;]*?(UI_[A-Za-z]+)', text)

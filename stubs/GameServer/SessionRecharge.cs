@@ -39,6 +39,22 @@ namespace GameServer
             On<ReqActiveVIP>(2751, req => ClaimVip(req.Id));
             On<ReqFirstChargePage>(7810, req => SendFirstCharge());
             On<ReqFirstCharge>(7809, req => ClaimFirstCharge(req.ConfigId));
+            // A card is bought by a payment, which is never made: answered unpaid, no card given.
+            On<ReqBuyMonthCard>(2722, req => m_send(182, new AckTips { TipsId = TipUnpaid, TipsContent = "" }));
+            m_onEnter.Add(SendWeeklyCardOffer);
+        }
+
+        /// <summary>The weekly-card offer (activity 46): open until the week's end (Monday 0:00 UTC), its end time in Extend1.</summary>
+        void SendWeeklyCardOffer()
+        {
+            long now = Accounts.NowSeconds(), weekEnd = now - (now / 86400 + 3) % 7 * 86400 - now % 86400 + 7 * 86400;
+            var ack = new AckActivityInfo();
+            ack.Infos.Add(new PBActivityInfo
+            {
+                ConfigId = 46, ActivityType = 46, StartTime = (weekEnd - 7 * 86400) * 1000, EndTime = weekEnd * 1000,
+                Extend1 = weekEnd.ToString(), IsShow = true,
+            });
+            m_send(3501, ack);
         }
 
         /// <summary>The role's VIP progress and the state of each level's gift.</summary>
