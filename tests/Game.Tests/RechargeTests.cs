@@ -97,5 +97,18 @@ namespace Game.Tests
             Assert.Contains("\"This reward is already claimed\"", run.Request(2751, new ProtoVO.ReqActiveVIP { Id = 1 }));
             Assert.Equal(bound + 100, Bound(s));
         }
+
+        [Fact]
+        public void WeeklyCardsShowUnboughtAndBuyingOneAnswersUnpaid()
+        {
+            using var run = new Started("pay_card", "Carder", "click list_topBtns/weeklyCardButton\nwait 2\n");
+            long diamonds = LocalServer.Money(run.Session, 400001);
+            string cards = run.Tree("", "monthlyCardList");
+            Assert.Contains("priceButton (UI_generalButton) \"$0.99\"", cards);  // unbought, on sale this week
+            Assert.Contains("diamodNum (GTextField) \"680\"", cards);
+            Assert.Contains("\"The payment was not made\"", run.Tree("click monthlyCardList/#0/MonthlyCardItem/priceButton\nwait 2\n", "HUD"));
+            Assert.Equal(diamonds, LocalServer.Money(run.Session, 400001));
+            Assert.Contains("\"$0.99\"", run.Tree("", "monthlyCardList"));  // still unbought
+        }
     }
 }
