@@ -297,10 +297,17 @@ namespace GameServer
             int round = b.Round;
             new System.Threading.Timer(_ =>
             {
-                lock (b)
-                    foreach (Fighter f in b.Units.Values.Where(f => f.Ordered && f.Alive).ToList())
-                        if (!b.Over && b.Round == round && !b.Orders.ContainsKey(f.Index))
-                            Order(new ReqBattleRoundCmd { FighterIndex = f.Index, Command = (int)SelectCommand.Defense, Round = round });
+                try
+                {
+                    lock (b)
+                        foreach (Fighter f in b.Units.Values.Where(f => f.Ordered && f.Alive).ToList())
+                            if (!b.Over && b.Round == round && !b.Orders.ContainsKey(f.Index) && Online.ContainsKey(this))
+                                Order(new ReqBattleRoundCmd { FighterIndex = f.Index, Command = (int)SelectCommand.Defense, Round = round });
+                }
+                catch (Exception e) when (e is IOException || e is ObjectDisposedException)
+                {
+                    // The client went away meanwhile.
+                }
             }, null, (RoundTime + 1) * 1000, System.Threading.Timeout.Infinite);
         }
 
@@ -346,6 +353,12 @@ namespace GameServer
             }
             b.Orders[me.Index] = req;
             m_send(853, new AckBattleRoundCmdSuccess { Index = me.Index });
+            // A role that runs takes its pet along: the pet only guards.
+            if (req.Command == (int)SelectCommand.Escape && b.Units.TryGetValue(PetIndex, out Fighter pet) && pet.Alive && !b.Orders.ContainsKey(PetIndex))
+            {
+                b.Orders[PetIndex] = new ReqBattleRoundCmd { FighterIndex = PetIndex, Command = (int)SelectCommand.Defense, Round = b.Round };
+                m_send(853, new AckBattleRoundCmdSuccess { Index = PetIndex });
+            }
             if (b.Units.Values.Where(f => f.Ordered && f.Alive).All(f => b.Orders.ContainsKey(f.Index))) PlayRound(b);
         }
 
