@@ -31,7 +31,9 @@ UI_T = r'((?:UI_\w+\.)?UI_\w+)'
 # (class, list), and the children of a label that the code reaches by index.
 PAGES = {'enementCon': 4,  # the element slots (earth, water, fire, wind): 0..3 from an index or a type
          'vipLevel': 11, 'ctrl_type': 5,  # VipWindow: the VIP id 1..10; AuctionNewWindow: an AuctionViewType
-         ('UI_BagWindow', 'pageCtrl'): 4}  # the bag's four panels, opened by the page that Show is given
+         ('UI_BagWindow', 'pageCtrl'): 4,  # the bag's four panels, opened by the page that Show is given
+         ('UI_EquipSmithingWindow', 'pageCon'): 6,  # smithing's pages: build, upgrade, refine, gems, reset, inherit
+         ('UI_FamilyWindow', 'Family'): 5}  # the family window's five tabs
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem',
          ('UI_BagWindow', 'pageBtnList'): 'UI_Public.UI_tagButton_01',
@@ -40,17 +42,31 @@ ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_NaturalAttrItem', 'attributeValue'): 'UI_NaturalAttr',
          ('UI_WelfareWindow', 'tagButtonList'): 'UI_activityButton',  # the welfare window's tabs, read by index
          ('UI_DungeonWindow', 'pageList'): 'UI_generalButton5', ('UI_DungeonPage1', 'difficultyList'): 'UI_generalButton5',
+         ('UI_Welfare.UI_CheckInAwardItem', 'awardList'): 'UI_Public.UI_ItemPublicFrame',  # a lambda renderer that setItemData fills
          ('UI_MainCity.UI_ComChatInfo', 'list_chat'): 'UI_ComChatContent',  # MainChatViewNew renders the main city's chat line
          ('UI_ComMainTaskAndTeamNew', 'list_task'): 'UI_TaskItem', ('UI_NpcTaskChatWindow', 'list_btns'): 'GButton',
          ('UI_LevelPageView', 'pageList'): 'GButton',
          ('UI_Award', 'list_reward'): 'UI_Public.UI_ItemPublicFrame', ('UI_Award', 'list_rewardExtra'): 'UI_Public.UI_ItemPublicFrame',
-         ('UI_CntGuide1', 'list_guide'): 'GButton'}
+         ('UI_CntGuide1', 'list_guide'): 'GButton', ('UI_QuestionDialogWindow', 'answer'): 'UI_Public.UI_generalButton2',
+         ('UI_StoreHouseWindow', 'pageList'): 'UI_Public.UI_SmallPageButton',  # page marks that no code casts
+         ('UI_ItemPageView', 'pageList'): 'UI_Public.UI_SmallPageButton',
+         ('UI_RoleDetailsView', 'list_btns'): 'UI_ComItemChatButton',  # the card's action buttons (GButton)
+         ('UI_ComBtnList', 'list_btns'): 'UI_Public.UI_generalButton'}  # the team member menu (AddItemFromPool().asButton)
 ITEMS.update({(c, l): 'UI_Public.UI_littleTagButton' for c, l in [('UI_ShopWindow', 'pageBtnList'), ('UI_ShopWindow', 'roleShopGradeSelectListBtn'),
               ('UI_ShopWindow', 'roleShopAuraSelectListBtn'), ('UI_RankingView', 'rankingType')]})
 ITEMS[('UI_AuctionNewWindow', 'pageBtnList')] = 'UI_BtnTag'
+ITEMS[('UI_TitleView', 'tagList')] = 'UI_Public.UI_littleTagButton'  # the owned / all titles tabs
+ITEMS[('UI_BagPetSkillLearningWindow', 'skillList')] = 'UI_SkillButton'  # a pet's skill slots
+ITEMS.update({('UI_EquipSmithingWindow', 'pageBtnList'): 'GButton', ('UI_EquipSmithingWindow', 'equipTypeList'): 'GButton',
+              ('UI_EquipRefineView', 'luckySelectList'): 'GButton'})
 # Tab lists whose selected item sets a controller of their component (set in the editor), by (class, list).
 SELECT = {('UI_ShopWindow', 'pageBtnList'): 'pageCtrl', ('UI_RankingView', 'rankingType'): 'Ranking',
-          ('UI_AuctionNewWindow', 'pageBtnList'): 'ctrl_type'}
+          ('UI_AuctionNewWindow', 'pageBtnList'): 'ctrl_type', ('UI_TitleView', 'tagList'): 'tagCut',
+          ('UI_PetNewWindow', 'pageBtnList'): 'pageCon', ('UI_BagWindow', 'pageBtnList'): 'pageCtrl',
+          ('UI_EquipSmithingWindow', 'pageBtnList'): 'pageCon', ('UI_FamilyWindow', 'Button'): 'Family'}
+# FamilyWindow's five tabs (information, boss, assessment, guard, pets) and the boss view's three tags, read by index.
+ITEMS.update({('UI_FamilyWindow', 'Button'): 'UI_Public.UI_tagButton_01', ('UI_FamilyBossNewView', 'tagList'): 'GButton',
+              ('UI_FamilyInforMationView', 'familyMessage'): 'UI_Information'})  # the family's 8 numbers (FamilyShowType 1..8)
 LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)},  # GetChildAt(0): the title
           ('UI_PetSkillNewView', 'titleList'): {'skillTab': ('button', None), 'talentTab': ('button', None)},  # its two tabs
           ('UI_PetNewWindow', 'pageBtnList'): {n: ('button', None) for n in ('attriBtn', 'runeBtn', 'aptitudeBtn', 'skillBtn', 'skinBtn')},
@@ -71,14 +87,18 @@ BUILT = {('UI_BattleHUD', 'BattleUnitSelect'): ('FightSelectShow orderCtrl', 'n4
                                             'attrObj:component:BattleUnitAttrs listPetStar:list listRidePetStar:list n25:movieclip n26:component', 'anim')}
 # Lists that hold items placed in the editor, by (class, list): how many (the nature bars' 10 slots, which
 # UIComNatureInfo.UpdateBar reads by index in the component that the bars use).
-FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_cnt_bar_wind', 'list_cell'): 10,
+FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_BagPetSkillLearningWindow', 'skillList'): 8, ('UI_cnt_bar_wind', 'list_cell'): 10,
+          ('UI_EvaluateWindow', 'list_stars'): 5,  # the rating's five stars
+          ('UI_ArenaRankingWindow', 'rewardBtnList'): 4,  # the arena's four reward buttons
           # the tabs that the shop, ranking and trade-house windows reach by index
           ('UI_ShopWindow', 'pageBtnList'): 8, ('UI_ShopWindow', 'roleShopGradeSelectListBtn'): 4,
           ('UI_ShopWindow', 'roleShopAuraSelectListBtn'): 3, ('UI_RankingView', 'rankingType'): 8,
           ('UI_AuctionNewWindow', 'pageBtnList'): 5, ('UI_WelfareWindow', 'tagButtonList'): 9,  # the welfare window's 9 tabs
           ('UI_DungeonWindow', 'pageList'): 2, ('UI_DungeonPage1', 'difficultyList'): 2,  # the dungeon's pages, the tower's easy and hard
           ('UI_BagWindow', 'pageBtnList'): 4,  # the bag's tabs, red dots by index
-          ('UI_CntGuide1', 'list_guide'): 3}  # the sprite's buttons 2000..2002
+          ('UI_EquipSmithingWindow', 'pageBtnList'): 6, ('UI_EquipSmithingWindow', 'equipTypeList'): 5,  # smithing's pages, the 5 kinds
+          ('UI_CntGuide1', 'list_guide'): 3, ('UI_TitleView', 'tagList'): 2,  # the sprite's buttons 2000..2002
+          ('UI_FamilyWindow', 'Button'): 5, ('UI_FamilyBossNewView', 'tagList'): 3, ('UI_FamilyInforMationView', 'familyMessage'): 8}
 # Children placed in the editor in an order that the code reads by index, by (class, list): MainCityNewWindow's
 # InitListBtns gives each button the id base + index, read as MainViewBtnNewType (None: a button no code names).
 M = 'UI_MainCityNewWindow'
@@ -94,7 +114,9 @@ ORDER = {(M, 'list_mainBtns1'): ['sysSettingButton', 'sysLookButton', 'sysContes
                                     'activityDiscountButton', None, 'Treasure', 'monthCard', 'anniversaryButton', None,
                                     'chronicleButton', 'perpetualActivities', None, 'warMakesButton', None],  # 3999 .. 4016
          # ChatSystemWindow's tabs: the list's selected index is the ChatSelectType (0 All .. 8 Mail, 9 Camp)
-         ('UI_ChatSystemWindow', 'list_btns'): [None] * 9 + ['campBtn']}
+         ('UI_ChatSystemWindow', 'list_btns'): [None] * 9 + ['campBtn'],
+         ('UI_TeamListWindow', 'list_btn_teams'): ['teamBtn', None]}  # the team list tab, the invite tab (red dot 801)
+ORDER_ITEM = {('UI_TeamListWindow', 'list_btn_teams'): 'UI_littleTagButton_02', ('UI_ChatSystemWindow', 'list_btns'): 'UI_ComItemChatButton'}  # else the main city's button
 LABELS.update({('UI_VipLevelView', 'vip%d' % i): {'icon': ('loader', None), 'title': ('text', None)} for i in range(1, 11)})
 
 
@@ -310,12 +332,21 @@ def main():
                 item = resolve(comps, ns, 'UI_ItemPublicFrame')  # what setItemData fills
             if r and item and kid(*r) and kid(*r)[1] == 'list':
                 kid(*r)[3] = item.url
+        # A list handed to a method of the file that sets its renderer in place and casts the items: those items.
+        for fn, prm, body in re.findall(r'\b(\w+)\s*\(\s*(?:FairyGUI\.)?GList\s+(\w+)\s*,[^()]*\)\s*\{(.{0,800})', text, re.S):
+            m = re.search(r'\b' + prm + r'\s*\.\s*itemRenderer\s*=\s*\(\s*(?:int\s+)?\w+\s*,\s*(?:(?:FairyGUI\.)?GObject\s+)?(\w+)\s*\)\s*=>', body)
+            cast = m and re.search(r'\(\s*' + UI_T + r'\s*\)\s*' + m.group(1) + r'\b|\b' + m.group(1) + r'\s+as\s+' + UI_T, body[m.end():])
+            item = cast and resolve(comps, ns, cast.group(1) or cast.group(2), usings)
+            for chain, at in scan(r'\b' + fn + r'\s*\(\s*' + CHAIN + r'\s*,', text) if item else []:
+                r = walk(vars_, chain, usings, at)
+                if r and kid(*r) and kid(*r)[1] == 'list' and kid(*r)[3] is None:
+                    kid(*r)[3] = item.url
         # A list's items taken by index and cast (list.GetChildAt(i) as UI_X): its items are UI_X.
         for chain, t, at in scan(CHAIN + r'\s*\.\s*GetChildAt\s*\([^()]*\)\s+as\s+' + UI_T, text):
             r, item = walk(vars_, chain, usings, at), resolve(comps, ns, t, usings)
             if r and item and kid(*r) and kid(*r)[1] == 'list' and kid(*r)[3] is None:
                 kid(*r)[3] = item.url
-        for var, cast, chain, name, as1, as2, at in scan(r'(?:\b(\w+)\s*=\s*)?(?:\(\s*((?:FairyGUI\.)?G\w+|(?:UI_\w+\.)?UI_\w+)\s*\)\s*)?' + CHAIN + r'(?:\s+as\s+[\w.]+\s*\))?\s*(?:\.\s*asCom\s*)?\.\s*GetChild\s*\(\s*"(\w+)"\s*\)(?:\s*\.\s*(as\w+)|\s*\)?\s+as\s+(?:FairyGUI\.)?([\w.]+))?', text):
+        for var, cast, chain, name, as1, as2, at in scan(r'(?:\b(\w+)\s*=\s*)?(?:\(\s*((?:FairyGUI\.)?G\w+|(?:UI_\w+\.)?UI_\w+)\s*\)\s*)?' + CHAIN + r'(?:\s+as\s+[\w.]+)?\s*\)?\s*(?:\.\s*asCom\s*)?\.\s*GetChild\s*\(\s*"(\w+)"\s*\)(?:\s*\.\s*(as\w+)|\s*\)?\s+as\s+(?:FairyGUI\.)?([\w.]+))?', text):
             r = walk(vars_, chain, usings, at)
             if r and kid(*r) and kid(*r)[1] in COMPS + ('list',):
                 later = var and re.search(r'\b' + var + r'\s+as\s+' + UI_T + r'|\(\s*' + UI_T + r'\s*\)\s*' + var + r'\b', text)
@@ -324,6 +355,15 @@ def main():
                 names = lookups.setdefault((r[0], kid(*r)[0]), {})
                 if name not in names or names[name][1] is None and (got[1] or names[name][0] == 'component'):
                     names[name] = got
+        for v, name, cast, at in scan(r'\b(\w+)\s*\.\s*GetChild\s*\(\s*"(\w+)"\s*\)\s+as\s+(?:FairyGUI\.)?(G\w+)', text):
+            near = sorted((d for d in vars_.get(v, []) if d[0] <= at), key=lambda d: d[0])  # the declaration before it
+            if near and near[-1][1]:
+                near[-1][1].add_kid(name, KIND.get(cast, 'component'))
+        # (x as UI_T).GetChild("name"), cast as (GTextField)(...): a child of UI_T
+        for cast, t, name in re.findall(r'(?:\(\s*(?:FairyGUI\.)?(G\w+)\s*\)\s*)?\((?:[^()]|\([^()]*\))*\bas\s+' + UI_T + r'\s*\)\s*\.\s*GetChild\s*\(\s*"(\w+)"\s*\)', text):
+            c = resolve(comps, ns, t, usings)
+            if c:
+                c.add_kid(name, KIND.get(cast, 'component'))
         for v, what, name in re.findall(r'\b(\w+)\s*\.\s*Get(Child|Controller|Transition)\s*\(\s*"(\w+)"\s*\)', text):
             c = (vars_.get(v) or [(0, None)])[-1][1]
             if c and what == 'Child':
@@ -444,7 +484,12 @@ def main():
                 got[max(list(got) + [-1]) + 1] = name
     for (cls, fld), names in ORDER.items():
         c = next(x for x in comps.values() if x.cls == cls)
-        sub, common = byurl[kid(c, 'm_' + fld)[2]], next(x for x in comps.values() if x.cls == 'UI_ButtonMainCityCommon').url
+        k = kid(c, 'm_' + fld)
+        if k[2] is None:  # a list of its own for the items
+            sub = Comp(c.ns, c.cls + '_' + fld, 'GList', c.pkg, c.name + '_' + fld)
+            sub.url = k[2] = c.url[:13] + 'x' + hashlib.md5(sub.name.encode()).hexdigest()[:5]
+            comps[(c.ns, sub.cls)] = byurl[sub.url] = sub
+        sub, common = byurl[k[2]], next(x for x in comps.values() if x.cls == ORDER_ITEM.get((cls, fld), 'UI_ButtonMainCityCommon')).url
         have = list(sub.kids.values())
         kids = [next((k for k in have if k[0] == n), None) or [n or 'btn%d' % i, 'button', common, None] for i, n in enumerate(names)]
         kids += [k for k in have if k[0] not in names]

@@ -28,6 +28,8 @@ namespace GameServer
         public readonly List<int> QuizIds = new List<int>();
         public int QuizIndex, QuizRight;
         public bool QuizGift;
+        /// <summary>The social rewards (ConfigSocial types) taken, once each.</summary>
+        public readonly HashSet<int> SocialRewards = new HashSet<int>();
     }
 
     /// <summary>The config rows that the activities read (assets/data).</summary>
@@ -39,6 +41,7 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigMoreDayRewardsVO> Streaks = Read<ConfigMoreDayRewardsVO>("ConfigMoreDayRewards", (vo, br) => vo.readFromBytes(br), vo => vo.day);
         public static readonly Dictionary<int, ConfigQuestionVO> Questions = Read<ConfigQuestionVO>("ConfigQuestion", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigLanguageVO> Texts = Read<ConfigLanguageVO>("ConfigLanguage", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigSocialVO> Socials = Read<ConfigSocialVO>("ConfigSocial", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigActivityDropsVO> Drops = Read<ConfigActivityDropsVO>("ConfigActivityDrops", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
 
         public static Dictionary<int, T> Read<T>(string table, Action<T, BinaryReader> read, Func<T, int> key) where T : new()
@@ -68,7 +71,6 @@ namespace GameServer
         const int QuizLength = 15, QuizRewardItem = 170014;
         /// <summary>ConfigTip ids of the refusals: already claimed, not reached yet, not open, the role's level too low.</summary>
         public const int TipClaimed = 31001, TipNotReached = 31002, TipNotOpen = 31003, TipLevelLow = 31004;
-
 
         partial void RegisterActivity()
         {
@@ -151,6 +153,14 @@ namespace GameServer
                 if (m_role.QuizRight > 0) ChangeItem(QuizRewardItem, m_role.QuizRight);
                 DailyDone(DailyQuiz);
             });
+            // The rating's reward (8102, EvaluateWindow): its ConfigSocial row's rewards, once.
+            On<ReqGetSocialReward>(8102, req =>
+            {
+                bool ok = ActivityTables.Socials.TryGetValue(req.Type, out var vo) && m_role.SocialRewards.Add(req.Type);
+                if (ok) foreach (var r in vo.rewards) ChangeItem(r[0], r[1]);
+                else Tip(TipClaimed);
+                m_send(8103, new AckGetSocialReward { Success = ok });
+            });
             // Take an activity's reward (3502): the online lottery's drawn slot, once the role has been online long enough.
             On<ReqActivityTakeReward>(3502, req =>
             {
@@ -170,7 +180,7 @@ namespace GameServer
             return DateTimeOffset.FromUnixTimeSeconds(Accounts.NowSeconds()).UtcDateTime.Date;
         }
 
-        /// <summary>A new day clears the day's counts and claims.</summary>
+        /// <summary>A new day clears the day's counts, claims, quiz and lottery draw.</summary>
         void NewDay()
         {
             if (m_role.ActivityDay == Today()) return;
@@ -180,6 +190,7 @@ namespace GameServer
             m_role.QuizIds.Clear();
             m_role.QuizIndex = m_role.QuizRight = 0;
             m_role.QuizGift = false;
+            m_role.LotterySlot = -2;
         }
 
         static string Text(int langId)
@@ -191,8 +202,9 @@ namespace GameServer
         {
             NewDay();
             Role r = m_role;
-            var ids = ActivityTables.Questions.Keys.ToList();
-            while (r.QuizIds.Count < QuizLength && ids.Count > 0) r.QuizIds.Add(ids[s_rnd.Next(ids.Count)]);
+            // The rows in a random order, again and again until the day's count.
+            var ids = ActivityTables.Questions.Keys.OrderBy(id => s_rnd.Next()).ToList();
+            while (r.QuizIds.Count < QuizLength && ids.Count > 0) r.QuizIds.Add(ids[r.QuizIds.Count % ids.Count]);
             var ack = new AckQuestions { RightCount = r.QuizRight, TotalCount = r.QuizIds.Count, CurrentIndex = r.QuizIndex, GiftState = r.QuizGift ? 1 : 0 };
             ack.QuestionList.AddRange(r.QuizIds);
             m_send(2702, ack);
