@@ -42,6 +42,9 @@ namespace GameServer
         public readonly List<int[]> Drops = new List<int[]>();
         public Role Role;
         public bool Over;
+        /// <summary>The role's pet in the battle (0: none), the pets called in so far, the calls left.</summary>
+        public int PetId, Calls;
+        public readonly List<int> Called = new List<int>();
         /// <summary>The sessions watching this battle: they get its rounds and its end.</summary>
         public readonly List<GameSession> Watchers = new List<GameSession>();
     }
@@ -217,12 +220,7 @@ namespace GameServer
             };
             // The fighting pet five places after the role, the placed partners beside it.
             RolePet pet = r.Pets.FirstOrDefault(p => p.Id == r.FightPetId);
-            if (pet != null)
-                b.Units[PetIndex] = new Fighter
-                {
-                    Index = PetIndex, Kind = (int)BattleKind.NoControlPetLonGu, Name = pet.Name, Level = pet.Level, Ani = EnemyBase(pet.ConfigId)?.petSkin ?? 0,
-                    MaxHp = pet.MaxHp, MaxMp = pet.MaxMp, Atk = pet.Attack, Def = pet.Def, Dex = pet.Quick, Ordered = true,
-                };
+            if (pet != null) b.Units[PetIndex] = PetFighter(pet);
             int seat = RoleIndex + 1;
             foreach (RolePartner p in r.PlacedPartners.Take(4))
             {
@@ -260,11 +258,32 @@ namespace GameServer
             Console.WriteLine("battle {0}: {1}", b.Id, string.Join(", ", b.Units.Values.Select(f => string.Format("{0} {1} hp {2} atk {3} def {4} dex {5}", f.Index, f.Name, f.Hp, f.Atk, f.Def, f.Dex))));
             m_send(801, EnterMsg(b, false));
             // The pets that the role may still call in, and the one in the battle.
-            var ctrl = new AckBattlePetCtrl { RemainCall = pet == null ? 0 : 3 };
-            ctrl.NoCallPet.AddRange(r.Pets.Where(p => p != pet).Select(p => p.Id));
-            if (pet != null) ctrl.CalledPet.Add(pet.Id);
-            m_send(808, ctrl);
+            b.Calls = 3;
+            if (pet != null) { b.PetId = pet.Id; b.Called.Add(pet.Id); }
+            SendPetCtrl(b);
             return true;
+        }
+
+        void SendPetCtrl(Battle b)
+        {
+            var ctrl = new AckBattlePetCtrl { RemainCall = b.Calls };
+            ctrl.NoCallPet.AddRange(m_role.Pets.Where(p => !b.Called.Contains(p.Id)).Select(p => p.Id));
+            ctrl.CalledPet.AddRange(b.Called);
+            m_send(808, ctrl);
+        }
+
+        static Fighter PetFighter(RolePet pet)
+        {
+            return new Fighter
+            {
+                Index = PetIndex, Kind = (int)BattleKind.NoControlPetLonGu, Name = pet.Name, Level = pet.Level, Ani = EnemyBase(pet.ConfigId)?.petSkin ?? 0,
+                MaxHp = pet.MaxHp, MaxMp = pet.MaxMp, Atk = pet.Attack, Def = pet.Def, Dex = pet.Quick, Ordered = true,
+            };
+        }
+
+        static ConfigMagicVO Magic(int id)
+        {
+            return Table("ConfigMagic", br => { var v = new ConfigMagicVO(); v.readFromBytes(br); return v; }).FirstOrDefault(v => v.ID == id);
         }
 
         static AckBattleEnter EnterMsg(Battle b, bool watch)
@@ -342,6 +361,13 @@ namespace GameServer
                 case SelectCommand.GetPet: valid = me.Index == RoleIndex && target != null && target.Alive && target.Catchable && m_role.Pets.Count < m_role.PetBagSize; break;
                 case SelectCommand.Defense: valid = true; break;
                 case SelectCommand.Escape: valid = me.Index == RoleIndex && !b.Units.Values.Any(f => f.Boss); break;
+                // A skill of the magic table costs its consumption in mp; an item is one the role holds (its uid in SkillId).
+                case SelectCommand.Skill: valid = target != null && Magic(req.SkillId) is ConfigMagicVO m && me.Mp >= m.consumption; break;
+                case SelectCommand.UseItem: valid = target != null && target.Index < EnemyIndex && m_role.Bag.Values.Any(e => e.Uid == req.SkillId && e.Count > 0); break;
+                // Calling in a pet of the role's that is not in the battle (while calls remain), or recalling the fighting one.
+                case SelectCommand.CallPetInOut:
+                    valid = me.Index == RoleIndex && m_role.Pets.Any(p => p.Id == req.PetId) && (req.PetId == b.PetId || b.Calls > 0 && !b.Called.Contains(req.PetId));
+                    break;
                 default: valid = false; break;
             }
             if (!valid)
@@ -414,6 +440,44 @@ namespace GameServer
                             target.Hp = 0;
                             GivePet(target.BaseId, target.Level);
                         }
+                        break;
+                    case SelectCommand.Skill:
+                        // A skill: its mp, then a hit of one and a half times the attack that no dodge escapes.
+                        ConfigMagicVO magic = Magic(order.SkillId);
+                        if (target == null || !target.Alive) target = Side(b, !mine).First();
+                        me.Mp -= magic.consumption;
+                        int hit = Math.Max(1, me.Atk * 3 / 2 - target.Def / 2);
+                        if (target.Defending) hit = Math.Max(1, hit / 2);
+                        target.Hp = Math.Max(0, target.Hp - hit);
+                        atk.SkillId = magic.ID;
+                        hurt.ExtMap1.Add(KV(BattleAttributeType.destinationIndex, target.Index));
+                        hurt.ExtMap1.Add(KV(BattleAttributeType.peopleAtkDamage, hit));
+                        break;
+                    case SelectCommand.UseItem:
+                        // The item leaves the bag; it restores the hp of its argument's first number to a unit of the role's side.
+                        BagEntry item = m_role.Bag.Values.FirstOrDefault(e => e.Uid == order.SkillId);
+                        if (item == null || target == null || !target.Alive) { atk.Nono = true; break; }
+                        BagTables.Items.TryGetValue(item.ConfigId, out ConfigItemVO iv);
+                        int.TryParse((iv?.argument ?? "").Split(',')[0], out int heal);
+                        ChangeItem(item.ConfigId, -1);
+                        heal = Math.Min(heal, target.MaxHp - target.Hp);
+                        target.Hp += heal;
+                        hurt.ExtMap1.Add(KV(BattleAttributeType.destinationIndex, target.Index));
+                        hurt.ExtMap1.Add(KV(BattleAttributeType.peopleAddBlood, heal));
+                        break;
+                    case SelectCommand.CallPetInOut:
+                        // The fighting pet goes back, or the called one takes place 15.
+                        hurt.ExtMap1.Add(KV(BattleAttributeType.destinationIndex, PetIndex));
+                        b.Units.Remove(PetIndex);
+                        if (order.PetId == b.PetId) b.PetId = 0;
+                        else
+                        {
+                            RolePet called = m_role.Pets.First(p => p.Id == order.PetId);
+                            Fighter pf = b.Units[PetIndex] = PetFighter(called);
+                            pf.Hp = pf.MaxHp; pf.Mp = pf.MaxMp;
+                            b.PetId = called.Id; b.Called.Add(called.Id); b.Calls--;
+                        }
+                        SendPetCtrl(b);
                         break;
                     case SelectCommand.Escape:
                         int enemyDex = (int)Side(b, false).Average(f => f.Dex);
