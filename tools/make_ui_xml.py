@@ -68,6 +68,7 @@ SELECT = {('UI_ShopWindow', 'pageBtnList'): 'pageCtrl', ('UI_RankingView', 'rank
 ITEMS.update({('UI_FamilyWindow', 'Button'): 'UI_Public.UI_tagButton_01', ('UI_FamilyBossNewView', 'tagList'): 'GButton',
               ('UI_FamilyInforMationView', 'familyMessage'): 'UI_Information'})  # the family's 8 numbers (FamilyShowType 1..8)
 LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)},  # GetChildAt(0): the title
+          ('UI_ItemBagPanel', 'list_btn'): {'itemTab': ('button', None), 'equipTab': ('button', None)},  # the battle bag's two tabs
           ('UI_PetSkillNewView', 'titleList'): {'skillTab': ('button', None), 'talentTab': ('button', None)},  # its two tabs
           ('UI_PetNewWindow', 'pageBtnList'): {n: ('button', None) for n in ('attriBtn', 'runeBtn', 'aptitudeBtn', 'skillBtn', 'skinBtn')},
           # a model holder reached as posComps[i].m_partnerModel (AddAnimator: model, touch, ctrl_model)
