@@ -31,6 +31,19 @@ namespace Game.Tests
             Assert.DoesNotContain("unit", output.Substring(output.LastIndexOf("#0 (GComponent)")));
         }
 
+        [Fact]
+        public void AnItemTheRoleHoldsIsUsedInAnOrderedRound()
+        {
+            using var server = ServerProcess.Start();
+            // The bag's healing salve on the role itself while the pet attacks: the round is played with it.
+            string output = MainCity.Run(MainCity.Enter("battle_item", "Healer") +
+                "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 160084,2\nclick btn_send\nwait 2\nclick btn_back\n" +
+                "click sysHandupButton\nwait 1\nclick autoMeetEnemyBtm\nwait 2\nclick autoMeetEnmeyBtn\n" +
+                "click BtnS3List2/ItemBtn\nwait 1\nclick bagList/#0\nwait 1\nclick useBtn\nwait 1\nclick unit10\nwait 1\nclick unit20\nwait 4\n");
+            MainCity.NoError(output);
+            Assert.True(server.Saw("Healer UseItem destinationIndex=10 peopleAddBlood="), server.Log);
+        }
+
         /// <summary>A battle of the player's Knight (10) against a Wolf (20), then one round of one command.</summary>
         private static Hot_BattleMgr PlayRound(SelectCommand command, params int[] keyValues)
         {
