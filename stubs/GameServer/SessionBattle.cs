@@ -364,9 +364,9 @@ namespace GameServer
                 // A skill of the magic table costs its consumption in mp; an item is one the role holds (its uid in SkillId).
                 case SelectCommand.Skill: valid = target != null && Magic(req.SkillId) is ConfigMagicVO m && me.Mp >= m.consumption; break;
                 case SelectCommand.UseItem: valid = target != null && target.Index < EnemyIndex && m_role.Bag.Values.Any(e => e.Uid == req.SkillId && e.Count > 0); break;
-                // Calling in a pet of the role's that is not in the battle (while calls remain), or recalling the fighting one.
+                // Calling in a pet of the role's not called yet (while calls remain), or recalling the fighting one (pet 0).
                 case SelectCommand.CallPetInOut:
-                    valid = me.Index == RoleIndex && m_role.Pets.Any(p => p.Id == req.PetId) && (req.PetId == b.PetId || b.Calls > 0 && !b.Called.Contains(req.PetId));
+                    valid = me.Index == RoleIndex && (req.PetId == 0 ? b.PetId != 0 : b.Calls > 0 && !b.Called.Contains(req.PetId) && m_role.Pets.Any(p => p.Id == req.PetId));
                     break;
                 default: valid = false; break;
             }
@@ -401,7 +401,7 @@ namespace GameServer
             bool escaped = false;
             foreach (Fighter me in b.Units.Values.OrderByDescending(f => f.Dex).ToList())
             {
-                if (!me.Alive || escaped || !Side(b, true).Any() || !Side(b, false).Any()) continue;
+                if (!me.Alive || escaped || b.Units.GetValueOrDefault(me.Index) != me || !Side(b, true).Any() || !Side(b, false).Any()) continue;
                 bool mine = me.Index < EnemyIndex;
                 ReqBattleRoundCmd order = me.Ordered ? b.Orders[me.Index]
                     : new ReqBattleRoundCmd { Command = (int)SelectCommand.Attack, TarIndex = Side(b, !mine).OrderBy(f => s_rnd.Next()).First().Index };
@@ -469,7 +469,7 @@ namespace GameServer
                         // The fighting pet goes back, or the called one takes place 15.
                         hurt.ExtMap1.Add(KV(BattleAttributeType.destinationIndex, PetIndex));
                         b.Units.Remove(PetIndex);
-                        if (order.PetId == b.PetId) b.PetId = 0;
+                        if (order.PetId == 0) b.PetId = 0;
                         else
                         {
                             RolePet called = m_role.Pets.First(p => p.Id == order.PetId);

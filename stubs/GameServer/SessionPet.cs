@@ -138,6 +138,9 @@ namespace GameServer
                 { ConfigDefinitionVO.quick, p.Quick }, { ConfigDefinitionVO.loyal, p.Loyal },
             };
             for (int i = 0; i < attrs.GetLength(0); i++) pb.Attributes.Add(new KeyValueMap { AttrKey = attrs[i, 0], AttrValue = attrs[i, 1] });
+            // The four elements of its kind (ConfigEnemyBase), which the battle's pet panel sums.
+            foreach (int k in new[] { ConfigDefinitionVO.earth, ConfigDefinitionVO.water, ConfigDefinitionVO.fire, ConfigDefinitionVO.wind })
+                pb.Attributes.Add(new KeyValueMap { AttrKey = k, AttrValue = EnemyBase(p.ConfigId)?.attribute.FirstOrDefault(a => a.Count > 1 && a[0] == k)?[1] ?? 0 });
             foreach (var kv in p.Initial) pb.BaseAttrs.Add(new KeyValueMap { AttrKey = kv.Key, AttrValue = kv.Value });
             pb.Skills.AddRange(p.Skills);
             return pb;
