@@ -44,6 +44,19 @@ namespace Game.Tests
             Assert.True(server.Saw("Healer UseItem destinationIndex=10 peopleAddBlood="), server.Log);
         }
 
+        [Fact]
+        public void TheFightingPetIsRecalledByTheCallOrder()
+        {
+            using var server = ServerProcess.Start();
+            string output = MainCity.Run(MainCity.Enter("battle_pet", "Caller") +
+                "click sysHandupButton\nwait 1\nclick autoMeetEnemyBtm\nwait 2\nclick autoMeetEnmeyBtn\n" +
+                "click BtnS3List2/CallPetBtn\nwait 1\nclick petPanel/callBtn\nwait 1\nclick unit20\nwait 4\n");
+            MainCity.NoError(output);
+            // The pet leaves before its own order is played.
+            Assert.True(server.Saw("round 1: Caller CallPetInOut destinationIndex=15"), server.Log);
+            Assert.False(server.Saw("round 1: Ripple"), server.Log);
+        }
+
         /// <summary>A battle of the player's Knight (10) against a Wolf (20), then one round of one command.</summary>
         private static Hot_BattleMgr PlayRound(SelectCommand command, params int[] keyValues)
         {
