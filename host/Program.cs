@@ -19,7 +19,7 @@ namespace Host
 
         const string Help = "commands: tree [path] | click <path> | type <path> [text] | wait <seconds> | quit\n" +
                             "  | walk <x> <y> (tap map cell x, y: the player walks there) | tapnpc <id> (tap the NPC or thing with that id on the map)\n" +
-                            "  a path is child names from GRoot down, e.g. LoginWindow/pl_login/btn_enterGame;\n" +
+                            "  a path is child names from GRoot down, e.g. pl_login/btn_enterGame;\n" +
                             "  #n picks the n-th child; a path that is not found from GRoot is looked up as a path's end.";
 
         static readonly BlockingCollection<string> s_lines = new BlockingCollection<string>();

@@ -60,13 +60,7 @@ namespace GameServer
             lock (s_battleTables)
             {
                 if (!s_battleTables.TryGetValue(name, out object rows))
-                {
-                    var list = new List<T>();
-                    using (var br = new BinaryReader(File.OpenRead(Path.Combine(Platform.FindRoot(), "assets", "data", name + ".bin"))))
-                        for (int n = br.ReadInt32(); n > 0; n--)
-                            list.Add(read(new BinaryReader(new MemoryStream(br.ReadBytes(br.ReadInt32())))));
-                    s_battleTables[name] = rows = list;
-                }
+                    s_battleTables[name] = rows = Platform.Rows(name, read);
                 return (List<T>)rows;
             }
         }

@@ -27,9 +27,9 @@ namespace GameServer
         static List<ConfigPayVO> s_pays;
         static List<ConfigExclusiveFirstChargeVO> s_firstCharges;
 
-        static List<ConfigVIPUserVO> Vips => s_vips ?? (s_vips = ShopTable("ConfigVIPUser", br => { var vo = new ConfigVIPUserVO(); vo.readFromBytes(br); return vo; }));
-        static List<ConfigExclusiveFirstChargeVO> FirstCharges => s_firstCharges ?? (s_firstCharges = ShopTable("ConfigExclusiveFirstCharge", br => { var vo = new ConfigExclusiveFirstChargeVO(); vo.readFromBytes(br); return vo; }));
-        static List<ConfigPayVO> Pays => s_pays ?? (s_pays = ShopTable("ConfigPay", br => { var vo = new ConfigPayVO(); vo.readFromBytes(br); return vo; }));
+        static List<ConfigVIPUserVO> Vips => s_vips ?? (s_vips = Platform.Rows("ConfigVIPUser", br => { var vo = new ConfigVIPUserVO(); vo.readFromBytes(br); return vo; }));
+        static List<ConfigExclusiveFirstChargeVO> FirstCharges => s_firstCharges ?? (s_firstCharges = Platform.Rows("ConfigExclusiveFirstCharge", br => { var vo = new ConfigExclusiveFirstChargeVO(); vo.readFromBytes(br); return vo; }));
+        static List<ConfigPayVO> Pays => s_pays ?? (s_pays = Platform.Rows("ConfigPay", br => { var vo = new ConfigPayVO(); vo.readFromBytes(br); return vo; }));
 
         partial void RegisterRecharge()
         {

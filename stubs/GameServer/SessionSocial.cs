@@ -39,27 +39,11 @@ namespace GameServer
     /// <summary>The config rows that the social handlers read (assets/data).</summary>
     public static class SocialTables
     {
-        public static readonly List<ConfigMailVO> Mails = Read<ConfigMailVO>("ConfigMail", (vo, br) => vo.readFromBytes(br));
-        public static readonly Dictionary<int, string> Texts = Read<ConfigLanguageVO>("ConfigLanguage", (vo, br) => vo.readFromBytes(br))
+        public static readonly List<ConfigMailVO> Mails = Platform.Rows<ConfigMailVO>("ConfigMail", (vo, br) => vo.readFromBytes(br));
+        public static readonly Dictionary<int, string> Texts = Platform.Rows<ConfigLanguageVO>("ConfigLanguage", (vo, br) => vo.readFromBytes(br))
             .GroupBy(vo => vo.id).ToDictionary(g => g.Key, g => g.First().Chinese);
-        public static readonly List<ConfigRoleModelVO> Models = Read<ConfigRoleModelVO>("ConfigRoleModel", (vo, br) => vo.readFromBytes(br));
-        public static readonly List<ConfigTransferVO> Transfers = Read<ConfigTransferVO>("ConfigTransfer", (vo, br) => vo.readFromBytes(br));
-
-        static List<T> Read<T>(string table, Action<T, BinaryReader> read) where T : new()
-        {
-            var rows = new List<T>();
-            string file = Path.Combine(Platform.FindRoot(), "assets", "data", table + ".bin");
-            using (var br = new BinaryReader(File.OpenRead(file)))
-            {
-                for (int n = br.ReadInt32(); n > 0; n--)
-                {
-                    var vo = new T();
-                    read(vo, new BinaryReader(new MemoryStream(br.ReadBytes(br.ReadInt32()))));
-                    rows.Add(vo);
-                }
-            }
-            return rows;
-        }
+        public static readonly List<ConfigRoleModelVO> Models = Platform.Rows<ConfigRoleModelVO>("ConfigRoleModel", (vo, br) => vo.readFromBytes(br));
+        public static readonly List<ConfigTransferVO> Transfers = Platform.Rows<ConfigTransferVO>("ConfigTransfer", (vo, br) => vo.readFromBytes(br));
 
         public static string Text(int id)
         {

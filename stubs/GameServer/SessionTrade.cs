@@ -27,20 +27,6 @@ namespace GameServer
 
         static Dictionary<int, Dictionary<int, Goods>> s_shops;
 
-        /// <summary>The client's config table <paramref name="name"/> from assets/data, read row by row.</summary>
-        public static List<T> ShopTable<T>(string name, Func<BinaryReader, T> read)
-        {
-            var rows = new List<T>();
-            string file = Path.Combine(Platform.FindRoot(), "assets", "data", name + ".bin");
-            using (var br = new BinaryReader(File.OpenRead(file)))
-            {
-                int num = br.ReadInt32();
-                for (int i = 0; i < num; i++)
-                    rows.Add(read(new BinaryReader(new MemoryStream(br.ReadBytes(br.ReadInt32())))));
-            }
-            return rows;
-        }
-
         /// <summary>Shop type (ShopType) -> row id -> goods, from the tables that ShopItem reads for that type.</summary>
         static Dictionary<int, Dictionary<int, Goods>> Shops
         {
@@ -53,11 +39,11 @@ namespace GameServer
                     if (!shops.ContainsKey(type)) shops[type] = new Dictionary<int, Goods>();
                     shops[type][g.Id] = g;
                 };
-                foreach (var v in ShopTable("ConfigDiamondShop", br => { var vo = new ConfigDiamondShopVO(); vo.readFromBytes(br); return vo; }))
+                foreach (var v in Platform.Rows("ConfigDiamondShop", br => { var vo = new ConfigDiamondShopVO(); vo.readFromBytes(br); return vo; }))
                     if (v.isShow == 1) add(1, new Goods { Id = v.id, ItemId = v.itemId, Cost = v.cost, CostType = v.type, Limit = v.limitTotal });
-                foreach (var v in ShopTable("ConfigBindingDiamondShop", br => { var vo = new ConfigBindingDiamondShopVO(); vo.readFromBytes(br); return vo; }))
+                foreach (var v in Platform.Rows("ConfigBindingDiamondShop", br => { var vo = new ConfigBindingDiamondShopVO(); vo.readFromBytes(br); return vo; }))
                     if (v.isShow == 1) add(2, new Goods { Id = v.id, ItemId = v.itemId, Cost = v.cost, CostType = v.type, Limit = v.limitTotal });
-                foreach (var v in ShopTable("ConfigStoneShop", br => { var vo = new ConfigStoneShopVO(); vo.readFromBytes(br); return vo; }))
+                foreach (var v in Platform.Rows("ConfigStoneShop", br => { var vo = new ConfigStoneShopVO(); vo.readFromBytes(br); return vo; }))
                     add(5, new Goods { Id = v.id, ItemId = v.itemID, Cost = v.cost, CostType = ConfigDefinitionVO.stone_coin, Limit = -1 });
                 return s_shops = shops;
             }
@@ -121,7 +107,7 @@ namespace GameServer
             get
             {
                 if (s_exchange != null) return s_exchange;
-                s_exchange = ShopTable("ConfigStockExchange", br => { var vo = new ConfigStockExchangeVO(); vo.readFromBytes(br); return vo; });
+                s_exchange = Platform.Rows("ConfigStockExchange", br => { var vo = new ConfigStockExchangeVO(); vo.readFromBytes(br); return vo; });
                 // Made-up sellers' goods, so that the house is not empty before roles sell.
                 foreach (ConfigStockExchangeVO vo in s_exchange)
                     AddGoods(2000000 + vo.id, s_rankNames[vo.id % s_rankNames.Length], vo, 5, vo.referencePricing[0][1]);
