@@ -56,7 +56,8 @@ namespace GameServer
                 if (req.Path.Count < 2) return;
                 m_role.X = req.Path[req.Path.Count - 2];
                 m_role.Y = req.Path[req.Path.Count - 1];
-                Waylay(m_role.MapId, m_role.X, m_role.Y);  // walking in the wild may meet monsters
+                // Walking in the wild may meet monsters; a map whose row says noenemy has none.
+                if (s_scenes.Value.Find(v => v.id == m_role.MapId)?.noenemy == 0) Waylay(m_role.MapId, m_role.X, m_role.Y);
             });
             On<ReqEnterScene>(907, req => EnterScene(req.SceneId, req.Pox, req.Poy));
             On<ReqNpcEvent>(2115, req =>
