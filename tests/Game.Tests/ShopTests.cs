@@ -81,7 +81,7 @@ namespace Game.Tests
             host.Send("click list_leftBtns/btn2\nwait 3\ntree list_goods\nclick list_goods/#1\nwait 2\n" +
                       "click Middle/#5/btn_buy\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n");
             Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400101) == 30), host.Output);
-            Assert.Equal(herbs + 1, LocalServer.Items(s, 160014));
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == herbs + 1), host.Output);  // the bag is told after the money
             host.Send("click list_goods/#1\nwait 2\nclick Middle/#5/btn_buy\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n" +
                       "click list_goods/#1\nwait 2\nclick Middle/#5/btn_buy\nwait 1\nclick PopUp/#0/sureButton\nwait 2\ntree HUD\n");
             string output = host.Finish();
