@@ -89,7 +89,7 @@ namespace Game.Tests
                 host.Send("tree HUD\n");  // the tips window is open
                 Assert.True(LocalServer.Until(() => host.Count("HUD (") > trees, 30), host.Output);
                 LocalServer.Call(s, "Handle", type, req.ToByteArray());
-                host.Send("wait 1\ntree HUD\n");
+                host.Send("wait 0.3\ntree HUD\nwait 0.3\ntree HUD\nwait 0.4\ntree HUD\n");  // the tip shows for a moment
                 Assert.True(LocalServer.Until(() => host.Count(tip) > before, 30), host.Output);
             }
 
