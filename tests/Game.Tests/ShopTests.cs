@@ -41,10 +41,10 @@ namespace Game.Tests
         public void BuyingRefusesCountZeroUnknownGoodsAndMoreThanTheLimit()
         {
             using var server = new LocalServer();
-            using var host = new HostRun(MainCity.Enter("shop_rules", "Ruler"));
+            using var host = new HostRun(MainCity.Enter("shop_rules", "Limiter"));
             Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
             host.Send("wait 3\n");
-            object s = server.Session("Ruler");
+            object s = server.Session("Limiter");
             LocalServer.Call(s, "ChangeAttr", 400001, 1000L - LocalServer.Money(s, 400001));
             // Requests as the client sends them (ReqBuyShopItem); the answers go to the client, which shows the tips.
             Func<int, int, int, string> buy = (type, id, count) =>
