@@ -167,6 +167,7 @@ namespace GameServer
                 if (BagTables.IsEquip(e.ConfigId))
                 {
                     var info = new EquipItemInfo { Index = kv.Key, Id = e.Uid, ConfigId = e.ConfigId, Count = e.Count, Bind = e.Bind };
+                    info.Magics.AddRange(EquipMagics(e.ConfigId));
                     for (int i = 0; i < e.Jewels.Count; i++) info.Jewels.Add(new PropItemInfo { Index = i, Id = e.Uid * 100 + i, ConfigId = e.Jewels[i], Count = 1 });
                     equips.Add(info);
                 }

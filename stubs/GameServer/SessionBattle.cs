@@ -280,6 +280,18 @@ namespace GameServer
             return Table("ConfigMagic", br => { var v = new ConfigMagicVO(); v.readFromBytes(br); return v; }).FirstOrDefault(v => v.ID == id);
         }
 
+        /// <summary>
+        /// The magic that a piece of equipment gives, as [magic id, mp cost]: its ConfigEquip row's genie [group, level]
+        /// (genieType 3) names the level-th ConfigMagic row of that group (elves), by level, as the client reads it.
+        /// </summary>
+        public static IEnumerable<KeyValueMap> EquipMagics(int configId)
+        {
+            if (!BagTables.Equips.TryGetValue(configId, out ConfigEquipVO eq) || eq.genieType != 3 || eq.genie.Count < 2) yield break;
+            ConfigMagicVO m = Table("ConfigMagic", br => { var v = new ConfigMagicVO(); v.readFromBytes(br); return v; })
+                .Where(v => v.elves == eq.genie[0]).OrderBy(v => v.level).ElementAtOrDefault(eq.genie[1] - 1);
+            if (m != null) yield return new KeyValueMap { AttrKey = m.ID, AttrValue = m.consumption };
+        }
+
         static AckBattleEnter EnterMsg(Battle b, bool watch)
         {
             // No running away from a boss.
@@ -355,8 +367,11 @@ namespace GameServer
                 case SelectCommand.GetPet: valid = me.Index == RoleIndex && target != null && target.Alive && target.Catchable && m_role.Pets.Count < m_role.PetBagSize; break;
                 case SelectCommand.Defense: valid = true; break;
                 case SelectCommand.Escape: valid = me.Index == RoleIndex && !b.Units.Values.Any(f => f.Boss); break;
-                // A skill of the magic table costs its consumption in mp; an item is one the role holds (its uid in SkillId).
-                case SelectCommand.Skill: valid = target != null && Magic(req.SkillId) is ConfigMagicVO m && me.Mp >= m.consumption; break;
+                // A skill of the magic table (the role's: one its worn equipment gives) costs its consumption in mp; an item is one the role holds (its uid in SkillId).
+                case SelectCommand.Skill:
+                    valid = target != null && Magic(req.SkillId) is ConfigMagicVO m && me.Mp >= m.consumption
+                        && (me.Index != RoleIndex || m_role.Worn.Values.Any(e => EquipMagics(e.ConfigId).Any(kv => kv.AttrKey == m.ID)));
+                    break;
                 case SelectCommand.UseItem: valid = target != null && target.Index < EnemyIndex && m_role.Bag.Values.Any(e => e.Uid == req.SkillId && e.Count > 0); break;
                 // Calling in a pet of the role's not called yet (while calls remain), or recalling the fighting one (pet 0).
                 case SelectCommand.CallPetInOut:
