@@ -57,6 +57,49 @@ namespace Game.Tests
             Assert.False(server.Saw("round 1: Ripple"), server.Log);
         }
 
+        [Fact]
+        public void AWornRingsSkillIsListedOrderedCancelledAndOrderedAgain()
+        {
+            using var server = ServerProcess.Start();
+            // The Spirit Ring (its ConfigEquip genie: the Spirit Bolt) worn from the bag, then a battle met in place.
+            string output = MainCity.Run(MainCity.Enter("battle_skill", "Sorcerer") +
+                "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 910503,1\nclick btn_send\nwait 2\nclick btn_back\n" +
+                "click sysBackpackButton\nwait 2\nclick bagPanel/bagList/#0\nwait 1\nclick ItemTipsView/btnList/#1\nwait 1\nclick bagPanel/closeBtn\n" +
+                "click sysHandupButton\nwait 1\nclick autoMeetEnemyBtm\nwait 2\nclick autoMeetEnmeyBtn\n" +
+                "click BtnS3List2/SkillBtn\nwait 1\ntree skillPanel\nclick skillPanel/skillList/#0\nwait 1\nclick unit20\nwait 1\nclick returnCmdBtn\nwait 1\n" +
+                "click BtnS3List2/SkillBtn\nwait 1\nclick skillPanel/skillList/#0\nwait 1\nclick unit20\nwait 1\nclick unit20\nwait 4\n");
+            MainCity.NoError(output);
+            Assert.Contains("name (GTextField) \"Spirit Bolt\"", output);
+            Assert.True(server.Saw("<- 855") && server.Saw("round 1: Sorcerer Skill destinationIndex=20"), server.Log);
+        }
+
+        [Fact]
+        public void WalkingInTheForestFieldMeetsItsMonsters()
+        {
+            using var server = new LocalServer();
+            // At level 10 the world map's level zone takes the role to Forest Camp, the one map whose row allows enemies.
+            using var host = new HostRun(MainCity.Enter("battle_wild", "Wanderer") +
+                "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @level,10\nclick btn_send\nwait 2\nclick btn_back\n" +
+                "click topMapInfo/transmiBtn\nwait 1\nclick levelPage/teleportBtn\nwait 3\n");
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
+            object s = null;
+            Assert.True(LocalServer.Until(() => (s ??= TrySession(server, "Wanderer")) != null && (int)LocalServer.Field(s, "MapId") == 3006, 60), host.Output);
+            // Each step there may meet the monsters of the map's ConfigEncount row.
+            for (int i = 0; i < 30 && LocalServer.Field(s, "Battle") == null; i++)
+            {
+                int x = i % 2 == 0 ? 20 : 10;
+                host.Send("walk " + x + " 10\nwait 1\n");
+                Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "X") == x), host.Output);
+            }
+            Assert.True(host.WaitFor("OpenWinClass:BattleWindow"), host.Output);
+            MainCity.NoError(host.Finish());
+        }
+
+        static object TrySession(LocalServer server, string name)
+        {
+            try { return server.Session(name); } catch (System.InvalidOperationException) { return null; }
+        }
+
         /// <summary>A battle of the player's Knight (10) against a Wolf (20), then one round of one command.</summary>
         private static Hot_BattleMgr PlayRound(SelectCommand command, params int[] keyValues)
         {
