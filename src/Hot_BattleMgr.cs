@@ -300,6 +300,7 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
         XSingleton<BattleMgr>.Singleton.RemoveAllBattleUnit();
         HotSingleton<SettingModel>.Ins.SetBattleState(false);
         HotSingleton<SettingModel>.Ins.SetBattleMatchState(false);
+        HotSingleton<SettingModel>.Ins.SetBattleSaveState(false);
         EventID.BattleExit.gameEventNotifyAll();
         if (msg != null)
         {

@@ -99,7 +99,8 @@ FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_BagPetSkillLearningWindow',
           ('UI_BagWindow', 'pageBtnList'): 4,  # the bag's tabs, red dots by index
           ('UI_EquipSmithingWindow', 'pageBtnList'): 6, ('UI_EquipSmithingWindow', 'equipTypeList'): 5,  # smithing's pages, the 5 kinds
           ('UI_CntGuide1', 'list_guide'): 3, ('UI_TitleView', 'tagList'): 2,  # the sprite's buttons 2000..2002
-          ('UI_FamilyWindow', 'Button'): 5, ('UI_FamilyBossNewView', 'tagList'): 3, ('UI_FamilyInforMationView', 'familyMessage'): 8}
+          ('UI_FamilyWindow', 'Button'): 5, ('UI_FamilyBossNewView', 'tagList'): 3, ('UI_FamilyInforMationView', 'familyMessage'): 8,
+          ('UI_BattleRecordView', 'recordTitleList'): 3}  # a battle record's time, size and rounds
 # Children placed in the editor in an order that the code reads by index, by (class, list): MainCityNewWindow's
 # InitListBtns gives each button the id base + index, read as MainViewBtnNewType (None: a button no code names).
 M = 'UI_MainCityNewWindow'

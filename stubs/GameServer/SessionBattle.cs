@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using Google.Protobuf;
 using ILGame;
 using ProtoVO;
 
@@ -15,6 +16,19 @@ namespace GameServer
         public bool AutoBattle;
         /// <summary>Meeting enemies in place (the hang-up view's switch): a battle at once, and again after each one.</summary>
         public bool AutoEnemy;
+        /// <summary>The battles the role saved (880), to list, rename, delete and play again (876-882).</summary>
+        public readonly List<BattleRecord> Records = new List<BattleRecord>();
+        /// <summary>Counts the replays started; a replay whose number is no longer this one stops.</summary>
+        public int Replay;
+    }
+
+    /// <summary>A saved battle: its list entry, its start and its rounds as they were played.</summary>
+    public class BattleRecord
+    {
+        public RecordInfo Info;
+        public AckBattleEnter Enter;
+        public List<AckBattleRoundCmd> Rounds;
+        public bool Win;
     }
 
     /// <summary>One unit of a battle: its place (10.. the role's side, 20.. the enemies), kind and numbers.</summary>
@@ -47,11 +61,15 @@ namespace GameServer
         public readonly List<int> Called = new List<int>();
         /// <summary>The sessions watching this battle: they get its rounds and its end.</summary>
         public readonly List<GameSession> Watchers = new List<GameSession>();
+        /// <summary>How the battle began and its rounds so far (what a saved record plays again); its record once saved.</summary>
+        public AckBattleEnter Start;
+        public readonly List<AckBattleRoundCmd> Played = new List<AckBattleRoundCmd>();
+        public BattleRecord Record;
     }
 
     public partial class GameSession
     {
-        const int RoleIndex = 10, PetIndex = 15, EnemyIndex = 20, RoundTime = 30, RefusedTip = 8001;
+        const int RoleIndex = 10, PetIndex = 15, EnemyIndex = 20, RoundTime = 30, RefusedTip = 8001, MaxRecords = 5;
         static readonly Dictionary<string, object> s_battleTables = new Dictionary<string, object>();
 
         /// <summary>The rows of a config table in assets/data, read with its VO's readFromBytes.</summary>
@@ -137,7 +155,86 @@ namespace GameServer
                 m_send(868, list);
             });
             On<ReqRemotelyWatchBattle>(869, req => Watch(Battles().FirstOrDefault(x => x.Id == req.BattleId)));
-            On<ReqExitWatchBattle>(865, req => { foreach (Battle b in Battles()) lock (b.Watchers) b.Watchers.Remove(this); });
+            On<ReqExitWatchBattle>(865, req =>
+            {
+                foreach (Battle b in Battles()) lock (b.Watchers) b.Watchers.Remove(this);
+                if (m_role != null) m_role.Replay++;
+            });
+            RegisterRecords();
+        }
+
+        /// <summary>Saved battles: saving the running one (880), the role's list (876), renaming (882), deleting (879), playing one again (878).</summary>
+        void RegisterRecords()
+        {
+            On<ReqSaveRecord>(880, req =>
+            {
+                Battle b = m_role?.Battle;
+                bool ok = false;
+                if (b != null) lock (b)
+                    if (ok = !b.Over && b.Record == null && m_role.Records.Count < MaxRecords)
+                    {
+                        Fighter foe = b.Units.Values.First(f => f.Index >= EnemyIndex);
+                        var info = new RecordInfo
+                        {
+                            Uid = m_role.Id + "-" + b.Id, Name = m_role.Name + " - " + foe.Name, Time = DateTime.Now.ToString("yyyy-MM-dd HH:mm"),
+                            Attacker = m_role.Name, Defencer = foe.Name, AttackerServer = Accounts.ServerName, DefencerServer = Accounts.ServerName,
+                        };
+                        info.AttackerIcon.Add(new HeadInfo { Kind = 11, Ani = m_role.Model, Eye = m_role.Eye ?? "", Mouth = m_role.Mouth ?? "", Nose = m_role.Nose ?? "" });
+                        info.DefencerIcon.Add(new HeadInfo { Kind = 13, Ani = foe.Ani });
+                        m_role.Records.Add(b.Record = new BattleRecord { Info = info, Enter = b.Start, Rounds = b.Played });
+                    }
+                m_send(881, new AckSaveRecord { Code = ok ? 0 : 1 });
+            });
+            On<ReqMyRecords>(876, req => SendRecords());
+            On<ReqRemainRecord>(882, req =>
+            {
+                BattleRecord r = m_role?.Records.Find(x => x.Info.Uid == req.Uid);
+                if (r != null && !string.IsNullOrWhiteSpace(req.Name)) r.Info.Name = req.Name;
+                SendRecords();
+            });
+            On<ReqDelRecord>(879, req =>
+            {
+                m_role?.Records.RemoveAll(x => x.Info.Uid == req.Uid);
+                SendRecords();
+            });
+            // The shared records are those of the ranked fights (seasons, family wars, ...), which no one fights here.
+            On<ReqRecordPanel>(874, req => m_send(875, new AckRecordPanel()));
+            On<ReqViewRecord>(878, req =>
+            {
+                BattleRecord r = m_role?.Records.Find(x => x.Info.Uid == req.Uid);
+                if (r == null || m_role.Battle != null) return;
+                // Watched as it was played: the start, a round every two seconds, then its end.
+                int replay = ++m_role.Replay, next = 0;
+                AckBattleEnter enter = Parse<AckBattleEnter>(r.Enter.ToByteArray());
+                enter.WatchState = true;
+                m_send(801, enter);
+                System.Threading.Timer timer = null;
+                timer = new System.Threading.Timer(_ =>
+                {
+                    try
+                    {
+                        if (m_role.Replay != replay || m_role.Battle != null || !Online.ContainsKey(this)) timer.Dispose();
+                        else if (next < r.Rounds.Count) m_send(805, r.Rounds[next++]);
+                        else
+                        {
+                            timer.Dispose();
+                            m_send(806, new AckBattleQuit { BattleId = enter.BattleId, Win = r.Win });
+                        }
+                    }
+                    catch (Exception e) when (e is IOException || e is ObjectDisposedException)
+                    {
+                        timer.Dispose();
+                    }
+                }, null, 2000, 2000);
+            });
+        }
+
+        void SendRecords()
+        {
+            if (m_role == null) return;
+            var list = new AckMyRecords();
+            list.Records.AddRange(m_role.Records.Select(r => r.Info));
+            m_send(877, list);
         }
 
         void NpcFight(int fightId)
@@ -249,8 +346,9 @@ namespace GameServer
             string[] d = (drop ?? "").Split(',');
             if (d.Length == 2 && int.TryParse(d[0], out int item) && int.TryParse(d[1], out int count)) b.Drops.Add(new[] { item, count });
             m_role.Battle = b;
+            b.Start = EnterMsg(b, false);
             Console.WriteLine("battle {0}: {1}", b.Id, string.Join(", ", b.Units.Values.Select(f => string.Format("{0} {1} hp {2} atk {3} def {4} dex {5}", f.Index, f.Name, f.Hp, f.Atk, f.Def, f.Dex))));
-            m_send(801, EnterMsg(b, false));
+            m_send(801, b.Start);
             // The pets that the role may still call in, and the one in the battle.
             b.Calls = 3;
             if (pet != null) { b.PetId = pet.Id; b.Called.Add(pet.Id); }
@@ -503,6 +601,7 @@ namespace GameServer
             foreach (Fighter f in b.Units.Values)
                 msg.FighterVoList.Add(new ProtoVO.FighterVo { Index = f.Index, Hp = f.Hp, MaxHp = f.MaxHp, Mp = f.Mp, MaxMp = f.MaxMp });
             b.Orders.Clear();
+            b.Played.Add(msg);
             b.Round++;
             SendAll(b, 805, msg);
             if (escaped) EndBattle(b, false, true);
@@ -521,6 +620,13 @@ namespace GameServer
             b.Over = true;
             m_role.Battle = null;
             Console.WriteLine("battle {0}: {1}", b.Id, escaped ? "escaped" : win ? "won" : "lost");
+            if (b.Record != null)
+            {
+                b.Record.Win = win;
+                b.Record.Info.Win = win;
+                b.Record.Info.Round = b.Played.Count;
+                b.Record.Info.Size = (b.Start.CalculateSize() + b.Played.Sum(m => m.CalculateSize()) + 1023) / 1024;
+            }
             if (escaped)
             {
                 SendAll(b, 807, new AckBattleScape());
