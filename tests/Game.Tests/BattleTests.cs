@@ -74,6 +74,23 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ASavedBattleIsListedInTheSettingsAndPlayedAgain()
+        {
+            using var server = ServerProcess.Start();
+            // Saved from the round record while it runs, then auto-played to its end.
+            string output = MainCity.Run(MainCity.Enter("battle_record", "Archivist") +
+                "click sysHandupButton\nwait 1\nclick autoMeetEnemyBtm\nwait 2\nclick autoMeetEnmeyBtn\nclick roundBar/recordBtn\nwait 1\nclick saveBtn\n" +
+                "wait 1\ntree HUD\nclick BtnS3List2/AutoBtn\nwait 10\nclick list_mainBtns1/sysSettingButton\nwait 2\ntree recordSetting/recordList\n" +
+                "click recordSetting/playBtn\nwait 12\n");
+            MainCity.NoError(output);
+            Assert.Contains("\"The battle record is saved\"", output);
+            Assert.Contains("name1 (GTextField) \"Archivist[color=#E72B00]Victory[/color]\"", output);
+            // Played again: its start, its rounds and its end, as a watcher.
+            string log = server.Log.Substring(server.Log.IndexOf("-> 878"));
+            Assert.True(log.Contains("<- 801") && log.Contains("<- 805") && log.Contains("<- 806"), server.Log);
+        }
+
+        [Fact]
         public void WalkingInTheForestFieldMeetsItsMonsters()
         {
             using var server = new LocalServer();
