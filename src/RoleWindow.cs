@@ -813,6 +813,8 @@ public class RoleWindow : UIBaseViewMode
                     // Plans that need an item or can already be unlocked both go to the nature
                     // window opened on that plan, where unlocking happens.
                     case BaseAttrPlan.PlanLockState.CouldUnlock:
+                    // A nature plan that could be unlocked reports NeedAssign: its elements are set there.
+                    case BaseAttrPlan.PlanLockState.NeedAssign:
                         Singleton<WindowManager>.Instance.Open<RoleNatureWindow>(data.Id);
                         break;
                     default:

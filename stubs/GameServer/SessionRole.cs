@@ -272,7 +272,21 @@ namespace GameServer
                     // The elements of the plan in use are the role's: earth 5, water 6, fire 7, wind 8.
                     for (int i = 0; i < 4; i++) r.Attrs[5 + i] = v[i];
                 }
-                else r.TalentPlan = id;
+                else if (id != r.TalentPlan)
+                {
+                    // Each talent plan keeps the points spent on vit/str/tgh/dex: the one left keeps the role's, the one taken gives its own back.
+                    int[] spent = new int[4], next = r.Plans[id].Values;
+                    int free = AttrValue(ConfigDefinitionVO.freepoint);
+                    for (int i = 0; i < 4; i++) free += spent[i] = AttrValue(i + 1) - Base(i + 1);
+                    r.Plans[r.TalentPlan].Values = spent;
+                    for (int i = 0; i < 4; i++)
+                    {
+                        r.Attrs[i + 1] = Base(i + 1) + next[i];
+                        free -= next[i];
+                    }
+                    r.Attrs[ConfigDefinitionVO.freepoint] = free;
+                    r.TalentPlan = id;
+                }
             }
             else return CodeNoItem;
             SendPlans();
@@ -324,7 +338,7 @@ namespace GameServer
                     info.TalentAllocationSchemes.Add(new PBTalentAllocationScheme
                     {
                         Id = kv.Key, Name = kv.Value.Name, TalentsScheme = new PBTalentsScheme(),
-                        Vit = AttrValue(1), Str = AttrValue(2), Tgh = AttrValue(3), Dex = AttrValue(4),
+                        Vit = TalentPoints(kv.Key, 1), Str = TalentPoints(kv.Key, 2), Tgh = TalentPoints(kv.Key, 3), Dex = TalentPoints(kv.Key, 4),
                     });
             }
             info.EnableElementSchemeId = r.NaturePlan;
@@ -346,7 +360,7 @@ namespace GameServer
                 for (int k = 0; k < 4; k++)
                 {
                     sx.Add(new KeyValueMap { AttrKey = 5 + k, AttrValue = n?.Values[k] ?? 0 });
-                    ad.Add(new KeyValueMap { AttrKey = 1 + k, AttrValue = t == null ? 0 : AttrValue(1 + k) });
+                    ad.Add(new KeyValueMap { AttrKey = 1 + k, AttrValue = t == null ? 0 : TalentPoints(201 + i, 1 + k) });
                 }
                 string sxName = n?.Name ?? "", adName = t?.Name ?? "";
                 int sxState = n == null ? 1 : 0, adState = t == null ? 1 : 0;
@@ -356,6 +370,11 @@ namespace GameServer
             }
             m_send(172, ack);
         }
+
+        /// <summary>A base attribute (1-4) of talent plan id: the role's for the plan in use, else the creation's and the plan's spent points.</summary>
+        int TalentPoints(int id, int key) => id == m_role.TalentPlan ? AttrValue(key) : Base(key) + m_role.Plans[id].Values[key - 1];
+
+        int Base(int key) => key == 1 ? m_role.Vit : key == 2 ? m_role.Str : key == 3 ? m_role.Tgh : m_role.Dex;
 
         void SetPassword(string old, string password, string hint)
         {
