@@ -33,7 +33,8 @@ PAGES = {'enementCon': 4,  # the element slots (earth, water, fire, wind): 0..3 
          'vipLevel': 11, 'ctrl_type': 5,  # VipWindow: the VIP id 1..10; AuctionNewWindow: an AuctionViewType
          ('UI_BagWindow', 'pageCtrl'): 4,  # the bag's four panels, opened by the page that Show is given
          ('UI_EquipSmithingWindow', 'pageCon'): 6,  # smithing's pages: build, upgrade, refine, gems, reset, inherit
-         ('UI_FamilyWindow', 'Family'): 5}  # the family window's five tabs
+         ('UI_FamilyWindow', 'Family'): 5,
+         ('UI_AutoPointWindow', 'ctrl_use'): 5}  # the plan in use: none, the three presets, the custom one  # the family window's five tabs
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem',
          ('UI_BagWindow', 'pageBtnList'): 'UI_Public.UI_tagButton_01',
@@ -64,6 +65,8 @@ SELECT = {('UI_ShopWindow', 'pageBtnList'): 'pageCtrl', ('UI_RankingView', 'rank
           ('UI_AuctionNewWindow', 'pageBtnList'): 'ctrl_type', ('UI_TitleView', 'tagList'): 'tagCut',
           ('UI_PetNewWindow', 'pageBtnList'): 'pageCon', ('UI_BagWindow', 'pageBtnList'): 'pageCtrl',
           ('UI_EquipSmithingWindow', 'pageBtnList'): 'pageCon', ('UI_FamilyWindow', 'Button'): 'Family'}
+# Buttons whose click selects a page of a controller of their component (set in the editor): (class, button) -> (controller, page).
+RELATED = {('UI_AutoPointWindow', 'btn%d' % i): ('ctrl_selected', i - 1) for i in range(1, 5)}  # the three presets and the custom plan
 # FamilyWindow's five tabs (information, boss, assessment, guard, pets) and the boss view's three tags, read by index.
 ITEMS.update({('UI_FamilyWindow', 'Button'): 'UI_Public.UI_tagButton_01', ('UI_FamilyBossNewView', 'tagList'): 'GButton',
               ('UI_FamilyInforMationView', 'familyMessage'): 'UI_Information'})  # the family's 8 numbers (FamilyShowType 1..8)
@@ -542,6 +545,7 @@ def main():
                 a = (' src=%s' % quoteattr(src) if src else '') + (' defaultItem=%s' % quoteattr(item) if item else '')
                 a += ' items="%d"' % FILLED[(c.cls, name)] if (c.cls, name) in FILLED else ''
                 a += ' selectionController=%s' % quoteattr(SELECT[(c.cls, name)]) if (c.cls, name) in SELECT else ''
+                a += ' controller=%s page="%d"' % (quoteattr(RELATED[(c.cls, name)][0]), RELATED[(c.cls, name)][1]) if (c.cls, name) in RELATED else ''
                 lines.append('    <child name=%s type=%s%s />' % (quoteattr(name), quoteattr(kind), a))
             for i in range(max(list(c.trans) + [-1]) + 1):
                 lines.append('    <transition name=%s />' % quoteattr(c.trans.get(i, 't%d' % i)))

@@ -10,6 +10,9 @@ namespace FairyGUI
         private bool m_selected;
         public ButtonMode mode = ButtonMode.Common;
         public bool changeStateOnClick = true;
+        /// <summary>The controller of its parent whose page a click selects (set in the editor), and that page's name: a listener that the package adds.</summary>
+        public Controller relatedController;
+        public string relatedPageId;
 
         public GButton()
         {

@@ -216,6 +216,11 @@ namespace FairyGUI
                         GObject child = com.AddChild(CreateChild(e));
                         if (child is GList list && (string)e.Attribute("selectionController") is string ctrl)
                             list.selectionController = com.GetController(ctrl);
+                        if (child is GButton relating && (string)e.Attribute("controller") is string related)
+                        {
+                            (relating.relatedController, relating.relatedPageId) = (com.GetController(related), (string)e.Attribute("page"));
+                            relating.onClick.Add(() => relating.relatedController.selectedPage = relating.relatedPageId);
+                        }
                     }
                     else if (tag == "transition")
                     {
