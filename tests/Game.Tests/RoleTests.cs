@@ -38,6 +38,61 @@ namespace Game.Tests
             Assert.DoesNotContain("txt_point (GTextField) \"0\"", output.Substring(output.LastIndexOf("txt_dex (GButton)")));
         }
 
+        /// <summary>A role of level 3 holding 20000 coins (400401, what the plans cost), on the role screen.</summary>
+        static (LocalServer, HostRun, object) PlanRole(string account, string name)
+        {
+            var server = new LocalServer();
+            var host = new HostRun(MainCity.Enter(account, name));
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
+            object s = server.Session(name);
+            LocalServer.Call(s, "Gm", "@level,2");
+            LocalServer.Call(s, "ChangeAttr", 400401, 20000L);
+            host.Send(RoleScreen);
+            return (server, host, s);
+        }
+
+        [Fact]
+        public void PlanTabsUnlockAndSwitchNaturePlansAndTalentPlansKeepTheirPoints()
+        {
+            var (server, host, s) = PlanRole("role_plans", "Planwright");
+            using var _ = server;
+            const string sure = "wait 1\nclick PopUp/#0/sureButton\nwait 2\n";
+            // 3 points on dex in talent plan 1; plan 2, unlocked and taken, has all 8 free; plan 1 again has its 3 on dex.
+            host.Send("click Middle/#4/btn_dex_r\nclick Middle/#4/btn_dex_r\nclick Middle/#4/btn_dex_r\nclick Middle/#4/btn_ok\nwait 1\n" +
+                "click cnt_base/downPage/#1\n" + sure + "click cnt_base/downPage/#1\n" + sure + "tree cnt_base/txt_point\n" +
+                "click cnt_base/downPage/#0\n" + sure + "tree cnt_base/txt_point\n");
+            Assert.True(LocalServer.Until(() => host.Count("txt_point (GTextField)") == 2, 60), host.Output);
+            // Nature plan 2 opens the nature window: the first change asks, then 5 earth and 5 water unlock it; the tab then switches to it.
+            host.Send("click cnt_base/upPage/#1\nwait 2\nclick btn_earth_r\n" + sure + string.Concat(Enumerable.Repeat("click btn_earth_r\n", 4)) +
+                string.Concat(Enumerable.Repeat("click btn_water_r\n", 5)) + "click unlock\n" + sure + "click cnt_base/upPage/#1\n" + sure);
+            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "NaturePlan") == 102, 60), host.Output);
+            Assert.Equal(5L, LocalServer.Money(s, 5));
+            string output = host.Finish();
+            MainCity.NoError(output);
+            Assert.Contains("txt_point (GTextField) \"8\"", output);
+            Assert.Contains("txt_point (GTextField) \"5\"", output);
+            Assert.Equal(201, (int)LocalServer.Field(s, "TalentPlan"));
+            Assert.Equal(20000L - 1000 - 100 - 1000 - 100 - 100, LocalServer.Money(s, 400401));
+        }
+
+        [Fact]
+        public void AutoPointWindowsCustomPlanSharesTheLevelsPoints()
+        {
+            var (server, host, s) = PlanRole("role_auto", "Autopointer");
+            using var _ = server;
+            int dex = (int)LocalServer.Call(s, "AttrValue", 4), vit = (int)LocalServer.Call(s, "AttrValue", 1);
+            // The custom tab: 3 vit and 6 dex of its 9, started; two levels' 8 points go 3:6.
+            host.Send("click Middle/#4/btn_auto_add\nwait 2\nclick Middle/#5/btn4\n" + string.Concat(Enumerable.Repeat("click Middle/#5/btn_vit_r\n", 3)) +
+                string.Concat(Enumerable.Repeat("click Middle/#5/btn_dex_r\n", 6)) + "tree cnt_info\nclick btn_start\nwait 1\n");
+            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "AutoId") == -1), host.Output);
+            LocalServer.Call(s, "Gm", "@level,2");
+            Assert.Equal(dex + 5, LocalServer.Call(s, "AttrValue", 4));
+            Assert.Equal(vit + 3, LocalServer.Call(s, "AttrValue", 1));
+            string output = host.Finish();
+            MainCity.NoError(output);
+            Assert.Contains("txt_dex (GTextField) \"6\"", output);
+        }
+
         [Fact]
         public void GmMoneyShowsInTheResourcesAndAWornGmTitleOnTheRoleScreen()
         {
