@@ -15,7 +15,8 @@ namespace GameStone
         public MapLayer MapLayer = new MapLayer();
 
         private bool m_mapLoaded;
-        private readonly int[] m_volumes = { 100, 100 };
+        // The volumes that the game saved (SettingModel.SaveSetting's PlayerPrefs keys), 70 until it saves one.
+        private readonly int[] m_volumes = { UnityEngine.PlayerPrefs.GetInt("SettingSoundVoice", 70), UnityEngine.PlayerPrefs.GetInt("SettingSoundEffect", 70) };
         private Action<int, int, int> m_onChangeMap;
         private Action<List<FindThingObj>> m_onClickNpc;
         private Action<List<FindThingObj>> m_onIsWaylay;

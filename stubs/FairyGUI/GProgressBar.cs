@@ -62,6 +62,19 @@ namespace FairyGUI
 
         /// <summary>Raised when the user drags the grip; setting value from code does not raise it.</summary>
         public EventListener onChanged => Listener("onChanged");
+
+        /// <summary>The value; text typed into the slider (the host's type) is the user's drag to that value.</summary>
+        public override string text
+        {
+            get => value.ToString();
+            set
+            {
+                if (!double.TryParse(value, out double v))
+                    return;
+                this.value = System.Math.Clamp(v, min, max);
+                onChanged.Call();
+            }
+        }
     }
 
     public class GComboBox : GComponent

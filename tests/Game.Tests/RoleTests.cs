@@ -131,6 +131,23 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void SoundVolumeIsKeptOnThisDeviceForTheNextStart()
+        {
+            using var server = ServerProcess.Start();
+            const string settings = "click list_mainBtns1/sysSettingButton\nwait 2\ntree systemSetting/soundVoice\n";
+            var shown = new System.Text.RegularExpressions.Regex("soundVoice \\(GSlider\\) \"(\\d+)\"");
+            int volume;
+            using (var host = new HostRun(MainCity.Enter("sound_test", "Hearer") + settings))
+            {
+                Assert.True(LocalServer.Until(() => shown.IsMatch(host.Output), 90), host.Output);
+                volume = shown.Match(host.Output).Groups[1].Value == "40" ? 55 : 40;  // another volume than the one kept before
+                host.Send("type systemSetting/soundVoice " + volume + "\nclick bgFrame/closeButton\nwait 1\n");
+                MainCity.NoError(host.Finish());
+            }
+            Assert.Contains("soundVoice (GSlider) \"" + volume + "\"", MainCity.Run(MainCity.Enter("sound_test", null) + settings));
+        }
+
+        [Fact]
         public void SettingsAndThePasswordLockAreKeptByTheServer()
         {
             using var server = ServerProcess.Start();
