@@ -34,7 +34,7 @@ PAGES = {'enementCon': 4,  # the element slots (earth, water, fire, wind): 0..3 
          ('UI_BagWindow', 'pageCtrl'): 4,  # the bag's four panels, opened by the page that Show is given
          ('UI_EquipSmithingWindow', 'pageCon'): 6,  # smithing's pages: build, upgrade, refine, gems, reset, inherit
          ('UI_FamilyWindow', 'Family'): 5,
-         ('UI_AutoPointWindow', 'ctrl_use'): 5}  # the plan in use: none, the three presets, the custom one  # the family window's five tabs
+         ('UI_AutoPointWindow', 'ctrl_use'): 5, ('UI_Decorate', 'ctrl_select'): 3}  # the plan in use: none, the three presets, the custom one  # the family window's five tabs
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem',
          ('UI_BagWindow', 'pageBtnList'): 'UI_Public.UI_tagButton_01',
@@ -66,6 +66,8 @@ SELECT = {('UI_ShopWindow', 'pageBtnList'): 'pageCtrl', ('UI_RankingView', 'rank
           ('UI_PetNewWindow', 'pageBtnList'): 'pageCon', ('UI_BagWindow', 'pageBtnList'): 'pageCtrl',
           ('UI_EquipSmithingWindow', 'pageBtnList'): 'pageCon', ('UI_FamilyWindow', 'Button'): 'Family'}
 # Buttons whose click selects a page of a controller of their component (set in the editor): (class, button) -> (controller, page).
+ITEMS[('UI_Decorate', 'tabList')] = 'UI_Public.UI_TreeNewItem1'  # the decorate window's skin, aura and model tabs
+SELECT[('UI_Decorate', 'tabList')] = 'ctrl_select'
 RELATED = {('UI_AutoPointWindow', 'btn%d' % i): ('ctrl_selected', i - 1) for i in range(1, 5)}  # the three presets and the custom plan
 # FamilyWindow's five tabs (information, boss, assessment, guard, pets) and the boss view's three tags, read by index.
 ITEMS.update({('UI_FamilyWindow', 'Button'): 'UI_Public.UI_tagButton_01', ('UI_FamilyBossNewView', 'tagList'): 'GButton',
@@ -102,7 +104,8 @@ FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_BagPetSkillLearningWindow',
           ('UI_BagWindow', 'pageBtnList'): 4,  # the bag's tabs, red dots by index
           ('UI_EquipSmithingWindow', 'pageBtnList'): 6, ('UI_EquipSmithingWindow', 'equipTypeList'): 5,  # smithing's pages, the 5 kinds
           ('UI_CntGuide1', 'list_guide'): 3, ('UI_TitleView', 'tagList'): 2,  # the sprite's buttons 2000..2002
-          ('UI_FamilyWindow', 'Button'): 5, ('UI_FamilyBossNewView', 'tagList'): 3, ('UI_FamilyInforMationView', 'familyMessage'): 8}
+          ('UI_FamilyWindow', 'Button'): 5, ('UI_FamilyBossNewView', 'tagList'): 3, ('UI_FamilyInforMationView', 'familyMessage'): 8,
+          ('UI_Decorate', 'tabList'): 3}
 # Children placed in the editor in an order that the code reads by index, by (class, list): MainCityNewWindow's
 # InitListBtns gives each button the id base + index, read as MainViewBtnNewType (None: a button no code names).
 M = 'UI_MainCityNewWindow'

@@ -20,6 +20,9 @@ namespace GameServer
         /// <summary>Title ids won (ConfigTitle rows) and the one worn (0: none).</summary>
         public readonly List<int> Titles = new List<int>();
         public int WearLook, WearAttr;
+        /// <summary>Skins and auras won (ConfigSkin rows of type 0 and 1), and the ones worn for the look and for the attributes (0: none).</summary>
+        public readonly List<int> Skins = new List<int>(), Auras = new List<int>();
+        public int WearSkin, WearSkinAttr, WearAura, WearAuraAttr;
         /// <summary>Unlocked point plans (ConfigAttributePoint ids: below 200 nature, earth/water/fire/wind; else talent, vit/str/tgh/dex).</summary>
         public readonly Dictionary<int, Plan> Plans = new Dictionary<int, Plan>();
         public int NaturePlan, TalentPlan;
@@ -158,6 +161,21 @@ namespace GameServer
                 SendTitles();
             });
             On<ReqPointInfo>(171, req => SendPointInfo());
+            // Skins and auras: op 0 wears the look, 1 the attributes; id 0 takes it off; only one won is worn.
+            On<ReqWearSkin>(164, req =>
+            {
+                if (m_role == null || (req.SkinId != 0 && !m_role.Skins.Contains(req.SkinId))) return;
+                if (req.Op == 0) m_role.WearSkin = req.SkinId;
+                else m_role.WearSkinAttr = req.SkinId;
+                SendSkins();
+            });
+            On<ReqWearAura>(165, req =>
+            {
+                if (m_role == null || (req.AuraId != 0 && !m_role.Auras.Contains(req.AuraId))) return;
+                if (req.Op == 0) m_role.WearAura = req.AuraId;
+                else m_role.WearAuraAttr = req.AuraId;
+                SendSkins();
+            });
             // The automatic points: a preset/scheme id with its weights, or all zeros to clear.
             On<ReqAutoPointOpen>(158, req =>
             {
@@ -209,6 +227,7 @@ namespace GameServer
                 SendSettings();
                 SendPassword();
                 SendTitles();
+                SendSkins();
                 SendAutoPoint();
                 m_send(196, new AckSettingAutoAddPoint { State = m_role.AutoAddSetting });
                 HookGm();
@@ -402,6 +421,15 @@ namespace GameServer
             m_send(701, ack);
         }
 
+        void SendSkins()
+        {
+            Role r = m_role;
+            var ack = new AckSkinInfo { WearSkinId = r.WearSkin, WearSkinAttriId = r.WearSkinAttr, WearAuraId = r.WearAura, WearAuraAttriId = r.WearAuraAttr };
+            foreach (int id in r.Skins) ack.ActSkins.Add(new PBSkin { Id = id, RemainTime = -1 });
+            foreach (int id in r.Auras) ack.ActAuras.Add(new PBSkin { Id = id, RemainTime = -1 });
+            m_send(163, ack);
+        }
+
         void SendTitles()
         {
             var ack = new AckTitleInfo { WearLook = m_role.WearLook, WearAttr = m_role.WearAttr };
@@ -436,7 +464,7 @@ namespace GameServer
         }
 
         /// <summary>
-        /// GM commands come as chat text (ReqChat 1295): "@bag id,count", "@player key,delta", "@exp,n", "@level,n".
+        /// GM commands come as chat text (ReqChat 1295): "@bag id,count", "@player key,delta", "@exp,n", "@level,n", "@title,id", "@skin,id".
         /// Hooked once the role is in, around whatever chat handler the other features registered.
         /// </summary>
         void HookGm()
@@ -471,6 +499,14 @@ namespace GameServer
                     {
                         m_role.Titles.Add((int)args[0]);
                         SendTitles();
+                    }
+                    break;
+                case "@skin":
+                    if (args.Count == 1 && m_role != null && Row<ConfigSkinVO>("ConfigSkin", (int)args[0], v => v.id) is ConfigSkinVO skin)
+                    {
+                        List<int> won = skin.type == 0 ? m_role.Skins : m_role.Auras;
+                        if (!won.Contains(skin.id)) won.Add(skin.id);
+                        SendSkins();
                     }
                     break;
                 case "@level":
