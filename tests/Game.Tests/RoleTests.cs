@@ -1,4 +1,5 @@
 using System.Linq;
+using Google.Protobuf;
 using Xunit;
 
 namespace Game.Tests
@@ -91,6 +92,27 @@ namespace Game.Tests
             string output = host.Finish();
             MainCity.NoError(output);
             Assert.Contains("txt_dex (GTextField) \"6\"", output);
+        }
+
+        [Fact]
+        public void DecorateWindowWearsAWonSkinAndAuraAndNoOtherSkin()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("role_decor", "Dresser"));
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
+            object s = server.Session("Dresser");
+            LocalServer.Call(s, "Gm", "@skin,302");
+            LocalServer.Call(s, "Gm", "@skin,311");
+            // The owned skin is listed and worn; the aura tab wears the aura's attributes.
+            host.Send(RoleScreen + "click Middle/#4/btn_look\nwait 2\ntree cnt_content0/list_skin\nclick cnt_content0/btn_wear_skin\n" +
+                "click tabList/#1\nwait 1\nclick cnt_content1/btn_wear_attris\nwait 1\n");
+            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "WearAuraAttr") == 311, 60), host.Output);
+            Assert.Equal(302, (int)LocalServer.Field(s, "WearSkin"));
+            LocalServer.Call(s, "Handle", 164, new ProtoVO.ReqWearSkin { SkinId = 301 }.ToByteArray());
+            Assert.Equal(302, (int)LocalServer.Field(s, "WearSkin"));
+            string output = host.Finish();
+            MainCity.NoError(output);
+            Assert.Contains("txt_skin_name1 (GTextField) \"Festival Robe\"", output);
         }
 
         [Fact]
