@@ -20,6 +20,9 @@ namespace GameServer
         /// <summary>Title ids won (ConfigTitle rows) and the one worn (0: none).</summary>
         public readonly List<int> Titles = new List<int>();
         public int WearLook, WearAttr;
+        /// <summary>Skins and auras won (ConfigSkin rows of type 0 and 1), and the ones worn for the look and for the attributes (0: none).</summary>
+        public readonly List<int> Skins = new List<int>(), Auras = new List<int>();
+        public int WearSkin, WearSkinAttr, WearAura, WearAuraAttr;
         /// <summary>Unlocked point plans (ConfigAttributePoint ids: below 200 nature, earth/water/fire/wind; else talent, vit/str/tgh/dex).</summary>
         public readonly Dictionary<int, Plan> Plans = new Dictionary<int, Plan>();
         public int NaturePlan, TalentPlan;
@@ -158,6 +161,21 @@ namespace GameServer
                 SendTitles();
             });
             On<ReqPointInfo>(171, req => SendPointInfo());
+            // Skins and auras: op 0 wears the look, 1 the attributes; id 0 takes it off; only one won is worn.
+            On<ReqWearSkin>(164, req =>
+            {
+                if (m_role == null || (req.SkinId != 0 && !m_role.Skins.Contains(req.SkinId))) return;
+                if (req.Op == 0) m_role.WearSkin = req.SkinId;
+                else m_role.WearSkinAttr = req.SkinId;
+                SendSkins();
+            });
+            On<ReqWearAura>(165, req =>
+            {
+                if (m_role == null || (req.AuraId != 0 && !m_role.Auras.Contains(req.AuraId))) return;
+                if (req.Op == 0) m_role.WearAura = req.AuraId;
+                else m_role.WearAuraAttr = req.AuraId;
+                SendSkins();
+            });
             // The automatic points: a preset/scheme id with its weights, or all zeros to clear.
             On<ReqAutoPointOpen>(158, req =>
             {
@@ -209,6 +227,7 @@ namespace GameServer
                 SendSettings();
                 SendPassword();
                 SendTitles();
+                SendSkins();
                 SendAutoPoint();
                 m_send(196, new AckSettingAutoAddPoint { State = m_role.AutoAddSetting });
                 HookGm();
@@ -272,7 +291,21 @@ namespace GameServer
                     // The elements of the plan in use are the role's: earth 5, water 6, fire 7, wind 8.
                     for (int i = 0; i < 4; i++) r.Attrs[5 + i] = v[i];
                 }
-                else r.TalentPlan = id;
+                else if (id != r.TalentPlan)
+                {
+                    // Each talent plan keeps the points spent on vit/str/tgh/dex: the one left keeps the role's, the one taken gives its own back.
+                    int[] spent = new int[4], next = r.Plans[id].Values;
+                    int free = AttrValue(ConfigDefinitionVO.freepoint);
+                    for (int i = 0; i < 4; i++) free += spent[i] = AttrValue(i + 1) - Base(i + 1);
+                    r.Plans[r.TalentPlan].Values = spent;
+                    for (int i = 0; i < 4; i++)
+                    {
+                        r.Attrs[i + 1] = Base(i + 1) + next[i];
+                        free -= next[i];
+                    }
+                    r.Attrs[ConfigDefinitionVO.freepoint] = free;
+                    r.TalentPlan = id;
+                }
             }
             else return CodeNoItem;
             SendPlans();
@@ -324,7 +357,7 @@ namespace GameServer
                     info.TalentAllocationSchemes.Add(new PBTalentAllocationScheme
                     {
                         Id = kv.Key, Name = kv.Value.Name, TalentsScheme = new PBTalentsScheme(),
-                        Vit = AttrValue(1), Str = AttrValue(2), Tgh = AttrValue(3), Dex = AttrValue(4),
+                        Vit = TalentPoints(kv.Key, 1), Str = TalentPoints(kv.Key, 2), Tgh = TalentPoints(kv.Key, 3), Dex = TalentPoints(kv.Key, 4),
                     });
             }
             info.EnableElementSchemeId = r.NaturePlan;
@@ -346,7 +379,7 @@ namespace GameServer
                 for (int k = 0; k < 4; k++)
                 {
                     sx.Add(new KeyValueMap { AttrKey = 5 + k, AttrValue = n?.Values[k] ?? 0 });
-                    ad.Add(new KeyValueMap { AttrKey = 1 + k, AttrValue = t == null ? 0 : AttrValue(1 + k) });
+                    ad.Add(new KeyValueMap { AttrKey = 1 + k, AttrValue = t == null ? 0 : TalentPoints(201 + i, 1 + k) });
                 }
                 string sxName = n?.Name ?? "", adName = t?.Name ?? "";
                 int sxState = n == null ? 1 : 0, adState = t == null ? 1 : 0;
@@ -356,6 +389,11 @@ namespace GameServer
             }
             m_send(172, ack);
         }
+
+        /// <summary>A base attribute (1-4) of talent plan id: the role's for the plan in use, else the creation's and the plan's spent points.</summary>
+        int TalentPoints(int id, int key) => id == m_role.TalentPlan ? AttrValue(key) : Base(key) + m_role.Plans[id].Values[key - 1];
+
+        int Base(int key) => key == 1 ? m_role.Vit : key == 2 ? m_role.Str : key == 3 ? m_role.Tgh : m_role.Dex;
 
         void SetPassword(string old, string password, string hint)
         {
@@ -381,6 +419,15 @@ namespace GameServer
             var ack = new AckSystemSetting();
             foreach (var kv in m_role.Settings) ack.Items.Add(new KeyValueMap { AttrKey = kv.Key, AttrValue = kv.Value });
             m_send(701, ack);
+        }
+
+        void SendSkins()
+        {
+            Role r = m_role;
+            var ack = new AckSkinInfo { WearSkinId = r.WearSkin, WearSkinAttriId = r.WearSkinAttr, WearAuraId = r.WearAura, WearAuraAttriId = r.WearAuraAttr };
+            foreach (int id in r.Skins) ack.ActSkins.Add(new PBSkin { Id = id, RemainTime = -1 });
+            foreach (int id in r.Auras) ack.ActAuras.Add(new PBSkin { Id = id, RemainTime = -1 });
+            m_send(163, ack);
         }
 
         void SendTitles()
@@ -417,7 +464,7 @@ namespace GameServer
         }
 
         /// <summary>
-        /// GM commands come as chat text (ReqChat 1295): "@bag id,count", "@player key,delta", "@exp,n", "@level,n".
+        /// GM commands come as chat text (ReqChat 1295): "@bag id,count", "@player key,delta", "@exp,n", "@level,n", "@title,id", "@skin,id".
         /// Hooked once the role is in, around whatever chat handler the other features registered.
         /// </summary>
         void HookGm()
@@ -452,6 +499,14 @@ namespace GameServer
                     {
                         m_role.Titles.Add((int)args[0]);
                         SendTitles();
+                    }
+                    break;
+                case "@skin":
+                    if (args.Count == 1 && m_role != null && Row<ConfigSkinVO>("ConfigSkin", (int)args[0], v => v.id) is ConfigSkinVO skin)
+                    {
+                        List<int> won = skin.type == 0 ? m_role.Skins : m_role.Auras;
+                        if (!won.Contains(skin.id)) won.Add(skin.id);
+                        SendSkins();
                     }
                     break;
                 case "@level":
