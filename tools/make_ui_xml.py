@@ -217,13 +217,14 @@ def param_lookups(texts):
                     found.setdefault(key, {}).setdefault(i, set()).add(('as', ''.join(t), None))
                 for n, a in re.findall(r'\b' + v + r'\s*\.\s*GetChildAt\s*\(\s*(\d+)\s*\)\s*\.\s*(as\w+)', body):
                     found.setdefault(key, {}).setdefault(i, set()).add(('at', int(n), AS.get(a, 'component')))
+                tested = {''.join(t).split('.')[-1] for t in re.findall(r'\b' + v + r'\s+is\s+' + UI_T, body)}
                 for callee, args in re.findall(r'\b(\w+)\s*\(([^;{}]*?\b' + v + r'\b[^;{}]*?)\)\s*;', body):
                     for j, a in enumerate(split_args(args)):
                         if a == v:
-                            hands.append((key, i, (callee, len(split_args(args))), j))
+                            hands.append((key, i, (callee, len(split_args(args))), j, tested))
     for _ in range(4):  # hand-ons a few calls deep
-        for fn, i, callee, j in hands:
-            for got in [found.get(callee, {}).get(j, set())]:
+        for fn, i, callee, j, tested in hands:  # a cast that the method tests for first: a guess that a caller's cast overrides
+            for got in [{('as', g[1], 'tested') if g[0] == 'as' and g[1].split('.')[-1] in tested else g for g in found.get(callee, {}).get(j, set())}]:
                 if got:
                     found.setdefault(fn, {}).setdefault(i, set()).update(got)
     return found
@@ -269,6 +270,7 @@ def main():
     params = param_lookups(texts)  # (method name, parameter count) -> {argument index: {(what, name, kind)}}
     pnames = sorted({n for n, _ in params})
     late = []  # x = chain as UI_X;: taken after the other casts, where they leave the child open
+    guessed = set()  # ids of the children that a tested cast of a method that they are handed to typed
 
     def kid(c, fld):
         return next((k for k in c.kids.values() if k[0] == fld[2:]), None)
@@ -406,10 +408,12 @@ def main():
                         if re.fullmatch(g.group(2) + r'\d+', k[0]):
                             targets.append((c, 'm_' + k[0]))
                 for r in targets:
-                    for t in [t for w, t, _ in got if w == 'as' and r and kid(*r) and kid(*r)[2] is None]:
+                    for t, how in [(t, how) for w, t, how in got if w == 'as' and r and kid(*r) and kid(*r)[2] is None]:
                         sub = resolve(comps, ns, t, usings)  # the component that the method casts it to
                         if sub and kid(*r)[1] in COMPS and sub is not r[0]:
                             kid(*r)[1], kid(*r)[2] = KIND.get(sub.base, 'component'), sub.url
+                            if how:
+                                guessed.add(id(kid(*r)))
                     if r and kid(*r) and kid(*r)[1] in COMPS:
                         names = lookups.setdefault((r[0], kid(*r)[0]), {})
                         for what, name, kind in [g for g in got if g[0] != 'as']:
@@ -428,8 +432,9 @@ def main():
                 scan(CHAIN + r'\s*\.\s*As\s*<\s*((?:UI_\w+\.)?UI_\w+)\s*>', text):
             r, sub = walk(vars_, chain, usings, at), resolve(comps, ns, t, usings)
             k = r and kid(*r)
-            if k and sub and k[2] is None and k[1] in COMPS and sub is not r[0]:
+            if k and sub and (k[2] is None or id(k) in guessed) and k[1] in COMPS and sub is not r[0]:
                 k[1], k[2] = KIND.get(sub.base, 'component'), sub.url
+                guessed.discard(id(k))
     for cls, ctrl in sorted(CTRLS):
         c = next(x for x in comps.values() if x.cls == cls)
         c.ctrls[max(list(c.ctrls) + [-1]) + 1] = ctrl

@@ -109,6 +109,35 @@ namespace Game.Tests
             MainCity.NoError(host.Finish());
         }
 
+        /// <summary>How many gems the first piece of equipment in the bag holds.</summary>
+        static int Gems(object s)
+        {
+            foreach (object e in ((IDictionary)LocalServer.Field(s, "Bag")).Values)
+                if ((int)e.GetType().GetField("ConfigId").GetValue(e) == 160013) return ((ICollection)e.GetType().GetField("Jewels").GetValue(e)).Count;
+            return -1;
+        }
+
+        [Fact]
+        public void AGemPickedIsSetInTheSwordAndTakenOutForShells()
+        {
+            using var server = new LocalServer();
+            using HostRun host = Enter(server, "Jeweler", out object s);
+            Give(s, 160013, 1);  // a sword (two holes for rubies), slot 0
+            Give(s, 160064, 2);  // rubies, slot 1
+            LocalServer.Call(s, "ChangeAttr", 400801, 1L);
+            // The gem page of smithing, the pick slot's picker (the ruby chosen), then setting.
+            host.Send(Bag + "click bagPanel/bagList/#0\nwait 1\nclick ItemTipsView/btnList/#3\nwait 2\n" +
+                      "click Middle/#5/pageBtnList/#3\nwait 2\nclick EquipGemInlayView/materialsList/#1\nwait 2\n" +
+                      "tree composeSelectShowItemDescView/targetName\nclick selectBtn\nwait 1\nclick EquipGemInlayView/retainButton\nwait 1\n");
+            Assert.True(LocalServer.Until(() => Gems(s) == 1 && LocalServer.Items(s, 160064) == 1), host.Output);
+            Assert.Contains("targetName (GTextField) \"Ruby\"", host.Output);
+            // Taking it out costs one shell a gem.
+            host.Send("click EquipGemInlayView/cancelButton\nwait 1\n");
+            Assert.True(LocalServer.Until(() => Gems(s) == 0 && LocalServer.Items(s, 160064) == 2), host.Output);
+            Assert.Equal(0L, LocalServer.Money(s, 400801));
+            MainCity.NoError(host.Finish());
+        }
+
         [Fact]
         public void UsingSellingAndComposingWithTooFewAreRefusedWithTheTipAndChangeNothing()
         {
