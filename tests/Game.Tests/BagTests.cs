@@ -37,11 +37,14 @@ namespace Game.Tests
             using var server = new LocalServer();
             using HostRun host = Enter(server, "Opener", out object s);
             Give(s, 160014, 5);  // herbs, slot 0
-            Give(s, 160034, 2);  // gift pouches (two herbs each), slot 1
-            host.Send(Bag + "click bagPanel/bagList/#1\nwait 1\nclick ItemTipsView/btnList/#0\nwait 1\ntree bagPanel/bagList/#0/num\n");
-            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == 7), host.Output);
+            Give(s, 160034, 3);  // gift pouches (two herbs each), slot 1
+            // More than one: the count window opens at one; one more, then use.
+            host.Send(Bag + "click bagPanel/bagList/#1\nwait 1\nclick ItemTipsView/btnList/#0\nwait 1\n" +
+                      "click counterItem/addBtn\nwait 1\ntree count\nclick useBtn\nwait 1\ntree bagPanel/bagList/#0/num\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == 9), host.Output);
             Assert.Equal(1L, LocalServer.Items(s, 160034));
-            Assert.True(host.WaitFor("num (GTextField) \"7\""), host.Output);
+            Assert.Contains("count (GTextField) \"2/3\"", host.Output);
+            Assert.True(host.WaitFor("num (GTextField) \"9\""), host.Output);
             MainCity.NoError(host.Finish());
         }
 
@@ -60,6 +63,22 @@ namespace Game.Tests
             host.Send("click bagPanel/bagList/#1\nwait 1\nclick ItemTipsView/btnList/#5\nwait 1\nclick useBtn\nwait 1\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160023) == 0), host.Output);
             Assert.Equal(15L, LocalServer.Money(s, 400101));
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
+        public void SortingLaysTheBagOutByIdAndSeveralBundlesAreBrokenDown()
+        {
+            using var server = new LocalServer();
+            using HostRun host = Enter(server, "Sorter", out object s);
+            Give(s, 160054, 1);  // iron ore, slot 0
+            Give(s, 160024, 3);  // herb bundles (two herbs each), slot 1
+            host.Send(Bag + "click bagPanel/sortOutBtn\nwait 1\n");
+            Assert.True(LocalServer.Until(() => Uid(s, 0) == 2), host.Output);
+            // The bundles, now first: break down two of the three through the count window.
+            host.Send("click bagPanel/bagList/#0\nwait 1\nclick ItemTipsView/btnList/#4\nwait 1\nclick counterItem/addBtn\nwait 1\nclick useBtn\nwait 1\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == 4), host.Output);
+            Assert.Equal(1L, LocalServer.Items(s, 160024));
             MainCity.NoError(host.Finish());
         }
 
