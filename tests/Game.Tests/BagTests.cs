@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Linq;
 using Google.Protobuf;
 using Xunit;
 
@@ -154,6 +155,25 @@ namespace Game.Tests
             host.Send("click EquipGemInlayView/cancelButton\nwait 1\n");
             Assert.True(LocalServer.Until(() => Gems(s) == 0 && LocalServer.Items(s, 160064) == 2), host.Output);
             Assert.Equal(0L, LocalServer.Money(s, 400801));
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
+        public void TheSmithUnbindsABoundOreForDiamonds()
+        {
+            using var server = new LocalServer();
+            using HostRun host = Enter(server, "Unbinder", out object s);
+            Give(s, 160044, 1);  // a select gift whose ore is given bound
+            LocalServer.Call(s, "ChangeAttr", 400001, 10L);
+            var use = new ProtoVO.ReqUseItem { Id = Uid(s, 0), Index = 0, Count = 1, Param = new ProtoVO.ItemUseParam { SkillIndex = 160102 } };
+            LocalServer.Call(s, "Handle", 308, use.ToByteArray());
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160054) == 2), host.Output);
+            // Smith Hadrin's first choice opens the unbinding window on the bound ore; one unbound for two diamonds.
+            host.Send("tapnpc 200107\nwait 2\nclick list_btns/#0\nwait 2\nclick Unbind\nwait 1\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400001) == 8), host.Output);
+            var binds = ((IDictionary)LocalServer.Field(s, "Bag")).Values.Cast<object>().Select(e => (int)e.GetType().GetField("Bind").GetValue(e)).OrderBy(b => b);
+            Assert.Equal(new[] { 0, 1 }, binds);
+            Assert.Equal(2L, LocalServer.Items(s, 160054));
             MainCity.NoError(host.Finish());
         }
 
