@@ -58,7 +58,7 @@ ITEMS[('UI_AuctionNewWindow', 'pageBtnList')] = 'UI_BtnTag'
 ITEMS[('UI_TitleView', 'tagList')] = 'UI_Public.UI_littleTagButton'  # the owned / all titles tabs
 ITEMS[('UI_BagPetSkillLearningWindow', 'skillList')] = 'UI_SkillButton'  # a pet's skill slots
 ITEMS.update({('UI_EquipSmithingWindow', 'pageBtnList'): 'GButton', ('UI_EquipSmithingWindow', 'equipTypeList'): 'GButton',
-              ('UI_EquipRefineView', 'luckySelectList'): 'GButton'})
+              ('UI_EquipRefineView', 'luckySelectList'): 'GButton', ('UI_EquipInheritWindow', 'equipTypeList'): 'GButton'})
 # Tab lists whose selected item sets a controller of their component (set in the editor), by (class, list).
 SELECT = {('UI_ShopWindow', 'pageBtnList'): 'pageCtrl', ('UI_RankingView', 'rankingType'): 'Ranking',
           ('UI_AuctionNewWindow', 'pageBtnList'): 'ctrl_type', ('UI_TitleView', 'tagList'): 'tagCut',
@@ -98,6 +98,7 @@ FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_BagPetSkillLearningWindow',
           ('UI_DungeonWindow', 'pageList'): 2, ('UI_DungeonPage1', 'difficultyList'): 2,  # the dungeon's pages, the tower's easy and hard
           ('UI_BagWindow', 'pageBtnList'): 4,  # the bag's tabs, red dots by index
           ('UI_EquipSmithingWindow', 'pageBtnList'): 6, ('UI_EquipSmithingWindow', 'equipTypeList'): 5,  # smithing's pages, the 5 kinds
+          ('UI_EquipInheritWindow', 'equipTypeList'): 3,  # inherit's three kinds (EquipPos 1..3)
           ('UI_CntGuide1', 'list_guide'): 3, ('UI_TitleView', 'tagList'): 2,  # the sprite's buttons 2000..2002
           ('UI_FamilyWindow', 'Button'): 5, ('UI_FamilyBossNewView', 'tagList'): 3, ('UI_FamilyInforMationView', 'familyMessage'): 8}
 # Children placed in the editor in an order that the code reads by index, by (class, list): MainCityNewWindow's

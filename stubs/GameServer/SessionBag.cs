@@ -12,6 +12,8 @@ namespace GameServer
     public class BagEntry
     {
         public int Uid, ConfigId, Count, Bind;
+        /// <summary>A piece's feature: its grade (ConfigEquip.characterType, 0 none) and value (rolled in characterInterval).</summary>
+        public int Character, FeatureArg;
         /// <summary>The gems set in a piece of equipment (config ids).</summary>
         public readonly List<int> Jewels = new List<int>();
     }
@@ -43,6 +45,7 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigEquipBuildVO> Builds = Platform.Read<ConfigEquipBuildVO>("ConfigEquipBuild", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigUnbindItemVO> Unbinds = Platform.Read<ConfigUnbindItemVO>("ConfigUnbindItem", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigJewelVO> Jewels = Platform.Read<ConfigJewelVO>("ConfigJewel", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigEquipInheritanceVO> Inherits = Platform.Read<ConfigEquipInheritanceVO>("ConfigEquipInheritance", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigSelectGiftVO> Gifts = Platform.Read<ConfigSelectGiftVO>("ConfigSelectGift", (vo, br) => vo.readFromBytes(br), vo => vo.id);
 
         /// <summary>Equipment config ids end in 3 (the client's ConfigCategoryVO.equip).</summary>
@@ -133,6 +136,11 @@ namespace GameServer
             {
                 if (r.Bag.ContainsKey(slot)) continue;
                 var e = new BagEntry { Uid = r.NextUid++, ConfigId = itemId, Count = (int)Math.Min(overlap, count), Bind = bind };
+                if (BagTables.Equips.TryGetValue(itemId, out var eq) && eq.characterType > 0 && eq.characterInterval.Count > 0 && eq.characterInterval[0].Count > 1)
+                {
+                    e.Character = eq.characterType;
+                    e.FeatureArg = Random.Shared.Next(eq.characterInterval[0][0], eq.characterInterval[0][1] + 1);
+                }
                 r.Bag[slot] = e;
                 count -= e.Count;
                 changed.Add(new KeyValuePair<int, BagEntry>(slot, e));
@@ -166,7 +174,7 @@ namespace GameServer
                 BagEntry e = kv.Value;
                 if (BagTables.IsEquip(e.ConfigId))
                 {
-                    var info = new EquipItemInfo { Index = kv.Key, Id = e.Uid, ConfigId = e.ConfigId, Count = e.Count, Bind = e.Bind };
+                    var info = new EquipItemInfo { Index = kv.Key, Id = e.Uid, ConfigId = e.ConfigId, Count = e.Count, Bind = e.Bind, Character = e.Character, FeatureArg = e.FeatureArg };
                     for (int i = 0; i < e.Jewels.Count; i++) info.Jewels.Add(new PropItemInfo { Index = i, Id = e.Uid * 100 + i, ConfigId = e.Jewels[i], Count = 1 });
                     equips.Add(info);
                 }
@@ -563,6 +571,27 @@ namespace GameServer
                 SendBagChange(changed, removed);
                 if (req.Location == 1) SendEquip(equip, slot, 1);
                 else if (r.Bag.ContainsKey(slot)) SendBagChange(new List<KeyValuePair<int, BagEntry>> { new KeyValuePair<int, BagEntry>(slot, equip) }, new List<int>());
+            });
+
+            // Feature inheritance (338): the bag's parent piece CostEquipGoodId (a feature, no gems, a higher value, the same
+            // equipmentType) passes its feature to the piece EquipGoodId (worn at location 1, else in the bag) and is spent,
+            // for ConfigEquipInheritance's [key, amount] of the parent's grade.
+            On<ReqEquipFeatureInheritance>(338, req =>
+            {
+                Role r = m_role;
+                BagEntry child = EquipOf(req.EquipGoodId, req.Location, out int slot), parent = EquipOf(req.CostEquipGoodId, 0, out int from);
+                int code = child == null || parent == null || child == parent || parent.Character <= 0 || parent.Jewels.Count > 0
+                    || parent.FeatureArg <= child.FeatureArg || BagTables.Equips[parent.ConfigId].equipmentType != BagTables.Equips[child.ConfigId].equipmentType
+                    || !BagTables.Inherits.TryGetValue(parent.Character, out var vo) ? ErrCannot : Pay(new[] { vo.consumption }) ? 0 : ErrMoney;
+                if (code == 0)
+                {
+                    child.Character = parent.Character;
+                    child.FeatureArg = parent.FeatureArg;
+                    r.Bag.Remove(from);
+                    SendBagChange(new List<KeyValuePair<int, BagEntry>>(), new List<int> { parent.Uid });
+                    SendEquip(child, slot, req.Location);
+                }
+                m_send(339, new AckEquipFeatureInheritance { Code = code });
             });
 
             // Smithing (1101): ConfigEquipBuild row configId; the stacks that the request names ([uid, count]) give its

@@ -177,6 +177,34 @@ namespace Game.Tests
             MainCity.NoError(host.Finish());
         }
 
+        /// <summary>The feature value of the piece in a bag slot; set when value is given.</summary>
+        static int Feature(object s, int slot, int value = -1)
+        {
+            object e = ((IDictionary)LocalServer.Field(s, "Bag"))[slot];
+            if (value >= 0) e.GetType().GetField("FeatureArg").SetValue(e, value);
+            return (int)e.GetType().GetField("FeatureArg").GetValue(e);
+        }
+
+        [Fact]
+        public void TheSmithPassesTheHigherFeatureOnAndSpendsItsPiece()
+        {
+            using var server = new LocalServer();
+            using HostRun host = Enter(server, "Heir", out object s);
+            Give(s, 160013, 1);
+            Give(s, 160013, 1);
+            LocalServer.Call(s, "ChangeAttr", 400101, 60L);
+            Feature(s, 0, 7);
+            Feature(s, 1, 3);
+            LocalServer.Call(s, "Handle", 314, new ProtoVO.ReqSortOutItem { SortType = 1 }.ToByteArray());  // the bag sent anew
+            // Smith Hadrin's second choice: the keener sword first (the parent), then the other, then confirmed.
+            host.Send("tapnpc 200107\nwait 2\nclick list_btns/#1\nwait 2\nclick equipList/#0\nwait 1\nclick equipList/#1\nwait 1\n" +
+                      "click inherit\nwait 1\nclick PopUp/#0/sureButton\nwait 1\n");
+            Assert.True(LocalServer.Until(() => Held(s, "Bag") == 1), host.Output);
+            Assert.Equal(7, Feature(s, ((IDictionary)LocalServer.Field(s, "Bag")).Keys.Cast<int>().Single()));
+            Assert.Equal(10L, LocalServer.Money(s, 400101));
+            MainCity.NoError(host.Finish());
+        }
+
         [Fact]
         public void UsingSellingAndComposingWithTooFewAreRefusedWithTheTipAndChangeNothing()
         {
