@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Linq;
 using Google.Protobuf;
 using Xunit;
 
@@ -37,11 +38,14 @@ namespace Game.Tests
             using var server = new LocalServer();
             using HostRun host = Enter(server, "Opener", out object s);
             Give(s, 160014, 5);  // herbs, slot 0
-            Give(s, 160034, 2);  // gift pouches (two herbs each), slot 1
-            host.Send(Bag + "click bagPanel/bagList/#1\nwait 1\nclick ItemTipsView/btnList/#0\nwait 1\ntree bagPanel/bagList/#0/num\n");
-            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == 7), host.Output);
+            Give(s, 160034, 3);  // gift pouches (two herbs each), slot 1
+            // More than one: the count window opens at one; one more, then use.
+            host.Send(Bag + "click bagPanel/bagList/#1\nwait 1\nclick ItemTipsView/btnList/#0\nwait 1\n" +
+                      "click counterItem/addBtn\nwait 1\ntree count\nclick useBtn\nwait 1\ntree bagPanel/bagList/#0/num\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == 9), host.Output);
             Assert.Equal(1L, LocalServer.Items(s, 160034));
-            Assert.True(host.WaitFor("num (GTextField) \"7\""), host.Output);
+            Assert.Contains("count (GTextField) \"2/3\"", host.Output);
+            Assert.True(host.WaitFor("num (GTextField) \"9\""), host.Output);
             MainCity.NoError(host.Finish());
         }
 
@@ -60,6 +64,22 @@ namespace Game.Tests
             host.Send("click bagPanel/bagList/#1\nwait 1\nclick ItemTipsView/btnList/#5\nwait 1\nclick useBtn\nwait 1\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160023) == 0), host.Output);
             Assert.Equal(15L, LocalServer.Money(s, 400101));
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
+        public void SortingLaysTheBagOutByIdAndSeveralBundlesAreBrokenDown()
+        {
+            using var server = new LocalServer();
+            using HostRun host = Enter(server, "Sorter", out object s);
+            Give(s, 160054, 1);  // iron ore, slot 0
+            Give(s, 160024, 3);  // herb bundles (two herbs each), slot 1
+            host.Send(Bag + "click bagPanel/sortOutBtn\nwait 1\n");
+            Assert.True(LocalServer.Until(() => Uid(s, 0) == 2), host.Output);
+            // The bundles, now first: break down two of the three through the count window.
+            host.Send("click bagPanel/bagList/#0\nwait 1\nclick ItemTipsView/btnList/#4\nwait 1\nclick counterItem/addBtn\nwait 1\nclick useBtn\nwait 1\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == 4), host.Output);
+            Assert.Equal(1L, LocalServer.Items(s, 160024));
             MainCity.NoError(host.Finish());
         }
 
@@ -106,6 +126,82 @@ namespace Game.Tests
             Assert.Equal(1L, LocalServer.Items(s, 160054));
             Assert.Equal(2L, LocalServer.Items(s, 160013));
             Assert.Equal(80L, LocalServer.Money(s, 400101));
+            MainCity.NoError(host.Finish());
+        }
+
+        /// <summary>How many gems the first piece of equipment in the bag holds.</summary>
+        static int Gems(object s)
+        {
+            foreach (object e in ((IDictionary)LocalServer.Field(s, "Bag")).Values)
+                if ((int)e.GetType().GetField("ConfigId").GetValue(e) == 160013) return ((ICollection)e.GetType().GetField("Jewels").GetValue(e)).Count;
+            return -1;
+        }
+
+        [Fact]
+        public void AGemPickedIsSetInTheSwordAndTakenOutForShells()
+        {
+            using var server = new LocalServer();
+            using HostRun host = Enter(server, "Jeweler", out object s);
+            Give(s, 160013, 1);  // a sword (two holes for rubies), slot 0
+            Give(s, 160064, 2);  // rubies, slot 1
+            LocalServer.Call(s, "ChangeAttr", 400801, 1L);
+            // The gem page of smithing, the pick slot's picker (the ruby chosen), then setting.
+            host.Send(Bag + "click bagPanel/bagList/#0\nwait 1\nclick ItemTipsView/btnList/#3\nwait 2\n" +
+                      "click Middle/#5/pageBtnList/#3\nwait 2\nclick EquipGemInlayView/materialsList/#1\nwait 2\n" +
+                      "tree composeSelectShowItemDescView/targetName\nclick selectBtn\nwait 1\nclick EquipGemInlayView/retainButton\nwait 1\n");
+            Assert.True(LocalServer.Until(() => Gems(s) == 1 && LocalServer.Items(s, 160064) == 1), host.Output);
+            Assert.Contains("targetName (GTextField) \"Ruby\"", host.Output);
+            // Taking it out costs one shell a gem.
+            host.Send("click EquipGemInlayView/cancelButton\nwait 1\n");
+            Assert.True(LocalServer.Until(() => Gems(s) == 0 && LocalServer.Items(s, 160064) == 2), host.Output);
+            Assert.Equal(0L, LocalServer.Money(s, 400801));
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
+        public void TheSmithUnbindsABoundOreForDiamonds()
+        {
+            using var server = new LocalServer();
+            using HostRun host = Enter(server, "Unbinder", out object s);
+            Give(s, 160044, 1);  // a select gift whose ore is given bound
+            LocalServer.Call(s, "ChangeAttr", 400001, 10L);
+            var use = new ProtoVO.ReqUseItem { Id = Uid(s, 0), Index = 0, Count = 1, Param = new ProtoVO.ItemUseParam { SkillIndex = 160102 } };
+            LocalServer.Call(s, "Handle", 308, use.ToByteArray());
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160054) == 2), host.Output);
+            // Smith Hadrin's first choice opens the unbinding window on the bound ore; one unbound for two diamonds.
+            host.Send("tapnpc 200107\nwait 2\nclick list_btns/#0\nwait 2\nclick Unbind\nwait 1\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400001) == 8), host.Output);
+            var binds = ((IDictionary)LocalServer.Field(s, "Bag")).Values.Cast<object>().Select(e => (int)e.GetType().GetField("Bind").GetValue(e)).OrderBy(b => b);
+            Assert.Equal(new[] { 0, 1 }, binds);
+            Assert.Equal(2L, LocalServer.Items(s, 160054));
+            MainCity.NoError(host.Finish());
+        }
+
+        /// <summary>The feature value of the piece in a bag slot; set when value is given.</summary>
+        static int Feature(object s, int slot, int value = -1)
+        {
+            object e = ((IDictionary)LocalServer.Field(s, "Bag"))[slot];
+            if (value >= 0) e.GetType().GetField("FeatureArg").SetValue(e, value);
+            return (int)e.GetType().GetField("FeatureArg").GetValue(e);
+        }
+
+        [Fact]
+        public void TheSmithPassesTheHigherFeatureOnAndSpendsItsPiece()
+        {
+            using var server = new LocalServer();
+            using HostRun host = Enter(server, "Heir", out object s);
+            Give(s, 160013, 1);
+            Give(s, 160013, 1);
+            LocalServer.Call(s, "ChangeAttr", 400101, 60L);
+            Feature(s, 0, 7);
+            Feature(s, 1, 3);
+            LocalServer.Call(s, "Handle", 314, new ProtoVO.ReqSortOutItem { SortType = 1 }.ToByteArray());  // the bag sent anew
+            // Smith Hadrin's second choice: the keener sword first (the parent), then the other, then confirmed.
+            host.Send("tapnpc 200107\nwait 2\nclick list_btns/#1\nwait 2\nclick equipList/#0\nwait 1\nclick equipList/#1\nwait 1\n" +
+                      "click inherit\nwait 1\nclick PopUp/#0/sureButton\nwait 1\n");
+            Assert.True(LocalServer.Until(() => Held(s, "Bag") == 1), host.Output);
+            Assert.Equal(7, Feature(s, ((IDictionary)LocalServer.Field(s, "Bag")).Keys.Cast<int>().Single()));
+            Assert.Equal(10L, LocalServer.Money(s, 400101));
             MainCity.NoError(host.Finish());
         }
 
