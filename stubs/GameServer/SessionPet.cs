@@ -20,6 +20,9 @@ namespace GameServer
         /// <summary>A melt's rolled base values waiting to be saved, or null.</summary>
         public Dictionary<int, int> PendingInitial;
         public List<int> Skills = new List<int>();
+        /// <summary>Talent skills: the innate ones (GridId 0) and those of the grids unlocked.</summary>
+        public List<PBPetTalentSkill> Talents = new List<PBPetTalentSkill>();
+        public int TalentGrids;
     }
 
     /// <summary>One partner of a role; ConfigId is its ConfigPartnerBase row, Place its seat (1..4) when it fights.</summary>
@@ -57,6 +60,8 @@ namespace GameServer
         /// <summary>The exp each level needs (pets level by it).</summary>
         public static readonly Dictionary<int, ConfigExpVO> Levels = Platform.Read<ConfigExpVO>("ConfigExp", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigPartnerBaseVO> Partners = Platform.Read<ConfigPartnerBaseVO>("ConfigPartnerBase", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigPetTalentSkillVO> Talents = Platform.Read<ConfigPetTalentSkillVO>("ConfigPetTalentSkill", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+        public static readonly Dictionary<int, ConfigPetTalentSkillLevelVO> TalentLevels = Platform.Read<ConfigPetTalentSkillLevelVO>("ConfigPetTalentSkillLevel", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
         public static readonly Dictionary<int, ConfigLanguageVO> Names = Platform.Read<ConfigLanguageVO>("ConfigLanguage", (vo, br) => vo.readFromBytes(br), vo => vo.id);
     }
 
@@ -74,6 +79,8 @@ namespace GameServer
             if (r == null || r.Pets.Count >= r.PetBagSize || !PetTables.Bases.TryGetValue(configId, out var vo)) return null;
             var pet = new RolePet { Id = r.NewPetId(), ConfigId = configId, Level = level, Name = LangName(vo.name) };
             foreach (var kv in s_initial) pet.Initial[kv.Key] = kv.Value;
+            foreach (var s in vo.skill.Where(s => s.Count > 0 && PetTables.Talents.ContainsKey(s[0])))
+                pet.Talents.Add(new PBPetTalentSkill { SkillId = s[0], Level = 1, Quality = 1, Exp = 0, PetBornSkill = true, GridId = 0 });
             Recount(pet);
             pet.Hp = pet.MaxHp;
             pet.Mp = pet.MaxMp;
@@ -126,6 +133,8 @@ namespace GameServer
                 pb.Attributes.Add(new KeyValueMap { AttrKey = k, AttrValue = EnemyBase(p.ConfigId)?.attribute.FirstOrDefault(a => a.Count > 1 && a[0] == k)?[1] ?? 0 });
             foreach (var kv in p.Initial) pb.BaseAttrs.Add(new KeyValueMap { AttrKey = kv.Key, AttrValue = kv.Value });
             pb.Skills.AddRange(p.Skills);
+            pb.TalentSkill = new PBPetTalentSkillInfo { UnlockGridCount = p.TalentGrids };
+            pb.TalentSkill.SkillList.AddRange(p.Talents);
             return pb;
         }
 
@@ -280,6 +289,13 @@ namespace GameServer
             }
             else return -1;
             return 0;
+        }
+
+        /// <summary>The ConfigPetTalentSkillLevel row of a talent skill's colour and level.</summary>
+        static ConfigPetTalentSkillLevelVO TalentLevel(PBPetTalentSkill skill)
+        {
+            int colour = PetTables.Talents.TryGetValue(skill.SkillId, out var vo) ? vo.petSkillQuality : -1;
+            return PetTables.TalentLevels.Values.FirstOrDefault(v => v.skillQuality == colour && v.level == skill.Level);
         }
 
         static ConfigPartnerLevelVO PartnerLevel(int reLv, int level)
@@ -456,6 +472,38 @@ namespace GameServer
                 }
                 r.PetBagSize++;
                 SendPets();
+            });
+
+            // The next talent grid, for its ConfigPetTalentConstantVO.UnlockTheGrids row's cost (column 1 the item, 2 the count).
+            On<ReqPetTalentSkillUnlock>(10011, req =>
+            {
+                RolePet pet = PetOf(req.PetId);
+                var grids = ConfigPetTalentConstantVO.UnlockTheGrids;
+                int row = pet?.TalentGrids ?? 0;
+                if (pet == null || row >= grids.GetLength(0) || !ChangeItem(grids[row, 1], -grids[row, 2])) { Tip(TipLacking); return; }
+                pet.TalentGrids++;
+                SendPets(pet);
+            });
+
+            // A talent skill trained: its level row's consume paid, addExp gained, the next level reached at the row's exp (-1: the top).
+            On<ReqPetUpgradeTalentSkill>(10003, req =>
+            {
+                RolePet pet = PetOf(req.PetId);
+                PBPetTalentSkill skill = pet?.Talents.FirstOrDefault(t => t.SkillId == req.TalentSkillId);
+                ConfigPetTalentSkillLevelVO at = skill == null ? null : TalentLevel(skill);
+                int code = at == null || at.exp < 0 || !PayItems(at.consume) ? TipLacking : 0;
+                if (code == 0)
+                {
+                    skill.Exp += at.addExp;
+                    if (skill.Exp >= at.exp)
+                    {
+                        skill.Exp -= at.exp;
+                        skill.Level++;
+                        if (TalentLevel(skill)?.exp < 0) skill.Exp = 0;
+                    }
+                    SendPets(pet);
+                }
+                m_send(10004, new AckPetUpgradeTalentSkill { Code = code, PetId = req.PetId, TalentSkillId = req.TalentSkillId, Level = skill?.Level ?? 0, Exp = skill?.Exp ?? 0 });
             });
 
             On<ReqPartner>(401, req => SendPartners());
