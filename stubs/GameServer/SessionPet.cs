@@ -40,6 +40,8 @@ namespace GameServer
         public int PetBagSize = ConfigAllControlVO.getPet;
         public int PetHouseSize = ConfigAllControlVO.capacityPet;
         public bool PetsGiven;
+        /// <summary>The riding licences learned (ConfigPetRide ids).</summary>
+        public readonly HashSet<int> RidePapers = new HashSet<int>();
         /// <summary>Partners recruited (status rest 1 or fighting 2).</summary>
         public readonly List<RolePartner> Partners = new List<RolePartner>();
         int m_nextPet = 1;
@@ -62,13 +64,14 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigPartnerBaseVO> Partners = Platform.Read<ConfigPartnerBaseVO>("ConfigPartnerBase", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigPetTalentSkillVO> Talents = Platform.Read<ConfigPetTalentSkillVO>("ConfigPetTalentSkill", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
         public static readonly Dictionary<int, ConfigPetTalentSkillLevelVO> TalentLevels = Platform.Read<ConfigPetTalentSkillLevelVO>("ConfigPetTalentSkillLevel", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+        public static readonly Dictionary<int, ConfigPetRideVO> Rides = Platform.Read<ConfigPetRideVO>("ConfigPetRide", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigLanguageVO> Names = Platform.Read<ConfigLanguageVO>("ConfigLanguage", (vo, br) => vo.readFromBytes(br), vo => vo.id);
     }
 
     public partial class GameSession
     {
         // ConfigTip rows of the refusals.
-        public const int TipReleaseFighting = 17001, TipEmptyName = 17002, TipLacking = 17003, TipNoSuch = 17004, TipBagFull = 17005, TipLocked = 17006;
+        public const int TipReleaseFighting = 17001, TipEmptyName = 17002, TipLacking = 17003, TipNoSuch = 17004, TipBagFull = 17005, TipLocked = 17006, TipNoRide = 17007;
         const int TeamSeats = 4;
         static readonly Random s_petRandom = new Random();
 
@@ -158,6 +161,33 @@ namespace GameServer
             var msg = new AckUpdatePetHouse { StoreSize = m_role.PetHouseSize };
             foreach (RolePet p in pets) msg.PetList.Add(ToPB(p));
             m_send(1009, msg);
+        }
+
+        void SendRidePapers()
+        {
+            var msg = new AckUpdatePetRidePaper();
+            foreach (int id in m_role.RidePapers) msg.RidePapers.Add(new KeyValueMap { AttrKey = id, AttrValue = 0 });
+            m_send(1013, msg);
+        }
+
+        /// <summary>Whether the role holds the riding licence of the pet's look (ConfigPetRide.petmodelId, its petSkin).</summary>
+        bool MayRide(RolePet pet)
+        {
+            int skin = EnemyBase(pet.ConfigId)?.petSkin ?? -1;
+            return PetTables.Rides.Values.Any(v => v.petmodelId == skin && v.isUse == 1 && m_role.RidePapers.Contains(v.id));
+        }
+
+        /// <summary>A riding licence used from the bag ("ITEM_useLearnRideCode", the argument's first field its ConfigPetRide id): the code, or -1 for another item.</summary>
+        int LearnRide(ReqUseItem req)
+        {
+            Role r = m_role;
+            if (r == null || !r.Bag.TryGetValue(req.Index, out BagEntry e) || (e.Uid != req.Id && e.ConfigId != req.Id)
+                || !BagTables.Items.TryGetValue(e.ConfigId, out ConfigItemVO vo) || vo.factionName != "ITEM_useLearnRideCode") return -1;
+            int.TryParse((vo.argument ?? "").Split('|')[0], out int ride);
+            if (!PetTables.Rides.ContainsKey(ride) || r.RidePapers.Contains(ride) || !ChangeItem(e.ConfigId, -1)) return TipLacking;
+            r.RidePapers.Add(ride);
+            SendRidePapers();
+            return 0;
         }
 
         void SendPartners()
@@ -324,7 +354,9 @@ namespace GameServer
             m_handlers.TryGetValue(308, out Action<byte[]> bagUse);
             m_handlers[308] = body =>
             {
-                int code = UseOnPetOrPartner(Parse<ReqUseItem>(body));
+                var use = Parse<ReqUseItem>(body);
+                int code = LearnRide(use);
+                if (code < 0) code = UseOnPetOrPartner(use);
                 if (code < 0) bagUse?.Invoke(body);
                 else
                 {
@@ -349,6 +381,7 @@ namespace GameServer
                 }
                 SendPets();
                 SendHouse(r.HousePets.ToArray());
+                SendRidePapers();
             });
 
             // Pet actions: 1 fight, 2 rest, 3 ride, 4 release, 5 bag to storehouse and back, 6 storehouse to bag, 7 loyalty.
@@ -371,6 +404,7 @@ namespace GameServer
                     {
                         case 1:
                         case 3:
+                            if (req.Op == 3 && !MayRide(pet)) { code = TipNoRide; break; }
                             int status = req.Op == 1 ? 1 : 2;
                             foreach (RolePet other in m_role.Pets.Where(p => p.Status == status)) { other.Status = 0; changed.Add(other); }
                             pet.Status = status;
