@@ -508,6 +508,42 @@ namespace GameServer
                 SendPets();
             });
 
+            // Rebirth: op 0 shows the pending roll, 1 or 3 reborn (resting; backConsume paid; a level-79 Maleficia, PetModel.IsMM, used up;
+            // one rebirth more from level 1, the base values rolled anew as by a melt), 2 or 4 saves the roll.
+            On<ReqPetResetRebirth>(1020, req =>
+            {
+                RolePet pet = PetOf(req.Id);
+                if (pet == null) { Tip(TipNoSuch); return; }
+                if (req.Op == 1 || req.Op == 3)
+                {
+                    RolePet mm = PetOf(req.MmId);
+                    if (pet.Status != 0 || mm == null || mm == pet || (mm.ConfigId != 4012 && mm.ConfigId != 7182) || mm.Level != 79 || mm.Status != 0
+                        || !PayItems(EnemyBase(pet.ConfigId)?.backConsume)) { Tip(TipLacking); return; }
+                    m_role.Pets.Remove(mm);
+                    var gone = new AckRemovePet();
+                    gone.PetIds.Add(mm.Id);
+                    m_send(1002, gone);
+                    pet.Rebirth++;
+                    pet.Level = 1;
+                    pet.Exp = 0;
+                    pet.PendingInitial = s_initial.ToDictionary(kv => kv.Key, kv => kv.Value * (80 + s_petRandom.Next(41)) / 100);
+                    pet.PendingQuality = 1 + s_petRandom.Next(3);
+                    Recount(pet);
+                    SendPets(pet);
+                }
+                else if ((req.Op == 2 || req.Op == 4) && pet.PendingInitial != null)
+                {
+                    pet.Initial = pet.PendingInitial;
+                    pet.MeltQuality = pet.PendingQuality;
+                    pet.PendingInitial = null;
+                    Recount(pet);
+                    SendPets(pet);
+                }
+                var ack = new AckPetResetRebirth { PetId = pet.Id };
+                if (pet.PendingInitial != null) ack.NormalBack = ToBack(pet.PendingInitial, pet.PendingQuality);
+                m_send(1065, ack);
+            });
+
             // The next talent grid, for its ConfigPetTalentConstantVO.UnlockTheGrids row's cost (column 1 the item, 2 the count).
             On<ReqPetTalentSkillUnlock>(10011, req =>
             {

@@ -147,5 +147,22 @@ namespace Game.Tests
             string log = server.Log.Replace("\r", "");
             Assert.Matches(@"-> 10011\ntcp: <- 151 \w+\ntcp: <- 1001 AckUpdatePet\ntcp: -> 10011\ntcp: <- 182 AckTips", log);
         }
+
+        [Fact]
+        public void APetIsRiddenOnlyWithTheLicenceLearnedFromTheBag()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("ride_test", "Rider") + "click sysPetButton\nwait 2\nclick riDingBtn\nwait 1\ntree HUD\n");
+            Assert.True(host.WaitFor("\"No riding licence for this pet\""), host.Output);
+            object s = server.Session("Rider");
+            object pet = ((System.Collections.IList)LocalServer.Field(s, "Pets"))[0];
+            LocalServer.Call(s, "ChangeItem", 401046, 1L);
+            // The licence used from the bag's tips, then the same button rides the pet (status 2).
+            host.Send("click Bg/closeButton\nwait 1\nclick sysBackpackButton\nwait 2\nclick bagPanel/bagList/#0\nwait 1\n" +
+                      "click ItemTipsView/btnList/#0\nwait 2\nclick sysPetButton\nwait 2\nclick riDingBtn\nwait 1\n");
+            Assert.True(LocalServer.Until(() => (int)pet.GetType().GetField("Status").GetValue(pet) == 2), host.Output);
+            Assert.Equal(0L, LocalServer.Items(s, 401046));
+            MainCity.NoError(host.Finish());
+        }
     }
 }
