@@ -164,5 +164,26 @@ namespace Game.Tests
             Assert.Equal(0L, LocalServer.Items(s, 401046));
             MainCity.NoError(host.Finish());
         }
+
+        [Fact]
+        public void RebirthUsesUpAMaleficiaAndItsStonesAndIsRefusedWithoutThem()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("rebirth_test", "Reborn") + "click sysPetButton\nwait 2\nclick outBoundBtn\nwait 1\n" +
+                "click petAptitudeNewView/rebirthBtn\nwait 2\nclick reheatButton\nwait 1\ntree HUD\n");
+            Assert.True(host.WaitFor("OpenWinClass:PetRebirthOperateNewWindow"), host.Output);
+            object s = server.Session("Reborn");
+            var pets = (System.Collections.IList)LocalServer.Field(s, "Pets");
+            object pet = pets[0];
+            Assert.True(host.WaitFor("\"Not enough materials\""), host.Output);  // no Maleficia to use up
+            LocalServer.Call(s, "GivePet", 4012, 79);
+            LocalServer.Call(s, "ChangeItem", 401031, 2L);
+            LocalServer.Call(s, "ChangeItem", 401032, 1L);
+            host.Send("click Bg/closeButton\nwait 1\nclick sysPetButton\nwait 2\nclick petAptitudeNewView/rebirthBtn\nwait 2\ntree Middle\nclick reheatButton\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => (int)pet.GetType().GetField("Rebirth").GetValue(pet) == 1), host.Output);
+            Assert.Equal(1, pets.Count);
+            Assert.Equal(0L, LocalServer.Items(s, 401031) + LocalServer.Items(s, 401032));
+            MainCity.NoError(host.Finish());
+        }
     }
 }
