@@ -552,6 +552,7 @@ public class PetRunesView : UIViewBase
             tui.Creation(itemId, 0, (int)cnt, 1);
             var gObject = obj as UI_Public.UI_ItemPublicFrame;
             logicWindow.setItemData(gObject, tui);
+            gObject.data = itemId;  // read back by onClickConsumeItem
         }
     }
     private void onClickConsumeItem(EventContext context)

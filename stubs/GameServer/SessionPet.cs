@@ -23,6 +23,10 @@ namespace GameServer
         /// <summary>Talent skills: the innate ones (GridId 0) and those of the grids unlocked.</summary>
         public List<PBPetTalentSkill> Talents = new List<PBPetTalentSkill>();
         public int TalentGrids;
+        /// <summary>The fight attributes that runes raise, by key (1/100 units), and the runes set in their seats.</summary>
+        public Dictionary<int, int> FightAtts = new Dictionary<int, int> { { 201, 500 } };
+        public List<PBPetRuneInfo> Runes = new List<PBPetRuneInfo>();
+        public int NextRune = 1;
     }
 
     /// <summary>One partner of a role; ConfigId is its ConfigPartnerBase row, Place its seat (1..4) when it fights.</summary>
@@ -65,6 +69,7 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigPetTalentSkillVO> Talents = Platform.Read<ConfigPetTalentSkillVO>("ConfigPetTalentSkill", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
         public static readonly Dictionary<int, ConfigPetTalentSkillLevelVO> TalentLevels = Platform.Read<ConfigPetTalentSkillLevelVO>("ConfigPetTalentSkillLevel", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
         public static readonly Dictionary<int, ConfigPetRideVO> Rides = Platform.Read<ConfigPetRideVO>("ConfigPetRide", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigPetRunesCostVO> RuneCosts = Platform.Read<ConfigPetRunesCostVO>("ConfigPetRunesCost", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigLanguageVO> Names = Platform.Read<ConfigLanguageVO>("ConfigLanguage", (vo, br) => vo.readFromBytes(br), vo => vo.id);
     }
 
@@ -136,6 +141,9 @@ namespace GameServer
                 pb.Attributes.Add(new KeyValueMap { AttrKey = k, AttrValue = EnemyBase(p.ConfigId)?.attribute.FirstOrDefault(a => a.Count > 1 && a[0] == k)?[1] ?? 0 });
             foreach (var kv in p.Initial) pb.BaseAttrs.Add(new KeyValueMap { AttrKey = kv.Key, AttrValue = kv.Value });
             pb.Skills.AddRange(p.Skills);
+            foreach (var kv in p.FightAtts)
+                pb.FightAtts.Add(new KeyValueMap { AttrKey = kv.Key, AttrValue = kv.Value + p.Runes.Where(r => r.AttrId == kv.Key).Sum(r => r.NewValue) });
+            pb.RuneList.AddRange(p.Runes);
             pb.TalentSkill = new PBPetTalentSkillInfo { UnlockGridCount = p.TalentGrids };
             pb.TalentSkill.SkillList.AddRange(p.Talents);
             return pb;
@@ -326,6 +334,15 @@ namespace GameServer
         {
             int colour = PetTables.Talents.TryGetValue(skill.SkillId, out var vo) ? vo.petSkillQuality : -1;
             return PetTables.TalentLevels.Values.FirstOrDefault(v => v.skillQuality == colour && v.level == skill.Level);
+        }
+
+        /// <summary>The seats of a rune attribute: its row's count in the ConfigPetRunesVO tables.</summary>
+        static int RuneSeats(int attr)
+        {
+            foreach (int[,] t in new[] { ConfigPetRunesVO.OtherAttributes, ConfigPetRunesVO.ResistanceAttribute, ConfigPetRunesVO.ElfAttribute, ConfigPetRunesVO.ElementAttribute })
+                for (int i = 0; i < t.GetLength(0); i++)
+                    if (t[i, 1] == attr) return t[i, 2];
+            return 0;
         }
 
         static ConfigPartnerLevelVO PartnerLevel(int reLv, int level)
@@ -542,6 +559,38 @@ namespace GameServer
                 var ack = new AckPetResetRebirth { PetId = pet.Id };
                 if (pet.PendingInitial != null) ack.NormalBack = ToBack(pet.PendingInitial, pet.PendingQuality);
                 m_send(1065, ack);
+            });
+
+            // A rune item set in a seat of the attribute whose ConfigPetRunesCost row lists it: the item's argument added to the attribute,
+            // twice that on a strike (ConfigPetRunesVO.HitProbability, StrikeExtra); a rune already in the seat is replaced.
+            On<ReqUsePetRune>(1069, req =>
+            {
+                RolePet pet = PetOf(req.PetId);
+                ConfigPetRunesCostVO row = PetTables.RuneCosts.Values.FirstOrDefault(v => v.itemId.Contains(req.ConfigId));
+                int seats = row == null ? 0 : RuneSeats(row.id);
+                BagTables.Items.TryGetValue(req.ConfigId, out ConfigItemVO item);
+                if (pet == null || row == null || item == null || !pet.FightAtts.ContainsKey(row.id) || req.SeatNumber < 1 || req.SeatNumber > seats
+                    || !int.TryParse(item.argument, out int value) || !ChangeItem(req.ConfigId, -1)) { Tip(TipLacking); return; }
+                PBPetRuneInfo old = pet.Runes.FirstOrDefault(r => r.AttrId == row.id && r.SeatNumber == req.SeatNumber);
+                bool boom = s_petRandom.Next(100) < ConfigPetRunesVO.HitProbability[0];
+                if (boom) value += value * ConfigPetRunesVO.StrikeExtra[0, 0] / 100;
+                var rune = new PBPetRuneInfo { ConfigId = req.ConfigId, AttrId = row.id, NewValue = value, Boom = boom, Index = pet.NextRune++, SeatNumber = req.SeatNumber };
+                if (old != null) pet.Runes.Remove(old);
+                pet.Runes.Add(rune);
+                m_send(1070, new AckUsePetRune { PetId = pet.Id, ConfigId = rune.ConfigId, AttrId = rune.AttrId, OldValue = old?.NewValue ?? 0,
+                    NewValue = rune.NewValue, Boom = boom, Index = rune.Index, SeatNumber = rune.SeatNumber });
+                SendPets(pet);
+            });
+
+            // A rune taken out, for ConfigPetRunesVO.CostItem.
+            On<ReqRemovePetRune>(1071, req =>
+            {
+                RolePet pet = PetOf(req.PetId);
+                PBPetRuneInfo rune = pet?.Runes.FirstOrDefault(r => r.Index == req.Index);
+                if (rune == null || !ChangeItem(ConfigPetRunesVO.CostItem[0, 0], -ConfigPetRunesVO.CostItem[0, 1])) { Tip(TipLacking); return; }
+                pet.Runes.Remove(rune);
+                m_send(1072, new AckRemovePetRune { PetId = pet.Id, Index = rune.Index });
+                SendPets(pet);
             });
 
             // The next talent grid, for its ConfigPetTalentConstantVO.UnlockTheGrids row's cost (column 1 the item, 2 the count).
