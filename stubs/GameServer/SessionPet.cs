@@ -625,6 +625,29 @@ namespace GameServer
                 m_send(10004, new AckPetUpgradeTalentSkill { Code = code, PetId = req.PetId, TalentSkillId = req.TalentSkillId, Level = skill?.Level ?? 0, Exp = skill?.Exp ?? 0 });
             });
 
+            // A talent learned from a book of the bag (its ConfigPetTalentSkill row's price_1 names it) into an unlocked grid,
+            // replacing the talent there; books of a colour that ConfigPetTalentConstantVO.LearningSuccessRate lists may fail (the book spent).
+            On<ReqPetComprehendTalentSkill>(10009, req =>
+            {
+                RolePet pet = PetOf(req.PetId);
+                BagEntry book = m_role.Bag.Values.FirstOrDefault(e => e.Uid == req.GoodId);
+                ConfigPetTalentSkillVO vo = book == null ? null : PetTables.Talents.Values.FirstOrDefault(v => v.price_1.Any(p => p.Count > 0 && p[0] == book.ConfigId));
+                int code = pet == null || vo == null || vo.beLearned != 1 || req.GridId < 1 || req.GridId > pet.TalentGrids
+                    || pet.Talents.Any(t => t.SkillId == vo.ID) || !ChangeItem(book.ConfigId, -1) ? TipLacking : 0;
+                var ack = new AckPetComprehendTalentSkill { Code = code, PetId = req.PetId, GoodId = req.GoodId, EatenPetId = 0 };
+                var rates = ConfigPetTalentConstantVO.LearningSuccessRate;
+                int rate = Enumerable.Range(0, rates.GetLength(0)).Where(i => rates[i, 0] == vo?.petSkillQuality).Select(i => rates[i, 1]).DefaultIfEmpty(100).First();
+                if (code == 0 && s_petRandom.Next(100) < rate)
+                {
+                    pet.Talents.RemoveAll(t => t.GridId == req.GridId);
+                    var learned = new PBPetTalentSkill { SkillId = vo.ID, Level = 1, Quality = 1, Exp = 0, PetBornSkill = false, GridId = req.GridId };
+                    pet.Talents.Add(learned);
+                    ack.TalentSkills.Add(learned);
+                    SendPets(pet);
+                }
+                m_send(10010, ack);
+            });
+
             On<ReqPartner>(401, req => SendPartners());
 
             // Partner actions: 0 recruit (its unlock cost paid), 1 fight (to the first free seat), 2 rest.

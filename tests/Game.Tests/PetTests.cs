@@ -185,5 +185,22 @@ namespace Game.Tests
             Assert.Equal(0L, LocalServer.Items(s, 401031) + LocalServer.Items(s, 401032));
             MainCity.NoError(host.Finish());
         }
+
+        [Fact]
+        public void ARuneSetInItsSeatRaisesTheAttribute()
+        {
+            using var server = ServerProcess.Start();
+            const string crit = "petRunesView/list_attrisPanel/#0/list_attris/#0";
+            string output = MainCity.Run(MainCity.Enter("rune_test", "Runed") +
+                "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 401047,1\nclick btn_send\nwait 2\nclick btn_back\n" +
+                "click sysPetButton\nwait 2\nclick pageBtnList/runeBtn\nwait 1\ntree " + crit + "\nclick " + crit + "\nwait 1\n" +
+                "click petRuneDetail/list_consumes/#0\nclick petRuneDetail/btn_insert\nwait 1\nclick PopUp/#0/sureButton\nwait 2\ntree " + crit + "\n");
+            MainCity.NoError(output);
+            // Crit 5%, then the rune's 2 (4 on a strike) added; the result window shows it.
+            Assert.Contains("txt_value (GRichTextField) \"+5%\"", output);
+            Assert.Matches("txt_value \\(GRichTextField\\) \"\\+(7|9)%\"", output);
+            Assert.Contains("OpenWinClass:PetRuneResultWindow", output);
+            Assert.True(server.Saw("<- 301 AckDelBagItem"), server.Log);  // the rune is spent
+        }
     }
 }
