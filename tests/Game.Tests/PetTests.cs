@@ -128,16 +128,20 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TalentIsTrainedForItsFruitAndAGridUnlockedForDiamonds()
+        public void TalentIsTrainedAGridUnlockedForDiamondsAndATalentLearnedThere()
         {
             using var server = ServerProcess.Start();
             const string ok = "click petTalentSkillCultivateView/okBtn\nwait 1\n";
             string output = MainCity.Run(MainCity.Enter("talent_test", "Talented") +
                 "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 401044,2\nclick btn_send\nwait 1\n" +
+                "type cnt_input/input_content @bag 401048,1\nclick btn_send\nwait 1\n" +
                 "type cnt_input/input_content @player 400001,1500\nclick btn_send\nwait 2\nclick btn_back\n" +
                 "click sysPetButton\nwait 2\nclick cultivateButton\nwait 2\ntree petTalentSkillCultivateView/skillList/#0/desc\n" +
                 ok + ok + "tree petTalentSkillCultivateView/skillList/#0/desc\n" + ok + "tree HUD\n" +
-                "click petTalentSkillCultivateView/skillList/#1/unlockButton\nwait 1\nclick petTalentSkillCultivateView/skillList/#2/unlockButton\nwait 1\n");
+                "click petTalentSkillCultivateView/skillList/#1/unlockButton\nwait 1\nclick petTalentSkillCultivateView/skillList/#2/unlockButton\nwait 1\n" +
+                // Keen Eye's book into the open grid, through the book choice window.
+                "click petTalentSkillCultivateView/skillList/#1\nwait 1\nclick petTalentSkillCultivateView/addSkillItem\nwait 2\nclick bagList/#0\nwait 1\n" +
+                "click selectBtn\nwait 1\nclick petTalentSkillCultivateView/realizeBtn\nwait 2\ntree petTalentSkillCultivateView/skillList/#1/name\n");
             MainCity.NoError(output);
             // Ripple's innate Thick Hide: level 1 (10% x 0.65 x 0.5), then 2 x 60 of its 100 exp make level 2; a third try lacks the fruit.
             Assert.Contains("Defence +[color=#BF5500]3.25%", output);
@@ -146,6 +150,7 @@ namespace Game.Tests
             // The first grid costs 1000 of the 1500 diamonds, the second 2000.
             string log = server.Log.Replace("\r", "");
             Assert.Matches(@"-> 10011\ntcp: <- 151 \w+\ntcp: <- 1001 AckUpdatePet\ntcp: -> 10011\ntcp: <- 182 AckTips", log);
+            Assert.Contains("name (GTextField) \"Keen Eye\"", output);
         }
 
         [Fact]
