@@ -70,6 +70,7 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigPetTalentSkillLevelVO> TalentLevels = Platform.Read<ConfigPetTalentSkillLevelVO>("ConfigPetTalentSkillLevel", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
         public static readonly Dictionary<int, ConfigPetRideVO> Rides = Platform.Read<ConfigPetRideVO>("ConfigPetRide", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigPetRunesCostVO> RuneCosts = Platform.Read<ConfigPetRunesCostVO>("ConfigPetRunesCost", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigPetReplacementVO> Exchanges = Platform.Read<ConfigPetReplacementVO>("ConfigPetReplacement", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigLanguageVO> Names = Platform.Read<ConfigLanguageVO>("ConfigLanguage", (vo, br) => vo.readFromBytes(br), vo => vo.id);
     }
 
@@ -646,6 +647,26 @@ namespace GameServer
                     SendPets(pet);
                 }
                 m_send(10010, ack);
+            });
+
+            // Pet exchange (ConfigPetReplacement): resting, unlocked pets of each slot's segment qualities and the compound items given up,
+            // the getLib item gained at getSuccess (1/100 %) plus SacrificeProbability for each added pet; 973 when it fails.
+            On<ReqComposePet>(1033, req =>
+            {
+                var row = PetTables.Exchanges.GetValueOrDefault(req.ConfigId);
+                var given = req.PetUid.Select(PetOf).ToList();
+                var added = req.ExtPetUid.Select(PetOf).ToList();
+                bool fits = row != null && given.Count == row.compoundPet.Count && added.Count <= row.AdditionalSacrifices.Count
+                    && given.Concat(added).All(p => p != null && p.Status == 0 && !p.Locked) && given.Concat(added).Distinct().Count() == given.Count + added.Count
+                    && given.Select((p, i) => row.compoundPet[i].Contains(EnemyBase(p.ConfigId)?.SegmentQuality ?? -1)).All(ok => ok)
+                    && added.Select((p, i) => row.AdditionalSacrifices[i].Contains(EnemyBase(p.ConfigId)?.SegmentQuality ?? -1)).All(ok => ok);
+                if (!fits || !PayItems(row.compound)) { m_send(1034, new AckComposePet { Code = TipLacking }); return; }
+                var gone = new AckRemovePet();
+                foreach (RolePet p in given.Concat(added)) { m_role.Pets.Remove(p); gone.PetIds.Add(p.Id); }
+                m_send(1002, gone);
+                bool won = s_petRandom.Next(10000) < row.getSuccess + row.SacrificeProbability * added.Count;
+                if (won && row.getLib.Count > 1) ChangeItem(row.getLib[0], row.getLib[1]);
+                m_send(1034, new AckComposePet { Code = won ? 0 : 973 });
             });
 
             On<ReqPartner>(401, req => SendPartners());

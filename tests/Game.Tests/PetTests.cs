@@ -207,5 +207,28 @@ namespace Game.Tests
             Assert.Contains("OpenWinClass:PetRuneResultWindow", output);
             Assert.True(server.Saw("<- 301 AckDelBagItem"), server.Log);  // the rune is spent
         }
+
+        [Fact]
+        public void ExchangeGivesUpTwoRestingPetsAndItsItemForTheRowsPrize()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("exchange_test", "Swapper") + "wait 2\n");
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
+            object s = server.Session("Swapper");
+            var pets = (System.Collections.IList)LocalServer.Field(s, "Pets");
+            Assert.True(LocalServer.Until(() => pets.Count == 1), host.Output);
+            LocalServer.Call(s, "GivePet", 3001, 1);
+            LocalServer.Call(s, "GivePet", 3003, 1);
+            LocalServer.Call(s, "ChangeItem", 401031, 1L);
+            // The main city's exchange button; slot 1 takes Sprout, slot 2 refuses the fighting Ripple and takes the third pet.
+            host.Send("click list_activityBtns/btn15\nwait 2\nclick composePetMatList/#0\nwait 1\nclick petList/#0\nwait 1\n" +
+                      "click composePetMatList/#1\nwait 1\nclick petList/#1\nwait 1\ntree HUD\nclick petList/#2\nwait 1\ntree composePetMatList\nclick exchangeBtn\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 401046) == 1), host.Output);
+            Assert.Equal(1, pets.Count);
+            Assert.Equal(0L, LocalServer.Items(s, 401031));
+            string output = host.Finish();
+            MainCity.NoError(output);
+            Assert.Contains("\"A fighting pet cannot be given\"", output);
+        }
     }
 }
