@@ -20,6 +20,13 @@ namespace GameServer
         /// <summary>A melt's rolled base values waiting to be saved, or null.</summary>
         public Dictionary<int, int> PendingInitial;
         public List<int> Skills = new List<int>();
+        /// <summary>Talent skills: the innate ones (GridId 0) and those of the grids unlocked.</summary>
+        public List<PBPetTalentSkill> Talents = new List<PBPetTalentSkill>();
+        public int TalentGrids;
+        /// <summary>The fight attributes that runes raise, by key (1/100 units), and the runes set in their seats.</summary>
+        public Dictionary<int, int> FightAtts = new Dictionary<int, int> { { 201, 500 } };
+        public List<PBPetRuneInfo> Runes = new List<PBPetRuneInfo>();
+        public int NextRune = 1;
     }
 
     /// <summary>One partner of a role; ConfigId is its ConfigPartnerBase row, Place its seat (1..4) when it fights.</summary>
@@ -37,6 +44,8 @@ namespace GameServer
         public int PetBagSize = ConfigAllControlVO.getPet;
         public int PetHouseSize = ConfigAllControlVO.capacityPet;
         public bool PetsGiven;
+        /// <summary>The riding licences learned (ConfigPetRide ids).</summary>
+        public readonly HashSet<int> RidePapers = new HashSet<int>();
         /// <summary>Partners recruited (status rest 1 or fighting 2).</summary>
         public readonly List<RolePartner> Partners = new List<RolePartner>();
         int m_nextPet = 1;
@@ -57,13 +66,18 @@ namespace GameServer
         /// <summary>The exp each level needs (pets level by it).</summary>
         public static readonly Dictionary<int, ConfigExpVO> Levels = Platform.Read<ConfigExpVO>("ConfigExp", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigPartnerBaseVO> Partners = Platform.Read<ConfigPartnerBaseVO>("ConfigPartnerBase", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigPetTalentSkillVO> Talents = Platform.Read<ConfigPetTalentSkillVO>("ConfigPetTalentSkill", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+        public static readonly Dictionary<int, ConfigPetTalentSkillLevelVO> TalentLevels = Platform.Read<ConfigPetTalentSkillLevelVO>("ConfigPetTalentSkillLevel", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+        public static readonly Dictionary<int, ConfigPetRideVO> Rides = Platform.Read<ConfigPetRideVO>("ConfigPetRide", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigPetRunesCostVO> RuneCosts = Platform.Read<ConfigPetRunesCostVO>("ConfigPetRunesCost", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigPetReplacementVO> Exchanges = Platform.Read<ConfigPetReplacementVO>("ConfigPetReplacement", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigLanguageVO> Names = Platform.Read<ConfigLanguageVO>("ConfigLanguage", (vo, br) => vo.readFromBytes(br), vo => vo.id);
     }
 
     public partial class GameSession
     {
         // ConfigTip rows of the refusals.
-        public const int TipReleaseFighting = 17001, TipEmptyName = 17002, TipLacking = 17003, TipNoSuch = 17004, TipBagFull = 17005, TipLocked = 17006;
+        public const int TipReleaseFighting = 17001, TipEmptyName = 17002, TipLacking = 17003, TipNoSuch = 17004, TipBagFull = 17005, TipLocked = 17006, TipNoRide = 17007;
         const int TeamSeats = 4;
         static readonly Random s_petRandom = new Random();
 
@@ -74,6 +88,8 @@ namespace GameServer
             if (r == null || r.Pets.Count >= r.PetBagSize || !PetTables.Bases.TryGetValue(configId, out var vo)) return null;
             var pet = new RolePet { Id = r.NewPetId(), ConfigId = configId, Level = level, Name = LangName(vo.name) };
             foreach (var kv in s_initial) pet.Initial[kv.Key] = kv.Value;
+            foreach (var s in vo.skill.Where(s => s.Count > 0 && PetTables.Talents.ContainsKey(s[0])))
+                pet.Talents.Add(new PBPetTalentSkill { SkillId = s[0], Level = 1, Quality = 1, Exp = 0, PetBornSkill = true, GridId = 0 });
             Recount(pet);
             pet.Hp = pet.MaxHp;
             pet.Mp = pet.MaxMp;
@@ -126,6 +142,11 @@ namespace GameServer
                 pb.Attributes.Add(new KeyValueMap { AttrKey = k, AttrValue = EnemyBase(p.ConfigId)?.attribute.FirstOrDefault(a => a.Count > 1 && a[0] == k)?[1] ?? 0 });
             foreach (var kv in p.Initial) pb.BaseAttrs.Add(new KeyValueMap { AttrKey = kv.Key, AttrValue = kv.Value });
             pb.Skills.AddRange(p.Skills);
+            foreach (var kv in p.FightAtts)
+                pb.FightAtts.Add(new KeyValueMap { AttrKey = kv.Key, AttrValue = kv.Value + p.Runes.Where(r => r.AttrId == kv.Key).Sum(r => r.NewValue) });
+            pb.RuneList.AddRange(p.Runes);
+            pb.TalentSkill = new PBPetTalentSkillInfo { UnlockGridCount = p.TalentGrids };
+            pb.TalentSkill.SkillList.AddRange(p.Talents);
             return pb;
         }
 
@@ -149,6 +170,33 @@ namespace GameServer
             var msg = new AckUpdatePetHouse { StoreSize = m_role.PetHouseSize };
             foreach (RolePet p in pets) msg.PetList.Add(ToPB(p));
             m_send(1009, msg);
+        }
+
+        void SendRidePapers()
+        {
+            var msg = new AckUpdatePetRidePaper();
+            foreach (int id in m_role.RidePapers) msg.RidePapers.Add(new KeyValueMap { AttrKey = id, AttrValue = 0 });
+            m_send(1013, msg);
+        }
+
+        /// <summary>Whether the role holds the riding licence of the pet's look (ConfigPetRide.petmodelId, its petSkin).</summary>
+        bool MayRide(RolePet pet)
+        {
+            int skin = EnemyBase(pet.ConfigId)?.petSkin ?? -1;
+            return PetTables.Rides.Values.Any(v => v.petmodelId == skin && v.isUse == 1 && m_role.RidePapers.Contains(v.id));
+        }
+
+        /// <summary>A riding licence used from the bag ("ITEM_useLearnRideCode", the argument's first field its ConfigPetRide id): the code, or -1 for another item.</summary>
+        int LearnRide(ReqUseItem req)
+        {
+            Role r = m_role;
+            if (r == null || !r.Bag.TryGetValue(req.Index, out BagEntry e) || (e.Uid != req.Id && e.ConfigId != req.Id)
+                || !BagTables.Items.TryGetValue(e.ConfigId, out ConfigItemVO vo) || vo.factionName != "ITEM_useLearnRideCode") return -1;
+            int.TryParse((vo.argument ?? "").Split('|')[0], out int ride);
+            if (!PetTables.Rides.ContainsKey(ride) || r.RidePapers.Contains(ride) || !ChangeItem(e.ConfigId, -1)) return TipLacking;
+            r.RidePapers.Add(ride);
+            SendRidePapers();
+            return 0;
         }
 
         void SendPartners()
@@ -282,6 +330,22 @@ namespace GameServer
             return 0;
         }
 
+        /// <summary>The ConfigPetTalentSkillLevel row of a talent skill's colour and level.</summary>
+        static ConfigPetTalentSkillLevelVO TalentLevel(PBPetTalentSkill skill)
+        {
+            int colour = PetTables.Talents.TryGetValue(skill.SkillId, out var vo) ? vo.petSkillQuality : -1;
+            return PetTables.TalentLevels.Values.FirstOrDefault(v => v.skillQuality == colour && v.level == skill.Level);
+        }
+
+        /// <summary>The seats of a rune attribute: its row's count in the ConfigPetRunesVO tables.</summary>
+        static int RuneSeats(int attr)
+        {
+            foreach (int[,] t in new[] { ConfigPetRunesVO.OtherAttributes, ConfigPetRunesVO.ResistanceAttribute, ConfigPetRunesVO.ElfAttribute, ConfigPetRunesVO.ElementAttribute })
+                for (int i = 0; i < t.GetLength(0); i++)
+                    if (t[i, 1] == attr) return t[i, 2];
+            return 0;
+        }
+
         static ConfigPartnerLevelVO PartnerLevel(int reLv, int level)
         {
             return PetTables.PartnerLevels.Values.FirstOrDefault(v => v.reincarnation == reLv && v.level == level);
@@ -308,7 +372,9 @@ namespace GameServer
             m_handlers.TryGetValue(308, out Action<byte[]> bagUse);
             m_handlers[308] = body =>
             {
-                int code = UseOnPetOrPartner(Parse<ReqUseItem>(body));
+                var use = Parse<ReqUseItem>(body);
+                int code = LearnRide(use);
+                if (code < 0) code = UseOnPetOrPartner(use);
                 if (code < 0) bagUse?.Invoke(body);
                 else
                 {
@@ -333,6 +399,7 @@ namespace GameServer
                 }
                 SendPets();
                 SendHouse(r.HousePets.ToArray());
+                SendRidePapers();
             });
 
             // Pet actions: 1 fight, 2 rest, 3 ride, 4 release, 5 bag to storehouse and back, 6 storehouse to bag, 7 loyalty.
@@ -355,6 +422,7 @@ namespace GameServer
                     {
                         case 1:
                         case 3:
+                            if (req.Op == 3 && !MayRide(pet)) { code = TipNoRide; break; }
                             int status = req.Op == 1 ? 1 : 2;
                             foreach (RolePet other in m_role.Pets.Where(p => p.Status == status)) { other.Status = 0; changed.Add(other); }
                             pet.Status = status;
@@ -456,6 +524,149 @@ namespace GameServer
                 }
                 r.PetBagSize++;
                 SendPets();
+            });
+
+            // Rebirth: op 0 shows the pending roll, 1 or 3 reborn (resting; backConsume paid; a level-79 Maleficia, PetModel.IsMM, used up;
+            // one rebirth more from level 1, the base values rolled anew as by a melt), 2 or 4 saves the roll.
+            On<ReqPetResetRebirth>(1020, req =>
+            {
+                RolePet pet = PetOf(req.Id);
+                if (pet == null) { Tip(TipNoSuch); return; }
+                if (req.Op == 1 || req.Op == 3)
+                {
+                    RolePet mm = PetOf(req.MmId);
+                    if (pet.Status != 0 || mm == null || mm == pet || (mm.ConfigId != 4012 && mm.ConfigId != 7182) || mm.Level != 79 || mm.Status != 0
+                        || !PayItems(EnemyBase(pet.ConfigId)?.backConsume)) { Tip(TipLacking); return; }
+                    m_role.Pets.Remove(mm);
+                    var gone = new AckRemovePet();
+                    gone.PetIds.Add(mm.Id);
+                    m_send(1002, gone);
+                    pet.Rebirth++;
+                    pet.Level = 1;
+                    pet.Exp = 0;
+                    pet.PendingInitial = s_initial.ToDictionary(kv => kv.Key, kv => kv.Value * (80 + s_petRandom.Next(41)) / 100);
+                    pet.PendingQuality = 1 + s_petRandom.Next(3);
+                    Recount(pet);
+                    SendPets(pet);
+                }
+                else if ((req.Op == 2 || req.Op == 4) && pet.PendingInitial != null)
+                {
+                    pet.Initial = pet.PendingInitial;
+                    pet.MeltQuality = pet.PendingQuality;
+                    pet.PendingInitial = null;
+                    Recount(pet);
+                    SendPets(pet);
+                }
+                var ack = new AckPetResetRebirth { PetId = pet.Id };
+                if (pet.PendingInitial != null) ack.NormalBack = ToBack(pet.PendingInitial, pet.PendingQuality);
+                m_send(1065, ack);
+            });
+
+            // A rune item set in a seat of the attribute whose ConfigPetRunesCost row lists it: the item's argument added to the attribute,
+            // twice that on a strike (ConfigPetRunesVO.HitProbability, StrikeExtra); a rune already in the seat is replaced.
+            On<ReqUsePetRune>(1069, req =>
+            {
+                RolePet pet = PetOf(req.PetId);
+                ConfigPetRunesCostVO row = PetTables.RuneCosts.Values.FirstOrDefault(v => v.itemId.Contains(req.ConfigId));
+                int seats = row == null ? 0 : RuneSeats(row.id);
+                BagTables.Items.TryGetValue(req.ConfigId, out ConfigItemVO item);
+                if (pet == null || row == null || item == null || !pet.FightAtts.ContainsKey(row.id) || req.SeatNumber < 1 || req.SeatNumber > seats
+                    || !int.TryParse(item.argument, out int value) || !ChangeItem(req.ConfigId, -1)) { Tip(TipLacking); return; }
+                PBPetRuneInfo old = pet.Runes.FirstOrDefault(r => r.AttrId == row.id && r.SeatNumber == req.SeatNumber);
+                bool boom = s_petRandom.Next(100) < ConfigPetRunesVO.HitProbability[0];
+                if (boom) value += value * ConfigPetRunesVO.StrikeExtra[0, 0] / 100;
+                var rune = new PBPetRuneInfo { ConfigId = req.ConfigId, AttrId = row.id, NewValue = value, Boom = boom, Index = pet.NextRune++, SeatNumber = req.SeatNumber };
+                if (old != null) pet.Runes.Remove(old);
+                pet.Runes.Add(rune);
+                m_send(1070, new AckUsePetRune { PetId = pet.Id, ConfigId = rune.ConfigId, AttrId = rune.AttrId, OldValue = old?.NewValue ?? 0,
+                    NewValue = rune.NewValue, Boom = boom, Index = rune.Index, SeatNumber = rune.SeatNumber });
+                SendPets(pet);
+            });
+
+            // A rune taken out, for ConfigPetRunesVO.CostItem.
+            On<ReqRemovePetRune>(1071, req =>
+            {
+                RolePet pet = PetOf(req.PetId);
+                PBPetRuneInfo rune = pet?.Runes.FirstOrDefault(r => r.Index == req.Index);
+                if (rune == null || !ChangeItem(ConfigPetRunesVO.CostItem[0, 0], -ConfigPetRunesVO.CostItem[0, 1])) { Tip(TipLacking); return; }
+                pet.Runes.Remove(rune);
+                m_send(1072, new AckRemovePetRune { PetId = pet.Id, Index = rune.Index });
+                SendPets(pet);
+            });
+
+            // The next talent grid, for its ConfigPetTalentConstantVO.UnlockTheGrids row's cost (column 1 the item, 2 the count).
+            On<ReqPetTalentSkillUnlock>(10011, req =>
+            {
+                RolePet pet = PetOf(req.PetId);
+                var grids = ConfigPetTalentConstantVO.UnlockTheGrids;
+                int row = pet?.TalentGrids ?? 0;
+                if (pet == null || row >= grids.GetLength(0) || !ChangeItem(grids[row, 1], -grids[row, 2])) { Tip(TipLacking); return; }
+                pet.TalentGrids++;
+                SendPets(pet);
+            });
+
+            // A talent skill trained: its level row's consume paid, addExp gained, the next level reached at the row's exp (-1: the top).
+            On<ReqPetUpgradeTalentSkill>(10003, req =>
+            {
+                RolePet pet = PetOf(req.PetId);
+                PBPetTalentSkill skill = pet?.Talents.FirstOrDefault(t => t.SkillId == req.TalentSkillId);
+                ConfigPetTalentSkillLevelVO at = skill == null ? null : TalentLevel(skill);
+                int code = at == null || at.exp < 0 || !PayItems(at.consume) ? TipLacking : 0;
+                if (code == 0)
+                {
+                    skill.Exp += at.addExp;
+                    if (skill.Exp >= at.exp)
+                    {
+                        skill.Exp -= at.exp;
+                        skill.Level++;
+                        if (TalentLevel(skill)?.exp < 0) skill.Exp = 0;
+                    }
+                    SendPets(pet);
+                }
+                m_send(10004, new AckPetUpgradeTalentSkill { Code = code, PetId = req.PetId, TalentSkillId = req.TalentSkillId, Level = skill?.Level ?? 0, Exp = skill?.Exp ?? 0 });
+            });
+
+            // A talent learned from a book of the bag (its ConfigPetTalentSkill row's price_1 names it) into an unlocked grid,
+            // replacing the talent there; books of a colour that ConfigPetTalentConstantVO.LearningSuccessRate lists may fail (the book spent).
+            On<ReqPetComprehendTalentSkill>(10009, req =>
+            {
+                RolePet pet = PetOf(req.PetId);
+                BagEntry book = m_role.Bag.Values.FirstOrDefault(e => e.Uid == req.GoodId);
+                ConfigPetTalentSkillVO vo = book == null ? null : PetTables.Talents.Values.FirstOrDefault(v => v.price_1.Any(p => p.Count > 0 && p[0] == book.ConfigId));
+                int code = pet == null || vo == null || vo.beLearned != 1 || req.GridId < 1 || req.GridId > pet.TalentGrids
+                    || pet.Talents.Any(t => t.SkillId == vo.ID) || !ChangeItem(book.ConfigId, -1) ? TipLacking : 0;
+                var ack = new AckPetComprehendTalentSkill { Code = code, PetId = req.PetId, GoodId = req.GoodId, EatenPetId = 0 };
+                var rates = ConfigPetTalentConstantVO.LearningSuccessRate;
+                int rate = Enumerable.Range(0, rates.GetLength(0)).Where(i => rates[i, 0] == vo?.petSkillQuality).Select(i => rates[i, 1]).DefaultIfEmpty(100).First();
+                if (code == 0 && s_petRandom.Next(100) < rate)
+                {
+                    pet.Talents.RemoveAll(t => t.GridId == req.GridId);
+                    var learned = new PBPetTalentSkill { SkillId = vo.ID, Level = 1, Quality = 1, Exp = 0, PetBornSkill = false, GridId = req.GridId };
+                    pet.Talents.Add(learned);
+                    ack.TalentSkills.Add(learned);
+                    SendPets(pet);
+                }
+                m_send(10010, ack);
+            });
+
+            // Pet exchange (ConfigPetReplacement): resting, unlocked pets of each slot's segment qualities and the compound items given up,
+            // the getLib item gained at getSuccess (1/100 %) plus SacrificeProbability for each added pet; 973 when it fails.
+            On<ReqComposePet>(1033, req =>
+            {
+                var row = PetTables.Exchanges.GetValueOrDefault(req.ConfigId);
+                var given = req.PetUid.Select(PetOf).ToList();
+                var added = req.ExtPetUid.Select(PetOf).ToList();
+                bool fits = row != null && given.Count == row.compoundPet.Count && added.Count <= row.AdditionalSacrifices.Count
+                    && given.Concat(added).All(p => p != null && p.Status == 0 && !p.Locked) && given.Concat(added).Distinct().Count() == given.Count + added.Count
+                    && given.Select((p, i) => row.compoundPet[i].Contains(EnemyBase(p.ConfigId)?.SegmentQuality ?? -1)).All(ok => ok)
+                    && added.Select((p, i) => row.AdditionalSacrifices[i].Contains(EnemyBase(p.ConfigId)?.SegmentQuality ?? -1)).All(ok => ok);
+                if (!fits || !PayItems(row.compound)) { m_send(1034, new AckComposePet { Code = TipLacking }); return; }
+                var gone = new AckRemovePet();
+                foreach (RolePet p in given.Concat(added)) { m_role.Pets.Remove(p); gone.PetIds.Add(p.Id); }
+                m_send(1002, gone);
+                bool won = s_petRandom.Next(10000) < row.getSuccess + row.SacrificeProbability * added.Count;
+                if (won && row.getLib.Count > 1) ChangeItem(row.getLib[0], row.getLib[1]);
+                m_send(1034, new AckComposePet { Code = won ? 0 : 973 });
             });
 
             On<ReqPartner>(401, req => SendPartners());

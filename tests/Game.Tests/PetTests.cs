@@ -126,5 +126,109 @@ namespace Game.Tests
             Assert.Contains("skillName (GTextField) \"Bite\"", output);
             Assert.True(server.Saw("<- 301 AckDelBagItem"), server.Log);  // the book is spent
         }
+
+        [Fact]
+        public void TalentIsTrainedAGridUnlockedForDiamondsAndATalentLearnedThere()
+        {
+            using var server = ServerProcess.Start();
+            const string ok = "click petTalentSkillCultivateView/okBtn\nwait 1\n";
+            string output = MainCity.Run(MainCity.Enter("talent_test", "Talented") +
+                "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 401044,2\nclick btn_send\nwait 1\n" +
+                "type cnt_input/input_content @bag 401048,1\nclick btn_send\nwait 1\n" +
+                "type cnt_input/input_content @player 400001,1500\nclick btn_send\nwait 2\nclick btn_back\n" +
+                "click sysPetButton\nwait 2\nclick cultivateButton\nwait 2\ntree petTalentSkillCultivateView/skillList/#0/desc\n" +
+                ok + ok + "tree petTalentSkillCultivateView/skillList/#0/desc\n" + ok + "tree HUD\n" +
+                "click petTalentSkillCultivateView/skillList/#1/unlockButton\nwait 1\nclick petTalentSkillCultivateView/skillList/#2/unlockButton\nwait 1\n" +
+                // Keen Eye's book into the open grid, through the book choice window.
+                "click petTalentSkillCultivateView/skillList/#1\nwait 1\nclick petTalentSkillCultivateView/addSkillItem\nwait 2\nclick bagList/#0\nwait 1\n" +
+                "click selectBtn\nwait 1\nclick petTalentSkillCultivateView/realizeBtn\nwait 2\ntree petTalentSkillCultivateView/skillList/#1/name\n");
+            MainCity.NoError(output);
+            // Ripple's innate Thick Hide: level 1 (10% x 0.65 x 0.5), then 2 x 60 of its 100 exp make level 2; a third try lacks the fruit.
+            Assert.Contains("Defence +[color=#BF5500]3.25%", output);
+            Assert.Contains("Defence +[color=#BF5500]3.61%", output);
+            Assert.Contains("\"Not enough to pay for this\"", output);
+            // The first grid costs 1000 of the 1500 diamonds, the second 2000.
+            string log = server.Log.Replace("\r", "");
+            Assert.Matches(@"-> 10011\ntcp: <- 151 \w+\ntcp: <- 1001 AckUpdatePet\ntcp: -> 10011\ntcp: <- 182 AckTips", log);
+            Assert.Contains("name (GTextField) \"Keen Eye\"", output);
+        }
+
+        [Fact]
+        public void APetIsRiddenOnlyWithTheLicenceLearnedFromTheBag()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("ride_test", "Rider") + "click sysPetButton\nwait 2\nclick riDingBtn\nwait 1\ntree HUD\n");
+            Assert.True(host.WaitFor("\"No riding licence for this pet\""), host.Output);
+            object s = server.Session("Rider");
+            object pet = ((System.Collections.IList)LocalServer.Field(s, "Pets"))[0];
+            LocalServer.Call(s, "ChangeItem", 401046, 1L);
+            // The licence used from the bag's tips, then the same button rides the pet (status 2).
+            host.Send("click Bg/closeButton\nwait 1\nclick sysBackpackButton\nwait 2\nclick bagPanel/bagList/#0\nwait 1\n" +
+                      "click ItemTipsView/btnList/#0\nwait 2\nclick sysPetButton\nwait 2\nclick riDingBtn\nwait 1\n");
+            Assert.True(LocalServer.Until(() => (int)pet.GetType().GetField("Status").GetValue(pet) == 2), host.Output);
+            Assert.Equal(0L, LocalServer.Items(s, 401046));
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
+        public void RebirthUsesUpAMaleficiaAndItsStonesAndIsRefusedWithoutThem()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("rebirth_test", "Reborn") + "click sysPetButton\nwait 2\nclick outBoundBtn\nwait 1\n" +
+                "click petAptitudeNewView/rebirthBtn\nwait 2\nclick reheatButton\nwait 1\ntree HUD\n");
+            Assert.True(host.WaitFor("OpenWinClass:PetRebirthOperateNewWindow"), host.Output);
+            object s = server.Session("Reborn");
+            var pets = (System.Collections.IList)LocalServer.Field(s, "Pets");
+            object pet = pets[0];
+            Assert.True(host.WaitFor("\"Not enough materials\""), host.Output);  // no Maleficia to use up
+            LocalServer.Call(s, "GivePet", 4012, 79);
+            LocalServer.Call(s, "ChangeItem", 401031, 2L);
+            LocalServer.Call(s, "ChangeItem", 401032, 1L);
+            host.Send("click Bg/closeButton\nwait 1\nclick sysPetButton\nwait 2\nclick petAptitudeNewView/rebirthBtn\nwait 2\ntree Middle\nclick reheatButton\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => (int)pet.GetType().GetField("Rebirth").GetValue(pet) == 1), host.Output);
+            Assert.Equal(1, pets.Count);
+            Assert.Equal(0L, LocalServer.Items(s, 401031) + LocalServer.Items(s, 401032));
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
+        public void ARuneSetInItsSeatRaisesTheAttribute()
+        {
+            using var server = ServerProcess.Start();
+            const string crit = "petRunesView/list_attrisPanel/#0/list_attris/#0";
+            string output = MainCity.Run(MainCity.Enter("rune_test", "Runed") +
+                "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 401047,1\nclick btn_send\nwait 2\nclick btn_back\n" +
+                "click sysPetButton\nwait 2\nclick pageBtnList/runeBtn\nwait 1\ntree " + crit + "\nclick " + crit + "\nwait 1\n" +
+                "click petRuneDetail/list_consumes/#0\nclick petRuneDetail/btn_insert\nwait 1\nclick PopUp/#0/sureButton\nwait 2\ntree " + crit + "\n");
+            MainCity.NoError(output);
+            // Crit 5%, then the rune's 2 (4 on a strike) added; the result window shows it.
+            Assert.Contains("txt_value (GRichTextField) \"+5%\"", output);
+            Assert.Matches("txt_value \\(GRichTextField\\) \"\\+(7|9)%\"", output);
+            Assert.Contains("OpenWinClass:PetRuneResultWindow", output);
+            Assert.True(server.Saw("<- 301 AckDelBagItem"), server.Log);  // the rune is spent
+        }
+
+        [Fact]
+        public void ExchangeGivesUpTwoRestingPetsAndItsItemForTheRowsPrize()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("exchange_test", "Swapper") + "wait 2\n");
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
+            object s = server.Session("Swapper");
+            var pets = (System.Collections.IList)LocalServer.Field(s, "Pets");
+            Assert.True(LocalServer.Until(() => pets.Count == 1), host.Output);
+            LocalServer.Call(s, "GivePet", 3001, 1);
+            LocalServer.Call(s, "GivePet", 3003, 1);
+            LocalServer.Call(s, "ChangeItem", 401031, 1L);
+            // The main city's exchange button; slot 1 takes Sprout, slot 2 refuses the fighting Ripple and takes the third pet.
+            host.Send("click list_activityBtns/btn15\nwait 2\nclick composePetMatList/#0\nwait 1\nclick petList/#0\nwait 1\n" +
+                      "click composePetMatList/#1\nwait 1\nclick petList/#1\nwait 1\ntree HUD\nclick petList/#2\nwait 1\ntree composePetMatList\nclick exchangeBtn\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 401046) == 1), host.Output);
+            Assert.Equal(1, pets.Count);
+            Assert.Equal(0L, LocalServer.Items(s, 401031));
+            string output = host.Finish();
+            MainCity.NoError(output);
+            Assert.Contains("\"A fighting pet cannot be given\"", output);
+        }
     }
 }
