@@ -34,6 +34,7 @@ namespace GameServer
         // Family events (language ids that FamilyWindow formats with the event's params).
         const int EventCreated = 19001, EventJoined = 19002, EventLeft = 19003;
         static readonly List<Family> s_families = new List<Family>();
+        static readonly List<ConfigClanJobVO> s_posts = Platform.Rows<ConfigClanJobVO>("ConfigClanJob", (vo, br) => vo.readFromBytes(br));
         static int s_nextFamily = 100;
 
         /// <summary>The stand-in's family: led by its third player, with its fourth as a member.</summary>
@@ -227,10 +228,12 @@ namespace GameServer
             {
                 lock (s_social)
                 {
-                    // A higher post appoints a lower member; appointing a patriarch hands the post over.
+                    // A higher post appoints a lower member to a post with room left (its amount); appointing a patriarch hands the post over.
                     Role r = FindRole(req.PlayerId);
                     Family f = MyFamily(PostVice);
-                    if (f == null || r?.Family != f || r.FamilyPost <= m_role.FamilyPost || req.ConfigId < m_role.FamilyPost) return;
+                    ConfigClanJobVO post = s_posts.Find(p => p.id == req.ConfigId);
+                    if (f == null || r?.Family != f || r.FamilyPost <= m_role.FamilyPost || req.ConfigId < m_role.FamilyPost || post == null) return;
+                    if (req.ConfigId != PostLeader && f.Members.Count(m => m.FamilyPost == req.ConfigId) >= post.amount) return;
                     if (req.ConfigId == PostLeader) m_role.FamilyPost = PostMember;
                     r.FamilyPost = req.ConfigId;
                     foreach (Role m in f.Members) SendMyFamily(m);

@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 namespace Game.Tests
@@ -45,6 +46,34 @@ namespace Game.Tests
             Assert.Contains("OpenWinClass:FamilyWindow", output);
             Assert.Contains("number (GTextField) \"2\"", output.Substring(output.LastIndexOf("familyList (GList)")));
             Assert.True(server.Saw("-> 3103") && server.Saw("-> 3107"), server.Log);
+        }
+
+        [Fact]
+        public void LeaderAcceptsAnApplicantAndAppointsAPost()
+        {
+            using var server = new LocalServer();
+            using var leader = new HostRun(MainCity.Enter("family_lead", "Chieftain"));
+            Assert.True(leader.WaitFor("OpenWinClass:MainCityNewWindow", 90), leader.Output);
+            object s = server.Session("Chieftain");
+            LocalServer.Call(s, "ChangeAttr", 400401, 100L - LocalServer.Money(s, 400401));
+            leader.Send(Family + string.Format(Create, "Oak Hall"));
+            Assert.True(LocalServer.Until(() => LocalServer.Field(s, "Family") != null), leader.Output);
+            // The applicant picks Oak Hall from the family list and asks with a reason.
+            using var asker = new HostRun(MainCity.Enter("family_ask", "Squire") + Family + "tree familyList\n");
+            Assert.True(asker.WaitFor("\"Oak Hall\"", 90), asker.Output);
+            string row = asker.Output.Split('\n').TakeWhile(l => !l.Contains("\"Oak Hall\"")).Last(l => l.Contains("(UI_familyListItem)")).Trim().Split(' ')[0];
+            asker.Send("click familyList/" + row + "\nclick applyFoJoinButton\nwait 1\ntype excuseText please\nclick sponsorImpeachButton\nwait 2\n");
+            object a = server.Session("Squire");
+            // The leader sees the application and accepts it; then appoints the new member vice patriarch (the second post).
+            leader.Send("click FamilyInforMation/studyButton\nwait 2\ntree applyForList\n");
+            Assert.True(leader.WaitFor("excuseText (GTextField) \"please\""), leader.Output);
+            leader.Send("click ApplicationListView/acceptButton\nwait 2\nclick FamilyInforMation/memberList/#1\nwait 1\nclick appointPostButton\nwait 1\n" +
+                "click postList/#1\nclick confirmButton\nwait 2\ntree FamilyInforMation/memberList\n");
+            Assert.True(leader.WaitFor("post (GTextField) \"Vice Patriarch\""), leader.Output);
+            Assert.Equal(2, LocalServer.Field(a, "FamilyPost"));
+            Assert.Same(LocalServer.Field(s, "Family"), LocalServer.Field(a, "Family"));
+            MainCity.NoError(asker.Finish());
+            MainCity.NoError(leader.Finish());
         }
     }
 }
