@@ -129,6 +129,9 @@ public partial class FamilyWindow : UIBaseViewMode
         configClanActivitiesVOList = ConfigClanActivitiesMgr.Ins.getConfigClanActivitiesVOList();
         window.m_activityList.itemRenderer = ActivityListRenderer;
         window.m_activityList.numItems = configClanActivitiesVOList.Count;
+        configClanWelfareList = ConfigClanWelfareMgr.Ins.getClanWelfareList();
+        window.m_welfareList.itemRenderer = WelfareListRenderer;
+        window.m_welfareList.numItems = configClanWelfareList.Count;
 
         familyGuardView = new FamilyGuardView();
         familyGuardView.Init(window, this);
@@ -249,7 +252,7 @@ public partial class FamilyWindow : UIBaseViewMode
             cell.m_WelfareAndActivity.selectedIndex = index;
             cell.m_studyButton.title = FGUIUtils.FormatStringByLangID(data.btnNomalTitle);
 
-            if (data.id == 116000)
+            if (data.id == 11600)
             {
                 int status = FamilyMoedl.Ins.status;
                 if (status != -1)

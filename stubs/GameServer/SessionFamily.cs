@@ -25,6 +25,8 @@ namespace GameServer
         public readonly Dictionary<int, int> Funds = new Dictionary<int, int>();
         public readonly List<PBFamilyEvent> Events = new List<PBFamilyEvent>();
         public readonly HashSet<int> CheckedIn = new HashSet<int>();
+        /// <summary>ConfigFamilyShop id -> what is left of its limitTotal (-1: no limit).</summary>
+        public readonly Dictionary<int, int> Stock = new Dictionary<int, int>();
     }
 
     public partial class GameSession
@@ -35,6 +37,7 @@ namespace GameServer
         const int EventCreated = 19001, EventJoined = 19002, EventLeft = 19003;
         static readonly List<Family> s_families = new List<Family>();
         static readonly List<ConfigClanJobVO> s_posts = Platform.Rows<ConfigClanJobVO>("ConfigClanJob", (vo, br) => vo.readFromBytes(br));
+        static readonly List<ConfigFamilyShopVO> s_shop = Platform.Rows<ConfigFamilyShopVO>("ConfigFamilyShop", (vo, br) => vo.readFromBytes(br));
         static int s_nextFamily = 100;
 
         /// <summary>The stand-in's family: led by its third player, with its fourth as a member.</summary>
@@ -117,6 +120,15 @@ namespace GameServer
             };
             foreach (var kv in f.Funds) s.Attributes.Add(new KeyValueMap { AttrKey = kv.Key, AttrValue = kv.Value });
             return s;
+        }
+
+        /// <summary>The family shop's shown rows with their stock (AckFamilyShopItemList, 3122).</summary>
+        void SendFamilyShop(Family f)
+        {
+            var ack = new AckFamilyShopItemList();
+            foreach (ConfigFamilyShopVO row in s_shop.Where(x => x.isShow == 1))
+                ack.ShopItemList.Add(new PBFamilyShopItem { ConfigId = row.id, Stock = f.Stock.TryGetValue(row.id, out int left) ? left : row.limitTotal });
+            m_send(3122, ack);
         }
 
         static void SendMyFamily(Role r)
@@ -261,14 +273,33 @@ namespace GameServer
                 {
                     Family f = m_role.Family;
                     if (f == null) return;
-                    // One check-in a role: funds and the role's devotion grow.
+                    // One check-in a role: funds, the role's devotion and its contribution (the shop's money) grow.
                     if (f.CheckedIn.Add(m_role.Id))
                     {
                         f.Funds[ConfigDefinitionVO.clanMoney] += 10;
                         m_role.FamilyDevote += 10;
+                        ChangeAttr(ConfigDefinitionVO.clanReputation, 10);
                     }
                     m_send(3120, new AckFamilyCheckIn { Status = 1 });
                     SendMyFamily(m_role);
+                }
+            });
+            On<ReqFamilyShopItemList>(3123, req => { lock (s_social) if (m_role.Family is Family f) SendFamilyShop(f); });
+            On<ReqBuyFamilyShopItem>(3121, req =>
+            {
+                lock (s_social)
+                {
+                    // Bought within the family's stock and the role's level, paid in the row's money or item.
+                    Family f = m_role.Family;
+                    ConfigFamilyShopVO row = s_shop.Find(x => x.id == req.ConfigId && x.isShow == 1);
+                    if (f == null || row == null || req.Count < 1 || m_role.Level < row.limitLevel) return;
+                    int stock = f.Stock.TryGetValue(row.id, out int left) ? left : row.limitTotal;
+                    if (stock != -1 && stock < req.Count) return;
+                    long cost = (long)row.cost * req.Count;
+                    if (!ChangeItem(row.type, -cost)) return;
+                    ChangeItem(row.itemId, req.Count);
+                    if (stock != -1) f.Stock[row.id] = stock - req.Count;
+                    SendFamilyShop(f);
                 }
             });
             m_onEnter.Add(() => { lock (s_social) if (m_role.Family != null) SendFamilyId(m_role); });

@@ -75,5 +75,27 @@ namespace Game.Tests
             MainCity.NoError(asker.Finish());
             MainCity.NoError(leader.Finish());
         }
+
+        [Fact]
+        public void CheckInPaysForTheFamilyShop()
+        {
+            using var server = new LocalServer();
+            // In the stand-in's family (it takes the applicant at once) the welfare list opens the shop; its first row costs 5 contribution (400511).
+            using var host = new HostRun(MainCity.Enter("family_shop", "Bargainer") + Family + "click familyList/#0\nclick applyFoJoinButton\nwait 1\n" +
+                "click sponsorImpeachButton\nwait 2\nclick welfareList/#1/studyButton\nwait 2\ntree Middle\n");
+            Assert.True(host.WaitFor("(UI_FamilyMallWindow)", 90), host.Output);
+            object s = server.Session("Bargainer");
+            // Without contribution the purchase is refused; the check-in gives 10, and then one is bought.
+            string buy = "click Middle/{0}/studyButton\nwait 1\n";
+            host.Send(string.Format(buy, Index(host.Output, "UI_FamilyMallWindow")) + "click welfareList/#0/studyButton\nwait 1\ntree Middle\n");
+            Assert.True(host.WaitFor("studyButton (GButton) \"Checked in\""), host.Output);
+            host.Send(string.Format(buy, Index(host.Output, "UI_FamilyMallWindow")));
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 100001) == 1 && LocalServer.Money(s, 400511) == 5), host.Output);
+            MainCity.NoError(host.Finish());
+            Assert.Equal(1L, LocalServer.Items(s, 100001));
+        }
+
+        /// <summary>The "#n" of the last tree line that shows a window of this class.</summary>
+        static string Index(string output, string cls) => output.Split('\n').Last(l => l.Contains("(" + cls + ")")).Trim().Split(' ')[0];
     }
 }
