@@ -101,6 +101,36 @@ namespace Game.Tests
             MainCity.NoError(host.Finish());
         }
 
+        [Fact]
+        public void LeaderRefusesThenAcceptsAnApplication()
+        {
+            using var server = new LocalServer();
+            using var leader = new HostRun(MainCity.Enter("team_lead", "Captain") + "click cnt_task/btn_team\nwait 1\nclick cnt_task/btn_create_team\nwait 1\n");
+            Assert.True(leader.WaitFor("OpenWinClass:MainCityNewWindow", 90), leader.Output);
+            object l = server.Session("Captain");
+            Assert.True(LocalServer.Until(() => LocalServer.Field(l, "Team") != null), leader.Output);
+            object team = LocalServer.Field(l, "Team");
+            var applies = (System.Collections.IList)team.GetType().GetField("Applies").GetValue(team);
+            // The applicant finds Captain's team on River Town (the list's second map) and applies.
+            using var asker = new HostRun(MainCity.Enter("team_ask", "Recruit") + "click cnt_task/btn_team\nwait 1\nclick cnt_task/btn_join_team\nwait 2\n" +
+                "click list_btn_levels/#1\nwait 2\ntree list_team_item\n");
+            Assert.True(asker.WaitFor("txt_name (GTextField) \"Captain\"", 90), asker.Output);
+            string row = asker.Output.Split('\n').TakeWhile(x => !x.Contains("\"Captain\"")).Last(x => x.Contains("(UI_ComitemTeamInfo)")).Trim().Split(' ')[0];
+            string apply = "click list_team_item/" + row + "/btn_apply\nwait 2\n";
+            asker.Send(apply);
+            Assert.True(LocalServer.Until(() => applies.Count == 1), asker.Output);
+            // The leader's team window shows it: refused with the list cleared, then, asked again, accepted.
+            leader.Send("click cnt_task/btn_team\nwait 2\nclick btn_clear_list\nwait 1\n");
+            Assert.True(LocalServer.Until(() => applies.Count == 0), leader.Output);
+            asker.Send(apply);
+            Assert.True(LocalServer.Until(() => applies.Count == 1), asker.Output);
+            leader.Send("wait 1\nclick cnt_list_apply/list_member/#0\nclick btn_accept\nwait 2\n");
+            object a = server.Session("Recruit");
+            Assert.True(LocalServer.Until(() => LocalServer.Field(a, "Team") == team), leader.Output);
+            MainCity.NoError(asker.Finish());
+            MainCity.NoError(leader.Finish());
+        }
+
         static object Name(object role) => role.GetType().GetField("Name").GetValue(role);
 
         static int Members(object session)
