@@ -12,6 +12,15 @@ namespace GameServer
         public Family Family;
         public int FamilyPost, FamilyDevote;
         public long FamilyJoinTime;
+        /// <summary>The role's family guardians: part id (ConfigFamilyGuardianPart) -> its level and stages.</summary>
+        public readonly Dictionary<int, GuardPart> Guard = new Dictionary<int, GuardPart>();
+    }
+
+    /// <summary>One guardian part: its level (1..3) and, by attribute, one stage a level (index level - 1).</summary>
+    public class GuardPart
+    {
+        public int Level = 1;
+        public readonly Dictionary<int, PBFamilyGuardianMysteryStage[]> Stages = new Dictionary<int, PBFamilyGuardianMysteryStage[]>();
     }
 
     public class Family
@@ -38,6 +47,9 @@ namespace GameServer
         static readonly List<Family> s_families = new List<Family>();
         static readonly List<ConfigClanJobVO> s_posts = Platform.Rows<ConfigClanJobVO>("ConfigClanJob", (vo, br) => vo.readFromBytes(br));
         static readonly List<ConfigFamilyShopVO> s_shop = Platform.Rows<ConfigFamilyShopVO>("ConfigFamilyShop", (vo, br) => vo.readFromBytes(br));
+        static readonly List<ConfigFamilyGuardianPartVO> s_guardParts = Platform.Rows<ConfigFamilyGuardianPartVO>("ConfigFamilyGuardianPart", (vo, br) => vo.readFromBytes(br));
+        static readonly List<ConfigFamilyGuardianAttributeVO> s_guardAttrs = Platform.Rows<ConfigFamilyGuardianAttributeVO>("ConfigFamilyGuardianAttribute", (vo, br) => vo.readFromBytes(br));
+        static readonly Random s_guardRandom = new Random();
         static int s_nextFamily = 100;
 
         /// <summary>The stand-in's family: led by its third player, with its fourth as a member.</summary>
@@ -129,6 +141,49 @@ namespace GameServer
             foreach (ConfigFamilyShopVO row in s_shop.Where(x => x.isShow == 1))
                 ack.ShopItemList.Add(new PBFamilyShopItem { ConfigId = row.id, Stock = f.Stock.TryGetValue(row.id, out int left) ? left : row.limitTotal });
             m_send(3122, ack);
+        }
+
+        /// <summary>The role's guardian part, made at level 1 with an empty stage a level for each attribute of its rows.</summary>
+        GuardPart Guard(int partId)
+        {
+            if (!m_role.Guard.TryGetValue(partId, out GuardPart g))
+            {
+                m_role.Guard[partId] = g = new GuardPart();
+                foreach (int attr in s_guardAttrs.Where(a => a.partId == partId).Select(a => a.AttrType).Distinct())
+                    g.Stages[attr] = Enumerable.Range(1, 3).Select(lv => new PBFamilyGuardianMysteryStage
+                        { Level = lv, PerfectCount = 1, CurrPerfectValue = GuardRow(partId, lv, attr)?.AttrMax ?? 0 }).ToArray();
+            }
+            return g;
+        }
+
+        static ConfigFamilyGuardianAttributeVO GuardRow(int partId, int level, int attr)
+        {
+            return s_guardAttrs.Find(a => a.partId == partId && a.Level == level && a.AttrType == attr);
+        }
+
+        PBFamilyGuardianComponent GuardComponent(int partId)
+        {
+            GuardPart g = Guard(partId);
+            var c = new PBFamilyGuardianComponent { ConfigId = partId, Level = g.Level };
+            foreach (var kv in g.Stages)
+            {
+                var m = new PBFamilyGuardianMystery { AttrId = kv.Key };
+                m.Stages.AddRange(kv.Value);
+                c.Mysteries.Add(m);
+            }
+            return c;
+        }
+
+        /// <summary>Pays each [item, count] of a cost; nothing is taken when one is short.</summary>
+        bool PayAll(IEnumerable<List<int>> cost)
+        {
+            var paid = new List<List<int>>();
+            foreach (List<int> c in cost)
+            {
+                if (!ChangeItem(c[0], -c[1])) { foreach (List<int> back in paid) ChangeItem(back[0], back[1]); return false; }
+                paid.Add(c);
+            }
+            return true;
         }
 
         static void SendMyFamily(Role r)
@@ -300,6 +355,63 @@ namespace GameServer
                     ChangeItem(row.itemId, req.Count);
                     if (stock != -1) f.Stock[row.id] = stock - req.Count;
                     SendFamilyShop(f);
+                }
+            });
+            // Guardians: meditating fills a stage of the part's level (Cultures times, a RandomDropRank amount, or AttrMax / Cultures
+            // for the dearer perfect meditation), completing fills its rest once, and a part whose stages are all meditated breaks through
+            // for its unlock cost.
+            On<ReqFamilyGuardianPanel>(4501, req =>
+            {
+                var ack = new AckFamilyGuardianPanel();
+                lock (s_social) if (m_role.Family != null) foreach (ConfigFamilyGuardianPartVO p in s_guardParts) ack.Components.Add(GuardComponent(p.id));
+                m_send(4502, ack);
+            });
+            On<ReqFamilyGuardianMeditate>(4503, req =>
+            {
+                lock (s_social)
+                {
+                    if (m_role.Family == null || !s_guardParts.Any(p => p.id == req.ConfigId && p.open == 1)) return;
+                    GuardPart g = Guard(req.ConfigId);
+                    ConfigFamilyGuardianAttributeVO row = GuardRow(req.ConfigId, g.Level, req.AttrId);
+                    if (row == null || row.consume.Count < 2) return;
+                    PBFamilyGuardianMysteryStage st = g.Stages[req.AttrId][g.Level - 1];
+                    if (st.MysteryCount >= row.Cultures || !PayAll(new[] { row.consume[req.Perfect ? 1 : 0] })) return;
+                    if (s_guardRandom.Next(10000) < row.successRate)
+                    {
+                        int add = req.Perfect ? row.AttrMax / row.Cultures : s_guardRandom.Next(row.RandomDropRank[0][0], row.RandomDropRank[0][1] + 1);
+                        st.TotalValue = Math.Min(row.AttrMax, st.TotalValue + add);
+                        st.MysteryCount++;
+                        st.CurrPerfectValue = row.AttrMax - st.TotalValue;
+                    }
+                    m_send(4504, new AckFamilyGuardianMeditate { Component = GuardComponent(req.ConfigId) });
+                }
+            });
+            On<ReqFamilyGuardianPerfect>(4505, req =>
+            {
+                lock (s_social)
+                {
+                    if (m_role.Family == null || !m_role.Guard.TryGetValue(req.ConfigId, out GuardPart g) || !g.Stages.TryGetValue(req.AttrId, out var stages)) return;
+                    ConfigFamilyGuardianAttributeVO row = GuardRow(req.ConfigId, req.Level, req.AttrId);
+                    if (row == null || req.Level > g.Level) return;
+                    PBFamilyGuardianMysteryStage st = stages[req.Level - 1];
+                    if (st.MysteryCount < row.Cultures || st.AlreadyPerfectCount >= st.PerfectCount || st.TotalValue >= row.AttrMax || !PayAll(row.upConsume)) return;
+                    st.TotalValue = row.AttrMax;
+                    st.AlreadyPerfectCount++;
+                    st.CurrPerfectValue = 0;
+                    m_send(4506, new AckFamilyGuardianPerfect { Component = GuardComponent(req.ConfigId) });
+                }
+            });
+            On<ReqFamilyGuardianBreakthrough>(4507, req =>
+            {
+                lock (s_social)
+                {
+                    if (m_role.Family == null || !m_role.Guard.TryGetValue(req.ConfigId, out GuardPart g) || g.Level >= 3) return;
+                    int need = s_guardAttrs.Where(a => a.partId == req.ConfigId && a.Level == g.Level).Sum(a => a.Cultures);
+                    // Paid with the part's unlock cost of the next level (UnlockConditions1 for level 2, else 2).
+                    ConfigFamilyGuardianPartVO part = s_guardParts.Find(p => p.id == req.ConfigId);
+                    if (g.Stages.Values.Sum(st => st[g.Level - 1].MysteryCount) < need || !PayAll(g.Level == 1 ? part.UnlockConditions1 : part.UnlockConditions2)) return;
+                    g.Level++;
+                    m_send(4508, new AckFamilyGuardianBreakthrough { Component = GuardComponent(req.ConfigId) });
                 }
             });
             m_onEnter.Add(() => { lock (s_social) if (m_role.Family != null) SendFamilyId(m_role); });
