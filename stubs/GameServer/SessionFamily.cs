@@ -12,6 +12,15 @@ namespace GameServer
         public Family Family;
         public int FamilyPost, FamilyDevote;
         public long FamilyJoinTime;
+        /// <summary>The role's family guardians: part id (ConfigFamilyGuardianPart) -> its level and stages.</summary>
+        public readonly Dictionary<int, GuardPart> Guard = new Dictionary<int, GuardPart>();
+    }
+
+    /// <summary>One guardian part: its level (1..3) and, by attribute, one stage a level (index level - 1).</summary>
+    public class GuardPart
+    {
+        public int Level = 1;
+        public readonly Dictionary<int, PBFamilyGuardianMysteryStage[]> Stages = new Dictionary<int, PBFamilyGuardianMysteryStage[]>();
     }
 
     public class Family
@@ -25,6 +34,8 @@ namespace GameServer
         public readonly Dictionary<int, int> Funds = new Dictionary<int, int>();
         public readonly List<PBFamilyEvent> Events = new List<PBFamilyEvent>();
         public readonly HashSet<int> CheckedIn = new HashSet<int>();
+        /// <summary>ConfigFamilyShop id -> what is left of its limitTotal (-1: no limit).</summary>
+        public readonly Dictionary<int, int> Stock = new Dictionary<int, int>();
     }
 
     public partial class GameSession
@@ -34,6 +45,11 @@ namespace GameServer
         // Family events (language ids that FamilyWindow formats with the event's params).
         const int EventCreated = 19001, EventJoined = 19002, EventLeft = 19003;
         static readonly List<Family> s_families = new List<Family>();
+        static readonly List<ConfigClanJobVO> s_posts = Platform.Rows<ConfigClanJobVO>("ConfigClanJob", (vo, br) => vo.readFromBytes(br));
+        static readonly List<ConfigFamilyShopVO> s_shop = Platform.Rows<ConfigFamilyShopVO>("ConfigFamilyShop", (vo, br) => vo.readFromBytes(br));
+        static readonly List<ConfigFamilyGuardianPartVO> s_guardParts = Platform.Rows<ConfigFamilyGuardianPartVO>("ConfigFamilyGuardianPart", (vo, br) => vo.readFromBytes(br));
+        static readonly List<ConfigFamilyGuardianAttributeVO> s_guardAttrs = Platform.Rows<ConfigFamilyGuardianAttributeVO>("ConfigFamilyGuardianAttribute", (vo, br) => vo.readFromBytes(br));
+        static readonly Random s_guardRandom = new Random();
         static int s_nextFamily = 100;
 
         /// <summary>The stand-in's family: led by its third player, with its fourth as a member.</summary>
@@ -116,6 +132,58 @@ namespace GameServer
             };
             foreach (var kv in f.Funds) s.Attributes.Add(new KeyValueMap { AttrKey = kv.Key, AttrValue = kv.Value });
             return s;
+        }
+
+        /// <summary>The family shop's shown rows with their stock (AckFamilyShopItemList, 3122).</summary>
+        void SendFamilyShop(Family f)
+        {
+            var ack = new AckFamilyShopItemList();
+            foreach (ConfigFamilyShopVO row in s_shop.Where(x => x.isShow == 1))
+                ack.ShopItemList.Add(new PBFamilyShopItem { ConfigId = row.id, Stock = f.Stock.TryGetValue(row.id, out int left) ? left : row.limitTotal });
+            m_send(3122, ack);
+        }
+
+        /// <summary>The role's guardian part, made at level 1 with an empty stage a level for each attribute of its rows.</summary>
+        GuardPart Guard(int partId)
+        {
+            if (!m_role.Guard.TryGetValue(partId, out GuardPart g))
+            {
+                m_role.Guard[partId] = g = new GuardPart();
+                foreach (int attr in s_guardAttrs.Where(a => a.partId == partId).Select(a => a.AttrType).Distinct())
+                    g.Stages[attr] = Enumerable.Range(1, 3).Select(lv => new PBFamilyGuardianMysteryStage
+                        { Level = lv, PerfectCount = 1, CurrPerfectValue = GuardRow(partId, lv, attr)?.AttrMax ?? 0 }).ToArray();
+            }
+            return g;
+        }
+
+        static ConfigFamilyGuardianAttributeVO GuardRow(int partId, int level, int attr)
+        {
+            return s_guardAttrs.Find(a => a.partId == partId && a.Level == level && a.AttrType == attr);
+        }
+
+        PBFamilyGuardianComponent GuardComponent(int partId)
+        {
+            GuardPart g = Guard(partId);
+            var c = new PBFamilyGuardianComponent { ConfigId = partId, Level = g.Level };
+            foreach (var kv in g.Stages)
+            {
+                var m = new PBFamilyGuardianMystery { AttrId = kv.Key };
+                m.Stages.AddRange(kv.Value);
+                c.Mysteries.Add(m);
+            }
+            return c;
+        }
+
+        /// <summary>Pays each [item, count] of a cost; nothing is taken when one is short.</summary>
+        bool PayAll(IEnumerable<List<int>> cost)
+        {
+            var paid = new List<List<int>>();
+            foreach (List<int> c in cost)
+            {
+                if (!ChangeItem(c[0], -c[1])) { foreach (List<int> back in paid) ChangeItem(back[0], back[1]); return false; }
+                paid.Add(c);
+            }
+            return true;
         }
 
         static void SendMyFamily(Role r)
@@ -227,10 +295,12 @@ namespace GameServer
             {
                 lock (s_social)
                 {
-                    // A higher post appoints a lower member; appointing a patriarch hands the post over.
+                    // A higher post appoints a lower member to a post with room left (its amount); appointing a patriarch hands the post over.
                     Role r = FindRole(req.PlayerId);
                     Family f = MyFamily(PostVice);
-                    if (f == null || r?.Family != f || r.FamilyPost <= m_role.FamilyPost || req.ConfigId < m_role.FamilyPost) return;
+                    ConfigClanJobVO post = s_posts.Find(p => p.id == req.ConfigId);
+                    if (f == null || r?.Family != f || r.FamilyPost <= m_role.FamilyPost || req.ConfigId < m_role.FamilyPost || post == null) return;
+                    if (req.ConfigId != PostLeader && f.Members.Count(m => m.FamilyPost == req.ConfigId) >= post.amount) return;
                     if (req.ConfigId == PostLeader) m_role.FamilyPost = PostMember;
                     r.FamilyPost = req.ConfigId;
                     foreach (Role m in f.Members) SendMyFamily(m);
@@ -258,14 +328,90 @@ namespace GameServer
                 {
                     Family f = m_role.Family;
                     if (f == null) return;
-                    // One check-in a role: funds and the role's devotion grow.
+                    // One check-in a role: funds, the role's devotion and its contribution (the shop's money) grow.
                     if (f.CheckedIn.Add(m_role.Id))
                     {
                         f.Funds[ConfigDefinitionVO.clanMoney] += 10;
                         m_role.FamilyDevote += 10;
+                        ChangeAttr(ConfigDefinitionVO.clanReputation, 10);
                     }
                     m_send(3120, new AckFamilyCheckIn { Status = 1 });
                     SendMyFamily(m_role);
+                }
+            });
+            On<ReqFamilyShopItemList>(3123, req => { lock (s_social) if (m_role.Family is Family f) SendFamilyShop(f); });
+            On<ReqBuyFamilyShopItem>(3121, req =>
+            {
+                lock (s_social)
+                {
+                    // Bought within the family's stock and the role's level, paid in the row's money or item.
+                    Family f = m_role.Family;
+                    ConfigFamilyShopVO row = s_shop.Find(x => x.id == req.ConfigId && x.isShow == 1);
+                    if (f == null || row == null || req.Count < 1 || m_role.Level < row.limitLevel) return;
+                    int stock = f.Stock.TryGetValue(row.id, out int left) ? left : row.limitTotal;
+                    if (stock != -1 && stock < req.Count) return;
+                    long cost = (long)row.cost * req.Count;
+                    if (!ChangeItem(row.type, -cost)) return;
+                    ChangeItem(row.itemId, req.Count);
+                    if (stock != -1) f.Stock[row.id] = stock - req.Count;
+                    SendFamilyShop(f);
+                }
+            });
+            // Guardians: meditating fills a stage of the part's level (Cultures times, a RandomDropRank amount, or AttrMax / Cultures
+            // for the dearer perfect meditation), completing fills its rest once, and a part whose stages are all meditated breaks through
+            // for its unlock cost.
+            On<ReqFamilyGuardianPanel>(4501, req =>
+            {
+                var ack = new AckFamilyGuardianPanel();
+                lock (s_social) if (m_role.Family != null) foreach (ConfigFamilyGuardianPartVO p in s_guardParts) ack.Components.Add(GuardComponent(p.id));
+                m_send(4502, ack);
+            });
+            On<ReqFamilyGuardianMeditate>(4503, req =>
+            {
+                lock (s_social)
+                {
+                    if (m_role.Family == null || !s_guardParts.Any(p => p.id == req.ConfigId && p.open == 1)) return;
+                    GuardPart g = Guard(req.ConfigId);
+                    ConfigFamilyGuardianAttributeVO row = GuardRow(req.ConfigId, g.Level, req.AttrId);
+                    if (row == null || row.consume.Count < 2) return;
+                    PBFamilyGuardianMysteryStage st = g.Stages[req.AttrId][g.Level - 1];
+                    if (st.MysteryCount >= row.Cultures || !PayAll(new[] { row.consume[req.Perfect ? 1 : 0] })) return;
+                    if (s_guardRandom.Next(10000) < row.successRate)
+                    {
+                        int add = req.Perfect ? row.AttrMax / row.Cultures : s_guardRandom.Next(row.RandomDropRank[0][0], row.RandomDropRank[0][1] + 1);
+                        st.TotalValue = Math.Min(row.AttrMax, st.TotalValue + add);
+                        st.MysteryCount++;
+                        st.CurrPerfectValue = row.AttrMax - st.TotalValue;
+                    }
+                    m_send(4504, new AckFamilyGuardianMeditate { Component = GuardComponent(req.ConfigId) });
+                }
+            });
+            On<ReqFamilyGuardianPerfect>(4505, req =>
+            {
+                lock (s_social)
+                {
+                    if (m_role.Family == null || !m_role.Guard.TryGetValue(req.ConfigId, out GuardPart g) || !g.Stages.TryGetValue(req.AttrId, out var stages)) return;
+                    ConfigFamilyGuardianAttributeVO row = GuardRow(req.ConfigId, req.Level, req.AttrId);
+                    if (row == null || req.Level > g.Level) return;
+                    PBFamilyGuardianMysteryStage st = stages[req.Level - 1];
+                    if (st.MysteryCount < row.Cultures || st.AlreadyPerfectCount >= st.PerfectCount || st.TotalValue >= row.AttrMax || !PayAll(row.upConsume)) return;
+                    st.TotalValue = row.AttrMax;
+                    st.AlreadyPerfectCount++;
+                    st.CurrPerfectValue = 0;
+                    m_send(4506, new AckFamilyGuardianPerfect { Component = GuardComponent(req.ConfigId) });
+                }
+            });
+            On<ReqFamilyGuardianBreakthrough>(4507, req =>
+            {
+                lock (s_social)
+                {
+                    if (m_role.Family == null || !m_role.Guard.TryGetValue(req.ConfigId, out GuardPart g) || g.Level >= 3) return;
+                    int need = s_guardAttrs.Where(a => a.partId == req.ConfigId && a.Level == g.Level).Sum(a => a.Cultures);
+                    // Paid with the part's unlock cost of the next level (UnlockConditions1 for level 2, else 2).
+                    ConfigFamilyGuardianPartVO part = s_guardParts.Find(p => p.id == req.ConfigId);
+                    if (g.Stages.Values.Sum(st => st[g.Level - 1].MysteryCount) < need || !PayAll(g.Level == 1 ? part.UnlockConditions1 : part.UnlockConditions2)) return;
+                    g.Level++;
+                    m_send(4508, new AckFamilyGuardianBreakthrough { Component = GuardComponent(req.ConfigId) });
                 }
             });
             m_onEnter.Add(() => { lock (s_social) if (m_role.Family != null) SendFamilyId(m_role); });
