@@ -12,6 +12,19 @@ namespace GameServer
     {
         /// <summary>Shop type -> shop row id -> count bought.</summary>
         public readonly Dictionary<int, Dictionary<int, int>> Bought = new Dictionary<int, Dictionary<int, int>>();
+        /// <summary>Rebirths done (the trade house sells only for ExchangeRoleLevelRequirements: rebirths, level).</summary>
+        public int Transmigration;
+        /// <summary>The role's stall: its name, open or not (AckMyStallInfo's status 1 or 0), where and until when.</summary>
+        public string StallName;
+        public int StallStatus, StallX, StallY, StallEnd;
+    }
+
+    /// <summary>A trade between two roles: what each offers (bag uid -> count), its confirm and its final yes.</summary>
+    public class Trade
+    {
+        public Role[] Sides = new Role[2];
+        public Dictionary<int, int>[] Offers = { new Dictionary<int, int>(), new Dictionary<int, int>() };
+        public bool[] Confirm = new bool[2], Done = new bool[2];
     }
 
     /// <summary>One row of a shop table, as the server sells it.</summary>
@@ -61,6 +74,197 @@ namespace GameServer
             On<ReqTradeHouseBuy>(5413, req => TradeBuy(req.UniqueId, req.Count));
             On<ReqTradeHouseOffshelf>(5407, req => TradeOffshelf(req.UniqueId));
             On<ReqTradeHouseRecord>(5421, req => m_send(5422, TradeRecords()));
+            // Trades between two roles online: asked, agreed, offers put and taken back, confirmed by both, then done by both.
+            On<ReqTradeLaunch>(3402, req =>
+            {
+                Role target = Accounts.Roles.Values.FirstOrDefault(r => r.Id == req.TargetId);
+                if (m_role == null || target == null || target == m_role || SessionOf(target) == null) return;
+                lock (s_trades) s_tradeAsks[target.Id] = m_role.Id;
+                SendTo(target, 3403, new AckTradeLauncher { Launcher = m_role.Id, LauncherName = m_role.Name });
+            });
+            On<ReqTradeAgree>(3404, req =>
+            {
+                Role launcher = Accounts.Roles.Values.FirstOrDefault(r => r.Id == req.Launcher);
+                Trade t;
+                lock (s_trades)
+                {
+                    if (m_role == null || launcher == null || SessionOf(launcher) == null || !s_tradeAsks.TryGetValue(m_role.Id, out int asker) || asker != launcher.Id
+                        || TradeOf(m_role) != null || TradeOf(launcher) != null)
+                        return;
+                    s_tradeAsks.Remove(m_role.Id);
+                    s_trades.Add(t = new Trade { Sides = new[] { launcher, m_role } });
+                }
+                SendTrade(t);
+            });
+            On<ReqTradeOnshelf>(3405, req => ChangeOffer(req.Items));
+            On<ReqTradeOffshelf>(3408, req => ChangeOffer(new[] { new KeyValueMap { AttrKey = req.GoodId, AttrValue = 0 } }));
+            On<ReqTradeOp>(3406, req => TradeOp(req.Op));
+            // Stalls: a role's stall stands on its map, where the roles on that map see it; it sells the role's trade-house goods.
+            On<ReqMyStallInfo>(2310, req => m_send(2301, new AckMyStallInfo { StallInfo = StallDetail(m_role) }));
+            On<ReqOtherStallInfo>(2307, req =>
+            {
+                Role owner = Accounts.Roles.Values.FirstOrDefault(r => r.Id == req.RoleId);
+                if (owner != null) m_send(2308, new AckOtherStallInfo { StallInfo = StallDetail(owner) });
+            });
+            On<ReqOutStall>(2305, req => OutStall(req));
+            // A role that loads a map sees the stalls open there, after what the world sends.
+            if (m_handlers.TryGetValue(909, out Action<byte[]> loaded))
+                m_handlers[909] = body =>
+                {
+                    loaded(body);
+                    var info = new AckMapInfo();
+                    foreach (Role r in Accounts.Roles.Values)
+                        if (r.StallStatus == 1 && r.MapId == m_role.MapId) info.StallObjs.Add(StallThing(r));
+                    if (info.StallObjs.Count > 0) m_send(900, info);
+                };
+            On<ReqPackupStall>(2306, req =>
+            {
+                if (m_role == null || m_role.StallStatus == 0) return;
+                m_role.StallStatus = 0;
+                var gone = new AckMapInfo();
+                gone.RemoveStallObjs.Add(StallThingId(m_role));
+                ToMap(m_role.MapId, gone);
+                m_send(2301, new AckMyStallInfo { StallInfo = StallDetail(m_role) });
+            });
+        }
+
+        static readonly List<Trade> s_trades = new List<Trade>();
+        /// <summary>Who asked each role to trade (asked role id -> asking role id).</summary>
+        static readonly Dictionary<int, int> s_tradeAsks = new Dictionary<int, int>();
+
+        static Trade TradeOf(Role r) => s_trades.FirstOrDefault(t => t.Sides[0] == r || t.Sides[1] == r);
+
+        /// <summary>Each side sees its own offer as MyInfo and the other's as TargetInfo.</summary>
+        static void SendTrade(Trade t)
+        {
+            for (int i = 0; i < 2; i++)
+                SendTo(t.Sides[i], 3401, new AckTradeInfo { MyInfo = TradeInfo(t, i), TargetInfo = TradeInfo(t, 1 - i) });
+        }
+
+        static PBTradeInfo TradeInfo(Trade t, int side)
+        {
+            Role r = t.Sides[side];
+            var info = new PBTradeInfo { PlayerId = r.Id, Name = r.Name, Confirm = t.Confirm[side] };
+            foreach (var kv in t.Offers[side])
+                if (r.Bag.TryGetValue(kv.Key, out BagEntry e))
+                    info.Items.Add(new PBTradeGoodInfo { Id = e.Uid, ConfigId = e.ConfigId, Type = 0, Count = kv.Value, ItemInfo = new PropItemInfo { Id = e.Uid, ConfigId = e.ConfigId, Count = kv.Value, Bind = e.Bind } });
+            return info;
+        }
+
+        /// <summary>Puts stacks of the bag on offer (count > 0, at most the stack) or takes them back (count 0); the confirms start over.</summary>
+        void ChangeOffer(IEnumerable<KeyValueMap> items)
+        {
+            Trade t;
+            lock (s_trades)
+            {
+                t = TradeOf(m_role);
+                if (t == null) return;
+                int side = t.Sides[0] == m_role ? 0 : 1;
+                foreach (KeyValueMap kv in items)
+                {
+                    if (kv.AttrValue <= 0) t.Offers[side].Remove(kv.AttrKey);
+                    else if (m_role.Bag.TryGetValue(kv.AttrKey, out BagEntry e) && e.Bind == 0 && kv.AttrValue <= e.Count) t.Offers[side][kv.AttrKey] = kv.AttrValue;
+                }
+                t.Confirm[0] = t.Confirm[1] = t.Done[0] = t.Done[1] = false;
+            }
+            SendTrade(t);
+        }
+
+        /// <summary>Cancel closes the trade for both; confirm and its undo; the trade is done once both confirmed sides said so.</summary>
+        void TradeOp(int op)
+        {
+            Trade t;
+            bool close = false;
+            lock (s_trades)
+            {
+                t = TradeOf(m_role);
+                if (t == null) return;
+                int side = t.Sides[0] == m_role ? 0 : 1;
+                if (op == (int)ETradeOpType.Cancel) close = true;
+                else if (op == (int)ETradeOpType.Confirm || op == (int)ETradeOpType.CancelConfirm)
+                {
+                    t.Confirm[side] = op == (int)ETradeOpType.Confirm;
+                    t.Done[0] = t.Done[1] = false;
+                }
+                else if (op == (int)ETradeOpType.TradeApply && t.Confirm[0] && t.Confirm[1])
+                {
+                    t.Done[side] = true;
+                    if (t.Done[0] && t.Done[1]) close = Swap(t);
+                }
+                if (close) s_trades.Remove(t);
+            }
+            if (!close)
+            {
+                SendTrade(t);
+                return;
+            }
+            foreach (Role r in t.Sides) SendTo(r, 3407, new AckTradeClose());
+        }
+
+        /// <summary>Moves each side's offer into the other's bag, as config ids and counts; false when an offer left the bag.</summary>
+        static bool Swap(Trade t)
+        {
+            var given = new List<KeyValuePair<int, int>>[2];
+            for (int i = 0; i < 2; i++)
+            {
+                given[i] = new List<KeyValuePair<int, int>>();
+                foreach (var kv in t.Offers[i])
+                {
+                    if (!t.Sides[i].Bag.TryGetValue(kv.Key, out BagEntry e) || e.Count < kv.Value) return false;
+                    given[i].Add(new KeyValuePair<int, int>(e.ConfigId, kv.Value));
+                }
+            }
+            for (int i = 0; i < 2; i++)
+            {
+                GameSession from = SessionOf(t.Sides[i]), to = SessionOf(t.Sides[1 - i]);
+                foreach (var g in given[i])
+                {
+                    from.ChangeItem(g.Key, -g.Value);
+                    to.ChangeItem(g.Key, g.Value);
+                }
+            }
+            return true;
+        }
+
+        /// <summary>Stalls are things of the map with ids of their own, apart from roles, NPCs and the made-up players.</summary>
+        static int StallThingId(Role r) => 3000000 + r.Id;
+
+        /// <summary>The stall as a thing of the map (a drop of type 2).</summary>
+        static PBStallInfo StallThing(Role r)
+        {
+            return new PBStallInfo { Id = StallThingId(r), RoleId = r.Id, X = r.StallX, Y = r.StallY, StallName = r.StallName ?? r.Name, State = 1, Type = 2 };
+        }
+
+        static PBStallDetailInfo StallDetail(Role r)
+        {
+            return new PBStallDetailInfo
+            {
+                StallName = r.StallName ?? r.Name, RoleId = r.Id, RoleName = r.Name, StallSize = 4, Status = r.StallStatus,
+                RemainTime = r.StallStatus == 0 ? 0 : Math.Max(0, r.StallEnd - (int)Accounts.NowSeconds()),
+            };
+        }
+
+        /// <summary>Sends a map message to every role online on the map.</summary>
+        static void ToMap(int mapId, AckMapInfo info)
+        {
+            foreach (GameSession s in Online.Keys)
+                if (s.m_role != null && s.m_role.MapId == mapId) s.Send(900, info);
+        }
+
+        /// <summary>Opens the role's stall where it stands, on a map whose row allows stalls.</summary>
+        void OutStall(ReqOutStall req)
+        {
+            if (m_role == null || m_role.StallStatus == 1 || s_scenes.Value.Find(v => v.id == m_role.MapId)?.stall != 1)
+                return;
+            if (req.Name != "") m_role.StallName = req.Name;
+            m_role.StallStatus = 1;
+            m_role.StallX = req.X;
+            m_role.StallY = req.Y;
+            m_role.StallEnd = (int)Accounts.NowSeconds() + req.Time;
+            var info = new AckMapInfo();
+            info.StallObjs.Add(StallThing(m_role));
+            ToMap(m_role.MapId, info);
+            m_send(2301, new AckMyStallInfo { StallInfo = StallDetail(m_role) });
         }
 
         /// <summary>The goods of one shop with the counts that the role bought.</summary>
@@ -184,6 +388,8 @@ namespace GameServer
             BagEntry e = m_role == null || req.Goods.Count == 0 ? null : m_role.Bag.Values.FirstOrDefault(b => b.Uid == req.Goods[0].AttrKey);
             ConfigStockExchangeVO vo = e == null ? null : Exchange.Find(v => v.contentOnShelves == e.ConfigId);
             int count = req.Goods.Count == 0 ? 0 : req.Goods[0].AttrValue;
+            if (m_role != null && (m_role.Transmigration < ConfigExchangeGlobalTableVO.ExchangeRoleLevelRequirements[0, 0] || m_role.Level < ConfigExchangeGlobalTableVO.ExchangeRoleLevelRequirements[0, 1]))
+                vo = null;
             if (vo == null || count <= 0 || count > e.Count || req.Prices <= 0 || !ChangeItem(e.ConfigId, -count))
             {
                 m_send(182, new AckTips { TipsId = ErrNoGoods, TipsContent = "" });

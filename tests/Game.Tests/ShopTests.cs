@@ -94,6 +94,41 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void StallSellsTheOwnersGoodsToAnotherRoleOnTheMap()
+        {
+            using var server = new LocalServer();
+            using var buyer = new HostRun(MainCity.Enter("stall_buy", "Passerby") + "wait 2\n");
+            Assert.True(buyer.WaitFor("OpenWinClass:MainCityNewWindow"), buyer.Output);
+            using var seller = new HostRun(MainCity.Enter("stall_sell", "Vendor") + "wait 2\n");
+            Assert.True(seller.WaitFor("OpenWinClass:MainCityNewWindow"), seller.Output);
+            object s = server.Session("Vendor"), b = server.Session("Passerby");
+            // The trade house sells from one rebirth and level 120 (the code's rule): the test raises the seller there.
+            LocalServer.Set(s, "Level", 120);
+            LocalServer.Set(s, "Transmigration", 1);
+            LocalServer.Call(s, "Send", 151, new ProtoVO.AckUpdatePlayerInfo { Playinfo = new ProtoVO.PBPlayerInfo { Level = 120, Transmigration = 1 } });
+            LocalServer.Call(s, "ChangeItem", 160014, 1L - LocalServer.Items(s, 160014));
+            LocalServer.Call(b, "ChangeAttr", 400101, 50L - LocalServer.Money(b, 400101));
+            LocalServer.Call(s, "ChangeAttr", 400101, -LocalServer.Money(s, 400101));
+            // The seller puts its herb on sale at the lowest price (10) through the sell tab's notice, then opens its stall.
+            seller.Send("click list_leftBtns/btn2\nwait 3\nclick pageBtnList/#1\nwait 2\nclick btn_sell\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n" +
+                        "click pageBtnList/#4\nwait 2\nclick cnt_stall_view/buyBtn\nwait 2\n");
+            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "StallStatus") == 1), seller.Output);
+            Assert.Equal(0L, LocalServer.Items(s, 160014));
+            // The buyer taps the stall on the map, its row in the popup, and buys the herb.
+            int stall = 3000000 + (int)LocalServer.Field(s, "Id");
+            buyer.Send("tapnpc " + stall + "\nwait 1\nclick stallList/#0\nwait 3\nclick cnt_stall_view/stallList/#0\nwait 1\n" +
+                       "tree cnt_stall_view\nclick cnt_stall_view/btn_buy\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(b, 160014) == 1), buyer.Output);
+            Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400101) == 10), seller.Output);
+            Assert.Equal(40L, LocalServer.Money(b, 400101));
+            string output = buyer.Finish();
+            MainCity.NoError(output);
+            MainCity.NoError(seller.Finish());
+            File.WriteAllText("/tmp/shopw/stall_buyer.txt", output); File.WriteAllText("/tmp/shopw/stall_seller.txt", seller.Output);
+            Assert.Contains("playerName (GTextField) \"Vendor\"", output);
+        }
+
+        [Fact]
         public void RankingListsTheRolesAndMadeUpPlayersBestFirst()
         {
             using var server = ServerProcess.Start();
@@ -150,6 +185,9 @@ namespace Game.Tests
             var attrs = (System.Collections.Generic.IDictionary<int, long>)Role(session).GetType().GetField("Attrs").GetValue(Role(session));
             return attrs.TryGetValue(key, out long v) ? v : 0;
         }
+
+        /// <summary>Sets a field of the session's role.</summary>
+        public static void Set(object session, string name, object value) => Role(session).GetType().GetField(name).SetValue(Role(session), value);
 
         /// <summary>A field of the session's role.</summary>
         public static object Field(object session, string name) => Role(session).GetType().GetField(name).GetValue(Role(session));
