@@ -64,6 +64,8 @@ SELECT = {('UI_ShopWindow', 'pageBtnList'): 'pageCtrl', ('UI_RankingView', 'rank
           ('UI_AuctionNewWindow', 'pageBtnList'): 'ctrl_type', ('UI_TitleView', 'tagList'): 'tagCut',
           ('UI_PetNewWindow', 'pageBtnList'): 'pageCon', ('UI_BagWindow', 'pageBtnList'): 'pageCtrl',
           ('UI_EquipSmithingWindow', 'pageBtnList'): 'pageCon', ('UI_FamilyWindow', 'Button'): 'Family'}
+# Check buttons (set in the editor) whose click reads .selected, by (class, child).
+CHECK = {('UI_ComMyPlane', 'btn_selected')}  # the trade's confirm toggle
 # FamilyWindow's five tabs (information, boss, assessment, guard, pets) and the boss view's three tags, read by index.
 ITEMS.update({('UI_FamilyWindow', 'Button'): 'UI_Public.UI_tagButton_01', ('UI_FamilyBossNewView', 'tagList'): 'GButton',
               ('UI_FamilyInforMationView', 'familyMessage'): 'UI_Information'})  # the family's 8 numbers (FamilyShowType 1..8)
@@ -542,6 +544,7 @@ def main():
                 a = (' src=%s' % quoteattr(src) if src else '') + (' defaultItem=%s' % quoteattr(item) if item else '')
                 a += ' items="%d"' % FILLED[(c.cls, name)] if (c.cls, name) in FILLED else ''
                 a += ' selectionController=%s' % quoteattr(SELECT[(c.cls, name)]) if (c.cls, name) in SELECT else ''
+                a += ' mode="check"' if (c.cls, name) in CHECK else ''
                 lines.append('    <child name=%s type=%s%s />' % (quoteattr(name), quoteattr(kind), a))
             for i in range(max(list(c.trans) + [-1]) + 1):
                 lines.append('    <transition name=%s />' % quoteattr(c.trans.get(i, 't%d' % i)))

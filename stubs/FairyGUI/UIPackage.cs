@@ -216,6 +216,8 @@ namespace FairyGUI
                         GObject child = com.AddChild(CreateChild(e));
                         if (child is GList list && (string)e.Attribute("selectionController") is string ctrl)
                             list.selectionController = com.GetController(ctrl);
+                        if (child is GButton check && (string)e.Attribute("mode") == "check")
+                            check.mode = ButtonMode.Check;
                     }
                     else if (tag == "transition")
                     {

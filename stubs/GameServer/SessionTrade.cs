@@ -132,6 +132,8 @@ namespace GameServer
         /// <summary>Who asked each role to trade (asked role id -> asking role id).</summary>
         static readonly Dictionary<int, int> s_tradeAsks = new Dictionary<int, int>();
 
+        static BagEntry Stack(Role r, int uid) => r.Bag.Values.FirstOrDefault(e => e.Uid == uid);
+
         static Trade TradeOf(Role r) => s_trades.FirstOrDefault(t => t.Sides[0] == r || t.Sides[1] == r);
 
         /// <summary>Each side sees its own offer as MyInfo and the other's as TargetInfo.</summary>
@@ -146,7 +148,7 @@ namespace GameServer
             Role r = t.Sides[side];
             var info = new PBTradeInfo { PlayerId = r.Id, Name = r.Name, Confirm = t.Confirm[side] };
             foreach (var kv in t.Offers[side])
-                if (r.Bag.TryGetValue(kv.Key, out BagEntry e))
+                if (Stack(r, kv.Key) is BagEntry e)
                     info.Items.Add(new PBTradeGoodInfo { Id = e.Uid, ConfigId = e.ConfigId, Type = 0, Count = kv.Value, ItemInfo = new PropItemInfo { Id = e.Uid, ConfigId = e.ConfigId, Count = kv.Value, Bind = e.Bind } });
             return info;
         }
@@ -163,7 +165,7 @@ namespace GameServer
                 foreach (KeyValueMap kv in items)
                 {
                     if (kv.AttrValue <= 0) t.Offers[side].Remove(kv.AttrKey);
-                    else if (m_role.Bag.TryGetValue(kv.AttrKey, out BagEntry e) && e.Bind == 0 && kv.AttrValue <= e.Count) t.Offers[side][kv.AttrKey] = kv.AttrValue;
+                    else if (Stack(m_role, kv.AttrKey) is BagEntry e && e.Bind == 0 && kv.AttrValue <= e.Count) t.Offers[side][kv.AttrKey] = kv.AttrValue;
                 }
                 t.Confirm[0] = t.Confirm[1] = t.Done[0] = t.Done[1] = false;
             }
@@ -210,7 +212,7 @@ namespace GameServer
                 given[i] = new List<KeyValuePair<int, int>>();
                 foreach (var kv in t.Offers[i])
                 {
-                    if (!t.Sides[i].Bag.TryGetValue(kv.Key, out BagEntry e) || e.Count < kv.Value) return false;
+                    if (!(Stack(t.Sides[i], kv.Key) is BagEntry e) || e.Count < kv.Value) return false;
                     given[i].Add(new KeyValuePair<int, int>(e.ConfigId, kv.Value));
                 }
             }
@@ -385,7 +387,7 @@ namespace GameServer
         /// <summary>Puts a stack of the role's bag (by its uid) on sale at a price within the row's bounds.</summary>
         void TradeOnshelf(ReqTradeHouseOnshelf req)
         {
-            BagEntry e = m_role == null || req.Goods.Count == 0 ? null : m_role.Bag.Values.FirstOrDefault(b => b.Uid == req.Goods[0].AttrKey);
+            BagEntry e = m_role == null || req.Goods.Count == 0 ? null : Stack(m_role, req.Goods[0].AttrKey);
             ConfigStockExchangeVO vo = e == null ? null : Exchange.Find(v => v.contentOnShelves == e.ConfigId);
             int count = req.Goods.Count == 0 ? 0 : req.Goods[0].AttrValue;
             if (m_role != null && (m_role.Transmigration < ConfigExchangeGlobalTableVO.ExchangeRoleLevelRequirements[0, 0] || m_role.Level < ConfigExchangeGlobalTableVO.ExchangeRoleLevelRequirements[0, 1]))

@@ -124,8 +124,41 @@ namespace Game.Tests
             string output = buyer.Finish();
             MainCity.NoError(output);
             MainCity.NoError(seller.Finish());
-            File.WriteAllText("/tmp/shopw/stall_buyer.txt", output); File.WriteAllText("/tmp/shopw/stall_seller.txt", seller.Output);
             Assert.Contains("playerName (GTextField) \"Vendor\"", output);
+        }
+
+        [Fact]
+        public void TradeBetweenTwoRolesSwapsTheOffersOnceBothConfirmAndTrade()
+        {
+            using var server = new LocalServer();
+            using var one = new HostRun(MainCity.Enter("swap_one", "Barterer") + "wait 2\n");
+            Assert.True(one.WaitFor("OpenWinClass:MainCityNewWindow"), one.Output);
+            using var two = new HostRun(MainCity.Enter("swap_two", "Haggler") + "wait 2\n");
+            Assert.True(two.WaitFor("OpenWinClass:MainCityNewWindow"), two.Output);
+            object a = server.Session("Barterer"), b = server.Session("Haggler");
+            LocalServer.Call(a, "ChangeItem", 160014, 1L - LocalServer.Items(a, 160014));
+            LocalServer.Call(b, "ChangeItem", 160024, 1L - LocalServer.Items(b, 160024));
+            LocalServer.Call(a, "ChangeItem", 160024, -LocalServer.Items(a, 160024));
+            LocalServer.Call(b, "ChangeItem", 160014, -LocalServer.Items(b, 160014));
+            // The role screen's trade button only shows a tip in the code: the request is sent here as the client would.
+            LocalServer.Call(a, "Handle", 3402, new ProtoVO.ReqTradeLaunch { TargetId = (int)LocalServer.Field(b, "Id") }.ToByteArray());
+            two.Send("wait 2\nclick PopUp/#0/sureButton\nwait 2\nclick cnt_myinfo/list_item/#0\nwait 2\n");
+            Assert.True(one.WaitFor("OpenWinClass:TradeWindow") && two.WaitFor("OpenWinClass:TradeWindow"), two.Output);
+            one.Send("click cnt_myinfo/list_item/#0\nwait 2\n");
+            Assert.True(LocalServer.Until(() => two.Count("ItemConfigId = 160014") > 0 && one.Count("ItemConfigId = 160024") > 0), two.Output);
+            // The confirm toggle is a check button, which the host's click does not toggle: both confirm as the client would.
+            foreach (object side in new[] { a, b })
+                LocalServer.Call(side, "Handle", 3406, new ProtoVO.ReqTradeOp { Op = (int)ETradeOpType.Confirm }.ToByteArray());
+            two.Send("wait 2\ntree cnt_other\nclick cnt_myinfo/btn_trade\nwait 1\n");
+            one.Send("wait 2\nclick cnt_myinfo/btn_trade\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(b, 160014) == 1 && LocalServer.Items(a, 160024) == 1), two.Output);
+            Assert.Equal(0L, LocalServer.Items(a, 160014));
+            Assert.Equal(0L, LocalServer.Items(b, 160024));
+            string output = two.Finish();
+            MainCity.NoError(output);
+            MainCity.NoError(one.Finish());
+            Assert.Contains("txt_name (GTextField) \"Barterer\"", output);  // the other side's offer, on the screen
+            Assert.True(one.Count("OpenWinClass:TradeWindow") == 1 && output.Contains("关闭交易界面"), output);  // closed once done
         }
 
         [Fact]
