@@ -128,6 +128,36 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TradeHouseSellingNeedsARebirthAndLevel120()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("sell_rule", "Novice") + "wait 2\n");
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
+            object s = server.Session("Novice");
+            LocalServer.Call(s, "ChangeItem", 160014, 2L - LocalServer.Items(s, 160014));
+            // The screen refuses with the code's tip; the same request sent anyway is refused by the stand-in.
+            host.Send("click list_leftBtns/btn2\nwait 3\nclick pageBtnList/#1\nwait 2\nclick btn_sell\nwait 1\ntree HUD\n");
+            Assert.True(host.WaitFor("needs a rebirth and Lv.120"), host.Output);
+            var uid = ((System.Collections.IDictionary)LocalServer.Field(s, "Bag")).Values.Cast<object>()
+                .Select(e => (int)e.GetType().GetField("Uid").GetValue(e)).First();
+            var req = new ProtoVO.ReqTradeHouseOnshelf { Prices = 10 };
+            req.Goods.Add(new ProtoVO.KeyValueMap { AttrKey = uid, AttrValue = 1 });
+            LocalServer.Call(s, "Handle", 5405, req.ToByteArray());
+            Assert.Equal(2L, LocalServer.Items(s, 160014));
+            // At level 120 with one rebirth the request puts one on sale.
+            LocalServer.Set(s, "Level", 120);
+            LocalServer.Set(s, "Transmigration", 1);
+            LocalServer.Call(s, "Handle", 5405, req.ToByteArray());
+            Assert.Equal(1L, LocalServer.Items(s, 160014));
+            // Taken off sale again (the trade house is shared by the tests).
+            var goods = (System.Collections.IDictionary)s.GetType().GetField("s_trade", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            int mine = goods.Values.Cast<ProtoVO.PBTradeHouseGoodInfo>().Single(g => g.PlayerId == (int)LocalServer.Field(s, "Id")).UniqueId;
+            LocalServer.Call(s, "Handle", 5407, new ProtoVO.ReqTradeHouseOffshelf { UniqueId = mine }.ToByteArray());
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == 2), host.Output);
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
         public void TradeBetweenTwoRolesSwapsTheOffersOnceBothConfirmAndTrade()
         {
             using var server = new LocalServer();
