@@ -30,13 +30,13 @@ namespace GameServer
     /// <summary>One row of a shop table, as the server sells it.</summary>
     public class Goods
     {
-        public int Id, ItemId, Cost, CostType, Limit;
+        public int Id, ItemId, Cost, CostType, Limit, VipLevel;
     }
 
     public partial class GameSession
     {
         /// <summary>Error codes of the shop answers (rows of ConfigTip).</summary>
-        public const int ErrNoGoods = 7501, ErrNoMoney = 7502, ErrBadCount = 7503, ErrSoldOut = 7504;
+        public const int ErrNoGoods = 7501, ErrNoMoney = 7502, ErrBadCount = 7503, ErrSoldOut = 7504, ErrVipLow = 7506;
 
         static Dictionary<int, Dictionary<int, Goods>> s_shops;
 
@@ -58,6 +58,8 @@ namespace GameServer
                     if (v.isShow == 1) add(2, new Goods { Id = v.id, ItemId = v.itemId, Cost = v.cost, CostType = v.type, Limit = v.limitTotal });
                 foreach (var v in Platform.Rows("ConfigStoneShop", br => { var vo = new ConfigStoneShopVO(); vo.readFromBytes(br); return vo; }))
                     add(5, new Goods { Id = v.id, ItemId = v.itemID, Cost = v.cost, CostType = ConfigDefinitionVO.stone_coin, Limit = -1 });
+                foreach (var v in Platform.Rows("ConfigVIPStore", br => { var vo = new ConfigVIPStoreVO(); vo.readFromBytes(br); return vo; }))
+                    if (v.isShow == 1) add(14, new Goods { Id = v.id, ItemId = v.itemId, Cost = v.cost, CostType = v.type, Limit = v.limitTotal, VipLevel = v.limitVIPLevel });
                 return s_shops = shops;
             }
         }
@@ -291,6 +293,7 @@ namespace GameServer
         {
             if (m_role == null || !Shops.TryGetValue(type, out var goods) || !goods.TryGetValue(id, out Goods g)) return ErrNoGoods;
             if (count <= 0) return ErrBadCount;
+            if (VipLevel() < g.VipLevel) return ErrVipLow;
             if (!m_role.Bought.TryGetValue(type, out var bought)) m_role.Bought[type] = bought = new Dictionary<int, int>();
             bought.TryGetValue(id, out int before);
             if (g.Limit != -1 && before + count > g.Limit) return ErrSoldOut;

@@ -38,6 +38,26 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void VipLimitShopSellsItsGoodsAndRefusesThoseAboveTheRolesVipLevel()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("vip_shop", "VipShopper") + "wait 2\n");
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
+            object s = server.Session("VipShopper");
+            LocalServer.Call(s, "ChangeAttr", 400001, 100L - LocalServer.Money(s, 400001));
+            long herbs = LocalServer.Items(s, 160014), bundles = LocalServer.Items(s, 160024);
+            // The VIP window's shop button; the first goods (a herb for 8) selected and bought.
+            host.Send("click VipButton\nwait 2\nclick vipshopBtn\nwait 2\nclick buyBtn\nwait 1\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400001) == 92 && LocalServer.Items(s, 160014) == herbs + 1), host.Output);
+            // The bundle needs VIP 1, which the role has not reached: refused with the code's tip.
+            host.Send("click shopItemList/#1\nwait 1\nclick buyBtn\nwait 1\ntree HUD\n");
+            Assert.True(host.WaitFor("\"This VIP level is not reached yet\""), host.Output);
+            Assert.Equal(92L, LocalServer.Money(s, 400001));
+            Assert.Equal(bundles, LocalServer.Items(s, 160024));
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
         public void BuyingRefusesCountZeroUnknownGoodsAndMoreThanTheLimit()
         {
             using var server = new LocalServer();
