@@ -17,6 +17,8 @@ namespace GameServer
         /// <summary>The role's stall: its name, open or not (AckMyStallInfo's status 1 or 0), where and until when.</summary>
         public string StallName;
         public int StallStatus, StallX, StallY, StallEnd;
+        /// <summary>Luck-card draws made (the extra awards count them).</summary>
+        public int LotteryTimes;
     }
 
     /// <summary>A trade between two roles: what each offers (bag uid -> count), its confirm and its final yes.</summary>
@@ -76,6 +78,14 @@ namespace GameServer
             On<ReqTradeHouseBuy>(5413, req => TradeBuy(req.UniqueId, req.Count));
             On<ReqTradeHouseOffshelf>(5407, req => TradeOffshelf(req.UniqueId));
             On<ReqTradeHouseRecord>(5421, req => m_send(5422, TradeRecords()));
+            // Luck cards: a draw takes the card tickets (ConfigAllControlVO.laiji1 a draw) and puts rows of ConfigLaijiItemList, by weight, in the reward storehouse.
+            On<ReqLuckPage>(3001, req => m_send(3002, new AckLuckPage { LotteryTime = m_role.LotteryTimes }));
+            On<ReqLottery>(3003, req =>
+            {
+                var ack = new AckLottery { Code = Lottery(req.Times, out List<int> ids) };
+                ack.ConfigIdList.AddRange(ids);
+                m_send(3004, ack);
+            });
             // Trades between two roles online: asked, agreed, offers put and taken back, confirmed by both, then done by both.
             On<ReqTradeLaunch>(3402, req =>
             {
@@ -128,6 +138,28 @@ namespace GameServer
                 ToMap(m_role.MapId, gone);
                 m_send(2301, new AckMyStallInfo { StallInfo = StallDetail(m_role) });
             });
+        }
+
+        static readonly Lazy<List<ConfigLaijiItemListVO>> s_cards = new Lazy<List<ConfigLaijiItemListVO>>(() =>
+            Platform.Rows("ConfigLaijiItemList", br => { var vo = new ConfigLaijiItemListVO(); vo.readFromBytes(br); return vo; }).FindAll(v => v.isUse == 1 && v.weight > 0));
+
+        /// <summary>Draws 1 or 10 cards: 0 with the rows drawn, or the error code with nothing changed.</summary>
+        int Lottery(int times, out List<int> ids)
+        {
+            ids = new List<int>();
+            if (times != 1 && times != 10 || s_cards.Value.Count == 0) return ErrBadCount;
+            if (!ChangeItem(ConfigAllControlVO.laiji1[0], -(long)ConfigAllControlVO.laiji1[1] * times)) return ErrNoMoney;
+            for (int i = 0; i < times; i++)
+            {
+                int roll;
+                lock (s_rnd) roll = s_rnd.Next(s_cards.Value.Sum(v => v.weight));
+                ConfigLaijiItemListVO card = s_cards.Value.First(v => (roll -= v.weight) < 0);
+                PutInRewardStore(card.itemId, card.count);
+                ids.Add(card.id);
+            }
+            m_role.LotteryTimes += times;
+            m_send(3002, new AckLuckPage { LotteryTime = m_role.LotteryTimes });
+            return 0;
         }
 
         static readonly List<Trade> s_trades = new List<Trade>();

@@ -58,6 +58,28 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void LuckCardDrawTakesItsTicketAndStoresTheCardDrawn()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("luck_card", "Gambler") + "wait 2\n");
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
+            object s = server.Session("Gambler");
+            LocalServer.Call(s, "ChangeItem", 401035, 3L - LocalServer.Items(s, 401035));  // three luck cards
+            var store = (System.Collections.IList)LocalServer.Field(s, "RewardStore");
+            int stored = store.Count;
+            // The main city's lottery button; one draw: a ticket taken, the card shown and put in the reward storehouse.
+            host.Send("click list_activityBtns/lottery\nwait 3\nclick singleBtn\nwait 2\n");
+            Assert.True(host.WaitFor("OpenWinClass:RewardCardWindow"), host.Output);
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 401035) == 2 && store.Count == stored + 1), host.Output);
+            Assert.Equal(1, (int)LocalServer.Field(s, "LotteryTimes"));
+            // Ten draws need ten tickets: the code's tip, and nothing is taken.
+            host.Send("click moreBtn\nwait 1\ntree HUD\n");
+            Assert.True(host.WaitFor("\"Not enough luck cards\""), host.Output);
+            Assert.Equal(2L, LocalServer.Items(s, 401035));
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
         public void BuyingRefusesCountZeroUnknownGoodsAndMoreThanTheLimit()
         {
             using var server = new LocalServer();
