@@ -60,6 +60,8 @@ namespace GameServer
                     if (v.isShow == 1) add(2, new Goods { Id = v.id, ItemId = v.itemId, Cost = v.cost, CostType = v.type, Limit = v.limitTotal });
                 foreach (var v in Platform.Rows("ConfigStoneShop", br => { var vo = new ConfigStoneShopVO(); vo.readFromBytes(br); return vo; }))
                     add(5, new Goods { Id = v.id, ItemId = v.itemID, Cost = v.cost, CostType = ConfigDefinitionVO.stone_coin, Limit = -1 });
+                foreach (var v in Platform.Rows("ConfigLaijiShop", br => { var vo = new ConfigLaijiShopVO(); vo.readFromBytes(br); return vo; }))
+                    if (v.isShow == 1) add(6, new Goods { Id = v.id, ItemId = v.itemId, Cost = v.cost, CostType = v.type, Limit = v.limitTotal });
                 foreach (var v in Platform.Rows("ConfigVIPStore", br => { var vo = new ConfigVIPStoreVO(); vo.readFromBytes(br); return vo; }))
                     if (v.isShow == 1) add(14, new Goods { Id = v.id, ItemId = v.itemId, Cost = v.cost, CostType = v.type, Limit = v.limitTotal, VipLevel = v.limitVIPLevel });
                 return s_shops = shops;

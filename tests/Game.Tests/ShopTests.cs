@@ -58,7 +58,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void LuckCardDrawTakesItsTicketAndStoresTheCardDrawn()
+        public void LuckCardDrawTakesItsTicketAndStoresTheCardDrawnAndItsShopSellsForCardPoints()
         {
             using var server = new LocalServer();
             using var host = new HostRun(MainCity.Enter("luck_card", "Gambler") + "wait 2\n");
@@ -72,6 +72,11 @@ namespace Game.Tests
             Assert.True(host.WaitFor("OpenWinClass:RewardCardWindow"), host.Output);
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 401035) == 2 && store.Count == stored + 1), host.Output);
             Assert.Equal(1, (int)LocalServer.Field(s, "LotteryTimes"));
+            // The luck-card shop sells for card points: a herb for 5.
+            LocalServer.Call(s, "ChangeAttr", 400701, 30L - LocalServer.Money(s, 400701));
+            long herbs = LocalServer.Items(s, 160014);
+            host.Send("click shopBtn\nwait 2\nclick buyBtn\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400701) == 25 && LocalServer.Items(s, 160014) == herbs + 1), host.Output);
             // Ten draws need ten tickets: the code's tip, and nothing is taken.
             host.Send("click moreBtn\nwait 1\ntree HUD\n");
             Assert.True(host.WaitFor("\"Not enough luck cards\""), host.Output);
