@@ -70,6 +70,8 @@ SELECT = {('UI_ShopWindow', 'pageBtnList'): 'pageCtrl', ('UI_RankingView', 'rank
 ITEMS[('UI_Decorate', 'tabList')] = 'UI_Public.UI_TreeNewItem1'  # the decorate window's skin, aura and model tabs
 SELECT[('UI_Decorate', 'tabList')] = 'ctrl_select'
 RELATED = {('UI_AutoPointWindow', 'btn%d' % i): ('ctrl_selected', i - 1) for i in range(1, 5)}  # the three presets and the custom plan
+# Check buttons (set in the editor) whose click reads .selected, by (class, child).
+CHECK = {('UI_ComMyPlane', 'btn_selected')}  # the trade's confirm toggle
 # FamilyWindow's five tabs (information, boss, assessment, guard, pets) and the boss view's three tags, read by index.
 ITEMS.update({('UI_FamilyWindow', 'Button'): 'UI_Public.UI_tagButton_01', ('UI_FamilyBossNewView', 'tagList'): 'GButton',
               ('UI_FamilyInforMationView', 'familyMessage'): 'UI_Information'})  # the family's 8 numbers (FamilyShowType 1..8)
@@ -559,6 +561,7 @@ def main():
                 a += ' items="%d"' % FILLED[(c.cls, name)] if (c.cls, name) in FILLED else ''
                 a += ' selectionController=%s' % quoteattr(SELECT[(c.cls, name)]) if (c.cls, name) in SELECT else ''
                 a += ' controller=%s page="%d"' % (quoteattr(RELATED[(c.cls, name)][0]), RELATED[(c.cls, name)][1]) if (c.cls, name) in RELATED else ''
+                a += ' mode="check"' if (c.cls, name) in CHECK else ''
                 lines.append('    <child name=%s type=%s%s />' % (quoteattr(name), quoteattr(kind), a))
             for i in range(max(list(c.trans) + [-1]) + 1):
                 lines.append('    <transition name=%s />' % quoteattr(c.trans.get(i, 't%d' % i)))

@@ -221,6 +221,8 @@ namespace FairyGUI
                             (relating.relatedController, relating.relatedPageId) = (com.GetController(related), (string)e.Attribute("page"));
                             relating.onClick.Add(() => relating.relatedController.selectedPage = relating.relatedPageId);
                         }
+                        if (child is GButton check && (string)e.Attribute("mode") == "check")
+                            check.mode = ButtonMode.Check;
                     }
                     else if (tag == "transition")
                     {

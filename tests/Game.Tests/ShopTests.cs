@@ -38,6 +38,53 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void VipLimitShopSellsItsGoodsAndRefusesThoseAboveTheRolesVipLevel()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("vip_shop", "VipShopper") + "wait 2\n");
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
+            object s = server.Session("VipShopper");
+            LocalServer.Call(s, "ChangeAttr", 400001, 100L - LocalServer.Money(s, 400001));
+            long herbs = LocalServer.Items(s, 160014), bundles = LocalServer.Items(s, 160024);
+            // The VIP window's shop button; the first goods (a herb for 8) selected and bought.
+            host.Send("click VipButton\nwait 2\nclick vipshopBtn\nwait 2\nclick buyBtn\nwait 1\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400001) == 92 && LocalServer.Items(s, 160014) == herbs + 1), host.Output);
+            // The bundle needs VIP 1, which the role has not reached: refused with the code's tip.
+            host.Send("click shopItemList/#1\nwait 1\nclick buyBtn\nwait 1\ntree HUD\n");
+            Assert.True(host.WaitFor("\"This VIP level is not reached yet\""), host.Output);
+            Assert.Equal(92L, LocalServer.Money(s, 400001));
+            Assert.Equal(bundles, LocalServer.Items(s, 160024));
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
+        public void LuckCardDrawTakesItsTicketAndStoresTheCardDrawnAndItsShopSellsForCardPoints()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("luck_card", "Gambler") + "wait 2\n");
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
+            object s = server.Session("Gambler");
+            LocalServer.Call(s, "ChangeItem", 401035, 3L - LocalServer.Items(s, 401035));  // three luck cards
+            var store = (System.Collections.IList)LocalServer.Field(s, "RewardStore");
+            int stored = store.Count;
+            // The main city's lottery button; one draw: a ticket taken, the card shown and put in the reward storehouse.
+            host.Send("click list_activityBtns/lottery\nwait 3\nclick singleBtn\nwait 2\n");
+            Assert.True(host.WaitFor("OpenWinClass:RewardCardWindow"), host.Output);
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 401035) == 2 && store.Count == stored + 1), host.Output);
+            Assert.Equal(1, (int)LocalServer.Field(s, "LotteryTimes"));
+            // The luck-card shop sells for card points: a herb for 5.
+            LocalServer.Call(s, "ChangeAttr", 400701, 30L - LocalServer.Money(s, 400701));
+            long herbs = LocalServer.Items(s, 160014);
+            host.Send("click shopBtn\nwait 2\nclick buyBtn\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400701) == 25 && LocalServer.Items(s, 160014) == herbs + 1), host.Output);
+            // Ten draws need ten tickets: the code's tip, and nothing is taken.
+            host.Send("click moreBtn\nwait 1\ntree HUD\n");
+            Assert.True(host.WaitFor("\"Not enough luck cards\""), host.Output);
+            Assert.Equal(2L, LocalServer.Items(s, 401035));
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
         public void BuyingRefusesCountZeroUnknownGoodsAndMoreThanTheLimit()
         {
             using var server = new LocalServer();
@@ -91,6 +138,104 @@ namespace Game.Tests
             Assert.Contains("\"Not enough money\"", output);  // 10 left for the third
             Assert.Equal(10L, LocalServer.Money(s, 400101));
             Assert.Equal(herbs + 2, LocalServer.Items(s, 160014));
+        }
+
+        [Fact]
+        public void StallSellsTheOwnersGoodsToAnotherRoleOnTheMap()
+        {
+            using var server = new LocalServer();
+            using var buyer = new HostRun(MainCity.Enter("stall_buy", "Passerby") + "wait 2\n");
+            Assert.True(buyer.WaitFor("OpenWinClass:MainCityNewWindow"), buyer.Output);
+            using var seller = new HostRun(MainCity.Enter("stall_sell", "Vendor") + "wait 2\n");
+            Assert.True(seller.WaitFor("OpenWinClass:MainCityNewWindow"), seller.Output);
+            object s = server.Session("Vendor"), b = server.Session("Passerby");
+            // The trade house sells from one rebirth and level 120 (the code's rule): the test raises the seller there.
+            LocalServer.Set(s, "Level", 120);
+            LocalServer.Set(s, "Transmigration", 1);
+            LocalServer.Call(s, "Send", 151, new ProtoVO.AckUpdatePlayerInfo { Playinfo = new ProtoVO.PBPlayerInfo { Level = 120, Transmigration = 1 } });
+            LocalServer.Call(s, "ChangeItem", 160014, 1L - LocalServer.Items(s, 160014));
+            LocalServer.Call(b, "ChangeAttr", 400101, 50L - LocalServer.Money(b, 400101));
+            LocalServer.Call(s, "ChangeAttr", 400101, -LocalServer.Money(s, 400101));
+            // The seller puts its herb on sale at the lowest price (10) through the sell tab's notice, then opens its stall.
+            seller.Send("click list_leftBtns/btn2\nwait 3\nclick pageBtnList/#1\nwait 2\nclick btn_sell\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n" +
+                        "click pageBtnList/#4\nwait 2\nclick cnt_stall_view/buyBtn\nwait 2\n");
+            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "StallStatus") == 1), seller.Output);
+            Assert.Equal(0L, LocalServer.Items(s, 160014));
+            // The buyer taps the stall on the map, its row in the popup, and buys the herb.
+            int stall = 3000000 + (int)LocalServer.Field(s, "Id");
+            buyer.Send("tapnpc " + stall + "\nwait 1\nclick stallList/#0\nwait 3\nclick cnt_stall_view/stallList/#0\nwait 1\n" +
+                       "tree cnt_stall_view\nclick cnt_stall_view/btn_buy\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(b, 160014) == 1), buyer.Output);
+            Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400101) == 10), seller.Output);
+            Assert.Equal(40L, LocalServer.Money(b, 400101));
+            string output = buyer.Finish();
+            MainCity.NoError(output);
+            MainCity.NoError(seller.Finish());
+            Assert.Contains("playerName (GTextField) \"Vendor\"", output);
+        }
+
+        [Fact]
+        public void TradeHouseSellingNeedsARebirthAndLevel120()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("sell_rule", "Novice") + "wait 2\n");
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
+            object s = server.Session("Novice");
+            LocalServer.Call(s, "ChangeItem", 160014, 2L - LocalServer.Items(s, 160014));
+            // The screen refuses with the code's tip; the same request sent anyway is refused by the stand-in.
+            host.Send("click list_leftBtns/btn2\nwait 3\nclick pageBtnList/#1\nwait 2\nclick btn_sell\nwait 1\ntree HUD\n");
+            Assert.True(host.WaitFor("needs a rebirth and Lv.120"), host.Output);
+            var uid = ((System.Collections.IDictionary)LocalServer.Field(s, "Bag")).Values.Cast<object>()
+                .Select(e => (int)e.GetType().GetField("Uid").GetValue(e)).First();
+            var req = new ProtoVO.ReqTradeHouseOnshelf { Prices = 10 };
+            req.Goods.Add(new ProtoVO.KeyValueMap { AttrKey = uid, AttrValue = 1 });
+            LocalServer.Call(s, "Handle", 5405, req.ToByteArray());
+            Assert.Equal(2L, LocalServer.Items(s, 160014));
+            // At level 120 with one rebirth the request puts one on sale.
+            LocalServer.Set(s, "Level", 120);
+            LocalServer.Set(s, "Transmigration", 1);
+            LocalServer.Call(s, "Handle", 5405, req.ToByteArray());
+            Assert.Equal(1L, LocalServer.Items(s, 160014));
+            // Taken off sale again (the trade house is shared by the tests).
+            var goods = (System.Collections.IDictionary)s.GetType().GetField("s_trade", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            int mine = goods.Values.Cast<ProtoVO.PBTradeHouseGoodInfo>().Single(g => g.PlayerId == (int)LocalServer.Field(s, "Id")).UniqueId;
+            LocalServer.Call(s, "Handle", 5407, new ProtoVO.ReqTradeHouseOffshelf { UniqueId = mine }.ToByteArray());
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == 2), host.Output);
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
+        public void TradeBetweenTwoRolesSwapsTheOffersOnceBothConfirmAndTrade()
+        {
+            using var server = new LocalServer();
+            using var one = new HostRun(MainCity.Enter("swap_one", "Barterer") + "wait 2\n");
+            Assert.True(one.WaitFor("OpenWinClass:MainCityNewWindow"), one.Output);
+            using var two = new HostRun(MainCity.Enter("swap_two", "Haggler") + "wait 2\n");
+            Assert.True(two.WaitFor("OpenWinClass:MainCityNewWindow"), two.Output);
+            object a = server.Session("Barterer"), b = server.Session("Haggler");
+            LocalServer.Call(a, "ChangeItem", 160014, 1L - LocalServer.Items(a, 160014));
+            LocalServer.Call(b, "ChangeItem", 160024, 1L - LocalServer.Items(b, 160024));
+            LocalServer.Call(a, "ChangeItem", 160024, -LocalServer.Items(a, 160024));
+            LocalServer.Call(b, "ChangeItem", 160014, -LocalServer.Items(b, 160014));
+            // The role screen's trade button only shows a tip in the code: the request is sent here as the client would.
+            LocalServer.Call(a, "Handle", 3402, new ProtoVO.ReqTradeLaunch { TargetId = (int)LocalServer.Field(b, "Id") }.ToByteArray());
+            two.Send("wait 2\nclick PopUp/#0/sureButton\nwait 2\nclick cnt_myinfo/list_item/#0\nwait 2\n");
+            Assert.True(one.WaitFor("OpenWinClass:TradeWindow") && two.WaitFor("OpenWinClass:TradeWindow"), two.Output);
+            one.Send("click cnt_myinfo/list_item/#0\nwait 2\n");
+            Assert.True(LocalServer.Until(() => two.Count("ItemConfigId = 160014") > 0 && one.Count("ItemConfigId = 160024") > 0), two.Output);
+            // The confirm toggle is a check button, which the host's click does not toggle: both confirm as the client would.
+            foreach (object side in new[] { a, b })
+                LocalServer.Call(side, "Handle", 3406, new ProtoVO.ReqTradeOp { Op = (int)ETradeOpType.Confirm }.ToByteArray());
+            two.Send("wait 2\ntree cnt_other\nclick cnt_myinfo/btn_trade\nwait 1\n");
+            one.Send("wait 2\nclick cnt_myinfo/btn_trade\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(b, 160014) == 1 && LocalServer.Items(a, 160024) == 1), two.Output);
+            Assert.Equal(0L, LocalServer.Items(a, 160014));
+            Assert.Equal(0L, LocalServer.Items(b, 160024));
+            string output = two.Finish();
+            MainCity.NoError(output);
+            MainCity.NoError(one.Finish());
+            Assert.Contains("txt_name (GTextField) \"Barterer\"", output);  // the other side's offer, on the screen
+            Assert.True(one.Count("OpenWinClass:TradeWindow") == 1 && output.Contains("关闭交易界面"), output);  // closed once done
         }
 
         [Fact]
@@ -150,6 +295,9 @@ namespace Game.Tests
             var attrs = (System.Collections.Generic.IDictionary<int, long>)Role(session).GetType().GetField("Attrs").GetValue(Role(session));
             return attrs.TryGetValue(key, out long v) ? v : 0;
         }
+
+        /// <summary>Sets a field of the session's role.</summary>
+        public static void Set(object session, string name, object value) => Role(session).GetType().GetField(name).SetValue(Role(session), value);
 
         /// <summary>A field of the session's role.</summary>
         public static object Field(object session, string name) => Role(session).GetType().GetField(name).GetValue(Role(session));
