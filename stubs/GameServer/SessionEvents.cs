@@ -1,4 +1,5 @@
-// Stands in for the game's server: the dungeons' spirit tower (its tries, damage, rank and rewards) and the arena (season, matching against made-up players, score).
+// Stands in for the game's server: the dungeons' spirit tower (its tries, damage, rank and rewards), the arena (season, matching against made-up players, score)
+// and the world bosses (each woken when the one before is beaten, fought at its NPC, the first clear kept for the whole server).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,6 +19,9 @@ namespace GameServer
         public DateTime ArenaDay;
         public int ArenaTries, ArenaType = 1;
         public readonly List<KeyValuePair<string, string>> ArenaFights = new List<KeyValuePair<string, string>>();
+        /// <summary>The world boss fight going on (ConfigWorldBoss id) and its battle, settled when the battle is over.</summary>
+        public int BossId;
+        public Battle BossBattle;
     }
 
     /// <summary>The config rows that the events read (assets/data).</summary>
@@ -31,6 +35,8 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigRankingVO> ArenaTiers = Platform.Read<ConfigRankingVO>("ConfigRanking", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
         /// <summary>Damage tiers (type 1: harm reached, Award given) and rank tiers.</summary>
         public static readonly Dictionary<int, ConfigElfAwardVO> TowerAwards = Platform.Read<ConfigElfAwardVO>("ConfigElfAward", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+        /// <summary>The world bosses: prevBossID the boss whose clear wakes it, npcID the NPC where it is fought (its enemy: the ConfigEnemy ids).</summary>
+        public static readonly Dictionary<int, ConfigWorldBossVO> WorldBosses = Platform.Read<ConfigWorldBossVO>("ConfigWorldBoss", (vo, br) => vo.readFromBytes(br), vo => vo.id);
     }
 
     public partial class GameSession
@@ -43,8 +49,36 @@ namespace GameServer
         /// <summary>The arena's fights a day, the score a win gives (a loss takes half), and the ConfigEnemy id that stands for a rival in the fight.</summary>
         const int ArenaTriesADay = 10, ArenaWinScore = 20, ArenaRivalEnemy = 2102;
 
+        /// <summary>The world bosses' first clears (ConfigWorldBoss id -> its time and team), kept for the whole server.</summary>
+        static readonly Dictionary<int, PBKillBossInfo> s_bossKills = new Dictionary<int, PBKillBossInfo>();
+        /// <summary>The world bosses' daily activity (ConfigActivitiesDaily).</summary>
+        const int DailyWorldBoss = 308;
+
         partial void RegisterEvents()
         {
+            On<ReqWorldBossPanel>(7101, req => { BossSettle(); SendBossPanel(); });
+            // The field monsters of a boss's map group (ConfigWorldMonsterLock): none alive until the stand-in spawns them.
+            On<ReqWorldBossMonsterInfo>(7202, req =>
+            {
+                var ack = new AckWorldBossMonsterInfo();
+                m_send(7203, ack);
+            });
+            // Challenging a world boss at its NPC (2113): woken and not yet cleared, else the code's "not open" tip; the fight runs on the battle's stand-in.
+            On<ReqNpcBarbaric>(2113, req =>
+            {
+                var boss = EventTables.WorldBosses.Values.FirstOrDefault(b => b.npcID == req.Id);
+                var npc = s_npcs.Value.Find(n => n.id == req.Id);
+                if (boss == null || npc == null || BossKilled(boss.id) || !BossAwake(boss)) { Tip(TipNotOpen); return; }
+                if (!StartBattle(npc.enemy.Split(',').Select(int.Parse), null)) return;
+                m_role.BossId = boss.id;
+                m_role.BossBattle = m_role.Battle;
+            });
+            // The battle's requests may end the boss fight: it is settled after them.
+            foreach (int type in new[] { 802, 804, 856 })
+            {
+                Action<byte[]> battle = m_handlers[type];
+                m_handlers[type] = body => { battle(body); BossSettle(); };
+            }
             On<ReqArenaHomePage>(3301, req =>
             {
                 m_role.ArenaType = req.ArenaType >= 1 && req.ArenaType <= 3 ? req.ArenaType : 1;
@@ -94,6 +128,55 @@ namespace GameServer
                 TowerResult(mode, TowerDamage(mode));
                 SendTowerPage();
             });
+        }
+
+        static bool BossKilled(int id)
+        {
+            lock (s_bossKills) return s_bossKills.ContainsKey(id);
+        }
+
+        /// <summary>A boss wakes when the boss before it is cleared (the first at once).</summary>
+        static bool BossAwake(ConfigWorldBossVO boss)
+        {
+            return boss.prevBossID == 0 || BossKilled(boss.prevBossID);
+        }
+
+        PBWorldBossInfo BossInfo(ConfigWorldBossVO boss)
+        {
+            var info = new PBWorldBossInfo { ConfigId = boss.id, Unlocked = BossAwake(boss), State = BossAwake(boss) ? 1 : 0 };
+            lock (s_bossKills)
+                if (s_bossKills.TryGetValue(boss.id, out var kill)) { info.Killed = true; info.KillInfo.Add(kill); }
+            return info;
+        }
+
+        void SendBossPanel()
+        {
+            var ack = new AckWorldBossPanel();
+            foreach (var boss in EventTables.WorldBosses.Values.OrderBy(b => b.id)) ack.BossInfo.Add(BossInfo(boss));
+            m_send(7102, ack);
+        }
+
+        /// <summary>A boss fight that is over: won (no enemy standing) the boss is cleared by the role, the next wakes, and the kill is told to every role online.</summary>
+        void BossSettle()
+        {
+            Battle b = m_role?.BossBattle;
+            if (b == null || !b.Over) return;
+            m_role.BossBattle = null;
+            if (Side(b, false).Any()) return;
+            var boss = EventTables.WorldBosses[m_role.BossId];
+            var kill = new PBKillBossInfo { KillTime = (int)Accounts.NowSeconds() };
+            kill.Killers.Add(new PBSimplePlayerInfo { RoleId = m_role.Id, RoleName = m_role.Name, Ani = m_role.Model, Level = m_role.Level });
+            lock (s_bossKills)
+            {
+                if (s_bossKills.ContainsKey(boss.id)) return;
+                s_bossKills[boss.id] = kill;
+            }
+            DailyDone(DailyWorldBoss);
+            foreach (GameSession s in Online.Keys.Where(s => s.m_role != null))
+            {
+                s.SendBossPanel();
+                s.Send(7103, new AckWorldBossKill { BossInfo = s.BossInfo(boss) });
+            }
         }
 
         /// <summary>The season is the week (server clock, from Monday): ms left of it.</summary>
