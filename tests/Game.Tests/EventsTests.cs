@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>The dungeons' tower and the arena, through the host from the main city.</summary>
+    /// <summary>The dungeons' tower, the arena and the world bosses, through the host from the main city.</summary>
     public class EventsTests
     {
         [Fact]
@@ -56,6 +56,26 @@ namespace Game.Tests
             Assert.Contains("OpenWinClass:ArenaMatchWindow", output);
             Assert.True(server.Saw("<- 801 AckBattleEnter"), server.Log);
             Assert.Contains("challngeNum (GTextField) \"9\"", output);
+        }
+
+        [Fact]
+        public void WorldBossIsFoughtAtItsNpcOnceAwakeAndItsClearIsShown()
+        {
+            using var server = ServerProcess.Start();
+            // The day's list opens the bosses; the first boss's detail walks the role to its NPC in River Town.
+            string output = MainCity.Run(MainCity.Enter("boss_test", "Titanslayer") + "click list_leftBtns/#0\nwait 2\n" +
+                "click activitiesList/#3/particiButton\nwait 2\ntree list_items\nclick list_items/list_items/#0\nwait 2\nclick btn_go\nwait 8\ntree mapName\n" +
+                "tapnpc 200108\nwait 1\nclick list_btns/#0\nwait 1\ntree HUD\n" +
+                "tapnpc 200107\nwait 1\nclick list_btns/#0\nwait 2\nclick unit20\nwait 1\nclick BtnS3List2/AutoBtn\nwait 8\ntree Middle\n");
+            MainCity.NoError(output);
+            Assert.Contains("txt_name (GTextField) \"Stone Titan\"", output);
+            Assert.Contains("mapName (GTextField) \"River Town\"", output);
+            // The second boss sleeps until the first is cleared: its tip, no fight.
+            Assert.Contains("\"Not open now\"", output);
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(server.Log, "<- 801 AckBattleEnter"));
+            // The titan beaten, its first clear pops up with the role as the clearing team.
+            Assert.Contains("OpenWinClass:WorldBossPopupWindow", output);
+            Assert.Contains("txt_roleName (GTextField) \"Titanslayer\"", output);
         }
     }
 }
