@@ -42,6 +42,7 @@ ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_NaturalAttrItem', 'attributeValue'): 'UI_NaturalAttr',
          ('UI_WelfareWindow', 'tagButtonList'): 'UI_activityButton',  # the welfare window's tabs, read by index
          ('UI_DungeonWindow', 'pageList'): 'UI_generalButton5', ('UI_DungeonPage1', 'difficultyList'): 'UI_generalButton5',
+         ('UI_DungeonPage2', 'pageList'): 'GButton',  # the brave land's stages (treeNodeRender sets their text)
          ('UI_Welfare.UI_CheckInAwardItem', 'awardList'): 'UI_Public.UI_ItemPublicFrame',  # a lambda renderer that setItemData fills
          ('UI_MainCity.UI_ComChatInfo', 'list_chat'): 'UI_ComChatContent',  # MainChatViewNew renders the main city's chat line
          ('UI_ComMainTaskAndTeamNew', 'list_task'): 'UI_TaskItem', ('UI_NpcTaskChatWindow', 'list_btns'): 'GButton',

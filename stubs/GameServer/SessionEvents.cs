@@ -19,9 +19,12 @@ namespace GameServer
         public DateTime ArenaDay;
         public int ArenaTries, ArenaType = 1;
         public readonly List<KeyValuePair<string, string>> ArenaFights = new List<KeyValuePair<string, string>>();
-        /// <summary>The world boss fight going on (ConfigWorldBoss id) and its battle, settled when the battle is over.</summary>
-        public int BossId;
-        public Battle BossBattle;
+        /// <summary>An event's fight going on (a world boss, the brave land) and what its win gives, settled when the battle is over.</summary>
+        public Battle EventBattle;
+        public Action EventWin;
+        /// <summary>The brave land: the day that BraveTries counts and the tries used.</summary>
+        public DateTime BraveDay;
+        public int BraveTries;
     }
 
     /// <summary>The config rows that the events read (assets/data).</summary>
@@ -36,6 +39,9 @@ namespace GameServer
         /// <summary>Damage tiers (type 1: harm reached, Award given) and rank tiers.</summary>
         public static readonly Dictionary<int, ConfigElfAwardVO> TowerAwards = Platform.Read<ConfigElfAwardVO>("ConfigElfAward", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
         /// <summary>The world bosses: prevBossID the boss whose clear wakes it, npcID the NPC where it is fought (its enemy: the ConfigEnemy ids).</summary>
+        /// <summary>The brave land's stages (id from 4: its NPC, tries a day, shown rewards) and their fights (listID: [ConfigEnemy id, weight], oddsReward: [item, count, percent]).</summary>
+        public static readonly Dictionary<int, ConfigBraveLandViewVO> BraveLands = Platform.Read<ConfigBraveLandViewVO>("ConfigBraveLandView", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigBraveRealmVO> BraveRealms = Platform.Read<ConfigBraveRealmVO>("ConfigBraveRealm", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigWorldBossVO> WorldBosses = Platform.Read<ConfigWorldBossVO>("ConfigWorldBoss", (vo, br) => vo.readFromBytes(br), vo => vo.id);
     }
 
@@ -56,7 +62,7 @@ namespace GameServer
 
         partial void RegisterEvents()
         {
-            On<ReqWorldBossPanel>(7101, req => { BossSettle(); SendBossPanel(); });
+            On<ReqWorldBossPanel>(7101, req => { EventSettle(); SendBossPanel(); });
             // The field monsters of a boss's map group (ConfigWorldMonsterLock): none alive until the stand-in spawns them.
             On<ReqWorldBossMonsterInfo>(7202, req =>
             {
@@ -69,16 +75,39 @@ namespace GameServer
                 var boss = EventTables.WorldBosses.Values.FirstOrDefault(b => b.npcID == req.Id);
                 var npc = s_npcs.Value.Find(n => n.id == req.Id);
                 if (boss == null || npc == null || BossKilled(boss.id) || !BossAwake(boss)) { Tip(TipNotOpen); return; }
-                if (!StartBattle(npc.enemy.Split(',').Select(int.Parse), null)) return;
-                m_role.BossId = boss.id;
-                m_role.BossBattle = m_role.Battle;
+                EventFight(npc.enemy.Split(',').Select(int.Parse), () => BossCleared(boss));
             });
-            // The battle's requests may end the boss fight: it is settled after them.
+            // The battle's requests may end an event's fight: it is settled after them.
             foreach (int type in new[] { 802, 804, 856 })
             {
                 Action<byte[]> battle = m_handlers[type];
-                m_handlers[type] = body => { battle(body); BossSettle(); };
+                m_handlers[type] = body => { battle(body); EventSettle(); };
             }
+            On<ReqBraveRealmPage>(3230, req => SendBravePage());
+            // A brave land stage's fight (3232): from level BraveRealmLevelopen, a try left today; its enemies drawn by weight, its rewards by chance on a win.
+            On<ReqBraveRealmBattle>(3232, req =>
+            {
+                BraveNewDay();
+                EventTables.BraveLands.TryGetValue(req.ConfigId, out var land);
+                EventTables.BraveRealms.TryGetValue(req.ConfigId, out var realm);
+                int code = land == null || realm == null ? TipNotOpen : m_role.Level < ConfigAllControlVO.BraveRealmLevelopen ? TipLevelLow
+                    : m_role.BraveTries >= land.maxTimeDay ? TipNotReached : 0;
+                m_send(3233, new AckBraveRealmBattle { Code = code });
+                if (code != 0) return;
+                int total = realm.listID.Sum(g => g[1]);
+                var enemies = Enumerable.Range(0, s_rnd.Next(1, 4)).Select(_ =>
+                {
+                    int roll = s_rnd.Next(total);
+                    return realm.listID.First(g => (roll -= g[1]) < 0)[0];
+                });
+                if (!EventFight(enemies.ToList(), () =>
+                {
+                    foreach (var r in realm.oddsReward)
+                        if (s_rnd.Next(100) < r[2]) ChangeItem(r[0], r[1]);
+                })) return;
+                m_role.BraveTries++;
+                SendBravePage();
+            });
             On<ReqArenaHomePage>(3301, req =>
             {
                 m_role.ArenaType = req.ArenaType >= 1 && req.ArenaType <= 3 ? req.ArenaType : 1;
@@ -156,14 +185,27 @@ namespace GameServer
             m_send(7102, ack);
         }
 
-        /// <summary>A boss fight that is over: won (no enemy standing) the boss is cleared by the role, the next wakes, and the kill is told to every role online.</summary>
-        void BossSettle()
+        /// <summary>Starts an event's fight on the battle's stand-in; win: what its win gives.</summary>
+        bool EventFight(IEnumerable<int> enemies, Action win)
         {
-            Battle b = m_role?.BossBattle;
+            if (!StartBattle(enemies, null)) return false;
+            m_role.EventBattle = m_role.Battle;
+            m_role.EventWin = win;
+            return true;
+        }
+
+        /// <summary>An event's fight that is over: won (no enemy standing), its win is given.</summary>
+        void EventSettle()
+        {
+            Battle b = m_role?.EventBattle;
             if (b == null || !b.Over) return;
-            m_role.BossBattle = null;
-            if (Side(b, false).Any()) return;
-            var boss = EventTables.WorldBosses[m_role.BossId];
+            m_role.EventBattle = null;
+            if (!Side(b, false).Any()) m_role.EventWin();
+        }
+
+        /// <summary>A boss beaten: cleared by the role, the next wakes, and the kill is told to every role online.</summary>
+        void BossCleared(ConfigWorldBossVO boss)
+        {
             var kill = new PBKillBossInfo { KillTime = (int)Accounts.NowSeconds() };
             kill.Killers.Add(new PBSimplePlayerInfo { RoleId = m_role.Id, RoleName = m_role.Name, Ani = m_role.Model, Level = m_role.Level });
             lock (s_bossKills)
@@ -177,6 +219,21 @@ namespace GameServer
                 s.SendBossPanel();
                 s.Send(7103, new AckWorldBossKill { BossInfo = s.BossInfo(boss) });
             }
+        }
+
+        void BraveNewDay()
+        {
+            if (m_role.BraveDay == Today()) return;
+            m_role.BraveDay = Today();
+            m_role.BraveTries = 0;
+        }
+
+        /// <summary>The brave land's page: the tries left today of the first stage's tries a day.</summary>
+        void SendBravePage()
+        {
+            BraveNewDay();
+            int day = EventTables.BraveLands.Values.Select(l => l.maxTimeDay).FirstOrDefault();
+            m_send(3231, new AckBraveRealmPage { ChallengeTimes = Math.Max(0, day - m_role.BraveTries), DayTotalTimes = day });
         }
 
         /// <summary>The season is the week (server clock, from Monday): ms left of it.</summary>
