@@ -77,5 +77,27 @@ namespace Game.Tests
             Assert.Contains("OpenWinClass:WorldBossPopupWindow", output);
             Assert.Contains("txt_roleName (GTextField) \"Titanslayer\"", output);
         }
+
+        [Fact]
+        public void BraveLandRefusesARoleBelowItsLevelAndRewardsAWin()
+        {
+            using var server = ServerProcess.Start();
+            // The dungeons (the day's tower entry) show the brave land's stage; its enter button walks to the stage's NPC.
+            string output = MainCity.Run(MainCity.Enter("brave_test", "Ridgerunner") + "click list_leftBtns/#0\nwait 2\n" +
+                "click activitiesList/#1/particiButton\nwait 2\nclick copyBtnList/#1\nwait 2\ntree page2\nclick enterBtn\nwait 8\n" +
+                "tapnpc 200109\nwait 1\nclick list_btns/#0\nwait 1\ntree HUD\n" +
+                "click GmBtn\nwait 1\nclick GmBtnList/#3\ntype paramList/#0/ParamInput 29\nclick SendBtn\nwait 1\nclick GmBtn\nwait 1\n" +
+                "click list_stars/#3\nclick btn_submit\nwait 1\n" +
+                "tapnpc 200109\nwait 1\nclick list_btns/#0\nwait 2\nclick unit20\nwait 1\nclick BtnS3List2/AutoBtn\nwait 10\n");
+            MainCity.NoError(output);
+            Assert.Contains("#0 (GButton) \"Bandit Ridge\"", output);
+            Assert.Contains("challengeLv (GTextField) \"30\"", output);
+            // Level 1: the code's tip, no fight; level 30: the stage's fight, and its sure reward on the win.
+            Assert.Contains("\"Your level is too low\"", output);
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(server.Log, "<- 801 AckBattleEnter"));
+            string log = server.Log;
+            int won = log.IndexOf("battle 1: won");
+            Assert.True(won > 0 && log.IndexOf("<- 300 AckUpdateBag", won) > 0, log);
+        }
     }
 }
