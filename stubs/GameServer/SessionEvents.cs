@@ -19,9 +19,12 @@ namespace GameServer
         public DateTime ArenaDay;
         public int ArenaTries, ArenaType = 1;
         public readonly List<KeyValuePair<string, string>> ArenaFights = new List<KeyValuePair<string, string>>();
-        /// <summary>An event's fight going on (a world boss, the brave land) and what its win gives, settled when the battle is over.</summary>
+        /// <summary>An event's fight going on (a world boss, the brave land, the brawl) and what its end (won or not) gives, settled when the battle is over.</summary>
         public Battle EventBattle;
-        public Action EventWin;
+        public Action<bool> EventEnd;
+        /// <summary>The brawl: points, fights, wins, and its reports (rival, won, time ms, points).</summary>
+        public int BrawlPoint, BrawlFights, BrawlWins;
+        public readonly List<PBBrawlPKReport> BrawlReports = new List<PBBrawlPKReport>();
         /// <summary>The brave land: the day that BraveTries counts and the tries used.</summary>
         public DateTime BraveDay;
         public int BraveTries;
@@ -57,8 +60,10 @@ namespace GameServer
 
         /// <summary>The world bosses' first clears (ConfigWorldBoss id -> its time and team), kept for the whole server.</summary>
         static readonly Dictionary<int, PBKillBossInfo> s_bossKills = new Dictionary<int, PBKillBossInfo>();
-        /// <summary>The world bosses' daily activity (ConfigActivitiesDaily).</summary>
-        const int DailyWorldBoss = 308;
+        /// <summary>The world bosses' and the brawl's daily activities (ConfigActivitiesDaily).</summary>
+        const int DailyWorldBoss = 308, DailyBrawl = 312;
+        /// <summary>The brawl's points for a win and a loss, the rivals that the matching shows, and the seconds before the fight.</summary>
+        const int BrawlWinPoint = 10, BrawlLosePoint = 2, BrawlShown = 3, BrawlCountDown = 3;
 
         partial void RegisterEvents()
         {
@@ -75,7 +80,7 @@ namespace GameServer
                 var boss = EventTables.WorldBosses.Values.FirstOrDefault(b => b.npcID == req.Id);
                 var npc = s_npcs.Value.Find(n => n.id == req.Id);
                 if (boss == null || npc == null || BossKilled(boss.id) || !BossAwake(boss)) { Tip(TipNotOpen); return; }
-                EventFight(npc.enemy.Split(',').Select(int.Parse), () => BossCleared(boss));
+                EventFight(npc.enemy.Split(',').Select(int.Parse), won => { if (won) BossCleared(boss); });
             });
             // The battle's requests may end an event's fight: it is settled after them.
             foreach (int type in new[] { 802, 804, 856 })
@@ -83,6 +88,40 @@ namespace GameServer
                 Action<byte[]> battle = m_handlers[type];
                 m_handlers[type] = body => { battle(body); EventSettle(); };
             }
+            // The brawl (mode 1): open from its daily activity's level; entering matches the role against a made-up player.
+            On<ReqBrawlPKInfo>(4151, req => m_send(4152, new AckBrawlPKInfo { Type = 1, Point = m_role.BrawlPoint, Status = BrawlOpen() ? 1 : 0 }));
+            On<ReqBrawlPKReport>(4153, req =>
+            {
+                var ack = new AckBrawlPKReport();
+                ack.Infos.AddRange(m_role.BrawlReports);
+                m_send(4154, ack);
+            });
+            On<ReqBrawlPKPointInfo>(4159, req => m_send(4158, new AckBrawlPKPointInfo { Point = m_role.BrawlPoint, WinCount = m_role.BrawlWins, JoinCount = m_role.BrawlFights }));
+            On<ReqBrawlPKEnter>(4155, req =>
+            {
+                if (!BrawlOpen()) { Tip(TipNotOpen); return; }
+                // Matching (1) among the players shown, then the rival found (2) and its countdown; the fight on the battle's stand-in.
+                var shown = new AckBrawlPKMatchInfo { Status = 1 };
+                foreach (string n in s_names.OrderBy(_ => s_rnd.Next()).Take(BrawlShown))
+                    shown.Opponents.Add(new PBSimplePlayerInfo { RoleName = n, ServerName = Accounts.ServerName, Level = Math.Max(1, m_role.Level + s_rnd.Next(-3, 4)) });
+                m_send(4157, shown);
+                var rival = shown.Opponents[s_rnd.Next(BrawlShown)];
+                var found = new AckBrawlPKMatchInfo { Status = 2, Second = BrawlCountDown };
+                found.Opponents.Add(rival);
+                m_send(4157, found);
+                EventFight(new[] { ArenaRivalEnemy }, won =>
+                {
+                    int got = won ? BrawlWinPoint : BrawlLosePoint;
+                    m_role.BrawlPoint += got;
+                    m_role.BrawlFights++;
+                    if (won) m_role.BrawlWins++;
+                    m_role.BrawlReports.Insert(0, new PBBrawlPKReport { Enemy = rival.RoleName, IsWin = won, Time = Accounts.NowSeconds() * 1000, Point = got, Type = 1 });
+                    DailyDone(DailyBrawl);
+                    m_send(4156, new AckBrawlPKBattleResult { Win = won, PointReward = got, Point = m_role.BrawlPoint, Type = 1, WinCount = m_role.BrawlWins });
+                });
+            });
+            // Leaving ends the role's brawl: its wins and points.
+            On<ReqBrawlPKLeave>(4161, req => m_send(4164, new AckBrawlPKEnd { WinCount = m_role.BrawlWins, Point = m_role.BrawlPoint }));
             On<ReqBraveRealmPage>(3230, req => SendBravePage());
             // A brave land stage's fight (3232): from level BraveRealmLevelopen, a try left today; its enemies drawn by weight, its rewards by chance on a win.
             On<ReqBraveRealmBattle>(3232, req =>
@@ -100,10 +139,11 @@ namespace GameServer
                     int roll = s_rnd.Next(total);
                     return realm.listID.First(g => (roll -= g[1]) < 0)[0];
                 });
-                if (!EventFight(enemies.ToList(), () =>
+                if (!EventFight(enemies.ToList(), won =>
                 {
-                    foreach (var r in realm.oddsReward)
-                        if (s_rnd.Next(100) < r[2]) ChangeItem(r[0], r[1]);
+                    if (won)
+                        foreach (var r in realm.oddsReward)
+                            if (s_rnd.Next(100) < r[2]) ChangeItem(r[0], r[1]);
                 })) return;
                 m_role.BraveTries++;
                 SendBravePage();
@@ -185,22 +225,21 @@ namespace GameServer
             m_send(7102, ack);
         }
 
-        /// <summary>Starts an event's fight on the battle's stand-in; win: what its win gives.</summary>
-        bool EventFight(IEnumerable<int> enemies, Action win)
+        /// <summary>Starts an event's fight on the battle's stand-in; end: what its end gives (won: no enemy left standing).</summary>
+        bool EventFight(IEnumerable<int> enemies, Action<bool> end)
         {
             if (!StartBattle(enemies, null)) return false;
             m_role.EventBattle = m_role.Battle;
-            m_role.EventWin = win;
+            m_role.EventEnd = end;
             return true;
         }
 
-        /// <summary>An event's fight that is over: won (no enemy standing), its win is given.</summary>
         void EventSettle()
         {
             Battle b = m_role?.EventBattle;
             if (b == null || !b.Over) return;
             m_role.EventBattle = null;
-            if (!Side(b, false).Any()) m_role.EventWin();
+            m_role.EventEnd(!Side(b, false).Any());
         }
 
         /// <summary>A boss beaten: cleared by the role, the next wakes, and the kill is told to every role online.</summary>
@@ -219,6 +258,12 @@ namespace GameServer
                 s.SendBossPanel();
                 s.Send(7103, new AckWorldBossKill { BossInfo = s.BossInfo(boss) });
             }
+        }
+
+        /// <summary>The brawl is open to a role of its daily activity's level.</summary>
+        bool BrawlOpen()
+        {
+            return ActivityTables.Daily.TryGetValue(DailyBrawl, out var vo) && m_role.Level >= vo.level;
         }
 
         void BraveNewDay()
