@@ -99,5 +99,22 @@ namespace Game.Tests
             int won = log.IndexOf("battle 1: won");
             Assert.True(won > 0 && log.IndexOf("<- 300 AckUpdateBag", won) > 0, log);
         }
+
+        [Fact]
+        public void BrawlMatchesARivalAndScoresTheFight()
+        {
+            using var server = ServerProcess.Start();
+            // The brawl from the day's list (toUI 3010): entering shows the matched rival and its countdown, then the fight.
+            string output = MainCity.Run(MainCity.Enter("brawl_test", "Brawler") + "click list_leftBtns/#0\nwait 2\n" +
+                "click activitiesList/#4/particiButton\nwait 2\nclick enterBattle\nwait 1\ntree Buttom\n" +
+                "click unit20\nwait 1\nclick BtnS3List2/AutoBtn\nwait 10\n");
+            MainCity.NoError(output);
+            Assert.Contains("OpenWinClass:BrawIPKWindow", output);
+            Assert.Contains("matchTime (GRichTextField) \"3s\"", output);
+            Assert.Matches("playerName \\(GTextField\\) \"\\[color=#FFFFFF\\](Aruna|Bodo|Cyra|Dorin|Elka|Faro|Gilda|Hako)\\[", output);
+            // The rival beaten: the result window with the points won.
+            Assert.Contains("OpenWinClass:BrawIPKGameBattleCloseWindow", output);
+            Assert.True(server.Saw("<- 4156 AckBrawlPKBattleResult"), server.Log);
+        }
     }
 }
