@@ -25,6 +25,8 @@ namespace GameServer
         /// <summary>The brawl: points, fights, wins, and its reports (rival, won, time ms, points).</summary>
         public int BrawlPoint, BrawlFights, BrawlWins;
         public readonly List<PBBrawlPKReport> BrawlReports = new List<PBBrawlPKReport>();
+        /// <summary>The chief fight: the role's points, and where it stood before it entered the tribes' map.</summary>
+        public int ChiefPoint, ChiefBackMap, ChiefBackX, ChiefBackY;
         /// <summary>The brave land: the day that BraveTries counts and the tries used.</summary>
         public DateTime BraveDay;
         public int BraveTries;
@@ -61,7 +63,9 @@ namespace GameServer
         /// <summary>The world bosses' first clears (ConfigWorldBoss id -> its time and team), kept for the whole server.</summary>
         static readonly Dictionary<int, PBKillBossInfo> s_bossKills = new Dictionary<int, PBKillBossInfo>();
         /// <summary>The world bosses' and the brawl's daily activities (ConfigActivitiesDaily).</summary>
-        const int DailyWorldBoss = 308, DailyBrawl = 312;
+        const int DailyWorldBoss = 308, DailyBrawl = 312, DailyChief = 313;
+        /// <summary>Where a role stands when it enters the tribes' map (x and y).</summary>
+        const int ChiefEntry = 20;
         /// <summary>The brawl's points for a win and a loss, the rivals that the matching shows, and the seconds before the fight.</summary>
         const int BrawlWinPoint = 10, BrawlLosePoint = 2, BrawlShown = 3, BrawlCountDown = 3;
 
@@ -122,6 +126,32 @@ namespace GameServer
             });
             // Leaving ends the role's brawl: its wins and points.
             On<ReqBrawlPKLeave>(4161, req => m_send(4164, new AckBrawlPKEnd { WinCount = m_role.BrawlWins, Point = m_role.BrawlPoint }));
+            // The chief fight: its page (the role's points and all roles' points), entering and leaving the tribes' map (ConfigTribeAlltypeVO.TheMapID).
+            On<ReqTribeMainUi>(4034, req => m_send(4035, new AckTribeMainUi
+            {
+                MyPoint = m_role.ChiefPoint, ChiefPoint = Accounts.Roles.Values.Sum(r => r.ChiefPoint), Status = 1, Session = 1,
+                MyRank = ChiefRanks().FindIndex(r => r == m_role) + 1,
+            }));
+            On<ReqTribeEnterMap>(4036, req =>
+            {
+                if (m_role.MapId == ConfigTribeAlltypeVO.TheMapID) return;
+                (m_role.ChiefBackMap, m_role.ChiefBackX, m_role.ChiefBackY) = (m_role.MapId, m_role.X, m_role.Y);
+                DailyDone(DailyChief);
+                EnterScene(ConfigTribeAlltypeVO.TheMapID, ChiefEntry, ChiefEntry);
+            });
+            On<ReqTribeExit>(4042, req =>
+            {
+                if (m_role.MapId == ConfigTribeAlltypeVO.TheMapID) EnterScene(m_role.ChiefBackMap, m_role.ChiefBackX, m_role.ChiefBackY);
+            });
+            On<ReqTribeBuffInfo>(4037, req => m_send(4038, new AckTribeBuffInfo()));
+            On<ReqTribePlayerPointRank>(4049, req =>
+            {
+                var ranks = ChiefRanks();
+                var ack = new AckTribePlayerPointRank { Point = m_role.ChiefPoint, Rank = ranks.IndexOf(m_role) + 1 };
+                for (int i = 0; i < ranks.Count; i++) ack.Infos.Add(new PBTribeRankInfo { Rank = i + 1, Point = ranks[i].ChiefPoint, PlayerInfo = new PBSimplePlayerInfo { RoleId = ranks[i].Id, RoleName = ranks[i].Name } });
+                m_send(4048, ack);
+            });
+            On<ReqTribePlayerRecord>(4053, req => m_send(4052, new AckTribePlayerRecord()));
             On<ReqBraveRealmPage>(3230, req => SendBravePage());
             // A brave land stage's fight (3232): from level BraveRealmLevelopen, a try left today; its enemies drawn by weight, its rewards by chance on a win.
             On<ReqBraveRealmBattle>(3232, req =>
@@ -258,6 +288,12 @@ namespace GameServer
                 s.SendBossPanel();
                 s.Send(7103, new AckWorldBossKill { BossInfo = s.BossInfo(boss) });
             }
+        }
+
+        /// <summary>The roles by their chief fight points.</summary>
+        static List<Role> ChiefRanks()
+        {
+            return Accounts.Roles.Values.OrderByDescending(r => r.ChiefPoint).ToList();
         }
 
         /// <summary>The brawl is open to a role of its daily activity's level.</summary>
