@@ -64,10 +64,11 @@ ITEMS.update({('UI_EquipSmithingWindow', 'pageBtnList'): 'GButton', ('UI_EquipSm
 SELECT = {('UI_ShopWindow', 'pageBtnList'): 'pageCtrl', ('UI_RankingView', 'rankingType'): 'Ranking',
           ('UI_AuctionNewWindow', 'pageBtnList'): 'ctrl_type', ('UI_TitleView', 'tagList'): 'tagCut',
           ('UI_PetNewWindow', 'pageBtnList'): 'pageCon', ('UI_BagWindow', 'pageBtnList'): 'pageCtrl',
-          ('UI_EquipSmithingWindow', 'pageBtnList'): 'pageCon', ('UI_FamilyWindow', 'Button'): 'Family'}
+          ('UI_EquipSmithingWindow', 'pageBtnList'): 'pageCon', ('UI_FamilyWindow', 'Button'): 'Family',
+          ('UI_QuarterlyGameEventsWindow', 'tagList'): 'tagCon'}
 # FamilyWindow's five tabs (information, boss, assessment, guard, pets) and the boss view's three tags, read by index.
 ITEMS.update({('UI_FamilyWindow', 'Button'): 'UI_Public.UI_tagButton_01', ('UI_FamilyBossNewView', 'tagList'): 'GButton',
-              ('UI_FamilyInforMationView', 'familyMessage'): 'UI_Information'})  # the family's 8 numbers (FamilyShowType 1..8)
+              ('UI_FamilyInforMationView', 'familyMessage'): 'UI_Information', ('UI_QuarterlyGameEventsWindow', 'tagList'): 'GButton'})  # the family's 8 numbers (FamilyShowType 1..8)
 LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)},  # GetChildAt(0): the title
           ('UI_ItemBagPanel', 'list_btn'): {'itemTab': ('button', None), 'equipTab': ('button', None)},  # the battle bag's two tabs
           ('UI_PetSkillNewView', 'titleList'): {'skillTab': ('button', None), 'talentTab': ('button', None)},  # its two tabs
@@ -100,7 +101,8 @@ FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_BagPetSkillLearningWindow',
           ('UI_BagWindow', 'pageBtnList'): 4,  # the bag's tabs, red dots by index
           ('UI_EquipSmithingWindow', 'pageBtnList'): 6, ('UI_EquipSmithingWindow', 'equipTypeList'): 5,  # smithing's pages, the 5 kinds
           ('UI_CntGuide1', 'list_guide'): 3, ('UI_TitleView', 'tagList'): 2,  # the sprite's buttons 2000..2002
-          ('UI_FamilyWindow', 'Button'): 5, ('UI_FamilyBossNewView', 'tagList'): 3, ('UI_FamilyInforMationView', 'familyMessage'): 8}
+          ('UI_FamilyWindow', 'Button'): 5, ('UI_FamilyBossNewView', 'tagList'): 3, ('UI_FamilyInforMationView', 'familyMessage'): 8,
+          ('UI_QuarterlyGameEventsWindow', 'tagList'): 6}  # the quarterly window's tabs (tagCon's pages), 1 and 2 hidden by index
 # Children placed in the editor in an order that the code reads by index, by (class, list): MainCityNewWindow's
 # InitListBtns gives each button the id base + index, read as MainViewBtnNewType (None: a button no code names).
 M = 'UI_MainCityNewWindow'

@@ -25,6 +25,9 @@ namespace GameServer
         /// <summary>The brawl: points, fights, wins, and its reports (rival, won, time ms, points).</summary>
         public int BrawlPoint, BrawlFights, BrawlWins;
         public readonly List<PBBrawlPKReport> BrawlReports = new List<PBBrawlPKReport>();
+        /// <summary>The quarterly event: points, wins in a row (now and best), all wins, and its reports.</summary>
+        public int QuarterPoint, QuarterStreak, QuarterBestStreak, QuarterWins;
+        public readonly List<PBQuarterReport> QuarterReports = new List<PBQuarterReport>();
         /// <summary>The chief fight: the role's points, and where it stood before it entered the tribes' map.</summary>
         public int ChiefPoint, ChiefBackMap, ChiefBackX, ChiefBackY;
         /// <summary>The brave land: the day that BraveTries counts and the tries used.</summary>
@@ -66,8 +69,8 @@ namespace GameServer
         const int DailyWorldBoss = 308, DailyBrawl = 312, DailyChief = 313;
         /// <summary>Where a role stands when it enters the tribes' map (x and y).</summary>
         const int ChiefEntry = 20;
-        /// <summary>The brawl's points for a win and a loss, the rivals that the matching shows, and the seconds before the fight.</summary>
-        const int BrawlWinPoint = 10, BrawlLosePoint = 2, BrawlShown = 3, BrawlCountDown = 3;
+        /// <summary>The points of a brawl win, a quarterly win, a loss (both); the rivals that the matching shows, and the seconds before the fight.</summary>
+        const int BrawlWinPoint = 10, QuarterWinPoint = 10, BrawlLosePoint = 2, BrawlShown = 3, BrawlCountDown = 3;
 
         partial void RegisterEvents()
         {
@@ -104,28 +107,43 @@ namespace GameServer
             On<ReqBrawlPKEnter>(4155, req =>
             {
                 if (!BrawlOpen()) { Tip(TipNotOpen); return; }
-                // Matching (1) among the players shown, then the rival found (2) and its countdown; the fight on the battle's stand-in.
-                var shown = new AckBrawlPKMatchInfo { Status = 1 };
-                foreach (string n in s_names.OrderBy(_ => s_rnd.Next()).Take(BrawlShown))
-                    shown.Opponents.Add(new PBSimplePlayerInfo { RoleName = n, ServerName = Accounts.ServerName, Level = Math.Max(1, m_role.Level + s_rnd.Next(-3, 4)) });
-                m_send(4157, shown);
-                var rival = shown.Opponents[s_rnd.Next(BrawlShown)];
-                var found = new AckBrawlPKMatchInfo { Status = 2, Second = BrawlCountDown };
-                found.Opponents.Add(rival);
-                m_send(4157, found);
+                string rival = Match(4157, () => new AckBrawlPKMatchInfo(), (m, st, sec) => { m.Status = st; m.Second = sec; return m.Opponents; });
                 EventFight(new[] { ArenaRivalEnemy }, won =>
                 {
                     int got = won ? BrawlWinPoint : BrawlLosePoint;
                     m_role.BrawlPoint += got;
                     m_role.BrawlFights++;
                     if (won) m_role.BrawlWins++;
-                    m_role.BrawlReports.Insert(0, new PBBrawlPKReport { Enemy = rival.RoleName, IsWin = won, Time = Accounts.NowSeconds() * 1000, Point = got, Type = 1 });
+                    m_role.BrawlReports.Insert(0, new PBBrawlPKReport { Enemy = rival, IsWin = won, Time = Accounts.NowSeconds() * 1000, Point = got, Type = 1 });
                     DailyDone(DailyBrawl);
                     m_send(4156, new AckBrawlPKBattleResult { Win = won, PointReward = got, Point = m_role.BrawlPoint, Type = 1, WinCount = m_role.BrawlWins });
                 });
             });
             // Leaving ends the role's brawl: its wins and points.
             On<ReqBrawlPKLeave>(4161, req => m_send(4164, new AckBrawlPKEnd { WinCount = m_role.BrawlWins, Point = m_role.BrawlPoint }));
+            // The quarterly event (its first stage, open): the role's record; entering matches it against a made-up player, a win scores more in a row.
+            On<ReqQuarterPlayerReport>(3607, req =>
+            {
+                var ack = new AckQuarterPlayerReport { Point = m_role.QuarterPoint, Status = 1, FightType = 1, FightStatus = 1 };
+                ack.Infos.AddRange(m_role.QuarterReports);
+                m_send(3601, ack);
+            });
+            On<ReqQuarterEnter>(3606, req =>
+            {
+                SendQuarterPoints();
+                string rival = Match(3610, () => new AckQuarterMatchInfo(), (m, st, sec) => { m.Status = st; m.Second = sec; return m.Opponents; });
+                EventFight(new[] { ArenaRivalEnemy }, won =>
+                {
+                    m_role.QuarterStreak = won ? m_role.QuarterStreak + 1 : 0;
+                    m_role.QuarterBestStreak = Math.Max(m_role.QuarterBestStreak, m_role.QuarterStreak);
+                    if (won) m_role.QuarterWins++;
+                    int got = won ? QuarterWinPoint : BrawlLosePoint, streak = won ? m_role.QuarterStreak - 1 : 0;
+                    m_role.QuarterPoint += got + streak;
+                    m_role.QuarterReports.Insert(0, new PBQuarterReport { Enemy = rival, IsWin = won, Time = Accounts.NowSeconds() * 1000, Point = got + streak });
+                    m_send(3609, new AckQuarterBattleResult { Win = won, PointReward = got, ContinueWinReward = streak, ContinueWin = m_role.QuarterStreak, Point = m_role.QuarterPoint });
+                    SendQuarterPoints();
+                });
+            });
             // The chief fight: its page (the role's points and all roles' points), entering and leaving the tribes' map (ConfigTribeAlltypeVO.TheMapID).
             On<ReqTribeMainUi>(4034, req => m_send(4035, new AckTribeMainUi
             {
@@ -288,6 +306,30 @@ namespace GameServer
                 s.SendBossPanel();
                 s.Send(7103, new AckWorldBossKill { BossInfo = s.BossInfo(boss) });
             }
+        }
+
+        /// <summary>
+        /// The matching of the brawl and the quarterly event (their match messages, type): matching (status 1) among made-up players
+        /// near the role's level, then the rival found (2) with the seconds before the fight; set: fills a message's status and seconds,
+        /// gives its opponents. The rival's name.
+        /// </summary>
+        string Match<T>(int type, Func<T> make, Func<T, int, int, Google.Protobuf.Collections.RepeatedField<PBSimplePlayerInfo>> set) where T : Google.Protobuf.IMessage
+        {
+            T shown = make();
+            var all = set(shown, 1, 0);
+            foreach (string n in s_names.OrderBy(_ => s_rnd.Next()).Take(BrawlShown))
+                all.Add(new PBSimplePlayerInfo { RoleName = n, ServerName = Accounts.ServerName, Level = Math.Max(1, m_role.Level + s_rnd.Next(-3, 4)) });
+            m_send(type, shown);
+            T found = make();
+            var rival = all[s_rnd.Next(all.Count)];
+            set(found, 2, BrawlCountDown).Add(rival);
+            m_send(type, found);
+            return rival.RoleName;
+        }
+
+        void SendQuarterPoints()
+        {
+            m_send(3608, new AckQuarterPointInfo { Point = m_role.QuarterPoint, ContinueWin = m_role.QuarterStreak, AddupWin = m_role.QuarterWins, MaxContinueWin = m_role.QuarterBestStreak });
         }
 
         /// <summary>The roles by their chief fight points.</summary>

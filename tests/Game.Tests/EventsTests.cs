@@ -116,5 +116,21 @@ namespace Game.Tests
             Assert.Contains("OpenWinClass:BrawIPKGameBattleCloseWindow", output);
             Assert.True(server.Saw("<- 4156 AckBrawlPKBattleResult"), server.Log);
         }
+
+        [Fact]
+        public void ChiefFightTakesTheRoleToTheTribesMapAndBack()
+        {
+            using var server = ServerProcess.Start();
+            string output = MainCity.Run(MainCity.Enter("chief_test", "Chieftain") + "click list_leftBtns/#0\nwait 2\n" +
+                "click activitiesList/#5/particiButton\nwait 2\ntree chiefMainView\nclick joinBtn\nwait 4\ntree mapName\n" +
+                "click OutActivityButton\nwait 1\nclick PopUp/#0/sureButton\nwait 4\ntree mapName\n");
+            MainCity.NoError(output);
+            Assert.Contains("mypointText (GTextField) \"0\"", output);
+            // Joining enters the tribes' map, where its info window opens; leaving (confirmed) goes back to the town.
+            Assert.Contains("mapName (GTextField) \"Tribe Battlefield\"", output);
+            Assert.Contains("OpenWinClass:ChiefFightMainInfoWindow", output);
+            Assert.True(server.Saw("<- 4048 AckTribePlayerPointRank"), server.Log);
+            Assert.True(output.IndexOf("mapName (GTextField) \"River Town\"") > output.IndexOf("Tribe Battlefield"), output);
+        }
     }
 }
