@@ -43,6 +43,7 @@ ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_NaturalAttrItem', 'attributeValue'): 'UI_NaturalAttr',
          ('UI_WelfareWindow', 'tagButtonList'): 'UI_activityButton',  # the welfare window's tabs, read by index
          ('UI_DungeonWindow', 'pageList'): 'UI_generalButton5', ('UI_DungeonPage1', 'difficultyList'): 'UI_generalButton5',
+         ('UI_DungeonPage2', 'pageList'): 'GButton',  # the brave land's stages (treeNodeRender sets their text)
          ('UI_Welfare.UI_CheckInAwardItem', 'awardList'): 'UI_Public.UI_ItemPublicFrame',  # a lambda renderer that setItemData fills
          ('UI_MainCity.UI_ComChatInfo', 'list_chat'): 'UI_ComChatContent',  # MainChatViewNew renders the main city's chat line
          ('UI_ComMainTaskAndTeamNew', 'list_task'): 'UI_TaskItem', ('UI_NpcTaskChatWindow', 'list_btns'): 'GButton',
@@ -65,7 +66,8 @@ ITEMS.update({('UI_EquipSmithingWindow', 'pageBtnList'): 'GButton', ('UI_EquipSm
 SELECT = {('UI_ShopWindow', 'pageBtnList'): 'pageCtrl', ('UI_RankingView', 'rankingType'): 'Ranking',
           ('UI_AuctionNewWindow', 'pageBtnList'): 'ctrl_type', ('UI_TitleView', 'tagList'): 'tagCut',
           ('UI_PetNewWindow', 'pageBtnList'): 'pageCon', ('UI_BagWindow', 'pageBtnList'): 'pageCtrl',
-          ('UI_EquipSmithingWindow', 'pageBtnList'): 'pageCon', ('UI_FamilyWindow', 'Button'): 'Family'}
+          ('UI_EquipSmithingWindow', 'pageBtnList'): 'pageCon', ('UI_FamilyWindow', 'Button'): 'Family',
+          ('UI_QuarterlyGameEventsWindow', 'tagList'): 'tagCon'}
 # Buttons whose click selects a page of a controller of their component (set in the editor): (class, button) -> (controller, page).
 ITEMS[('UI_Decorate', 'tabList')] = 'UI_Public.UI_TreeNewItem1'  # the decorate window's skin, aura and model tabs
 SELECT[('UI_Decorate', 'tabList')] = 'ctrl_select'
@@ -74,7 +76,7 @@ RELATED = {('UI_AutoPointWindow', 'btn%d' % i): ('ctrl_selected', i - 1) for i i
 CHECK = {('UI_ComMyPlane', 'btn_selected')}  # the trade's confirm toggle
 # FamilyWindow's five tabs (information, boss, assessment, guard, pets) and the boss view's three tags, read by index.
 ITEMS.update({('UI_FamilyWindow', 'Button'): 'UI_Public.UI_tagButton_01', ('UI_FamilyBossNewView', 'tagList'): 'GButton',
-              ('UI_FamilyInforMationView', 'familyMessage'): 'UI_Information'})  # the family's 8 numbers (FamilyShowType 1..8)
+              ('UI_FamilyInforMationView', 'familyMessage'): 'UI_Information', ('UI_QuarterlyGameEventsWindow', 'tagList'): 'GButton'})  # the family's 8 numbers (FamilyShowType 1..8)
 LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)},  # GetChildAt(0): the title
           ('UI_ItemBagPanel', 'list_btn'): {'itemTab': ('button', None), 'equipTab': ('button', None)},  # the battle bag's two tabs
           ('UI_PetSkillNewView', 'titleList'): {'skillTab': ('button', None), 'talentTab': ('button', None)},  # its two tabs
@@ -110,7 +112,8 @@ FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_BagPetSkillLearningWindow',
           ('UI_CntGuide1', 'list_guide'): 3, ('UI_TitleView', 'tagList'): 2,  # the sprite's buttons 2000..2002
           ('UI_FamilyWindow', 'Button'): 5, ('UI_FamilyBossNewView', 'tagList'): 3, ('UI_FamilyInforMationView', 'familyMessage'): 8,
           ('UI_BattleRecordView', 'recordTitleList'): 3,  # a battle record's time, size and rounds
-          ('UI_Decorate', 'tabList'): 3}
+          ('UI_Decorate', 'tabList'): 3,
+          ('UI_QuarterlyGameEventsWindow', 'tagList'): 6}  # the quarterly window's tabs (tagCon's pages), 1 and 2 hidden by index
 ITEMS[('UI_PetExchangeWindow', 'pageList')] = 'UI_tagButton_01'  # the pet exchange's two pages, the second (timed) with its time
 FILLED[('UI_PetExchangeWindow', 'pageList')] = 2
 # Children placed in the editor in an order that the code reads by index, by (class, list): MainCityNewWindow's

@@ -1,4 +1,5 @@
-// Stands in for the game's server: the dungeons' spirit tower (its tries, damage, rank and rewards) and the arena (season, matching against made-up players, score).
+// Stands in for the game's server: the dungeons' spirit tower (its tries, damage, rank and rewards), the arena (season, matching against made-up players, score)
+// and the world bosses (each woken when the one before is beaten, fought at its NPC, the first clear kept for the whole server).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,6 +19,20 @@ namespace GameServer
         public DateTime ArenaDay;
         public int ArenaTries, ArenaType = 1;
         public readonly List<KeyValuePair<string, string>> ArenaFights = new List<KeyValuePair<string, string>>();
+        /// <summary>An event's fight going on (a world boss, the brave land, the brawl) and what its end (won or not) gives, settled when the battle is over.</summary>
+        public Battle EventBattle;
+        public Action<bool> EventEnd;
+        /// <summary>The brawl: points, fights, wins, and its reports (rival, won, time ms, points).</summary>
+        public int BrawlPoint, BrawlFights, BrawlWins;
+        public readonly List<PBBrawlPKReport> BrawlReports = new List<PBBrawlPKReport>();
+        /// <summary>The quarterly event: points, wins in a row (now and best), all wins, and its reports.</summary>
+        public int QuarterPoint, QuarterStreak, QuarterBestStreak, QuarterWins;
+        public readonly List<PBQuarterReport> QuarterReports = new List<PBQuarterReport>();
+        /// <summary>The chief fight: the role's points, and where it stood before it entered the tribes' map.</summary>
+        public int ChiefPoint, ChiefBackMap, ChiefBackX, ChiefBackY;
+        /// <summary>The brave land: the day that BraveTries counts and the tries used.</summary>
+        public DateTime BraveDay;
+        public int BraveTries;
     }
 
     /// <summary>The config rows that the events read (assets/data).</summary>
@@ -31,6 +46,11 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigRankingVO> ArenaTiers = Platform.Read<ConfigRankingVO>("ConfigRanking", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
         /// <summary>Damage tiers (type 1: harm reached, Award given) and rank tiers.</summary>
         public static readonly Dictionary<int, ConfigElfAwardVO> TowerAwards = Platform.Read<ConfigElfAwardVO>("ConfigElfAward", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+        /// <summary>The world bosses: prevBossID the boss whose clear wakes it, npcID the NPC where it is fought (its enemy: the ConfigEnemy ids).</summary>
+        /// <summary>The brave land's stages (id from 4: its NPC, tries a day, shown rewards) and their fights (listID: [ConfigEnemy id, weight], oddsReward: [item, count, percent]).</summary>
+        public static readonly Dictionary<int, ConfigBraveLandViewVO> BraveLands = Platform.Read<ConfigBraveLandViewVO>("ConfigBraveLandView", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigBraveRealmVO> BraveRealms = Platform.Read<ConfigBraveRealmVO>("ConfigBraveRealm", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigWorldBossVO> WorldBosses = Platform.Read<ConfigWorldBossVO>("ConfigWorldBoss", (vo, br) => vo.readFromBytes(br), vo => vo.id);
     }
 
     public partial class GameSession
@@ -43,8 +63,139 @@ namespace GameServer
         /// <summary>The arena's fights a day, the score a win gives (a loss takes half), and the ConfigEnemy id that stands for a rival in the fight.</summary>
         const int ArenaTriesADay = 10, ArenaWinScore = 20, ArenaRivalEnemy = 2102;
 
+        /// <summary>The world bosses' first clears (ConfigWorldBoss id -> its time and team), kept for the whole server.</summary>
+        static readonly Dictionary<int, PBKillBossInfo> s_bossKills = new Dictionary<int, PBKillBossInfo>();
+        /// <summary>The world bosses' and the brawl's daily activities (ConfigActivitiesDaily).</summary>
+        const int DailyWorldBoss = 308, DailyBrawl = 312, DailyChief = 313;
+        /// <summary>Where a role stands when it enters the tribes' map (x and y).</summary>
+        const int ChiefEntry = 20;
+        /// <summary>The points of a brawl win, a quarterly win, a loss (both); the rivals that the matching shows, and the seconds before the fight.</summary>
+        const int BrawlWinPoint = 10, QuarterWinPoint = 10, BrawlLosePoint = 2, BrawlShown = 3, BrawlCountDown = 3;
+
         partial void RegisterEvents()
         {
+            On<ReqWorldBossPanel>(7101, req => { EventSettle(); SendBossPanel(); });
+            // The field monsters of a boss's map group (ConfigWorldMonsterLock): none alive until the stand-in spawns them.
+            On<ReqWorldBossMonsterInfo>(7202, req =>
+            {
+                var ack = new AckWorldBossMonsterInfo();
+                m_send(7203, ack);
+            });
+            // Challenging a world boss at its NPC (2113): woken and not yet cleared, else the code's "not open" tip; the fight runs on the battle's stand-in.
+            On<ReqNpcBarbaric>(2113, req =>
+            {
+                var boss = EventTables.WorldBosses.Values.FirstOrDefault(b => b.npcID == req.Id);
+                var npc = s_npcs.Value.Find(n => n.id == req.Id);
+                if (boss == null || npc == null || BossKilled(boss.id) || !BossAwake(boss)) { Tip(TipNotOpen); return; }
+                EventFight(npc.enemy.Split(',').Select(int.Parse), won => { if (won) BossCleared(boss); });
+            });
+            // The battle's requests may end an event's fight: it is settled after them.
+            foreach (int type in new[] { 802, 804, 856 })
+            {
+                Action<byte[]> battle = m_handlers[type];
+                m_handlers[type] = body => { battle(body); EventSettle(); };
+            }
+            // The brawl (mode 1): open from its daily activity's level; entering matches the role against a made-up player.
+            On<ReqBrawlPKInfo>(4151, req => m_send(4152, new AckBrawlPKInfo { Type = 1, Point = m_role.BrawlPoint, Status = BrawlOpen() ? 1 : 0 }));
+            On<ReqBrawlPKReport>(4153, req =>
+            {
+                var ack = new AckBrawlPKReport();
+                ack.Infos.AddRange(m_role.BrawlReports);
+                m_send(4154, ack);
+            });
+            On<ReqBrawlPKPointInfo>(4159, req => m_send(4158, new AckBrawlPKPointInfo { Point = m_role.BrawlPoint, WinCount = m_role.BrawlWins, JoinCount = m_role.BrawlFights }));
+            On<ReqBrawlPKEnter>(4155, req =>
+            {
+                if (!BrawlOpen()) { Tip(TipNotOpen); return; }
+                string rival = Match(4157, () => new AckBrawlPKMatchInfo(), (m, st, sec) => { m.Status = st; m.Second = sec; return m.Opponents; });
+                EventFight(new[] { ArenaRivalEnemy }, won =>
+                {
+                    int got = won ? BrawlWinPoint : BrawlLosePoint;
+                    m_role.BrawlPoint += got;
+                    m_role.BrawlFights++;
+                    if (won) m_role.BrawlWins++;
+                    m_role.BrawlReports.Insert(0, new PBBrawlPKReport { Enemy = rival, IsWin = won, Time = Accounts.NowSeconds() * 1000, Point = got, Type = 1 });
+                    DailyDone(DailyBrawl);
+                    m_send(4156, new AckBrawlPKBattleResult { Win = won, PointReward = got, Point = m_role.BrawlPoint, Type = 1, WinCount = m_role.BrawlWins });
+                });
+            });
+            // Leaving ends the role's brawl: its wins and points.
+            On<ReqBrawlPKLeave>(4161, req => m_send(4164, new AckBrawlPKEnd { WinCount = m_role.BrawlWins, Point = m_role.BrawlPoint }));
+            // The quarterly event (its first stage, open): the role's record; entering matches it against a made-up player, a win scores more in a row.
+            On<ReqQuarterPlayerReport>(3607, req =>
+            {
+                var ack = new AckQuarterPlayerReport { Point = m_role.QuarterPoint, Status = 1, FightType = 1, FightStatus = 1 };
+                ack.Infos.AddRange(m_role.QuarterReports);
+                m_send(3601, ack);
+            });
+            On<ReqQuarterEnter>(3606, req =>
+            {
+                SendQuarterPoints();
+                string rival = Match(3610, () => new AckQuarterMatchInfo(), (m, st, sec) => { m.Status = st; m.Second = sec; return m.Opponents; });
+                EventFight(new[] { ArenaRivalEnemy }, won =>
+                {
+                    m_role.QuarterStreak = won ? m_role.QuarterStreak + 1 : 0;
+                    m_role.QuarterBestStreak = Math.Max(m_role.QuarterBestStreak, m_role.QuarterStreak);
+                    if (won) m_role.QuarterWins++;
+                    int got = won ? QuarterWinPoint : BrawlLosePoint, streak = won ? m_role.QuarterStreak - 1 : 0;
+                    m_role.QuarterPoint += got + streak;
+                    m_role.QuarterReports.Insert(0, new PBQuarterReport { Enemy = rival, IsWin = won, Time = Accounts.NowSeconds() * 1000, Point = got + streak });
+                    m_send(3609, new AckQuarterBattleResult { Win = won, PointReward = got, ContinueWinReward = streak, ContinueWin = m_role.QuarterStreak, Point = m_role.QuarterPoint });
+                    SendQuarterPoints();
+                });
+            });
+            // The chief fight: its page (the role's points and all roles' points), entering and leaving the tribes' map (ConfigTribeAlltypeVO.TheMapID).
+            On<ReqTribeMainUi>(4034, req => m_send(4035, new AckTribeMainUi
+            {
+                MyPoint = m_role.ChiefPoint, ChiefPoint = Accounts.Roles.Values.Sum(r => r.ChiefPoint), Status = 1, Session = 1,
+                MyRank = ChiefRanks().FindIndex(r => r == m_role) + 1,
+            }));
+            On<ReqTribeEnterMap>(4036, req =>
+            {
+                if (m_role.MapId == ConfigTribeAlltypeVO.TheMapID) return;
+                (m_role.ChiefBackMap, m_role.ChiefBackX, m_role.ChiefBackY) = (m_role.MapId, m_role.X, m_role.Y);
+                DailyDone(DailyChief);
+                EnterScene(ConfigTribeAlltypeVO.TheMapID, ChiefEntry, ChiefEntry);
+            });
+            On<ReqTribeExit>(4042, req =>
+            {
+                if (m_role.MapId == ConfigTribeAlltypeVO.TheMapID) EnterScene(m_role.ChiefBackMap, m_role.ChiefBackX, m_role.ChiefBackY);
+            });
+            On<ReqTribeBuffInfo>(4037, req => m_send(4038, new AckTribeBuffInfo()));
+            On<ReqTribePlayerPointRank>(4049, req =>
+            {
+                var ranks = ChiefRanks();
+                var ack = new AckTribePlayerPointRank { Point = m_role.ChiefPoint, Rank = ranks.IndexOf(m_role) + 1 };
+                for (int i = 0; i < ranks.Count; i++) ack.Infos.Add(new PBTribeRankInfo { Rank = i + 1, Point = ranks[i].ChiefPoint, PlayerInfo = new PBSimplePlayerInfo { RoleId = ranks[i].Id, RoleName = ranks[i].Name } });
+                m_send(4048, ack);
+            });
+            On<ReqTribePlayerRecord>(4053, req => m_send(4052, new AckTribePlayerRecord()));
+            On<ReqBraveRealmPage>(3230, req => SendBravePage());
+            // A brave land stage's fight (3232): from level BraveRealmLevelopen, a try left today; its enemies drawn by weight, its rewards by chance on a win.
+            On<ReqBraveRealmBattle>(3232, req =>
+            {
+                BraveNewDay();
+                EventTables.BraveLands.TryGetValue(req.ConfigId, out var land);
+                EventTables.BraveRealms.TryGetValue(req.ConfigId, out var realm);
+                int code = land == null || realm == null ? TipNotOpen : m_role.Level < ConfigAllControlVO.BraveRealmLevelopen ? TipLevelLow
+                    : m_role.BraveTries >= land.maxTimeDay ? TipNotReached : 0;
+                m_send(3233, new AckBraveRealmBattle { Code = code });
+                if (code != 0) return;
+                int total = realm.listID.Sum(g => g[1]);
+                var enemies = Enumerable.Range(0, s_rnd.Next(1, 4)).Select(_ =>
+                {
+                    int roll = s_rnd.Next(total);
+                    return realm.listID.First(g => (roll -= g[1]) < 0)[0];
+                });
+                if (!EventFight(enemies.ToList(), won =>
+                {
+                    if (won)
+                        foreach (var r in realm.oddsReward)
+                            if (s_rnd.Next(100) < r[2]) ChangeItem(r[0], r[1]);
+                })) return;
+                m_role.BraveTries++;
+                SendBravePage();
+            });
             On<ReqArenaHomePage>(3301, req =>
             {
                 m_role.ArenaType = req.ArenaType >= 1 && req.ArenaType <= 3 ? req.ArenaType : 1;
@@ -94,6 +245,118 @@ namespace GameServer
                 TowerResult(mode, TowerDamage(mode));
                 SendTowerPage();
             });
+        }
+
+        static bool BossKilled(int id)
+        {
+            lock (s_bossKills) return s_bossKills.ContainsKey(id);
+        }
+
+        /// <summary>A boss wakes when the boss before it is cleared (the first at once).</summary>
+        static bool BossAwake(ConfigWorldBossVO boss)
+        {
+            return boss.prevBossID == 0 || BossKilled(boss.prevBossID);
+        }
+
+        PBWorldBossInfo BossInfo(ConfigWorldBossVO boss)
+        {
+            var info = new PBWorldBossInfo { ConfigId = boss.id, Unlocked = BossAwake(boss), State = BossAwake(boss) ? 1 : 0 };
+            lock (s_bossKills)
+                if (s_bossKills.TryGetValue(boss.id, out var kill)) { info.Killed = true; info.KillInfo.Add(kill); }
+            return info;
+        }
+
+        void SendBossPanel()
+        {
+            var ack = new AckWorldBossPanel();
+            foreach (var boss in EventTables.WorldBosses.Values.OrderBy(b => b.id)) ack.BossInfo.Add(BossInfo(boss));
+            m_send(7102, ack);
+        }
+
+        /// <summary>Starts an event's fight on the battle's stand-in; end: what its end gives (won: no enemy left standing).</summary>
+        bool EventFight(IEnumerable<int> enemies, Action<bool> end)
+        {
+            if (!StartBattle(enemies, null)) return false;
+            m_role.EventBattle = m_role.Battle;
+            m_role.EventEnd = end;
+            return true;
+        }
+
+        void EventSettle()
+        {
+            Battle b = m_role?.EventBattle;
+            if (b == null || !b.Over) return;
+            m_role.EventBattle = null;
+            m_role.EventEnd(!Side(b, false).Any());
+        }
+
+        /// <summary>A boss beaten: cleared by the role, the next wakes, and the kill is told to every role online.</summary>
+        void BossCleared(ConfigWorldBossVO boss)
+        {
+            var kill = new PBKillBossInfo { KillTime = (int)Accounts.NowSeconds() };
+            kill.Killers.Add(new PBSimplePlayerInfo { RoleId = m_role.Id, RoleName = m_role.Name, Ani = m_role.Model, Level = m_role.Level });
+            lock (s_bossKills)
+            {
+                if (s_bossKills.ContainsKey(boss.id)) return;
+                s_bossKills[boss.id] = kill;
+            }
+            DailyDone(DailyWorldBoss);
+            foreach (GameSession s in Online.Keys.Where(s => s.m_role != null))
+            {
+                s.SendBossPanel();
+                s.Send(7103, new AckWorldBossKill { BossInfo = s.BossInfo(boss) });
+            }
+        }
+
+        /// <summary>
+        /// The matching of the brawl and the quarterly event (their match messages, type): matching (status 1) among made-up players
+        /// near the role's level, then the rival found (2) with the seconds before the fight; set: fills a message's status and seconds,
+        /// gives its opponents. The rival's name.
+        /// </summary>
+        string Match<T>(int type, Func<T> make, Func<T, int, int, Google.Protobuf.Collections.RepeatedField<PBSimplePlayerInfo>> set) where T : Google.Protobuf.IMessage
+        {
+            T shown = make();
+            var all = set(shown, 1, 0);
+            foreach (string n in s_names.OrderBy(_ => s_rnd.Next()).Take(BrawlShown))
+                all.Add(new PBSimplePlayerInfo { RoleName = n, ServerName = Accounts.ServerName, Level = Math.Max(1, m_role.Level + s_rnd.Next(-3, 4)) });
+            m_send(type, shown);
+            T found = make();
+            var rival = all[s_rnd.Next(all.Count)];
+            set(found, 2, BrawlCountDown).Add(rival);
+            m_send(type, found);
+            return rival.RoleName;
+        }
+
+        void SendQuarterPoints()
+        {
+            m_send(3608, new AckQuarterPointInfo { Point = m_role.QuarterPoint, ContinueWin = m_role.QuarterStreak, AddupWin = m_role.QuarterWins, MaxContinueWin = m_role.QuarterBestStreak });
+        }
+
+        /// <summary>The roles by their chief fight points.</summary>
+        static List<Role> ChiefRanks()
+        {
+            return Accounts.Roles.Values.OrderByDescending(r => r.ChiefPoint).ToList();
+        }
+
+        /// <summary>The brawl is open to a role of its daily activity's level.</summary>
+        bool BrawlOpen()
+        {
+            return ActivityTables.Daily.TryGetValue(DailyBrawl, out var vo) && m_role.Level >= vo.level;
+        }
+
+        void BraveNewDay()
+        {
+            if (m_role.BraveDay == Today()) return;
+            m_role.BraveDay = Today();
+            m_role.BraveTries = 0;
+        }
+
+        /// <summary>The brave land's page: the tries left today of the first stage's tries a day.</summary>
+        void SendBravePage()
+        {
+            BraveNewDay();
+            int day = EventTables.BraveLands.Values.Select(l => l.maxTimeDay).FirstOrDefault();
+            m_send(3231, new AckBraveRealmPage { ChallengeTimes = Math.Max(0, day - m_role.BraveTries), DayTotalTimes = day });
         }
 
         /// <summary>The season is the week (server clock, from Monday): ms left of it.</summary>

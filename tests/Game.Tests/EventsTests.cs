@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>The dungeons' tower and the arena, through the host from the main city.</summary>
+    /// <summary>The dungeons' tower, the arena and the world bosses, through the host from the main city.</summary>
     public class EventsTests
     {
         [Fact]
@@ -56,6 +56,81 @@ namespace Game.Tests
             Assert.Contains("OpenWinClass:ArenaMatchWindow", output);
             Assert.True(server.Saw("<- 801 AckBattleEnter"), server.Log);
             Assert.Contains("challngeNum (GTextField) \"9\"", output);
+        }
+
+        [Fact]
+        public void WorldBossIsFoughtAtItsNpcOnceAwakeAndItsClearIsShown()
+        {
+            using var server = ServerProcess.Start();
+            // The day's list opens the bosses; the first boss's detail walks the role to its NPC in River Town.
+            string output = MainCity.Run(MainCity.Enter("boss_test", "Titanslayer") + "click list_leftBtns/#0\nwait 2\n" +
+                "click activitiesList/#3/particiButton\nwait 2\ntree list_items\nclick list_items/list_items/#0\nwait 2\nclick btn_go\nwait 8\ntree mapName\n" +
+                "tapnpc 200108\nwait 1\nclick list_btns/#0\nwait 1\ntree HUD\n" +
+                "tapnpc 200107\nwait 1\nclick list_btns/#0\nwait 2\nclick unit20\nwait 1\nclick BtnS3List2/AutoBtn\nwait 8\ntree Middle\n");
+            MainCity.NoError(output);
+            Assert.Contains("txt_name (GTextField) \"Stone Titan\"", output);
+            Assert.Contains("mapName (GTextField) \"River Town\"", output);
+            // The second boss sleeps until the first is cleared: its tip, no fight.
+            Assert.Contains("\"Not open now\"", output);
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(server.Log, "<- 801 AckBattleEnter"));
+            // The titan beaten, its first clear pops up with the role as the clearing team.
+            Assert.Contains("OpenWinClass:WorldBossPopupWindow", output);
+            Assert.Contains("txt_roleName (GTextField) \"Titanslayer\"", output);
+        }
+
+        [Fact]
+        public void BraveLandRefusesARoleBelowItsLevelAndRewardsAWin()
+        {
+            using var server = ServerProcess.Start();
+            // The dungeons (the day's tower entry) show the brave land's stage; its enter button walks to the stage's NPC.
+            string output = MainCity.Run(MainCity.Enter("brave_test", "Ridgerunner") + "click list_leftBtns/#0\nwait 2\n" +
+                "click activitiesList/#1/particiButton\nwait 2\nclick copyBtnList/#1\nwait 2\ntree page2\nclick enterBtn\nwait 8\n" +
+                "tapnpc 200109\nwait 1\nclick list_btns/#0\nwait 1\ntree HUD\n" +
+                "click GmBtn\nwait 1\nclick GmBtnList/#3\ntype paramList/#0/ParamInput 29\nclick SendBtn\nwait 1\nclick GmBtn\nwait 1\n" +
+                "click list_stars/#3\nclick btn_submit\nwait 1\n" +
+                "tapnpc 200109\nwait 1\nclick list_btns/#0\nwait 2\nclick unit20\nwait 1\nclick BtnS3List2/AutoBtn\nwait 10\n");
+            MainCity.NoError(output);
+            Assert.Contains("#0 (GButton) \"Bandit Ridge\"", output);
+            Assert.Contains("challengeLv (GTextField) \"30\"", output);
+            // Level 1: the code's tip, no fight; level 30: the stage's fight, and its sure reward on the win.
+            Assert.Contains("\"Your level is too low\"", output);
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(server.Log, "<- 801 AckBattleEnter"));
+            string log = server.Log;
+            int won = log.IndexOf("battle 1: won");
+            Assert.True(won > 0 && log.IndexOf("<- 300 AckUpdateBag", won) > 0, log);
+        }
+
+        [Fact]
+        public void BrawlMatchesARivalAndScoresTheFight()
+        {
+            using var server = ServerProcess.Start();
+            // The brawl from the day's list (toUI 3010): entering shows the matched rival and its countdown, then the fight.
+            string output = MainCity.Run(MainCity.Enter("brawl_test", "Brawler") + "click list_leftBtns/#0\nwait 2\n" +
+                "click activitiesList/#4/particiButton\nwait 2\nclick enterBattle\nwait 1\ntree Buttom\n" +
+                "click unit20\nwait 1\nclick BtnS3List2/AutoBtn\nwait 10\n");
+            MainCity.NoError(output);
+            Assert.Contains("OpenWinClass:BrawIPKWindow", output);
+            Assert.Contains("matchTime (GRichTextField) \"3s\"", output);
+            Assert.Matches("playerName \\(GTextField\\) \"\\[color=#FFFFFF\\](Aruna|Bodo|Cyra|Dorin|Elka|Faro|Gilda|Hako)\\[", output);
+            // The rival beaten: the result window with the points won.
+            Assert.Contains("OpenWinClass:BrawIPKGameBattleCloseWindow", output);
+            Assert.True(server.Saw("<- 4156 AckBrawlPKBattleResult"), server.Log);
+        }
+
+        [Fact]
+        public void ChiefFightTakesTheRoleToTheTribesMapAndBack()
+        {
+            using var server = ServerProcess.Start();
+            string output = MainCity.Run(MainCity.Enter("chief_test", "Chieftain") + "click list_leftBtns/#0\nwait 2\n" +
+                "click activitiesList/#5/particiButton\nwait 2\ntree chiefMainView\nclick joinBtn\nwait 4\ntree mapName\n" +
+                "click OutActivityButton\nwait 1\nclick PopUp/#0/sureButton\nwait 4\ntree mapName\n");
+            MainCity.NoError(output);
+            Assert.Contains("mypointText (GTextField) \"0\"", output);
+            // Joining enters the tribes' map, where its info window opens; leaving (confirmed) goes back to the town.
+            Assert.Contains("mapName (GTextField) \"Tribe Battlefield\"", output);
+            Assert.Contains("OpenWinClass:ChiefFightMainInfoWindow", output);
+            Assert.True(server.Saw("<- 4048 AckTribePlayerPointRank"), server.Log);
+            Assert.True(output.IndexOf("mapName (GTextField) \"River Town\"") > output.IndexOf("Tribe Battlefield"), output);
         }
     }
 }
