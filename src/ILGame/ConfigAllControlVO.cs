@@ -96,12 +96,12 @@ namespace ILGame
 		public static readonly int[,] CultivationexeDaoju = { { 401030, 1, 0 }, { 401031, 1, 0 } };
 
 		// Lotteries and draws
-		public static readonly int[,] lotteryOne = { { 401032, 1 } };
-		public static readonly int[,] lotteryTwo = { { 401033, 1 } };
-		public static readonly int[,] lotteryThree = { { 401034, 1 } };
-		public static readonly int[,] lottery2One = { { 401032, 1 } };
-		public static readonly int[,] lottery2Two = { { 401033, 1 } };
-		public static readonly int[,] lottery2Three = { { 401034, 1 } };
+		public static readonly int[,] lotteryOne = { { 170034, 5, 0 } };
+		public static readonly int[,] lotteryTwo = { { 170024, 3, 0 } };
+		public static readonly int[,] lotteryThree = { { 170014, 2, 0 } };
+		public static readonly int[,] lottery2One = { { 170034, 5, 0 } };
+		public static readonly int[,] lottery2Two = { { 170024, 3, 0 } };
+		public static readonly int[,] lottery2Three = { { 170014, 2, 0 } };
 		public static readonly int[] laiji1 = { 401035, 1 };
 		public static readonly int[] laiji10 = { 401035, 10 };
 		public static readonly int LaiJiCardWarehouse = 100;

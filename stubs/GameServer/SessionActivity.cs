@@ -31,6 +31,75 @@ namespace GameServer
         public bool QuizGift;
         /// <summary>The social rewards (ConfigSocial types) taken, once each.</summary>
         public readonly HashSet<int> SocialRewards = new HashSet<int>();
+        /// <summary>Lottery prizes won in a draw and not handed over yet ([item, count]).</summary>
+        public readonly List<int[]> LotteryPrizes = new List<int[]>();
+    }
+
+    /// <summary>
+    /// A lucky lottery of LuckLotteryWindow (its two tabs: pay 328 and pay 380): a phase a day, drawn at the day's
+    /// end (0:00 UTC) among the tickets bought in it, which only a paid payment gives.
+    /// </summary>
+    public sealed class LuckLottery
+    {
+        public static readonly LuckLottery Lucky = new LuckLottery(328, ConfigAllControlVO.lotteryOne, ConfigAllControlVO.lotteryTwo, ConfigAllControlVO.lotteryThree);
+        public static readonly LuckLottery Pig = new LuckLottery(380, ConfigAllControlVO.lottery2One, ConfigAllControlVO.lottery2Two, ConfigAllControlVO.lottery2Three);
+        /// <summary>Buying closes this many seconds before the draw (the client's rule).</summary>
+        public const int Closing = 600;
+        public readonly int PayId;
+        readonly int[][,] m_prizes;
+        /// <summary>Phase (days since 1970) -> the tickets bought in it, and the draws made (winners' names a tier).</summary>
+        public readonly Dictionary<long, List<(Role role, long time)>> Tickets = new Dictionary<long, List<(Role, long)>>();
+        public readonly Dictionary<long, List<List<string>>> Draws = new Dictionary<long, List<List<string>>>();
+
+        LuckLottery(int payId, params int[][,] prizes)
+        {
+            PayId = payId;
+            m_prizes = prizes;
+        }
+
+        public static long Phase => Accounts.NowSeconds() / 86400;
+        public static long ToDraw => (Phase + 1) * 86400 - Accounts.NowSeconds();
+
+        List<(Role role, long time)> Of(long phase)
+        {
+            if (!Tickets.TryGetValue(phase, out var list)) Tickets[phase] = list = new List<(Role, long)>();
+            return list;
+        }
+
+        public void Buy(Role role, long phase)
+        {
+            lock (this) Of(phase).Add((role, Accounts.NowSeconds()));
+        }
+
+        /// <summary>The last phase's draw, made once: tier n has n winners drawn at random among its tickets, each given the tier's prizes.</summary>
+        List<List<string>> LastDraw(Random rnd)
+        {
+            long phase = Phase - 1;
+            if (Draws.TryGetValue(phase, out var draw)) return draw;
+            var left = Of(phase).Select(t => t.role).OrderBy(r => rnd.Next()).ToList();
+            draw = new List<List<string>>();
+            for (int tier = 1; tier <= m_prizes.Length; tier++)
+            {
+                var winners = left.Take(tier).ToList();
+                left.RemoveRange(0, winners.Count);
+                foreach (Role r in winners)
+                    for (int i = 0; i < m_prizes[tier - 1].GetLength(0); i++)
+                        lock (r.LotteryPrizes) r.LotteryPrizes.Add(new[] { m_prizes[tier - 1][i, 0], m_prizes[tier - 1][i, 1] });
+                draw.Add(winners.Select(r => r.Name).ToList());
+            }
+            return Draws[phase] = draw;
+        }
+
+        /// <summary>The page: phases, seconds to the draw, whether buying is open, the last draw's winners a tier, this phase's buyers.</summary>
+        public (int phase, int before, long toDraw, bool canBuy, List<PBLotteryOpenInfo> opens, List<PBLotteryBuyInfo> buys) Page(Random rnd)
+        {
+            lock (this)
+            {
+                var opens = LastDraw(rnd).Select((names, i) => { var o = new PBLotteryOpenInfo { Type = i + 1 }; o.Name.AddRange(names); return o; }).ToList();
+                var buys = Of(Phase).Select(t => new PBLotteryBuyInfo { Name = t.role.Name, BuyTime = t.time }).ToList();
+                return ((int)Phase, (int)Phase - 1, ToDraw, true, opens, buys);
+            }
+        }
     }
 
     /// <summary>The config rows that the activities read (assets/data).</summary>
@@ -147,6 +216,25 @@ namespace GameServer
                 m_send(8103, new AckGetSocialReward { Success = ok });
             });
             // Take an activity's reward (3502): the online lottery's drawn slot, once the role has been online long enough.
+            // The lucky lotteries' pages (2770, 2773), the check before a ticket's payment (3934, 2777: buying closes before the draw).
+            On<ReqLotteryPage>(2770, req =>
+            {
+                var p = LotteryPage(LuckLottery.Lucky);
+                var ack = new AckLotteryPage { ThisPhase = p.phase, BeforePhase = p.before, LastLotteryTime = p.toDraw, IsCanBuy = p.canBuy };
+                ack.OpenInfos.AddRange(p.opens);
+                ack.BuyInfos.AddRange(p.buys);
+                m_send(2771, ack);
+            });
+            On<ReqPuManWuLiPage>(2773, req =>
+            {
+                var p = LotteryPage(LuckLottery.Pig);
+                var ack = new AckPuManWuLiPage { ThisPhase = p.phase, BeforePhase = p.before, LastLotteryTime = p.toDraw, IsCanBuy = p.canBuy };
+                ack.OpenInfos.AddRange(p.opens);
+                ack.BuyInfos.AddRange(p.buys);
+                m_send(2774, ack);
+            });
+            On<ReqCheckLotteryBuy>(3934, req => m_send(3935, new AckCheckLotteryBuy { Code = LuckLottery.ToDraw < LuckLottery.Closing ? TipNotOpen : 0 }));
+            On<ReqCheckPuManWuLiBuy>(2777, req => m_send(2778, new AckCheckPuManWuLiBuy { Code = LuckLottery.ToDraw < LuckLottery.Closing ? TipNotOpen : 0 }));
             On<ReqActivityTakeReward>(3502, req =>
             {
                 var pool = LotteryPool();
@@ -158,6 +246,28 @@ namespace GameServer
                 m_role.LotterySlot = -1;
                 SendOnlineLottery();
             });
+        }
+
+        /// <summary>A lottery's page; the prizes that the role won in a draw are handed over first.</summary>
+        (int phase, int before, long toDraw, bool canBuy, List<PBLotteryOpenInfo> opens, List<PBLotteryBuyInfo> buys) LotteryPage(LuckLottery lottery)
+        {
+            var page = lottery.Page(s_rnd);
+            lock (m_role.LotteryPrizes)
+            {
+                foreach (int[] p in m_role.LotteryPrizes) ChangeItem(p[0], p[1]);
+                m_role.LotteryPrizes.Clear();
+            }
+            return page;
+        }
+
+        /// <summary>A lottery ticket paid for: the buyer joins the phase, and every role online sees it in the feed.</summary>
+        void LotteryBought(LuckLottery lottery)
+        {
+            lottery.Buy(m_role, LuckLottery.Phase);
+            var info = new PBLotteryBuyInfo { Name = m_role.Name, BuyTime = Accounts.NowSeconds() };
+            foreach (GameSession s in Online.Keys)
+                if (lottery == LuckLottery.Lucky) s.Send(2772, new AckLotteryBuyInfo { BuyInfo = info });
+                else s.Send(2776, new AckPuManWuLiBuyInfo { BuyInfo = info });
         }
 
         static DateTime Today()

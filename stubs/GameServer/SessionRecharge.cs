@@ -134,6 +134,7 @@ namespace GameServer
             if (m_role == null || pay == null) return;
             m_role.RechargeAmount += pay.cumulativeRecharge;
             ChangeItem(pay.item, pay.award);
+            if (payId == LuckLottery.Lucky.PayId || payId == LuckLottery.Pig.PayId) LotteryBought(payId == LuckLottery.Lucky.PayId ? LuckLottery.Lucky : LuckLottery.Pig);
             SendVip();
             SendFirstCharge();
         }

@@ -110,5 +110,32 @@ namespace Game.Tests
             Assert.Equal(held, LocalServer.Items(s, 170014) + LocalServer.Items(s, 170024));
             MainCity.NoError(host.Finish());
         }
+
+        [Fact]
+        public void LuckLotteryShowsTheLastDrawsWinnerAndGivesATicketOnlyForAPaidPayment()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("lotto_test", "Lotto") + "wait 3\n");
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
+            object s = server.Session("Lotto");
+            object role = s.GetType().GetProperty("Role").GetValue(s);
+            object lucky = s.GetType().Assembly.GetType("GameServer.LuckLottery").GetField("Lucky").GetValue(null);
+            var tickets = (System.Collections.IDictionary)lucky.GetType().GetField("Tickets").GetValue(lucky);
+            long phase = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() / 86400;
+            // The role's ticket of yesterday's phase, the only one: the draw makes it the first tier's winner.
+            LocalServer.Call(lucky, "Buy", role, phase - 1);
+            host.Send("click list_topBtns/btn0\nwait 2\ntree LuckLotteryView/winList\n");
+            Assert.True(host.WaitFor("nameContent (GTextField) \"Lotto\""), host.Output);
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170034) == 5), host.Output);
+            // Buying goes the SDK's way, which answers unpaid: no ticket.
+            host.Send("click LuckLotteryView/buyBtn\nwait 2\ntree LuckLotteryView/buyBtn\n");
+            Assert.True(host.WaitFor("buyBtn (GButton) \"$4.99\""), host.Output);
+            Assert.Empty((System.Collections.ICollection)tickets[phase]);
+            // Only the test's own call makes the payment paid: the ticket shows in the buyers' feed.
+            LocalServer.Call(s, "Paid", 328);
+            host.Send("click Bg/closeButton\nwait 1\nclick list_topBtns/btn0\nwait 2\ntree LuckLotteryView/buyTipsContentList\n");
+            Assert.True(host.WaitFor("Lotto[/color] bought a ticket"), host.Output);
+            MainCity.NoError(host.Finish());
+        }
     }
 }
