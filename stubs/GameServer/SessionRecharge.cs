@@ -14,6 +14,9 @@ namespace GameServer
         public readonly HashSet<int> FirstChargeClaimed = new HashSet<int>();
         /// <summary>The VIP levels whose gift the role claimed.</summary>
         public readonly HashSet<int> VipClaimed = new HashSet<int>();
+        /// <summary>The limited-time gifts (ConfigLimitGift ids) triggered, and when (ms); their tiers (ConfigLimitGiftReward ids) paid and claimed.</summary>
+        public readonly Dictionary<int, long> GiftTriggers = new Dictionary<int, long>();
+        public readonly HashSet<int> GiftPaid = new HashSet<int>(), GiftClaimed = new HashSet<int>();
     }
 
     public partial class GameSession
@@ -28,6 +31,14 @@ namespace GameServer
         static List<ConfigExclusiveFirstChargeVO> s_firstCharges;
 
         static List<ConfigVIPUserVO> Vips => s_vips ?? (s_vips = Platform.Rows("ConfigVIPUser", br => { var vo = new ConfigVIPUserVO(); vo.readFromBytes(br); return vo; }));
+        static List<ConfigLimitGiftVO> s_gifts;
+        static List<ConfigLimitGiftRewardVO> s_giftTiers;
+        static List<ConfigLimitGiftVO> Gifts => s_gifts ?? (s_gifts = Platform.Rows<ConfigLimitGiftVO>("ConfigLimitGift", (vo, br) => vo.readFromBytes(br)));
+        static List<ConfigLimitGiftRewardVO> GiftTiers => s_giftTiers ?? (s_giftTiers = Platform.Rows<ConfigLimitGiftRewardVO>("ConfigLimitGiftReward", (vo, br) => vo.readFromBytes(br)));
+        /// <summary>A limited-time gift stays on sale this long after it is triggered (ms): three days.</summary>
+        const long GiftTime = 3 * 86400000L;
+        /// <summary>ActivityType.LimitedTimeGiftNew: the main city's gift button shows while this activity is open and a gift is.</summary>
+        const int LimitedTimeGiftNewType = 1005;
         static List<ConfigExclusiveFirstChargeVO> FirstCharges => s_firstCharges ?? (s_firstCharges = Platform.Rows("ConfigExclusiveFirstCharge", br => { var vo = new ConfigExclusiveFirstChargeVO(); vo.readFromBytes(br); return vo; }));
         static List<ConfigPayVO> Pays => s_pays ?? (s_pays = Platform.Rows("ConfigPay", br => { var vo = new ConfigPayVO(); vo.readFromBytes(br); return vo; }));
 
@@ -42,6 +53,60 @@ namespace GameServer
             // A card is bought by a payment, which is never made: answered unpaid, no card given.
             On<ReqBuyMonthCard>(2722, req => m_send(182, new AckTips { TipsId = TipUnpaid, TipsContent = "" }));
             m_onEnter.Add(SendWeeklyCardOffer);
+            m_onEnter.Add(() => SendLimitGifts(false));
+            On<ReqLimitGift>(2930, req => SendLimitGifts(false));
+            // A tier's reward (2932): a free tier reached, or a paid one that a payment unlocked; once.
+            On<ReqGetLimitGiftReward>(2932, req =>
+            {
+                var tier = GiftTiers.FirstOrDefault(t => t.id == req.ConfigId);
+                if (tier == null || !m_role.GiftTriggers.ContainsKey(tier.gitfId)) return;
+                int state = TierState(tier);
+                if (state != 2 && state != 4) { Tip(state == 5 ? GameSession.TipClaimed : GameSession.TipNotReached); return; }
+                m_role.GiftClaimed.Add(tier.id);
+                foreach (List<int> r in tier.reward) ChangeItem(r[0], r[2]);
+                m_send(2933, new AckGetLimitGiftReward { GiftInfo = GiftInfo(Gifts.First(g => g.id == tier.gitfId)) });
+            });
+        }
+
+        /// <summary>
+        /// The limited-time gifts: each is triggered once the role's level reaches its row's open and stays on sale
+        /// for GiftTime; with the activity that shows the main city's button. isTrigger opens the gift window.
+        /// </summary>
+        void SendLimitGifts(bool isTrigger)
+        {
+            if (m_role == null) return;
+            long now = Accounts.NowSeconds() * 1000;
+            foreach (ConfigLimitGiftVO g in Gifts)
+                if (m_role.Level >= g.open && !m_role.GiftTriggers.ContainsKey(g.id)) m_role.GiftTriggers[g.id] = now;
+            var ack = new AckLimitGift { IsTrigger = isTrigger };
+            foreach (ConfigLimitGiftVO g in Gifts)
+                if (m_role.GiftTriggers.TryGetValue(g.id, out long at) && at + GiftTime > now) ack.GiftInfo.Add(GiftInfo(g));
+            if (ack.GiftInfo.Count > 0)
+            {
+                var info = new AckActivityInfo();
+                long end = ack.GiftInfo.Max(i => i.EndTime);
+                info.Infos.Add(new PBActivityInfo { ConfigId = LimitedTimeGiftNewType, ActivityType = LimitedTimeGiftNewType, StartTime = now, EndTime = end, IsShow = true });
+                m_send(3501, info);
+            }
+            m_send(2931, ack);
+        }
+
+        PBLimitGiftInfo GiftInfo(ConfigLimitGiftVO g)
+        {
+            long at = m_role.GiftTriggers[g.id];
+            var info = new PBLimitGiftInfo { GiftId = g.id, TrigerTime = at, EndTime = at + GiftTime };
+            foreach (ConfigLimitGiftRewardVO t in GiftTiers.Where(t => t.gitfId == g.id))
+                info.RewardList.Add(new PBLimitGiftReward { ConfigId = t.id, State = TierState(t) });
+            return info;
+        }
+
+        /// <summary>A tier's state: 5 claimed; 1 locked until the tier before is claimed; 2 free to claim; 4 paid, to claim; 3 on sale.</summary>
+        int TierState(ConfigLimitGiftRewardVO t)
+        {
+            if (m_role.GiftClaimed.Contains(t.id)) return 5;
+            if (GiftTiers.Any(p => p.gitfId == t.gitfId && p.sort < t.sort && !m_role.GiftClaimed.Contains(p.id))) return 1;
+            if (t.chargeId == 0) return 2;
+            return m_role.GiftPaid.Contains(t.id) ? 4 : 3;
         }
 
         /// <summary>The weekly-card offer (activity 46): open until the week's end (Monday 0:00 UTC), its end time in Extend1.</summary>
@@ -135,6 +200,9 @@ namespace GameServer
             m_role.RechargeAmount += pay.cumulativeRecharge;
             ChangeItem(pay.item, pay.award);
             if (payId == LuckLottery.Lucky.PayId || payId == LuckLottery.Pig.PayId) LotteryBought(payId == LuckLottery.Lucky.PayId ? LuckLottery.Lucky : LuckLottery.Pig);
+            var tiers = GiftTiers.Where(t => t.chargeId == payId && TierState(t) == 3).ToList();
+            foreach (var t in tiers) m_role.GiftPaid.Add(t.id);
+            if (tiers.Count > 0) SendLimitGifts(false);
             SendVip();
             SendFirstCharge();
         }

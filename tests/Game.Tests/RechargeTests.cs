@@ -110,5 +110,28 @@ namespace Game.Tests
             Assert.Equal(diamonds, LocalServer.Money(run.Session, 400001));
             Assert.Contains("\"$0.99\"", run.Tree("", "monthlyCardList"));  // still unbought
         }
+
+        [Fact]
+        public void LimitedGiftGivesItsFreeTierAndAPaidTierOnlyAfterAPaidPayment()
+        {
+            using var run = new Started("gift_new", "Gifty", "click list_topBtns/NewLimitedTimeGift\nwait 2\n");
+            object s = run.Session;
+            long tonics = LocalServer.Items(s, 170014), charms = LocalServer.Items(s, 170024);
+            run.Tree("", "itemList");
+            string tiers = run.Host.Output;
+            Assert.Contains("UnlockText (GTextField) \"Free\"", tiers);
+            Assert.Contains("UnlockText (GTextField) \"$0.99\"", tiers);
+            // The free tier is claimed through its button; the paid one goes the SDK's way, which answers unpaid.
+            run.Tree("click itemList/#0/BtnClick\nwait 2\nclick itemList/#1/BtnClick\nwait 2\n", "itemList");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170014) == tonics + 2), run.Host.Output);
+            Assert.Contains("\"Not reached yet\"", run.Request(2932, new ProtoVO.ReqGetLimitGiftReward { ConfigId = 2 }));
+            Assert.Equal(charms, LocalServer.Items(s, 170024));
+            // Only the test's own call makes the tier's payment paid: then its reward is claimed, once.
+            LocalServer.Call(s, "Paid", 3001);
+            run.Tree("wait 1\nclick itemList/#1/BtnClick\nwait 2\n", "itemList");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170024) == charms + 3), run.Host.Output);
+            Assert.Contains("\"Already claimed\"", run.Request(2932, new ProtoVO.ReqGetLimitGiftReward { ConfigId = 2 }));
+            Assert.Equal(charms + 3, LocalServer.Items(s, 170024));
+        }
     }
 }
