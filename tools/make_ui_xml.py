@@ -57,6 +57,7 @@ ITEMS.update({(c, l): 'UI_Public.UI_littleTagButton' for c, l in [('UI_ShopWindo
 ITEMS[('UI_AuctionNewWindow', 'pageBtnList')] = 'UI_BtnTag'
 ITEMS[('UI_TitleView', 'tagList')] = 'UI_Public.UI_littleTagButton'  # the owned / all titles tabs
 ITEMS[('UI_BagPetSkillLearningWindow', 'skillList')] = 'UI_SkillButton'  # a pet's skill slots
+ITEMS.update({('UI_LimitActivityGuoQingLotteryView', l): 'GButton' for l in ('elevator1', 'elevator2')})  # scrolled only, drawn by nothing
 ITEMS.update({('UI_EquipSmithingWindow', 'pageBtnList'): 'GButton', ('UI_EquipSmithingWindow', 'equipTypeList'): 'GButton',
               ('UI_EquipRefineView', 'luckySelectList'): 'GButton'})
 # Tab lists whose selected item sets a controller of their component (set in the editor), by (class, list).
@@ -116,8 +117,18 @@ ORDER = {(M, 'list_mainBtns1'): ['sysSettingButton', 'sysLookButton', 'sysContes
                                     'chronicleButton', 'perpetualActivities', None, 'warMakesButton', None],  # 3999 .. 4016
          # ChatSystemWindow's tabs: the list's selected index is the ChatSelectType (0 All .. 8 Mail, 9 Camp)
          ('UI_ChatSystemWindow', 'list_btns'): [None] * 9 + ['campBtn'],
-         ('UI_TeamListWindow', 'list_btn_teams'): ['teamBtn', None]}  # the team list tab, the invite tab (red dot 801)
-ORDER_ITEM = {('UI_TeamListWindow', 'list_btn_teams'): 'UI_littleTagButton_02', ('UI_ChatSystemWindow', 'list_btns'): 'UI_ComItemChatButton'}  # else the main city's button
+         ('UI_TeamListWindow', 'list_btn_teams'): ['teamBtn', None],  # the team list tab, the invite tab (red dot 801)
+         # LimitActivityWindow's tabs: the selected index is its tagCon page, the case of tagButtonClick
+         ('UI_LimitActivityWindow', 'tagButton'): ['orbWarMakes', 'resetWarMakes', 'seasonWarMakes', 'greedWarMakes', 'collection',
+            'quotaGift', 'levelWarMakes', 'petCultivate', 'petDisPatch', 'captureTheTreasure', 'prepareBattle', 'lottery', 'luckBag',
+            'luckBagTwo', 'tiredToCharge', 'sevenLogin', 'quotaNewGift', 'newDiscountShop', 'juneLottery', 'continuousRecharge',
+            'limitRegisterTwo', 'gemActivity', 'qixiChallenge', 'qixiExchange', 'qixiBox', 'jinjialocal', 'guoqingChallenge',
+            'guoqingExchange', 'guoqingLottery', 'guoqingReviewTroops', 'juneLotteryWorldBoss', 'juneLotteryWorldBossLimit',
+            'juneLotteryWorldBossLimit2', 'juneLotteryWorldBossLimit3', 'lotteryCarnival', 'lotteryTwo']}
+ORDER_ITEM = {('UI_TeamListWindow', 'list_btn_teams'): 'UI_littleTagButton_02', ('UI_ChatSystemWindow', 'list_btns'): 'UI_ComItemChatButton',
+              ('UI_LimitActivityWindow', 'tagButton'): 'UI_TreeNewItem1'}  # else the main city's button
+SELECT[('UI_LimitActivityWindow', 'tagButton')] = 'tagCon'
+PAGES[('UI_LimitActivityWindow', 'tagCon')] = 36
 LABELS.update({('UI_VipLevelView', 'vip%d' % i): {'icon': ('loader', None), 'title': ('text', None)} for i in range(1, 11)})
 
 

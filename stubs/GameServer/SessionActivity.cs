@@ -31,6 +31,9 @@ namespace GameServer
         public bool QuizGift;
         /// <summary>The social rewards (ConfigSocial types) taken, once each.</summary>
         public readonly HashSet<int> SocialRewards = new HashSet<int>();
+        /// <summary>The lucky bags (ConfigLuckyBag ids) taken or bought, and the score that the bought ones gave.</summary>
+        public readonly HashSet<int> LuckyBags = new HashSet<int>();
+        public int LuckyBagScore;
         /// <summary>Lottery prizes won in a draw and not handed over yet ([item, count]).</summary>
         public readonly List<int[]> LotteryPrizes = new List<int[]>();
     }
@@ -112,6 +115,7 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigQuestionVO> Questions = Read<ConfigQuestionVO>("ConfigQuestion", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigLanguageVO> Texts = Read<ConfigLanguageVO>("ConfigLanguage", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigSocialVO> Socials = Read<ConfigSocialVO>("ConfigSocial", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigLuckyBagVO> LuckyBags = Read<ConfigLuckyBagVO>("ConfigLuckyBag", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigActivityDropsVO> Drops = Read<ConfigActivityDropsVO>("ConfigActivityDrops", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
     }
 
@@ -126,8 +130,34 @@ namespace GameServer
         /// <summary>ConfigTip ids of the refusals: already claimed, not reached yet, not open, the role's level too low.</summary>
         public const int TipClaimed = 31001, TipNotReached = 31002, TipNotOpen = 31003, TipLevelLow = 31004;
 
+        /// <summary>The lucky bag's activity (ActivityType.LuckBag, the config id that its view asks for; belong 1 of ConfigLuckyBag).</summary>
+        const int LuckBagType = 26, LuckBagId = 30;
+
         partial void RegisterActivity()
         {
+            m_onEnter.Add(SendLuckyBagOpen);
+            // The lucky bag (2850): the score and the bags taken. Take (2854): a free bag once, the grand prize once
+            // the score reaches its condition. Buy (2852): a bag for its price in money, once, adding its premiums to the score.
+            On<ReqLuckyBagInfo>(2850, req => SendLuckyBag());
+            On<ReqLuckyBagTake>(2854, req =>
+            {
+                if (!ActivityTables.LuckyBags.TryGetValue(req.ConfigId, out var vo) || vo.type == 2) return;
+                if (m_role.LuckyBags.Contains(vo.id)) { Tip(TipClaimed); return; }
+                if (m_role.LuckyBagScore < vo.condition) { Tip(TipNotReached); return; }
+                m_role.LuckyBags.Add(vo.id);
+                foreach (var r in vo.reward) ChangeItem(r[0], r[1]);
+                SendLuckyBag();
+            });
+            On<ReqLuckyBagBuy>(2852, req =>
+            {
+                if (!ActivityTables.LuckyBags.TryGetValue(req.ConfigId, out var vo) || vo.type != 2) return;
+                if (m_role.LuckyBags.Contains(vo.id)) { Tip(TipClaimed); return; }
+                if (!ChangeItem(vo.needCurrency[0][0], -vo.needCurrency[0][1])) { Tip(ErrNoMoney); return; }
+                m_role.LuckyBags.Add(vo.id);
+                m_role.LuckyBagScore += vo.premiums;
+                foreach (var r in vo.reward) ChangeItem(r[0], r[1]);
+                SendLuckyBag();
+            });
             m_onEnter.Add(() =>
             {
                 m_role.OnlineSince = Accounts.NowSeconds();
@@ -268,6 +298,22 @@ namespace GameServer
             foreach (GameSession s in Online.Keys)
                 if (lottery == LuckLottery.Lucky) s.Send(2772, new AckLotteryBuyInfo { BuyInfo = info });
                 else s.Send(2776, new AckPuManWuLiBuyInfo { BuyInfo = info });
+        }
+
+        /// <summary>The lucky bag opens for the week from today (the server's clock).</summary>
+        void SendLuckyBagOpen()
+        {
+            long start = new DateTimeOffset(Today()).ToUnixTimeMilliseconds();
+            var ack = new AckActivityInfo();
+            ack.Infos.Add(new PBActivityInfo { ConfigId = LuckBagId, ActivityType = LuckBagType, StartTime = start, EndTime = start + 7 * 86400000L });
+            m_send(3501, ack);
+        }
+
+        void SendLuckyBag()
+        {
+            var ack = new AckLuckyBagInfo { ActId = LuckBagId, Score = m_role.LuckyBagScore };
+            ack.Boxs.AddRange(m_role.LuckyBags);
+            m_send(2851, ack);
         }
 
         static DateTime Today()

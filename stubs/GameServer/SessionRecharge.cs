@@ -85,7 +85,7 @@ namespace GameServer
             {
                 var info = new AckActivityInfo();
                 long end = ack.GiftInfo.Max(i => i.EndTime);
-                info.Infos.Add(new PBActivityInfo { ConfigId = LimitedTimeGiftNewType, ActivityType = LimitedTimeGiftNewType, StartTime = now, EndTime = end, IsShow = true });
+                info.Infos.Add(new PBActivityInfo { ConfigId = LimitedTimeGiftNewType, ActivityType = LimitedTimeGiftNewType, StartTime = now, EndTime = end });
                 m_send(3501, info);
             }
             m_send(2931, ack);
