@@ -137,5 +137,35 @@ namespace Game.Tests
             Assert.True(host.WaitFor("Lotto[/color] bought a ticket"), host.Output);
             MainCity.NoError(host.Finish());
         }
+
+        [Fact]
+        public void LuckyBagGivesTheFreeBagOnceSellsABagForMoneyAndTheGrandPrizeByScore()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("bag_luck", "Bagger") + "wait 3\nclick list_activityBtns/timerActivity\nwait 3\n");
+            Assert.True(host.WaitFor("OpenWinClass:LimitActivityWindow"), host.Output);
+            object s = server.Session("Bagger");
+            long tonics = LocalServer.Items(s, 170014), charms = LocalServer.Items(s, 170024), shards = LocalServer.Items(s, 170034);
+            void Click(string path, string tip)
+            {
+                int before = host.Count(tip);
+                host.Send("click LimitActivityLuckyBagView/" + path + "\nwait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
+                Assert.True(LocalServer.Until(() => host.Count(tip) > before, 30), host.Output);
+            }
+            // The free bag once; the second take is refused with its tip.
+            Click("rewardList/#0/buyBtn", "HUD (");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170014) == tonics + 1), host.Output);
+            Click("rewardList/#0/buyBtn", "\"Already claimed\"");
+            // The bag for 50 diamonds: refused without them, bought with them; its 10 points reach the grand prize.
+            Click("rewardList/#1/buyBtn", "\"Not enough money\"");
+            Assert.Equal(charms, LocalServer.Items(s, 170024));
+            LocalServer.Call(s, "ChangeItem", 400001, 50L);
+            Click("rewardList/#1/buyBtn", "HUD (");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170024) == charms + 2), host.Output);
+            Assert.Equal(0, LocalServer.Money(s, 400001));
+            Click("hugRewardBtn", "HUD (");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170034) == shards + 5), host.Output);
+            MainCity.NoError(host.Finish());
+        }
     }
 }
