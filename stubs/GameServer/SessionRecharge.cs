@@ -17,12 +17,15 @@ namespace GameServer
         /// <summary>The limited-time gifts (ConfigLimitGift ids) triggered, and when (ms); their tiers (ConfigLimitGiftReward ids) paid and claimed.</summary>
         public readonly Dictionary<int, long> GiftTriggers = new Dictionary<int, long>();
         public readonly HashSet<int> GiftPaid = new HashSet<int>(), GiftClaimed = new HashSet<int>();
+        /// <summary>The cards (ConfigMonthlyCard ids) bought: when each ends (seconds), and the day its daily reward was last taken.</summary>
+        public readonly Dictionary<int, long> CardEnds = new Dictionary<int, long>();
+        public readonly Dictionary<int, long> CardClaimDays = new Dictionary<int, long>();
     }
 
     public partial class GameSession
     {
         /// <summary>Tips (ConfigTip rows): the payment was not made; VIP level not reached; VIP gift already claimed.</summary>
-        public const int TipUnpaid = 7505, TipVipLocked = 7506, TipVipClaimed = 7507, TipNoRecharge = 7508;
+        public const int TipUnpaid = 7505, TipVipLocked = 7506, TipVipClaimed = 7507, TipNoRecharge = 7508, TipNoCard = 7509;
         /// <summary>VipRewardStatus: 0 reached and not claimed; 1 not reached; 2 claimed.</summary>
         const int VipClaimable = 0, VipLocked = 1, VipActive = 2;
 
@@ -31,6 +34,8 @@ namespace GameServer
         static List<ConfigExclusiveFirstChargeVO> s_firstCharges;
 
         static List<ConfigVIPUserVO> Vips => s_vips ?? (s_vips = Platform.Rows("ConfigVIPUser", br => { var vo = new ConfigVIPUserVO(); vo.readFromBytes(br); return vo; }));
+        static List<ConfigMonthlyCardVO> s_cards;
+        static List<ConfigMonthlyCardVO> Cards => s_cards ?? (s_cards = Platform.Rows<ConfigMonthlyCardVO>("ConfigMonthlyCard", (vo, br) => vo.readFromBytes(br)));
         static List<ConfigLimitGiftVO> s_gifts;
         static List<ConfigLimitGiftRewardVO> s_giftTiers;
         static List<ConfigLimitGiftVO> Gifts => s_gifts ?? (s_gifts = Platform.Rows<ConfigLimitGiftVO>("ConfigLimitGift", (vo, br) => vo.readFromBytes(br)));
@@ -54,6 +59,19 @@ namespace GameServer
             On<ReqBuyMonthCard>(2722, req => m_send(182, new AckTips { TipsId = TipUnpaid, TipsContent = "" }));
             m_onEnter.Add(SendWeeklyCardOffer);
             m_onEnter.Add(() => SendLimitGifts(false));
+            m_onEnter.Add(SendCards);
+            // A card's daily reward (2723): only while the card that a payment bought lasts, once a day.
+            On<ReqDayReward>(2723, req =>
+            {
+                var card = Cards.FirstOrDefault(c => c.id == req.ConfigId);
+                long now = Accounts.NowSeconds();
+                if (card == null) return;
+                if (!m_role.CardEnds.TryGetValue(card.id, out long end) || end <= now) { Tip(TipNoCard); return; }
+                if (m_role.CardClaimDays.TryGetValue(card.id, out long day) && day == now / 86400) { Tip(TipVipClaimed); return; }
+                m_role.CardClaimDays[card.id] = now / 86400;
+                foreach (List<int> r in card.dailyReward) ChangeItem(r[0], r[1]);
+                SendCards();
+            });
             On<ReqLimitGift>(2930, req => SendLimitGifts(false));
             // A tier's reward (2932): a free tier reached, or a paid one that a payment unlocked; once.
             On<ReqGetLimitGiftReward>(2932, req =>
@@ -66,6 +84,19 @@ namespace GameServer
                 foreach (List<int> r in tier.reward) ChangeItem(r[0], r[2]);
                 m_send(2933, new AckGetLimitGiftReward { GiftInfo = GiftInfo(Gifts.First(g => g.id == tier.gitfId)) });
             });
+        }
+
+        /// <summary>The cards that the role bought: days left, and whether today's reward is taken.</summary>
+        void SendCards()
+        {
+            long now = Accounts.NowSeconds();
+            var ack = new AckMonthList();
+            foreach (var c in m_role.CardEnds)
+            {
+                bool taken = m_role.CardClaimDays.TryGetValue(c.Key, out long day) && day == now / 86400;
+                ack.InfoList.Add(new PBMonthCardInfo { ConfigId = c.Key, IsBuy = c.Value > now, EndTime = c.Value * 1000, LastTime = System.Math.Max(0, c.Value - now) * 1000, DayReward = taken });
+            }
+            if (ack.InfoList.Count > 0) m_send(2721, ack);
         }
 
         /// <summary>
@@ -203,6 +234,12 @@ namespace GameServer
             var tiers = GiftTiers.Where(t => t.chargeId == payId && TierState(t) == 3).ToList();
             foreach (var t in tiers) m_role.GiftPaid.Add(t.id);
             if (tiers.Count > 0) SendLimitGifts(false);
+            foreach (var card in Cards.Where(c => c.buy == payId))
+            {
+                m_role.CardEnds.TryGetValue(card.id, out long end);
+                m_role.CardEnds[card.id] = System.Math.Max(end, Accounts.NowSeconds()) + card.day * 86400L;
+                SendCards();
+            }
             SendVip();
             SendFirstCharge();
         }

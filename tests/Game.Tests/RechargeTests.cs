@@ -133,5 +133,22 @@ namespace Game.Tests
             Assert.Contains("\"Already claimed\"", run.Request(2932, new ProtoVO.ReqGetLimitGiftReward { ConfigId = 2 }));
             Assert.Equal(charms + 3, LocalServer.Items(s, 170024));
         }
+
+        [Fact]
+        public void CardsDailyRewardIsRefusedUnboughtAndTakenOnceADayAfterAPaidPayment()
+        {
+            using var run = new Started("card_day", "Dailycard", "click list_topBtns/weeklyCardButton\nwait 2\n");
+            object s = run.Session;
+            long diamonds = LocalServer.Money(s, 400001);
+            Assert.Contains("\"Buy this card first\"", run.Request(2723, new ProtoVO.ReqDayReward { ConfigId = 16 }));
+            Assert.Equal(diamonds, LocalServer.Money(s, 400001));
+            // Only the test's own call makes the card's payment paid: its 300 diamonds, then 50 a day from the draw button.
+            LocalServer.Call(s, "Paid", 2001);
+            Assert.Equal(diamonds + 300, LocalServer.Money(s, 400001));
+            run.Tree("wait 1\nclick monthlyCardList/#0/CardAwardItem/drawButton\nwait 2\n", "monthlyCardList");
+            Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400001) == diamonds + 350), run.Host.Output);
+            Assert.Contains("\"This reward is already claimed\"", run.Request(2723, new ProtoVO.ReqDayReward { ConfigId = 16 }));
+            Assert.Equal(diamonds + 350, LocalServer.Money(s, 400001));
+        }
     }
 }
