@@ -43,7 +43,7 @@ namespace GameServer
         /// <summary>A limited-time gift stays on sale this long after it is triggered (ms): three days.</summary>
         const long GiftTime = 3 * 86400000L;
         /// <summary>ActivityType.LimitedTimeGiftNew: the main city's gift button shows while this activity is open and a gift is.</summary>
-        const int LimitedTimeGiftNewType = 1005;
+        const int LimitedTimeGiftNewType = 1005, ExclusiveVipType = 1000;
         static List<ConfigExclusiveFirstChargeVO> FirstCharges => s_firstCharges ?? (s_firstCharges = Platform.Rows("ConfigExclusiveFirstCharge", br => { var vo = new ConfigExclusiveFirstChargeVO(); vo.readFromBytes(br); return vo; }));
         static List<ConfigPayVO> Pays => s_pays ?? (s_pays = Platform.Rows("ConfigPay", br => { var vo = new ConfigPayVO(); vo.readFromBytes(br); return vo; }));
 
@@ -60,6 +60,7 @@ namespace GameServer
             m_onEnter.Add(SendWeeklyCardOffer);
             m_onEnter.Add(() => SendLimitGifts(false));
             m_onEnter.Add(SendCards);
+            m_onEnter.Add(SendExclusiveVip);
             // A card's daily reward (2723): only while the card that a payment bought lasts, once a day.
             On<ReqDayReward>(2723, req =>
             {
@@ -84,6 +85,16 @@ namespace GameServer
                 foreach (List<int> r in tier.reward) ChangeItem(r[0], r[2]);
                 m_send(2933, new AckGetLimitGiftReward { GiftInfo = GiftInfo(Gifts.First(g => g.id == tier.gitfId)) });
             });
+        }
+
+        /// <summary>The exclusive VIP service (ActivityType.ExclusiveVip) is open for the day to a role of VIP 1 or more.</summary>
+        void SendExclusiveVip()
+        {
+            if (VipLevel() < 1) return;
+            long start = Accounts.NowSeconds() / 86400 * 86400000L;
+            var ack = new AckActivityInfo();
+            ack.Infos.Add(new PBActivityInfo { ConfigId = ExclusiveVipType, ActivityType = ExclusiveVipType, StartTime = start, EndTime = start + 86400000L, Extend1 = "0" });
+            m_send(3501, ack);
         }
 
         /// <summary>The cards that the role bought: days left, and whether today's reward is taken.</summary>
@@ -242,6 +253,7 @@ namespace GameServer
             }
             SendVip();
             SendFirstCharge();
+            SendExclusiveVip();
         }
     }
 }

@@ -150,5 +150,29 @@ namespace Game.Tests
             Assert.Contains("\"This reward is already claimed\"", run.Request(2723, new ProtoVO.ReqDayReward { ConfigId = 16 }));
             Assert.Equal(diamonds + 350, LocalServer.Money(s, 400001));
         }
+
+        [Fact]
+        public void ExclusiveVipOpensOnlyFromVipOneReachedByAPaidPayment()
+        {
+            using var run = new Started("vip_excl", "Exclusive", "");
+            Assert.Contains("btn8 (UI_ButtonMainCityCommon) [hidden]", run.Tree("", "list_topBtns/btn8"));
+            LocalServer.Call(run.Session, "Paid", 1001);  // the test's own call: VIP 1
+            Assert.DoesNotContain("[hidden]", run.Tree("wait 1\n", "list_topBtns/btn8").Split('\n')[0]);
+            Assert.Contains("Input (GTextInput) \"Your VIP service: vip@localhost\"", run.Tree("click list_topBtns/btn8\nwait 2\n", "Middle"));
+            Assert.Contains("\"Copied\"", run.Tree("click BtnCopy\nwait 0.5\n", "HUD"));
+        }
+
+        [Fact]
+        public void OutOfPrintFirstRechargeShowsFromLevelTen()
+        {
+            using var server = ServerProcess.Start();
+            const string Button = "tree list_topBtns/OutOfPrintFirstRechargeButton\n";
+            string output = MainCity.Run(MainCity.Enter("oop_first", "Firsty") + Button + "click chatInfo/list_chat\nwait 1\n" +
+                "type cnt_input/input_content @level,10\nclick btn_send\nwait 2\n" + Button + "click list_topBtns/OutOfPrintFirstRechargeButton\nwait 2\n");
+            MainCity.NoError(output);
+            Assert.Contains("OutOfPrintFirstRechargeButton (UI_ButtonMainCityCommon) [hidden]", output);
+            Assert.Contains("OutOfPrintFirstRechargeButton (UI_ButtonMainCityCommon)\n", output);
+            Assert.Contains("OpenWinClass:OutOfPrintFirstRechargeWindow", output);
+        }
     }
 }
