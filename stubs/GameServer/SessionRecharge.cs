@@ -14,12 +14,18 @@ namespace GameServer
         public readonly HashSet<int> FirstChargeClaimed = new HashSet<int>();
         /// <summary>The VIP levels whose gift the role claimed.</summary>
         public readonly HashSet<int> VipClaimed = new HashSet<int>();
+        /// <summary>The limited-time gifts (ConfigLimitGift ids) triggered, and when (ms); their tiers (ConfigLimitGiftReward ids) paid and claimed.</summary>
+        public readonly Dictionary<int, long> GiftTriggers = new Dictionary<int, long>();
+        public readonly HashSet<int> GiftPaid = new HashSet<int>(), GiftClaimed = new HashSet<int>();
+        /// <summary>The cards (ConfigMonthlyCard ids) bought: when each ends (seconds), and the day its daily reward was last taken.</summary>
+        public readonly Dictionary<int, long> CardEnds = new Dictionary<int, long>();
+        public readonly Dictionary<int, long> CardClaimDays = new Dictionary<int, long>();
     }
 
     public partial class GameSession
     {
         /// <summary>Tips (ConfigTip rows): the payment was not made; VIP level not reached; VIP gift already claimed.</summary>
-        public const int TipUnpaid = 7505, TipVipLocked = 7506, TipVipClaimed = 7507, TipNoRecharge = 7508;
+        public const int TipUnpaid = 7505, TipVipLocked = 7506, TipVipClaimed = 7507, TipNoRecharge = 7508, TipNoCard = 7509;
         /// <summary>VipRewardStatus: 0 reached and not claimed; 1 not reached; 2 claimed.</summary>
         const int VipClaimable = 0, VipLocked = 1, VipActive = 2;
 
@@ -28,6 +34,16 @@ namespace GameServer
         static List<ConfigExclusiveFirstChargeVO> s_firstCharges;
 
         static List<ConfigVIPUserVO> Vips => s_vips ?? (s_vips = Platform.Rows("ConfigVIPUser", br => { var vo = new ConfigVIPUserVO(); vo.readFromBytes(br); return vo; }));
+        static List<ConfigMonthlyCardVO> s_cards;
+        static List<ConfigMonthlyCardVO> Cards => s_cards ?? (s_cards = Platform.Rows<ConfigMonthlyCardVO>("ConfigMonthlyCard", (vo, br) => vo.readFromBytes(br)));
+        static List<ConfigLimitGiftVO> s_gifts;
+        static List<ConfigLimitGiftRewardVO> s_giftTiers;
+        static List<ConfigLimitGiftVO> Gifts => s_gifts ?? (s_gifts = Platform.Rows<ConfigLimitGiftVO>("ConfigLimitGift", (vo, br) => vo.readFromBytes(br)));
+        static List<ConfigLimitGiftRewardVO> GiftTiers => s_giftTiers ?? (s_giftTiers = Platform.Rows<ConfigLimitGiftRewardVO>("ConfigLimitGiftReward", (vo, br) => vo.readFromBytes(br)));
+        /// <summary>A limited-time gift stays on sale this long after it is triggered (ms): three days.</summary>
+        const long GiftTime = 3 * 86400000L;
+        /// <summary>ActivityType.LimitedTimeGiftNew: the main city's gift button shows while this activity is open and a gift is.</summary>
+        const int LimitedTimeGiftNewType = 1005, ExclusiveVipType = 1000;
         static List<ConfigExclusiveFirstChargeVO> FirstCharges => s_firstCharges ?? (s_firstCharges = Platform.Rows("ConfigExclusiveFirstCharge", br => { var vo = new ConfigExclusiveFirstChargeVO(); vo.readFromBytes(br); return vo; }));
         static List<ConfigPayVO> Pays => s_pays ?? (s_pays = Platform.Rows("ConfigPay", br => { var vo = new ConfigPayVO(); vo.readFromBytes(br); return vo; }));
 
@@ -42,6 +58,97 @@ namespace GameServer
             // A card is bought by a payment, which is never made: answered unpaid, no card given.
             On<ReqBuyMonthCard>(2722, req => m_send(182, new AckTips { TipsId = TipUnpaid, TipsContent = "" }));
             m_onEnter.Add(SendWeeklyCardOffer);
+            m_onEnter.Add(() => SendLimitGifts(false));
+            m_onEnter.Add(SendCards);
+            m_onEnter.Add(SendExclusiveVip);
+            // A card's daily reward (2723): only while the card that a payment bought lasts, once a day.
+            On<ReqDayReward>(2723, req =>
+            {
+                var card = Cards.FirstOrDefault(c => c.id == req.ConfigId);
+                long now = Accounts.NowSeconds();
+                if (card == null) return;
+                if (!m_role.CardEnds.TryGetValue(card.id, out long end) || end <= now) { Tip(TipNoCard); return; }
+                if (m_role.CardClaimDays.TryGetValue(card.id, out long day) && day == now / 86400) { Tip(TipVipClaimed); return; }
+                m_role.CardClaimDays[card.id] = now / 86400;
+                foreach (List<int> r in card.dailyReward) ChangeItem(r[0], r[1]);
+                SendCards();
+            });
+            On<ReqLimitGift>(2930, req => SendLimitGifts(false));
+            // A tier's reward (2932): a free tier reached, or a paid one that a payment unlocked; once.
+            On<ReqGetLimitGiftReward>(2932, req =>
+            {
+                var tier = GiftTiers.FirstOrDefault(t => t.id == req.ConfigId);
+                if (tier == null || !m_role.GiftTriggers.ContainsKey(tier.gitfId)) return;
+                int state = TierState(tier);
+                if (state != 2 && state != 4) { Tip(state == 5 ? GameSession.TipClaimed : GameSession.TipNotReached); return; }
+                m_role.GiftClaimed.Add(tier.id);
+                foreach (List<int> r in tier.reward) ChangeItem(r[0], r[2]);
+                m_send(2933, new AckGetLimitGiftReward { GiftInfo = GiftInfo(Gifts.First(g => g.id == tier.gitfId)) });
+            });
+        }
+
+        /// <summary>The exclusive VIP service (ActivityType.ExclusiveVip) is open for the day to a role of VIP 1 or more.</summary>
+        void SendExclusiveVip()
+        {
+            if (VipLevel() < 1) return;
+            long start = Accounts.NowSeconds() / 86400 * 86400000L;
+            var ack = new AckActivityInfo();
+            ack.Infos.Add(new PBActivityInfo { ConfigId = ExclusiveVipType, ActivityType = ExclusiveVipType, StartTime = start, EndTime = start + 86400000L, Extend1 = "0" });
+            m_send(3501, ack);
+        }
+
+        /// <summary>The cards that the role bought: days left, and whether today's reward is taken.</summary>
+        void SendCards()
+        {
+            long now = Accounts.NowSeconds();
+            var ack = new AckMonthList();
+            foreach (var c in m_role.CardEnds)
+            {
+                bool taken = m_role.CardClaimDays.TryGetValue(c.Key, out long day) && day == now / 86400;
+                ack.InfoList.Add(new PBMonthCardInfo { ConfigId = c.Key, IsBuy = c.Value > now, EndTime = c.Value * 1000, LastTime = System.Math.Max(0, c.Value - now) * 1000, DayReward = taken });
+            }
+            if (ack.InfoList.Count > 0) m_send(2721, ack);
+        }
+
+        /// <summary>
+        /// The limited-time gifts: each is triggered once the role's level reaches its row's open and stays on sale
+        /// for GiftTime; with the activity that shows the main city's button. isTrigger opens the gift window.
+        /// </summary>
+        void SendLimitGifts(bool isTrigger)
+        {
+            if (m_role == null) return;
+            long now = Accounts.NowSeconds() * 1000;
+            foreach (ConfigLimitGiftVO g in Gifts)
+                if (m_role.Level >= g.open && !m_role.GiftTriggers.ContainsKey(g.id)) m_role.GiftTriggers[g.id] = now;
+            var ack = new AckLimitGift { IsTrigger = isTrigger };
+            foreach (ConfigLimitGiftVO g in Gifts)
+                if (m_role.GiftTriggers.TryGetValue(g.id, out long at) && at + GiftTime > now) ack.GiftInfo.Add(GiftInfo(g));
+            if (ack.GiftInfo.Count > 0)
+            {
+                var info = new AckActivityInfo();
+                long end = ack.GiftInfo.Max(i => i.EndTime);
+                info.Infos.Add(new PBActivityInfo { ConfigId = LimitedTimeGiftNewType, ActivityType = LimitedTimeGiftNewType, StartTime = now, EndTime = end });
+                m_send(3501, info);
+            }
+            m_send(2931, ack);
+        }
+
+        PBLimitGiftInfo GiftInfo(ConfigLimitGiftVO g)
+        {
+            long at = m_role.GiftTriggers[g.id];
+            var info = new PBLimitGiftInfo { GiftId = g.id, TrigerTime = at, EndTime = at + GiftTime };
+            foreach (ConfigLimitGiftRewardVO t in GiftTiers.Where(t => t.gitfId == g.id))
+                info.RewardList.Add(new PBLimitGiftReward { ConfigId = t.id, State = TierState(t) });
+            return info;
+        }
+
+        /// <summary>A tier's state: 5 claimed; 1 locked until the tier before is claimed; 2 free to claim; 4 paid, to claim; 3 on sale.</summary>
+        int TierState(ConfigLimitGiftRewardVO t)
+        {
+            if (m_role.GiftClaimed.Contains(t.id)) return 5;
+            if (GiftTiers.Any(p => p.gitfId == t.gitfId && p.sort < t.sort && !m_role.GiftClaimed.Contains(p.id))) return 1;
+            if (t.chargeId == 0) return 2;
+            return m_role.GiftPaid.Contains(t.id) ? 4 : 3;
         }
 
         /// <summary>The weekly-card offer (activity 46): open until the week's end (Monday 0:00 UTC), its end time in Extend1.</summary>
@@ -134,8 +241,19 @@ namespace GameServer
             if (m_role == null || pay == null) return;
             m_role.RechargeAmount += pay.cumulativeRecharge;
             ChangeItem(pay.item, pay.award);
+            if (payId == LuckLottery.Lucky.PayId || payId == LuckLottery.Pig.PayId) LotteryBought(payId == LuckLottery.Lucky.PayId ? LuckLottery.Lucky : LuckLottery.Pig);
+            var tiers = GiftTiers.Where(t => t.chargeId == payId && TierState(t) == 3).ToList();
+            foreach (var t in tiers) m_role.GiftPaid.Add(t.id);
+            if (tiers.Count > 0) SendLimitGifts(false);
+            foreach (var card in Cards.Where(c => c.buy == payId))
+            {
+                m_role.CardEnds.TryGetValue(card.id, out long end);
+                m_role.CardEnds[card.id] = System.Math.Max(end, Accounts.NowSeconds()) + card.day * 86400L;
+                SendCards();
+            }
             SendVip();
             SendFirstCharge();
+            SendExclusiveVip();
         }
     }
 }

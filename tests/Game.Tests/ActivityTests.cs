@@ -110,5 +110,62 @@ namespace Game.Tests
             Assert.Equal(held, LocalServer.Items(s, 170014) + LocalServer.Items(s, 170024));
             MainCity.NoError(host.Finish());
         }
+
+        [Fact]
+        public void LuckLotteryShowsTheLastDrawsWinnerAndGivesATicketOnlyForAPaidPayment()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("lotto_test", "Lotto") + "wait 3\n");
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
+            object s = server.Session("Lotto");
+            object role = s.GetType().GetProperty("Role").GetValue(s);
+            object lucky = s.GetType().Assembly.GetType("GameServer.LuckLottery").GetField("Lucky").GetValue(null);
+            var tickets = (System.Collections.IDictionary)lucky.GetType().GetField("Tickets").GetValue(lucky);
+            long phase = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() / 86400;
+            // The role's ticket of yesterday's phase, the only one: the draw makes it the first tier's winner.
+            LocalServer.Call(lucky, "Buy", role, phase - 1);
+            host.Send("click list_topBtns/btn0\nwait 2\ntree LuckLotteryView/winList\n");
+            Assert.True(host.WaitFor("nameContent (GTextField) \"Lotto\""), host.Output);
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170034) == 5), host.Output);
+            // Buying goes the SDK's way, which answers unpaid: no ticket.
+            host.Send("click LuckLotteryView/buyBtn\nwait 2\ntree LuckLotteryView/buyBtn\n");
+            Assert.True(host.WaitFor("buyBtn (GButton) \"$4.99\""), host.Output);
+            Assert.Empty((System.Collections.ICollection)tickets[phase]);
+            // Only the test's own call makes the payment paid: the ticket shows in the buyers' feed.
+            LocalServer.Call(s, "Paid", 328);
+            host.Send("click Bg/closeButton\nwait 1\nclick list_topBtns/btn0\nwait 2\ntree LuckLotteryView/buyTipsContentList\n");
+            Assert.True(host.WaitFor("Lotto[/color] bought a ticket"), host.Output);
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
+        public void LuckyBagGivesTheFreeBagOnceSellsABagForMoneyAndTheGrandPrizeByScore()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("bag_luck", "Bagger") + "wait 3\nclick list_activityBtns/timerActivity\nwait 3\n");
+            Assert.True(host.WaitFor("OpenWinClass:LimitActivityWindow"), host.Output);
+            object s = server.Session("Bagger");
+            long tonics = LocalServer.Items(s, 170014), charms = LocalServer.Items(s, 170024), shards = LocalServer.Items(s, 170034);
+            void Click(string path, string tip)
+            {
+                int before = host.Count(tip);
+                host.Send("click LimitActivityLuckyBagView/" + path + "\nwait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
+                Assert.True(LocalServer.Until(() => host.Count(tip) > before, 30), host.Output);
+            }
+            // The free bag once; the second take is refused with its tip.
+            Click("rewardList/#0/buyBtn", "HUD (");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170014) == tonics + 1), host.Output);
+            Click("rewardList/#0/buyBtn", "\"Already claimed\"");
+            // The bag for 50 diamonds: refused without them, bought with them; its 10 points reach the grand prize.
+            Click("rewardList/#1/buyBtn", "\"Not enough money\"");
+            Assert.Equal(charms, LocalServer.Items(s, 170024));
+            LocalServer.Call(s, "ChangeItem", 400001, 50L);
+            Click("rewardList/#1/buyBtn", "HUD (");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170024) == charms + 2), host.Output);
+            Assert.Equal(0, LocalServer.Money(s, 400001));
+            Click("hugRewardBtn", "HUD (");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170034) == shards + 5), host.Output);
+            MainCity.NoError(host.Finish());
+        }
     }
 }

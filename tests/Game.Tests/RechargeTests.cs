@@ -110,5 +110,69 @@ namespace Game.Tests
             Assert.Equal(diamonds, LocalServer.Money(run.Session, 400001));
             Assert.Contains("\"$0.99\"", run.Tree("", "monthlyCardList"));  // still unbought
         }
+
+        [Fact]
+        public void LimitedGiftGivesItsFreeTierAndAPaidTierOnlyAfterAPaidPayment()
+        {
+            using var run = new Started("gift_new", "Gifty", "click list_topBtns/NewLimitedTimeGift\nwait 2\n");
+            object s = run.Session;
+            long tonics = LocalServer.Items(s, 170014), charms = LocalServer.Items(s, 170024);
+            run.Tree("", "itemList");
+            string tiers = run.Host.Output;
+            Assert.Contains("UnlockText (GTextField) \"Free\"", tiers);
+            Assert.Contains("UnlockText (GTextField) \"$0.99\"", tiers);
+            // The free tier is claimed through its button; the paid one goes the SDK's way, which answers unpaid.
+            run.Tree("click itemList/#0/BtnClick\nwait 2\nclick itemList/#1/BtnClick\nwait 2\n", "itemList");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170014) == tonics + 2), run.Host.Output);
+            Assert.Contains("\"Not reached yet\"", run.Request(2932, new ProtoVO.ReqGetLimitGiftReward { ConfigId = 2 }));
+            Assert.Equal(charms, LocalServer.Items(s, 170024));
+            // Only the test's own call makes the tier's payment paid: then its reward is claimed, once.
+            LocalServer.Call(s, "Paid", 3001);
+            run.Tree("wait 1\nclick itemList/#1/BtnClick\nwait 2\n", "itemList");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170024) == charms + 3), run.Host.Output);
+            Assert.Contains("\"Already claimed\"", run.Request(2932, new ProtoVO.ReqGetLimitGiftReward { ConfigId = 2 }));
+            Assert.Equal(charms + 3, LocalServer.Items(s, 170024));
+        }
+
+        [Fact]
+        public void CardsDailyRewardIsRefusedUnboughtAndTakenOnceADayAfterAPaidPayment()
+        {
+            using var run = new Started("card_day", "Dailycard", "click list_topBtns/weeklyCardButton\nwait 2\n");
+            object s = run.Session;
+            long diamonds = LocalServer.Money(s, 400001);
+            Assert.Contains("\"Buy this card first\"", run.Request(2723, new ProtoVO.ReqDayReward { ConfigId = 16 }));
+            Assert.Equal(diamonds, LocalServer.Money(s, 400001));
+            // Only the test's own call makes the card's payment paid: its 300 diamonds, then 50 a day from the draw button.
+            LocalServer.Call(s, "Paid", 2001);
+            Assert.Equal(diamonds + 300, LocalServer.Money(s, 400001));
+            run.Tree("wait 1\nclick monthlyCardList/#0/CardAwardItem/drawButton\nwait 2\n", "monthlyCardList");
+            Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400001) == diamonds + 350), run.Host.Output);
+            Assert.Contains("\"This reward is already claimed\"", run.Request(2723, new ProtoVO.ReqDayReward { ConfigId = 16 }));
+            Assert.Equal(diamonds + 350, LocalServer.Money(s, 400001));
+        }
+
+        [Fact]
+        public void ExclusiveVipOpensOnlyFromVipOneReachedByAPaidPayment()
+        {
+            using var run = new Started("vip_excl", "Exclusive", "");
+            Assert.Contains("btn8 (UI_ButtonMainCityCommon) [hidden]", run.Tree("", "list_topBtns/btn8"));
+            LocalServer.Call(run.Session, "Paid", 1001);  // the test's own call: VIP 1
+            Assert.DoesNotContain("[hidden]", run.Tree("wait 1\n", "list_topBtns/btn8").Split('\n')[0]);
+            Assert.Contains("Input (GTextInput) \"Your VIP service: vip@localhost\"", run.Tree("click list_topBtns/btn8\nwait 2\n", "Middle"));
+            Assert.Contains("\"Copied\"", run.Tree("click BtnCopy\nwait 0.5\n", "HUD"));
+        }
+
+        [Fact]
+        public void OutOfPrintFirstRechargeShowsFromLevelTen()
+        {
+            using var server = ServerProcess.Start();
+            const string Button = "tree list_topBtns/OutOfPrintFirstRechargeButton\n";
+            string output = MainCity.Run(MainCity.Enter("oop_first", "Firsty") + Button + "click chatInfo/list_chat\nwait 1\n" +
+                "type cnt_input/input_content @level,10\nclick btn_send\nwait 2\n" + Button + "click list_topBtns/OutOfPrintFirstRechargeButton\nwait 2\n");
+            MainCity.NoError(output);
+            Assert.Contains("OutOfPrintFirstRechargeButton (UI_ButtonMainCityCommon) [hidden]", output);
+            Assert.Contains("OutOfPrintFirstRechargeButton (UI_ButtonMainCityCommon)\n", output);
+            Assert.Contains("OpenWinClass:OutOfPrintFirstRechargeWindow", output);
+        }
     }
 }
