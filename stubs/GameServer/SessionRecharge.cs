@@ -34,8 +34,8 @@ namespace GameServer
         static List<ConfigExclusiveFirstChargeVO> s_firstCharges;
 
         static List<ConfigVIPUserVO> Vips => s_vips ?? (s_vips = Platform.Rows("ConfigVIPUser", br => { var vo = new ConfigVIPUserVO(); vo.readFromBytes(br); return vo; }));
-        static List<ConfigMonthlyCardVO> s_cards;
-        static List<ConfigMonthlyCardVO> Cards => s_cards ?? (s_cards = Platform.Rows<ConfigMonthlyCardVO>("ConfigMonthlyCard", (vo, br) => vo.readFromBytes(br)));
+        static List<ConfigMonthlyCardVO> s_monthCards;
+        static List<ConfigMonthlyCardVO> Cards => s_monthCards ?? (s_monthCards = Platform.Rows<ConfigMonthlyCardVO>("ConfigMonthlyCard", (vo, br) => vo.readFromBytes(br)));
         static List<ConfigLimitGiftVO> s_gifts;
         static List<ConfigLimitGiftRewardVO> s_giftTiers;
         static List<ConfigLimitGiftVO> Gifts => s_gifts ?? (s_gifts = Platform.Rows<ConfigLimitGiftVO>("ConfigLimitGift", (vo, br) => vo.readFromBytes(br)));
