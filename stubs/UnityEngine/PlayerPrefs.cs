@@ -46,7 +46,10 @@ namespace UnityEngine
         {
             var values = Values;
             Directory.CreateDirectory(Path.GetDirectoryName(s_file));
-            File.WriteAllText(s_file, JsonSerializer.Serialize(values));
+            // Written whole, then moved over the old file: another host of the same data folder never reads half a file.
+            string temp = s_file + "." + System.Environment.ProcessId;
+            File.WriteAllText(temp, JsonSerializer.Serialize(values));
+            File.Move(temp, s_file, true);
         }
     }
 }

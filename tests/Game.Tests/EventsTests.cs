@@ -66,7 +66,7 @@ namespace Game.Tests
             string output = MainCity.Run(MainCity.Enter("boss_test", "Titanslayer") + "click list_leftBtns/#0\nwait 2\n" +
                 "click activitiesList/#3/particiButton\nwait 2\ntree list_items\nclick list_items/list_items/#0\nwait 2\nclick btn_go\nwait 8\ntree mapName\n" +
                 "tapnpc 200108\nwait 1\nclick list_btns/#0\nwait 1\ntree HUD\n" +
-                "tapnpc 200107\nwait 1\nclick list_btns/#0\nwait 2\nclick unit20\nwait 1\nclick BtnS3List2/AutoBtn\nwait 8\ntree Middle\n");
+                "tapnpc 200112\nwait 1\nclick list_btns/#0\nwait 2\nclick unit20\nwait 1\nclick BtnS3List2/AutoBtn\nwait 8\ntree Middle\n");
             MainCity.NoError(output);
             Assert.Contains("txt_name (GTextField) \"Stone Titan\"", output);
             Assert.Contains("mapName (GTextField) \"River Town\"", output);
