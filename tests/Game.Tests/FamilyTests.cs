@@ -95,6 +95,25 @@ namespace Game.Tests
             Assert.Equal(1L, LocalServer.Items(s, 100001));
         }
 
+        [Fact]
+        public void GuardianIsMeditatedAndBreaksThrough()
+        {
+            using var server = new LocalServer();
+            // In the stand-in's family: the guardian tab (the fourth), the hall's guardian (ConfigFamilyGuardianPart 1, attack 13).
+            using var host = new HostRun(MainCity.Enter("family_guard", "Warden") + Family + "click familyList/#0\nclick applyFoJoinButton\nwait 1\n" +
+                "click sponsorImpeachButton\nwait 2\nclick Button/#3\nwait 2\nclick FamilyGuardView/button1\nwait 2\ntree partName\n");
+            Assert.True(host.WaitFor("partName (GTextField) \"Lv.1 Guardian of the hall\"", 90), host.Output);
+            object s = server.Session("Warden");
+            LocalServer.Call(s, "ChangeAttr", 400401, 1000L - LocalServer.Money(s, 400401));
+            // Three meditations (Cultures) at 10 gold each; a fourth is refused; then the break window's button, for 50 gold.
+            host.Send(string.Concat(Enumerable.Repeat("click comprehendButton\nwait 1\n", 4)) + "click breakButton\nwait 2\ntree Middle\n");
+            Assert.True(host.WaitFor("(UI_FamilyGuardBreakWindow)"), host.Output);
+            host.Send("click Middle/" + Index(host.Output, "UI_FamilyGuardBreakWindow") + "/breakButton\nwait 2\ntree partName\n");
+            Assert.True(host.WaitFor("partName (GTextField) \"Lv.2 Guardian of the hall\""), host.Output);
+            Assert.Equal(1000L - 3 * 10 - 50, LocalServer.Money(s, 400401));
+            MainCity.NoError(host.Finish());
+        }
+
         /// <summary>The "#n" of the last tree line that shows a window of this class.</summary>
         static string Index(string output, string cls) => output.Split('\n').Last(l => l.Contains("(" + cls + ")")).Trim().Split(' ')[0];
     }
