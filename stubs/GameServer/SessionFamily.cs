@@ -36,6 +36,8 @@ namespace GameServer
         public readonly HashSet<int> CheckedIn = new HashSet<int>();
         /// <summary>ConfigFamilyShop id -> what is left of its limitTotal (-1: no limit).</summary>
         public readonly Dictionary<int, int> Stock = new Dictionary<int, int>();
+        /// <summary>ConfigHamlet id -> the family's bid for the manor, paid from its funds.</summary>
+        public readonly Dictionary<int, int> Bids = new Dictionary<int, int>();
     }
 
     public partial class GameSession
@@ -50,6 +52,7 @@ namespace GameServer
         static readonly List<ConfigFamilyGuardianPartVO> s_guardParts = Platform.Rows<ConfigFamilyGuardianPartVO>("ConfigFamilyGuardianPart", (vo, br) => vo.readFromBytes(br));
         static readonly List<ConfigFamilyGuardianAttributeVO> s_guardAttrs = Platform.Rows<ConfigFamilyGuardianAttributeVO>("ConfigFamilyGuardianAttribute", (vo, br) => vo.readFromBytes(br));
         static readonly Random s_guardRandom = new Random();
+        static readonly List<ConfigHamletVO> s_hamlets = Platform.Rows<ConfigHamletVO>("ConfigHamlet", (vo, br) => vo.readFromBytes(br));
         static int s_nextFamily = 100;
 
         /// <summary>The stand-in's family: led by its third player, with its fourth as a member.</summary>
@@ -184,6 +187,25 @@ namespace GameServer
                 paid.Add(c);
             }
             return true;
+        }
+
+        /// <summary>The manors in use with the bids on them; the sign-up ends at the row's hour (signUpEndTime) today or tomorrow.</summary>
+        void SendWarSignUp()
+        {
+            var ack = new AckFamilyWarSignUpInfo();
+            DateTime now = DateTime.Now;
+            foreach (ConfigHamletVO h in s_hamlets.Where(x => x.isUse == 1))
+            {
+                DateTime end = now.Date.AddHours(h.signUpEndTime);
+                if (end <= now) end = end.AddDays(1);
+                var bids = s_families.Where(f => f.Bids.ContainsKey(h.id)).Select(f => f.Bids[h.id]).ToList();
+                ack.Infos.Add(new PBFamilyWarSignUpInfo
+                {
+                    ConfigId = h.id, EndTime = (int)(end - now).TotalSeconds, BasePrice = h.applyReputation, JoinFamilyNum = bids.Count,
+                    MaxPrice = bids.Count > 0 ? bids.Max() : 0, MyPrice = m_role.Family != null && m_role.Family.Bids.TryGetValue(h.id, out int mine) ? mine : 0, PvpType = h.pvpType,
+                });
+            }
+            m_send(3126, ack);
         }
 
         static void SendMyFamily(Role r)
@@ -412,6 +434,23 @@ namespace GameServer
                     if (g.Stages.Values.Sum(st => st[g.Level - 1].MysteryCount) < need || !PayAll(g.Level == 1 ? part.UnlockConditions1 : part.UnlockConditions2)) return;
                     g.Level++;
                     m_send(4508, new AckFamilyGuardianBreakthrough { Component = GuardComponent(req.ConfigId) });
+                }
+            });
+            // The manors' sign-up: the patriarch or vice adds to the family's bid from its funds; a first bid reaches the base price.
+            On<ReqFamilyWarSignUpInfo>(3125, req => { lock (s_social) SendWarSignUp(); });
+            On<ReqFamilyWarSignUp>(3127, req =>
+            {
+                lock (s_social)
+                {
+                    Family f = MyFamily(PostVice);
+                    ConfigHamletVO h = s_hamlets.Find(x => x.id == req.ConfigId && x.isUse == 1);
+                    if (f == null || h == null || req.Price <= 0) return;
+                    int bid = (f.Bids.TryGetValue(h.id, out int old) ? old : 0) + req.Price;
+                    if (bid < h.applyReputation || f.Funds[ConfigDefinitionVO.clanMoney] < req.Price) return;
+                    f.Funds[ConfigDefinitionVO.clanMoney] -= req.Price;
+                    f.Bids[h.id] = bid;
+                    SendWarSignUp();
+                    foreach (Role m in f.Members) SendMyFamily(m);
                 }
             });
             m_onEnter.Add(() => { lock (s_social) if (m_role.Family != null) SendFamilyId(m_role); });
