@@ -114,6 +114,24 @@ namespace Game.Tests
             MainCity.NoError(host.Finish());
         }
 
+        [Fact]
+        public void ManorBidIsPaidFromTheFamilyFunds()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("family_bid", "Bidder"));
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow", 90), host.Output);
+            object s = server.Session("Bidder");
+            LocalServer.Call(s, "ChangeAttr", 400401, 100L - LocalServer.Money(s, 400401));
+            // The patriarch of a new family (funds 1000) asks Steward Hale on River Town; a bid under the river manor's base (100) is refused.
+            host.Send(Family + string.Format(Create, "Elm Hall") + "tapnpc 200107\nwait 2\nclick list_btns/#0\nwait 2\nclick familyList/#0\n" +
+                "type addPrice 50\nclick bindButton\nwait 1\ntype addPrice 150\nclick bindButton\nwait 2\ntree allPrice\n");
+            Assert.True(host.WaitFor("allPrice (GTextField) \"150\"", 90), host.Output);
+            // Only the second bid was paid.
+            object family = LocalServer.Field(s, "Family");
+            Assert.Equal(850, ((System.Collections.IDictionary)family.GetType().GetField("Funds").GetValue(family))[400501]);
+            MainCity.NoError(host.Finish());
+        }
+
         /// <summary>The "#n" of the last tree line that shows a window of this class.</summary>
         static string Index(string output, string cls) => output.Split('\n').Last(l => l.Contains("(" + cls + ")")).Trim().Split(' ')[0];
     }
