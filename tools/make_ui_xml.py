@@ -57,6 +57,7 @@ ITEMS.update({(c, l): 'UI_Public.UI_littleTagButton' for c, l in [('UI_ShopWindo
 ITEMS[('UI_AuctionNewWindow', 'pageBtnList')] = 'UI_BtnTag'
 ITEMS[('UI_TitleView', 'tagList')] = 'UI_Public.UI_littleTagButton'  # the owned / all titles tabs
 ITEMS[('UI_guardAttriItem', 'selectAttriList')] = 'UI_guardAttriProgressBar'  # a guardian attribute's stages (lambda renderer)
+ITEMS[('UI_Family.UI_CheckInAwardItem', 'awardList')] = 'UI_Public.UI_ItemPublicFrame'  # the family war's awards (setItemData)
 ITEMS[('UI_BagPetSkillLearningWindow', 'skillList')] = 'UI_SkillButton'  # a pet's skill slots
 ITEMS.update({('UI_EquipSmithingWindow', 'pageBtnList'): 'GButton', ('UI_EquipSmithingWindow', 'equipTypeList'): 'GButton',
               ('UI_EquipRefineView', 'luckySelectList'): 'GButton'})
