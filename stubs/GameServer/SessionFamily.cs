@@ -453,6 +453,29 @@ namespace GameServer
                     foreach (Role m in f.Members) SendMyFamily(m);
                 }
             });
+            // The manors: a family that bid for one may enter its map; it may fight there once another family bid for it too.
+            On<ReqFamilyWarHamletList>(3132, req =>
+            {
+                var ack = new AckFamilyWarHamletList();
+                lock (s_social)
+                    foreach (ConfigHamletVO h in s_hamlets.Where(x => x.isUse == 1))
+                        ack.Infos.Add(new PBFamilyWarHamlet
+                        {
+                            ConfigId = h.id, PvpType = h.pvpType, CanEnter = m_role.Family?.Bids.ContainsKey(h.id) == true ? 1 : 0,
+                            CanFight = s_families.Count(f => f.Bids.ContainsKey(h.id)) > 1 ? 1 : 0,
+                        });
+                m_send(3131, ack);
+            });
+            On<ReqEnterFamilyWarHamlet>(3133, req =>
+            {
+                lock (s_social)
+                {
+                    ConfigHamletVO h = s_hamlets.Find(x => x.id == req.ConfigId && x.isUse == 1);
+                    ConfigSceneVO scene = h == null ? null : s_scenes.Value.Find(x => x.id == h.mapId);
+                    if (scene == null || m_role.Family?.Bids.ContainsKey(h.id) != true) return;
+                    EnterScene(h.mapId, scene.size[0] / 2, scene.size[1] / 2);
+                }
+            });
             m_onEnter.Add(() => { lock (s_social) if (m_role.Family != null) SendFamilyId(m_role); });
         }
     }

@@ -115,7 +115,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void ManorBidIsPaidFromTheFamilyFunds()
+        public void ManorBidIsPaidFromTheFamilyFundsAndLetsTheFamilyIn()
         {
             using var server = new LocalServer();
             using var host = new HostRun(MainCity.Enter("family_bid", "Bidder"));
@@ -129,6 +129,11 @@ namespace Game.Tests
             // Only the second bid was paid.
             object family = LocalServer.Field(s, "Family");
             Assert.Equal(850, ((System.Collections.IDictionary)family.GetType().GetField("Funds").GetValue(family))[400501]);
+            // Signed up, the family may enter the manor's map (Forest Camp, 3006) from the steward's manor list.
+            host.Send("tapnpc 200107\nwait 2\nclick list_btns/#1\nwait 2\ntree Middle\n");
+            Assert.True(host.WaitFor("(UI_FamilyEntryManorWindow)"), host.Output);
+            host.Send("click Middle/" + Index(host.Output, "UI_FamilyEntryManorWindow") + "/bindButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "MapId") == 3006), host.Output);
             MainCity.NoError(host.Finish());
         }
 
