@@ -80,11 +80,13 @@ namespace Game.Tests
         public void CheckInPaysForTheFamilyShop()
         {
             using var server = new LocalServer();
-            // In the stand-in's family (it takes the applicant at once) the welfare list opens the shop; its first row costs 5 contribution (400511).
-            using var host = new HostRun(MainCity.Enter("family_shop", "Bargainer") + Family + "click familyList/#0\nclick applyFoJoinButton\nwait 1\n" +
-                "click sponsorImpeachButton\nwait 2\nclick welfareList/#1/studyButton\nwait 2\ntree Middle\n");
-            Assert.True(host.WaitFor("(UI_FamilyMallWindow)", 90), host.Output);
+            using var host = new HostRun(MainCity.Enter("family_shop", "Bargainer"));
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow", 90), host.Output);
             object s = server.Session("Bargainer");
+            LocalServer.Call(s, "ChangeAttr", 400401, 100L - LocalServer.Money(s, 400401));
+            // In a family of its own, the welfare list opens the shop; its first row costs 5 contribution (400511).
+            host.Send(Family + string.Format(Create, "Birch Hall") + "click welfareList/#1/studyButton\nwait 2\ntree Middle\n");
+            Assert.True(host.WaitFor("(UI_FamilyMallWindow)"), host.Output);
             // Without contribution the purchase is refused; the check-in gives 10, and then one is bought.
             string buy = "click Middle/{0}/studyButton\nwait 1\n";
             host.Send(string.Format(buy, Index(host.Output, "UI_FamilyMallWindow")) + "click welfareList/#0/studyButton\nwait 1\ntree Middle\n");
@@ -99,12 +101,13 @@ namespace Game.Tests
         public void GuardianIsMeditatedAndBreaksThrough()
         {
             using var server = new LocalServer();
-            // In the stand-in's family: the guardian tab (the fourth), the hall's guardian (ConfigFamilyGuardianPart 1, attack 13).
-            using var host = new HostRun(MainCity.Enter("family_guard", "Warden") + Family + "click familyList/#0\nclick applyFoJoinButton\nwait 1\n" +
-                "click sponsorImpeachButton\nwait 2\nclick Button/#3\nwait 2\nclick FamilyGuardView/button1\nwait 2\ntree partName\n");
-            Assert.True(host.WaitFor("partName (GTextField) \"Lv.1 Guardian of the hall\"", 90), host.Output);
+            using var host = new HostRun(MainCity.Enter("family_guard", "Warden"));
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow", 90), host.Output);
             object s = server.Session("Warden");
-            LocalServer.Call(s, "ChangeAttr", 400401, 1000L - LocalServer.Money(s, 400401));
+            LocalServer.Call(s, "ChangeAttr", 400401, 1100L - LocalServer.Money(s, 400401));
+            // In a family of its own (100 gold): the guardian tab (the fourth), the hall's guardian (ConfigFamilyGuardianPart 1, attack 13).
+            host.Send(Family + string.Format(Create, "Ash Hall") + "click Button/#3\nwait 2\nclick FamilyGuardView/button1\nwait 2\ntree partName\n");
+            Assert.True(host.WaitFor("partName (GTextField) \"Lv.1 Guardian of the hall\""), host.Output);
             // Three meditations (Cultures) at 10 gold each; a fourth is refused; then the break window's button, for 50 gold.
             host.Send(string.Concat(Enumerable.Repeat("click comprehendButton\nwait 1\n", 4)) + "click breakButton\nwait 2\ntree Middle\n");
             Assert.True(host.WaitFor("(UI_FamilyGuardBreakWindow)"), host.Output);
