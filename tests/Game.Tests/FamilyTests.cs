@@ -80,11 +80,13 @@ namespace Game.Tests
         public void CheckInPaysForTheFamilyShop()
         {
             using var server = new LocalServer();
-            // In the stand-in's family (it takes the applicant at once) the welfare list opens the shop; its first row costs 5 contribution (400511).
-            using var host = new HostRun(MainCity.Enter("family_shop", "Bargainer") + Family + "click familyList/#0\nclick applyFoJoinButton\nwait 1\n" +
-                "click sponsorImpeachButton\nwait 2\nclick welfareList/#1/studyButton\nwait 2\ntree Middle\n");
-            Assert.True(host.WaitFor("(UI_FamilyMallWindow)", 90), host.Output);
+            using var host = new HostRun(MainCity.Enter("family_shop", "Bargainer"));
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow", 90), host.Output);
             object s = server.Session("Bargainer");
+            LocalServer.Call(s, "ChangeAttr", 400401, 100L - LocalServer.Money(s, 400401));
+            // In a family of its own, the welfare list opens the shop; its first row costs 5 contribution (400511).
+            host.Send(Family + string.Format(Create, "Birch Hall") + "click welfareList/#1/studyButton\nwait 2\ntree Middle\n");
+            Assert.True(host.WaitFor("(UI_FamilyMallWindow)"), host.Output);
             // Without contribution the purchase is refused; the check-in gives 10, and then one is bought.
             string buy = "click Middle/{0}/studyButton\nwait 1\n";
             host.Send(string.Format(buy, Index(host.Output, "UI_FamilyMallWindow")) + "click welfareList/#0/studyButton\nwait 1\ntree Middle\n");
@@ -93,6 +95,49 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 100001) == 1 && LocalServer.Money(s, 400511) == 5), host.Output);
             MainCity.NoError(host.Finish());
             Assert.Equal(1L, LocalServer.Items(s, 100001));
+        }
+
+        [Fact]
+        public void GuardianIsMeditatedAndBreaksThrough()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("family_guard", "Warden"));
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow", 90), host.Output);
+            object s = server.Session("Warden");
+            LocalServer.Call(s, "ChangeAttr", 400401, 1100L - LocalServer.Money(s, 400401));
+            // In a family of its own (100 gold): the guardian tab (the fourth), the hall's guardian (ConfigFamilyGuardianPart 1, attack 13).
+            host.Send(Family + string.Format(Create, "Ash Hall") + "click Button/#3\nwait 2\nclick FamilyGuardView/button1\nwait 2\ntree partName\n");
+            Assert.True(host.WaitFor("partName (GTextField) \"Lv.1 Guardian of the hall\""), host.Output);
+            // Three meditations (Cultures) at 10 gold each; a fourth is refused; then the break window's button, for 50 gold.
+            host.Send(string.Concat(Enumerable.Repeat("click comprehendButton\nwait 1\n", 4)) + "click breakButton\nwait 2\ntree Middle\n");
+            Assert.True(host.WaitFor("(UI_FamilyGuardBreakWindow)"), host.Output);
+            host.Send("click Middle/" + Index(host.Output, "UI_FamilyGuardBreakWindow") + "/breakButton\nwait 2\ntree partName\n");
+            Assert.True(host.WaitFor("partName (GTextField) \"Lv.2 Guardian of the hall\""), host.Output);
+            Assert.Equal(1000L - 3 * 10 - 50, LocalServer.Money(s, 400401));
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
+        public void ManorBidIsPaidFromTheFamilyFundsAndLetsTheFamilyIn()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("family_bid", "Bidder"));
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow", 90), host.Output);
+            object s = server.Session("Bidder");
+            LocalServer.Call(s, "ChangeAttr", 400401, 100L - LocalServer.Money(s, 400401));
+            // The patriarch of a new family (funds 1000) asks Steward Hale on River Town; a bid under the river manor's base (100) is refused.
+            host.Send(Family + string.Format(Create, "Elm Hall") + "tapnpc 200107\nwait 2\nclick list_btns/#0\nwait 2\nclick familyList/#0\n" +
+                "type addPrice 50\nclick bindButton\nwait 1\ntype addPrice 150\nclick bindButton\nwait 2\ntree allPrice\n");
+            Assert.True(host.WaitFor("allPrice (GTextField) \"150\"", 90), host.Output);
+            // Only the second bid was paid.
+            object family = LocalServer.Field(s, "Family");
+            Assert.Equal(850, ((System.Collections.IDictionary)family.GetType().GetField("Funds").GetValue(family))[400501]);
+            // Signed up, the family may enter the manor's map (Forest Camp, 3006) from the steward's manor list.
+            host.Send("tapnpc 200107\nwait 2\nclick list_btns/#1\nwait 2\ntree Middle\n");
+            Assert.True(host.WaitFor("(UI_FamilyEntryManorWindow)"), host.Output);
+            host.Send("click Middle/" + Index(host.Output, "UI_FamilyEntryManorWindow") + "/bindButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "MapId") == 3006), host.Output);
+            MainCity.NoError(host.Finish());
         }
 
         /// <summary>The "#n" of the last tree line that shows a window of this class.</summary>
