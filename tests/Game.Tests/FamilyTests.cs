@@ -126,14 +126,14 @@ namespace Game.Tests
             object s = server.Session("Bidder");
             LocalServer.Call(s, "ChangeAttr", 400401, 100L - LocalServer.Money(s, 400401));
             // The patriarch of a new family (funds 1000) asks Steward Hale on River Town; a bid under the river manor's base (100) is refused.
-            host.Send(Family + string.Format(Create, "Elm Hall") + "tapnpc 200107\nwait 2\nclick list_btns/#0\nwait 2\nclick familyList/#0\n" +
+            host.Send(Family + string.Format(Create, "Elm Hall") + "tapnpc 200111\nwait 2\nclick list_btns/#0\nwait 2\nclick familyList/#0\n" +
                 "type addPrice 50\nclick bindButton\nwait 1\ntype addPrice 150\nclick bindButton\nwait 2\ntree allPrice\n");
             Assert.True(host.WaitFor("allPrice (GTextField) \"150\"", 90), host.Output);
             // Only the second bid was paid.
             object family = LocalServer.Field(s, "Family");
             Assert.Equal(850, ((System.Collections.IDictionary)family.GetType().GetField("Funds").GetValue(family))[400501]);
             // Signed up, the family may enter the manor's map (Forest Camp, 3006) from the steward's manor list.
-            host.Send("tapnpc 200107\nwait 2\nclick list_btns/#1\nwait 2\ntree Middle\n");
+            host.Send("tapnpc 200111\nwait 2\nclick list_btns/#1\nwait 2\ntree Middle\n");
             Assert.True(host.WaitFor("(UI_FamilyEntryManorWindow)"), host.Output);
             host.Send("click Middle/" + Index(host.Output, "UI_FamilyEntryManorWindow") + "/bindButton\nwait 2\n");
             Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "MapId") == 3006), host.Output);
