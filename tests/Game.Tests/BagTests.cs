@@ -168,6 +168,9 @@ namespace Game.Tests
             var use = new ProtoVO.ReqUseItem { Id = Uid(s, 0), Index = 0, Count = 1, Param = new ProtoVO.ItemUseParam { SkillIndex = 160102 } };
             LocalServer.Call(s, "Handle", 308, use.ToByteArray());
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160054) == 2), host.Output);
+            // More than the stack holds is refused and costs nothing.
+            LocalServer.Call(s, "Handle", 340, new ProtoVO.ReqUnBindItem2 { Index = 0, Num = 3 }.ToByteArray());
+            Assert.Equal(10L, LocalServer.Money(s, 400001));
             // Smith Hadrin's first choice opens the unbinding window on the bound ore; one unbound for two diamonds.
             host.Send("tapnpc 200107\nwait 2\nclick list_btns/#0\nwait 2\nclick Unbind\nwait 1\n");
             Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400001) == 8), host.Output);
@@ -196,6 +199,11 @@ namespace Game.Tests
             Feature(s, 0, 7);
             Feature(s, 1, 3);
             LocalServer.Call(s, "Handle", 314, new ProtoVO.ReqSortOutItem { SortType = 1 }.ToByteArray());  // the bag sent anew
+            // The lower feature can't pass on to the higher one: refused, nothing spent.
+            var lower = new ProtoVO.ReqEquipFeatureInheritance { EquipGoodId = Uid(s, 0), Location = 0, CostEquipGoodId = Uid(s, 1) };
+            LocalServer.Call(s, "Handle", 338, lower.ToByteArray());
+            Assert.Equal(2, Held(s, "Bag"));
+            Assert.Equal(60L, LocalServer.Money(s, 400101));
             // Smith Hadrin's second choice: the keener sword first (the parent), then the other, then confirmed.
             host.Send("tapnpc 200107\nwait 2\nclick list_btns/#1\nwait 2\nclick equipList/#0\nwait 1\nclick equipList/#1\nwait 1\n" +
                       "click inherit\nwait 1\nclick PopUp/#0/sureButton\nwait 1\n");
