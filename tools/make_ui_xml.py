@@ -124,12 +124,15 @@ ORDER = {(M, 'list_mainBtns1'): ['sysSettingButton', 'sysLookButton', 'sysContes
             'luckBagTwo', 'tiredToCharge', 'sevenLogin', 'quotaNewGift', 'newDiscountShop', 'juneLottery', 'continuousRecharge',
             'limitRegisterTwo', 'gemActivity', 'qixiChallenge', 'qixiExchange', 'qixiBox', 'jinjialocal', 'guoqingChallenge',
             'guoqingExchange', 'guoqingLottery', 'guoqingReviewTroops', 'juneLotteryWorldBoss', 'juneLotteryWorldBossLimit',
-            'juneLotteryWorldBossLimit2', 'juneLotteryWorldBossLimit3', 'lotteryCarnival', 'lotteryTwo']}
+            'juneLotteryWorldBossLimit2', 'juneLotteryWorldBossLimit3', 'lotteryCarnival', 'lotteryTwo'],
+         ('UI_FirstRechargeView', 'list_btns'): [None, None]}  # the first recharge's two tabs, read by index
 ORDER_ITEM = {('UI_TeamListWindow', 'list_btn_teams'): 'UI_littleTagButton_02', ('UI_ChatSystemWindow', 'list_btns'): 'UI_ComItemChatButton',
-              ('UI_LimitActivityWindow', 'tagButton'): 'UI_TreeNewItem1'}  # else the main city's button
+              ('UI_LimitActivityWindow', 'tagButton'): 'UI_TreeNewItem1', ('UI_FirstRechargeView', 'list_btns'): 'UI_TreeNewItem1'}  # else the main city's button
 SELECT[('UI_LimitActivityWindow', 'tagButton')] = 'tagCon'
 PAGES[('UI_LimitActivityWindow', 'tagCon')] = 36
 LABELS.update({('UI_VipLevelView', 'vip%d' % i): {'icon': ('loader', None), 'title': ('text', None)} for i in range(1, 11)})
+LABELS.update({('UI_SevenDayDigView', m): LABELS[('UI_partnerPosComp', 'partnerModel')] for m in ('modle1', 'modle2')})  # AddAnimator's holders
+LABELS[('UI_FirstRechargeView', 'cnt_model')] = LABELS[('UI_partnerPosComp', 'partnerModel')]
 
 
 class Comp:
