@@ -58,6 +58,8 @@ ITEMS[('UI_AuctionNewWindow', 'pageBtnList')] = 'UI_BtnTag'
 ITEMS[('UI_TitleView', 'tagList')] = 'UI_Public.UI_littleTagButton'  # the owned / all titles tabs
 ITEMS[('UI_BagPetSkillLearningWindow', 'skillList')] = 'UI_SkillButton'  # a pet's skill slots
 ITEMS.update({('UI_LimitActivityGuoQingLotteryView', l): 'GButton' for l in ('elevator1', 'elevator2')})  # scrolled only, drawn by nothing
+ITEMS.update({('UI_LuckLotteryPigView', l): i for l, i in [('prizeList1', 'UI_Public.UI_PublicItem'), ('prizeList2', 'UI_Public.UI_PublicItem'),
+              ('prizeList3', 'UI_Public.UI_PublicItem'), ('winList', 'UI_WinItem'), ('buyTipsContentList', 'UI_BuyTextItem')]})  # as the lottery tab's
 ITEMS.update({('UI_EquipSmithingWindow', 'pageBtnList'): 'GButton', ('UI_EquipSmithingWindow', 'equipTypeList'): 'GButton',
               ('UI_EquipRefineView', 'luckySelectList'): 'GButton'})
 # Tab lists whose selected item sets a controller of their component (set in the editor), by (class, list).
@@ -125,10 +127,13 @@ ORDER = {(M, 'list_mainBtns1'): ['sysSettingButton', 'sysLookButton', 'sysContes
             'limitRegisterTwo', 'gemActivity', 'qixiChallenge', 'qixiExchange', 'qixiBox', 'jinjialocal', 'guoqingChallenge',
             'guoqingExchange', 'guoqingLottery', 'guoqingReviewTroops', 'juneLotteryWorldBoss', 'juneLotteryWorldBossLimit',
             'juneLotteryWorldBossLimit2', 'juneLotteryWorldBossLimit3', 'lotteryCarnival', 'lotteryTwo'],
-         ('UI_FirstRechargeView', 'list_btns'): [None, None]}  # the first recharge's two tabs, read by index
+         ('UI_FirstRechargeView', 'list_btns'): [None, None],  # the first recharge's two tabs, read by index
+         ('UI_LuckLotteryWindow', 'tagList'): [None, None]}  # the lottery's two tabs (tagListCon: 0 the lottery, 1 the pig)
 ORDER_ITEM = {('UI_TeamListWindow', 'list_btn_teams'): 'UI_littleTagButton_02', ('UI_ChatSystemWindow', 'list_btns'): 'UI_ComItemChatButton',
-              ('UI_LimitActivityWindow', 'tagButton'): 'UI_TreeNewItem1', ('UI_FirstRechargeView', 'list_btns'): 'UI_TreeNewItem1'}  # else the main city's button
+              ('UI_LimitActivityWindow', 'tagButton'): 'UI_TreeNewItem1', ('UI_FirstRechargeView', 'list_btns'): 'UI_TreeNewItem1',
+              ('UI_LuckLotteryWindow', 'tagList'): 'UI_TreeNewItem1'}  # else the main city's button
 SELECT[('UI_LimitActivityWindow', 'tagButton')] = 'tagCon'
+SELECT[('UI_LuckLotteryWindow', 'tagList')] = 'tagListCon'
 PAGES[('UI_LimitActivityWindow', 'tagCon')] = 36
 LABELS.update({('UI_VipLevelView', 'vip%d' % i): {'icon': ('loader', None), 'title': ('text', None)} for i in range(1, 11)})
 LABELS.update({('UI_SevenDayDigView', m): LABELS[('UI_partnerPosComp', 'partnerModel')] for m in ('modle1', 'modle2')})  # AddAnimator's holders
