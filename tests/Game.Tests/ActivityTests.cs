@@ -135,6 +135,10 @@ namespace Game.Tests
             LocalServer.Call(s, "Paid", 328);
             host.Send("click Bg/closeButton\nwait 1\nclick list_topBtns/btn0\nwait 2\ntree LuckLotteryView/buyTipsContentList\n");
             Assert.True(host.WaitFor("Lotto[/color] bought a ticket"), host.Output);
+            // The pig tab: its own phase's draw, no ticket bought in it.
+            int wins = host.Count("#2 (UI_WinItem)");
+            host.Send("click tagList/#1\nwait 2\ntree LuckLotteryPigView/winList\n");
+            Assert.True(LocalServer.Until(() => host.Count("#2 (UI_WinItem)") > wins, 60), host.Output);
             MainCity.NoError(host.Finish());
         }
 
