@@ -168,6 +168,9 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => LocalServer.Items(b, 160014) == 1), buyer.Output);
             Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400101) == 10), seller.Output);
             Assert.Equal(40L, LocalServer.Money(b, 400101));
+            // The seller packs up: the stall leaves the map.
+            seller.Send("click cnt_stall_view/buyBtn\nwait 2\n");
+            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "StallStatus") == 0), seller.Output);
             string output = buyer.Finish();
             MainCity.NoError(output);
             MainCity.NoError(seller.Finish());
