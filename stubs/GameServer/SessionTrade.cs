@@ -1,4 +1,5 @@
-// Stands in for the game's server: shops (goods from the client's shop tables), buying and refreshing.
+// Stands in for the game's server: shops (goods from the client's shop tables), buying and refreshing, the trade house,
+// stalls, trades between two roles, luck cards and the rankings.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -16,7 +17,7 @@ namespace GameServer
         public int Transmigration;
         /// <summary>The role's stall: its name, open or not (AckMyStallInfo's status 1 or 0), where and until when.</summary>
         public string StallName;
-        public int StallStatus, StallX, StallY, StallEnd;
+        public int StallStatus, StallMap, StallX, StallY, StallEnd;
         /// <summary>Luck-card draws made (the extra awards count them).</summary>
         public int LotteryTimes;
     }
@@ -128,7 +129,7 @@ namespace GameServer
                     loaded(body);
                     var info = new AckMapInfo();
                     foreach (Role r in Accounts.Roles.Values)
-                        if (r.StallStatus == 1 && r.MapId == m_role.MapId) info.StallObjs.Add(StallThing(r));
+                        if (r.StallStatus == 1 && r.StallMap == m_role.MapId) info.StallObjs.Add(StallThing(r));
                     if (info.StallObjs.Count > 0) m_send(900, info);
                 };
             On<ReqPackupStall>(2306, req =>
@@ -137,7 +138,7 @@ namespace GameServer
                 m_role.StallStatus = 0;
                 var gone = new AckMapInfo();
                 gone.RemoveStallObjs.Add(StallThingId(m_role));
-                ToMap(m_role.MapId, gone);
+                ToMap(m_role.StallMap, gone);
                 m_send(2301, new AckMyStallInfo { StallInfo = StallDetail(m_role) });
             });
         }
@@ -296,6 +297,7 @@ namespace GameServer
                 return;
             if (req.Name != "") m_role.StallName = req.Name;
             m_role.StallStatus = 1;
+            m_role.StallMap = m_role.MapId;
             m_role.StallX = req.X;
             m_role.StallY = req.Y;
             m_role.StallEnd = (int)Accounts.NowSeconds() + req.Time;
