@@ -71,13 +71,14 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigPetRideVO> Rides = Platform.Read<ConfigPetRideVO>("ConfigPetRide", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigPetRunesCostVO> RuneCosts = Platform.Read<ConfigPetRunesCostVO>("ConfigPetRunesCost", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigPetReplacementVO> Exchanges = Platform.Read<ConfigPetReplacementVO>("ConfigPetReplacement", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigPetDevouringVO> Devouring = Platform.Read<ConfigPetDevouringVO>("ConfigPetDevouring", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigLanguageVO> Names = Platform.Read<ConfigLanguageVO>("ConfigLanguage", (vo, br) => vo.readFromBytes(br), vo => vo.id);
     }
 
     public partial class GameSession
     {
         // ConfigTip rows of the refusals.
-        public const int TipReleaseFighting = 17001, TipEmptyName = 17002, TipLacking = 17003, TipNoSuch = 17004, TipBagFull = 17005, TipLocked = 17006, TipNoRide = 17007;
+        public const int TipReleaseFighting = 17001, TipEmptyName = 17002, TipLacking = 17003, TipNoSuch = 17004, TipBagFull = 17005, TipLocked = 17006, TipNoRide = 17007, TipRest = 17008;
         const int TeamSeats = 4;
         static readonly Random s_petRandom = new Random();
 
@@ -667,6 +668,22 @@ namespace GameServer
                 bool won = s_petRandom.Next(10000) < row.getSuccess + row.SacrificeProbability * added.Count;
                 if (won && row.getLib.Count > 1) ChangeItem(row.getLib[0], row.getLib[1]);
                 m_send(1034, new AckComposePet { Code = won ? 0 : 973 });
+            });
+
+            // Absorbing: a resting, unlocked pet is gone for its ConfigPetDevouring row's reward (by its quality and melt grade), the deplete paid.
+            On<ReqPetExtract>(1067, req =>
+            {
+                RolePet pet = PetOf(req.PetId);
+                int quality = pet == null ? -1 : EnemyBase(pet.ConfigId)?.petQuality ?? -1;
+                var row = PetTables.Devouring.Values.FirstOrDefault(v => v.conditions.Count > 1 && v.conditions[0] == quality && v.conditions[1] == pet.MeltQuality);
+                if (pet == null || row == null) { Tip(TipNoSuch); return; }
+                if (pet.Status != 0 || pet.Locked) { Tip(pet.Locked ? TipLocked : TipRest); return; }
+                if (!PayItems(row.deplete)) { Tip(TipLacking); return; }
+                m_role.Pets.Remove(pet);
+                var gone = new AckRemovePet();
+                gone.PetIds.Add(pet.Id);
+                m_send(1002, gone);
+                foreach (var r in row.reward.Where(r => r.Count > 1)) ChangeItem(r[0], r[1]);
             });
 
             On<ReqPartner>(401, req => SendPartners());
