@@ -230,5 +230,22 @@ namespace Game.Tests
             MainCity.NoError(output);
             Assert.Contains("\"A fighting pet cannot be given\"", output);
         }
+
+        [Fact]
+        public void PetKeeperAbsorbsARestingPetForItsRewardAndRefusesTheFightingOne()
+        {
+            using var server = ServerProcess.Start();
+            const string absorb = "tapnpc 200107\nwait 2\nclick list_btns/#0\nwait 2\nclick petList/#0\nwait 1\nclick okButton\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n";
+            string output = MainCity.Run(MainCity.Enter("absorb_test", "Absorber") +
+                "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 400101,20\nclick btn_send\nwait 2\nclick btn_back\n" +
+                absorb + "tree itemName\ntree HUD\nclick Bg/closeButton\nwait 1\n" +
+                "click sysPetButton\nwait 2\nclick outBoundBtn\nwait 1\nclick Bg/closeButton\nwait 1\n" + absorb);
+            MainCity.NoError(output);
+            Assert.Contains("OpenWinClass:PetAbsorbWindow", output);
+            Assert.Contains("itemName (GTextField) \"Talent Fruit\"", output);  // the ConfigPetDevouring reward shown
+            Assert.Contains("\"Rest the pet first\"", output);
+            // Once resting: the 10 coins paid, the pet gone, the fruit into the bag.
+            Assert.Matches(@"-> 1067\r?\ntcp: <- 151 AckUpdatePlayerInfo\r?\ntcp: <- 1002 AckRemovePet\r?\ntcp: <- 300 AckUpdateBag", server.Log);
+        }
     }
 }
