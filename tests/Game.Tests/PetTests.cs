@@ -235,7 +235,7 @@ namespace Game.Tests
         public void PetKeeperAbsorbsARestingPetForItsRewardAndRefusesTheFightingOne()
         {
             using var server = ServerProcess.Start();
-            const string absorb = "tapnpc 200107\nwait 2\nclick list_btns/#0\nwait 2\nclick petList/#0\nwait 1\nclick okButton\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n";
+            const string absorb = "tapnpc 200110\nwait 2\nclick list_btns/#0\nwait 2\nclick petList/#0\nwait 1\nclick okButton\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n";
             string output = MainCity.Run(MainCity.Enter("absorb_test", "Absorber") +
                 "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 400101,20\nclick btn_send\nwait 2\nclick btn_back\n" +
                 absorb + "tree itemName\ntree HUD\nclick Bg/closeButton\nwait 1\n" +
