@@ -132,5 +132,21 @@ namespace Game.Tests
             Assert.True(server.Saw("<- 4048 AckTribePlayerPointRank"), server.Log);
             Assert.True(output.IndexOf("mapName (GTextField) \"River Town\"") > output.IndexOf("Tribe Battlefield"), output);
         }
+
+        [Fact]
+        public void QuarterlyCupMatchesARivalAndScoresTheWin()
+        {
+            using var server = ServerProcess.Start();
+            string output = MainCity.Run(MainCity.Enter("quarter_test", "Cupbearer") + "click list_leftBtns/#0\nwait 2\n" +
+                "click activitiesList/#6/particiButton\nwait 2\nclick enterGameButton\nwait 1\ntree Buttom\n" +
+                "click unit20\nwait 1\nclick BtnS3List2/AutoBtn\nwait 10\n");
+            MainCity.NoError(output);
+            Assert.Contains("OpenWinClass:QuarterlyGameEventsWindow", output);
+            // Entering opens the points and the match with the rival found; the fight won opens the result with its points.
+            Assert.Contains("OpenWinClass:QuarterlyGameIntegralWindow", output);
+            Assert.Matches("rivalName \\(GTextField\\) \"(Aruna|Bodo|Cyra|Dorin|Elka|Faro|Gilda|Hako)\"", output);
+            Assert.Contains("OpenWinClass:QuarterlyGameBattleCloseWindow", output);
+            Assert.True(server.Saw("<- 3609 AckQuarterBattleResult"), server.Log);
+        }
     }
 }
