@@ -65,7 +65,7 @@ namespace GameServer
 
         /// <summary>The world bosses' first clears (ConfigWorldBoss id -> its time and team), kept for the whole server.</summary>
         static readonly Dictionary<int, PBKillBossInfo> s_bossKills = new Dictionary<int, PBKillBossInfo>();
-        /// <summary>The world bosses' and the brawl's daily activities (ConfigActivitiesDaily).</summary>
+        /// <summary>The daily activities (ConfigActivitiesDaily) of the world bosses, the brawl and the chief fight.</summary>
         const int DailyWorldBoss = 308, DailyBrawl = 312, DailyChief = 313;
         /// <summary>Where a role stands when it enters the tribes' map (x and y).</summary>
         const int ChiefEntry = 20;
@@ -75,12 +75,8 @@ namespace GameServer
         partial void RegisterEvents()
         {
             On<ReqWorldBossPanel>(7101, req => { EventSettle(); SendBossPanel(); });
-            // The field monsters of a boss's map group (ConfigWorldMonsterLock): none alive until the stand-in spawns them.
-            On<ReqWorldBossMonsterInfo>(7202, req =>
-            {
-                var ack = new AckWorldBossMonsterInfo();
-                m_send(7203, ack);
-            });
+            // The field monsters of a boss's map group: the stand-in keeps none alive (the detail shows ConfigWorldMonsterLock's).
+            On<ReqWorldBossMonsterInfo>(7202, req => m_send(7203, new AckWorldBossMonsterInfo()));
             // Challenging a world boss at its NPC (2113): woken and not yet cleared, else the code's "not open" tip; the fight runs on the battle's stand-in.
             On<ReqNpcBarbaric>(2113, req =>
             {
@@ -144,7 +140,7 @@ namespace GameServer
                     SendQuarterPoints();
                 });
             });
-            // The chief fight: its page (the role's points and all roles' points), entering and leaving the tribes' map (ConfigTribeAlltypeVO.TheMapID).
+            // The chief fight: its page (the role's points and all roles' points; no fight of the stand-in gives points yet), entering and leaving the tribes' map (ConfigTribeAlltypeVO.TheMapID).
             On<ReqTribeMainUi>(4034, req => m_send(4035, new AckTribeMainUi
             {
                 MyPoint = m_role.ChiefPoint, ChiefPoint = Accounts.Roles.Values.Sum(r => r.ChiefPoint), Status = 1, Session = 1,
