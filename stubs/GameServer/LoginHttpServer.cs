@@ -61,7 +61,7 @@ namespace GameServer
 
         /// <summary>
         /// {loginUrl}/official/login (or /{sdk}/login): an AccountLoginResult naming this server's game port;
-        /// {loginUrl}/serverAction/list: the ServerInfo array; /game/login/notice: an empty notice list;
+        /// {loginUrl}/serverAction/list: the ServerInfo array; /game/login/notice: the notices (title, content) that assets/notice.json holds;
         /// .../setting.json: the resource server's setting, the one that assets/ holds.
         /// </summary>
         string Answer(string path, System.Collections.Specialized.NameValueCollection q)
@@ -101,7 +101,11 @@ namespace GameServer
             if (path.EndsWith("/setting.json"))
                 return System.IO.File.ReadAllText(System.IO.Path.Combine(m_assets, "setting.json"));
             if (path.EndsWith("/game/login/notice"))
-                return Json(new { status = 1, data = new { list = new object[0] } });
+            {
+                string file = System.IO.Path.Combine(m_assets, "notice.json");
+                string list = System.IO.File.Exists(file) ? System.IO.File.ReadAllText(file) : "[]";
+                return "{\"status\":1,\"data\":{\"list\":" + list + "}}";
+            }
             return Json(new { code = 0, status = 0 });
         }
 

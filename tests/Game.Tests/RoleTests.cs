@@ -192,5 +192,16 @@ namespace Game.Tests
             Assert.Contains("更新系统设置 +++++++++++++++", second);
             Assert.DoesNotContain("更新系统设置 +++++++++++++++0", second);
         }
+
+        [Fact]
+        public void TheSettingsNoticeButtonListsTheServersNoticesAndShowsTheChosenOnesText()
+        {
+            using var server = ServerProcess.Start();
+            string output = MainCity.Run(MainCity.Enter("notice_test", "Herald") + "click list_mainBtns1/sysSettingButton\nwait 2\n" +
+                "click notice\nwait 2\ntree pageBtnList\nclick pageBtnList/#1\nwait 1\ntree label_content\n");
+            MainCity.NoError(output);
+            Assert.Contains("(UI_tagButton_01) \"Welcome\"", output);
+            Assert.Contains("label_content (GLabel) \"No maintenance is planned for this server.\"", output);
+        }
     }
 }
