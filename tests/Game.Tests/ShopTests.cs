@@ -163,7 +163,7 @@ namespace Game.Tests
             Assert.Equal(0L, LocalServer.Items(s, 160014));
             // The buyer taps the stall on the map, its row in the popup, and buys the herb.
             int stall = 3000000 + (int)LocalServer.Field(s, "Id");
-            buyer.Send("tapnpc " + stall + "\nwait 1\nclick stallList/#0\nwait 3\nclick cnt_stall_view/stallList/#0\nwait 1\n" +
+            buyer.Send("wait 2\ntapnpc " + stall + "\nwait 1\nclick stallList/#0\nwait 3\nclick cnt_stall_view/stallList/#0\nwait 1\n" +
                        "tree cnt_stall_view\nclick cnt_stall_view/btn_buy\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(b, 160014) == 1), buyer.Output);
             Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400101) == 10), seller.Output);
