@@ -33,7 +33,8 @@ PAGES = {'enementCon': 4,  # the element slots (earth, water, fire, wind): 0..3 
          'vipLevel': 11, 'ctrl_type': 5,  # VipWindow: the VIP id 1..10; AuctionNewWindow: an AuctionViewType
          ('UI_BagWindow', 'pageCtrl'): 4,  # the bag's four panels, opened by the page that Show is given
          ('UI_EquipSmithingWindow', 'pageCon'): 6,  # smithing's pages: build, upgrade, refine, gems, reset, inherit
-         ('UI_FamilyWindow', 'Family'): 5}  # the family window's five tabs
+         ('UI_FamilyWindow', 'Family'): 5,  # the family window's five tabs
+         ('UI_BattleMainRecordWindow', 'viewCtrl'): 7}  # the record window's seven kinds of fight
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem',
          ('UI_BagWindow', 'pageBtnList'): 'UI_Public.UI_tagButton_01',
@@ -58,12 +59,13 @@ ITEMS[('UI_AuctionNewWindow', 'pageBtnList')] = 'UI_BtnTag'
 ITEMS[('UI_TitleView', 'tagList')] = 'UI_Public.UI_littleTagButton'  # the owned / all titles tabs
 ITEMS[('UI_BagPetSkillLearningWindow', 'skillList')] = 'UI_SkillButton'  # a pet's skill slots
 ITEMS.update({('UI_EquipSmithingWindow', 'pageBtnList'): 'GButton', ('UI_EquipSmithingWindow', 'equipTypeList'): 'GButton',
-              ('UI_EquipRefineView', 'luckySelectList'): 'GButton'})
+              ('UI_EquipRefineView', 'luckySelectList'): 'GButton', ('UI_BattleMainRecordWindow', 'pageBtnList'): 'GButton'})
 # Tab lists whose selected item sets a controller of their component (set in the editor), by (class, list).
 SELECT = {('UI_ShopWindow', 'pageBtnList'): 'pageCtrl', ('UI_RankingView', 'rankingType'): 'Ranking',
           ('UI_AuctionNewWindow', 'pageBtnList'): 'ctrl_type', ('UI_TitleView', 'tagList'): 'tagCut',
           ('UI_PetNewWindow', 'pageBtnList'): 'pageCon', ('UI_BagWindow', 'pageBtnList'): 'pageCtrl',
-          ('UI_EquipSmithingWindow', 'pageBtnList'): 'pageCon', ('UI_FamilyWindow', 'Button'): 'Family'}
+          ('UI_EquipSmithingWindow', 'pageBtnList'): 'pageCon', ('UI_FamilyWindow', 'Button'): 'Family',
+          ('UI_BattleMainRecordWindow', 'pageBtnList'): 'viewCtrl'}
 # FamilyWindow's five tabs (information, boss, assessment, guard, pets) and the boss view's three tags, read by index.
 ITEMS.update({('UI_FamilyWindow', 'Button'): 'UI_Public.UI_tagButton_01', ('UI_FamilyBossNewView', 'tagList'): 'GButton',
               ('UI_FamilyInforMationView', 'familyMessage'): 'UI_Information'})  # the family's 8 numbers (FamilyShowType 1..8)
@@ -100,7 +102,8 @@ FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_BagPetSkillLearningWindow',
           ('UI_EquipSmithingWindow', 'pageBtnList'): 6, ('UI_EquipSmithingWindow', 'equipTypeList'): 5,  # smithing's pages, the 5 kinds
           ('UI_CntGuide1', 'list_guide'): 3, ('UI_TitleView', 'tagList'): 2,  # the sprite's buttons 2000..2002
           ('UI_FamilyWindow', 'Button'): 5, ('UI_FamilyBossNewView', 'tagList'): 3, ('UI_FamilyInforMationView', 'familyMessage'): 8,
-          ('UI_BattleRecordView', 'recordTitleList'): 3}  # a battle record's time, size and rounds
+          ('UI_BattleRecordView', 'recordTitleList'): 3,  # a battle record's time, size and rounds
+          ('UI_BattleMainRecordWindow', 'pageBtnList'): 7}  # its tabs, three hidden by index
 # Children placed in the editor in an order that the code reads by index, by (class, list): MainCityNewWindow's
 # InitListBtns gives each button the id base + index, read as MainViewBtnNewType (None: a button no code names).
 M = 'UI_MainCityNewWindow'
