@@ -33,8 +33,9 @@ PAGES = {'enementCon': 4,  # the element slots (earth, water, fire, wind): 0..3 
          'vipLevel': 11, 'ctrl_type': 5,  # VipWindow: the VIP id 1..10; AuctionNewWindow: an AuctionViewType
          ('UI_BagWindow', 'pageCtrl'): 4,  # the bag's four panels, opened by the page that Show is given
          ('UI_EquipSmithingWindow', 'pageCon'): 6,  # smithing's pages: build, upgrade, refine, gems, reset, inherit
-         ('UI_FamilyWindow', 'Family'): 5,
-         ('UI_AutoPointWindow', 'ctrl_use'): 5, ('UI_Decorate', 'ctrl_select'): 3}  # the plan in use: none, the three presets, the custom one  # the family window's five tabs
+         ('UI_FamilyWindow', 'Family'): 5,  # the family window's five tabs
+         ('UI_BattleMainRecordWindow', 'viewCtrl'): 7,  # the record window's seven kinds of fight
+         ('UI_AutoPointWindow', 'ctrl_use'): 5, ('UI_Decorate', 'ctrl_select'): 3}  # the plan in use: none, the three presets, the custom one
 ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_UISoulBattleMainWindow', 'list_report'): 'UI_ComTipsItem',
          ('UI_BagWindow', 'pageBtnList'): 'UI_Public.UI_tagButton_01',
@@ -65,13 +66,14 @@ ITEMS.update({('UI_LimitActivityGuoQingLotteryView', l): 'GButton' for l in ('el
 ITEMS.update({('UI_LuckLotteryPigView', l): i for l, i in [('prizeList1', 'UI_Public.UI_PublicItem'), ('prizeList2', 'UI_Public.UI_PublicItem'),
               ('prizeList3', 'UI_Public.UI_PublicItem'), ('winList', 'UI_WinItem'), ('buyTipsContentList', 'UI_BuyTextItem')]})  # as the lottery tab's
 ITEMS.update({('UI_EquipSmithingWindow', 'pageBtnList'): 'GButton', ('UI_EquipSmithingWindow', 'equipTypeList'): 'GButton',
-              ('UI_EquipRefineView', 'luckySelectList'): 'GButton', ('UI_EquipInheritWindow', 'equipTypeList'): 'GButton'})
+              ('UI_EquipRefineView', 'luckySelectList'): 'GButton', ('UI_EquipInheritWindow', 'equipTypeList'): 'GButton',
+              ('UI_BattleMainRecordWindow', 'pageBtnList'): 'GButton'})
 # Tab lists whose selected item sets a controller of their component (set in the editor), by (class, list).
 SELECT = {('UI_ShopWindow', 'pageBtnList'): 'pageCtrl', ('UI_RankingView', 'rankingType'): 'Ranking',
           ('UI_AuctionNewWindow', 'pageBtnList'): 'ctrl_type', ('UI_TitleView', 'tagList'): 'tagCut',
           ('UI_PetNewWindow', 'pageBtnList'): 'pageCon', ('UI_BagWindow', 'pageBtnList'): 'pageCtrl',
           ('UI_EquipSmithingWindow', 'pageBtnList'): 'pageCon', ('UI_FamilyWindow', 'Button'): 'Family',
-          ('UI_QuarterlyGameEventsWindow', 'tagList'): 'tagCon'}
+          ('UI_QuarterlyGameEventsWindow', 'tagList'): 'tagCon', ('UI_BattleMainRecordWindow', 'pageBtnList'): 'viewCtrl'}
 # Buttons whose click selects a page of a controller of their component (set in the editor): (class, button) -> (controller, page).
 ITEMS[('UI_Decorate', 'tabList')] = 'UI_Public.UI_TreeNewItem1'  # the decorate window's skin, aura and model tabs
 SELECT[('UI_Decorate', 'tabList')] = 'ctrl_select'
@@ -116,7 +118,7 @@ FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_BagPetSkillLearningWindow',
           ('UI_CntGuide1', 'list_guide'): 3, ('UI_TitleView', 'tagList'): 2,  # the sprite's buttons 2000..2002
           ('UI_FamilyWindow', 'Button'): 5, ('UI_FamilyBossNewView', 'tagList'): 3, ('UI_FamilyInforMationView', 'familyMessage'): 8,
           ('UI_BattleRecordView', 'recordTitleList'): 3,  # a battle record's time, size and rounds
-          ('UI_Decorate', 'tabList'): 3,
+          ('UI_Decorate', 'tabList'): 3, ('UI_BattleMainRecordWindow', 'pageBtnList'): 7,  # its tabs, three hidden by index
           ('UI_QuarterlyGameEventsWindow', 'tagList'): 6}  # the quarterly window's tabs (tagCon's pages), 1 and 2 hidden by index
 ITEMS[('UI_PetExchangeWindow', 'pageList')] = 'UI_tagButton_01'  # the pet exchange's two pages, the second (timed) with its time
 FILLED[('UI_PetExchangeWindow', 'pageList')] = 2
