@@ -80,6 +80,8 @@ SELECT[('UI_Decorate', 'tabList')] = 'ctrl_select'
 RELATED = {('UI_AutoPointWindow', 'btn%d' % i): ('ctrl_selected', i - 1) for i in range(1, 5)}  # the three presets and the custom plan
 # Check buttons (set in the editor) whose click reads .selected, by (class, child).
 CHECK = {('UI_ComMyPlane', 'btn_selected')}  # the trade's confirm toggle
+# Children cast through a variable that no declaration types (var x = list[i]), by (class, child): their component.
+KIDS = {('UI_CntAttriExtraItem', 'item'): 'UI_Public.UI_ItemPublicFrame'}  # FamilyPetsRaiseView's attribute icons
 # FamilyWindow's five tabs (information, boss, assessment, guard, pets) and the boss view's three tags, read by index.
 ITEMS.update({('UI_FamilyWindow', 'Button'): 'UI_Public.UI_tagButton_01', ('UI_FamilyBossNewView', 'tagList'): 'GButton',
               ('UI_FamilyInforMationView', 'familyMessage'): 'UI_Information', ('UI_QuarterlyGameEventsWindow', 'tagList'): 'GButton'})  # the family's 8 numbers (FamilyShowType 1..8)
@@ -481,6 +483,10 @@ def main():
         k = r and kid(*r)
         if k and sub and k[2] is None and k[1] in COMPS and sub is not r[0]:
             k[1], k[2] = KIND.get(sub.base, 'component'), sub.url
+    for (cls, fld), t in KIDS.items():
+        c = next(x for x in comps.values() if x.cls == cls)
+        k, sub = kid(c, 'm_' + fld), resolve(comps, c.ns, t)
+        k[1], k[2] = KIND.get(sub.base, 'component'), sub.url
     for (cls, fld), names in LABELS.items():
         c = next(x for x in comps.values() if x.cls == cls)
         lookups.setdefault((c, fld), {}).update(names)

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using ILGame;
 using ProtoVO;
 
@@ -12,6 +13,8 @@ namespace GameServer
         public Family Family;
         public int FamilyPost, FamilyDevote;
         public long FamilyJoinTime;
+        /// <summary>The pet the role has placed in the family (FamilyPetsRaiseView's setting button), 0 for none.</summary>
+        public int FamilyPetId;
         /// <summary>The role's family guardians: part id (ConfigFamilyGuardianPart) -> its level and stages.</summary>
         public readonly Dictionary<int, GuardPart> Guard = new Dictionary<int, GuardPart>();
     }
@@ -25,7 +28,7 @@ namespace GameServer
 
     public class Family
     {
-        public int Id, Level = 1, Guard, AutoJoin;
+        public int Id, Level = 1, Guard, AutoJoin, PetLevel = 1;
         public string Name, Purpose;
         public readonly List<Role> Members = new List<Role>();
         /// <summary>Applicant id -> reason.</summary>
@@ -54,6 +57,32 @@ namespace GameServer
         static readonly Random s_guardRandom = new Random();
         static readonly List<ConfigHamletVO> s_hamlets = Platform.Rows<ConfigHamletVO>("ConfigHamlet", (vo, br) => vo.readFromBytes(br));
         static int s_nextFamily = 100;
+        static readonly List<ConfigFamilyPetDetVO> s_petDet = Platform.Rows<ConfigFamilyPetDetVO>("ConfigFamilyPetDet", (vo, br) => vo.readFromBytes(br));
+        /// <summary>A pet's family attributes (ConfigFamilyPetDet.attributeType -> value), raised by cookies; each starts at 0.</summary>
+        static readonly ConditionalWeakTable<RolePet, Dictionary<int, int>> s_petAttrs = new ConditionalWeakTable<RolePet, Dictionary<int, int>>();
+
+        static Dictionary<int, int> PetAttrs(RolePet p) =>
+            s_petAttrs.GetValue(p, _ => s_petDet.Select(d => d.attributeType).Distinct().ToDictionary(k => k, k => 0));
+
+        /// <summary>Called by ToPB (SessionPet.cs): every pet carries its family attributes.</summary>
+        static partial void FamilyPetAttrs(RolePet p, PBPet pb);
+        static partial void FamilyPetAttrs(RolePet p, PBPet pb)
+        {
+            lock (s_petAttrs) foreach (var kv in PetAttrs(p)) pb.FamilyPetAttrs.Add(new KeyValueMap { AttrKey = kv.Key, AttrValue = kv.Value });
+        }
+
+        /// <summary>The family's members with the pets they placed, the family's pet level and the feeds left today.</summary>
+        void SendFamilyPets()
+        {
+            var ack = new AckFamilyPetList { RestCount = ConfigFamilyPetAllocateVO.feedingTimes, FamilyPetLevel = m_role.Family?.PetLevel ?? 0 };
+            foreach (Role r in m_role.Family?.Members ?? new List<Role>())
+            {
+                RolePet p = r.Pets.FirstOrDefault(x => x.Id == r.FamilyPetId);
+                ack.MemberMap.Add(new PBFamilyPet { PlayerId = r.Id, NickName = r.Name, PetId = p?.Id ?? 0, Status = p != null ? 1 : 0,
+                    Level = p?.Level ?? 0, Transmigration = p?.Rebirth ?? 0, PetConfigId = p?.ConfigId ?? 0 });
+            }
+            m_send(1076, ack);
+        }
 
         /// <summary>The stand-in's family: led by its third player, with its fourth as a member.</summary>
         static List<Family> Families
@@ -382,6 +411,41 @@ namespace GameServer
             // Guardians: meditating fills a stage of the part's level (Cultures times, a RandomDropRank amount, or AttrMax / Cultures
             // for the dearer perfect meditation), completing fills its rest once, and a part whose stages are all meditated breaks through
             // for its unlock cost.
+            On<ReqFamilyPetList>(1075, req => { lock (s_social) SendFamilyPets(); });
+            // Placing a pet (opt 1, or 2 replacing the placed one) or taking it back (3).
+            On<ReqFamilyPetOpt>(1073, req =>
+            {
+                lock (s_social)
+                {
+                    if (m_role.Family == null || (req.Opt != 3 && !m_role.Pets.Any(p => p.Id == req.PetId))) return;
+                    var ack = new AckFamilyPetOpt { Opt = req.Opt, PetId = req.PetId, ReplacedPetId = m_role.FamilyPetId };
+                    m_role.FamilyPetId = req.Opt == 3 ? 0 : req.PetId;
+                    m_send(1074, ack);
+                    SendFamilyPets();
+                }
+            });
+            // A cookie (the consume of the attribute's ConfigFamilyPetDet row that holds its value) raises it by RandomAttRank, up to attributeCap.
+            On<ReqFamilyPetFeedCookie>(1079, req =>
+            {
+                lock (s_social)
+                {
+                    Role owner = req.PlayerId == m_role.Id ? m_role : m_role.Family?.Members.FirstOrDefault(r => r.Id == req.PlayerId);
+                    RolePet pet = owner?.Pets.FirstOrDefault(p => p.Id == req.PetId);
+                    if (pet == null) return;
+                    lock (s_petAttrs)
+                    {
+                        Dictionary<int, int> attrs = PetAttrs(pet);
+                        if (!attrs.TryGetValue(req.AttrId, out int v)) return;
+                        ConfigFamilyPetDetVO row = s_petDet.FirstOrDefault(d => d.attributeType == req.AttrId && v >= d.attributeCap[0][0] && v <= d.attributeCap[0][1]);
+                        if (row == null || v >= row.attributeCap[0][1]) { Tip(ErrCannot); return; }
+                        if (!PayAll(row.consume)) { Tip(ErrMaterials); return; }
+                        attrs[req.AttrId] = v = Math.Min(row.attributeCap[0][1], v + s_guardRandom.Next(row.RandomAttRank[0][0], row.RandomAttRank[0][1] + 1));
+                        m_send(1080, new AckFamilyPetFeedCookie { PlayerId = req.PlayerId, PetId = pet.Id, AttrMap = new KeyValueMap { AttrKey = req.AttrId, AttrValue = v } });
+                    }
+                    if (owner == m_role) SendPets(pet);
+                    SendFamilyPets();
+                }
+            });
             On<ReqFamilyGuardianPanel>(4501, req =>
             {
                 var ack = new AckFamilyGuardianPanel();

@@ -148,6 +148,7 @@ namespace GameServer
             pb.RuneList.AddRange(p.Runes);
             pb.TalentSkill = new PBPetTalentSkillInfo { UnlockGridCount = p.TalentGrids };
             pb.TalentSkill.SkillList.AddRange(p.Talents);
+            FamilyPetAttrs(p, pb);
             return pb;
         }
 

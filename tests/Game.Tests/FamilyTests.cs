@@ -140,6 +140,28 @@ namespace Game.Tests
             MainCity.NoError(host.Finish());
         }
 
+        [Fact]
+        public void PetIsFedACookieInThePetsTab()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("family_pets", "Cookiefeeder"));
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow", 90), host.Output);
+            object s = server.Session("Cookiefeeder");
+            LocalServer.Call(s, "ChangeAttr", 400401, 100L - LocalServer.Money(s, 400401));
+            LocalServer.Call(s, "GivePet", 3001, 1);
+            LocalServer.Call(s, "ChangeItem", 100031, 1L);
+            // The pets tab (the fifth) shows the pet's family attributes (ConfigFamilyPetDet 101, 102: attack and defence, from 0).
+            host.Send(Family + string.Format(Create, "Fir Hall") + "click Button/#4\nwait 2\ntree attri_1\n");
+            Assert.True(host.WaitFor("txt_value (GRichTextField) \"0\""), host.Output);
+            // One cookie (its cost, lb_food "1") raises attack by 50..100 (shown 0.5..1); a second feed, without a cookie, is refused.
+            host.Send("tree lb_food\nclick btn_feed\nwait 2\nclick btn_feed\nwait 2\ntree attri_1\ntree HUD\n");
+            Assert.True(host.WaitFor("\"Materials are missing.\""), host.Output);
+            Assert.Contains("lb_food (UI_guardResourceButton) \"1\"", host.Output);
+            Assert.Matches("txt_value \\(GRichTextField\\) \"\\+(0\\.[5-9]\\d*|1)\"", host.Output);
+            Assert.Equal(0L, LocalServer.Items(s, 100031));
+            MainCity.NoError(host.Finish());
+        }
+
         /// <summary>The "#n" of the last tree line that shows a window of this class.</summary>
         static string Index(string output, string cls) => output.Split('\n').Last(l => l.Contains("(" + cls + ")")).Trim().Split(' ')[0];
     }
