@@ -91,9 +91,9 @@ namespace ILGame
 		public static readonly int[,] mythologyEquipInheritCost = { { 0, 10, 100 }, { 11, 20, 200 } };
 
 		// Cultivation
-		public static readonly Dictionary<int, int> Cultivationexe = new Dictionary<int, int> { { 401030, 100 }, { 401031, 500 } };
+		public static readonly Dictionary<int, int> Cultivationexe = new Dictionary<int, int> { { 401030, 100 }, { 401031, 500 }, { 401033, 1000 } };
 		public static readonly int CultivationLevelupEXE = 100;
-		public static readonly int[,] CultivationexeDaoju = { { 401030, 1, 0 }, { 401031, 1, 0 } };
+		public static readonly int[,] CultivationexeDaoju = { { 401030, 1, 0 }, { 401031, 1, 0 }, { 401033, 1, 0 } };
 
 		// Lotteries and draws
 		public static readonly int[,] lotteryOne = { { 170034, 5, 0 } };

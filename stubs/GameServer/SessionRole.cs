@@ -30,6 +30,8 @@ namespace GameServer
         public int AutoId;
         public int[] AutoWeights = new int[4];
         public bool AutoAddSetting;
+        /// <summary>Practice tracks (buff_target * 100 + typesort): the ConfigPractice row reached and the exp toward its bar.</summary>
+        public readonly Dictionary<int, int[]> Practice = new Dictionary<int, int[]>();
     }
 
     public class Plan
@@ -43,7 +45,7 @@ namespace GameServer
         /// <summary>Free attribute points that each level gained gives (the stand-in's own rule; no table holds it).</summary>
         const int PointsPerLevel = 4;
         /// <summary>Codes of the refusals, shown by the client through ConfigTip.</summary>
-        const int CodeNoPoints = 1102, CodeNoItem = 1103, CodeWrongPassword = 1104;
+        const int CodeNoPoints = 1102, CodeNoItem = 1103, CodeWrongPassword = 1104, CodePracticeShort = 1105;
 
         static readonly Dictionary<string, object> s_rows = new Dictionary<string, object>();
         bool m_gmHooked;
@@ -161,6 +163,8 @@ namespace GameServer
                 SendTitles();
             });
             On<ReqPointInfo>(171, req => SendPointInfo());
+            On<ReqPracticePage>(3920, req => SendPractice(false));
+            On<ReqPracticeLvUp>(3921, PracticeLvUp);
             // Skins and auras: op 0 wears the look, 1 the attributes; id 0 takes it off; only one won is worn.
             On<ReqWearSkin>(164, req =>
             {
@@ -517,6 +521,76 @@ namespace GameServer
                     break;
             }
             return true;
+        }
+
+        static List<ConfigPracticeVO> s_practice;
+        static List<ConfigPracticeVO> PracticeRows => s_practice ?? (s_practice = Platform.Rows<ConfigPracticeVO>("ConfigPractice", (vo, br) => vo.readFromBytes(br)));
+        static ConfigPracticeVO PracticeRow(ConfigPracticeVO of, int level) => PracticeRows.Find(v => v.buff_target == of.buff_target && v.typesort == of.typesort && v.level == level);
+
+        /// <summary>The practice page: each track of the role and its pets, starting at the track's lowest ConfigPractice row.</summary>
+        void SendPractice(bool breach)
+        {
+            Role r = m_role;
+            if (r == null) return;
+            var ack = new AckPracticePage { IsBreach = breach };
+            foreach (ConfigPracticeVO row in PracticeRows)
+            {
+                int key = row.buff_target * 100 + row.typesort;
+                if (!r.Practice.TryGetValue(key, out int[] t) || PracticeRows.Find(v => v.id == t[0]).level > row.level)
+                    r.Practice[key] = new[] { row.id, 0 };
+            }
+            foreach (var kv in r.Practice)
+                ack.Infos.Add(new PBPracticeInfo { EffectType = kv.Key / 100, Additiontype = kv.Key % 100, ConfigId = kv.Value[0], Exp = kv.Value[1] });
+            m_send(3922, ack);
+        }
+
+        /// <summary>
+        /// Practice: below the bar, the chosen item (or every item in turn, upAll) adds its ConfigAllControl exp for
+        /// upgrade_money[0] stone coins per exp unit; at the bar, the breakthrough pays upgrade_money[1] and upgrade_stuff and
+        /// moves to the next level's row by success_probability (sure with the protecting successProp). Short: refused.
+        /// </summary>
+        void PracticeLvUp(ReqPracticeLvUp req)
+        {
+            Role r = m_role;
+            ConfigPracticeVO row = PracticeRows.Find(v => v.id == req.ConfigId);
+            if (r == null || row == null || !r.Practice.TryGetValue(row.buff_target * 100 + row.typesort, out int[] t) || t[0] != row.id) return;
+            int coin = ConfigDefinitionVO.stone_coin, code = 0;
+            bool breach = t[1] >= row.upneedexe;
+            if (breach)
+            {
+                ConfigPracticeVO next = PracticeRow(row, row.level + 1);
+                long money = row.upgrade_money.Count > 1 ? row.upgrade_money[1] : 0;
+                bool stuff = row.upgrade_stuff.Count > 1, prop = req.UseUpProp && row.successProp.Count > 1;
+                if (next == null || AttrValue(coin) < money || stuff && r.ItemCount(row.upgrade_stuff[0]) < row.upgrade_stuff[1]
+                    || prop && r.ItemCount(row.successProp[0]) < row.successProp[1]) code = CodePracticeShort;
+                else
+                {
+                    ChangeAttr(coin, -money);
+                    if (stuff) ChangeItem(row.upgrade_stuff[0], -row.upgrade_stuff[1]);
+                    if (prop) ChangeItem(row.successProp[0], -row.successProp[1]);
+                    if (prop || s_rnd.Next(100) < row.success_probability) { t[0] = next.id; t[1] = 0; }
+                    else code = 2021;
+                }
+            }
+            else
+            {
+                var items = new List<int>(ConfigAllControlVO.Cultivationexe.Keys);
+                if (!req.UpAll) items = new List<int> { req.PropId };
+                else items.Sort();
+                bool added = false;
+                foreach (int item in items)
+                    while (t[1] < row.upneedexe && ConfigAllControlVO.Cultivationexe.TryGetValue(item, out int exp) && r.ItemCount(item) > 0
+                        && row.upgrade_money.Count > 0 && ChangeAttr(coin, -(long)exp / ConfigAllControlVO.CultivationLevelupEXE * row.upgrade_money[0]))
+                    {
+                        ChangeItem(item, -1);
+                        t[1] += exp;
+                        added = true;
+                        if (!req.UpAll) break;
+                    }
+                if (!added) code = CodePracticeShort;
+            }
+            m_send(3923, new AckPracticeLvUp { Code = code, IsBreach = breach });
+            SendPractice(breach && code != CodePracticeShort);
         }
 
         static ConfigExpVO ExpRow(int level) => Row<ConfigExpVO>("ConfigExp", level, v => v.id);
