@@ -527,7 +527,7 @@ namespace GameServer
         static List<ConfigPracticeVO> PracticeRows => s_practice ?? (s_practice = Platform.Rows<ConfigPracticeVO>("ConfigPractice", (vo, br) => vo.readFromBytes(br)));
         static ConfigPracticeVO PracticeRow(ConfigPracticeVO of, int level) => PracticeRows.Find(v => v.buff_target == of.buff_target && v.typesort == of.typesort && v.level == level);
 
-        /// <summary>The practice page: each track of the role and its pets, starting at the track's lowest ConfigPractice row.</summary>
+        /// <summary>The practice page: each track of the role and its pets, starting at the track's first ConfigPractice row (rows go by level).</summary>
         void SendPractice(bool breach)
         {
             Role r = m_role;
@@ -536,8 +536,7 @@ namespace GameServer
             foreach (ConfigPracticeVO row in PracticeRows)
             {
                 int key = row.buff_target * 100 + row.typesort;
-                if (!r.Practice.TryGetValue(key, out int[] t) || PracticeRows.Find(v => v.id == t[0]).level > row.level)
-                    r.Practice[key] = new[] { row.id, 0 };
+                if (!r.Practice.ContainsKey(key)) r.Practice[key] = new[] { row.id, 0 };
             }
             foreach (var kv in r.Practice)
                 ack.Infos.Add(new PBPracticeInfo { EffectType = kv.Key / 100, Additiontype = kv.Key % 100, ConfigId = kv.Value[0], Exp = kv.Value[1] });

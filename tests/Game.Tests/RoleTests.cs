@@ -203,5 +203,26 @@ namespace Game.Tests
             Assert.Contains("(UI_tagButton_01) \"Welcome\"", output);
             Assert.Contains("label_content (GLabel) \"No maintenance is planned for this server.\"", output);
         }
+
+        [Fact]
+        public void PracticeAtLevel100ItsItemsFillTheBarForCoinsThenBreakThroughAndShortIsRefused()
+        {
+            using var server = new LocalServer();
+            var host = new HostRun(MainCity.Enter("role_practice", "Practiser"));
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
+            object s = server.Session("Practiser");
+            LocalServer.Call(s, "Gm", "@level,99");
+            LocalServer.Call(s, "Gm", "@bag 401030,2");
+            LocalServer.Call(s, "ChangeAttr", 400101, 1000L);
+            // Two Practice Pills (100 exp, 20 coins each) fill the bar of 200; the third click asks, then breaks through (500 coins).
+            host.Send(RoleScreen + "click practiceButton\nwait 2\nclick upgradeButton\nwait 2\nclick upgradeButton\nwait 2\n" +
+                "click upgradeButton\nwait 1\nclick PopUp/#0/sureButton\nwait 4\ntree attriSelectList\nclick upgradeButton\nwait 1\ntree HUD\n");
+            Assert.True(LocalServer.Until(() => host.Count("tips (GRichTextField) \"Not enough practice items") == 1, 60), host.Output);
+            string output = host.Finish();
+            MainCity.NoError(output);
+            Assert.Contains("attriValue (GTextField) \"50\"", output);
+            Assert.Equal(102, ((System.Collections.Generic.Dictionary<int, int[]>)LocalServer.Field(s, "Practice"))[101][0]);
+            Assert.Equal(1000L - 20 - 20 - 500, LocalServer.Money(s, 400101));
+        }
     }
 }
