@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Linq;
 using Google.Protobuf;
 using ProtoVO;
 
@@ -61,6 +62,14 @@ namespace GameServer
         partial void FillPlayerInfo(PBPlayerInfo info);
 
         static readonly Random s_rnd = new Random();
+
+        /// <summary>Draws one of the items at random, each as likely as its weight.</summary>
+        static T PickByWeight<T>(IList<T> items, Func<T, int> weight)
+        {
+            int roll;
+            lock (s_rnd) roll = s_rnd.Next(items.Sum(weight));
+            return items.First(v => (roll -= weight(v)) < 0);
+        }
 
         /// <summary>Sends AckTips with a ConfigTip id.</summary>
         void Tip(int tipId)

@@ -427,8 +427,7 @@ namespace GameServer
             if (pool == null) return;
             if (m_role.LotterySlot == -2)
             {
-                int roll = s_rnd.Next(pool.rewardWeight.Sum(r => r[2]));
-                m_role.LotterySlot = pool.rewardWeight.FindIndex(r => (roll -= r[2]) < 0);
+                m_role.LotterySlot = pool.rewardWeight.IndexOf(PickByWeight(pool.rewardWeight, r => r[2]));
             }
             long start = new DateTimeOffset(Today()).ToUnixTimeMilliseconds();
             var info = new PBActivityInfo

@@ -177,12 +177,7 @@ namespace GameServer
                     : m_role.BraveTries >= land.maxTimeDay ? TipNotReached : 0;
                 m_send(3233, new AckBraveRealmBattle { Code = code });
                 if (code != 0) return;
-                int total = realm.listID.Sum(g => g[1]);
-                var enemies = Enumerable.Range(0, s_rnd.Next(1, 4)).Select(_ =>
-                {
-                    int roll = s_rnd.Next(total);
-                    return realm.listID.First(g => (roll -= g[1]) < 0)[0];
-                });
+                var enemies = Enumerable.Range(0, s_rnd.Next(1, 4)).Select(_ => PickByWeight(realm.listID, g => g[1])[0]);
                 if (!EventFight(enemies.ToList(), won =>
                 {
                     if (won)

@@ -154,9 +154,7 @@ namespace GameServer
             if (!ChangeItem(ConfigAllControlVO.laiji1[0], -(long)ConfigAllControlVO.laiji1[1] * times)) return ErrNoMoney;
             for (int i = 0; i < times; i++)
             {
-                int roll;
-                lock (s_rnd) roll = s_rnd.Next(s_cards.Value.Sum(v => v.weight));
-                ConfigLaijiItemListVO card = s_cards.Value.First(v => (roll -= v.weight) < 0);
+                ConfigLaijiItemListVO card = PickByWeight(s_cards.Value, v => v.weight);
                 PutInRewardStore(card.itemId, card.count);
                 ids.Add(card.id);
             }
