@@ -81,7 +81,7 @@ namespace Host
                         case "click":
                             if (p.Length < 2) { Console.WriteLine(Help); break; }
                             GObject btn = Find(string.Join(" ", p, 1, p.Length - 1));
-                            if (btn != null) Guard(() => btn.onClick.Call());
+                            if (btn != null) Guard(() => btn.onClick.BubbleCall());
                             break;
                         case "type":
                             if (p.Length < 2) { Console.WriteLine(Help); break; }

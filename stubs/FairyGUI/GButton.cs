@@ -10,7 +10,7 @@ namespace FairyGUI
         private bool m_selected;
         public ButtonMode mode = ButtonMode.Common;
         public bool changeStateOnClick = true;
-        /// <summary>The controller of its parent whose page a click selects (set in the editor), and that page's name: a listener that the package adds.</summary>
+        /// <summary>The controller of its parent whose page a click selects (set in the editor), and that page's name.</summary>
         public Controller relatedController;
         public string relatedPageId;
 
@@ -108,6 +108,8 @@ namespace FairyGUI
                     onChanged.Call();
                 }
             }
+            if (relatedController != null)
+                relatedController.selectedPage = relatedPageId;
         }
     }
 

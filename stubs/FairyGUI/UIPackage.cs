@@ -217,10 +217,7 @@ namespace FairyGUI
                         if (child is GList list && (string)e.Attribute("selectionController") is string ctrl)
                             list.selectionController = com.GetController(ctrl);
                         if (child is GButton relating && (string)e.Attribute("controller") is string related)
-                        {
                             (relating.relatedController, relating.relatedPageId) = (com.GetController(related), (string)e.Attribute("page"));
-                            relating.onClick.Add(() => relating.relatedController.selectedPage = relating.relatedPageId);
-                        }
                         if (child is GButton check && (string)e.Attribute("mode") == "check")
                             check.mode = ButtonMode.Check;
                     }

@@ -226,10 +226,8 @@ namespace Game.Tests
             Assert.True(one.WaitFor("OpenWinClass:TradeWindow") && two.WaitFor("OpenWinClass:TradeWindow"), two.Output);
             one.Send("click cnt_myinfo/list_item/#0\nwait 2\n");
             Assert.True(LocalServer.Until(() => two.Count("ItemConfigId = 160014") > 0 && one.Count("ItemConfigId = 160024") > 0), two.Output);
-            // The confirm toggle is a check button, which the host's click does not toggle: both confirm as the client would.
-            foreach (object side in new[] { a, b })
-                LocalServer.Call(side, "Handle", 3406, new ProtoVO.ReqTradeOp { Op = (int)ETradeOpType.Confirm }.ToByteArray());
-            two.Send("wait 2\ntree cnt_other\nclick cnt_myinfo/btn_trade\nwait 1\n");
+            one.Send("click cnt_myinfo/btn_selected\nwait 1\n");
+            two.Send("click cnt_myinfo/btn_selected\nwait 2\ntree cnt_other\nclick cnt_myinfo/btn_trade\nwait 1\n");
             one.Send("wait 2\nclick cnt_myinfo/btn_trade\nwait 2\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(b, 160014) == 1 && LocalServer.Items(a, 160024) == 1), two.Output);
             Assert.Equal(0L, LocalServer.Items(a, 160014));
