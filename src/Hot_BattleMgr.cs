@@ -20,6 +20,7 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
     private SpellCommandProcessor m_spellProcessor;
     private CommonCommandProcessor m_commonProcessor;
     private EscapeCommandProcessor m_escapeProcessor;
+    private PetSkillCommandProcessor m_petSkillProcessor;
 
     // The command waiting for a target tap: command, magic type, skill or item id, and its position.
     private int m_selectCommand = -1;
@@ -74,6 +75,7 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
         m_spellProcessor = new SpellCommandProcessor(this);
         m_commonProcessor = new CommonCommandProcessor(this);
         m_escapeProcessor = new EscapeCommandProcessor(this);
+        m_petSkillProcessor = new PetSkillCommandProcessor(this);
         XSingleton<BattleMgr>.Singleton.onPressSelect = OnPressSelect;
         EventDispatcher.AddEventListener(EventID.BattleMgrCallBack, OnBattleViewLoaded);
     }
@@ -218,6 +220,9 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
                 break;
             case SelectCommand.Escape:
                 m_escapeProcessor.Process(data, comand);
+                break;
+            case SelectCommand.PetSkill:
+                m_petSkillProcessor.Process(data, comand);
                 break;
         }
     }

@@ -13,7 +13,7 @@ public class PetSkillCommandProcessor : BaseCommandProcessor
     /// Builds pet skill commands. A call with no hurt entries and no skill id only records a
     /// no-skill command when Nono is set.
     /// </summary>
-    private void Process(ProtoVO.AtkInfo data, Dictionary<int, int> comand)
+    public void Process(ProtoVO.AtkInfo data, Dictionary<int, int> comand)
     {
         // 空技能处理
         if (data.HurtInfos.Count <= 0 && data.SkillId == 0)

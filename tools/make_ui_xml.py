@@ -82,7 +82,8 @@ RELATED = {('UI_AutoPointWindow', 'btn%d' % i): ('ctrl_selected', i - 1) for i i
 # Check buttons (set in the editor) whose click reads .selected, by (class, child).
 CHECK = {('UI_ComMyPlane', 'btn_selected')}  # the trade's confirm toggle
 # Children cast through a variable that no declaration types (var x = list[i]), by (class, child): their component.
-KIDS = {('UI_CntAttriExtraItem', 'item'): 'UI_Public.UI_ItemPublicFrame'}  # FamilyPetsRaiseView's attribute icons
+KIDS = {('UI_CntAttriExtraItem', 'item'): 'UI_Public.UI_ItemPublicFrame',  # FamilyPetsRaiseView's attribute icons
+        ('UI_WatchPlayerItem', 'PetAvatar'): 'UI_Public.UI_BtnHead'}  # BattleMatchListWindow's heads (HeadButton)
 # FamilyWindow's five tabs (information, boss, assessment, guard, pets) and the boss view's three tags, read by index.
 ITEMS.update({('UI_FamilyWindow', 'Button'): 'UI_Public.UI_tagButton_01', ('UI_FamilyBossNewView', 'tagList'): 'GButton',
               ('UI_FamilyInforMationView', 'familyMessage'): 'UI_Information', ('UI_QuarterlyGameEventsWindow', 'tagList'): 'GButton'})  # the family's 8 numbers (FamilyShowType 1..8)

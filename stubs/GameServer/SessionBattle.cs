@@ -157,7 +157,8 @@ namespace GameServer
             On<ReqRemotelyWatchBattle>(869, req => Watch(Battles().FirstOrDefault(x => x.Id == req.BattleId)));
             On<ReqExitWatchBattle>(865, req =>
             {
-                foreach (Battle b in Battles()) lock (b.Watchers) b.Watchers.Remove(this);
+                foreach (Battle b in Battles())
+                    lock (b.Watchers) if (b.Watchers.Remove(this)) SendWatchers(b);
                 if (m_role != null) m_role.Replay++;
             });
             RegisterRecords();
@@ -255,6 +256,19 @@ namespace GameServer
             if (b == null || m_role?.Battle != null) return;
             lock (b.Watchers) if (!b.Watchers.Contains(this)) b.Watchers.Add(this);
             m_send(801, EnterMsg(b, true));
+            SendWatchers(b);
+        }
+
+        /// <summary>Tells the fighter and those who watch its battle who watches it now (866); an empty list closes theirs.</summary>
+        static void SendWatchers(Battle b)
+        {
+            var list = new AckListWatchBattle();
+            lock (b.Watchers)
+            {
+                list.Watchers.AddRange(b.Watchers.Select(w => w.m_role).Where(r => r != null).Select(r => new WatcherInfo
+                    { Uid = r.Id, Name = r.Name, Ani = r.Model, Eye = r.Eye ?? "", Mouth = r.Mouth ?? "", Nose = r.Nose ?? "", Transmigration = r.Transmigration, ClanName = r.Family?.Name ?? "" }));
+                foreach (GameSession s in Online.Keys.Where(s => s.m_role?.Battle == b).Concat(b.Watchers).ToList()) s.Send(866, list);
+            }
         }
 
         /// <summary>Sends a message of the battle to the role and to those who watch it.</summary>
@@ -456,9 +470,9 @@ namespace GameServer
             }
             b.Units.TryGetValue(req.TarIndex, out Fighter target);
             bool valid;
-            // The pet's order: its attack (skill 0 or 1) or its defence (skill 2).
-            if (me.Index == PetIndex && (req.Command == (int)SelectCommand.PetAttack || req.Command == (int)SelectCommand.PetSkill) && req.SkillId <= 2)
-                req.Command = (int)(req.SkillId == 2 ? SelectCommand.Defense : SelectCommand.Attack);
+            // The pet's order: its attack (skill 0 or 1), its defence (skill 2) or a skill of its own (ConfigPetSkill).
+            if (me.Index == PetIndex && (req.Command == (int)SelectCommand.PetAttack || req.Command == (int)SelectCommand.PetSkill))
+                req.Command = (int)(req.SkillId > 2 ? SelectCommand.PetSkill : req.SkillId == 2 ? SelectCommand.Defense : SelectCommand.Attack);
             switch ((SelectCommand)req.Command)
             {
                 case SelectCommand.Attack: valid = target != null && target.Index >= EnemyIndex; break;
@@ -470,6 +484,7 @@ namespace GameServer
                     valid = target != null && Magic(req.SkillId) is ConfigMagicVO m && me.Mp >= m.consumption
                         && (me.Index != RoleIndex || m_role.Worn.Values.Any(e => EquipMagics(e.ConfigId).Any(kv => kv.AttrKey == m.ID)));
                     break;
+                case SelectCommand.PetSkill: valid = target != null && target.Index >= EnemyIndex && m_role.Pets.Any(p => p.Id == b.PetId && p.Skills.Contains(req.SkillId)); break;
                 case SelectCommand.UseItem: valid = target != null && target.Index < EnemyIndex && m_role.Bag.Values.Any(e => e.Uid == req.SkillId && e.Count > 0); break;
                 // Calling in a pet of the role's not called yet (while calls remain), or recalling the fighting one (pet 0).
                 case SelectCommand.CallPetInOut:
@@ -549,14 +564,15 @@ namespace GameServer
                         }
                         break;
                     case SelectCommand.Skill:
-                        // A skill: its mp, then a hit of one and a half times the attack that no dodge escapes.
-                        ConfigMagicVO magic = Magic(order.SkillId);
+                    case SelectCommand.PetSkill:
+                        // A skill: its mp (a pet's skill costs none), then a hit of one and a half times the attack that no dodge escapes.
                         if (target == null || !target.Alive) target = Side(b, !mine).First();
-                        me.Mp -= magic.consumption;
+                        if (order.Command == (int)SelectCommand.Skill) me.Mp -= Magic(order.SkillId).consumption;
                         int hit = Math.Max(1, me.Atk * 3 / 2 - target.Def / 2);
                         if (target.Defending) hit = Math.Max(1, hit / 2);
                         target.Hp = Math.Max(0, target.Hp - hit);
-                        atk.SkillId = magic.ID;
+                        atk.SkillId = order.SkillId;
+                        atk.DefIndex = target.Index;
                         hurt.ExtMap1.Add(KV(BattleAttributeType.destinationIndex, target.Index));
                         hurt.ExtMap1.Add(KV(BattleAttributeType.peopleAtkDamage, hit));
                         break;

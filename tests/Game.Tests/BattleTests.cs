@@ -112,6 +112,35 @@ namespace Game.Tests
             MainCity.NoError(host.Finish());
         }
 
+        [Fact]
+        public void AnotherRolesBattleIsWatchedFromItsCardAndItsFighterSeesTheWatchers()
+        {
+            using var server = new LocalServer();
+            // Duelist meets the wolves in place and gives no order: the battle runs on.
+            using var fighter = new HostRun(MainCity.Enter("battle_watched", "Duelist") +
+                "click sysHandupButton\nwait 1\nclick autoMeetEnemyBtm\nwait 2\nclick autoMeetEnmeyBtn\n");
+            Assert.True(fighter.WaitFor("OpenWinClass:MainCityNewWindow"), fighter.Output);
+            object f = server.Session("Duelist");
+            Assert.True(LocalServer.Until(() => LocalServer.Field(f, "Battle") != null, 60), fighter.Output);
+            object battle = LocalServer.Field(f, "Battle");
+            var watchers = (System.Collections.IList)battle.GetType().GetField("Watchers").GetValue(battle);
+            // Onlooker finds Duelist by name; the card's third button watches the battle.
+            using var watcher = new HostRun(MainCity.Enter("battle_watcher", "Onlooker") +
+                "click sysFriendButton\nwait 2\ntype cnt_search_id/input_id Duelist\nclick btn_search\nwait 2\nclick RoleDetailsView/list_btns/#2\nwait 3\ntree #0/unit20\n");
+            Assert.True(LocalServer.Until(() => watchers.Count == 1, 90), watcher.Output);
+            Assert.True(watcher.WaitFor("\"[color=#009900]Wolf[/color]\""), watcher.Output);
+            // The fighter's spectator list (866) names the watcher; it closes once the watcher leaves.
+            Assert.True(fighter.WaitFor("OpenWinClass:BattleMatchListWindow"), fighter.Output);
+            fighter.Send("tree matchView\n");
+            Assert.True(fighter.WaitFor("Onlooker"), fighter.Output);
+            watcher.Send("click exitWatchBattleBtn\nwait 2\n");
+            Assert.True(LocalServer.Until(() => watchers.Count == 0), watcher.Output);
+            fighter.Send("wait 2\ntree matchView\n");
+            Assert.True(fighter.WaitFor("not found: matchView"), fighter.Output);
+            MainCity.NoError(watcher.Finish());
+            MainCity.NoError(fighter.Finish());
+        }
+
         static object TrySession(LocalServer server, string name)
         {
             try { return server.Session(name); } catch (System.InvalidOperationException) { return null; }
@@ -132,7 +161,8 @@ namespace Game.Tests
             {
                 hurt.ExtMap1.Add(new KeyValueMap { AttrKey = keyValues[i], AttrValue = keyValues[i + 1] });
             }
-            ProtoVO.AtkInfo atk = new ProtoVO.AtkInfo { AtkIndex = 10, Command = (int)command };
+            // A pet skill is the Bite (ConfigPetSkill 5001).
+            ProtoVO.AtkInfo atk = new ProtoVO.AtkInfo { AtkIndex = 10, DefIndex = 20, Command = (int)command, SkillId = command == SelectCommand.PetSkill ? 5001 : 0 };
             atk.HurtInfos.Add(hurt);
             AckBattleRoundCmd round = new AckBattleRoundCmd { Round = 1 };
             round.AtkInfos.Add(atk);
@@ -148,6 +178,15 @@ namespace Game.Tests
             Assert.Contains(20, battle.DeathFlags);
             Assert.False(battle.PlayerIsDeath);
             Assert.Contains("Wolf falls", battle.GetBattleReports[1]);
+        }
+
+        [Fact]
+        public void APetSkillHitsItsTargetAndIsReported()
+        {
+            Hot_BattleMgr battle = PlayRound(SelectCommand.PetSkill, 301, 10, 401, 80, 302, 20);
+            Assert.Equal(0, battle.Hptab[20].hp);
+            Assert.Contains(20, battle.DeathFlags);
+            Assert.Contains("Knight uses Bite on Wolf", battle.GetBattleReports[1]);
         }
 
         [Theory]
