@@ -132,11 +132,11 @@ namespace Game.Tests
             // The fighter's spectator list (866) names the watcher; it closes once the watcher leaves.
             Assert.True(fighter.WaitFor("OpenWinClass:BattleMatchListWindow"), fighter.Output);
             fighter.Send("tree matchView\n");
-            Assert.True(fighter.WaitFor("Onlooker"), fighter.Output);
+            Assert.True(fighter.WaitFor("[color=#FFFFFF]Onlooker"), fighter.Output);
             watcher.Send("click exitWatchBattleBtn\nwait 2\n");
             Assert.True(LocalServer.Until(() => watchers.Count == 0), watcher.Output);
-            fighter.Send("wait 2\ntree matchView\n");
-            Assert.True(fighter.WaitFor("not found: matchView"), fighter.Output);
+            fighter.Send("wait 2\ntree\n");
+            Assert.True(fighter.WaitFor("(UI_BattleMatchListWindow) [hidden]"), fighter.Output);
             MainCity.NoError(watcher.Finish());
             MainCity.NoError(fighter.Finish());
         }
