@@ -1,4 +1,4 @@
-// Stands in for the game's server: the day's activities and their points, the daily check-in and the online lottery.
+// Stands in for the game's server: the day's activities and their points, the daily check-in, the online lottery and digging.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -36,6 +36,9 @@ namespace GameServer
         public int LuckyBagScore;
         /// <summary>Lottery prizes won in a draw and not handed over yet ([item, count]).</summary>
         public readonly List<int[]> LotteryPrizes = new List<int[]>();
+        /// <summary>A dig item used and its prize not taken yet; the ConfigDailyTaskAward row drawn (0 not yet).</summary>
+        public bool Digging;
+        public int DigResult;
     }
 
     /// <summary>
@@ -116,6 +119,7 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigLanguageVO> Texts = Read<ConfigLanguageVO>("ConfigLanguage", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigSocialVO> Socials = Read<ConfigSocialVO>("ConfigSocial", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigLuckyBagVO> LuckyBags = Read<ConfigLuckyBagVO>("ConfigLuckyBag", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigDailyTaskAwardVO> DigAwards = Read<ConfigDailyTaskAwardVO>("ConfigDailyTaskAward", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigActivityDropsVO> Drops = Read<ConfigActivityDropsVO>("ConfigActivityDrops", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
     }
 
@@ -133,8 +137,39 @@ namespace GameServer
         /// <summary>The lucky bag's activity (ActivityType.LuckBag, the config id that its view asks for; belong 1 of ConfigLuckyBag).</summary>
         const int LuckBagType = 26, LuckBagId = 30;
 
+        /// <summary>The dig item (CommonModel.GetDigTreasureItem) and the slots of DigWindow's wheel.</summary>
+        const int DigItem = 2000004, DigSlots = 20;
+
         partial void RegisterActivity()
         {
+            // Using the dig item (308, through the bag's own use): its wheel (2710, the first 20 ConfigDailyTaskAward rows),
+            // the spin (2711: a row drawn at random) and the prize (2713: the drawn row's item, once; drawn then if not spun).
+            m_handlers.TryGetValue(308, out Action<byte[]> use);
+            m_handlers[308] = body =>
+            {
+                long before = m_role.ItemCount(DigItem);
+                use?.Invoke(body);
+                if (m_role.ItemCount(DigItem) >= before) return;
+                m_role.Digging = true;
+                m_role.DigResult = 0;
+                var ack = new AckLuckyCashInfo();
+                ack.Ids.AddRange(ActivityTables.DigAwards.Keys.OrderBy(id => id).Take(DigSlots));
+                m_send(2710, ack);
+            };
+            On<ReqLuckyCashResult>(2711, req =>
+            {
+                if (!m_role.Digging) { m_send(2712, new AckLuckyCashResult { Code = TipNotOpen }); return; }
+                m_send(2712, new AckLuckyCashResult { Id = DigDraw() });
+            });
+            On<ReqLuckyCashReward>(2713, req =>
+            {
+                if (!m_role.Digging) { m_send(2714, new AckLuckyCashReward { Code = TipClaimed }); return; }
+                var r = ActivityTables.DigAwards[DigDraw()].itemAward[0];
+                m_role.Digging = false;
+                m_role.DigResult = 0;
+                ChangeItem(r[0], r[1]);
+                m_send(2714, new AckLuckyCashReward { Item = new RewardInfo { ConfigId = r[0], Count = r[1], Binding = r[2] } });
+            });
             m_onEnter.Add(SendLuckyBagOpen);
             // The lucky bag (2850): the score and the bags taken. Take (2854): a free bag once, the grand prize once
             // the score reaches its condition. Buy (2852): a bag for its price in money, once, adding its premiums to the score.
@@ -276,6 +311,13 @@ namespace GameServer
                 m_role.LotterySlot = -1;
                 SendOnlineLottery();
             });
+        }
+
+        /// <summary>The dig's row, drawn once among the wheel's rows.</summary>
+        int DigDraw()
+        {
+            if (m_role.DigResult == 0) m_role.DigResult = PickByWeight(ActivityTables.DigAwards.Keys.OrderBy(id => id).Take(DigSlots).ToList(), id => 1);
+            return m_role.DigResult;
         }
 
         /// <summary>A lottery's page; the prizes that the role won in a draw are handed over first.</summary>

@@ -171,5 +171,40 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170034) == shards + 5), host.Output);
             MainCity.NoError(host.Finish());
         }
+
+        [Fact]
+        public void DigItemOpensTheWheelAndGivesTheDrawnPrizeOnce()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("dig_test", "Digger") + "wait 3\n");
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
+            object s = server.Session("Digger");
+            LocalServer.Call(s, "ChangeItem", 2000004, 1L);
+            // The client sends the use once the role stands on the map's spot (MapTargetPointEvent): sent here.
+            var bag = (System.Collections.IDictionary)LocalServer.Field(s, "Bag");
+            int slot = bag.Keys.Cast<int>().First(k => (int)bag[k].GetType().GetField("ConfigId").GetValue(bag[k]) == 2000004);
+            int uid = (int)bag[slot].GetType().GetField("Uid").GetValue(bag[slot]);
+            LocalServer.Call(s, "Handle", 308, new ProtoVO.ReqUseItem { Id = uid, Index = slot, Count = 1 }.ToByteArray());
+            Assert.True(host.WaitFor("OpenWinClass:DigWindow"), host.Output);
+            Assert.Equal(0L, LocalServer.Items(s, 2000004));
+            host.Send("click btn_start_dig\nwait 6\n");
+            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "DigResult") > 0), host.Output);
+            int row = (int)LocalServer.Field(s, "DigResult");
+            Assert.True(host.WaitFor("宝图结果data.Id =" + row + ","), host.Output);
+            var award = (System.Collections.IDictionary)s.GetType().Assembly.GetType("GameServer.ActivityTables").GetField("DigAwards").GetValue(null);
+            var prize = ((System.Collections.Generic.List<System.Collections.Generic.List<int>>)award[row].GetType().GetField("itemAward").GetValue(award[row]))[0];
+            long held = LocalServer.Items(s, prize[0]);
+            // Closing takes the prize; asking again is refused with its tip.
+            host.Send("click btn_close\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, prize[0]) == held + prize[1]), host.Output);
+            int tips = host.Count("\"Already claimed\""), trees = host.Count("HUD (");
+            host.Send("tree HUD\n");
+            Assert.True(LocalServer.Until(() => host.Count("HUD (") > trees, 30), host.Output);
+            LocalServer.Call(s, "Handle", 2713, new ProtoVO.ReqLuckyCashReward().ToByteArray());
+            host.Send("wait 0.3\ntree HUD\nwait 0.3\ntree HUD\nwait 0.4\ntree HUD\n");
+            Assert.True(LocalServer.Until(() => host.Count("\"Already claimed\"") > tips, 30), host.Output);
+            Assert.Equal(held + prize[1], LocalServer.Items(s, prize[0]));
+            MainCity.NoError(host.Finish());
+        }
     }
 }
