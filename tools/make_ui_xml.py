@@ -128,6 +128,11 @@ FILLED[('UI_PetExchangeWindow', 'pageList')] = 2
 # DigWindow's wheel: its 20 frames in four lists (top, right, bottom, left), read as UI_ItemPublicFrame
 ITEMS.update({('UI_ComItemList', 'item_list_%d' % i): 'UI_Public.UI_ItemPublicFrame' for i in range(1, 5)})
 FILLED.update({('UI_ComItemList', 'item_list_%d' % i): n for i, n in zip(range(1, 5), (6, 4, 6, 4))})
+# CollectorsActivityWindow's three tabs (tabTypeCon's pages), the award rows' five states (getAwardState 0..4)
+FILLED[('UI_CollectorsActivityWindow', 'tagButtonList')] = 3
+SELECT[('UI_CollectorsActivityWindow', 'tagButtonList')] = 'tabTypeCon'
+ITEMS.update({(c, 'itemList'): 'UI_Public.UI_ItemPublicFrame' for c in ('UI_tskillAwardItem', 'UI_tskillAwardItem1')})  # setItemData
+PAGES.update({('UI_CollectorsActivityWindow', 'tabTypeCon'): 3, ('UI_tskillAwardItem', 'stateCon'): 5, ('UI_tskillAwardItem1', 'stateCon'): 5})
 # Children placed in the editor in an order that the code reads by index, by (class, list): MainCityNewWindow's
 # InitListBtns gives each button the id base + index, read as MainViewBtnNewType (None: a button no code names).
 M = 'UI_MainCityNewWindow'

@@ -155,6 +155,9 @@ namespace FairyGUI
         {
             if (url == null || !url.StartsWith("ui://") || url.Length < 13)
                 return null;
+            int slash = url.IndexOf('/', 5);  // the ui://packageName/resName form
+            if (slash > 0)
+                return Find(url.Substring(5, slash - 5))?.GetItemByName(url.Substring(slash + 1));
             return FindById(url.Substring(5, 8))?.GetItem(url.Substring(13));
         }
 

@@ -39,6 +39,9 @@ namespace GameServer
         /// <summary>A dig item used and its prize not taken yet; the ConfigDailyTaskAward row drawn (0 not yet).</summary>
         public bool Digging;
         public int DigResult;
+        /// <summary>What paid payments added up to each day (ConfigPay rmb in cents), and the collectors' rewards (ConfigMechanicalBonus ids) claimed.</summary>
+        public readonly Dictionary<DateTime, int> DayPaid = new Dictionary<DateTime, int>();
+        public readonly HashSet<int> CollectorClaims = new HashSet<int>();
     }
 
     /// <summary>
@@ -120,6 +123,7 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigSocialVO> Socials = Read<ConfigSocialVO>("ConfigSocial", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigLuckyBagVO> LuckyBags = Read<ConfigLuckyBagVO>("ConfigLuckyBag", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigDailyTaskAwardVO> DigAwards = Read<ConfigDailyTaskAwardVO>("ConfigDailyTaskAward", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigMechanicalBonusVO> Collectors = Read<ConfigMechanicalBonusVO>("ConfigMechanicalBonus", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigActivityDropsVO> Drops = Read<ConfigActivityDropsVO>("ConfigActivityDrops", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
     }
 
@@ -171,6 +175,12 @@ namespace GameServer
                 m_send(2714, new AckLuckyCashReward { Item = new RewardInfo { ConfigId = r[0], Count = r[1], Binding = r[2] } });
             });
             m_onEnter.Add(SendLuckyBagOpen);
+            m_onEnter.Add(SendCollectorsOpen);
+            // The collectors (10101): a day counts once that day's paid payments reach the type's signCondition;
+            // a day's reward (10103) or grand prize (10105) is claimed once its day is counted.
+            On<ReqMechanicalBonusInfo>(10101, req => SendCollectors());
+            On<ReqMechanicalBonusClaimDay>(10103, req => ClaimCollector(req.ConfigId));
+            On<ReqMechanicalBonusClaimExtra>(10105, req => ClaimCollector(req.ConfigId));
             // The lucky bag (2850): the score and the bags taken. Take (2854): a free bag once, the grand prize once
             // the score reaches its condition. Buy (2852): a bag for its price in money, once, adding its premiums to the score.
             On<ReqLuckyBagInfo>(2850, req => SendLuckyBag());
@@ -311,6 +321,53 @@ namespace GameServer
                 m_role.LotterySlot = -1;
                 SendOnlineLottery();
             });
+        }
+
+        /// <summary>ConfigMechanicalBonus type -> its activity (ActivityType JIBaoCollectors, JiBaoRideCertificateCollectors, TSkillCollectors).</summary>
+        static readonly int[] CollectorActivity = { 0, 1002, 1003, 1004 };
+
+        /// <summary>Each collectors type with rows opens for its rows' time (days) from today; Ext4 "1": signing open.</summary>
+        void SendCollectorsOpen()
+        {
+            long start = new DateTimeOffset(Today()).ToUnixTimeMilliseconds();
+            var ack = new AckActivityInfo();
+            foreach (var g in ActivityTables.Collectors.Values.GroupBy(v => v.type).Where(g => g.Key > 0 && g.Key < CollectorActivity.Length))
+                ack.Infos.Add(new PBActivityInfo { ConfigId = CollectorActivity[g.Key], ActivityType = CollectorActivity[g.Key], StartTime = start, EndTime = start + g.Max(v => v.time) * 86400000L, Extend4 = "1" });
+            if (ack.Infos.Count > 0) m_send(3501, ack);
+        }
+
+        /// <summary>The days counted for a collectors type: days whose paid payments reached its first day row's signCondition.</summary>
+        int CollectorDays(int type)
+        {
+            var first = ActivityTables.Collectors.Values.Where(v => v.type == type && v.rewardType == 1).OrderBy(v => v.day).FirstOrDefault();
+            return first == null ? 0 : m_role.DayPaid.Values.Count(cents => cents >= first.signCondition * 100);
+        }
+
+        void SendCollectors()
+        {
+            m_role.DayPaid.TryGetValue(Today(), out int today);
+            var ack = new AckMechanicalBonusInfo { RechargeAmount = today };
+            foreach (var g in ActivityTables.Collectors.Values.GroupBy(v => v.type))
+            {
+                // Days: the day row worked on now (the next one while today is not counted yet), where the view shows today's progress.
+                int counted = CollectorDays(g.Key);
+                bool todayCounted = g.Any(v => v.rewardType == 1 && v.day == 1 && today >= v.signCondition * 100);
+                var info = new PBMechanicalBonusInfo { Type = g.Key, Days = todayCounted ? counted : counted + 1 };
+                info.CIds.AddRange(g.Where(v => m_role.CollectorClaims.Contains(v.id)).Select(v => v.id));
+                info.ConfigIds.AddRange(g.Where(v => !m_role.CollectorClaims.Contains(v.id) && v.day <= counted).Select(v => v.id));
+                ack.BonusInfos.Add(info);
+            }
+            m_send(10102, ack);
+        }
+
+        void ClaimCollector(int id)
+        {
+            if (!ActivityTables.Collectors.TryGetValue(id, out var vo)) return;
+            if (m_role.CollectorClaims.Contains(id)) { Tip(TipClaimed); return; }
+            if (CollectorDays(vo.type) < vo.day) { Tip(TipNotReached); return; }
+            m_role.CollectorClaims.Add(id);
+            foreach (var r in vo.reward) ChangeItem(r[0], r[1]);
+            SendCollectors();
         }
 
         /// <summary>The dig's row, drawn once among the wheel's rows.</summary>

@@ -240,6 +240,8 @@ namespace GameServer
             ConfigPayVO pay = Pays.FirstOrDefault(p => p.ID == payId);
             if (m_role == null || pay == null) return;
             m_role.RechargeAmount += pay.cumulativeRecharge;
+            m_role.DayPaid.TryGetValue(Today(), out int cents);
+            m_role.DayPaid[Today()] = cents + pay.rmb * 100;
             ChangeItem(pay.item, pay.award);
             if (payId == LuckLottery.Lucky.PayId || payId == LuckLottery.Pig.PayId) LotteryBought(payId == LuckLottery.Lucky.PayId ? LuckLottery.Lucky : LuckLottery.Pig);
             var tiers = GiftTiers.Where(t => t.chargeId == payId && TierState(t) == 3).ToList();
@@ -254,6 +256,7 @@ namespace GameServer
             SendVip();
             SendFirstCharge();
             SendExclusiveVip();
+            SendCollectors();
         }
     }
 }

@@ -206,5 +206,32 @@ namespace Game.Tests
             Assert.Equal(held + prize[1], LocalServer.Items(s, prize[0]));
             MainCity.NoError(host.Finish());
         }
+
+        [Fact]
+        public void CollectorsCountADayOnlyForAPaidPaymentAndGiveItsRewardOnce()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("coll_test", "Collie") + "wait 3\nclick collectorsButton\nwait 3\n");
+            Assert.True(host.WaitFor("OpenWinClass:CollectorsActivityWindow"), host.Output);
+            object s = server.Session("Collie");
+            long tonics = LocalServer.Items(s, 170014);
+            // Unpaid, the first day's row sends the role to recharge; nothing is counted.
+            host.Send("click TSkillCollectorsView/awardList/#0/goButton\nwait 2\n");
+            Assert.True(host.WaitFor("OpenWinClass:RechargeWindow"), host.Output);
+            // The test's own call pays 6 (ConfigPay 3001): today counts, the first day's reward is claimed once.
+            LocalServer.Call(s, "Paid", 3001);
+            host.Send("click TSkillCollectorsView/awardList/#0/goButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170014) == tonics + 2), host.Output);
+            int claimed = host.Count("\"Already claimed\""), notReached = host.Count("\"Not reached yet\""), trees = host.Count("HUD (");
+            host.Send("tree HUD\n");
+            Assert.True(LocalServer.Until(() => host.Count("HUD (") > trees, 30), host.Output);
+            LocalServer.Call(s, "Handle", 10103, new ProtoVO.ReqMechanicalBonusClaimDay { ConfigId = 301 }.ToByteArray());
+            LocalServer.Call(s, "Handle", 10103, new ProtoVO.ReqMechanicalBonusClaimDay { ConfigId = 302 }.ToByteArray());
+            host.Send("wait 0.3\ntree HUD\nwait 0.3\ntree HUD\nwait 0.4\ntree HUD\n");
+            Assert.True(LocalServer.Until(() => host.Count("\"Already claimed\"") > claimed && host.Count("\"Not reached yet\"") > notReached, 30), host.Output);
+            Assert.Equal(tonics + 2, LocalServer.Items(s, 170014));
+            Assert.Equal(0L, LocalServer.Items(s, 170024));
+            MainCity.NoError(host.Finish());
+        }
     }
 }
