@@ -1,4 +1,4 @@
-// Stands in for the game's server: the day's activities and their points, the daily check-in and the online lottery.
+// Stands in for the game's server: the day's activities and their points, the daily check-in, the online lottery and digging.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -36,6 +36,12 @@ namespace GameServer
         public int LuckyBagScore;
         /// <summary>Lottery prizes won in a draw and not handed over yet ([item, count]).</summary>
         public readonly List<int[]> LotteryPrizes = new List<int[]>();
+        /// <summary>A dig item used and its prize not taken yet; the ConfigDailyTaskAward row drawn (0 not yet).</summary>
+        public bool Digging;
+        public int DigResult;
+        /// <summary>What paid payments added up to each day (ConfigPay rmb in cents), and the collectors' rewards (ConfigMechanicalBonus ids) claimed.</summary>
+        public readonly Dictionary<DateTime, int> DayPaid = new Dictionary<DateTime, int>();
+        public readonly HashSet<int> CollectorClaims = new HashSet<int>();
     }
 
     /// <summary>
@@ -116,6 +122,8 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigLanguageVO> Texts = Read<ConfigLanguageVO>("ConfigLanguage", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigSocialVO> Socials = Read<ConfigSocialVO>("ConfigSocial", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigLuckyBagVO> LuckyBags = Read<ConfigLuckyBagVO>("ConfigLuckyBag", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigDailyTaskAwardVO> DigAwards = Read<ConfigDailyTaskAwardVO>("ConfigDailyTaskAward", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigMechanicalBonusVO> Collectors = Read<ConfigMechanicalBonusVO>("ConfigMechanicalBonus", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigActivityDropsVO> Drops = Read<ConfigActivityDropsVO>("ConfigActivityDrops", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
     }
 
@@ -133,9 +141,46 @@ namespace GameServer
         /// <summary>The lucky bag's activity (ActivityType.LuckBag, the config id that its view asks for; belong 1 of ConfigLuckyBag).</summary>
         const int LuckBagType = 26, LuckBagId = 30;
 
+        /// <summary>The dig item (CommonModel.GetDigTreasureItem) and the slots of DigWindow's wheel.</summary>
+        const int DigItem = 2000004, DigSlots = 20;
+
         partial void RegisterActivity()
         {
+            // Using the dig item (308, through the bag's own use): its wheel (2710, the first 20 ConfigDailyTaskAward rows),
+            // the spin (2711: a row drawn at random) and the prize (2713: the drawn row's item, once; drawn then if not spun).
+            m_handlers.TryGetValue(308, out Action<byte[]> use);
+            m_handlers[308] = body =>
+            {
+                long before = m_role.ItemCount(DigItem);
+                use?.Invoke(body);
+                if (m_role.ItemCount(DigItem) >= before) return;
+                m_role.Digging = true;
+                m_role.DigResult = 0;
+                var ack = new AckLuckyCashInfo();
+                ack.Ids.AddRange(ActivityTables.DigAwards.Keys.OrderBy(id => id).Take(DigSlots));
+                m_send(2710, ack);
+            };
+            On<ReqLuckyCashResult>(2711, req =>
+            {
+                if (!m_role.Digging) { m_send(2712, new AckLuckyCashResult { Code = TipNotOpen }); return; }
+                m_send(2712, new AckLuckyCashResult { Id = DigDraw() });
+            });
+            On<ReqLuckyCashReward>(2713, req =>
+            {
+                if (!m_role.Digging) { m_send(2714, new AckLuckyCashReward { Code = TipClaimed }); return; }
+                var r = ActivityTables.DigAwards[DigDraw()].itemAward[0];
+                m_role.Digging = false;
+                m_role.DigResult = 0;
+                ChangeItem(r[0], r[1]);
+                m_send(2714, new AckLuckyCashReward { Item = new RewardInfo { ConfigId = r[0], Count = r[1], Binding = r[2] } });
+            });
             m_onEnter.Add(SendLuckyBagOpen);
+            m_onEnter.Add(SendCollectorsOpen);
+            // The collectors (10101): a day counts once that day's paid payments reach the type's signCondition;
+            // a day's reward (10103) or grand prize (10105) is claimed once its day is counted.
+            On<ReqMechanicalBonusInfo>(10101, req => SendCollectors());
+            On<ReqMechanicalBonusClaimDay>(10103, req => ClaimCollector(req.ConfigId));
+            On<ReqMechanicalBonusClaimExtra>(10105, req => ClaimCollector(req.ConfigId));
             // The lucky bag (2850): the score and the bags taken. Take (2854): a free bag once, the grand prize once
             // the score reaches its condition. Buy (2852): a bag for its price in money, once, adding its premiums to the score.
             On<ReqLuckyBagInfo>(2850, req => SendLuckyBag());
@@ -276,6 +321,60 @@ namespace GameServer
                 m_role.LotterySlot = -1;
                 SendOnlineLottery();
             });
+        }
+
+        /// <summary>ConfigMechanicalBonus type -> its activity (ActivityType JIBaoCollectors, JiBaoRideCertificateCollectors, TSkillCollectors).</summary>
+        static readonly int[] CollectorActivity = { 0, 1002, 1003, 1004 };
+
+        /// <summary>Each collectors type with rows opens for its rows' time (days) from today; Ext4 "1": signing open.</summary>
+        void SendCollectorsOpen()
+        {
+            long start = new DateTimeOffset(Today()).ToUnixTimeMilliseconds();
+            var ack = new AckActivityInfo();
+            foreach (var g in ActivityTables.Collectors.Values.GroupBy(v => v.type).Where(g => g.Key > 0 && g.Key < CollectorActivity.Length))
+                ack.Infos.Add(new PBActivityInfo { ConfigId = CollectorActivity[g.Key], ActivityType = CollectorActivity[g.Key], StartTime = start, EndTime = start + g.Max(v => v.time) * 86400000L, Extend4 = "1" });
+            if (ack.Infos.Count > 0) m_send(3501, ack);
+        }
+
+        /// <summary>The days counted for a collectors type: days whose paid payments reached its first day row's signCondition.</summary>
+        int CollectorDays(int type)
+        {
+            var first = ActivityTables.Collectors.Values.Where(v => v.type == type && v.rewardType == 1).OrderBy(v => v.day).FirstOrDefault();
+            return first == null ? 0 : m_role.DayPaid.Values.Count(cents => cents >= first.signCondition * 100);
+        }
+
+        void SendCollectors()
+        {
+            m_role.DayPaid.TryGetValue(Today(), out int today);
+            var ack = new AckMechanicalBonusInfo { RechargeAmount = today };
+            foreach (var g in ActivityTables.Collectors.Values.GroupBy(v => v.type))
+            {
+                // Days: the day row worked on now (the next one while today is not counted yet), where the view shows today's progress.
+                int counted = CollectorDays(g.Key);
+                bool todayCounted = g.Any(v => v.rewardType == 1 && v.day == 1 && today >= v.signCondition * 100);
+                var info = new PBMechanicalBonusInfo { Type = g.Key, Days = todayCounted ? counted : counted + 1 };
+                info.CIds.AddRange(g.Where(v => m_role.CollectorClaims.Contains(v.id)).Select(v => v.id));
+                info.ConfigIds.AddRange(g.Where(v => !m_role.CollectorClaims.Contains(v.id) && v.day <= counted).Select(v => v.id));
+                ack.BonusInfos.Add(info);
+            }
+            m_send(10102, ack);
+        }
+
+        void ClaimCollector(int id)
+        {
+            if (!ActivityTables.Collectors.TryGetValue(id, out var vo)) return;
+            if (m_role.CollectorClaims.Contains(id)) { Tip(TipClaimed); return; }
+            if (CollectorDays(vo.type) < vo.day) { Tip(TipNotReached); return; }
+            m_role.CollectorClaims.Add(id);
+            foreach (var r in vo.reward) ChangeItem(r[0], r[1]);
+            SendCollectors();
+        }
+
+        /// <summary>The dig's row, drawn once among the wheel's rows.</summary>
+        int DigDraw()
+        {
+            if (m_role.DigResult == 0) m_role.DigResult = PickByWeight(ActivityTables.DigAwards.Keys.OrderBy(id => id).Take(DigSlots).ToList(), id => 1);
+            return m_role.DigResult;
         }
 
         /// <summary>A lottery's page; the prizes that the role won in a draw are handed over first.</summary>
