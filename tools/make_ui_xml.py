@@ -91,7 +91,11 @@ LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)},  # GetC
           ('UI_PetSkillNewView', 'titleList'): {'skillTab': ('button', None), 'talentTab': ('button', None)},  # its two tabs
           ('UI_PetNewWindow', 'pageBtnList'): {n: ('button', None) for n in ('attriBtn', 'runeBtn', 'aptitudeBtn', 'skillBtn', 'skinBtn')},
           # a model holder reached as posComps[i].m_partnerModel (AddAnimator: model, touch, ctrl_model)
-          ('UI_partnerPosComp', 'partnerModel'): {'model': ('graph', None), 'touch': ('image', None), ('ctrl', 'ctrl_model'): ('component', None)}}
+          ('UI_partnerPosComp', 'partnerModel'): {'model': ('graph', None), 'touch': ('image', None), ('ctrl', 'ctrl_model'): ('component', None)},
+          ('UI_CollectionShopNewWindow', 'bg'): {'cnt_resource': ('component', 'ui://h3h6a5f0hrpq1ix')},  # InitResource's bar (UI_ComResourceList)
+          # the collection shop's limited-time and points tabs: buttons with a time and its controller (TreeNewItem1)
+          ('UI_CollectionShopNewWindow', 'tagButtonList'): {n: ('button', 'ui://h3h6a5f0iowcbnh') for n in ('page2', 'page1')}}
+SELECT[('UI_CollectionShopNewWindow', 'tagButtonList')] = 'pageType'
 # Buttons that the code looks up by a name it builds (string.Format), by class: names, their controllers.
 FORMED = {'UI_WorldPageView': (['n%d' % i for i in list(range(1, 15)) + list(range(101, 105))], ['isShowOccupy'])}
 CALLS = {'PetUtil': 'UI_Public.UI_petNewPropertyItem'}  # lists handed to these classes' methods: their item

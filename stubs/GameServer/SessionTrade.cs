@@ -63,6 +63,10 @@ namespace GameServer
                     add(5, new Goods { Id = v.id, ItemId = v.itemID, Cost = v.cost, CostType = ConfigDefinitionVO.stone_coin, Limit = -1 });
                 foreach (var v in Platform.Rows("ConfigLaijiShop", br => { var vo = new ConfigLaijiShopVO(); vo.readFromBytes(br); return vo; }))
                     if (v.isShow == 1) add(6, new Goods { Id = v.id, ItemId = v.itemId, Cost = v.cost, CostType = v.type, Limit = v.limitTotal });
+                // The collection shop's points tab (activityType 1) and its limited-time tab (2).
+                foreach (var v in Platform.Rows("ConfigCollectionStore", br => { var vo = new ConfigCollectionStoreVO(); vo.readFromBytes(br); return vo; }))
+                    if (v.isShow == 1 && (v.activityType == 1 || v.activityType == 2))
+                        add(v.activityType == 1 ? 8 : 10, new Goods { Id = v.id, ItemId = v.itemId, Cost = v.cost, CostType = v.type, Limit = v.limitTotal });
                 foreach (var v in Platform.Rows("ConfigVIPStore", br => { var vo = new ConfigVIPStoreVO(); vo.readFromBytes(br); return vo; }))
                     if (v.isShow == 1) add(14, new Goods { Id = v.id, ItemId = v.itemId, Cost = v.cost, CostType = v.type, Limit = v.limitTotal, VipLevel = v.limitVIPLevel });
                 return s_shops = shops;
