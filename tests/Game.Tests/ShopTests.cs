@@ -412,4 +412,32 @@ namespace Game.Tests
             m_host.Dispose();
         }
     }
+
+    public class CollectionShopTests
+    {
+        [Fact]
+        public void CollectionShopOpensFromItsNpcAndSellsForCollectionPoints()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("collect_shop", "Collector") + "walk 40 30\nwait 6\n");
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
+            object s = server.Session("Collector");
+            LocalServer.Call(s, "ChangeAttr", 402001, 100L - LocalServer.Money(s, 402001));  // 100 collection points
+            long herbs = LocalServer.Items(s, 160014);
+            // Curator Vell in River Town: his CollectShop button opens the shop on its points tab (ConfigCollectionStore, activityType 1).
+            host.Send("tapnpc 200120\nwait 2\nclick list_btns/#0\nwait 3\ntree shopItemList2\n" +
+                "click CollectionShopNewView/shopItemList2/#0\nwait 1\nclick CollectionShopNewView/counter/addBtn\nclick CollectionShopNewView/buyBtn\nwait 2\n");
+            Assert.True(host.WaitFor("OpenWinClass:CollectionShopNewWindow"), host.Output);
+            Assert.True(LocalServer.Until(() => LocalServer.Money(s, 402001) == 60 && LocalServer.Items(s, 160014) == herbs + 2), host.Output);
+            // Two bundles cost 100 of the 60 left: refused with the code's tip, nothing taken.
+            long bundles = LocalServer.Items(s, 160024);
+            host.Send("click CollectionShopNewView/shopItemList2/#1\nwait 1\nclick CollectionShopNewView/counter/addBtn\nclick CollectionShopNewView/buyBtn\nwait 1\ntree HUD\n");
+            Assert.True(host.WaitFor("\"Not enough money\""), host.Output);
+            string output = host.Finish();
+            MainCity.NoError(output);
+            Assert.Contains("name (GTextField) \"Herb\"", output);
+            Assert.Equal(60L, LocalServer.Money(s, 402001));
+            Assert.Equal(bundles, LocalServer.Items(s, 160024));
+        }
+    }
 }
