@@ -129,6 +129,8 @@ FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_BagPetSkillLearningWindow',
           ('UI_QuarterlyGameEventsWindow', 'tagList'): 6}  # the quarterly window's tabs (tagCon's pages), 1 and 2 hidden by index
 ITEMS[('UI_PetExchangeWindow', 'pageList')] = 'UI_tagButton_01'  # the pet exchange's two pages, the second (timed) with its time
 FILLED[('UI_PetExchangeWindow', 'pageList')] = 2
+ITEMS[('UI_TreasureCourtWindow', 'tagButton')] = 'GButton'
+FILLED[('UI_TreasureCourtWindow', 'tagButton')] = 5  # the treasure court's tabs, the third hidden and the fifth clicked by index
 # Children placed in the editor in an order that the code reads by index, by (class, list): MainCityNewWindow's
 # InitListBtns gives each button the id base + index, read as MainViewBtnNewType (None: a button no code names).
 M = 'UI_MainCityNewWindow'
