@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Xunit;
 
@@ -72,24 +73,36 @@ namespace Game.Tests
         [Fact]
         public void MeltPaysItsStoneSavesTheRollAndIsRefusedWithoutOne()
         {
-            using var server = ServerProcess.Start();
-            const string confirm = "click PopUp/#0/sureButton\nwait 1\n";
-            string output = MainCity.Run(MainCity.Enter("melt_test", "Melter") +
-                // One melt stone, through the GM chat command of the role's stand-in.
-                "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 401031,1\nclick btn_send\nwait 2\nclick btn_back\n" +
-                "click sysPetButton\nwait 2\nclick outBoundBtn\nwait 1\nclick melTedBtn\nwait 2\nclick reheatButton\nwait 2\n" +
-                "click saveButton\nwait 1\n" + confirm + confirm + confirm + "click reheatButton\nwait 1\ntree HUD\n" +
-                "click petReheatNewView/closeButton\nclick petAtlasButton\nwait 2\ntree petList/#1/name\n");
-            MainCity.NoError(output);
-            Assert.Contains("OpenWinClass:PetReheatNewWindow", output);
-            // The stone is spent (the bag changes), the roll saved into the pet; the second melt lacks its stone.
-            string log = server.Log.Replace("\r", "");
-            Assert.Matches(@"-> 1005\ntcp: <- 30[01] Ack\w+Bag\w*\ntcp: <- 1006", log);
-            Assert.Matches(@"-> 1005\ntcp: <- 1001 AckUpdatePet\ntcp: <- 1006", log);
-            Assert.Contains("\"Not enough materials\"", output);
-            Assert.Equal(3, log.Split('\n').Count(l => l.Contains("-> 1005")));  // open, melt, save
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("melt_test", "Melter") + "click sysPetButton\nwait 2\nclick outBoundBtn\n");
+            Assert.True(host.WaitFor("OpenWinClass:PetNewWindow"), host.Output);
+            object s = server.Session("Melter");
+            object pet = ((System.Collections.IList)LocalServer.Field(s, "Pets"))[0];
+            Func<string, object> get = name => pet.GetType().GetField(name).GetValue(pet);
+            Assert.True(LocalServer.Until(() => (int)get("Status") == 0), host.Output);
+            // A weak pet (half a new pet's base values): any roll is better, so saving it asks no confirmation.
+            var initial = (System.Collections.IDictionary)get("Initial");
+            foreach (object key in initial.Keys.Cast<object>().ToList()) initial[key] = (int)initial[key] / 2;
+            LocalServer.Call(s, "SendPets", new object[] { Array.CreateInstance(pet.GetType(), 0) });
+            LocalServer.Call(s, "ChangeItem", 401031, 1L);
+            host.Send("wait 1\nclick melTedBtn\n");
+            Assert.True(host.WaitFor("OpenWinClass:PetReheatNewWindow"), host.Output);
+            // The stone is spent and the roll waits to be saved; the save puts it into the pet.
+            host.Send("wait 1\nclick reheatButton\n");
+            Assert.True(LocalServer.Until(() => get("PendingInitial") != null && LocalServer.Items(s, 401031) == 0), host.Output);
+            object roll = get("PendingInitial");
+            int quality = (int)get("PendingQuality");
+            host.Send("wait 1\nclick saveButton\n");
+            Assert.True(LocalServer.Until(() => get("Initial") == roll), host.Output);
+            Assert.Equal(quality, (int)get("MeltQuality"));
+            // Without a stone the button refuses, and nothing is rolled.
+            host.Send("wait 1\nclick reheatButton\nwait 1\ntree HUD\n");
+            Assert.True(host.WaitFor("\"Not enough materials\""), host.Output);
+            Assert.Null(get("PendingInitial"));
             // The atlas, opened from the pet screen, lists the pets of the config rows.
-            Assert.Contains("name (GTextField) \"Sprout\"", output);
+            host.Send("click petReheatNewView/closeButton\nclick petAtlasButton\nwait 2\ntree petList/#1/name\n");
+            Assert.True(host.WaitFor("name (GTextField) \"Sprout\""), host.Output);
+            MainCity.NoError(host.Finish());
         }
 
         [Fact]
