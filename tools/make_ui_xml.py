@@ -48,7 +48,7 @@ ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_Welfare.UI_CheckInAwardItem', 'awardList'): 'UI_Public.UI_ItemPublicFrame',  # a lambda renderer that setItemData fills
          ('UI_MainCity.UI_ComChatInfo', 'list_chat'): 'UI_ComChatContent',  # MainChatViewNew renders the main city's chat line
          ('UI_ComMainTaskAndTeamNew', 'list_task'): 'UI_TaskItem', ('UI_NpcTaskChatWindow', 'list_btns'): 'GButton',
-         ('UI_LevelPageView', 'pageList'): 'GButton',
+         ('UI_LevelPageView', 'pageList'): 'GButton', ('UI_PetAttrOpenListView', 'petList'): 'GButton',  # the pets' names (asButton.title)
          ('UI_Award', 'list_reward'): 'UI_Public.UI_ItemPublicFrame', ('UI_Award', 'list_rewardExtra'): 'UI_Public.UI_ItemPublicFrame',
          ('UI_CntGuide1', 'list_guide'): 'GButton', ('UI_QuestionDialogWindow', 'answer'): 'UI_Public.UI_generalButton2',
          ('UI_StoreHouseWindow', 'pageList'): 'UI_Public.UI_SmallPageButton',  # page marks that no code casts
@@ -521,7 +521,8 @@ def main():
                     and all(x.kids.get(n, [0, 0])[1] == others[(w, n)][0] if w == 'at' else
                             n in (x.ctrls if w == 'ctrl' else x.trans).values() for w, n in others)
                     and KIND.get(x.base, 'component') == k[1]]
-            fits.sort(key=lambda x: (x.pkg != c.pkg, x.pkg != 'UI_Public', len(x.kids)))
+            filled = any(w == 'at' for w, n in others)  # a list reached by index: one whose items are placed in the editor first
+            fits.sort(key=lambda x: (filled and not any((x.cls, y[0]) in FILLED for y in x.kids.values()), x.pkg != c.pkg, x.pkg != 'UI_Public', len(x.kids)))
             base = next(t for t, kind in KIND.items() if kind == k[1])
             sub = fits[0] if fits else Comp(c.ns, c.cls + '_' + fld, base, c.pkg, c.name + '_' + fld)
             if sub.url is None:

@@ -27,6 +27,8 @@ namespace GameServer
         public Dictionary<int, int> FightAtts = new Dictionary<int, int> { { 201, 500 } };
         public List<PBPetRuneInfo> Runes = new List<PBPetRuneInfo>();
         public int NextRune = 1;
+        /// <summary>Earth, water, fire and wind points: its kind's (ConfigEnemyBase), moved by an attribute change.</summary>
+        public Dictionary<int, int> Elements = new Dictionary<int, int>();
     }
 
     /// <summary>One partner of a role; ConfigId is its ConfigPartnerBase row, Place its seat (1..4) when it fights.</summary>
@@ -72,6 +74,7 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigPetRunesCostVO> RuneCosts = Platform.Read<ConfigPetRunesCostVO>("ConfigPetRunesCost", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigPetReplacementVO> Exchanges = Platform.Read<ConfigPetReplacementVO>("ConfigPetReplacement", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigPetDevouringVO> Devouring = Platform.Read<ConfigPetDevouringVO>("ConfigPetDevouring", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigPetChangeVO> Changes = Platform.Read<ConfigPetChangeVO>("ConfigPetChange", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
         public static readonly Dictionary<int, ConfigLanguageVO> Names = Platform.Read<ConfigLanguageVO>("ConfigLanguage", (vo, br) => vo.readFromBytes(br), vo => vo.id);
     }
 
@@ -89,6 +92,7 @@ namespace GameServer
             if (r == null || r.Pets.Count >= r.PetBagSize || !PetTables.Bases.TryGetValue(configId, out var vo)) return null;
             var pet = new RolePet { Id = r.NewPetId(), ConfigId = configId, Level = level, Name = LangName(vo.name) };
             foreach (var kv in s_initial) pet.Initial[kv.Key] = kv.Value;
+            foreach (int k in Elements) pet.Elements[k] = vo.attribute.FirstOrDefault(a => a.Count > 1 && a[0] == k)?[1] ?? 0;
             foreach (var s in vo.skill.Where(s => s.Count > 0 && PetTables.Talents.ContainsKey(s[0])))
                 pet.Talents.Add(new PBPetTalentSkill { SkillId = s[0], Level = 1, Quality = 1, Exp = 0, PetBornSkill = true, GridId = 0 });
             Recount(pet);
@@ -98,6 +102,8 @@ namespace GameServer
             SendPets(pet);
             return pet;
         }
+
+        static readonly int[] Elements = { ConfigDefinitionVO.earth, ConfigDefinitionVO.water, ConfigDefinitionVO.fire, ConfigDefinitionVO.wind };
 
         /// <summary>A new pet's base values, and what each level adds to them.</summary>
         static readonly Dictionary<int, int> s_initial = new Dictionary<int, int>
@@ -139,8 +145,7 @@ namespace GameServer
             };
             for (int i = 0; i < attrs.GetLength(0); i++) pb.Attributes.Add(new KeyValueMap { AttrKey = attrs[i, 0], AttrValue = attrs[i, 1] });
             // The four elements of its kind (ConfigEnemyBase), which the battle's pet panel sums.
-            foreach (int k in new[] { ConfigDefinitionVO.earth, ConfigDefinitionVO.water, ConfigDefinitionVO.fire, ConfigDefinitionVO.wind })
-                pb.Attributes.Add(new KeyValueMap { AttrKey = k, AttrValue = EnemyBase(p.ConfigId)?.attribute.FirstOrDefault(a => a.Count > 1 && a[0] == k)?[1] ?? 0 });
+            foreach (var kv in p.Elements) pb.Attributes.Add(new KeyValueMap { AttrKey = kv.Key, AttrValue = kv.Value });
             foreach (var kv in p.Initial) pb.BaseAttrs.Add(new KeyValueMap { AttrKey = kv.Key, AttrValue = kv.Value });
             pb.Skills.AddRange(p.Skills);
             foreach (var kv in p.FightAtts)
@@ -685,6 +690,22 @@ namespace GameServer
                 gone.PetIds.Add(pet.Id);
                 m_send(1002, gone);
                 foreach (var r in row.reward.Where(r => r.Count > 1)) ChangeItem(r[0], r[1]);
+            });
+
+            // Attribute change (ConfigPetChange, the pet's kind): the element points keep their sum, only the prime and deputy
+            // element move, the deputy at most alteration above what it held; each point the prime moves costs one itemAmount item.
+            On<ReqPetAttrChange>(1030, req =>
+            {
+                RolePet pet = PetOf(req.PetId);
+                var row = pet == null ? null : PetTables.Changes.GetValueOrDefault(pet.ConfigId);
+                var want = new Dictionary<int, int> { { ConfigDefinitionVO.earth, req.Earth }, { ConfigDefinitionVO.water, req.Water }, { ConfigDefinitionVO.fire, req.Fire }, { ConfigDefinitionVO.wind, req.Wind } };
+                if (row == null || row.isUse != 1 || want.Values.Any(v => v < 0) || want.Values.Sum() != pet.Elements.Values.Sum()
+                    || want.Any(kv => kv.Key != row.PrimeAttribute && kv.Key != row.DeputyProperties && kv.Value != pet.Elements[kv.Key])
+                    || want[row.DeputyProperties] > pet.Elements[row.DeputyProperties] + row.alteration) { Tip(TipNoSuch); return; }
+                int cost = Math.Abs(want[row.PrimeAttribute] - pet.Elements[row.PrimeAttribute]);
+                if (cost > 0 && !ChangeItem(row.itemAmount, -cost)) { Tip(TipLacking); return; }
+                pet.Elements = want;
+                SendPets(pet);
             });
 
             On<ReqPartner>(401, req => SendPartners());
