@@ -245,6 +245,26 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void PetKeeperMovesElementPointsForCrystalsAndRefusesASumBelowTen()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("element_test", "Shifter") + "wait 1\n");
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
+            object s = server.Session("Shifter");
+            object pet = ((System.Collections.IList)LocalServer.Field(s, "Pets"))[0];
+            Func<System.Collections.IDictionary> elements = () => (System.Collections.IDictionary)pet.GetType().GetField("Elements").GetValue(pet);
+            LocalServer.Call(s, "ChangeItem", 401049, 5L);
+            // Ripple: earth 3, water 7 (its kind's row); earth down to 1 leaves 9 points, refused by the window; water up to 9, sent.
+            host.Send("tapnpc 200110\nwait 2\nclick list_btns/#1\nwait 2\nclick btn_earth_l\nclick btn_earth_l\nclick sureBtn\nwait 1\ntree HUD\n" +
+                      "click btn_water_r\nclick btn_water_r\nclick sureBtn\n");
+            Assert.True(host.WaitFor("\"The elements must hold 10 points\""), host.Output);
+            Assert.True(LocalServer.Until(() => (int)elements()[6] == 9), host.Output);
+            Assert.Equal(1, (int)elements()[5]);
+            Assert.Equal(3L, LocalServer.Items(s, 401049));  // water moved 2: two crystals
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
         public void PetKeeperAbsorbsARestingPetForItsRewardAndRefusesTheFightingOne()
         {
             using var server = ServerProcess.Start();
