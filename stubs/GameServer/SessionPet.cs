@@ -51,6 +51,9 @@ namespace GameServer
         /// <summary>Partners recruited (status rest 1 or fighting 2).</summary>
         public readonly List<RolePartner> Partners = new List<RolePartner>();
         int m_nextPet = 1;
+        /// <summary>The dispatch house: the pet in each seat (1..), and when the dispatch started (seconds, 0 when none runs).</summary>
+        public readonly Dictionary<int, int> DispatchSeats = new Dictionary<int, int>();
+        public long DispatchSince;
 
         public int NewPetId() { return Id * 100 + m_nextPet++; }
         /// <summary>The fighting pet's id, 0 when none fights.</summary>
@@ -218,6 +221,19 @@ namespace GameServer
                 });
             }
             m_send(402, msg);
+        }
+
+        void SendDispatch()
+        {
+            Role r = m_role;
+            var ack = new AckPetDispatchUi { UnlockNum = ConfigAllControlVO.PetDispatchVIPSeatFront.GetLength(0), Status = r.DispatchSince == 0 ? 0 : 1,
+                Second = r.DispatchSince == 0 ? 0 : (int)Math.Min(ConfigAllControlVO.PetDispatchEar * 3600, Accounts.NowSeconds() - r.DispatchSince) };
+            for (int pos = 1; pos <= ack.UnlockNum; pos++)
+            {
+                RolePet p = r.DispatchSeats.TryGetValue(pos, out int id) ? PetOf(id) : null;
+                ack.DispatchInfos.Add(new PBPetPetDispatchInfo { Pos = pos, PetId = p?.Id ?? 0, ConfigId = p?.ConfigId ?? 0 });
+            }
+            m_send(1054, ack);
         }
 
         RolePet PetOf(int id)
@@ -706,6 +722,43 @@ namespace GameServer
                 if (cost > 0 && !ChangeItem(row.itemAmount, -cost)) { Tip(TipLacking); return; }
                 pet.Elements = want;
                 SendPets(pet);
+            });
+
+            // The pet dispatch (ActivityType.PetDispatch, the activity 25 that its view reads): op 1 with a seat puts a resting pet
+            // there, op 0 takes it out; op 1 without one sends the seated pets out. The reward: each pet's PetDispatchQualityEar
+            // row a whole hour, up to PetDispatchEar hours, in the PetDispatchReward item.
+            m_onEnter.Add(() =>
+            {
+                long start = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+                var ack = new AckActivityInfo();
+                ack.Infos.Add(new PBActivityInfo { ConfigId = 25, ActivityType = 21, StartTime = start, EndTime = start + 7 * 86400000L });
+                m_send(3501, ack);
+            });
+            On<ReqPetDispatchUi>(1053, req => SendDispatch());
+            On<ReqPetDispatch>(1055, req =>
+            {
+                Role r = m_role;
+                RolePet pet = PetOf(req.PetId);
+                int seats = ConfigAllControlVO.PetDispatchVIPSeatFront.GetLength(0);
+                bool ok = r.DispatchSince == 0;
+                if (ok && req.Pos == 0) ok = r.DispatchSeats.Count > 0;
+                else if (ok && req.Op == 1) ok = pet != null && pet.Status == 0 && req.Pos <= seats && !r.DispatchSeats.ContainsValue(pet.Id);
+                else if (ok) ok = r.DispatchSeats.TryGetValue(req.Pos, out int there) && there == req.PetId;
+                if (!ok) { Tip(TipLacking); return; }
+                if (req.Pos == 0) r.DispatchSince = Accounts.NowSeconds();
+                else if (req.Op == 1) r.DispatchSeats[req.Pos] = pet.Id;
+                else r.DispatchSeats.Remove(req.Pos);
+                SendDispatch();
+            });
+            On<ReqPetDispatchReward>(1056, req =>
+            {
+                Role r = m_role;
+                int hours = r.DispatchSince == 0 ? 0 : (int)Math.Min(ConfigAllControlVO.PetDispatchEar, (Accounts.NowSeconds() - r.DispatchSince) / 3600);
+                if (hours == 0) { Tip(TipNotReached); return; }
+                int each = r.DispatchSeats.Values.Select(PetOf).Sum(p => ConfigAllControlVO.PetDispatchQualityEar.GetValueOrDefault(EnemyBase(p?.ConfigId ?? 0)?.petQuality ?? 0));
+                ChangeItem(ConfigAllControlVO.PetDispatchReward[0, 0], (long)each * hours);
+                r.DispatchSince = 0;
+                SendDispatch();
             });
 
             On<ReqPartner>(401, req => SendPartners());
