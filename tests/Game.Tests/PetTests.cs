@@ -265,6 +265,31 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ARestingPetIsDispatchedAndEarnsTokensByTheHour()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("dispatch_test", "Sender") + "click sysPetButton\nwait 2\nclick outBoundBtn\nwait 1\nclick Bg/closeButton\n");
+            Assert.True(host.WaitFor("OpenWinClass:PetNewWindow"), host.Output);
+            object s = server.Session("Sender");
+            object pet = ((System.Collections.IList)LocalServer.Field(s, "Pets"))[0];
+            var seats = (System.Collections.IDictionary)LocalServer.Field(s, "DispatchSeats");
+            Assert.True(LocalServer.Until(() => (int)pet.GetType().GetField("Status").GetValue(pet) == 0), host.Output);
+            // The limited activities' dispatch tab: seat 1, the resting Ripple, confirm; then the pets sent out, and a claim at once is early.
+            host.Send("wait 1\nclick list_activityBtns/timerActivity\nwait 3\nclick tagButton/petDisPatch\nwait 2\nclick petListCom/petList/#0\nwait 2\n" +
+                      "click Middle/#5/petList/#0\nclick confirmBtn\n");
+            Assert.True(LocalServer.Until(() => seats.Count == 1), host.Output);
+            host.Send("wait 1\nclick petDispatchBtn\nwait 1\nclick getRewardBtn\nwait 1\ntree HUD\n");
+            Assert.True(host.WaitFor("\"Not reached yet\""), host.Output);
+            Assert.NotEqual(0L, (long)LocalServer.Field(s, "DispatchSince"));
+            // Three hours out: Ripple's quality row (1) a whole hour.
+            LocalServer.Set(s, "DispatchSince", DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 3 * 3600 - 10);
+            host.Send("click getRewardBtn\nwait 1\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 401018) == 3), host.Output);
+            Assert.Equal(0L, (long)LocalServer.Field(s, "DispatchSince"));
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
         public void PetKeeperAbsorbsARestingPetForItsRewardAndRefusesTheFightingOne()
         {
             using var server = ServerProcess.Start();
