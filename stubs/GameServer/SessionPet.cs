@@ -27,6 +27,8 @@ namespace GameServer
         public Dictionary<int, int> FightAtts = new Dictionary<int, int> { { 201, 500 } };
         public List<PBPetRuneInfo> Runes = new List<PBPetRuneInfo>();
         public int NextRune = 1;
+        /// <summary>Earth, water, fire and wind points: its kind's (ConfigEnemyBase), moved by an attribute change.</summary>
+        public Dictionary<int, int> Elements = new Dictionary<int, int>();
     }
 
     /// <summary>One partner of a role; ConfigId is its ConfigPartnerBase row, Place its seat (1..4) when it fights.</summary>
@@ -49,6 +51,9 @@ namespace GameServer
         /// <summary>Partners recruited (status rest 1 or fighting 2).</summary>
         public readonly List<RolePartner> Partners = new List<RolePartner>();
         int m_nextPet = 1;
+        /// <summary>The dispatch house: the pet in each seat (1..), and when the dispatch started (seconds, 0 when none runs).</summary>
+        public readonly Dictionary<int, int> DispatchSeats = new Dictionary<int, int>();
+        public long DispatchSince;
 
         public int NewPetId() { return Id * 100 + m_nextPet++; }
         /// <summary>The fighting pet's id, 0 when none fights.</summary>
@@ -72,6 +77,7 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigPetRunesCostVO> RuneCosts = Platform.Read<ConfigPetRunesCostVO>("ConfigPetRunesCost", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigPetReplacementVO> Exchanges = Platform.Read<ConfigPetReplacementVO>("ConfigPetReplacement", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigPetDevouringVO> Devouring = Platform.Read<ConfigPetDevouringVO>("ConfigPetDevouring", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigPetChangeVO> Changes = Platform.Read<ConfigPetChangeVO>("ConfigPetChange", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
         public static readonly Dictionary<int, ConfigLanguageVO> Names = Platform.Read<ConfigLanguageVO>("ConfigLanguage", (vo, br) => vo.readFromBytes(br), vo => vo.id);
     }
 
@@ -89,6 +95,7 @@ namespace GameServer
             if (r == null || r.Pets.Count >= r.PetBagSize || !PetTables.Bases.TryGetValue(configId, out var vo)) return null;
             var pet = new RolePet { Id = r.NewPetId(), ConfigId = configId, Level = level, Name = LangName(vo.name) };
             foreach (var kv in s_initial) pet.Initial[kv.Key] = kv.Value;
+            foreach (int k in Elements) pet.Elements[k] = vo.attribute.FirstOrDefault(a => a.Count > 1 && a[0] == k)?[1] ?? 0;
             foreach (var s in vo.skill.Where(s => s.Count > 0 && PetTables.Talents.ContainsKey(s[0])))
                 pet.Talents.Add(new PBPetTalentSkill { SkillId = s[0], Level = 1, Quality = 1, Exp = 0, PetBornSkill = true, GridId = 0 });
             Recount(pet);
@@ -98,6 +105,8 @@ namespace GameServer
             SendPets(pet);
             return pet;
         }
+
+        static readonly int[] Elements = { ConfigDefinitionVO.earth, ConfigDefinitionVO.water, ConfigDefinitionVO.fire, ConfigDefinitionVO.wind };
 
         /// <summary>A new pet's base values, and what each level adds to them.</summary>
         static readonly Dictionary<int, int> s_initial = new Dictionary<int, int>
@@ -139,8 +148,7 @@ namespace GameServer
             };
             for (int i = 0; i < attrs.GetLength(0); i++) pb.Attributes.Add(new KeyValueMap { AttrKey = attrs[i, 0], AttrValue = attrs[i, 1] });
             // The four elements of its kind (ConfigEnemyBase), which the battle's pet panel sums.
-            foreach (int k in new[] { ConfigDefinitionVO.earth, ConfigDefinitionVO.water, ConfigDefinitionVO.fire, ConfigDefinitionVO.wind })
-                pb.Attributes.Add(new KeyValueMap { AttrKey = k, AttrValue = EnemyBase(p.ConfigId)?.attribute.FirstOrDefault(a => a.Count > 1 && a[0] == k)?[1] ?? 0 });
+            foreach (var kv in p.Elements) pb.Attributes.Add(new KeyValueMap { AttrKey = kv.Key, AttrValue = kv.Value });
             foreach (var kv in p.Initial) pb.BaseAttrs.Add(new KeyValueMap { AttrKey = kv.Key, AttrValue = kv.Value });
             pb.Skills.AddRange(p.Skills);
             foreach (var kv in p.FightAtts)
@@ -213,6 +221,19 @@ namespace GameServer
                 });
             }
             m_send(402, msg);
+        }
+
+        void SendDispatch()
+        {
+            Role r = m_role;
+            var ack = new AckPetDispatchUi { UnlockNum = ConfigAllControlVO.PetDispatchVIPSeatFront.GetLength(0), Status = r.DispatchSince == 0 ? 0 : 1,
+                Second = r.DispatchSince == 0 ? 0 : (int)Math.Min(ConfigAllControlVO.PetDispatchEar * 3600, Accounts.NowSeconds() - r.DispatchSince) };
+            for (int pos = 1; pos <= ack.UnlockNum; pos++)
+            {
+                RolePet p = r.DispatchSeats.TryGetValue(pos, out int id) ? PetOf(id) : null;
+                ack.DispatchInfos.Add(new PBPetPetDispatchInfo { Pos = pos, PetId = p?.Id ?? 0, ConfigId = p?.ConfigId ?? 0 });
+            }
+            m_send(1054, ack);
         }
 
         RolePet PetOf(int id)
@@ -685,6 +706,59 @@ namespace GameServer
                 gone.PetIds.Add(pet.Id);
                 m_send(1002, gone);
                 foreach (var r in row.reward.Where(r => r.Count > 1)) ChangeItem(r[0], r[1]);
+            });
+
+            // Attribute change (ConfigPetChange, the pet's kind): the element points keep their sum, only the prime and deputy
+            // element move, the deputy at most alteration above what it held; each point the prime moves costs one itemAmount item.
+            On<ReqPetAttrChange>(1030, req =>
+            {
+                RolePet pet = PetOf(req.PetId);
+                var row = pet == null ? null : PetTables.Changes.GetValueOrDefault(pet.ConfigId);
+                var want = new Dictionary<int, int> { { ConfigDefinitionVO.earth, req.Earth }, { ConfigDefinitionVO.water, req.Water }, { ConfigDefinitionVO.fire, req.Fire }, { ConfigDefinitionVO.wind, req.Wind } };
+                if (row == null || row.isUse != 1 || want.Values.Any(v => v < 0) || want.Values.Sum() != pet.Elements.Values.Sum()
+                    || want.Any(kv => kv.Key != row.PrimeAttribute && kv.Key != row.DeputyProperties && kv.Value != pet.Elements[kv.Key])
+                    || want[row.DeputyProperties] > pet.Elements[row.DeputyProperties] + row.alteration) { Tip(TipNoSuch); return; }
+                int cost = Math.Abs(want[row.PrimeAttribute] - pet.Elements[row.PrimeAttribute]);
+                if (cost > 0 && !ChangeItem(row.itemAmount, -cost)) { Tip(TipLacking); return; }
+                pet.Elements = want;
+                SendPets(pet);
+            });
+
+            // The pet dispatch (ActivityType.PetDispatch, the activity 25 that its view reads): op 1 with a seat puts a resting pet
+            // there, op 0 takes it out; op 1 without one sends the seated pets out. The reward: each pet's PetDispatchQualityEar
+            // row a whole hour, up to PetDispatchEar hours, in the PetDispatchReward item.
+            m_onEnter.Add(() =>
+            {
+                long start = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+                var ack = new AckActivityInfo();
+                ack.Infos.Add(new PBActivityInfo { ConfigId = 25, ActivityType = 21, StartTime = start, EndTime = start + 7 * 86400000L });
+                m_send(3501, ack);
+            });
+            On<ReqPetDispatchUi>(1053, req => SendDispatch());
+            On<ReqPetDispatch>(1055, req =>
+            {
+                Role r = m_role;
+                RolePet pet = PetOf(req.PetId);
+                int seats = ConfigAllControlVO.PetDispatchVIPSeatFront.GetLength(0);
+                bool ok = r.DispatchSince == 0;
+                if (ok && req.Pos == 0) ok = r.DispatchSeats.Count > 0;
+                else if (ok && req.Op == 1) ok = pet != null && pet.Status == 0 && req.Pos <= seats && !r.DispatchSeats.ContainsValue(pet.Id);
+                else if (ok) ok = r.DispatchSeats.TryGetValue(req.Pos, out int there) && there == req.PetId;
+                if (!ok) { Tip(TipLacking); return; }
+                if (req.Pos == 0) r.DispatchSince = Accounts.NowSeconds();
+                else if (req.Op == 1) r.DispatchSeats[req.Pos] = pet.Id;
+                else r.DispatchSeats.Remove(req.Pos);
+                SendDispatch();
+            });
+            On<ReqPetDispatchReward>(1056, req =>
+            {
+                Role r = m_role;
+                int hours = r.DispatchSince == 0 ? 0 : (int)Math.Min(ConfigAllControlVO.PetDispatchEar, (Accounts.NowSeconds() - r.DispatchSince) / 3600);
+                if (hours == 0) { Tip(TipNotReached); return; }
+                int each = r.DispatchSeats.Values.Select(PetOf).Sum(p => ConfigAllControlVO.PetDispatchQualityEar.GetValueOrDefault(EnemyBase(p?.ConfigId ?? 0)?.petQuality ?? 0));
+                ChangeItem(ConfigAllControlVO.PetDispatchReward[0, 0], (long)each * hours);
+                r.DispatchSince = 0;
+                SendDispatch();
             });
 
             On<ReqPartner>(401, req => SendPartners());

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Xunit;
 
@@ -72,24 +73,36 @@ namespace Game.Tests
         [Fact]
         public void MeltPaysItsStoneSavesTheRollAndIsRefusedWithoutOne()
         {
-            using var server = ServerProcess.Start();
-            const string confirm = "click PopUp/#0/sureButton\nwait 1\n";
-            string output = MainCity.Run(MainCity.Enter("melt_test", "Melter") +
-                // One melt stone, through the GM chat command of the role's stand-in.
-                "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 401031,1\nclick btn_send\nwait 2\nclick btn_back\n" +
-                "click sysPetButton\nwait 2\nclick outBoundBtn\nwait 1\nclick melTedBtn\nwait 2\nclick reheatButton\nwait 2\n" +
-                "click saveButton\nwait 1\n" + confirm + confirm + confirm + "click reheatButton\nwait 1\ntree HUD\n" +
-                "click petReheatNewView/closeButton\nclick petAtlasButton\nwait 2\ntree petList/#1/name\n");
-            MainCity.NoError(output);
-            Assert.Contains("OpenWinClass:PetReheatNewWindow", output);
-            // The stone is spent (the bag changes), the roll saved into the pet; the second melt lacks its stone.
-            string log = server.Log.Replace("\r", "");
-            Assert.Matches(@"-> 1005\ntcp: <- 30[01] Ack\w+Bag\w*\ntcp: <- 1006", log);
-            Assert.Matches(@"-> 1005\ntcp: <- 1001 AckUpdatePet\ntcp: <- 1006", log);
-            Assert.Contains("\"Not enough materials\"", output);
-            Assert.Equal(3, log.Split('\n').Count(l => l.Contains("-> 1005")));  // open, melt, save
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("melt_test", "Melter") + "click sysPetButton\nwait 2\nclick outBoundBtn\n");
+            Assert.True(host.WaitFor("OpenWinClass:PetNewWindow"), host.Output);
+            object s = server.Session("Melter");
+            object pet = ((System.Collections.IList)LocalServer.Field(s, "Pets"))[0];
+            Func<string, object> get = name => pet.GetType().GetField(name).GetValue(pet);
+            Assert.True(LocalServer.Until(() => (int)get("Status") == 0), host.Output);
+            // A weak pet (half a new pet's base values): any roll is better, so saving it asks no confirmation.
+            var initial = (System.Collections.IDictionary)get("Initial");
+            foreach (object key in initial.Keys.Cast<object>().ToList()) initial[key] = (int)initial[key] / 2;
+            LocalServer.Call(s, "SendPets", new object[] { Array.CreateInstance(pet.GetType(), 0) });
+            LocalServer.Call(s, "ChangeItem", 401031, 1L);
+            host.Send("wait 1\nclick melTedBtn\n");
+            Assert.True(host.WaitFor("OpenWinClass:PetReheatNewWindow"), host.Output);
+            // The stone is spent and the roll waits to be saved; the save puts it into the pet.
+            host.Send("wait 1\nclick reheatButton\n");
+            Assert.True(LocalServer.Until(() => get("PendingInitial") != null && LocalServer.Items(s, 401031) == 0), host.Output);
+            object roll = get("PendingInitial");
+            int quality = (int)get("PendingQuality");
+            host.Send("wait 1\nclick saveButton\n");
+            Assert.True(LocalServer.Until(() => get("Initial") == roll), host.Output);
+            Assert.Equal(quality, (int)get("MeltQuality"));
+            // Without a stone the button refuses, and nothing is rolled.
+            host.Send("wait 1\nclick reheatButton\nwait 1\ntree HUD\n");
+            Assert.True(host.WaitFor("\"Not enough materials\""), host.Output);
+            Assert.Null(get("PendingInitial"));
             // The atlas, opened from the pet screen, lists the pets of the config rows.
-            Assert.Contains("name (GTextField) \"Sprout\"", output);
+            host.Send("click petReheatNewView/closeButton\nclick petAtlasButton\nwait 2\ntree petList/#1/name\n");
+            Assert.True(host.WaitFor("name (GTextField) \"Sprout\""), host.Output);
+            MainCity.NoError(host.Finish());
         }
 
         [Fact]
@@ -229,6 +242,51 @@ namespace Game.Tests
             string output = host.Finish();
             MainCity.NoError(output);
             Assert.Contains("\"A fighting pet cannot be given\"", output);
+        }
+
+        [Fact]
+        public void PetKeeperMovesElementPointsForCrystalsAndRefusesASumBelowTen()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("element_test", "Shifter") + "wait 1\n");
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
+            object s = server.Session("Shifter");
+            object pet = ((System.Collections.IList)LocalServer.Field(s, "Pets"))[0];
+            Func<System.Collections.IDictionary> elements = () => (System.Collections.IDictionary)pet.GetType().GetField("Elements").GetValue(pet);
+            LocalServer.Call(s, "ChangeItem", 401049, 5L);
+            // Ripple: earth 3, water 7 (its kind's row); earth down to 1 leaves 9 points, refused by the window; water up to 9, sent.
+            host.Send("tapnpc 200110\nwait 2\nclick list_btns/#1\nwait 2\nclick btn_earth_l\nclick btn_earth_l\nclick sureBtn\nwait 1\ntree HUD\n" +
+                      "click btn_water_r\nclick btn_water_r\nclick sureBtn\n");
+            Assert.True(host.WaitFor("\"The elements must hold 10 points\""), host.Output);
+            Assert.True(LocalServer.Until(() => (int)elements()[6] == 9), host.Output);
+            Assert.Equal(1, (int)elements()[5]);
+            Assert.Equal(3L, LocalServer.Items(s, 401049));  // water moved 2: two crystals
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
+        public void ARestingPetIsDispatchedAndEarnsTokensByTheHour()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("dispatch_test", "Sender") + "click sysPetButton\nwait 2\nclick outBoundBtn\nwait 1\nclick Bg/closeButton\n");
+            Assert.True(host.WaitFor("OpenWinClass:PetNewWindow"), host.Output);
+            object s = server.Session("Sender");
+            object pet = ((System.Collections.IList)LocalServer.Field(s, "Pets"))[0];
+            var seats = (System.Collections.IDictionary)LocalServer.Field(s, "DispatchSeats");
+            Assert.True(LocalServer.Until(() => (int)pet.GetType().GetField("Status").GetValue(pet) == 0), host.Output);
+            // The limited activities' dispatch tab: seat 1, the resting Ripple, confirm; then the pets sent out, and a claim at once is early.
+            host.Send("wait 1\nclick list_activityBtns/timerActivity\nwait 3\nclick tagButton/petDisPatch\nwait 2\nclick petListCom/petList/#0\nwait 2\n" +
+                      "click Middle/#5/petList/#0\nclick confirmBtn\n");
+            Assert.True(LocalServer.Until(() => seats.Count == 1), host.Output);
+            host.Send("wait 1\nclick petDispatchBtn\nwait 1\nclick getRewardBtn\nwait 1\ntree HUD\n");
+            Assert.True(host.WaitFor("\"Not reached yet\""), host.Output);
+            Assert.NotEqual(0L, (long)LocalServer.Field(s, "DispatchSince"));
+            // Three hours out: Ripple's quality row (1) a whole hour.
+            LocalServer.Set(s, "DispatchSince", DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 3 * 3600 - 10);
+            host.Send("click getRewardBtn\nwait 1\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 401018) == 3), host.Output);
+            Assert.Equal(0L, (long)LocalServer.Field(s, "DispatchSince"));
+            MainCity.NoError(host.Finish());
         }
 
         [Fact]
