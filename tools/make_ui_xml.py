@@ -157,6 +157,12 @@ ORDER_ITEM = {('UI_TeamListWindow', 'list_btn_teams'): 'UI_littleTagButton_02', 
 SELECT[('UI_LimitActivityWindow', 'tagButton')] = 'tagCon'
 SELECT[('UI_LuckLotteryWindow', 'tagList')] = 'tagListCon'
 PAGES[('UI_LimitActivityWindow', 'tagCon')] = 36
+# the gold cup's seven tabs (tagCon) and four formats (pvpType), shown and clicked by index
+G = 'UI_GlodCupWindow'
+ITEMS.update({(G, 'tagList'): 'GButton', (G, 'pvpTypeList'): 'GButton'})
+FILLED.update({(G, 'tagList'): 7, (G, 'pvpTypeList'): 4})
+SELECT.update({(G, 'tagList'): 'tagCon', (G, 'pvpTypeList'): 'pvpType'})
+PAGES.update({(G, 'tagCon'): 7, (G, 'pvpType'): 4})
 LABELS.update({('UI_VipLevelView', 'vip%d' % i): {'icon': ('loader', None), 'title': ('text', None)} for i in range(1, 11)})
 LABELS.update({('UI_SevenDayDigView', m): LABELS[('UI_partnerPosComp', 'partnerModel')] for m in ('modle1', 'modle2')})  # AddAnimator's holders
 LABELS[('UI_FirstRechargeView', 'cnt_model')] = LABELS[('UI_partnerPosComp', 'partnerModel')]

@@ -33,6 +33,10 @@ namespace GameServer
         /// <summary>The brave land: the day that BraveTries counts and the tries used.</summary>
         public DateTime BraveDay;
         public int BraveTries;
+        /// <summary>The gold cup: signed up (agreed), the format voted for (0 none), points, wins, and its reports.</summary>
+        public bool GoldSignedUp;
+        public int GoldVote, GoldPoint, GoldWins;
+        public readonly List<PBGoldCupReport> GoldReports = new List<PBGoldCupReport>();
     }
 
     /// <summary>The config rows that the events read (assets/data).</summary>
@@ -72,8 +76,73 @@ namespace GameServer
         /// <summary>The points of a brawl win, a quarterly win, a loss (both); the rivals that the matching shows, and the seconds before the fight.</summary>
         const int BrawlWinPoint = 10, QuarterWinPoint = 10, BrawlLosePoint = 2, BrawlShown = 3, BrawlCountDown = 3;
 
+        /// <summary>The gold cup's activity (ActivityType.GoldBattle) and its stage shown on the main city's button (Extend3 1: signing up); the seconds to agree.</summary>
+        const int GoldBattleType = 18, GoldAgreeSeconds = 30;
+        /// <summary>The gold cup's votes for its four formats (1v1, 2v2, 5v5, 3v3), kept for the whole server.</summary>
+        static readonly int[] s_goldVotes = new int[4];
+
         partial void RegisterEvents()
         {
+            // The gold cup runs this week (server clock): its button on the main city.
+            m_onEnter.Add(() =>
+            {
+                long start = new DateTimeOffset(Today()).ToUnixTimeMilliseconds();
+                var act = new AckActivityInfo();
+                act.Infos.Add(new PBActivityInfo { ConfigId = GoldBattleType, ActivityType = GoldBattleType, StartTime = start, EndTime = start + 7 * 86400000L, Extend3 = "1" });
+                m_send(3501, act);
+            });
+            On<ReqGoldCupVoteInfo>(6401, req => SendGoldVotes());
+            // A vote (6403): one a role, for a format 1..4.
+            On<ReqGoldCupVote>(6403, req =>
+            {
+                if (m_role.GoldVote != 0 || req.VoteIndex < 1 || req.VoteIndex > 4) { Tip(TipClaimed); return; }
+                m_role.GoldVote = req.VoteIndex;
+                lock (s_goldVotes) s_goldVotes[req.VoteIndex - 1]++;
+                SendGoldVotes();
+            });
+            On<ReqGoldCupPlayerReport>(4080, req => SendGoldReport());
+            // Signing up (4092, VoteType 1 withdraws): the role is asked to agree within GoldAgreeSeconds.
+            On<ReqGoldCupSignUp>(4092, req =>
+            {
+                if (req.VoteType == 1) { m_role.GoldSignedUp = false; SendGoldReport(); return; }
+                if (m_role.GoldSignedUp) { Tip(TipClaimed); return; }
+                SendGoldAgree(0, req.VoteType);
+            });
+            On<ReqGoldCupSignUpAgree>(4094, req =>
+            {
+                m_role.GoldSignedUp = req.State == 1;
+                SendGoldAgree(req.State == 1 ? 1 : 2, req.VoteType);
+                SendGoldReport();
+            });
+            // Entering (4086): only signed up; matched against a made-up player, a win scores as in the quarterly cup.
+            On<ReqGoldCupEnter>(4086, req =>
+            {
+                if (!m_role.GoldSignedUp) { Tip(TipNotOpen); return; }
+                SendGoldPoints();
+                string rival = Match(4089, () => new AckGoldCupMatchInfo(), (m, st, sec) => { m.Status = st; m.Second = sec; return m.Opponents; });
+                EventFight(new[] { ArenaRivalEnemy }, won =>
+                {
+                    int got = won ? QuarterWinPoint : BrawlLosePoint;
+                    m_role.GoldPoint += got;
+                    if (won) m_role.GoldWins++;
+                    m_role.GoldReports.Insert(0, new PBGoldCupReport { Enemy = rival, IsWin = won, Time = Accounts.NowSeconds() * 1000, Point = got });
+                    m_send(4088, new AckGoldCupBattleResult { Win = won, PointReward = got, Point = m_role.GoldPoint });
+                    SendGoldPoints();
+                    SendGoldReport();
+                });
+            });
+            // The bracket (4082): the signed-up roles by points, then made-up players, to 32.
+            On<ReqGoldCupTop>(4082, req =>
+            {
+                var ack = new AckGoldCupTop();
+                var names = Accounts.Roles.Values.Where(r => r.GoldSignedUp).OrderByDescending(r => r.GoldPoint)
+                    .Select(r => new PBSimplePlayerInfo { RoleId = r.Id, RoleName = r.Name, Level = r.Level, ServerName = Accounts.ServerName })
+                    .Concat(s_names.Select(n => new PBSimplePlayerInfo { RoleName = n, ServerName = Accounts.ServerName })).Take(32).ToList();
+                for (int i = 0; i < names.Count; i++) ack.TopThirtyTwo.Add(new PBGoldCupTop { Index = i + 1, Player = names[i] });
+                m_send(4083, ack);
+            });
+            // No cup has ended on the stand-in: no champions yet.
+            On<ReqGoldCupChampion>(4084, req => m_send(4085, new AckGoldCupChampion()));
             On<ReqWorldBossPanel>(7101, req => { EventSettle(); SendBossPanel(); });
             // The field monsters of a boss's map group: the stand-in keeps none alive (the detail shows ConfigWorldMonsterLock's).
             On<ReqWorldBossMonsterInfo>(7202, req => m_send(7203, new AckWorldBossMonsterInfo()));
@@ -316,6 +385,38 @@ namespace GameServer
             set(found, 2, BrawlCountDown).Add(rival);
             m_send(type, found);
             return rival.RoleName;
+        }
+
+        void SendGoldVotes()
+        {
+            var ack = new AckGoldCupVoteInfo { VoteIndex = m_role.GoldVote };
+            lock (s_goldVotes) ack.Votes.AddRange(s_goldVotes);
+            m_send(6402, ack);
+        }
+
+        /// <summary>The role's cup: signing up (fight type 1) until it has agreed, then its fights (2, open).</summary>
+        void SendGoldReport()
+        {
+            var ack = new AckGoldCupPlayerReport
+            {
+                Point = m_role.GoldPoint, SignUp = m_role.GoldSignedUp, FightType = m_role.GoldSignedUp ? 2 : 1, Status = 1, FightStatus = 1, Session = 1, PvpType = 1,
+            };
+            ack.Infos.AddRange(m_role.GoldReports);
+            ack.MemberInfos.Add(new PBSimplePlayerInfo { RoleId = m_role.Id, RoleName = m_role.Name, Level = m_role.Level });
+            m_send(4081, ack);
+        }
+
+        /// <summary>The agreement asked of the role (state 0 asked, 1 agreed, 2 refused).</summary>
+        void SendGoldAgree(int state, int voteType)
+        {
+            var ack = new AckGoldCupSignUpAgree { Second = GoldAgreeSeconds, PvpType = 1, VoteType = voteType };
+            ack.Infos.Add(new PBGoldCupSignUpAgreeInfo { State = state, Player = new PBSimplePlayerInfo { RoleId = m_role.Id, RoleName = m_role.Name, Level = m_role.Level } });
+            m_send(4093, ack);
+        }
+
+        void SendGoldPoints()
+        {
+            m_send(4087, new AckGoldCupPointInfo { Point = m_role.GoldPoint, AddupWin = m_role.GoldWins });
         }
 
         void SendQuarterPoints()
