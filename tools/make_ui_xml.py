@@ -163,6 +163,12 @@ ITEMS.update({(G, 'tagList'): 'GButton', (G, 'pvpTypeList'): 'GButton'})
 FILLED.update({(G, 'tagList'): 7, (G, 'pvpTypeList'): 4})
 SELECT.update({(G, 'tagList'): 'tagCon', (G, 'pvpTypeList'): 'pvpType'})
 PAGES.update({(G, 'tagCon'): 7, (G, 'pvpType'): 4})
+# its views' lists, drawn by GlodCupWindow's renderers through its view fields
+ITEMS.update({('UI_GlodCupApplyView', 'warCommuniqueList'): 'UI_warCommuniqueItem', ('UI_GlodCupRankingView', 'IntegralList'): 'UI_theBraveCopyRankingItem',
+              ('UI_GlodCupRankingView', 'thirtyTwoList'): 'UI_glodCupthirtyTwoButton'})
+ITEMS.update({('UI_GlodCupRankingView', l): 'UI_scheduleItem' for l in ('sixteenList', 'eightList', 'semiFinalsList', 'finalList', 'threeAndFourList')})
+ITEMS.update({('UI_GlodCupGameHistoryChampionView', l): i for l, i in [('champoinItemList', 'UI_champoinItem'), ('champoinItemTwoList', 'UI_champoinTwoItem'),
+              ('champoinItemFiveList', 'UI_champoinThreeItem'), ('champoinItemThreeList', 'UI_champoinFourItem')]})
 LABELS.update({('UI_VipLevelView', 'vip%d' % i): {'icon': ('loader', None), 'title': ('text', None)} for i in range(1, 11)})
 LABELS.update({('UI_SevenDayDigView', m): LABELS[('UI_partnerPosComp', 'partnerModel')] for m in ('modle1', 'modle2')})  # AddAnimator's holders
 LABELS[('UI_FirstRechargeView', 'cnt_model')] = LABELS[('UI_partnerPosComp', 'partnerModel')]
