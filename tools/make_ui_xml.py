@@ -163,6 +163,9 @@ ITEMS.update({(G, 'tagList'): 'GButton', (G, 'pvpTypeList'): 'GButton'})
 FILLED.update({(G, 'tagList'): 7, (G, 'pvpTypeList'): 4})
 SELECT.update({(G, 'tagList'): 'tagCon', (G, 'pvpTypeList'): 'pvpType'})
 PAGES.update({(G, 'tagCon'): 7, (G, 'pvpType'): 4})
+# the chief fight's own points, one row a source, read by name (ChiefFightMainInfoWindow.UpdateMyPoint)
+ORDER[('UI_ChiefFightMyPointRecordCom', 'list')] = ['occ', 'battle', 'npcBattle', 'res', 'doa']
+ORDER_ITEM[('UI_ChiefFightMyPointRecordCom', 'list')] = 'UI_ChiefFightMyPointRecordItem'
 # its views' lists, drawn by GlodCupWindow's renderers through its view fields
 ITEMS.update({('UI_GlodCupApplyView', 'warCommuniqueList'): 'UI_warCommuniqueItem', ('UI_GlodCupRankingView', 'IntegralList'): 'UI_theBraveCopyRankingItem',
               ('UI_GlodCupRankingView', 'thirtyTwoList'): 'UI_glodCupthirtyTwoButton'})

@@ -30,6 +30,8 @@ namespace GameServer
         public readonly List<PBQuarterReport> QuarterReports = new List<PBQuarterReport>();
         /// <summary>The chief fight: the role's points, and where it stood before it entered the tribes' map.</summary>
         public int ChiefPoint, ChiefBackMap, ChiefBackX, ChiefBackY;
+        /// <summary>The chief fight's donations: diamonds given and the points that they gave.</summary>
+        public int ChiefDonated, ChiefDonatePoint;
         /// <summary>The brave land: the day that BraveTries counts and the tries used.</summary>
         public DateTime BraveDay;
         public int BraveTries;
@@ -209,7 +211,7 @@ namespace GameServer
                     SendQuarterPoints();
                 });
             });
-            // The chief fight: its page (the role's points and all roles' points; no fight of the stand-in gives points yet), entering and leaving the tribes' map (ConfigTribeAlltypeVO.TheMapID).
+            // The chief fight: its page (the role's points and all roles' points; donations give points, no fight of the stand-in does yet), entering and leaving the tribes' map (ConfigTribeAlltypeVO.TheMapID).
             On<ReqTribeMainUi>(4034, req => m_send(4035, new AckTribeMainUi
             {
                 MyPoint = m_role.ChiefPoint, ChiefPoint = Accounts.Roles.Values.Sum(r => r.ChiefPoint), Status = 1, Session = 1,
@@ -220,21 +222,28 @@ namespace GameServer
                 if (m_role.MapId == ConfigTribeAlltypeVO.TheMapID) return;
                 (m_role.ChiefBackMap, m_role.ChiefBackX, m_role.ChiefBackY) = (m_role.MapId, m_role.X, m_role.Y);
                 DailyDone(DailyChief);
+                // The role's tribe (two, by its id) and its place in it (a member), taking part.
+                m_send(4002, new AckChiefMyInfo { ChiefId = 1 + m_role.Id % 2, Job = 1, Point = m_role.ChiefPoint, Status = 1 });
                 EnterScene(ConfigTribeAlltypeVO.TheMapID, ChiefEntry, ChiefEntry);
             });
             On<ReqTribeExit>(4042, req =>
             {
                 if (m_role.MapId == ConfigTribeAlltypeVO.TheMapID) EnterScene(m_role.ChiefBackMap, m_role.ChiefBackX, m_role.ChiefBackY);
             });
-            On<ReqTribeBuffInfo>(4037, req => m_send(4038, new AckTribeBuffInfo()));
-            On<ReqTribePlayerPointRank>(4049, req =>
+            On<ReqTribeBuffInfo>(4037, req => SendChiefBuff());
+            // A donation (4040): diamonds the role has become the tribes' material, each donation gives DonationPersonal points.
+            On<ReqTribeDonate>(4040, req =>
             {
-                var ranks = ChiefRanks();
-                var ack = new AckTribePlayerPointRank { Point = m_role.ChiefPoint, Rank = ranks.IndexOf(m_role) + 1 };
-                for (int i = 0; i < ranks.Count; i++) ack.Infos.Add(new PBTribeRankInfo { Rank = i + 1, Point = ranks[i].ChiefPoint, PlayerInfo = new PBSimplePlayerInfo { RoleId = ranks[i].Id, RoleName = ranks[i].Name } });
-                m_send(4048, ack);
+                if (m_role.MapId != ConfigTribeAlltypeVO.TheMapID || req.Num <= 0 || !ChangeAttr(ConfigDefinitionVO.diamond, -req.Num)) { Tip(TipNotReached); return; }
+                m_role.ChiefDonated += req.Num;
+                m_role.ChiefDonatePoint += ConfigTribeAlltypeVO.DonationPersonal;
+                m_role.ChiefPoint += ConfigTribeAlltypeVO.DonationPersonal;
+                SendChiefBuff();
+                SendChiefRecord();
+                SendChiefRank();
             });
-            On<ReqTribePlayerRecord>(4053, req => m_send(4052, new AckTribePlayerRecord()));
+            On<ReqTribePlayerPointRank>(4049, req => SendChiefRank());
+            On<ReqTribePlayerRecord>(4053, req => SendChiefRecord());
             On<ReqBraveRealmPage>(3230, req => SendBravePage());
             // A brave land stage's fight (3232): from level BraveRealmLevelopen, a try left today; its enemies drawn by weight, its rewards by chance on a win.
             On<ReqBraveRealmBattle>(3232, req =>
@@ -422,6 +431,26 @@ namespace GameServer
         void SendQuarterPoints()
         {
             m_send(3608, new AckQuarterPointInfo { Point = m_role.QuarterPoint, ContinueWin = m_role.QuarterStreak, AddupWin = m_role.QuarterWins, MaxContinueWin = m_role.QuarterBestStreak });
+        }
+
+        /// <summary>The tribes' material: all roles' donations.</summary>
+        void SendChiefBuff()
+        {
+            int material = Accounts.Roles.Values.Sum(r => r.ChiefDonated);
+            m_send(4038, new AckTribeBuffInfo { Material = material, DonateDiamond = material, MyDonateDiamond = m_role.ChiefDonated });
+        }
+
+        void SendChiefRecord()
+        {
+            m_send(4052, new AckTribePlayerRecord { Donate = m_role.ChiefDonated, DonateGetPoint = m_role.ChiefDonatePoint });
+        }
+
+        void SendChiefRank()
+        {
+            var ranks = ChiefRanks();
+            var ack = new AckTribePlayerPointRank { Point = m_role.ChiefPoint, Rank = ranks.IndexOf(m_role) + 1 };
+            for (int i = 0; i < ranks.Count; i++) ack.Infos.Add(new PBTribeRankInfo { Rank = i + 1, Point = ranks[i].ChiefPoint, PlayerInfo = new PBSimplePlayerInfo { RoleId = ranks[i].Id, RoleName = ranks[i].Name } });
+            m_send(4048, ack);
         }
 
         /// <summary>The roles by their chief fight points.</summary>

@@ -121,8 +121,12 @@ namespace Game.Tests
         public void ChiefFightTakesTheRoleToTheTribesMapAndBack()
         {
             using var server = ServerProcess.Start();
-            string output = MainCity.Run(MainCity.Enter("chief_test", "Chieftain") + "click list_leftBtns/#0\nwait 2\n" +
-                "click activitiesList/#5/particiButton\nwait 2\ntree chiefMainView\nclick joinBtn\nwait 4\ntree mapName\n" +
+            // The GM window's "add money" (ConfigGM row 2) gives 100 diamonds (400001) for the donation.
+            string output = MainCity.Run(MainCity.Enter("chief_test", "Chieftain") +
+                "click GmBtn\nwait 1\nclick GmBtnList/#1\ntype paramList/#0/ParamInput 400001\ntype paramList/#1/ParamInput 100\nclick SendBtn\nwait 1\nclick GmBtn\nwait 1\n" +
+                "click list_leftBtns/#0\nwait 2\nclick activitiesList/#5/particiButton\nwait 2\ntree chiefMainView\nclick joinBtn\nwait 4\ntree mapName\n" +
+                "click buyBuffButton\nwait 2\nclick donationBtn\nwait 2\ntype inputCount 30\nclick confirmBtn\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n" +
+                "tree shareCount\nclick btn_back\nwait 1\ntree myPointCom/list/doa\n" +
                 "click OutActivityButton\nwait 1\nclick PopUp/#0/sureButton\nwait 4\ntree mapName\n");
             MainCity.NoError(output);
             Assert.Contains("mypointText (GTextField) \"0\"", output);
@@ -130,6 +134,9 @@ namespace Game.Tests
             Assert.Contains("mapName (GTextField) \"Tribe Battlefield\"", output);
             Assert.Contains("OpenWinClass:ChiefFightMainInfoWindow", output);
             Assert.True(server.Saw("<- 4048 AckTribePlayerPointRank"), server.Log);
+            // In the map, a donation of 30 diamonds becomes the tribes' material and gives the role its points.
+            Assert.Contains("shareCount (GTextField) \"30\"", output);
+            Assert.Matches("desTitle \\(GTextField\\) \"A donation: 100 points\"\\s+num \\(GTextField\\) \"100\"", output);
             Assert.True(output.IndexOf("mapName (GTextField) \"River Town\"") > output.IndexOf("Tribe Battlefield"), output);
         }
 
@@ -155,7 +162,7 @@ namespace Game.Tests
             using var server = ServerProcess.Start();
             // The gold cup's button (the week's GoldBattle activity) in the main city's activity list.
             string output = MainCity.Run(MainCity.Enter("gold_test", "Goldie") + "click btn_swicth2\nwait 1\ntree list_activityBtns/#0\n" +
-                "click list_activityBtns/#0\nwait 2\nclick GlodCupApplyView/applyButton\nwait 1\nclick agreeVote\nwait 1\n" +
+                "click list_activityBtns/#0\nwait 2\nclick GlodCupApplyView/applyButton\nwait 1\nclick agreeVote\nwait 1\ntree GlodCupApplyView/applyMemberText\n" +
                 "click GlodCupApplyView/applyButton\nwait 2\nclick unit20\nwait 1\nclick BtnS3List2/AutoBtn\nwait 10\n");
             MainCity.NoError(output);
             Assert.Contains("timeText (GTextField) \"Signing up\"", output);
