@@ -77,6 +77,8 @@ namespace GameServer
         const int ChiefEntry = 20;
         /// <summary>The points of a brawl win, a quarterly win, a loss (both); the rivals that the matching shows, and the seconds before the fight.</summary>
         const int BrawlWinPoint = 10, QuarterWinPoint = 10, BrawlLosePoint = 2, BrawlShown = 3, BrawlCountDown = 3;
+        /// <summary>The quarterly wins that move the role on to the next stage.</summary>
+        const int QuarterStageWins = 3;
 
         /// <summary>The gold cup's activity (ActivityType.GoldBattle) and its stage shown on the main city's button (Extend3 1: signing up); the seconds to agree.</summary>
         const int GoldBattleType = 18, GoldAgreeSeconds = 30;
@@ -188,10 +190,10 @@ namespace GameServer
             });
             // Leaving ends the role's brawl: its wins and points.
             On<ReqBrawlPKLeave>(4161, req => m_send(4164, new AckBrawlPKEnd { WinCount = m_role.BrawlWins, Point = m_role.BrawlPoint }));
-            // The quarterly event (its first stage, open): the role's record; entering matches it against a made-up player, a win scores more in a row.
+            // The quarterly event: the role's record and stage (QuarterStage); entering matches it against a made-up player, a win scores more in a row.
             On<ReqQuarterPlayerReport>(3607, req =>
             {
-                var ack = new AckQuarterPlayerReport { Point = m_role.QuarterPoint, Status = 1, FightType = 1, FightStatus = 1 };
+                var ack = new AckQuarterPlayerReport { Point = m_role.QuarterPoint, Status = 1, FightType = QuarterStage(m_role), FightStatus = 1 };
                 ack.Infos.AddRange(m_role.QuarterReports);
                 m_send(3601, ack);
             });
@@ -211,6 +213,21 @@ namespace GameServer
                     SendQuarterPoints();
                 });
             });
+            // The bracket of the later stages (3602): the roles and made-up players by points, the top eight, then those still in at the role's stage.
+            On<ReqQuarterTopEight>(3602, req =>
+            {
+                var all = Accounts.Roles.Values.Select(r => (new PBSimplePlayerInfo { RoleId = r.Id, RoleName = r.Name, Level = r.Level, ServerName = Accounts.ServerName }, r.QuarterPoint))
+                    .Concat(s_names.Select((n, i) => (new PBSimplePlayerInfo { RoleName = n, ServerName = Accounts.ServerName }, 60 - i * 10)))
+                    .OrderByDescending(p => p.Item2).Select(p => p.Item1).ToList();
+                int stage = QuarterStage(m_role);
+                var ack = new AckQuarterTopEight();
+                for (int i = 0; i < 8; i++) ack.TopEight.Add(new PBQuarterTop { Index = i + 1, Player = all[i], Status = stage >= 5 && i < 4 ? 1 : 0 });
+                for (int i = 0; stage >= 5 && i < 4; i++) ack.TopFour.Add(new PBQuarterTop { Index = i + 1, Player = all[i], Status = stage >= 6 && i < 2 ? 1 : 0 });
+                for (int i = 0; stage >= 6 && i < 2; i++) ack.TopTwo.Add(new PBQuarterTop { Index = i + 1, Player = all[i] });
+                m_send(3603, ack);
+            });
+            // No season has ended on the stand-in: no champions yet.
+            On<ReqQuarterChampion>(3604, req => m_send(3605, new AckQuarterChampion()));
             // The chief fight: its page (the role's points and all roles' points; donations give points, no fight of the stand-in does yet), entering and leaving the tribes' map (ConfigTribeAlltypeVO.TheMapID).
             On<ReqTribeMainUi>(4034, req => m_send(4035, new AckTribeMainUi
             {
@@ -426,6 +443,12 @@ namespace GameServer
         void SendGoldPoints()
         {
             m_send(4087, new AckGoldCupPointInfo { Point = m_role.GoldPoint, AddupWin = m_role.GoldWins });
+        }
+
+        /// <summary>The quarterly event's stage (its fight type: 1 points, 2 local ranking, 3 cross ranking, 4 top eight, 5 top four, 6 final), one on every QuarterStageWins wins.</summary>
+        static int QuarterStage(Role r)
+        {
+            return Math.Min(6, 1 + r.QuarterWins / QuarterStageWins);
         }
 
         void SendQuarterPoints()

@@ -163,7 +163,7 @@ namespace Game.Tests
             // The gold cup's button (the week's GoldBattle activity) in the main city's activity list.
             string output = MainCity.Run(MainCity.Enter("gold_test", "Goldie") + "click btn_swicth2\nwait 1\ntree list_activityBtns/#0\n" +
                 "click list_activityBtns/#0\nwait 2\nclick GlodCupApplyView/applyButton\nwait 1\nclick agreeVote\nwait 1\ntree GlodCupApplyView/applyMemberText\n" +
-                "click GlodCupApplyView/applyButton\nwait 2\nclick unit20\nwait 1\nclick BtnS3List2/AutoBtn\nwait 10\n");
+                "click GlodCupApplyView/applyButton\nwait 2\ntree Buttom\nclick unit20\nwait 1\nclick BtnS3List2/AutoBtn\nwait 10\n");
             MainCity.NoError(output);
             Assert.Contains("timeText (GTextField) \"Signing up\"", output);
             // Signing up asks the role to agree; agreed, the apply button enters: a made-up rival, the fight and its result.
