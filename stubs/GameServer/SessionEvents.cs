@@ -1,5 +1,6 @@
 // Stands in for the game's server: the dungeons' spirit tower (its tries, damage, rank and rewards), the arena (season, matching against made-up players, score)
 // and the world bosses (each woken when the one before is beaten, fought at its NPC, the first clear kept for the whole server).
+// Also the brave land, the brawl, the quarterly and gold cups (matching made-up rivals) and the chief fight's map and donations.
 using System;
 using System.Collections.Generic;
 using System.Linq;
