@@ -1,5 +1,6 @@
 // Stands in for the game's server: the dungeons' spirit tower (its tries, damage, rank and rewards), the arena (season, matching against made-up players, score)
 // and the world bosses (each woken when the one before is beaten, fought at its NPC, the first clear kept for the whole server).
+// Also the brave land, the brawl, the quarterly and gold cups (matching made-up rivals) and the chief fight's map and donations.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -30,9 +31,15 @@ namespace GameServer
         public readonly List<PBQuarterReport> QuarterReports = new List<PBQuarterReport>();
         /// <summary>The chief fight: the role's points, and where it stood before it entered the tribes' map.</summary>
         public int ChiefPoint, ChiefBackMap, ChiefBackX, ChiefBackY;
+        /// <summary>The chief fight's donations: diamonds given and the points that they gave.</summary>
+        public int ChiefDonated, ChiefDonatePoint;
         /// <summary>The brave land: the day that BraveTries counts and the tries used.</summary>
         public DateTime BraveDay;
         public int BraveTries;
+        /// <summary>The gold cup: signed up (agreed), the format voted for (0 none), points, wins, and its reports.</summary>
+        public bool GoldSignedUp;
+        public int GoldVote, GoldPoint, GoldWins;
+        public readonly List<PBGoldCupReport> GoldReports = new List<PBGoldCupReport>();
     }
 
     /// <summary>The config rows that the events read (assets/data).</summary>
@@ -71,9 +78,76 @@ namespace GameServer
         const int ChiefEntry = 20;
         /// <summary>The points of a brawl win, a quarterly win, a loss (both); the rivals that the matching shows, and the seconds before the fight.</summary>
         const int BrawlWinPoint = 10, QuarterWinPoint = 10, BrawlLosePoint = 2, BrawlShown = 3, BrawlCountDown = 3;
+        /// <summary>The quarterly wins that move the role on to the next stage.</summary>
+        const int QuarterStageWins = 3;
+
+        /// <summary>The gold cup's activity (ActivityType.GoldBattle) and its stage shown on the main city's button (Extend3 1: signing up); the seconds to agree.</summary>
+        const int GoldBattleType = 18, GoldAgreeSeconds = 30;
+        /// <summary>The gold cup's votes for its four formats (1v1, 2v2, 5v5, 3v3), kept for the whole server.</summary>
+        static readonly int[] s_goldVotes = new int[4];
 
         partial void RegisterEvents()
         {
+            // The gold cup runs this week (server clock): its button on the main city.
+            m_onEnter.Add(() =>
+            {
+                long start = new DateTimeOffset(Today()).ToUnixTimeMilliseconds();
+                var act = new AckActivityInfo();
+                act.Infos.Add(new PBActivityInfo { ConfigId = GoldBattleType, ActivityType = GoldBattleType, StartTime = start, EndTime = start + 7 * 86400000L, Extend3 = "1" });
+                m_send(3501, act);
+            });
+            On<ReqGoldCupVoteInfo>(6401, req => SendGoldVotes());
+            // A vote (6403): one a role, for a format 1..4.
+            On<ReqGoldCupVote>(6403, req =>
+            {
+                if (m_role.GoldVote != 0 || req.VoteIndex < 1 || req.VoteIndex > 4) { Tip(TipClaimed); return; }
+                m_role.GoldVote = req.VoteIndex;
+                lock (s_goldVotes) s_goldVotes[req.VoteIndex - 1]++;
+                SendGoldVotes();
+            });
+            On<ReqGoldCupPlayerReport>(4080, req => SendGoldReport());
+            // Signing up (4092, VoteType 1 withdraws): the role is asked to agree within GoldAgreeSeconds.
+            On<ReqGoldCupSignUp>(4092, req =>
+            {
+                if (req.VoteType == 1) { m_role.GoldSignedUp = false; SendGoldReport(); return; }
+                if (m_role.GoldSignedUp) { Tip(TipClaimed); return; }
+                SendGoldAgree(0, req.VoteType);
+            });
+            On<ReqGoldCupSignUpAgree>(4094, req =>
+            {
+                m_role.GoldSignedUp = req.State == 1;
+                SendGoldAgree(req.State == 1 ? 1 : 2, req.VoteType);
+                SendGoldReport();
+            });
+            // Entering (4086): only signed up; matched against a made-up player, a win scores as in the quarterly cup.
+            On<ReqGoldCupEnter>(4086, req =>
+            {
+                if (!m_role.GoldSignedUp) { Tip(TipNotOpen); return; }
+                SendGoldPoints();
+                string rival = Match(4089, () => new AckGoldCupMatchInfo(), (m, st, sec) => { m.Status = st; m.Second = sec; return m.Opponents; });
+                EventFight(new[] { ArenaRivalEnemy }, won =>
+                {
+                    int got = won ? QuarterWinPoint : BrawlLosePoint;
+                    m_role.GoldPoint += got;
+                    if (won) m_role.GoldWins++;
+                    m_role.GoldReports.Insert(0, new PBGoldCupReport { Enemy = rival, IsWin = won, Time = Accounts.NowSeconds() * 1000, Point = got });
+                    m_send(4088, new AckGoldCupBattleResult { Win = won, PointReward = got, Point = m_role.GoldPoint });
+                    SendGoldPoints();
+                    SendGoldReport();
+                });
+            });
+            // The bracket (4082): the signed-up roles by points, then made-up players, to 32.
+            On<ReqGoldCupTop>(4082, req =>
+            {
+                var ack = new AckGoldCupTop();
+                var names = Accounts.Roles.Values.Where(r => r.GoldSignedUp).OrderByDescending(r => r.GoldPoint)
+                    .Select(r => new PBSimplePlayerInfo { RoleId = r.Id, RoleName = r.Name, Level = r.Level, ServerName = Accounts.ServerName })
+                    .Concat(s_names.Select(n => new PBSimplePlayerInfo { RoleName = n, ServerName = Accounts.ServerName })).Take(32).ToList();
+                for (int i = 0; i < names.Count; i++) ack.TopThirtyTwo.Add(new PBGoldCupTop { Index = i + 1, Player = names[i] });
+                m_send(4083, ack);
+            });
+            // No cup has ended on the stand-in: no champions yet.
+            On<ReqGoldCupChampion>(4084, req => m_send(4085, new AckGoldCupChampion()));
             On<ReqWorldBossPanel>(7101, req => { EventSettle(); SendBossPanel(); });
             // The field monsters of a boss's map group: the stand-in keeps none alive (the detail shows ConfigWorldMonsterLock's).
             On<ReqWorldBossMonsterInfo>(7202, req => m_send(7203, new AckWorldBossMonsterInfo()));
@@ -117,10 +191,10 @@ namespace GameServer
             });
             // Leaving ends the role's brawl: its wins and points.
             On<ReqBrawlPKLeave>(4161, req => m_send(4164, new AckBrawlPKEnd { WinCount = m_role.BrawlWins, Point = m_role.BrawlPoint }));
-            // The quarterly event (its first stage, open): the role's record; entering matches it against a made-up player, a win scores more in a row.
+            // The quarterly event: the role's record and stage (QuarterStage); entering matches it against a made-up player, a win scores more in a row.
             On<ReqQuarterPlayerReport>(3607, req =>
             {
-                var ack = new AckQuarterPlayerReport { Point = m_role.QuarterPoint, Status = 1, FightType = 1, FightStatus = 1 };
+                var ack = new AckQuarterPlayerReport { Point = m_role.QuarterPoint, Status = 1, FightType = QuarterStage(m_role), FightStatus = 1 };
                 ack.Infos.AddRange(m_role.QuarterReports);
                 m_send(3601, ack);
             });
@@ -140,7 +214,22 @@ namespace GameServer
                     SendQuarterPoints();
                 });
             });
-            // The chief fight: its page (the role's points and all roles' points; no fight of the stand-in gives points yet), entering and leaving the tribes' map (ConfigTribeAlltypeVO.TheMapID).
+            // The bracket of the later stages (3602): the roles and made-up players by points, the top eight, then those still in at the role's stage.
+            On<ReqQuarterTopEight>(3602, req =>
+            {
+                var all = Accounts.Roles.Values.Select(r => (new PBSimplePlayerInfo { RoleId = r.Id, RoleName = r.Name, Level = r.Level, ServerName = Accounts.ServerName }, r.QuarterPoint))
+                    .Concat(s_names.Select((n, i) => (new PBSimplePlayerInfo { RoleName = n, ServerName = Accounts.ServerName }, 60 - i * 10)))
+                    .OrderByDescending(p => p.Item2).Select(p => p.Item1).ToList();
+                int stage = QuarterStage(m_role);
+                var ack = new AckQuarterTopEight();
+                for (int i = 0; i < 8; i++) ack.TopEight.Add(new PBQuarterTop { Index = i + 1, Player = all[i], Status = stage >= 5 && i < 4 ? 1 : 0 });
+                for (int i = 0; stage >= 5 && i < 4; i++) ack.TopFour.Add(new PBQuarterTop { Index = i + 1, Player = all[i], Status = stage >= 6 && i < 2 ? 1 : 0 });
+                for (int i = 0; stage >= 6 && i < 2; i++) ack.TopTwo.Add(new PBQuarterTop { Index = i + 1, Player = all[i] });
+                m_send(3603, ack);
+            });
+            // No season has ended on the stand-in: no champions yet.
+            On<ReqQuarterChampion>(3604, req => m_send(3605, new AckQuarterChampion()));
+            // The chief fight: its page (the role's points and all roles' points; donations give points, no fight of the stand-in does yet), entering and leaving the tribes' map (ConfigTribeAlltypeVO.TheMapID).
             On<ReqTribeMainUi>(4034, req => m_send(4035, new AckTribeMainUi
             {
                 MyPoint = m_role.ChiefPoint, ChiefPoint = Accounts.Roles.Values.Sum(r => r.ChiefPoint), Status = 1, Session = 1,
@@ -151,21 +240,28 @@ namespace GameServer
                 if (m_role.MapId == ConfigTribeAlltypeVO.TheMapID) return;
                 (m_role.ChiefBackMap, m_role.ChiefBackX, m_role.ChiefBackY) = (m_role.MapId, m_role.X, m_role.Y);
                 DailyDone(DailyChief);
+                // The role's tribe (two, by its id) and its place in it (a member), taking part.
+                m_send(4002, new AckChiefMyInfo { ChiefId = 1 + m_role.Id % 2, Job = 1, Point = m_role.ChiefPoint, Status = 1 });
                 EnterScene(ConfigTribeAlltypeVO.TheMapID, ChiefEntry, ChiefEntry);
             });
             On<ReqTribeExit>(4042, req =>
             {
                 if (m_role.MapId == ConfigTribeAlltypeVO.TheMapID) EnterScene(m_role.ChiefBackMap, m_role.ChiefBackX, m_role.ChiefBackY);
             });
-            On<ReqTribeBuffInfo>(4037, req => m_send(4038, new AckTribeBuffInfo()));
-            On<ReqTribePlayerPointRank>(4049, req =>
+            On<ReqTribeBuffInfo>(4037, req => SendChiefBuff());
+            // A donation (4040): diamonds the role has become the tribes' material, each donation gives DonationPersonal points.
+            On<ReqTribeDonate>(4040, req =>
             {
-                var ranks = ChiefRanks();
-                var ack = new AckTribePlayerPointRank { Point = m_role.ChiefPoint, Rank = ranks.IndexOf(m_role) + 1 };
-                for (int i = 0; i < ranks.Count; i++) ack.Infos.Add(new PBTribeRankInfo { Rank = i + 1, Point = ranks[i].ChiefPoint, PlayerInfo = new PBSimplePlayerInfo { RoleId = ranks[i].Id, RoleName = ranks[i].Name } });
-                m_send(4048, ack);
+                if (m_role.MapId != ConfigTribeAlltypeVO.TheMapID || req.Num <= 0 || !ChangeAttr(ConfigDefinitionVO.diamond, -req.Num)) { Tip(TipNotReached); return; }
+                m_role.ChiefDonated += req.Num;
+                m_role.ChiefDonatePoint += ConfigTribeAlltypeVO.DonationPersonal;
+                m_role.ChiefPoint += ConfigTribeAlltypeVO.DonationPersonal;
+                SendChiefBuff();
+                SendChiefRecord();
+                SendChiefRank();
             });
-            On<ReqTribePlayerRecord>(4053, req => m_send(4052, new AckTribePlayerRecord()));
+            On<ReqTribePlayerPointRank>(4049, req => SendChiefRank());
+            On<ReqTribePlayerRecord>(4053, req => SendChiefRecord());
             On<ReqBraveRealmPage>(3230, req => SendBravePage());
             // A brave land stage's fight (3232): from level BraveRealmLevelopen, a try left today; its enemies drawn by weight, its rewards by chance on a win.
             On<ReqBraveRealmBattle>(3232, req =>
@@ -318,9 +414,67 @@ namespace GameServer
             return rival.RoleName;
         }
 
+        void SendGoldVotes()
+        {
+            var ack = new AckGoldCupVoteInfo { VoteIndex = m_role.GoldVote };
+            lock (s_goldVotes) ack.Votes.AddRange(s_goldVotes);
+            m_send(6402, ack);
+        }
+
+        /// <summary>The role's cup: signing up (fight type 1) until it has agreed, then its fights (2, open).</summary>
+        void SendGoldReport()
+        {
+            var ack = new AckGoldCupPlayerReport
+            {
+                Point = m_role.GoldPoint, SignUp = m_role.GoldSignedUp, FightType = m_role.GoldSignedUp ? 2 : 1, Status = 1, FightStatus = 1, Session = 1, PvpType = 1,
+            };
+            ack.Infos.AddRange(m_role.GoldReports);
+            ack.MemberInfos.Add(new PBSimplePlayerInfo { RoleId = m_role.Id, RoleName = m_role.Name, Level = m_role.Level });
+            m_send(4081, ack);
+        }
+
+        /// <summary>The agreement asked of the role (state 0 asked, 1 agreed, 2 refused).</summary>
+        void SendGoldAgree(int state, int voteType)
+        {
+            var ack = new AckGoldCupSignUpAgree { Second = GoldAgreeSeconds, PvpType = 1, VoteType = voteType };
+            ack.Infos.Add(new PBGoldCupSignUpAgreeInfo { State = state, Player = new PBSimplePlayerInfo { RoleId = m_role.Id, RoleName = m_role.Name, Level = m_role.Level } });
+            m_send(4093, ack);
+        }
+
+        void SendGoldPoints()
+        {
+            m_send(4087, new AckGoldCupPointInfo { Point = m_role.GoldPoint, AddupWin = m_role.GoldWins });
+        }
+
+        /// <summary>The quarterly event's stage (its fight type: 1 points, 2 local ranking, 3 cross ranking, 4 top eight, 5 top four, 6 final), one on every QuarterStageWins wins.</summary>
+        static int QuarterStage(Role r)
+        {
+            return Math.Min(6, 1 + r.QuarterWins / QuarterStageWins);
+        }
+
         void SendQuarterPoints()
         {
             m_send(3608, new AckQuarterPointInfo { Point = m_role.QuarterPoint, ContinueWin = m_role.QuarterStreak, AddupWin = m_role.QuarterWins, MaxContinueWin = m_role.QuarterBestStreak });
+        }
+
+        /// <summary>The tribes' material: all roles' donations.</summary>
+        void SendChiefBuff()
+        {
+            int material = Accounts.Roles.Values.Sum(r => r.ChiefDonated);
+            m_send(4038, new AckTribeBuffInfo { Material = material, DonateDiamond = material, MyDonateDiamond = m_role.ChiefDonated });
+        }
+
+        void SendChiefRecord()
+        {
+            m_send(4052, new AckTribePlayerRecord { Donate = m_role.ChiefDonated, DonateGetPoint = m_role.ChiefDonatePoint });
+        }
+
+        void SendChiefRank()
+        {
+            var ranks = ChiefRanks();
+            var ack = new AckTribePlayerPointRank { Point = m_role.ChiefPoint, Rank = ranks.IndexOf(m_role) + 1 };
+            for (int i = 0; i < ranks.Count; i++) ack.Infos.Add(new PBTribeRankInfo { Rank = i + 1, Point = ranks[i].ChiefPoint, PlayerInfo = new PBSimplePlayerInfo { RoleId = ranks[i].Id, RoleName = ranks[i].Name } });
+            m_send(4048, ack);
         }
 
         /// <summary>The roles by their chief fight points.</summary>
