@@ -156,6 +156,11 @@ ORDER_ITEM = {('UI_TeamListWindow', 'list_btn_teams'): 'UI_littleTagButton_02', 
               ('UI_LuckLotteryWindow', 'tagList'): 'UI_TreeNewItem1'}  # else the main city's button
 SELECT[('UI_LimitActivityWindow', 'tagButton')] = 'tagCon'
 SELECT[('UI_LuckLotteryWindow', 'tagList')] = 'tagListCon'
+# The login's language box (MultilingualType 0 auto, 1 Traditional, 2 English), its pick the page of MultilingualCon.
+FILLED[('UI_GameLoginWindow', 'MultilingualButton')] = PAGES[('UI_GameLoginWindow', 'MultilingualCon')] = 3
+SELECT[('UI_GameLoginWindow', 'MultilingualButton')] = 'MultilingualCon'
+# The practice's role and pet tabs (tagCon 0 role, 1 pet).
+ITEMS[('UI_PracticeWindow', 'tagList')], FILLED[('UI_PracticeWindow', 'tagList')], SELECT[('UI_PracticeWindow', 'tagList')] = 'GButton', 2, 'tagCon'
 PAGES[('UI_LimitActivityWindow', 'tagCon')] = 36
 LABELS.update({('UI_VipLevelView', 'vip%d' % i): {'icon': ('loader', None), 'title': ('text', None)} for i in range(1, 11)})
 LABELS.update({('UI_SevenDayDigView', m): LABELS[('UI_partnerPosComp', 'partnerModel')] for m in ('modle1', 'modle2')})  # AddAnimator's holders

@@ -83,9 +83,35 @@ namespace FairyGUI
         public string[] values = new string[0];
         public string[] icons;
         private int m_selectedIndex = -1;
+        /// <summary>The controller of its parent whose page follows the pick (set in the editor).</summary>
+        public Controller selectionController;
 
         /// <summary>Raised when the user picks an item; setting selectedIndex from code does not raise it.</summary>
         public EventListener onChanged => Listener("onChanged");
+
+        /// <summary>A click opens the drop-down: a popup list "dropdown" of the items, whose click picks one.</summary>
+        public GComboBox()
+        {
+            onClick.Add(() =>
+            {
+                var list = new GList { name = "dropdown" };
+                for (int i = 0; i < items.Length; i++)
+                {
+                    int index = i;
+                    var item = new GButton { name = "item" + i, text = items[i] };
+                    item.onClick.Add(() =>
+                    {
+                        GRoot.inst.HidePopup(list);
+                        selectedIndex = index;
+                        if (selectionController != null)
+                            selectionController.selectedIndex = index;
+                        onChanged.Call();
+                    });
+                    list.AddChild(item);
+                }
+                GRoot.inst.ShowPopup(list, this);
+            });
+        }
 
         public int selectedIndex
         {

@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Xml;
 using System.Xml.Linq;
 using FairyGUI.Utils;
@@ -216,6 +217,8 @@ namespace FairyGUI
                         GObject child = com.AddChild(CreateChild(e));
                         if (child is GList list && (string)e.Attribute("selectionController") is string ctrl)
                             list.selectionController = com.GetController(ctrl);
+                        if (child is GComboBox box && (string)e.Attribute("selectionController") is string boxCtrl)
+                            box.selectionController = com.GetController(boxCtrl);
                         if (child is GButton relating && (string)e.Attribute("controller") is string related)
                         {
                             (relating.relatedController, relating.relatedPageId) = (com.GetController(related), (string)e.Attribute("page"));
@@ -259,6 +262,9 @@ namespace FairyGUI
                 for (int i = (int?)e.Attribute("items") ?? 0; i > 0; i--)
                     list.AddItemFromPool();
             }
+            // A combo box's items set in the editor: their indices stand for their labels.
+            if (child is GComboBox box)
+                box.items = box.values = Enumerable.Range(0, (int?)e.Attribute("items") ?? 0).Select(i => i.ToString()).ToArray();
             string v;
             if ((v = (string)e.Attribute("text")) != null)
                 child.text = v;
