@@ -205,6 +205,22 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void LanguagePickReloadsTheLoginAndADeclinedAgreementRefusesTheLogin()
+        {
+            using var server = ServerProcess.Start();
+            // Any language picked loads the Traditional strings (MultilingualMgr.LoadAllResource), kept as 1.
+            string output = MainCity.Run("wait 8\nclick Middle/#1/closeButton\nclick pl_login/MultilingualButton\nclick dropdown/#2\nwait 2\n" +
+                "tree pl_login/MultilingualButton\ntype pl_login/input_account role_lang\nclick pl_login/btn_enterGame\nwait 1\n" +
+                "click pl_login/cnt_agree/btn_text\nwait 1\nclick btn_cancel\nclick pl_login/btn_enterGame\nwait 1\ntree HUD\n" +
+                "click pl_login/cnt_agree/btn_text\nwait 1\nclick btn_agree\nclick pl_login/btn_enterGame\nwait 3\n");
+            MainCity.NoError(output);
+            Assert.Equal(2, output.Split("OpenWinClass:LoginWindow").Length - 1);
+            Assert.Contains("MultilingualButton (GComboBox) \"1\"", output);
+            Assert.Contains("\"Please agree to the user agreement\"", output);
+            Assert.Contains("OpenWinClass:CreateNewWindow", output);
+        }
+
+        [Fact]
         public void PracticeAtLevel100ItsItemsFillTheBarForCoinsThenBreakThroughAndShortIsRefused()
         {
             using var server = new LocalServer();
@@ -216,11 +232,13 @@ namespace Game.Tests
             LocalServer.Call(s, "ChangeAttr", 400101, 1000L);
             // Two Practice Pills (100 exp, 20 coins each) fill the bar of 200; the third click asks, then breaks through (500 coins).
             host.Send(RoleScreen + "click practiceButton\nwait 2\nclick upgradeButton\nwait 2\nclick upgradeButton\nwait 2\n" +
-                "click upgradeButton\nwait 1\nclick PopUp/#0/sureButton\nwait 4\ntree attriSelectList\nclick upgradeButton\nwait 1\ntree HUD\n");
+                "click upgradeButton\nwait 1\nclick PopUp/#0/sureButton\nwait 4\ntree attriSelectList\nclick upgradeButton\nwait 1\ntree HUD\n" +
+                "click tagList/#1\nwait 2\ntree PracticeView/attriList\n");
             Assert.True(LocalServer.Until(() => host.Count("tips (GRichTextField) \"Not enough practice items") == 1, 60), host.Output);
             string output = host.Finish();
             MainCity.NoError(output);
             Assert.Contains("attriValue (GTextField) \"50\"", output);
+            Assert.Contains("attriName (GTextField) \"Pet Practice\"", output);
             Assert.Equal(102, ((System.Collections.Generic.Dictionary<int, int[]>)LocalServer.Field(s, "Practice"))[101][0]);
             Assert.Equal(1000L - 20 - 20 - 500, LocalServer.Money(s, 400101));
         }
