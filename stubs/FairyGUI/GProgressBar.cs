@@ -83,7 +83,7 @@ namespace FairyGUI
         public string[] values = new string[0];
         public string[] icons;
         private int m_selectedIndex = -1;
-        /// <summary>The controller of its parent whose page follows the pick (set in the editor).</summary>
+        /// <summary>The controller of its parent whose page follows the selected item (set in the editor).</summary>
         public Controller selectionController;
 
         /// <summary>Raised when the user picks an item; setting selectedIndex from code does not raise it.</summary>
@@ -94,6 +94,8 @@ namespace FairyGUI
         {
             onClick.Add(() =>
             {
+                if (items.Length == 0)
+                    return;
                 var list = new GList { name = "dropdown" };
                 for (int i = 0; i < items.Length; i++)
                 {
@@ -103,8 +105,6 @@ namespace FairyGUI
                     {
                         GRoot.inst.HidePopup(list);
                         selectedIndex = index;
-                        if (selectionController != null)
-                            selectionController.selectedIndex = index;
                         onChanged.Call();
                     });
                     list.AddChild(item);
@@ -119,6 +119,8 @@ namespace FairyGUI
             set
             {
                 m_selectedIndex = value;
+                if (selectionController != null && value >= 0)
+                    selectionController.selectedIndex = value;
                 GObject title = GetChild("title");
                 if (title != null)
                     title.text = value >= 0 && value < items.Length ? items[value] : string.Empty;
