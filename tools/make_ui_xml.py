@@ -68,6 +68,7 @@ ITEMS.update({('UI_LuckLotteryPigView', l): i for l, i in [('prizeList1', 'UI_Pu
               ('prizeList3', 'UI_Public.UI_PublicItem'), ('winList', 'UI_WinItem'), ('buyTipsContentList', 'UI_BuyTextItem')]})  # as the lottery tab's
 ITEMS.update({('UI_EquipSmithingWindow', 'pageBtnList'): 'GButton', ('UI_EquipSmithingWindow', 'equipTypeList'): 'GButton',
               ('UI_EquipRefineView', 'luckySelectList'): 'GButton', ('UI_EquipInheritWindow', 'equipTypeList'): 'GButton',
+              ('UI_EquipEdgeCultivateWindow', 'equipTypeList'): 'GButton', ('UI_EquipArtifactWindow', 'equipTypeList'): 'GButton',
               ('UI_BattleMainRecordWindow', 'pageBtnList'): 'GButton'})
 # Tab lists whose selected item sets a controller of their component (set in the editor), by (class, list).
 SELECT = {('UI_ShopWindow', 'pageBtnList'): 'pageCtrl', ('UI_RankingView', 'rankingType'): 'Ranking',
@@ -118,6 +119,7 @@ FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_BagPetSkillLearningWindow',
           ('UI_BagWindow', 'pageBtnList'): 4,  # the bag's tabs, red dots by index
           ('UI_EquipSmithingWindow', 'pageBtnList'): 6, ('UI_EquipSmithingWindow', 'equipTypeList'): 5,  # smithing's pages, the 5 kinds
           ('UI_EquipInheritWindow', 'equipTypeList'): 3,  # inherit's three kinds (EquipPos 1..3)
+          ('UI_EquipEdgeCultivateWindow', 'equipTypeList'): 5, ('UI_EquipArtifactWindow', 'equipTypeList'): 5,  # edge's and artifact's 5 kinds
           ('UI_CntGuide1', 'list_guide'): 3, ('UI_TitleView', 'tagList'): 2,  # the sprite's buttons 2000..2002
           ('UI_FamilyWindow', 'Button'): 5, ('UI_FamilyBossNewView', 'tagList'): 3, ('UI_FamilyInforMationView', 'familyMessage'): 8,
           ('UI_BattleRecordView', 'recordTitleList'): 3,  # a battle record's time, size and rounds
