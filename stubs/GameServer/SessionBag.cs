@@ -46,6 +46,7 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigUnbindItemVO> Unbinds = Platform.Read<ConfigUnbindItemVO>("ConfigUnbindItem", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigJewelVO> Jewels = Platform.Read<ConfigJewelVO>("ConfigJewel", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigEquipInheritanceVO> Inherits = Platform.Read<ConfigEquipInheritanceVO>("ConfigEquipInheritance", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigSharpCostVO> SharpCosts = Platform.Read<ConfigSharpCostVO>("ConfigSharpCost", (vo, br) => vo.readFromBytes(br), vo => vo.sharpId);
         public static readonly Dictionary<int, ConfigSelectGiftVO> Gifts = Platform.Read<ConfigSelectGiftVO>("ConfigSelectGift", (vo, br) => vo.readFromBytes(br), vo => vo.id);
 
         /// <summary>Equipment config ids end in 3 (the client's ConfigCategoryVO.equip).</summary>
@@ -599,6 +600,11 @@ namespace GameServer
             // necesMaterials [id, count], its currency [key, amount] is paid, the equipment successfullyObtained given.
             On<ReqStrengthen>(1101, req =>
             {
+                if (req.Op == 3)
+                {
+                    m_send(1102, new AckStrengthen { ConfigId = req.ConfigId, Result = Hone(req), GoodId = req.EquipCompound });
+                    return;
+                }
                 Role r = m_role;
                 int result = 0, goodId = 0;
                 var changed = new List<KeyValuePair<int, BagEntry>>();
@@ -637,6 +643,39 @@ namespace GameServer
                 need -= take;
             }
             return true;
+        }
+
+        /// <summary>
+        /// Honing an edge (ReqStrengthen op 3): the bag's piece EquipCompound of ConfigSharpCost row ConfigId takes the named
+        /// stacks: upgradeCostNumber plain pieces (equipType 0) of upgradeCostLevel and a CostMergeType item type, and
+        /// upgradeCostSharp [id, count]; CostCurrency is paid. With baseSuccess[the fillers' highest grade] in 10000 it
+        /// becomes successReward; else the materials are lost. 0 or 1 (failed), or the error code.
+        /// </summary>
+        int Hone(ReqStrengthen req)
+        {
+            Role r = m_role;
+            BagEntry target = EquipOf(req.EquipCompound, 0, out int slot);
+            if (target == null || !BagTables.SharpCosts.TryGetValue(req.ConfigId, out var vo) || target.ConfigId != vo.sharpId || vo.successReward == 0) return ErrCannot;
+            var fillers = req.Stone.Select(kv => SlotOf(r.Bag, -1, kv.AttrKey)).Where(i => i >= 0 && i != slot).Distinct()
+                .Where(i => BagTables.Equips.TryGetValue(r.Bag[i].ConfigId, out var eq) && eq.equipType == 0 && eq.level == vo.upgradeCostLevel
+                    && BagTables.Items.TryGetValue(r.Bag[i].ConfigId, out var it) && vo.CostMergeType.Contains(it.type)).ToList();
+            if (fillers.Count < vo.upgradeCostNumber || fillers.Any(i => r.Bag[i].Jewels.Count > 0)
+                || vo.upgradeCostSharp.Count > 1 && !TakeNamed(req.Stone, vo.upgradeCostSharp[0], vo.upgradeCostSharp[1], null, null)) return ErrMaterials;
+            if (!Pay(vo.CostCurrency)) return ErrMoney;
+            fillers = fillers.Take(vo.upgradeCostNumber).ToList();
+            int grade = fillers.Max(i => r.Bag[i].Character);
+            var changed = new List<KeyValuePair<int, BagEntry>>();
+            var removed = new List<int>();
+            if (vo.upgradeCostSharp.Count > 1) TakeNamed(req.Stone, vo.upgradeCostSharp[0], vo.upgradeCostSharp[1], changed, removed);
+            foreach (int i in fillers) TakeFromSlot(i, r.Bag[i].Count, changed, removed);
+            bool made = grade < vo.baseSuccess.Count && Random.Shared.Next(10000) < vo.baseSuccess[grade];
+            if (made)
+            {
+                target.ConfigId = vo.successReward;
+                changed.Add(new KeyValuePair<int, BagEntry>(slot, target));
+            }
+            SendBagChange(changed, removed);
+            return made ? 0 : 1;
         }
 
         /// <summary>The piece of equipment of this uid: worn (location 1) or in the bag.</summary>
