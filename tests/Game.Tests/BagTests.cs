@@ -214,6 +214,35 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AnEdgeIsHonedWithAFillerPieceAndOreAndTheArtifactOpensItsKinds()
+        {
+            using var server = new LocalServer();
+            using HostRun host = Enter(server, "Honer", out object s);
+            Give(s, 160093, 1);  // Keen Edge, slot 0
+            Give(s, 160023, 1);  // the filler: a plain level-1 piece
+            Give(s, 160054, 2);  // the ore that ConfigSharpCost asks
+            Give(s, 160103, 1);  // Old Relic Blade, an artifact, slot 3
+            int edge = Uid(s, 0);
+            // Without the 30 stone coins the honing is refused and takes nothing.
+            var hone = new ProtoVO.ReqStrengthen { ConfigId = 160093, EquipCompound = edge, Op = 3, Location = 2 };
+            hone.Stone.Add(new ProtoVO.KeyValueMap { AttrKey = Uid(s, 1), AttrValue = 1 });
+            hone.Stone.Add(new ProtoVO.KeyValueMap { AttrKey = Uid(s, 2), AttrValue = 2 });
+            LocalServer.Call(s, "Handle", 1101, hone.ToByteArray());
+            Assert.Equal(4, Held(s, "Bag"));
+            LocalServer.Call(s, "ChangeAttr", 400101, 30L);
+            // The edge's Upgrade opens the edge window on its honing page, the filler and ore put in.
+            host.Send(Bag + "click bagPanel/bagList/#0\nwait 1\nclick ItemTipsView/btnList/#3\nwait 2\ntree equipTypeList\n" +
+                      "click EquipEdgeUpgradeView/upgradeButton\nwait 2\ntree equipList/#0/name\nclick Bg/closeButton\nwait 1\n");
+            Assert.True(host.WaitFor("name (GTextField) \"Honed Edge\""), host.Output);
+            Assert.Contains("#4 (GButton)", host.Output);
+            Assert.Equal(0L, LocalServer.Items(s, 160023) + LocalServer.Items(s, 160054) + LocalServer.Money(s, 400101));
+            // The artifact's Upgrade opens the artifact window with its five kinds.
+            host.Send("click bagPanel/bagList/#3\nwait 1\nclick ItemTipsView/btnList/#3\nwait 2\ntree equipList/#0/name\n");
+            Assert.True(host.WaitFor("name (GTextField) \"Old Relic Blade\""), host.Output);
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
         public void UsingSellingAndComposingWithTooFewAreRefusedWithTheTipAndChangeNothing()
         {
             using var server = new LocalServer();
