@@ -286,8 +286,18 @@ namespace GameServer
                 if (code == 0 && !(BagTables.Items.TryGetValue(m_role.Bag[slot].ConfigId, out vo) && vo.factionName != "0" && vo.factionName != "")) code = ErrCannot;
                 var gives = new List<int[]>();
                 if (code == 0) gives = UseGives(vo, req, out code);
+                // An item used on a chosen target (the role or one of its pets) whose argument is one number restores that much
+                // hp to a pet (the role's hp is always full: SessionRole derives it from the points).
+                int heal = code == 0 && (req.RoleId != 0 || req.PetId != 0) && int.TryParse(vo.argument, out int hp) ? hp * req.Count : 0;
+                RolePet pet = heal > 0 && req.PetId != 0 ? m_role.Pets.FirstOrDefault(p => p.Id == req.PetId) : null;
+                if (heal > 0 && (req.PetId != 0 ? pet == null : req.RoleId != m_role.Id)) code = ErrCannot;
                 if (code == 0)
                 {
+                    if (pet != null)
+                    {
+                        pet.Hp = Math.Min(pet.MaxHp, pet.Hp + heal);
+                        SendPets(pet);
+                    }
                     var changed = new List<KeyValuePair<int, BagEntry>>();
                     var removed = new List<int>();
                     TakeFromSlot(slot, req.Count, changed, removed);

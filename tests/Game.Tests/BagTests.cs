@@ -243,6 +243,29 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AVitalDraughtIsUsedOnThePetChosenInTheTargetWindow()
+        {
+            using var server = new LocalServer();
+            using HostRun host = Enter(server, "Medic", out object s);
+            Give(s, 160124, 2);  // Vital Draughts (50 hp), slot 0
+            object pet = ((IList)LocalServer.Field(s, "Pets"))[0];
+            var hp = pet.GetType().GetField("Hp");
+            int max = (int)pet.GetType().GetField("MaxHp").GetValue(pet);
+            hp.SetValue(pet, max - 60);
+            // Use opens the target window (ConfigItem.OpenWindow 1030); the pet is chosen.
+            host.Send(Bag + "click bagPanel/bagList/#0\nwait 1\nclick ItemTipsView/btnList/#0\nwait 2\ntree Middle/#5/itemName\n" +
+                      "click Middle/#5/petList/#0\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160124) == 1), host.Output);
+            Assert.Equal(max - 10, (int)hp.GetValue(pet));
+            Assert.Contains("itemName (GTextField) \"Vital Draught\"", host.Output);
+            // A pet that the role doesn't have is refused, the draught kept.
+            LocalServer.Call(s, "Handle", 308, new ProtoVO.ReqUseItem { Id = Uid(s, 0), Index = 0, Count = 1, PetId = 999 }.ToByteArray());
+            LocalServer.Until(() => false, 2);
+            Assert.Equal(1L, LocalServer.Items(s, 160124));
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
         public void UsingSellingAndComposingWithTooFewAreRefusedWithTheTipAndChangeNothing()
         {
             using var server = new LocalServer();
