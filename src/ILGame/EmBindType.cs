@@ -1,11 +1,12 @@
 namespace ILGame
 {
     /// <summary>
-    /// Numbered in the order the code first names the values; no table or message gives the numbers.
+    /// Bind states above 0 (unbound): Bind is ConfigSelectGift.isBinding's 1, as the server gives bound items; no table or
+    /// message numbers bindKeep, placed next.
     /// </summary>
     public enum EmBindType
     {
-        Bind = 0,
-        bindKeep = 1,
+        Bind = 1,
+        bindKeep = 2,
     }
 }

@@ -502,6 +502,21 @@ namespace GameServer
                 m_send(341, new AckUnBindItem2 { Code = code });
             });
 
+            // Unbind with a scroll (332, no answer but the bag's): the bound piece with a feature at Index is made unbound for one
+            // of the bag's items that open the scroll's target window (ConfigItem.OpenWindow 1034, UseSelectBindItemTarget).
+            On<ReqUnBindItem>(332, req =>
+            {
+                Role r = m_role;
+                var scroll = r.Bag.FirstOrDefault(kv => BagTables.Items.TryGetValue(kv.Value.ConfigId, out var it) && it.OpenWindow == (int)OpenWindowTypeCommand.UseSelectBindItemTarget);
+                if (scroll.Value == null || !r.Bag.TryGetValue(req.Index, out BagEntry e) || e.Bind != 1 || e.Character <= 0
+                    || BagTables.Items.TryGetValue(e.ConfigId, out var vo) && vo.unbind) return;
+                var changed = new List<KeyValuePair<int, BagEntry>> { new KeyValuePair<int, BagEntry>(req.Index, e) };
+                var removed = new List<int>();
+                e.Bind = 0;
+                TakeFromSlot(scroll.Key, 1, changed, removed);
+                SendBagChange(changed, removed);
+            });
+
             // The reward storehouse (3005 to 3009): shown, taken into the bag (the indexes named, or all), tidied, discarded.
             On<ReqWarehouse>(3005, req => SendRewardStore());
             On<ReqWarehouseReceive>(3007, req =>

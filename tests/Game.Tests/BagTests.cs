@@ -243,7 +243,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AVitalDraughtIsUsedOnThePetChosenInTheTargetWindow()
+        public void ItemsAreUsedOnThePetOrThePieceChosenInTheirSelectWindows()
         {
             using var server = new LocalServer();
             using HostRun host = Enter(server, "Medic", out object s);
@@ -262,6 +262,17 @@ namespace Game.Tests
             LocalServer.Call(s, "Handle", 308, new ProtoVO.ReqUseItem { Id = Uid(s, 0), Index = 0, Count = 1, PetId = 999 }.ToByteArray());
             LocalServer.Until(() => false, 2);
             Assert.Equal(1L, LocalServer.Items(s, 160124));
+            // The Unbinding Scroll (OpenWindow 1034) lists the bound pieces with a feature; the sword picked is freed for it.
+            Give(s, 160013, 1);
+            Give(s, 160134, 1);
+            object sword = ((IDictionary)LocalServer.Field(s, "Bag"))[1];
+            var bind = sword.GetType().GetField("Bind");
+            bind.SetValue(sword, 1);
+            LocalServer.Call(s, "Handle", 314, new ProtoVO.ReqSortOutItem { SortType = 1 }.ToByteArray());  // sword, draught, scroll
+            host.Send("wait 1\nclick bagPanel/bagList/#2\nwait 1\nclick ItemTipsView/btnList/#0\nwait 2\nclick bindBagList/#0\nwait 1\n" +
+                      "click PopUp/#0/sureButton\nwait 1\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160134) == 0), host.Output);
+            Assert.Equal(0, (int)bind.GetValue(sword));
             MainCity.NoError(host.Finish());
         }
 
