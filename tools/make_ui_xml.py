@@ -67,7 +67,7 @@ ITEMS.update({('UI_LimitActivityGuoQingLotteryView', l): 'GButton' for l in ('el
 ITEMS.update({('UI_LuckLotteryPigView', l): i for l, i in [('prizeList1', 'UI_Public.UI_PublicItem'), ('prizeList2', 'UI_Public.UI_PublicItem'),
               ('prizeList3', 'UI_Public.UI_PublicItem'), ('winList', 'UI_WinItem'), ('buyTipsContentList', 'UI_BuyTextItem')]})  # as the lottery tab's
 ITEMS.update({('UI_EquipSmithingWindow', 'pageBtnList'): 'GButton', ('UI_EquipSmithingWindow', 'equipTypeList'): 'GButton',
-              ('UI_EquipRefineView', 'luckySelectList'): 'GButton', ('UI_EquipArtifactRefineView', 'luckySelectList'): 'GButton', ('UI_EquipInheritWindow', 'equipTypeList'): 'GButton',
+              ('UI_EquipRefineView', 'luckySelectList'): 'GButton', ('UI_EquipArtifactRefineView', 'luckySelectList'): 'GButton', ('UI_EquipArtifactRefineView', 'consumeList'): 'UI_Public.UI_ResourceButton', ('UI_EquipInheritWindow', 'equipTypeList'): 'GButton',
               ('UI_EquipEdgeCultivateWindow', 'equipTypeList'): 'GButton', ('UI_EquipArtifactWindow', 'equipTypeList'): 'GButton',
               ('UI_BattleMainRecordWindow', 'pageBtnList'): 'GButton'})
 # Tab lists whose selected item sets a controller of their component (set in the editor), by (class, list).

@@ -16,6 +16,8 @@ namespace GameServer
         public int Character, FeatureArg;
         /// <summary>The gems set in a piece of equipment (config ids).</summary>
         public readonly List<int> Jewels = new List<int>();
+        /// <summary>An artifact's refined entries and the refine's staged ones, each [ConfigThesaurus id, attribute key, value].</summary>
+        public List<int[]> Entries = new List<int[]>(), Staging = new List<int[]>();
     }
 
     public partial class Role
@@ -47,6 +49,8 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigJewelVO> Jewels = Platform.Read<ConfigJewelVO>("ConfigJewel", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigEquipInheritanceVO> Inherits = Platform.Read<ConfigEquipInheritanceVO>("ConfigEquipInheritance", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigSharpCostVO> SharpCosts = Platform.Read<ConfigSharpCostVO>("ConfigSharpCost", (vo, br) => vo.readFromBytes(br), vo => vo.sharpId);
+        public static readonly Dictionary<int, ConfigConciseEntriesVO> Concise = Platform.Read<ConfigConciseEntriesVO>("ConfigConciseEntries", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigThesaurusVO> Thesaurus = Platform.Read<ConfigThesaurusVO>("ConfigThesaurus", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigSelectGiftVO> Gifts = Platform.Read<ConfigSelectGiftVO>("ConfigSelectGift", (vo, br) => vo.readFromBytes(br), vo => vo.id);
 
         /// <summary>Equipment config ids end in 3 (the client's ConfigCategoryVO.equip).</summary>
@@ -177,6 +181,8 @@ namespace GameServer
                 {
                     var info = new EquipItemInfo { Index = kv.Key, Id = e.Uid, ConfigId = e.ConfigId, Count = e.Count, Bind = e.Bind, Character = e.Character, FeatureArg = e.FeatureArg };
                     info.Magics.AddRange(EquipMagics(e.ConfigId));
+                    foreach (var (list, from) in new[] { (info.EquipEntry, e.Entries), (info.EquipEntryRefineStaging, e.Staging) })
+                        foreach (int[] en in from) list.Add(new EquipEntry { ConfigId = en[0], Attr = new KeyValueMap { AttrKey = en[1], AttrValue = en[2] } });
                     for (int i = 0; i < e.Jewels.Count; i++) info.Jewels.Add(new PropItemInfo { Index = i, Id = e.Uid * 100 + i, ConfigId = e.Jewels[i], Count = 1 });
                     equips.Add(info);
                 }
@@ -619,6 +625,36 @@ namespace GameServer
                     SendEquip(child, slot, req.Location);
                 }
                 m_send(339, new AckEquipFeatureInheritance { Code = code });
+            });
+
+            // Artifact refine (1111): op 0 takes ConfigConciseEntries' (equipType 2, tier 1, the locked count) material from the
+            // stacks named and pays its money, then stages ConfigEquip.entry[1] entries drawn from ConfigThesaurus (the locked
+            // indexes kept); op 1 keeps the staged entries, op 2 drops them.
+            On<ReqEquipRefine>(1111, req =>
+            {
+                BagEntry equip = EquipOf(req.EquipGoodId, req.Location, out int slot);
+                if (equip == null || !BagTables.Equips.TryGetValue(equip.ConfigId, out var eq) || eq.equipType != 2 || eq.entry.Count < 2) return;
+                var changed = new List<KeyValuePair<int, BagEntry>>();
+                var removed = new List<int>();
+                if (req.Op == 1 && equip.Staging.Count > 0) equip.Entries = equip.Staging;
+                if (req.Op != 0) equip.Staging = new List<int[]>();
+                else
+                {
+                    var locked = req.LockedIndex.Where(i => i >= 0 && i < equip.Entries.Count).Distinct().ToList();
+                    var vo = BagTables.Concise.Values.FirstOrDefault(c => c.equipType == 2 && c.type == 1 && c.number == locked.Count);
+                    if (vo == null || vo.weight.Any(w => !TakeNamed(req.Materials, w[0], w[1], null, null)) || !Pay(vo.weight1)) return;
+                    foreach (List<int> w in vo.weight) TakeNamed(req.Materials, w[0], w[1], changed, removed);
+                    var rows = BagTables.Thesaurus.Values.Where(t => t.type == 1 && t.effect.Count > 0 && t.effect[0].Count > 1).ToList();
+                    equip.Staging = Enumerable.Range(0, eq.entry[1]).Select(i => locked.Contains(i) ? equip.Entries[i] : null).ToList();
+                    for (int i = 0; i < equip.Staging.Count && rows.Count > 0; i++)
+                        if (equip.Staging[i] == null)
+                        {
+                            var t = PickByWeight(rows, r => r.weight);
+                            equip.Staging[i] = new[] { t.id, t.index, Random.Shared.Next(t.effect[0][0], t.effect[0][1] + 1) };
+                        }
+                }
+                SendBagChange(changed, removed);
+                SendEquip(equip, slot, req.Location);
             });
 
             // Smithing (1101): ConfigEquipBuild row configId; the stacks that the request names ([uid, count]) give its
