@@ -214,7 +214,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AnEdgeIsHonedWithAFillerPieceAndOreAndTheArtifactOpensItsKinds()
+        public void AnEdgeIsHonedWithAFillerPieceAndOreAndAnArtifactRefined()
         {
             using var server = new LocalServer();
             using HostRun host = Enter(server, "Honer", out object s);
@@ -236,9 +236,15 @@ namespace Game.Tests
             Assert.True(host.WaitFor("name (GTextField) \"Honed Edge\""), host.Output);
             Assert.Contains("#4 (GButton)", host.Output);
             Assert.Equal(0L, LocalServer.Items(s, 160023) + LocalServer.Items(s, 160054) + LocalServer.Money(s, 400101));
-            // The artifact's Upgrade opens the artifact window with its five kinds.
-            host.Send("click bagPanel/bagList/#3\nwait 1\nclick ItemTipsView/btnList/#3\nwait 2\ntree equipList/#0/name\n");
+            // The artifact's Upgrade opens the artifact window on its refine page: one ore and 10 coins stage two entries, kept.
+            Give(s, 160054, 1);
+            LocalServer.Call(s, "ChangeAttr", 400101, 10L);
+            host.Send("click bagPanel/bagList/#3\nwait 1\nclick ItemTipsView/btnList/#3\nwait 2\ntree equipList/#0/name\n" +
+                      "click equipArtifactRefineView/upgradeButton\nwait 2\nclick equipArtifactRefineView/retainButton\nwait 2\n");
             Assert.True(host.WaitFor("name (GTextField) \"Old Relic Blade\""), host.Output);
+            object relic = ((IDictionary)LocalServer.Field(s, "Bag"))[3];
+            Assert.True(LocalServer.Until(() => ((ICollection)relic.GetType().GetField("Entries").GetValue(relic)).Count == 2), host.Output);
+            Assert.Equal(0L, LocalServer.Items(s, 160054) + LocalServer.Money(s, 400101));
             MainCity.NoError(host.Finish());
         }
 
