@@ -16,6 +16,8 @@ namespace GameServer
         public int Character, FeatureArg;
         /// <summary>The gems set in a piece of equipment (config ids).</summary>
         public readonly List<int> Jewels = new List<int>();
+        /// <summary>An artifact's refined entries and the refine's staged ones, each [ConfigThesaurus id, attribute key, value].</summary>
+        public List<int[]> Entries = new List<int[]>(), Staging = new List<int[]>();
     }
 
     public partial class Role
@@ -46,6 +48,9 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigUnbindItemVO> Unbinds = Platform.Read<ConfigUnbindItemVO>("ConfigUnbindItem", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigJewelVO> Jewels = Platform.Read<ConfigJewelVO>("ConfigJewel", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigEquipInheritanceVO> Inherits = Platform.Read<ConfigEquipInheritanceVO>("ConfigEquipInheritance", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigSharpCostVO> SharpCosts = Platform.Read<ConfigSharpCostVO>("ConfigSharpCost", (vo, br) => vo.readFromBytes(br), vo => vo.sharpId);
+        public static readonly Dictionary<int, ConfigConciseEntriesVO> Concise = Platform.Read<ConfigConciseEntriesVO>("ConfigConciseEntries", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigThesaurusVO> Thesaurus = Platform.Read<ConfigThesaurusVO>("ConfigThesaurus", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigSelectGiftVO> Gifts = Platform.Read<ConfigSelectGiftVO>("ConfigSelectGift", (vo, br) => vo.readFromBytes(br), vo => vo.id);
 
         /// <summary>Equipment config ids end in 3 (the client's ConfigCategoryVO.equip).</summary>
@@ -176,6 +181,8 @@ namespace GameServer
                 {
                     var info = new EquipItemInfo { Index = kv.Key, Id = e.Uid, ConfigId = e.ConfigId, Count = e.Count, Bind = e.Bind, Character = e.Character, FeatureArg = e.FeatureArg };
                     info.Magics.AddRange(EquipMagics(e.ConfigId));
+                    foreach (var (list, from) in new[] { (info.EquipEntry, e.Entries), (info.EquipEntryRefineStaging, e.Staging) })
+                        foreach (int[] en in from) list.Add(new EquipEntry { ConfigId = en[0], Attr = new KeyValueMap { AttrKey = en[1], AttrValue = en[2] } });
                     for (int i = 0; i < e.Jewels.Count; i++) info.Jewels.Add(new PropItemInfo { Index = i, Id = e.Uid * 100 + i, ConfigId = e.Jewels[i], Count = 1 });
                     equips.Add(info);
                 }
@@ -285,8 +292,18 @@ namespace GameServer
                 if (code == 0 && !(BagTables.Items.TryGetValue(m_role.Bag[slot].ConfigId, out vo) && vo.factionName != "0" && vo.factionName != "")) code = ErrCannot;
                 var gives = new List<int[]>();
                 if (code == 0) gives = UseGives(vo, req, out code);
+                // An item used on a chosen target (the role or one of its pets) whose argument is one number restores that much
+                // hp to a pet (the role's hp is always full: SessionRole derives it from the points).
+                int heal = code == 0 && (req.RoleId != 0 || req.PetId != 0) && int.TryParse(vo.argument, out int hp) ? hp * req.Count : 0;
+                RolePet pet = heal > 0 && req.PetId != 0 ? m_role.Pets.FirstOrDefault(p => p.Id == req.PetId) : null;
+                if (heal > 0 && (req.PetId != 0 ? pet == null : req.RoleId != m_role.Id)) code = ErrCannot;
                 if (code == 0)
                 {
+                    if (pet != null)
+                    {
+                        pet.Hp = Math.Min(pet.MaxHp, pet.Hp + heal);
+                        SendPets(pet);
+                    }
                     var changed = new List<KeyValuePair<int, BagEntry>>();
                     var removed = new List<int>();
                     TakeFromSlot(slot, req.Count, changed, removed);
@@ -491,6 +508,21 @@ namespace GameServer
                 m_send(341, new AckUnBindItem2 { Code = code });
             });
 
+            // Unbind with a scroll (332, no answer but the bag's): the bound piece with a feature at Index is made unbound for one
+            // of the bag's items that open the scroll's target window (ConfigItem.OpenWindow 1034, UseSelectBindItemTarget).
+            On<ReqUnBindItem>(332, req =>
+            {
+                Role r = m_role;
+                var scroll = r.Bag.FirstOrDefault(kv => BagTables.Items.TryGetValue(kv.Value.ConfigId, out var it) && it.OpenWindow == (int)OpenWindowTypeCommand.UseSelectBindItemTarget);
+                if (scroll.Value == null || !r.Bag.TryGetValue(req.Index, out BagEntry e) || e.Bind != 1 || e.Character <= 0
+                    || BagTables.Items.TryGetValue(e.ConfigId, out var vo) && vo.unbind) return;
+                var changed = new List<KeyValuePair<int, BagEntry>> { new KeyValuePair<int, BagEntry>(req.Index, e) };
+                var removed = new List<int>();
+                e.Bind = 0;
+                TakeFromSlot(scroll.Key, 1, changed, removed);
+                SendBagChange(changed, removed);
+            });
+
             // The reward storehouse (3005 to 3009): shown, taken into the bag (the indexes named, or all), tidied, discarded.
             On<ReqWarehouse>(3005, req => SendRewardStore());
             On<ReqWarehouseReceive>(3007, req =>
@@ -595,10 +627,45 @@ namespace GameServer
                 m_send(339, new AckEquipFeatureInheritance { Code = code });
             });
 
+            // Artifact refine (1111): op 0 takes ConfigConciseEntries' (equipType 2, tier 1, the locked count) material from the
+            // stacks named and pays its money, then stages ConfigEquip.entry[1] entries drawn from ConfigThesaurus (the locked
+            // indexes kept); op 1 keeps the staged entries, op 2 drops them.
+            On<ReqEquipRefine>(1111, req =>
+            {
+                BagEntry equip = EquipOf(req.EquipGoodId, req.Location, out int slot);
+                if (equip == null || !BagTables.Equips.TryGetValue(equip.ConfigId, out var eq) || eq.equipType != 2 || eq.entry.Count < 2) return;
+                var changed = new List<KeyValuePair<int, BagEntry>>();
+                var removed = new List<int>();
+                if (req.Op == 1 && equip.Staging.Count > 0) equip.Entries = equip.Staging;
+                if (req.Op != 0) equip.Staging = new List<int[]>();
+                else
+                {
+                    var locked = req.LockedIndex.Where(i => i >= 0 && i < equip.Entries.Count).Distinct().ToList();
+                    var vo = BagTables.Concise.Values.FirstOrDefault(c => c.equipType == 2 && c.type == 1 && c.number == locked.Count);
+                    if (vo == null || vo.weight.Any(w => !TakeNamed(req.Materials, w[0], w[1], null, null)) || !Pay(vo.weight1)) return;
+                    foreach (List<int> w in vo.weight) TakeNamed(req.Materials, w[0], w[1], changed, removed);
+                    var rows = BagTables.Thesaurus.Values.Where(t => t.type == 1 && t.effect.Count > 0 && t.effect[0].Count > 1).ToList();
+                    equip.Staging = Enumerable.Range(0, eq.entry[1]).Select(i => locked.Contains(i) ? equip.Entries[i] : null).ToList();
+                    for (int i = 0; i < equip.Staging.Count && rows.Count > 0; i++)
+                        if (equip.Staging[i] == null)
+                        {
+                            var t = PickByWeight(rows, r => r.weight);
+                            equip.Staging[i] = new[] { t.id, t.index, Random.Shared.Next(t.effect[0][0], t.effect[0][1] + 1) };
+                        }
+                }
+                SendBagChange(changed, removed);
+                SendEquip(equip, slot, req.Location);
+            });
+
             // Smithing (1101): ConfigEquipBuild row configId; the stacks that the request names ([uid, count]) give its
             // necesMaterials [id, count], its currency [key, amount] is paid, the equipment successfullyObtained given.
             On<ReqStrengthen>(1101, req =>
             {
+                if (req.Op == 3)
+                {
+                    m_send(1102, new AckStrengthen { ConfigId = req.ConfigId, Result = Hone(req), GoodId = req.EquipCompound });
+                    return;
+                }
                 Role r = m_role;
                 int result = 0, goodId = 0;
                 var changed = new List<KeyValuePair<int, BagEntry>>();
@@ -637,6 +704,39 @@ namespace GameServer
                 need -= take;
             }
             return true;
+        }
+
+        /// <summary>
+        /// Honing an edge (ReqStrengthen op 3): the bag's piece EquipCompound of ConfigSharpCost row ConfigId takes the named
+        /// stacks: upgradeCostNumber plain pieces (equipType 0) of upgradeCostLevel and a CostMergeType item type, and
+        /// upgradeCostSharp [id, count]; CostCurrency is paid. With baseSuccess[the fillers' highest grade] in 10000 it
+        /// becomes successReward; else the materials are lost. 0 or 1 (failed), or the error code.
+        /// </summary>
+        int Hone(ReqStrengthen req)
+        {
+            Role r = m_role;
+            BagEntry target = EquipOf(req.EquipCompound, 0, out int slot);
+            if (target == null || !BagTables.SharpCosts.TryGetValue(req.ConfigId, out var vo) || target.ConfigId != vo.sharpId || vo.successReward == 0) return ErrCannot;
+            var fillers = req.Stone.Select(kv => SlotOf(r.Bag, -1, kv.AttrKey)).Where(i => i >= 0 && i != slot).Distinct()
+                .Where(i => BagTables.Equips.TryGetValue(r.Bag[i].ConfigId, out var eq) && eq.equipType == 0 && eq.level == vo.upgradeCostLevel
+                    && BagTables.Items.TryGetValue(r.Bag[i].ConfigId, out var it) && vo.CostMergeType.Contains(it.type)).ToList();
+            if (fillers.Count < vo.upgradeCostNumber || fillers.Any(i => r.Bag[i].Jewels.Count > 0)
+                || vo.upgradeCostSharp.Count > 1 && !TakeNamed(req.Stone, vo.upgradeCostSharp[0], vo.upgradeCostSharp[1], null, null)) return ErrMaterials;
+            if (!Pay(vo.CostCurrency)) return ErrMoney;
+            fillers = fillers.Take(vo.upgradeCostNumber).ToList();
+            int grade = fillers.Max(i => r.Bag[i].Character);
+            var changed = new List<KeyValuePair<int, BagEntry>>();
+            var removed = new List<int>();
+            if (vo.upgradeCostSharp.Count > 1) TakeNamed(req.Stone, vo.upgradeCostSharp[0], vo.upgradeCostSharp[1], changed, removed);
+            foreach (int i in fillers) TakeFromSlot(i, r.Bag[i].Count, changed, removed);
+            bool made = grade < vo.baseSuccess.Count && Random.Shared.Next(10000) < vo.baseSuccess[grade];
+            if (made)
+            {
+                target.ConfigId = vo.successReward;
+                changed.Add(new KeyValuePair<int, BagEntry>(slot, target));
+            }
+            SendBagChange(changed, removed);
+            return made ? 0 : 1;
         }
 
         /// <summary>The piece of equipment of this uid: worn (location 1) or in the bag.</summary>

@@ -214,6 +214,75 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AnEdgeIsHonedWithAFillerPieceAndOreAndAnArtifactRefined()
+        {
+            using var server = new LocalServer();
+            using HostRun host = Enter(server, "Honer", out object s);
+            Give(s, 160093, 1);  // Keen Edge, slot 0
+            Give(s, 160023, 1);  // the filler: a plain level-1 piece
+            Give(s, 160054, 2);  // the ore that ConfigSharpCost asks
+            Give(s, 160103, 1);  // Old Relic Blade, an artifact, slot 3
+            int edge = Uid(s, 0);
+            // Without the 30 stone coins the honing is refused and takes nothing.
+            var hone = new ProtoVO.ReqStrengthen { ConfigId = 160093, EquipCompound = edge, Op = 3, Location = 2 };
+            hone.Stone.Add(new ProtoVO.KeyValueMap { AttrKey = Uid(s, 1), AttrValue = 1 });
+            hone.Stone.Add(new ProtoVO.KeyValueMap { AttrKey = Uid(s, 2), AttrValue = 2 });
+            LocalServer.Call(s, "Handle", 1101, hone.ToByteArray());
+            Assert.Equal(4, Held(s, "Bag"));
+            LocalServer.Call(s, "ChangeAttr", 400101, 30L);
+            // The edge's Upgrade opens the edge window on its honing page, the filler and ore put in.
+            host.Send(Bag + "click bagPanel/bagList/#0\nwait 1\nclick ItemTipsView/btnList/#3\nwait 2\ntree equipTypeList\n" +
+                      "click EquipEdgeUpgradeView/upgradeButton\nwait 2\ntree equipList/#0/name\nclick Bg/closeButton\nwait 1\n");
+            Assert.True(host.WaitFor("name (GTextField) \"Honed Edge\""), host.Output);
+            Assert.Contains("#4 (GButton)", host.Output);
+            Assert.Equal(0L, LocalServer.Items(s, 160023) + LocalServer.Items(s, 160054) + LocalServer.Money(s, 400101));
+            // The artifact's Upgrade opens the artifact window on its refine page: one ore and 10 coins stage two entries, kept.
+            Give(s, 160054, 1);
+            LocalServer.Call(s, "ChangeAttr", 400101, 10L);
+            host.Send("click bagPanel/bagList/#3\nwait 1\nclick ItemTipsView/btnList/#3\nwait 2\ntree equipList/#0/name\n" +
+                      "click equipArtifactRefineView/upgradeButton\nwait 2\nclick equipArtifactRefineView/retainButton\nwait 2\n");
+            Assert.True(host.WaitFor("name (GTextField) \"Old Relic Blade\""), host.Output);
+            object relic = ((IDictionary)LocalServer.Field(s, "Bag"))[3];
+            Assert.True(LocalServer.Until(() => ((ICollection)relic.GetType().GetField("Entries").GetValue(relic)).Count == 2), host.Output);
+            Assert.Equal(0L, LocalServer.Items(s, 160054) + LocalServer.Money(s, 400101));
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
+        public void ItemsAreUsedOnThePetOrThePieceChosenInTheirSelectWindows()
+        {
+            using var server = new LocalServer();
+            using HostRun host = Enter(server, "Medic", out object s);
+            Give(s, 160124, 2);  // Vital Draughts (50 hp), slot 0
+            object pet = ((IList)LocalServer.Field(s, "Pets"))[0];
+            var hp = pet.GetType().GetField("Hp");
+            int max = (int)pet.GetType().GetField("MaxHp").GetValue(pet);
+            hp.SetValue(pet, max - 60);
+            // Use opens the target window (ConfigItem.OpenWindow 1030); the pet is chosen.
+            host.Send(Bag + "click bagPanel/bagList/#0\nwait 1\nclick ItemTipsView/btnList/#0\nwait 2\ntree Middle/#5/itemName\n" +
+                      "click Middle/#5/petList/#0\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160124) == 1), host.Output);
+            Assert.Equal(max - 10, (int)hp.GetValue(pet));
+            Assert.Contains("itemName (GTextField) \"Vital Draught\"", host.Output);
+            // A pet that the role doesn't have is refused, the draught kept.
+            LocalServer.Call(s, "Handle", 308, new ProtoVO.ReqUseItem { Id = Uid(s, 0), Index = 0, Count = 1, PetId = 999 }.ToByteArray());
+            LocalServer.Until(() => false, 2);
+            Assert.Equal(1L, LocalServer.Items(s, 160124));
+            // The Unbinding Scroll (OpenWindow 1034) lists the bound pieces with a feature; the sword picked is freed for it.
+            Give(s, 160013, 1);
+            Give(s, 160134, 1);
+            object sword = ((IDictionary)LocalServer.Field(s, "Bag"))[1];
+            var bind = sword.GetType().GetField("Bind");
+            bind.SetValue(sword, 1);
+            LocalServer.Call(s, "Handle", 314, new ProtoVO.ReqSortOutItem { SortType = 1 }.ToByteArray());  // sword, draught, scroll
+            host.Send("wait 1\nclick bagPanel/bagList/#2\nwait 1\nclick ItemTipsView/btnList/#0\nwait 2\nclick bindBagList/#0\nwait 1\n" +
+                      "click PopUp/#0/sureButton\nwait 1\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160134) == 0), host.Output);
+            Assert.Equal(0, (int)bind.GetValue(sword));
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
         public void UsingSellingAndComposingWithTooFewAreRefusedWithTheTipAndChangeNothing()
         {
             using var server = new LocalServer();
