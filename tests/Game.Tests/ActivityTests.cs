@@ -146,7 +146,7 @@ namespace Game.Tests
         public void LuckyBagGivesTheFreeBagOnceSellsABagForMoneyAndTheGrandPrizeByScore()
         {
             using var server = new LocalServer();
-            using var host = new HostRun(MainCity.Enter("bag_luck", "Bagger") + "wait 3\nclick list_activityBtns/timerActivity\nwait 3\n");
+            using var host = new HostRun(MainCity.Enter("bag_luck", "Bagger") + "wait 3\nclick list_activityBtns/timerActivity\nwait 3\nclick tagButton/luckBag\nwait 2\n");
             Assert.True(host.WaitFor("OpenWinClass:LimitActivityWindow"), host.Output);
             object s = server.Session("Bagger");
             long tonics = LocalServer.Items(s, 170014), charms = LocalServer.Items(s, 170024), shards = LocalServer.Items(s, 170034);
