@@ -76,6 +76,7 @@ SELECT = {('UI_ShopWindow', 'pageBtnList'): 'pageCtrl', ('UI_RankingView', 'rank
           ('UI_EquipSmithingWindow', 'pageBtnList'): 'pageCon', ('UI_FamilyWindow', 'Button'): 'Family',
           ('UI_QuarterlyGameEventsWindow', 'tagList'): 'tagCon', ('UI_BattleMainRecordWindow', 'pageBtnList'): 'viewCtrl'}
 # Buttons whose click selects a page of a controller of their component (set in the editor): (class, button) -> (controller, page).
+ITEMS[('UI_MyAuctionuItem', 'expandRecordList')] = 'UI_MyAuctionRecordCom'  # a lot's bids (AddItemFromPool without a url)
 ITEMS[('UI_Decorate', 'tabList')] = 'UI_Public.UI_TreeNewItem1'  # the decorate window's skin, aura and model tabs
 SELECT[('UI_Decorate', 'tabList')] = 'ctrl_select'
 RELATED = {('UI_AutoPointWindow', 'btn%d' % i): ('ctrl_selected', i - 1) for i in range(1, 5)}  # the three presets and the custom plan

@@ -13,6 +13,8 @@ namespace GameServer
         public Family Family;
         public int FamilyPost, FamilyDevote;
         public long FamilyJoinTime;
+        /// <summary>What the family auction owes the role while it was away: money or item id -> count.</summary>
+        public readonly Dictionary<int, int> FamilyOwed = new Dictionary<int, int>();
         /// <summary>The pet the role has placed in the family (FamilyPetsRaiseView's setting button), 0 for none.</summary>
         public int FamilyPetId;
         /// <summary>The role's family guardians: part id (ConfigFamilyGuardianPart) -> its level and stages.</summary>
@@ -41,6 +43,18 @@ namespace GameServer
         public readonly Dictionary<int, int> Stock = new Dictionary<int, int>();
         /// <summary>ConfigHamlet id -> the family's bid for the manor, paid from its funds.</summary>
         public readonly Dictionary<int, int> Bids = new Dictionary<int, int>();
+        /// <summary>The family boss: its blood (percent), each member's damage to it; the lots its loot put up, the takings of those sold.</summary>
+        public int BossBlood = 100, AuctionTotal;
+        public readonly Dictionary<int, int> BossHurt = new Dictionary<int, int>();
+        public readonly List<Lot> Lots = new List<Lot>();
+    }
+
+    /// <summary>A lot of the family auction: its item, the highest bid and bidder, the bids, and when it closes (seconds).</summary>
+    public class Lot
+    {
+        public PBFamilyBossAuctionItme Item;
+        public int Type;
+        public long End;
     }
 
     public partial class GameSession
@@ -248,6 +262,10 @@ namespace GameServer
                     ack.Info.Members.Add(new PBFamilyMember { FamilyMemberId = m.Id, Position = m.FamilyPost, JoinTime = m.FamilyJoinTime, Devote = m.FamilyDevote, PlayerInfo = Simple(m, r) });
             }
             SendTo(r, 3106, ack);
+            if (f == null) return;
+            // The family's boss and auction states (nothing asks for them: they come with the family).
+            SendTo(r, 4102, new AckFamilyBossStatus { Status = f.BossBlood > 0 ? 1 : 2 });
+            SendTo(r, 4108, new AckFamilyAuctionStatus { Status = f.Lots.Any(l => l.Item.State == 1) ? 1 : 2, Countdown = 2 });
         }
 
         static void SendFamilyApplies(Family f)
@@ -541,6 +559,151 @@ namespace GameServer
                 }
             });
             m_onEnter.Add(() => { lock (s_social) if (m_role.Family != null) SendFamilyId(m_role); });
+            RegisterFamilyBoss();
+        }
+
+        static readonly List<ConfigFamilyBossVO> s_bosses = Platform.Rows<ConfigFamilyBossVO>("ConfigFamilyBoss", (vo, br) => vo.readFromBytes(br));
+        static readonly List<ConfigFamilyBossTRVO> s_bossTR = Platform.Rows<ConfigFamilyBossTRVO>("ConfigFamilyBossTR", (vo, br) => vo.readFromBytes(br));
+        static readonly List<ConfigFamilyBossAwardVO> s_bossAwards = Platform.Rows<ConfigFamilyBossAwardVO>("ConfigFamilyBossAward", (vo, br) => vo.readFromBytes(br));
+        static readonly List<ConfigFamilyAuctionCompanyVO> s_lotRows = Platform.Rows<ConfigFamilyAuctionCompanyVO>("ConfigFamilyAuctionCompany", (vo, br) => vo.readFromBytes(br));
+
+        /// <summary>The family boss (the first ConfigFamilyBoss row, fought on the battle's stand-in) and the auction of its loot.</summary>
+        void RegisterFamilyBoss()
+        {
+            On<ReqFamilyBossInfo>(4103, req => { lock (s_social) SendBossInfo(); });
+            On<ReqFamilyBossBattle>(4105, req =>
+            {
+                lock (s_social)
+                {
+                    Family f = m_role.Family;
+                    ConfigFamilyBossVO boss = s_bosses.Find(b => b.id == req.Bid);
+                    if (f == null || boss == null || f.BossBlood <= 0) return;
+                    Battle b = null;
+                    if (!EventFight(new[] { boss.model }, won => BossFought(f, boss, b, won))) return;
+                    b = m_role.Battle;
+                    m_send(4120, new AckFamilyBossHurt { Hurt = f.BossHurt.TryGetValue(m_role.Id, out int h) ? h : 0 });
+                }
+            });
+            On<ReqFamilyBossAuctionInfo>(4109, req => { lock (s_social) if (m_role.Family is Family f) { Settle(f); SendLots(m_role, false); } });
+            On<ReqFamilyBossMyAuction>(4111, req => { lock (s_social) if (m_role.Family is Family f) { Settle(f); SendLots(m_role, true); } });
+            On<ReqFamilyBossEndTime>(4115, req => { lock (s_social) if (m_role.Family is Family f && Settle(f)) foreach (Role m in f.Members) { SendLots(m, false); SendLots(m, true); SendMyFamily(m); } });
+            // A bid above the lot's price (the first at least its floor), paid at once in the lot's money; the bid it beats is paid back.
+            On<ReqFamilyBossBidding>(4113, req =>
+            {
+                lock (s_social)
+                {
+                    Family f = m_role.Family;
+                    Lot lot = f?.Lots.Find(l => l.Item.Id == req.Id);
+                    if (f != null) Settle(f);
+                    bool ok = lot != null && lot.Item.State == 1 && (lot.Item.BidderId == 0 ? req.Num >= lot.Item.Bidding : req.Num > lot.Item.Bidding)
+                        && ChangeItem(lot.Type, -req.Num);
+                    m_send(4114, new AckFamilyBossBidding { Code = ok ? 0 : 1 });
+                    if (!ok) return;
+                    if (FindRole(lot.Item.BidderId) is Role beaten) Pay(beaten, lot.Type, lot.Item.Bidding);
+                    lot.Item.BidderId = m_role.Id;
+                    lot.Item.Bidding = req.Num;
+                    lot.Item.Records.Add(new PBFamilyBossRecords { NickName = m_role.Name, Num = req.Num });
+                    foreach (Role m in f.Members) { SendLots(m, false); SendLots(m, true); }
+                }
+            });
+            m_onEnter.Add(() =>
+            {
+                lock (s_social)
+                {
+                    foreach (var kv in m_role.FamilyOwed) ChangeItem(kv.Key, kv.Value);
+                    m_role.FamilyOwed.Clear();
+                }
+            });
+        }
+
+        void SendBossInfo()
+        {
+            Family f = m_role.Family;
+            if (f == null || s_bosses.Count == 0) return;
+            // The week's trait: one ConfigFamilyBossTR row a week in turn.
+            var ack = new AckFamilyBossInfo
+            {
+                Bid = s_bosses[0].id, Blood = f.BossBlood, TrId = s_bossTR.Count == 0 ? 0 : s_bossTR[(int)(Accounts.NowSeconds() / 604800 % s_bossTR.Count)].id,
+                Cd = (long)(DateTime.Now.Date.AddDays(1) - DateTime.Now).TotalMilliseconds,
+            };
+            int rank = 0;
+            foreach (var kv in f.BossHurt.OrderByDescending(kv => kv.Value))
+            {
+                if (!(FindRole(kv.Key) is Role r)) continue;
+                var row = new PBFamilyBossHurtRank { Rank = ++rank, Hurt = kv.Value, Player = Simple(r, m_role) };
+                ack.RankList.Add(row);
+                if (r == m_role) ack.Me = row;
+            }
+            m_send(4104, ack);
+        }
+
+        /// <summary>A fight's end: its damage (the enemies' lost hp) counts for the role and takes the boss's blood down; beaten, its loot goes up for auction.</summary>
+        void BossFought(Family f, ConfigFamilyBossVO boss, Battle b, bool won)
+        {
+            lock (s_social)
+            {
+                var enemies = b.Units.Values.Where(u => u.Index >= EnemyIndex).ToList();
+                int max = Math.Max(1, enemies.Sum(u => u.MaxHp)), hurt = enemies.Sum(u => u.MaxHp - Math.Max(0, u.Hp));
+                f.BossHurt[m_role.Id] = (f.BossHurt.TryGetValue(m_role.Id, out int h) ? h : 0) + hurt;
+                if (f.BossBlood > 0)
+                {
+                    f.BossBlood = won ? 0 : Math.Max(1, f.BossBlood - hurt * 100 / max);
+                    ConfigFamilyBossAwardVO award = s_bossAwards.Find(a => a.ID == boss.level);
+                    if (f.BossBlood == 0 && award != null)
+                        foreach (List<int> a in award.award.Take(award.dropNum))
+                            if (s_lotRows.Find(x => x.itemId == a[0]) is ConfigFamilyAuctionCompanyVO c)
+                                f.Lots.Add(new Lot
+                                {
+                                    Type = c.type, End = Accounts.NowSeconds() + c.transactionTime,
+                                    Item = new PBFamilyBossAuctionItme { Id = f.Lots.Count + 1, ItemId = a[0], ItemNum = a[1], Bidding = c.floorPrice * a[1], State = 1 },
+                                });
+                }
+                m_send(4121, new AckFamilyBossBattleEnd());
+                foreach (Role m in f.Members) SendMyFamily(m);
+            }
+        }
+
+        /// <summary>Closes the lots whose time is up: sold to the highest bid (the family's takings) or passed. True when one closed.</summary>
+        static bool Settle(Family f)
+        {
+            bool any = false;
+            foreach (Lot l in f.Lots.Where(l => l.Item.State == 1 && l.End <= Accounts.NowSeconds()))
+            {
+                any = true;
+                l.Item.State = l.Item.BidderId > 0 ? 2 : 3;
+                if (l.Item.State != 2) continue;
+                f.AuctionTotal += l.Item.Bidding;
+                if (FindRole(l.Item.BidderId) is Role r) Pay(r, l.Item.ItemId, l.Item.ItemNum);
+            }
+            return any;
+        }
+
+        /// <summary>The family's lots (4110), or those the role bid for (4112), with the time each has left.</summary>
+        static void SendLots(Role r, bool mine)
+        {
+            long now = Accounts.NowSeconds();
+            var lots = r.Family.Lots.Where(l => !mine || l.Item.Records.Any(x => x.NickName == r.Name)).ToList();
+            foreach (Lot l in lots) l.Item.Cd = Math.Max(0, l.End - now) * 1000;
+            long end = lots.Select(l => l.Item.Cd).DefaultIfEmpty(0).Max();
+            if (mine)
+            {
+                var ack = new AckFamilyBossMyAuction { EndCD = end };
+                ack.AuctionList.AddRange(lots.Select(l => l.Item));
+                SendTo(r, 4112, ack);
+            }
+            else
+            {
+                var ack = new AckFamilyBossAuctionInfo { EndCD = end, Total = r.Family.AuctionTotal };
+                ack.AuctionList.AddRange(lots.Select(l => l.Item));
+                SendTo(r, 4110, ack);
+            }
+        }
+
+        /// <summary>Gives a role money or items from the auction: now if it is online, else when it next enters.</summary>
+        static void Pay(Role r, int id, int count)
+        {
+            if (SessionOf(r) is GameSession s) s.ChangeItem(id, count);
+            else r.FamilyOwed[id] = (r.FamilyOwed.TryGetValue(id, out int c) ? c : 0) + count;
         }
     }
 }
