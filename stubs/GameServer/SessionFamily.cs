@@ -17,6 +17,8 @@ namespace GameServer
         public readonly Dictionary<int, int> FamilyOwed = new Dictionary<int, int>();
         /// <summary>The pet the role has placed in the family (FamilyPetsRaiseView's setting button), 0 for none.</summary>
         public int FamilyPetId;
+        /// <summary>Today's feeds (the day they count for): of other members' pets by the role, and of the role's placed pet by others.</summary>
+        public int FeedDay, FedOthers, PetFedTimes;
         /// <summary>The role's family guardians: part id (ConfigFamilyGuardianPart) -> its level and stages.</summary>
         public readonly Dictionary<int, GuardPart> Guard = new Dictionary<int, GuardPart>();
     }
@@ -47,6 +49,15 @@ namespace GameServer
         public int BossBlood = 100, AuctionTotal;
         public readonly Dictionary<int, int> BossHurt = new Dictionary<int, int>();
         public readonly List<Lot> Lots = new List<Lot>();
+        /// <summary>The feeds of members' pets by other members, yesterday's and today's (FeedDay of the day).</summary>
+        public readonly List<FeedNote> FeedLog = new List<FeedNote>();
+    }
+
+    /// <summary>One feed: its day, the fed pet's owner, and what the record shows (the feeder, its own placed pet, the fed pet's name, the rise).</summary>
+    public class FeedNote
+    {
+        public int Day, OwnerId;
+        public PBFamilyPetFeedRecord Record;
     }
 
     /// <summary>A lot of the family auction: its item, the highest bid and bidder, the bids, and when it closes (seconds).</summary>
@@ -88,14 +99,27 @@ namespace GameServer
         /// <summary>The family's members with the pets they placed, the family's pet level and the feeds left today.</summary>
         void SendFamilyPets()
         {
-            var ack = new AckFamilyPetList { RestCount = ConfigFamilyPetAllocateVO.feedingTimes, FamilyPetLevel = m_role.Family?.PetLevel ?? 0 };
+            FeedNewDay(m_role);
+            var ack = new AckFamilyPetList { RestCount = ConfigFamilyPetAllocateVO.feedingTimes - m_role.FedOthers, FamilyPetLevel = m_role.Family?.PetLevel ?? 0,
+                RestBeFeedCount = ConfigFamilyPetAllocateVO.feedingTimesFed - m_role.PetFedTimes };
             foreach (Role r in m_role.Family?.Members ?? new List<Role>())
             {
                 RolePet p = r.Pets.FirstOrDefault(x => x.Id == r.FamilyPetId);
+                FeedNewDay(r);
                 ack.MemberMap.Add(new PBFamilyPet { PlayerId = r.Id, NickName = r.Name, PetId = p?.Id ?? 0, Status = p != null ? 1 : 0,
-                    Level = p?.Level ?? 0, Transmigration = p?.Rebirth ?? 0, PetConfigId = p?.ConfigId ?? 0 });
+                    Level = p?.Level ?? 0, Transmigration = p?.Rebirth ?? 0, PetConfigId = p?.ConfigId ?? 0, FeedRestCount = ConfigFamilyPetAllocateVO.feedingTimesFed - r.PetFedTimes });
             }
             m_send(1076, ack);
+        }
+
+        static int FeedToday => (int)(Today() - DateTime.MinValue).TotalDays;
+
+        /// <summary>A new day starts the role's feed counts afresh.</summary>
+        static void FeedNewDay(Role r)
+        {
+            if (r.FeedDay == FeedToday) return;
+            r.FeedDay = FeedToday;
+            r.FedOthers = r.PetFedTimes = 0;
         }
 
         /// <summary>The stand-in's family: led by its third player, with its fourth as a member.</summary>
@@ -450,19 +474,61 @@ namespace GameServer
                     Role owner = req.PlayerId == m_role.Id ? m_role : m_role.Family?.Members.FirstOrDefault(r => r.Id == req.PlayerId);
                     RolePet pet = owner?.Pets.FirstOrDefault(p => p.Id == req.PetId);
                     if (pet == null) return;
+                    // Another member's placed pet is fed free, within the feeder's feeds a day and the pet's.
+                    bool free = owner != m_role;
+                    FeedNewDay(m_role);
+                    FeedNewDay(owner);
+                    if (free && (owner.FamilyPetId != pet.Id || m_role.FedOthers >= ConfigFamilyPetAllocateVO.feedingTimes
+                        || owner.PetFedTimes >= ConfigFamilyPetAllocateVO.feedingTimesFed)) { Tip(ErrCannot); return; }
                     lock (s_petAttrs)
                     {
                         Dictionary<int, int> attrs = PetAttrs(pet);
                         if (!attrs.TryGetValue(req.AttrId, out int v)) return;
                         ConfigFamilyPetDetVO row = s_petDet.FirstOrDefault(d => d.attributeType == req.AttrId && v >= d.attributeCap[0][0] && v <= d.attributeCap[0][1]);
                         if (row == null || v >= row.attributeCap[0][1]) { Tip(ErrCannot); return; }
-                        if (!PayAll(row.consume)) { Tip(ErrMaterials); return; }
+                        if (!free && !PayAll(row.consume)) { Tip(ErrMaterials); return; }
+                        int old = v;
                         attrs[req.AttrId] = v = Math.Min(row.attributeCap[0][1], v + s_guardRandom.Next(row.RandomAttRank[0][0], row.RandomAttRank[0][1] + 1));
+                        if (free)
+                        {
+                            m_role.FedOthers++;
+                            owner.PetFedTimes++;
+                            m_role.Family.FeedLog.Add(new FeedNote { Day = FeedToday, OwnerId = owner.Id, Record = new PBFamilyPetFeedRecord
+                                { PlayerId = m_role.Id, NickName = m_role.Name, PetId = m_role.FamilyPetId, PetName = pet.Name, AttrId = req.AttrId, AttrValue = v - old } });
+                        }
                         m_send(1080, new AckFamilyPetFeedCookie { PlayerId = req.PlayerId, PetId = pet.Id, AttrMap = new KeyValueMap { AttrKey = req.AttrId, AttrValue = v } });
                     }
                     if (owner == m_role) SendPets(pet);
+                    else m_send(1078, new AckFamilyPetInfo { PlayerId = owner.Id, PetId = pet.Id, PetInfo = ToPB(pet) });
                     SendFamilyPets();
                 }
+            });
+            // A member's placed pet with its family attributes (the feed window's list).
+            On<ReqFamilyPetInfo>(1077, req =>
+            {
+                lock (s_social)
+                {
+                    Role owner = m_role.Family?.Members.FirstOrDefault(r => r.Id == req.PlayerId);
+                    RolePet pet = owner?.Pets.FirstOrDefault(p => p.Id == req.PetId);
+                    if (pet != null) m_send(1078, new AckFamilyPetInfo { PlayerId = owner.Id, PetId = pet.Id, PetInfo = ToPB(pet) });
+                }
+            });
+            // Yesterday's and today's feeds; those about the role's own pets may be fed back.
+            On<ReqFamilyPetFeedRecord>(1081, req =>
+            {
+                var ack = new AckFamilyPetFeedRecord();
+                lock (s_social)
+                    if (m_role.Family is Family f)
+                    {
+                        f.FeedLog.RemoveAll(n => n.Day < FeedToday - 1);
+                        foreach (FeedNote n in f.FeedLog)
+                        {
+                            PBFamilyPetFeedRecord r = n.Record;
+                            ack.Records.Add(new PBFamilyPetFeedRecord { PlayerId = r.PlayerId, NickName = r.NickName, PetId = r.PetId, PetName = r.PetName,
+                                AttrId = r.AttrId, AttrValue = r.AttrValue, Today = n.Day == FeedToday, MyPet = n.OwnerId == m_role.Id });
+                        }
+                    }
+                m_send(1082, ack);
             });
             On<ReqFamilyGuardianPanel>(4501, req =>
             {
