@@ -11,6 +11,9 @@ namespace GameServer
     public partial class Role
     {
         public readonly HashSet<int> Friends = new HashSet<int>();
+        /// <summary>The PK entertainment type the role waits to be matched in (0: none), and its fights' reports.</summary>
+        public int PkMatching;
+        public readonly List<PBPKBattleMsg> PkReports = new List<PBPKBattleMsg>();
         public readonly HashSet<int> Black = new HashSet<int>();
         /// <summary>Applications to be this role's friend: applicant id -> (message, time ms).</summary>
         public readonly Dictionary<int, KeyValuePair<string, long>> FriendApplies = new Dictionary<int, KeyValuePair<string, long>>();
@@ -127,6 +130,15 @@ namespace GameServer
         /// <summary>What other features add to a player's card (its family, ...).</summary>
         static partial void FillSimple(PBSimplePlayerInfo p, Role r);
 
+        /// <summary>A match's state (1 waiting, 2 matched with the other) for the role.</summary>
+        static void SendMatchState(Role r, int state, Role other)
+        {
+            var ack = new AckPKMatchState { State = state };
+            ack.MyShow.Add(Simple(r, r));
+            if (other != null) ack.OtherShow.Add(Simple(other, r));
+            SendTo(r, 3705, ack);
+        }
+
         static void SendTo(Role r, int type, Google.Protobuf.IMessage msg)
         {
             SessionOf(r)?.Send(type, msg);
@@ -134,6 +146,37 @@ namespace GameServer
 
         partial void RegisterSocial()
         {
+            // PK entertainment (EntertainmentWindow, MatchWindow): the role's reports; matching pairs two roles online waiting for the same type.
+            On<ReqPKHomePage>(3701, req =>
+            {
+                var ack = new AckPKHomePage();
+                lock (s_social) ack.BattleMsg.AddRange(m_role.PkReports);
+                m_send(3702, ack);
+            });
+            On<ReqPKMatch>(3703, req =>
+            {
+                lock (s_social)
+                {
+                    bool ok = req.Type > 0 && m_role.PkMatching == 0 && m_role.Battle == null;
+                    m_send(3704, new AckPKMatch { Code = ok ? 0 : RefusedTip });
+                    if (!ok) return;
+                    m_role.PkMatching = req.Type;
+                    Role other = Online.Keys.Select(x => x.m_role).FirstOrDefault(r => r != null && r != m_role && r.PkMatching == req.Type);
+                    if (other == null) { SendMatchState(m_role, 1, null); return; }
+                    other.PkMatching = m_role.PkMatching = 0;
+                    SendMatchState(m_role, 2, other);
+                    SendMatchState(other, 2, m_role);
+                }
+            });
+            On<ReqPKCancelMatch>(3706, req =>
+            {
+                lock (s_social)
+                {
+                    m_send(3708, new AckPKCancelMatch { Code = m_role.PkMatching != 0 ? 0 : RefusedTip });
+                    m_role.PkMatching = 0;
+                }
+            });
+            m_onEnter.Add(() => { lock (s_social) m_role.PkMatching = 0; });
             // Friends.
             On<ReqFriendInfoList>(2401, req => { lock (s_social) SendFriends(m_role); });
             On<ReqFriendApplyList>(2403, req => { lock (s_social) SendApplies(m_role); });

@@ -162,6 +162,34 @@ namespace Game.Tests
             MainCity.NoError(host.Finish());
         }
 
+        [Fact]
+        public void BossIsBeatenAndItsLootAuctioned()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("family_boss", "Hallhunter"));
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow", 90), host.Output);
+            object s = server.Session("Hallhunter");
+            LocalServer.Call(s, "ChangeAttr", 400401, 100L - LocalServer.Money(s, 400401));
+            // Before the boss falls the auction is closed (the code's tip); the boss window shows ConfigFamilyBoss 1's Stone Titan.
+            host.Send(Family + string.Format(Create, "Yew Hall") + "click activityList/#1/studyButton\nwait 1\ntree HUD\n" +
+                "click activityList/#0/studyButton\nwait 2\ntree monsterName\nclick challengeBtn\nwait 3\nclick BtnS3List2/AutoBtn\n");
+            Assert.True(host.WaitFor("monsterName (GButton) \"Stone Titan\"", 90), host.Output);
+            Assert.Contains("\"The family auction has not begun\"", host.Output);
+            // Beaten on the battle's stand-in, its two award rows go up for auction; a bid of 30 is paid at once.
+            object family = LocalServer.Field(s, "Family");
+            Assert.True(LocalServer.Until(() => (int)family.GetType().GetField("BossBlood").GetValue(family) == 0, 90), host.Output);
+            LocalServer.Call(s, "ChangeAttr", 400401, 50L - LocalServer.Money(s, 400401));
+            host.Send("wait 3\n" + Family + "click activityList/#1/studyButton\nwait 2\nclick auctionList/#0/auctionBtn\nwait 1\ntype InputNum 30\nclick buyBtn\nwait 1\n" +
+                "click PopUp/#0/sureButton\nwait 2\ntree myAuctionList\n");
+            Assert.True(host.WaitFor("nick (GTextField) \"Hallhunter\""), host.Output);
+            Assert.Equal(20L, LocalServer.Money(s, 400401));
+            // Its time up, the lot is sold to the highest bid when the auction is next asked for.
+            foreach (object lot in (System.Collections.IEnumerable)family.GetType().GetField("Lots").GetValue(family)) lot.GetType().GetField("End").SetValue(lot, 0L);
+            host.Send("click activityList/#1/studyButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 100001) == 2), host.Output);
+            MainCity.NoError(host.Finish());
+        }
+
         /// <summary>The "#n" of the last tree line that shows a window of this class.</summary>
         static string Index(string output, string cls) => output.Split('\n').Last(l => l.Contains("(" + cls + ")")).Trim().Split(' ')[0];
     }
