@@ -190,6 +190,44 @@ namespace Game.Tests
             MainCity.NoError(host.Finish());
         }
 
+        [Fact]
+        public void MembersPetIsFedFreeWithinTheDayAndRecorded()
+        {
+            using var server = new LocalServer();
+            using var owner = new HostRun(MainCity.Enter("family_feed_a", "Petowner"));
+            using var feeder = new HostRun(MainCity.Enter("family_feed_b", "Feedgiver"));
+            Assert.True(owner.WaitFor("OpenWinClass:MainCityNewWindow", 90) && feeder.WaitFor("OpenWinClass:MainCityNewWindow", 90), owner.Output + feeder.Output);
+            object a = server.Session("Petowner"), b = server.Session("Feedgiver");
+            LocalServer.Call(a, "ChangeAttr", 400401, 100L - LocalServer.Money(a, 400401));
+            owner.Send(Family + string.Format(Create, "Oak Den"));
+            Assert.True(LocalServer.Until(() => LocalServer.Field(a, "Family") != null), owner.Output);
+            // The feeder joins (the family takes members at once); each places a pet.
+            object family = LocalServer.Field(a, "Family");
+            family.GetType().GetField("AutoJoin").SetValue(family, 1);
+            feeder.Send(Family + "tree familyList\n");
+            Assert.True(feeder.WaitFor("\"Oak Den\""), feeder.Output);
+            string row = feeder.Output.Split('\n').TakeWhile(l => !l.Contains("\"Oak Den\"")).Last(l => l.Contains("(UI_familyListItem)")).Trim().Split(' ')[0];
+            feeder.Send("click familyList/" + row + "\nclick applyFoJoinButton\nwait 1\ntype excuseText hi\nclick sponsorImpeachButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Field(b, "Family") == family), feeder.Output);
+            foreach (object s in new[] { a, b })
+            {
+                object pet = LocalServer.Call(s, "GivePet", 3001, 1);
+                LocalServer.Set(s, "FamilyPetId", pet.GetType().GetField("Id").GetValue(pet));
+            }
+            // The feeder picks the owner's pet in the feed window and feeds it free three times (feedingTimesFed); a fourth is refused.
+            feeder.Send(Family + "click Button/#4\nwait 2\nclick btn_feed_free\nwait 2\nclick list_feeds/#1\nwait 2\ntree Middle\n");
+            Assert.True(feeder.WaitFor("(UI_FamilyPetsFeedWindow)"), feeder.Output);
+            string window = "Middle/" + Index(feeder.Output, "UI_FamilyPetsFeedWindow");
+            feeder.Send(string.Concat(Enumerable.Repeat("click " + window + "/btn_feed_free\nwait 1\n", 4)) + "tree HUD\ntree list_feeds\n");
+            Assert.True(feeder.WaitFor("state (GTextField) \"3/3\"") && feeder.WaitFor("\"That item can't be used that way.\""), feeder.Output);
+            // The owner's record shows the feeds of its pet, each with the button that feeds back.
+            owner.Send("click Button/#4\nwait 2\nclick btn_detail\nwait 2\ntree list_record_sell\n");
+            Assert.True(owner.WaitFor("\"Feedgiver fed your "), owner.Output);
+            Assert.Equal(3, owner.Output.Split("Feedgiver fed your ").Length - 1);
+            MainCity.NoError(owner.Finish());
+            MainCity.NoError(feeder.Finish());
+        }
+
         /// <summary>The "#n" of the last tree line that shows a window of this class.</summary>
         static string Index(string output, string cls) => output.Split('\n').Last(l => l.Contains("(" + cls + ")")).Trim().Split(' ')[0];
     }
