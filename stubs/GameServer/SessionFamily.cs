@@ -19,6 +19,8 @@ namespace GameServer
         public int FamilyPetId;
         /// <summary>Today's feeds (the day they count for): of other members' pets by the role, and of the role's placed pet by others.</summary>
         public int FeedDay, FedOthers, PetFedTimes;
+        /// <summary>The boss buffs the role bought for itself (ConfigFamilyBossBuff ids of type 2).</summary>
+        public readonly List<int> BossBuffs = new List<int>();
         /// <summary>The role's family guardians: part id (ConfigFamilyGuardianPart) -> its level and stages.</summary>
         public readonly Dictionary<int, GuardPart> Guard = new Dictionary<int, GuardPart>();
     }
@@ -51,6 +53,8 @@ namespace GameServer
         public readonly List<Lot> Lots = new List<Lot>();
         /// <summary>The feeds of members' pets by other members, yesterday's and today's (FeedDay of the day).</summary>
         public readonly List<FeedNote> FeedLog = new List<FeedNote>();
+        /// <summary>The boss buffs bought for the whole family (ConfigFamilyBossBuff ids of type 1).</summary>
+        public readonly List<int> BossBuffs = new List<int>();
     }
 
     /// <summary>One feed: its day, the fed pet's owner, and what the record shows (the feeder, its own placed pet, the fed pet's name, the rise).</summary>
@@ -631,12 +635,32 @@ namespace GameServer
         static readonly List<ConfigFamilyBossVO> s_bosses = Platform.Rows<ConfigFamilyBossVO>("ConfigFamilyBoss", (vo, br) => vo.readFromBytes(br));
         static readonly List<ConfigFamilyBossTRVO> s_bossTR = Platform.Rows<ConfigFamilyBossTRVO>("ConfigFamilyBossTR", (vo, br) => vo.readFromBytes(br));
         static readonly List<ConfigFamilyBossAwardVO> s_bossAwards = Platform.Rows<ConfigFamilyBossAwardVO>("ConfigFamilyBossAward", (vo, br) => vo.readFromBytes(br));
+        static readonly List<ConfigFamilyBossBuffVO> s_bossBuffs = Platform.Rows<ConfigFamilyBossBuffVO>("ConfigFamilyBossBuff", (vo, br) => vo.readFromBytes(br));
         static readonly List<ConfigFamilyAuctionCompanyVO> s_lotRows = Platform.Rows<ConfigFamilyAuctionCompanyVO>("ConfigFamilyAuctionCompany", (vo, br) => vo.readFromBytes(br));
 
         /// <summary>The family boss (the first ConfigFamilyBoss row, fought on the battle's stand-in) and the auction of its loot.</summary>
         void RegisterFamilyBoss()
         {
             On<ReqFamilyBossInfo>(4103, req => { lock (s_social) SendBossInfo(); });
+            On<ReqFamilyBossBuffInfo>(4116, req => { lock (s_social) SendBossBuffs(); });
+            // A buff's next level (the first of its group, or the one after the level held), paid in its diamonds while the boss is up.
+            On<ReqFamilyBossBuyBuff>(4118, req =>
+            {
+                lock (s_social)
+                {
+                    Family f = m_role.Family;
+                    ConfigFamilyBossBuffVO row = s_bossBuffs.Find(b => b.id == req.ConfigId && b.type == req.Type);
+                    List<int> held = req.Type == 1 ? f?.BossBuffs : m_role.BossBuffs;
+                    int level = held == null || row == null ? 0 : s_bossBuffs.Where(b => held.Contains(b.id) && b.indexes == row.indexes).Select(b => b.level).DefaultIfEmpty(0).Max();
+                    bool ok = held != null && row != null && f.BossBlood > 0 && row.level == level + 1 && PayAll(row.diamonds);
+                    m_send(4119, new AckFamilyBossBuyBuff { Code = ok ? 0 : ErrCannot });
+                    if (!ok) return;
+                    held.RemoveAll(id => s_bossBuffs.Any(b => b.id == id && b.indexes == row.indexes));
+                    held.Add(row.id);
+                    if (req.Type == 1) foreach (Role m in f.Members) SessionOf(m)?.SendBossBuffs();
+                    else SendBossBuffs();
+                }
+            });
             On<ReqFamilyBossBattle>(4105, req =>
             {
                 lock (s_social)
@@ -680,6 +704,14 @@ namespace GameServer
                     m_role.FamilyOwed.Clear();
                 }
             });
+        }
+
+        void SendBossBuffs()
+        {
+            var ack = new AckFamilyBossBuffInfo();
+            if (m_role.Family != null) ack.FamilyBuffId.AddRange(m_role.Family.BossBuffs);
+            ack.MeBuffId.AddRange(m_role.BossBuffs);
+            m_send(4117, ack);
         }
 
         void SendBossInfo()
