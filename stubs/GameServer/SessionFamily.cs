@@ -13,8 +13,14 @@ namespace GameServer
         public Family Family;
         public int FamilyPost, FamilyDevote;
         public long FamilyJoinTime;
+        /// <summary>What the family auction owes the role while it was away: money or item id -> count.</summary>
+        public readonly Dictionary<int, int> FamilyOwed = new Dictionary<int, int>();
         /// <summary>The pet the role has placed in the family (FamilyPetsRaiseView's setting button), 0 for none.</summary>
         public int FamilyPetId;
+        /// <summary>Today's feeds (the day they count for): of other members' pets by the role, and of the role's placed pet by others.</summary>
+        public int FeedDay, FedOthers, PetFedTimes;
+        /// <summary>The boss buffs the role bought for itself (ConfigFamilyBossBuff ids of type 2).</summary>
+        public readonly List<int> BossBuffs = new List<int>();
         /// <summary>The role's family guardians: part id (ConfigFamilyGuardianPart) -> its level and stages.</summary>
         public readonly Dictionary<int, GuardPart> Guard = new Dictionary<int, GuardPart>();
     }
@@ -41,6 +47,29 @@ namespace GameServer
         public readonly Dictionary<int, int> Stock = new Dictionary<int, int>();
         /// <summary>ConfigHamlet id -> the family's bid for the manor, paid from its funds.</summary>
         public readonly Dictionary<int, int> Bids = new Dictionary<int, int>();
+        /// <summary>The family boss: its blood (percent), each member's damage to it; the lots its loot put up, the takings of those sold.</summary>
+        public int BossBlood = 100, AuctionTotal;
+        public readonly Dictionary<int, int> BossHurt = new Dictionary<int, int>();
+        public readonly List<Lot> Lots = new List<Lot>();
+        /// <summary>The feeds of members' pets by other members, yesterday's and today's (FeedDay of the day).</summary>
+        public readonly List<FeedNote> FeedLog = new List<FeedNote>();
+        /// <summary>The boss buffs bought for the whole family (ConfigFamilyBossBuff ids of type 1).</summary>
+        public readonly List<int> BossBuffs = new List<int>();
+    }
+
+    /// <summary>One feed: its day, the fed pet's owner, and what the record shows (the feeder, its own placed pet, the fed pet's name, the rise).</summary>
+    public class FeedNote
+    {
+        public int Day, OwnerId;
+        public PBFamilyPetFeedRecord Record;
+    }
+
+    /// <summary>A lot of the family auction: its item, the highest bid and bidder, the bids, and when it closes (seconds).</summary>
+    public class Lot
+    {
+        public PBFamilyBossAuctionItme Item;
+        public int Type;
+        public long End;
     }
 
     public partial class GameSession
@@ -74,14 +103,27 @@ namespace GameServer
         /// <summary>The family's members with the pets they placed, the family's pet level and the feeds left today.</summary>
         void SendFamilyPets()
         {
-            var ack = new AckFamilyPetList { RestCount = ConfigFamilyPetAllocateVO.feedingTimes, FamilyPetLevel = m_role.Family?.PetLevel ?? 0 };
+            FeedNewDay(m_role);
+            var ack = new AckFamilyPetList { RestCount = ConfigFamilyPetAllocateVO.feedingTimes - m_role.FedOthers, FamilyPetLevel = m_role.Family?.PetLevel ?? 0,
+                RestBeFeedCount = ConfigFamilyPetAllocateVO.feedingTimesFed - m_role.PetFedTimes };
             foreach (Role r in m_role.Family?.Members ?? new List<Role>())
             {
                 RolePet p = r.Pets.FirstOrDefault(x => x.Id == r.FamilyPetId);
+                FeedNewDay(r);
                 ack.MemberMap.Add(new PBFamilyPet { PlayerId = r.Id, NickName = r.Name, PetId = p?.Id ?? 0, Status = p != null ? 1 : 0,
-                    Level = p?.Level ?? 0, Transmigration = p?.Rebirth ?? 0, PetConfigId = p?.ConfigId ?? 0 });
+                    Level = p?.Level ?? 0, Transmigration = p?.Rebirth ?? 0, PetConfigId = p?.ConfigId ?? 0, FeedRestCount = ConfigFamilyPetAllocateVO.feedingTimesFed - r.PetFedTimes });
             }
             m_send(1076, ack);
+        }
+
+        static int FeedToday => (int)(Today() - DateTime.MinValue).TotalDays;
+
+        /// <summary>A new day starts the role's feed counts afresh.</summary>
+        static void FeedNewDay(Role r)
+        {
+            if (r.FeedDay == FeedToday) return;
+            r.FeedDay = FeedToday;
+            r.FedOthers = r.PetFedTimes = 0;
         }
 
         /// <summary>The stand-in's family: led by its third player, with its fourth as a member.</summary>
@@ -248,6 +290,10 @@ namespace GameServer
                     ack.Info.Members.Add(new PBFamilyMember { FamilyMemberId = m.Id, Position = m.FamilyPost, JoinTime = m.FamilyJoinTime, Devote = m.FamilyDevote, PlayerInfo = Simple(m, r) });
             }
             SendTo(r, 3106, ack);
+            if (f == null) return;
+            // The family's boss and auction states (nothing asks for them: they come with the family).
+            SendTo(r, 4102, new AckFamilyBossStatus { Status = f.BossBlood > 0 ? 1 : 2 });
+            SendTo(r, 4108, new AckFamilyAuctionStatus { Status = f.Lots.Any(l => l.Item.State == 1) ? 1 : 2, Countdown = 2 });
         }
 
         static void SendFamilyApplies(Family f)
@@ -432,19 +478,61 @@ namespace GameServer
                     Role owner = req.PlayerId == m_role.Id ? m_role : m_role.Family?.Members.FirstOrDefault(r => r.Id == req.PlayerId);
                     RolePet pet = owner?.Pets.FirstOrDefault(p => p.Id == req.PetId);
                     if (pet == null) return;
+                    // Another member's placed pet is fed free, within the feeder's feeds a day and the pet's.
+                    bool free = owner != m_role;
+                    FeedNewDay(m_role);
+                    FeedNewDay(owner);
+                    if (free && (owner.FamilyPetId != pet.Id || m_role.FedOthers >= ConfigFamilyPetAllocateVO.feedingTimes
+                        || owner.PetFedTimes >= ConfigFamilyPetAllocateVO.feedingTimesFed)) { Tip(ErrCannot); return; }
                     lock (s_petAttrs)
                     {
                         Dictionary<int, int> attrs = PetAttrs(pet);
                         if (!attrs.TryGetValue(req.AttrId, out int v)) return;
                         ConfigFamilyPetDetVO row = s_petDet.FirstOrDefault(d => d.attributeType == req.AttrId && v >= d.attributeCap[0][0] && v <= d.attributeCap[0][1]);
                         if (row == null || v >= row.attributeCap[0][1]) { Tip(ErrCannot); return; }
-                        if (!PayAll(row.consume)) { Tip(ErrMaterials); return; }
+                        if (!free && !PayAll(row.consume)) { Tip(ErrMaterials); return; }
+                        int old = v;
                         attrs[req.AttrId] = v = Math.Min(row.attributeCap[0][1], v + s_guardRandom.Next(row.RandomAttRank[0][0], row.RandomAttRank[0][1] + 1));
+                        if (free)
+                        {
+                            m_role.FedOthers++;
+                            owner.PetFedTimes++;
+                            m_role.Family.FeedLog.Add(new FeedNote { Day = FeedToday, OwnerId = owner.Id, Record = new PBFamilyPetFeedRecord
+                                { PlayerId = m_role.Id, NickName = m_role.Name, PetId = m_role.FamilyPetId, PetName = pet.Name, AttrId = req.AttrId, AttrValue = v - old } });
+                        }
                         m_send(1080, new AckFamilyPetFeedCookie { PlayerId = req.PlayerId, PetId = pet.Id, AttrMap = new KeyValueMap { AttrKey = req.AttrId, AttrValue = v } });
                     }
                     if (owner == m_role) SendPets(pet);
+                    else m_send(1078, new AckFamilyPetInfo { PlayerId = owner.Id, PetId = pet.Id, PetInfo = ToPB(pet) });
                     SendFamilyPets();
                 }
+            });
+            // A member's placed pet with its family attributes (the feed window's list).
+            On<ReqFamilyPetInfo>(1077, req =>
+            {
+                lock (s_social)
+                {
+                    Role owner = m_role.Family?.Members.FirstOrDefault(r => r.Id == req.PlayerId);
+                    RolePet pet = owner?.Pets.FirstOrDefault(p => p.Id == req.PetId);
+                    if (pet != null) m_send(1078, new AckFamilyPetInfo { PlayerId = owner.Id, PetId = pet.Id, PetInfo = ToPB(pet) });
+                }
+            });
+            // Yesterday's and today's feeds; those about the role's own pets may be fed back.
+            On<ReqFamilyPetFeedRecord>(1081, req =>
+            {
+                var ack = new AckFamilyPetFeedRecord();
+                lock (s_social)
+                    if (m_role.Family is Family f)
+                    {
+                        f.FeedLog.RemoveAll(n => n.Day < FeedToday - 1);
+                        foreach (FeedNote n in f.FeedLog)
+                        {
+                            PBFamilyPetFeedRecord r = n.Record;
+                            ack.Records.Add(new PBFamilyPetFeedRecord { PlayerId = r.PlayerId, NickName = r.NickName, PetId = r.PetId, PetName = r.PetName,
+                                AttrId = r.AttrId, AttrValue = r.AttrValue, Today = n.Day == FeedToday, MyPet = n.OwnerId == m_role.Id });
+                        }
+                    }
+                m_send(1082, ack);
             });
             On<ReqFamilyGuardianPanel>(4501, req =>
             {
@@ -541,6 +629,179 @@ namespace GameServer
                 }
             });
             m_onEnter.Add(() => { lock (s_social) if (m_role.Family != null) SendFamilyId(m_role); });
+            RegisterFamilyBoss();
+        }
+
+        static readonly List<ConfigFamilyBossVO> s_bosses = Platform.Rows<ConfigFamilyBossVO>("ConfigFamilyBoss", (vo, br) => vo.readFromBytes(br));
+        static readonly List<ConfigFamilyBossTRVO> s_bossTR = Platform.Rows<ConfigFamilyBossTRVO>("ConfigFamilyBossTR", (vo, br) => vo.readFromBytes(br));
+        static readonly List<ConfigFamilyBossAwardVO> s_bossAwards = Platform.Rows<ConfigFamilyBossAwardVO>("ConfigFamilyBossAward", (vo, br) => vo.readFromBytes(br));
+        static readonly List<ConfigFamilyBossBuffVO> s_bossBuffs = Platform.Rows<ConfigFamilyBossBuffVO>("ConfigFamilyBossBuff", (vo, br) => vo.readFromBytes(br));
+        static readonly List<ConfigFamilyAuctionCompanyVO> s_lotRows = Platform.Rows<ConfigFamilyAuctionCompanyVO>("ConfigFamilyAuctionCompany", (vo, br) => vo.readFromBytes(br));
+
+        /// <summary>The family boss (the first ConfigFamilyBoss row, fought on the battle's stand-in) and the auction of its loot.</summary>
+        void RegisterFamilyBoss()
+        {
+            On<ReqFamilyBossInfo>(4103, req => { lock (s_social) SendBossInfo(); });
+            On<ReqFamilyBossBuffInfo>(4116, req => { lock (s_social) SendBossBuffs(); });
+            // A buff's next level (the first of its group, or the one after the level held), paid in its diamonds while the boss is up.
+            On<ReqFamilyBossBuyBuff>(4118, req =>
+            {
+                lock (s_social)
+                {
+                    Family f = m_role.Family;
+                    ConfigFamilyBossBuffVO row = s_bossBuffs.Find(b => b.id == req.ConfigId && b.type == req.Type);
+                    List<int> held = req.Type == 1 ? f?.BossBuffs : m_role.BossBuffs;
+                    int level = held == null || row == null ? 0 : s_bossBuffs.Where(b => held.Contains(b.id) && b.indexes == row.indexes).Select(b => b.level).DefaultIfEmpty(0).Max();
+                    bool ok = held != null && row != null && f.BossBlood > 0 && row.level == level + 1 && PayAll(row.diamonds);
+                    m_send(4119, new AckFamilyBossBuyBuff { Code = ok ? 0 : ErrCannot });
+                    if (!ok) return;
+                    held.RemoveAll(id => s_bossBuffs.Any(b => b.id == id && b.indexes == row.indexes));
+                    held.Add(row.id);
+                    if (req.Type == 1) foreach (Role m in f.Members) SessionOf(m)?.SendBossBuffs();
+                    else SendBossBuffs();
+                }
+            });
+            On<ReqFamilyBossBattle>(4105, req =>
+            {
+                lock (s_social)
+                {
+                    Family f = m_role.Family;
+                    ConfigFamilyBossVO boss = s_bosses.Find(b => b.id == req.Bid);
+                    if (f == null || boss == null || f.BossBlood <= 0) return;
+                    Battle b = null;
+                    if (!EventFight(new[] { boss.model }, won => BossFought(f, boss, b, won))) return;
+                    b = m_role.Battle;
+                    m_send(4120, new AckFamilyBossHurt { Hurt = f.BossHurt.TryGetValue(m_role.Id, out int h) ? h : 0 });
+                }
+            });
+            On<ReqFamilyBossAuctionInfo>(4109, req => { lock (s_social) if (m_role.Family is Family f) { Settle(f); SendLots(m_role, false); } });
+            On<ReqFamilyBossMyAuction>(4111, req => { lock (s_social) if (m_role.Family is Family f) { Settle(f); SendLots(m_role, true); } });
+            On<ReqFamilyBossEndTime>(4115, req => { lock (s_social) if (m_role.Family is Family f && Settle(f)) foreach (Role m in f.Members) { SendLots(m, false); SendLots(m, true); SendMyFamily(m); } });
+            // A bid above the lot's price (the first at least its floor), paid at once in the lot's money; the bid it beats is paid back.
+            On<ReqFamilyBossBidding>(4113, req =>
+            {
+                lock (s_social)
+                {
+                    Family f = m_role.Family;
+                    Lot lot = f?.Lots.Find(l => l.Item.Id == req.Id);
+                    if (f != null) Settle(f);
+                    bool ok = lot != null && lot.Item.State == 1 && (lot.Item.BidderId == 0 ? req.Num >= lot.Item.Bidding : req.Num > lot.Item.Bidding)
+                        && ChangeItem(lot.Type, -req.Num);
+                    m_send(4114, new AckFamilyBossBidding { Code = ok ? 0 : 1 });
+                    if (!ok) return;
+                    if (FindRole(lot.Item.BidderId) is Role beaten) Pay(beaten, lot.Type, lot.Item.Bidding);
+                    lot.Item.BidderId = m_role.Id;
+                    lot.Item.Bidding = req.Num;
+                    lot.Item.Records.Add(new PBFamilyBossRecords { NickName = m_role.Name, Num = req.Num });
+                    foreach (Role m in f.Members) { SendLots(m, false); SendLots(m, true); }
+                }
+            });
+            m_onEnter.Add(() =>
+            {
+                lock (s_social)
+                {
+                    foreach (var kv in m_role.FamilyOwed) ChangeItem(kv.Key, kv.Value);
+                    m_role.FamilyOwed.Clear();
+                }
+            });
+        }
+
+        void SendBossBuffs()
+        {
+            var ack = new AckFamilyBossBuffInfo();
+            if (m_role.Family != null) ack.FamilyBuffId.AddRange(m_role.Family.BossBuffs);
+            ack.MeBuffId.AddRange(m_role.BossBuffs);
+            m_send(4117, ack);
+        }
+
+        void SendBossInfo()
+        {
+            Family f = m_role.Family;
+            if (f == null || s_bosses.Count == 0) return;
+            // The week's trait: one ConfigFamilyBossTR row a week in turn.
+            var ack = new AckFamilyBossInfo
+            {
+                Bid = s_bosses[0].id, Blood = f.BossBlood, TrId = s_bossTR.Count == 0 ? 0 : s_bossTR[(int)(Accounts.NowSeconds() / 604800 % s_bossTR.Count)].id,
+                Cd = (long)(DateTime.Now.Date.AddDays(1) - DateTime.Now).TotalMilliseconds,
+            };
+            int rank = 0;
+            foreach (var kv in f.BossHurt.OrderByDescending(kv => kv.Value))
+            {
+                if (!(FindRole(kv.Key) is Role r)) continue;
+                var row = new PBFamilyBossHurtRank { Rank = ++rank, Hurt = kv.Value, Player = Simple(r, m_role) };
+                ack.RankList.Add(row);
+                if (r == m_role) ack.Me = row;
+            }
+            m_send(4104, ack);
+        }
+
+        /// <summary>A fight's end: its damage (the enemies' lost hp) counts for the role and takes the boss's blood down; beaten, its loot goes up for auction.</summary>
+        void BossFought(Family f, ConfigFamilyBossVO boss, Battle b, bool won)
+        {
+            lock (s_social)
+            {
+                var enemies = b.Units.Values.Where(u => u.Index >= EnemyIndex).ToList();
+                int max = Math.Max(1, enemies.Sum(u => u.MaxHp)), hurt = enemies.Sum(u => u.MaxHp - Math.Max(0, u.Hp));
+                f.BossHurt[m_role.Id] = (f.BossHurt.TryGetValue(m_role.Id, out int h) ? h : 0) + hurt;
+                if (f.BossBlood > 0)
+                {
+                    f.BossBlood = won ? 0 : Math.Max(1, f.BossBlood - hurt * 100 / max);
+                    ConfigFamilyBossAwardVO award = s_bossAwards.Find(a => a.ID == boss.level);
+                    if (f.BossBlood == 0 && award != null)
+                        foreach (List<int> a in award.award.Take(award.dropNum))
+                            if (s_lotRows.Find(x => x.itemId == a[0]) is ConfigFamilyAuctionCompanyVO c)
+                                f.Lots.Add(new Lot
+                                {
+                                    Type = c.type, End = Accounts.NowSeconds() + c.transactionTime,
+                                    Item = new PBFamilyBossAuctionItme { Id = f.Lots.Count + 1, ItemId = a[0], ItemNum = a[1], Bidding = c.floorPrice * a[1], State = 1 },
+                                });
+                }
+                m_send(4121, new AckFamilyBossBattleEnd());
+                foreach (Role m in f.Members) SendMyFamily(m);
+            }
+        }
+
+        /// <summary>Closes the lots whose time is up: sold to the highest bid (the family's takings) or passed. True when one closed.</summary>
+        static bool Settle(Family f)
+        {
+            bool any = false;
+            foreach (Lot l in f.Lots.Where(l => l.Item.State == 1 && l.End <= Accounts.NowSeconds()))
+            {
+                any = true;
+                l.Item.State = l.Item.BidderId > 0 ? 2 : 3;
+                if (l.Item.State != 2) continue;
+                f.AuctionTotal += l.Item.Bidding;
+                if (FindRole(l.Item.BidderId) is Role r) Pay(r, l.Item.ItemId, l.Item.ItemNum);
+            }
+            return any;
+        }
+
+        /// <summary>The family's lots (4110), or those the role bid for (4112), with the time each has left.</summary>
+        static void SendLots(Role r, bool mine)
+        {
+            long now = Accounts.NowSeconds();
+            var lots = r.Family.Lots.Where(l => !mine || l.Item.Records.Any(x => x.NickName == r.Name)).ToList();
+            foreach (Lot l in lots) l.Item.Cd = Math.Max(0, l.End - now) * 1000;
+            long end = lots.Select(l => l.Item.Cd).DefaultIfEmpty(0).Max();
+            if (mine)
+            {
+                var ack = new AckFamilyBossMyAuction { EndCD = end };
+                ack.AuctionList.AddRange(lots.Select(l => l.Item));
+                SendTo(r, 4112, ack);
+            }
+            else
+            {
+                var ack = new AckFamilyBossAuctionInfo { EndCD = end, Total = r.Family.AuctionTotal };
+                ack.AuctionList.AddRange(lots.Select(l => l.Item));
+                SendTo(r, 4110, ack);
+            }
+        }
+
+        /// <summary>Gives a role money or items from the auction: now if it is online, else when it next enters.</summary>
+        static void Pay(Role r, int id, int count)
+        {
+            if (SessionOf(r) is GameSession s) s.ChangeItem(id, count);
+            else r.FamilyOwed[id] = (r.FamilyOwed.TryGetValue(id, out int c) ? c : 0) + count;
         }
     }
 }
