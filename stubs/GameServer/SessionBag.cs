@@ -14,6 +14,8 @@ namespace GameServer
         public int Uid, ConfigId, Count, Bind;
         /// <summary>A piece's feature: its grade (ConfigEquip.characterType, 0 none) and value (rolled in characterInterval).</summary>
         public int Character, FeatureArg;
+        /// <summary>Where a treasure map (factionName Item_usePercious) is used: the role's map when it came, a few cells off.</summary>
+        public int MapId, MapX, MapY;
         /// <summary>The gems set in a piece of equipment (config ids).</summary>
         public readonly List<int> Jewels = new List<int>();
         /// <summary>An artifact's refined entries and the refine's staged ones, each [ConfigThesaurus id, attribute key, value].</summary>
@@ -146,6 +148,8 @@ namespace GameServer
                     e.Character = eq.characterType;
                     e.FeatureArg = Random.Shared.Next(eq.characterInterval[0][0], eq.characterInterval[0][1] + 1);
                 }
+                if (BagTables.Items.TryGetValue(itemId, out var item) && item.factionName == "Item_usePercious")
+                    (e.MapId, e.MapX, e.MapY) = (r.MapId, r.X + Random.Shared.Next(-3, 4), r.Y + Random.Shared.Next(1, 4));
                 r.Bag[slot] = e;
                 count -= e.Count;
                 changed.Add(new KeyValuePair<int, BagEntry>(slot, e));
@@ -187,7 +191,7 @@ namespace GameServer
                     equips.Add(info);
                 }
                 else
-                    props.Add(new PropItemInfo { Index = kv.Key, Id = e.Uid, ConfigId = e.ConfigId, Count = e.Count, Bind = e.Bind });
+                    props.Add(new PropItemInfo { Index = kv.Key, Id = e.Uid, ConfigId = e.ConfigId, Count = e.Count, Bind = e.Bind, MapId = e.MapId, MapX = e.MapX, MapY = e.MapY });
             }
         }
 

@@ -180,11 +180,8 @@ namespace Game.Tests
             Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
             object s = server.Session("Digger");
             LocalServer.Call(s, "ChangeItem", 2000004, 1L);
-            // The client sends the use once the role stands on the map's spot (MapTargetPointEvent): sent here.
-            var bag = (System.Collections.IDictionary)LocalServer.Field(s, "Bag");
-            int slot = bag.Keys.Cast<int>().First(k => (int)bag[k].GetType().GetField("ConfigId").GetValue(bag[k]) == 2000004);
-            int uid = (int)bag[slot].GetType().GetField("Uid").GetValue(bag[slot]);
-            LocalServer.Call(s, "Handle", 308, new ProtoVO.ReqUseItem { Id = uid, Index = slot, Count = 1 }.ToByteArray());
+            // The map's Use walks to the spot that the map names, and the client uses it there.
+            host.Send("click sysBackpackButton\nwait 2\nclick bagPanel/bagList/#0\nwait 1\nclick ItemTipsView/btnList/#0\nwait 8\n");
             Assert.True(host.WaitFor("OpenWinClass:DigWindow"), host.Output);
             Assert.Equal(0L, LocalServer.Items(s, 2000004));
             host.Send("click btn_start_dig\nwait 6\n");
