@@ -61,6 +61,7 @@ ITEMS[('UI_AuctionNewWindow', 'pageBtnList')] = 'UI_BtnTag'
 ITEMS[('UI_TitleView', 'tagList')] = 'UI_Public.UI_littleTagButton'  # the owned / all titles tabs
 ITEMS[('UI_guardAttriItem', 'selectAttriList')] = 'UI_guardAttriProgressBar'  # a guardian attribute's stages (lambda renderer)
 ITEMS[('UI_Family.UI_CheckInAwardItem', 'awardList')] = 'UI_Public.UI_ItemPublicFrame'  # the family war's awards (setItemData)
+ITEMS[('UI_FamilyBossRankRewardCom', 'rewardList')] = 'UI_Public.UI_ItemPublicFrame'  # the boss's rank rewards (AddItemFromPool as UI_ItemPublicFrame)
 ITEMS.update({('UI_PracticeView', l): 'UI_Public.UI_ItemPublicFrame' for l in ('upgradeMaterList', 'upgradeMaterListTwo')})  # the practice items (setItemData)
 ITEMS[('UI_BagPetSkillLearningWindow', 'skillList')] = 'UI_SkillButton'  # a pet's skill slots
 ITEMS.update({('UI_LimitActivityGuoQingLotteryView', l): 'GButton' for l in ('elevator1', 'elevator2')})  # scrolled only, drawn by nothing

@@ -49,6 +49,8 @@ namespace GameServer
         public readonly Dictionary<int, int> Bids = new Dictionary<int, int>();
         /// <summary>The family boss: its blood (percent), each member's damage to it; the lots its loot put up, the takings of those sold.</summary>
         public int BossBlood = 100, AuctionTotal;
+        /// <summary>When its first fight began and, once beaten, how long it stood (seconds).</summary>
+        public long BossStart, BossTime;
         public readonly Dictionary<int, int> BossHurt = new Dictionary<int, int>();
         public readonly List<Lot> Lots = new List<Lot>();
         /// <summary>The feeds of members' pets by other members, yesterday's and today's (FeedDay of the day).</summary>
@@ -668,6 +670,7 @@ namespace GameServer
                     Family f = m_role.Family;
                     ConfigFamilyBossVO boss = s_bosses.Find(b => b.id == req.Bid);
                     if (f == null || boss == null || f.BossBlood <= 0) return;
+                    if (f.BossStart == 0) f.BossStart = Accounts.NowSeconds();
                     Battle b = null;
                     if (!EventFight(new[] { boss.model }, won => BossFought(f, boss, b, won))) return;
                     b = m_role.Battle;
@@ -703,7 +706,39 @@ namespace GameServer
                     foreach (var kv in m_role.FamilyOwed) ChangeItem(kv.Key, kv.Value);
                     m_role.FamilyOwed.Clear();
                 }
+                // The boss damage ranking (FamilyBossServerDamRankWindow) is answered here; the other rankings stay with the shared ranking handler.
+                if (m_bossRankSet || !m_handlers.TryGetValue(600, out Action<byte[]> rank)) return;
+                m_bossRankSet = true;
+                m_handlers[600] = body =>
+                {
+                    if (Parse<ReqRank>(body).Type != (int)RankingType.FamilyBossDamServer) rank(body);
+                    else lock (s_social) m_send(601, BossRank(m_role));
+                };
             });
+        }
+
+        bool m_bossRankSet;
+
+        /// <summary>The families that fought their boss, by its level, then the blood it has left, then the time it took (or has taken so far); with the role's own family.</summary>
+        static AckRank BossRank(Role me)
+        {
+            long now = Accounts.NowSeconds();
+            int level = s_bosses.Count == 0 ? 0 : s_bosses[0].level;
+            PBRankInfo Row(Family f) => new PBRankInfo
+            {
+                Param1 = level, Param2 = f.BossBlood, Param3 = (int)(f.BossBlood == 0 ? f.BossTime : f.BossStart == 0 ? 0 : now - f.BossStart),
+                Player = new PBRankPlayerInfo { PlayerId = f.Members[0].Id, NickName = f.Members[0].Name, FamilyId = f.Id, FamilyName = f.Name, ServerId = Accounts.ServerId, ServerName = Accounts.ServerName },
+            };
+            var ack = new AckRank { Type = (int)RankingType.FamilyBossDamServer };
+            foreach (Family f in Families.Where(f => f.BossStart > 0 && f.Members.Count > 0).OrderBy(f => f.BossBlood).ThenBy(f => f.BossBlood == 0 ? f.BossTime : now - f.BossStart))
+            {
+                PBRankInfo row = Row(f);
+                row.Rank = ack.Items.Count + 1;
+                ack.Items.Add(row);
+                if (f == me.Family) ack.MyRank = row;
+            }
+            if (ack.MyRank == null && me.Family is Family mine && mine.Members.Count > 0) ack.MyRank = Row(mine);
+            return ack;
         }
 
         void SendBossBuffs()
@@ -746,6 +781,7 @@ namespace GameServer
                 if (f.BossBlood > 0)
                 {
                     f.BossBlood = won ? 0 : Math.Max(1, f.BossBlood - hurt * 100 / max);
+                    if (f.BossBlood == 0) f.BossTime = Accounts.NowSeconds() - f.BossStart;
                     ConfigFamilyBossAwardVO award = s_bossAwards.Find(a => a.ID == boss.level);
                     if (f.BossBlood == 0 && award != null)
                         foreach (List<int> a in award.award.Take(award.dropNum))

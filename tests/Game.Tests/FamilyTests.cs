@@ -187,6 +187,10 @@ namespace Game.Tests
             foreach (object lot in (System.Collections.IEnumerable)family.GetType().GetField("Lots").GetValue(family)) lot.GetType().GetField("End").SetValue(lot, 0L);
             host.Send("click activityList/#1/studyButton\nwait 2\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 100001) == 2), host.Output);
+            // The boss window's rank rewards (ConfigFamilyBossFirst, the family tab's rank 1 and 2..10 rows) and the server's damage ranking: the family that beat its boss.
+            host.Send("click activityList/#0/studyButton\nwait 2\nclick rankRewardBtn\nwait 2\ntree familyRankList\nclick serverRankBtn\nwait 2\ntree rankList\n");
+            Assert.True(host.WaitFor("nick (GTextField) \"Yew Hall\""), host.Output);
+            Assert.Contains("rankNum (GTextField) \"Others\"", host.Output);
             MainCity.NoError(host.Finish());
         }
 
