@@ -665,9 +665,9 @@ namespace GameServer
             // necesMaterials [id, count], its currency [key, amount] is paid, the equipment successfullyObtained given.
             On<ReqStrengthen>(1101, req =>
             {
-                if (req.Op == 3)
+                if (req.Op == 2 || req.Op == 3)
                 {
-                    m_send(1102, new AckStrengthen { ConfigId = req.ConfigId, Result = Hone(req), GoodId = req.EquipCompound });
+                    m_send(1102, new AckStrengthen { ConfigId = req.ConfigId, Result = req.Op == 2 ? Appraise(req) : Hone(req), GoodId = req.EquipCompound });
                     return;
                 }
                 Role r = m_role;
@@ -737,6 +737,35 @@ namespace GameServer
             if (made)
             {
                 target.ConfigId = vo.successReward;
+                changed.Add(new KeyValuePair<int, BagEntry>(slot, target));
+            }
+            SendBagChange(changed, removed);
+            return made ? 0 : 1;
+        }
+
+        /// <summary>
+        /// Appraising an edge (ReqStrengthen op 2): the bag's plain piece EquipCompound, without gems, whose identifyReward
+        /// begins with ConfigId, pays its identifyCostItem [id, count] and identifyCostCurrency. With identifySuccess[its
+        /// Character] in 10000 it becomes an identifyReward [id, weight] drawn by weight, a new piece of that id; else the
+        /// costs are lost. 0 or 1 (failed), or the error code.
+        /// </summary>
+        int Appraise(ReqStrengthen req)
+        {
+            Role r = m_role;
+            BagEntry target = EquipOf(req.EquipCompound, 0, out int slot);
+            if (target == null || !BagTables.Equips.TryGetValue(target.ConfigId, out var eq) || eq.equipType != 0 || target.Jewels.Count > 0
+                || eq.identifyReward.Count == 0 || eq.identifyReward[0][0] != req.ConfigId) return ErrCannot;
+            var cost = eq.identifyCostItem;
+            if (cost.Count > 1 && r.ItemCount(cost[0]) < cost[1]) return ErrMaterials;
+            if (!Pay(eq.identifyCostCurrency)) return ErrMoney;
+            var changed = new List<KeyValuePair<int, BagEntry>>();
+            var removed = new List<int>();
+            if (cost.Count > 1) ChangeItem(r, cost[0], -cost[1], 0, changed, removed);
+            bool made = target.Character < eq.identifySuccess.Count && Random.Shared.Next(10000) < eq.identifySuccess[target.Character];
+            if (made)
+            {
+                target.ConfigId = PickByWeight(eq.identifyReward, w => w.Count > 1 ? w[1] : 1)[0];
+                target.Character = BagTables.Equips.TryGetValue(target.ConfigId, out var got) ? got.characterType : 0;
                 changed.Add(new KeyValuePair<int, BagEntry>(slot, target));
             }
             SendBagChange(changed, removed);

@@ -214,15 +214,26 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AnEdgeIsHonedWithAFillerPieceAndOreAndAnArtifactRefined()
+        public void AnEdgeIsAppraisedAndHonedWithAFillerPieceAndOreAndAnArtifactRefined()
         {
             using var server = new LocalServer();
             using HostRun host = Enter(server, "Honer", out object s);
-            Give(s, 160093, 1);  // Keen Edge, slot 0
+            Give(s, 160013, 1);  // Bronze Sword (keen spirit), slot 0, appraised into Keen Edge
             Give(s, 160023, 1);  // the filler: a plain level-1 piece
-            Give(s, 160054, 2);  // the ore that ConfigSharpCost asks
+            Give(s, 160054, 3);  // the ore that the appraisal and ConfigSharpCost ask
             Give(s, 160103, 1);  // Old Relic Blade, an artifact, slot 3
             int edge = Uid(s, 0);
+            // Without its 20 stone coins the appraisal is refused and takes nothing.
+            var appraise = new ProtoVO.ReqStrengthen { ConfigId = 160093, EquipCompound = edge, Op = 2, Location = 2 };
+            LocalServer.Call(s, "Handle", 1101, appraise.ToByteArray());
+            Assert.Equal(4L, LocalServer.Items(s, 160054) + LocalServer.Items(s, 160013));
+            LocalServer.Call(s, "ChangeAttr", 400101, 20L);
+            // Smith Hadrin's third choice opens the edge window on its appraise page; the sword's spirit is confirmed spent.
+            host.Send("tapnpc 200107\nwait 2\nclick list_btns/#2\nwait 2\ntree EquipEdgeIdentifyView/item2\n" +
+                      "click EquipEdgeIdentifyView/smithingButton\nwait 1\nclick PopUp/#0/sureButton\nwait 2\nclick Bg/closeButton\nwait 1\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160093) == 1), host.Output);
+            Assert.Contains("item2 (UI_haceaccessButton) \"Keen Edge\"", host.Output);
+            Assert.Equal(2L, LocalServer.Items(s, 160054));
             // Without the 30 stone coins the honing is refused and takes nothing.
             var hone = new ProtoVO.ReqStrengthen { ConfigId = 160093, EquipCompound = edge, Op = 3, Location = 2 };
             hone.Stone.Add(new ProtoVO.KeyValueMap { AttrKey = Uid(s, 1), AttrValue = 1 });
