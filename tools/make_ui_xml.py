@@ -63,6 +63,7 @@ ITEMS[('UI_guardAttriItem', 'selectAttriList')] = 'UI_guardAttriProgressBar'  # 
 ITEMS[('UI_Family.UI_CheckInAwardItem', 'awardList')] = 'UI_Public.UI_ItemPublicFrame'  # the family war's awards (setItemData)
 ITEMS.update({('UI_PracticeView', l): 'UI_Public.UI_ItemPublicFrame' for l in ('upgradeMaterList', 'upgradeMaterListTwo')})  # the practice items (setItemData)
 ITEMS[('UI_BagPetSkillLearningWindow', 'skillList')] = 'UI_SkillButton'  # a pet's skill slots
+ITEMS[('UI_SevenDayTaskItem', 'rewardList')] = 'UI_Public.UI_PublicItem'  # a seven-day task's rewards (AddItemFromPool)
 ITEMS.update({('UI_LimitActivityGuoQingLotteryView', l): 'GButton' for l in ('elevator1', 'elevator2')})  # scrolled only, drawn by nothing
 ITEMS.update({('UI_LuckLotteryPigView', l): i for l, i in [('prizeList1', 'UI_Public.UI_PublicItem'), ('prizeList2', 'UI_Public.UI_PublicItem'),
               ('prizeList3', 'UI_Public.UI_PublicItem'), ('winList', 'UI_WinItem'), ('buyTipsContentList', 'UI_BuyTextItem')]})  # as the lottery tab's

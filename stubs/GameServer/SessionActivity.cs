@@ -42,6 +42,10 @@ namespace GameServer
         /// <summary>What paid payments added up to each day (ConfigPay rmb in cents), and the collectors' rewards (ConfigMechanicalBonus ids) claimed.</summary>
         public readonly Dictionary<DateTime, int> DayPaid = new Dictionary<DateTime, int>();
         public readonly HashSet<int> CollectorClaims = new HashSet<int>();
+        /// <summary>When the role was made (server clock, as AckCreatePlayer's RoleCreateTime), the seven-day tasks (ConfigNovice ids) and point rewards (ConfigIntegral ids) claimed.</summary>
+        public long Created = Accounts.NowSeconds();
+        public readonly HashSet<int> NoviceClaims = new HashSet<int>();
+        public readonly HashSet<int> NoviceIntegrals = new HashSet<int>();
     }
 
     /// <summary>
@@ -124,6 +128,9 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigLuckyBagVO> LuckyBags = Read<ConfigLuckyBagVO>("ConfigLuckyBag", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigDailyTaskAwardVO> DigAwards = Read<ConfigDailyTaskAwardVO>("ConfigDailyTaskAward", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigMechanicalBonusVO> Collectors = Read<ConfigMechanicalBonusVO>("ConfigMechanicalBonus", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigNoviceVO> Novice = Read<ConfigNoviceVO>("ConfigNovice", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigIntegralVO> Integrals = Read<ConfigIntegralVO>("ConfigIntegral", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigPreferentialVO> NoviceGifts = Read<ConfigPreferentialVO>("ConfigPreferential", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigActivityDropsVO> Drops = Read<ConfigActivityDropsVO>("ConfigActivityDrops", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
     }
 
@@ -175,6 +182,29 @@ namespace GameServer
                 m_send(2714, new AckLuckyCashReward { Item = new RewardInfo { ConfigId = r[0], Count = r[1], Binding = r[2] } });
             });
             m_onEnter.Add(SendLuckyBagOpen);
+            // The novice seven days: open (2784) while the role's day (1 on the day it was made) is within the rows' days,
+            // with the newcomers' activity (NewHandOdds) whose button opens LimitActivitiesWindow; the page (2780), a task's
+            // reward (2782: reached, of a day come, once) and a point reward (2783: the points of the claimed tasks reached, once).
+            m_onEnter.Add(SendNoviceOpen);
+            On<ReqNoviceSevenDay>(2780, req => SendNovice());
+            On<ReqGetTaskReward>(2782, req =>
+            {
+                if (!ActivityTables.Novice.TryGetValue(req.TaskConfigId, out var vo)) return;
+                if (m_role.NoviceClaims.Contains(vo.id)) { Tip(TipClaimed); return; }
+                if (vo.days > NoviceDay() || NoviceValue(vo) < vo.assignment[1]) { Tip(TipNotReached); return; }
+                m_role.NoviceClaims.Add(vo.id);
+                foreach (var r in vo.reward) ChangeItem(r[0], r[1]);
+                SendNovice();
+            });
+            On<ReqGetIntegralReward>(2783, req =>
+            {
+                if (!ActivityTables.Integrals.TryGetValue(req.IntegralConfigId, out var vo)) return;
+                if (m_role.NoviceIntegrals.Contains(vo.id)) { Tip(TipClaimed); return; }
+                if (NoviceIntegral() < vo.points) { Tip(TipNotReached); return; }
+                m_role.NoviceIntegrals.Add(vo.id);
+                foreach (var r in vo.reward) ChangeItem(r[0], r[1]);
+                SendNovice();
+            });
             m_onEnter.Add(SendCollectorsOpen);
             // The collectors (10101): a day counts once that day's paid payments reach the type's signCondition;
             // a day's reward (10103) or grand prize (10105) is claimed once its day is counted.
@@ -541,5 +571,43 @@ namespace GameServer
             ack.Infos.Add(info);
             m_send(3501, ack);
         }
-    }
+    
+        /// <summary>ActivityType.NewHandOdds, the newcomers' activity, and the config id that the stand-in gives it.</summary>
+        const int NoviceType = 28, NoviceId = 2800;
+        /// <summary>ConfigNovice assignment types that the stand-in counts: the role's level, the days checked in.</summary>
+        const int NoviceLevel = 1, NoviceSign = 2;
+
+        /// <summary>The role's day of the seven days: 1 on the day (server clock, UTC) it was made.</summary>
+        public int NoviceDay() => (int)(Accounts.NowSeconds() / 86400 - m_role.Created / 86400) + 1;
+        int NoviceDays() => ActivityTables.Novice.Values.Select(v => v.days).DefaultIfEmpty(0).Max();
+        public int NoviceValue(ConfigNoviceVO vo) => vo.assignment[0] == NoviceLevel ? m_role.Level : vo.assignment[0] == NoviceSign ? m_role.SignDays.Count : 0;
+        int NoviceIntegral() => m_role.NoviceClaims.Sum(id => ActivityTables.Novice[id].integral);
+
+        void SendNoviceOpen()
+        {
+            bool open = NoviceDay() <= NoviceDays();
+            m_send(2784, new AckIsOpenNoviceSevenDay { IsOpen = open });
+            if (!open) return;
+            long start = m_role.Created / 86400 * 86400000L;
+            var ack = new AckActivityInfo();
+            ack.Infos.Add(new PBActivityInfo { ConfigId = NoviceId, ActivityType = NoviceType, StartTime = start, EndTime = start + NoviceDays() * 86400000L });
+            m_send(3501, ack);
+        }
+
+        /// <summary>The page: the role's day, the points, the seconds left, the point rewards claimed, each day's tasks in row order.</summary>
+        void SendNovice()
+        {
+            int days = NoviceDays();
+            var ack = new AckNoviceSevenDay { CurDay = NoviceDay(), Integral = NoviceIntegral(), LastTime = Math.Max(0, (m_role.Created / 86400 + days) * 86400 - Accounts.NowSeconds()) };
+            ack.GotRewardConfigId.AddRange(m_role.NoviceIntegrals);
+            for (int day = 1; day <= Math.Max(days, 7); day++)
+            {
+                var info = new PBNoviceDayInfo { DayConfigId = day, LastBuyTimes = ActivityTables.NoviceGifts.TryGetValue(day, out var gift) ? gift.buytimes : 0 };
+                foreach (var vo in ActivityTables.Novice.Values.Where(v => v.days == day).OrderBy(v => v.id))
+                    info.TaskInfos.Add(new PBNoviceTaskInfo { TaskConfigId = vo.id, Value = NoviceValue(vo), IsGet = m_role.NoviceClaims.Contains(vo.id) });
+                ack.DayInfos.Add(info);
+            }
+            m_send(2781, ack);
+        }
+}
 }

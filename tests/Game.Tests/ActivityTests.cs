@@ -108,6 +108,13 @@ namespace Game.Tests
             Assert.True(held > 0);
             Request(3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 20001 }, "\"Already claimed\"");
             Assert.Equal(held, LocalServer.Items(s, 170014) + LocalServer.Items(s, 170024));
+            // The seven days, day 1 of a level-1 role: day 2's task and the 20 points are not reached; a task is given once.
+            Request(2782, new ProtoVO.ReqGetTaskReward { TaskConfigId = 3 }, "\"Not reached yet\"");
+            Request(2783, new ProtoVO.ReqGetIntegralReward { IntegralConfigId = 1 }, "\"Not reached yet\"");
+            LocalServer.Call(s, "Handle", 2782, new ProtoVO.ReqGetTaskReward { TaskConfigId = 1 }.ToByteArray());
+            Request(2782, new ProtoVO.ReqGetTaskReward { TaskConfigId = 1 }, "\"Already claimed\"");
+            Assert.Equal(new[] { 1 }, ((System.Collections.Generic.IEnumerable<int>)LocalServer.Field(s, "NoviceClaims")).ToArray());
+            Assert.Empty((System.Collections.IEnumerable)LocalServer.Field(s, "NoviceIntegrals"));
             MainCity.NoError(host.Finish());
         }
 
@@ -139,6 +146,25 @@ namespace Game.Tests
             int wins = host.Count("#2 (UI_WinItem)");
             host.Send("click tagList/#1\nwait 2\ntree LuckLotteryPigView/winList\n");
             Assert.True(LocalServer.Until(() => host.Count("#2 (UI_WinItem)") > wins, 60), host.Output);
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
+        public void SevenDaysOfANewRoleOpenFromTheNewcomersButtonAndGiveATaskAndItsPoints()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("novice_days", "Novicer") + "wait 3\nclick list_topBtns/newHandOdds\nwait 3\n");
+            Assert.True(host.WaitFor("OpenWinClass:LimitActivitiesWindow"), host.Output);
+            object s = server.Session("Novicer");
+            long tonics = LocalServer.Items(s, 170014);
+            // Day 1's tasks (ConfigNovice): the level-1 task is reached; claiming it gives its item and 20 points.
+            host.Send("click taskList/#0/getRewardBtn\nwait 2\ntree SevenDayActivityView\n");
+            Assert.True(LocalServer.Until(() => host.Count("progressValue (GTextField) \"20\"") > 0, 30), host.Output);
+            Assert.Contains("title (GTextField) \"Check in\"", host.Output);
+            Assert.Equal(tonics + 1, LocalServer.Items(s, 170014));
+            // The 20 points reach the first point reward (ConfigIntegral 1).
+            host.Send("click pointBtn0/ItemBtn\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170014) == tonics + 2, 30), host.Output);
             MainCity.NoError(host.Finish());
         }
 
