@@ -194,7 +194,8 @@ namespace GameServer
             // The quarterly event: the role's record and stage (QuarterStage); entering matches it against a made-up player, a win scores more in a row.
             On<ReqQuarterPlayerReport>(3607, req =>
             {
-                var ack = new AckQuarterPlayerReport { Point = m_role.QuarterPoint, Status = 1, FightType = QuarterStage(m_role), FightStatus = 1 };
+                // FightStatus: 0 once the role is in the event's search (its fights gave it points, so the points ranking holds it), 1 before.
+                var ack = new AckQuarterPlayerReport { Point = m_role.QuarterPoint, Status = 1, FightType = QuarterStage(m_role), FightStatus = m_role.QuarterPoint > 0 ? 0 : 1 };
                 ack.Infos.AddRange(m_role.QuarterReports);
                 m_send(3601, ack);
             });
@@ -217,9 +218,7 @@ namespace GameServer
             // The bracket of the later stages (3602): the roles and made-up players by points, the top eight, then those still in at the role's stage.
             On<ReqQuarterTopEight>(3602, req =>
             {
-                var all = Accounts.Roles.Values.Select(r => (new PBSimplePlayerInfo { RoleId = r.Id, RoleName = r.Name, Level = r.Level, ServerName = Accounts.ServerName }, r.QuarterPoint))
-                    .Concat(s_names.Select((n, i) => (new PBSimplePlayerInfo { RoleName = n, ServerName = Accounts.ServerName }, 60 - i * 10)))
-                    .OrderByDescending(p => p.Item2).Select(p => p.Item1).ToList();
+                var all = QuarterField().Select(p => p.Item1).ToList();
                 int stage = QuarterStage(m_role);
                 var ack = new AckQuarterTopEight();
                 for (int i = 0; i < 8; i++) ack.TopEight.Add(new PBQuarterTop { Index = i + 1, Player = all[i], Status = stage >= 5 && i < 4 ? 1 : 0 });
@@ -227,6 +226,22 @@ namespace GameServer
                 for (int i = 0; stage >= 6 && i < 2; i++) ack.TopTwo.Add(new PBQuarterTop { Index = i + 1, Player = all[i] });
                 m_send(3603, ack);
             });
+            // The event's points rankings (local 9, cross 16; one server, so the same field): the roles and made-up players by points.
+            Action<byte[]> rank = m_handlers[600];
+            m_handlers[600] = body =>
+            {
+                var req = Parse<ReqRank>(body);
+                if (req.Type != 9 && req.Type != 16) { rank(body); return; }
+                var ack = new AckRank { Type = req.Type };
+                foreach (var (p, point) in QuarterField())
+                {
+                    var row = RankRow(p.RoleId, p.RoleName, point, 0, p.Level);
+                    row.Rank = ack.Items.Count + 1;
+                    ack.Items.Add(row);
+                    if (m_role != null && p.RoleId == m_role.Id) ack.MyRank = row;
+                }
+                m_send(601, ack);
+            };
             // No season has ended on the stand-in: no champions yet.
             On<ReqQuarterChampion>(3604, req => m_send(3605, new AckQuarterChampion()));
             // The chief fight: its page (the role's points and all roles' points; donations give points, no fight of the stand-in does yet), entering and leaving the tribes' map (ConfigTribeAlltypeVO.TheMapID).
@@ -450,6 +465,14 @@ namespace GameServer
         static int QuarterStage(Role r)
         {
             return Math.Min(6, 1 + r.QuarterWins / QuarterStageWins);
+        }
+
+        /// <summary>The quarterly event's field: the roles and the made-up players, by points.</summary>
+        static List<(PBSimplePlayerInfo, int)> QuarterField()
+        {
+            return Accounts.Roles.Values.Select(r => (new PBSimplePlayerInfo { RoleId = r.Id, RoleName = r.Name, Level = r.Level, ServerName = Accounts.ServerName }, r.QuarterPoint))
+                .Concat(s_names.Select((n, i) => (new PBSimplePlayerInfo { RoleName = n, ServerName = Accounts.ServerName }, 60 - i * 10)))
+                .OrderByDescending(p => p.Item2).ToList();
         }
 
         void SendQuarterPoints()

@@ -157,6 +157,23 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void QuarterlyCupShowsItsPointsRankingOnceTheRoleFightsInARankingStage()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("quarter_rank", "Ranker"));
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
+            object s = server.Session("Ranker");
+            // Three wins bring the role to the local ranking stage (2) with 55 points: past the made-up players' 50.
+            LocalServer.Set(s, "QuarterWins", 3);
+            LocalServer.Set(s, "QuarterPoint", 55);
+            host.Send("click list_leftBtns/#0\nwait 2\nclick activitiesList/#6/particiButton\nwait 2\nclick tagList/#1\nwait 2\ntree integralMyRank\n");
+            string output = host.Finish();
+            MainCity.NoError(output);
+            // The ranking tab shows (FightStatus 0) and lists the role second by its points.
+            Assert.Matches("name \\(GTextField\\) \"Ranker\"\\s+integralText \\(GTextField\\) \"55\"\\s+rankText \\(GTextField\\) \"2\"", output);
+        }
+
+        [Fact]
         public void GoldCupSignsUpAgreesAndFightsARival()
         {
             using var server = ServerProcess.Start();
