@@ -29,6 +29,8 @@ namespace GameServer
         /// <summary>The quarterly event: points, wins in a row (now and best), all wins, and its reports.</summary>
         public int QuarterPoint, QuarterStreak, QuarterBestStreak, QuarterWins;
         public readonly List<PBQuarterReport> QuarterReports = new List<PBQuarterReport>();
+        /// <summary>The passes' rows (ConfigWarMakes ids) whose free rewards the role took.</summary>
+        public readonly List<int> WarMakesTaken = new List<int>();
         /// <summary>The chief fight: the role's points, and where it stood before it entered the tribes' map.</summary>
         public int ChiefPoint, ChiefBackMap, ChiefBackX, ChiefBackY;
         /// <summary>The chief fight's donations: diamonds given and the points that they gave.</summary>
@@ -57,6 +59,8 @@ namespace GameServer
         /// <summary>The brave land's stages (id from 4: its NPC, tries a day, shown rewards) and their fights (listID: [ConfigEnemy id, weight], oddsReward: [item, count, percent]).</summary>
         public static readonly Dictionary<int, ConfigBraveLandViewVO> BraveLands = Platform.Read<ConfigBraveLandViewVO>("ConfigBraveLandView", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigBraveRealmVO> BraveRealms = Platform.Read<ConfigBraveRealmVO>("ConfigBraveRealm", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        /// <summary>The passes' rows: type 1 the level pass, 6 the melted war's (stage from 1); AwardType 1 free, 2 bought; Award [[item, count, bind]].</summary>
+        public static readonly Dictionary<int, ConfigWarMakesVO> WarMakes = Platform.Read<ConfigWarMakesVO>("ConfigWarMakes", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
         public static readonly Dictionary<int, ConfigWorldBossVO> WorldBosses = Platform.Read<ConfigWorldBossVO>("ConfigWorldBoss", (vo, br) => vo.readFromBytes(br), vo => vo.id);
     }
 
@@ -242,6 +246,20 @@ namespace GameServer
                 }
                 m_send(601, ack);
             };
+            // The passes of WarMakesWindow (its melted war tab, open with its main-city button, and its level tab): their progress is the role's level; taking a reached free row gives its award.
+            // The activity's handler of 3502 is registered after this file's, so the pass's branch is put before it once the role enters.
+            m_onEnter.Add(() =>
+            {
+                SendWarMakes();
+                if (m_warMakesOn) return;
+                m_warMakesOn = true;
+                Action<byte[]> take = m_handlers[3502];
+                m_handlers[3502] = body =>
+                {
+                    var req = Parse<ReqActivityTakeReward>(body);
+                    if (s_passes.ContainsKey(req.ConfigId)) WarMakesTake(req.ConfigId, req.Extend1); else take(body);
+                };
+            });
             // No season has ended on the stand-in: no champions yet.
             On<ReqQuarterChampion>(3604, req => m_send(3605, new AckQuarterChampion()));
             // The chief fight: its page (the role's points and all roles' points; donations give points, no fight of the stand-in does yet), entering and leaving the tribes' map (ConfigTribeAlltypeVO.TheMapID).
@@ -473,6 +491,37 @@ namespace GameServer
             return Accounts.Roles.Values.Select(r => (new PBSimplePlayerInfo { RoleId = r.Id, RoleName = r.Name, Level = r.Level, ServerName = Accounts.ServerName }, r.QuarterPoint))
                 .Concat(s_names.Select((n, i) => (new PBSimplePlayerInfo { RoleName = n, ServerName = Accounts.ServerName }, 60 - i * 10)))
                 .OrderByDescending(p => p.Item2).ToList();
+        }
+
+        /// <summary>The passes: activity id (ActivityType WarMakes 7, MeltedWar 38; the config id too) -> ConfigWarMakes type.</summary>
+        static readonly Dictionary<int, int> s_passes = new Dictionary<int, int> { { 7, 1 }, { 38, 6 } };
+        bool m_warMakesOn;
+
+        /// <summary>The role's level that a pass row needs: the level pass's TurnLevel * 140 + Level, the others' third condition value (kind 1: level).</summary>
+        static int PassLevel(ConfigWarMakesVO v) => v.type == 1 ? v.TurnLevel * 140 + v.Level : v.condition[0][2];
+
+        void SendWarMakes()
+        {
+            long start = Accounts.NowSeconds() * 1000;
+            var ack = new AckActivityInfo();
+            foreach (var pass in s_passes)
+                ack.Infos.Add(new PBActivityInfo { ConfigId = pass.Key, ActivityType = pass.Key, StartTime = start, EndTime = start + 30 * 86400000L, Process = m_role.Level,
+                    Extend3 = string.Join(",", m_role.WarMakesTaken.Where(id => EventTables.WarMakes[id].type == pass.Value)) });
+            m_send(3501, ack);
+        }
+
+        /// <summary>Takes a pass's free row (id 0: all those reached): refused when none is left or reached.</summary>
+        void WarMakesTake(int pass, int id)
+        {
+            var rows = EventTables.WarMakes.Values.Where(v => v.type == s_passes[pass] && v.AwardType == 1 && (id == 0 || v.ID == id) && !m_role.WarMakesTaken.Contains(v.ID)).ToList();
+            var reached = rows.Where(v => m_role.Level >= PassLevel(v)).ToList();
+            if (reached.Count == 0) { Tip(rows.Count == 0 ? TipClaimed : TipNotReached); return; }
+            foreach (var v in reached)
+            {
+                ChangeItem(v.Award[0][0], v.Award[0][1]);
+                m_role.WarMakesTaken.Add(v.ID);
+            }
+            SendWarMakes();
         }
 
         void SendQuarterPoints()

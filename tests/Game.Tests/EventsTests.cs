@@ -157,7 +157,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void QuarterlyCupShowsItsPointsRankingOnceTheRoleFightsInARankingStage()
+        public void QuarterlyCupRanksTheRoleInItsRankingStageAndThePassGivesWhatItsLevelReached()
         {
             using var server = new LocalServer();
             using var host = new HostRun(MainCity.Enter("quarter_rank", "Ranker"));
@@ -166,10 +166,19 @@ namespace Game.Tests
             // Three wins bring the role to the local ranking stage (2) with 55 points: past the made-up players' 50.
             LocalServer.Set(s, "QuarterWins", 3);
             LocalServer.Set(s, "QuarterPoint", 55);
-            host.Send("click list_leftBtns/#0\nwait 2\nclick activitiesList/#6/particiButton\nwait 2\nclick tagList/#1\nwait 2\ntree integralMyRank\n");
+            host.Send("click list_leftBtns/#0\nwait 2\nclick activitiesList/#6/particiButton\nwait 2\ntree tagList\nclick tagList/#1\nwait 2\ntree integralMyRank\nclick closeBtn\nwait 1\n");
+            // The war makes button (shown by the melted war pass): a level-1 role takes the level-1 row, the level-20 one is not reached.
+            long herbs = LocalServer.Items(s, 160014);
+            host.Send("click btn_swicth2\nwait 1\nclick list_activityBtns/warMakesButton\nwait 2\ntree warMakesView/awardList/#1\nclick warMakesView/oneKeyGetBtn\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == herbs + 1), host.Output);
+            host.Send("click warMakesView/oneKeyGetBtn\nwait 2\ntree HUD\n");
             string output = host.Finish();
             MainCity.NoError(output);
+            Assert.Contains("\"Level 20\"", output);
+            Assert.Contains("\"Not reached yet\"", output);
+            Assert.Equal(herbs + 1, LocalServer.Items(s, 160014));
             // The ranking tab shows (FightStatus 0) and lists the role second by its points.
+            Assert.Matches("tagList \\(GList\\)\\s+#0 \\(GButton\\)\\s+#1 \\(GButton\\)\\r?\\n", output);
             Assert.Matches("name \\(GTextField\\) \"Ranker\"\\s+integralText \\(GTextField\\) \"55\"\\s+rankText \\(GTextField\\) \"2\"", output);
         }
 
