@@ -140,6 +140,8 @@ FILLED.update({('UI_ComItemList', 'item_list_%d' % i): n for i, n in zip(range(1
 FILLED[('UI_CollectorsActivityWindow', 'tagButtonList')] = 3
 SELECT[('UI_CollectorsActivityWindow', 'tagButtonList')] = 'tabTypeCon'
 ITEMS.update({(c, 'itemList'): 'UI_Public.UI_ItemPublicFrame' for c in ('UI_tskillAwardItem', 'UI_tskillAwardItem1')})  # setItemData
+SELECT[('UI_WarMakesWindow', 'list_btns')] = 'tageCon'  # its five pass tabs, by the selected child's name
+PAGES[('UI_WarMakesWindow', 'tageCon')] = 5
 PAGES.update({('UI_CollectorsActivityWindow', 'tabTypeCon'): 3, ('UI_tskillAwardItem', 'stateCon'): 5, ('UI_tskillAwardItem1', 'stateCon'): 5})
 # Children placed in the editor in an order that the code reads by index, by (class, list): MainCityNewWindow's
 # InitListBtns gives each button the id base + index, read as MainViewBtnNewType (None: a button no code names).
