@@ -29,6 +29,8 @@ namespace GameServer
         /// <summary>The quarterly event: points, wins in a row (now and best), all wins, and its reports.</summary>
         public int QuarterPoint, QuarterStreak, QuarterBestStreak, QuarterWins;
         public readonly List<PBQuarterReport> QuarterReports = new List<PBQuarterReport>();
+        /// <summary>The passes' rows (ConfigWarMakes ids) whose free rewards the role took.</summary>
+        public readonly List<int> WarMakesTaken = new List<int>();
         /// <summary>The chief fight: the role's points, and where it stood before it entered the tribes' map.</summary>
         public int ChiefPoint, ChiefBackMap, ChiefBackX, ChiefBackY;
         /// <summary>The chief fight's donations: diamonds given and the points that they gave.</summary>
@@ -57,6 +59,8 @@ namespace GameServer
         /// <summary>The brave land's stages (id from 4: its NPC, tries a day, shown rewards) and their fights (listID: [ConfigEnemy id, weight], oddsReward: [item, count, percent]).</summary>
         public static readonly Dictionary<int, ConfigBraveLandViewVO> BraveLands = Platform.Read<ConfigBraveLandViewVO>("ConfigBraveLandView", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigBraveRealmVO> BraveRealms = Platform.Read<ConfigBraveRealmVO>("ConfigBraveRealm", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        /// <summary>The passes' rows: type 1 the level pass, 6 the melted war's (stage from 1); AwardType 1 free, 2 bought; Award [[item, count, bind]].</summary>
+        public static readonly Dictionary<int, ConfigWarMakesVO> WarMakes = Platform.Read<ConfigWarMakesVO>("ConfigWarMakes", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
         public static readonly Dictionary<int, ConfigWorldBossVO> WorldBosses = Platform.Read<ConfigWorldBossVO>("ConfigWorldBoss", (vo, br) => vo.readFromBytes(br), vo => vo.id);
     }
 
@@ -194,7 +198,8 @@ namespace GameServer
             // The quarterly event: the role's record and stage (QuarterStage); entering matches it against a made-up player, a win scores more in a row.
             On<ReqQuarterPlayerReport>(3607, req =>
             {
-                var ack = new AckQuarterPlayerReport { Point = m_role.QuarterPoint, Status = 1, FightType = QuarterStage(m_role), FightStatus = 1 };
+                // FightStatus: 0 once the role is in the event's search (its fights gave it points, so the points ranking holds it), 1 before.
+                var ack = new AckQuarterPlayerReport { Point = m_role.QuarterPoint, Status = 1, FightType = QuarterStage(m_role), FightStatus = m_role.QuarterPoint > 0 ? 0 : 1 };
                 ack.Infos.AddRange(m_role.QuarterReports);
                 m_send(3601, ack);
             });
@@ -217,15 +222,43 @@ namespace GameServer
             // The bracket of the later stages (3602): the roles and made-up players by points, the top eight, then those still in at the role's stage.
             On<ReqQuarterTopEight>(3602, req =>
             {
-                var all = Accounts.Roles.Values.Select(r => (new PBSimplePlayerInfo { RoleId = r.Id, RoleName = r.Name, Level = r.Level, ServerName = Accounts.ServerName }, r.QuarterPoint))
-                    .Concat(s_names.Select((n, i) => (new PBSimplePlayerInfo { RoleName = n, ServerName = Accounts.ServerName }, 60 - i * 10)))
-                    .OrderByDescending(p => p.Item2).Select(p => p.Item1).ToList();
+                var all = QuarterField().Select(p => p.Item1).ToList();
                 int stage = QuarterStage(m_role);
                 var ack = new AckQuarterTopEight();
                 for (int i = 0; i < 8; i++) ack.TopEight.Add(new PBQuarterTop { Index = i + 1, Player = all[i], Status = stage >= 5 && i < 4 ? 1 : 0 });
                 for (int i = 0; stage >= 5 && i < 4; i++) ack.TopFour.Add(new PBQuarterTop { Index = i + 1, Player = all[i], Status = stage >= 6 && i < 2 ? 1 : 0 });
                 for (int i = 0; stage >= 6 && i < 2; i++) ack.TopTwo.Add(new PBQuarterTop { Index = i + 1, Player = all[i] });
                 m_send(3603, ack);
+            });
+            // The event's points rankings (local 9, cross 16; one server, so the same field): the roles and made-up players by points.
+            Action<byte[]> rank = m_handlers[600];
+            m_handlers[600] = body =>
+            {
+                var req = Parse<ReqRank>(body);
+                if (req.Type != 9 && req.Type != 16) { rank(body); return; }
+                var ack = new AckRank { Type = req.Type };
+                foreach (var (p, point) in QuarterField())
+                {
+                    var row = RankRow(p.RoleId, p.RoleName, point, 0, p.Level);
+                    row.Rank = ack.Items.Count + 1;
+                    ack.Items.Add(row);
+                    if (m_role != null && p.RoleId == m_role.Id) ack.MyRank = row;
+                }
+                m_send(601, ack);
+            };
+            // The passes of WarMakesWindow (its melted war tab, open with its main-city button, and its level tab): their progress is the role's level; taking a reached free row gives its award.
+            // The activity's handler of 3502 is registered after this file's, so the pass's branch is put before it once the role enters.
+            m_onEnter.Add(() =>
+            {
+                SendWarMakes();
+                if (m_warMakesOn) return;
+                m_warMakesOn = true;
+                Action<byte[]> take = m_handlers[3502];
+                m_handlers[3502] = body =>
+                {
+                    var req = Parse<ReqActivityTakeReward>(body);
+                    if (s_passes.ContainsKey(req.ConfigId)) WarMakesTake(req.ConfigId, req.Extend1); else take(body);
+                };
             });
             // No season has ended on the stand-in: no champions yet.
             On<ReqQuarterChampion>(3604, req => m_send(3605, new AckQuarterChampion()));
@@ -450,6 +483,45 @@ namespace GameServer
         static int QuarterStage(Role r)
         {
             return Math.Min(6, 1 + r.QuarterWins / QuarterStageWins);
+        }
+
+        /// <summary>The quarterly event's field: the roles and the made-up players, by points.</summary>
+        static List<(PBSimplePlayerInfo, int)> QuarterField()
+        {
+            return Accounts.Roles.Values.Select(r => (new PBSimplePlayerInfo { RoleId = r.Id, RoleName = r.Name, Level = r.Level, ServerName = Accounts.ServerName }, r.QuarterPoint))
+                .Concat(s_names.Select((n, i) => (new PBSimplePlayerInfo { RoleName = n, ServerName = Accounts.ServerName }, 60 - i * 10)))
+                .OrderByDescending(p => p.Item2).ToList();
+        }
+
+        /// <summary>The passes: activity id (ActivityType WarMakes 7, MeltedWar 38; the config id too) -> ConfigWarMakes type.</summary>
+        static readonly Dictionary<int, int> s_passes = new Dictionary<int, int> { { 7, 1 }, { 38, 6 } };
+        bool m_warMakesOn;
+
+        /// <summary>The role's level that a pass row needs: the level pass's TurnLevel * 140 + Level, the others' third condition value (kind 1: level).</summary>
+        static int PassLevel(ConfigWarMakesVO v) => v.type == 1 ? v.TurnLevel * 140 + v.Level : v.condition[0][2];
+
+        void SendWarMakes()
+        {
+            long start = Accounts.NowSeconds() * 1000;
+            var ack = new AckActivityInfo();
+            foreach (var pass in s_passes)
+                ack.Infos.Add(new PBActivityInfo { ConfigId = pass.Key, ActivityType = pass.Key, StartTime = start, EndTime = start + 30 * 86400000L, Process = m_role.Level,
+                    Extend3 = string.Join(",", m_role.WarMakesTaken.Where(id => EventTables.WarMakes[id].type == pass.Value)) });
+            m_send(3501, ack);
+        }
+
+        /// <summary>Takes a pass's free row (id 0: all those reached): refused when none is left or reached.</summary>
+        void WarMakesTake(int pass, int id)
+        {
+            var rows = EventTables.WarMakes.Values.Where(v => v.type == s_passes[pass] && v.AwardType == 1 && (id == 0 || v.ID == id) && !m_role.WarMakesTaken.Contains(v.ID)).ToList();
+            var reached = rows.Where(v => m_role.Level >= PassLevel(v)).ToList();
+            if (reached.Count == 0) { Tip(rows.Count == 0 ? TipClaimed : TipNotReached); return; }
+            foreach (var v in reached)
+            {
+                ChangeItem(v.Award[0][0], v.Award[0][1]);
+                m_role.WarMakesTaken.Add(v.ID);
+            }
+            SendWarMakes();
         }
 
         void SendQuarterPoints()
