@@ -32,8 +32,8 @@ namespace Game.Tests
             using var listener = new HostRun(MainCity.Enter("chat_listener", "Listener"));
             Assert.True(listener.WaitFor("OpenWinClass:MainCityNewWindow"), listener.Output);
             // The sender opens the chat from the main city's chat line, on the local world tab (ChatSelectType 4).
-            string output = MainCity.Run(MainCity.Enter("chat_sender", "Sender") + "click chatInfo/list_chat\nwait 2\n" +
-                "click list_btns/btn4\nwait 1\nclick btn_send\nwait 1\ntree HUD\n" +
+            string output = MainCity.Run(MainCity.Enter("chat_sender", "Sender") + "click chatInfo/list_chat\nwait 3\n" +
+                "click list_btns/btn4\nwait 1\nclick btn_send\nwait 0.5\ntree HUD\nwait 1\ntree HUD\n" +
                 "type cnt_input/input_content hi all\nclick btn_send\nwait 2\ntree list_common_chat\n");
             MainCity.NoError(output);
             Assert.Contains("\"The message is empty\"", output);
