@@ -63,6 +63,9 @@ ITEMS[('UI_guardAttriItem', 'selectAttriList')] = 'UI_guardAttriProgressBar'  # 
 ITEMS[('UI_Family.UI_CheckInAwardItem', 'awardList')] = 'UI_Public.UI_ItemPublicFrame'  # the family war's awards (setItemData)
 ITEMS.update({('UI_PracticeView', l): 'UI_Public.UI_ItemPublicFrame' for l in ('upgradeMaterList', 'upgradeMaterListTwo')})  # the practice items (setItemData)
 ITEMS[('UI_BagPetSkillLearningWindow', 'skillList')] = 'UI_SkillButton'  # a pet's skill slots
+ITEMS.update({('UI_PetHandUpWindow', 'handUpPetList'): 'UI_petHandUpBtn', ('UI_LimitActivityPetCultivateView', 'rankList'): 'UI_petFightRankItem',
+              ('UI_petRewardItem', 'rewardList'): 'UI_Public.UI_PublicItem'})  # the pet practice's offered pet, ranking, rank rewards
+PAGES[('UI_petFightRankItem', 'rankCtr')] = 5  # unranked, 1..3, the rest
 ITEMS.update({('UI_LimitActivityGuoQingLotteryView', l): 'GButton' for l in ('elevator1', 'elevator2')})  # scrolled only, drawn by nothing
 ITEMS.update({('UI_LuckLotteryPigView', l): i for l, i in [('prizeList1', 'UI_Public.UI_PublicItem'), ('prizeList2', 'UI_Public.UI_PublicItem'),
               ('prizeList3', 'UI_Public.UI_PublicItem'), ('winList', 'UI_WinItem'), ('buyTipsContentList', 'UI_BuyTextItem')]})  # as the lottery tab's

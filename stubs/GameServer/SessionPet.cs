@@ -54,6 +54,8 @@ namespace GameServer
         /// <summary>The dispatch house: the pet in each seat (1..), and when the dispatch started (seconds, 0 when none runs).</summary>
         public readonly Dictionary<int, int> DispatchSeats = new Dictionary<int, int>();
         public long DispatchSince;
+        /// <summary>The pet offered up to the pet practice, as it was then (Id its ConfigEnemyBase row, 0 when none).</summary>
+        public AckPracticePetInfo PetPractice = new AckPracticePetInfo();
 
         public int NewPetId() { return Id * 100 + m_nextPet++; }
         /// <summary>The fighting pet's id, 0 when none fights.</summary>
@@ -78,6 +80,8 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigPetReplacementVO> Exchanges = Platform.Read<ConfigPetReplacementVO>("ConfigPetReplacement", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigPetDevouringVO> Devouring = Platform.Read<ConfigPetDevouringVO>("ConfigPetDevouring", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigPetChangeVO> Changes = Platform.Read<ConfigPetChangeVO>("ConfigPetChange", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+        public static readonly Dictionary<int, ConfigPracticePetVO> Practice = Platform.Read<ConfigPracticePetVO>("ConfigPracticePet", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigPetTypeVO> Types = Platform.Read<ConfigPetTypeVO>("ConfigPetType", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigLanguageVO> Names = Platform.Read<ConfigLanguageVO>("ConfigLanguage", (vo, br) => vo.readFromBytes(br), vo => vo.id);
     }
 
@@ -144,7 +148,7 @@ namespace GameServer
             {
                 { ConfigDefinitionVO.hp, p.Hp }, { ConfigDefinitionVO.maxHp, p.MaxHp }, { ConfigDefinitionVO.mp, p.Mp },
                 { ConfigDefinitionVO.maxMp, p.MaxMp }, { ConfigDefinitionVO.attack, p.Attack }, { ConfigDefinitionVO.def, p.Def },
-                { ConfigDefinitionVO.quick, p.Quick }, { ConfigDefinitionVO.loyal, p.Loyal },
+                { ConfigDefinitionVO.quick, p.Quick }, { ConfigDefinitionVO.loyal, p.Loyal }, { ConfigDefinitionVO.CombatPower3, Power(p) },
             };
             for (int i = 0; i < attrs.GetLength(0); i++) pb.Attributes.Add(new KeyValueMap { AttrKey = attrs[i, 0], AttrValue = attrs[i, 1] });
             // The four elements of its kind (ConfigEnemyBase), which the battle's pet panel sums.
@@ -158,6 +162,20 @@ namespace GameServer
             pb.TalentSkill.SkillList.AddRange(p.Talents);
             FamilyPetAttrs(p, pb);
             return pb;
+        }
+
+        /// <summary>The pet's fight power (CombatPower3, the pet lists' and the pet practice's score): its attack, defence, speed and a tenth of its max hp.</summary>
+        public static int Power(RolePet p)
+        {
+            return p.Attack + p.Def + p.Quick + p.MaxHp / 10;
+        }
+
+        /// <summary>The ConfigEnemyBase row of the open pet practice's kind (ConfigPracticePet isOpen, its ConfigPetType's former id), 0 when none.</summary>
+        static int PracticeBase()
+        {
+            var row = PetTables.Practice.Values.FirstOrDefault(v => v.isOpen == 1);
+            if (row == null || !PetTables.Types.TryGetValue(row.PetTypeID, out var type)) return 0;
+            return PetTables.Bases.Values.FirstOrDefault(b => b.formerId == type.enemyBaseId)?.id ?? 0;
         }
 
         static PBPetBack ToBack(Dictionary<int, int> initial, int quality)
@@ -732,7 +750,19 @@ namespace GameServer
                 long start = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
                 var ack = new AckActivityInfo();
                 ack.Infos.Add(new PBActivityInfo { ConfigId = 25, ActivityType = 21, StartTime = start, EndTime = start + 7 * 86400000L });
+                ack.Infos.Add(new PBActivityInfo { ConfigId = 23, ActivityType = 19, StartTime = start, EndTime = start + 7 * 86400000L });
                 m_send(3501, ack);
+            });
+            // The pet practice (ActivityType.PetCultivate, the activity 23 that its view reads): a pet of the open practice kind is offered up,
+            // replacing the one before; the info is that pet as it was offered (its kind, level with rebirths, fight power as its score).
+            On<ReqPracticePetInfo>(2805, req => m_send(2806, m_role.PetPractice));
+            On<ReqPracticePetUp>(2807, req =>
+            {
+                RolePet pet = PetOf(req.PetId);
+                bool ok = pet != null && pet.ConfigId == PracticeBase();
+                if (ok) m_role.PetPractice = new AckPracticePetInfo { Id = pet.ConfigId, Lv = pet.Rebirth * 140 + pet.Level, Score = Power(pet) };
+                m_send(2808, new AckPracticePetUp { Code = ok ? 0 : TipNoSuch });
+                if (ok) m_send(2806, m_role.PetPractice);
             });
             On<ReqPetDispatchUi>(1053, req => SendDispatch());
             On<ReqPetDispatch>(1055, req =>
