@@ -265,7 +265,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void ARestingPetIsDispatchedAndEarnsTokensByTheHour()
+        public void ARestingPetIsDispatchedAndEarnsTokensByTheHourThenOfferedToThePractice()
         {
             using var server = new LocalServer();
             using var host = new HostRun(MainCity.Enter("dispatch_test", "Sender") + "click sysPetButton\nwait 2\nclick outBoundBtn\nwait 1\nclick Bg/closeButton\n");
@@ -286,6 +286,13 @@ namespace Game.Tests
             host.Send("click getRewardBtn\nwait 1\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 401018) == 3), host.Output);
             Assert.Equal(0L, (long)LocalServer.Field(s, "DispatchSince"));
+            // The pet practice tab's hang-up window lists the Ripple (the open practice kind) and offers it up, then shows it as offered.
+            host.Send("click tagButton/petCultivate\nwait 2\nclick LimitActivityPetCultivateView/handUpBtn\nwait 2\ntree Middle\n");
+            Assert.True(host.WaitFor("(UI_PetHandUpWindow)"), host.Output);
+            string window = System.Text.RegularExpressions.Regex.Match(host.Output, @"(#\d+) \(UI_PetHandUpWindow\)").Groups[1].Value;
+            host.Send("click selectPetList/#0\nclick Middle/" + window + "/handUpBtn\nwait 1\nclick PopUp/#0/sureButton\nwait 2\ntree handUpPetList\n");
+            Assert.True(LocalServer.Until(() => ((ProtoVO.AckPracticePetInfo)LocalServer.Field(s, "PetPractice")).Id == 3002), host.Output);
+            Assert.True(host.WaitFor("handUpPetList (GList)\n  #0 (UI_petHandUpBtn)"), host.Output);
             MainCity.NoError(host.Finish());
         }
 
