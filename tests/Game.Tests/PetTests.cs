@@ -293,6 +293,11 @@ namespace Game.Tests
             host.Send("click selectPetList/#0\nclick Middle/" + window + "/handUpBtn\nwait 1\nclick PopUp/#0/sureButton\nwait 2\ntree handUpPetList\n");
             Assert.True(LocalServer.Until(() => ((ProtoVO.AckPracticePetInfo)LocalServer.Field(s, "PetPractice")).Id == 3002), host.Output);
             Assert.True(host.WaitFor("handUpPetList (GList)\n  #0 (UI_petHandUpBtn)"), host.Output);
+            // A pet of another kind is refused, and the offered one stays.
+            object sprout = LocalServer.Call(s, "GivePet", 3001, 1);
+            var other = new ProtoVO.ReqPracticePetUp { PetId = (int)sprout.GetType().GetField("Id").GetValue(sprout) };
+            LocalServer.Call(s, "Handle", 2807, Google.Protobuf.MessageExtensions.ToByteArray(other));
+            Assert.Equal(3002, ((ProtoVO.AckPracticePetInfo)LocalServer.Field(s, "PetPractice")).Id);
             MainCity.NoError(host.Finish());
         }
 
