@@ -64,13 +64,10 @@ ITEMS[('UI_Family.UI_CheckInAwardItem', 'awardList')] = 'UI_Public.UI_ItemPublic
 ITEMS[('UI_FamilyBossRankRewardCom', 'rewardList')] = 'UI_Public.UI_ItemPublicFrame'  # the boss's rank rewards (AddItemFromPool as UI_ItemPublicFrame)
 ITEMS.update({('UI_PracticeView', l): 'UI_Public.UI_ItemPublicFrame' for l in ('upgradeMaterList', 'upgradeMaterListTwo')})  # the practice items (setItemData)
 ITEMS[('UI_BagPetSkillLearningWindow', 'skillList')] = 'UI_SkillButton'  # a pet's skill slots
-<<<<<<< HEAD
 ITEMS[('UI_SevenDayTaskItem', 'rewardList')] = 'UI_Public.UI_PublicItem'  # a seven-day task's rewards (AddItemFromPool)
-=======
 ITEMS.update({('UI_PetHandUpWindow', 'handUpPetList'): 'UI_petHandUpBtn', ('UI_LimitActivityPetCultivateView', 'rankList'): 'UI_petFightRankItem',
               ('UI_petRewardItem', 'rewardList'): 'UI_Public.UI_PublicItem'})  # the pet practice's offered pet, ranking, rank rewards
 PAGES[('UI_petFightRankItem', 'rankCtr')] = 5  # unranked, 1..3, the rest
->>>>>>> feat/pet7
 ITEMS.update({('UI_LimitActivityGuoQingLotteryView', l): 'GButton' for l in ('elevator1', 'elevator2')})  # scrolled only, drawn by nothing
 ITEMS.update({('UI_LuckLotteryPigView', l): i for l, i in [('prizeList1', 'UI_Public.UI_PublicItem'), ('prizeList2', 'UI_Public.UI_PublicItem'),
               ('prizeList3', 'UI_Public.UI_PublicItem'), ('winList', 'UI_WinItem'), ('buyTipsContentList', 'UI_BuyTextItem')]})  # as the lottery tab's
