@@ -83,6 +83,15 @@ namespace GameServer
             m_handlers[type] = body => handler(Parse<T>(body));
         }
 
+        /// <summary>Lets <paramref name="first"/> take the cases of request <paramref name="type"/> that it answers (returning true)
+        /// before the feature that owns the request, whichever of the two registers first.</summary>
+        void Before(int type, Func<byte[], bool> first)
+        {
+            m_firsts.Add((type, first));
+        }
+
+        readonly List<(int type, Func<byte[], bool> first)> m_firsts = new List<(int, Func<byte[], bool>)>();
+
         /// <summary>Sends a message to this session's client.</summary>
         public void Send(int type, IMessage msg)
         {
@@ -100,6 +109,9 @@ namespace GameServer
         public bool Handle(int type, byte[] body)
         {
             // A feature's handler first; the switch answers login, roles and the main city's first requests.
+            foreach (var (t, first) in m_firsts)
+                if (t == type && first(body))
+                    return true;
             if (m_handlers.TryGetValue(type, out Action<byte[]> handler))
             {
                 handler(body);

@@ -231,11 +231,10 @@ namespace GameServer
                 m_send(3603, ack);
             });
             // The event's points rankings (local 9, cross 16; one server, so the same field): the roles and made-up players by points.
-            Action<byte[]> rank = m_handlers[600];
-            m_handlers[600] = body =>
+            Before(600, body =>
             {
                 var req = Parse<ReqRank>(body);
-                if (req.Type != 9 && req.Type != 16) { rank(body); return; }
+                if (req.Type != 9 && req.Type != 16) return false;
                 var ack = new AckRank { Type = req.Type };
                 foreach (var (p, point) in QuarterField())
                 {
@@ -245,20 +244,16 @@ namespace GameServer
                     if (m_role != null && p.RoleId == m_role.Id) ack.MyRank = row;
                 }
                 m_send(601, ack);
-            };
+                return true;
+            });
             // The passes of WarMakesWindow (its melted war tab, open with its main-city button, and its level tab): their progress is the role's level; taking a reached free row gives its award.
-            // The activity's handler of 3502 is registered after this file's, so the pass's branch is put before it once the role enters.
-            m_onEnter.Add(() =>
+            m_onEnter.Add(SendWarMakes);
+            Before(3502, body =>
             {
-                SendWarMakes();
-                if (m_warMakesOn) return;
-                m_warMakesOn = true;
-                Action<byte[]> take = m_handlers[3502];
-                m_handlers[3502] = body =>
-                {
-                    var req = Parse<ReqActivityTakeReward>(body);
-                    if (s_passes.ContainsKey(req.ConfigId)) WarMakesTake(req.ConfigId, req.Extend1); else take(body);
-                };
+                var req = Parse<ReqActivityTakeReward>(body);
+                if (!s_passes.ContainsKey(req.ConfigId)) return false;
+                WarMakesTake(req.ConfigId, req.Extend1);
+                return true;
             });
             // No season has ended on the stand-in: no champions yet.
             On<ReqQuarterChampion>(3604, req => m_send(3605, new AckQuarterChampion()));
@@ -495,7 +490,6 @@ namespace GameServer
 
         /// <summary>The passes: activity id (ActivityType WarMakes 7, MeltedWar 38; the config id too) -> ConfigWarMakes type.</summary>
         static readonly Dictionary<int, int> s_passes = new Dictionary<int, int> { { 7, 1 }, { 38, 6 } };
-        bool m_warMakesOn;
 
         /// <summary>The role's level that a pass row needs: the level pass's TurnLevel * 140 + Level, the others' third condition value (kind 1: level).</summary>
         static int PassLevel(ConfigWarMakesVO v) => v.type == 1 ? v.TurnLevel * 140 + v.Level : v.condition[0][2];

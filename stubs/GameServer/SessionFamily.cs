@@ -706,18 +706,15 @@ namespace GameServer
                     foreach (var kv in m_role.FamilyOwed) ChangeItem(kv.Key, kv.Value);
                     m_role.FamilyOwed.Clear();
                 }
-                // The boss damage ranking (FamilyBossServerDamRankWindow) is answered here; the other rankings stay with the shared ranking handler.
-                if (m_bossRankSet || !m_handlers.TryGetValue(600, out Action<byte[]> rank)) return;
-                m_bossRankSet = true;
-                m_handlers[600] = body =>
-                {
-                    if (Parse<ReqRank>(body).Type != (int)RankingType.FamilyBossDamServer) rank(body);
-                    else lock (s_social) m_send(601, BossRank(m_role));
-                };
+            });
+            // The boss damage ranking (FamilyBossServerDamRankWindow) is answered here; the other rankings stay with the shared ranking handler.
+            Before(600, body =>
+            {
+                if (Parse<ReqRank>(body).Type != (int)RankingType.FamilyBossDamServer) return false;
+                lock (s_social) m_send(601, BossRank(m_role));
+                return true;
             });
         }
-
-        bool m_bossRankSet;
 
         /// <summary>The families that fought their boss, by its level, then the blood it has left, then the time it took (or has taken so far); with the role's own family.</summary>
         static AckRank BossRank(Role me)
