@@ -32,12 +32,16 @@ namespace Game.Tests
             using var listener = new HostRun(MainCity.Enter("chat_listener", "Listener"));
             Assert.True(listener.WaitFor("OpenWinClass:MainCityNewWindow"), listener.Output);
             // The sender opens the chat from the main city's chat line, on the local world tab (ChatSelectType 4).
-            string output = MainCity.Run(MainCity.Enter("chat_sender", "Sender") + "click chatInfo/list_chat\nwait 3\n" +
-                "click list_btns/btn4\nwait 1\nclick btn_send\nwait 0.5\ntree HUD\nwait 1\ntree HUD\n" +
-                "type cnt_input/input_content hi all\nclick btn_send\nwait 2\ntree list_common_chat\n");
+            using var sender = new HostRun(MainCity.Enter("chat_sender", "Sender") + "click chatInfo/list_chat\n");
+            Assert.True(sender.WaitFor("OpenWinClass:ChatSystemWindow"), sender.Output);
+            int tips = sender.Count("OpenWinClass:TipsWindow");
+            sender.Send("wait 1\nclick list_btns/btn4\nwait 1\nclick btn_send\n");
+            Assert.True(LocalServer.Until(() => sender.Count("OpenWinClass:TipsWindow") > tips, 60), sender.Output);
+            sender.Send("wait 1\ntree HUD\ntype cnt_input/input_content hi all\nclick btn_send\nwait 2\ntree list_common_chat\n");
+            Assert.True(sender.WaitFor("txt_content (GRichTextField) \"hi all\""), sender.Output);
+            string output = sender.Finish();
             MainCity.NoError(output);
             Assert.Contains("\"The message is empty\"", output);
-            Assert.Contains("txt_content (GRichTextField) \"hi all\"", output);
             // The other role's main city chat line shows it too.
             listener.Send("wait 1\ntree chatInfo/list_chat\n");
             Assert.True(listener.WaitFor("hi all</a>"), listener.Output);
