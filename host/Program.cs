@@ -179,7 +179,8 @@ namespace Host
             string label = Label(obj);
             sb.Append(' ', depth * 2).Append(label.Length > 0 ? label : "#" + index)
               .Append(" (").Append(obj.GetType().Name).Append(')');
-            if (!string.IsNullOrEmpty(obj.text)) sb.Append(" \"").Append(obj.text).Append('"');
+            string text = obj is GTextField field ? field.displayText : obj.text;  // a template shows its vars
+            if (!string.IsNullOrEmpty(text)) sb.Append(" \"").Append(text).Append('"');
             if (!obj.visible) sb.Append(" [hidden]");
             sb.Append('\n');
             // A hidden object's children are not listed.

@@ -346,6 +346,7 @@ def main():
             v = int(m.group(2)) if m.group(2) else v + 1
             enums[name + '.' + m.group(1)] = v
     named = set()  # (pkg, name) of the objects that the code creates by name
+    templates = {}  # (class, text child) -> the names that the code fills with SetVar: the text's {name=} parts
     views = {}  # view class -> (namespace, UI_ type that its getUiWindow names, usings)
     for text in texts:
         for cls, t in re.findall(r'\bclass\s+(\w+)\s*:\s*UIViewBase\b(?:(?!\bclass\s).)*?getUiWindow\s*<\s*((?:UI_\w+\.)?UI_\w+)\s*>', text, re.S):
@@ -409,6 +410,11 @@ def main():
             r = walk(vars_, chain, usings, at)
             if r and kid(*r) and kid(*r)[1] == 'list' and kid(*r)[3] is None:
                 kid(*r)[3] = resolve(comps, ns, CALLS[cls]).url
+        for chain, at in scan(CHAIN + r'(?=\s*\.\s*SetVar\s*\()', text):
+            r = walk(vars_, chain, usings, at)
+            if r and kid(*r) and kid(*r)[1] in ('text', 'richtext'):
+                got = templates.setdefault((r[0].cls, kid(*r)[0]), [])
+                got += [n for n in re.findall(r'\bSetVar\s*\(\s*"(\w+)"', text[at:text.find(';', at)]) if n not in got]
         for chain, name, at in scan(CHAIN + r'\s*\.\s*GetController\s*\(\s*"(\w+)"\s*\)', text):
             r = walk(vars_, chain, usings, at)
             if r and kid(*r) and kid(*r)[1] in COMPS:
@@ -638,6 +644,7 @@ def main():
                 a += ' selectionController=%s' % quoteattr(SELECT[(c.cls, name)]) if (c.cls, name) in SELECT else ''
                 a += ' controller=%s page="%d"' % (quoteattr(RELATED[(c.cls, name)][0]), RELATED[(c.cls, name)][1]) if (c.cls, name) in RELATED else ''
                 a += ' mode="check"' if (c.cls, name) in CHECK else ''
+                a += ' text=%s' % quoteattr(' '.join('{%s=}' % n for n in templates[(c.cls, name)])) if templates.get((c.cls, name)) else ''
                 lines.append('    <child name=%s type=%s%s />' % (quoteattr(name), quoteattr(kind), a))
             for i in range(max(list(c.trans) + [-1]) + 1):
                 lines.append('    <transition name=%s />' % quoteattr(c.trans.get(i, 't%d' % i)))

@@ -268,6 +268,8 @@ namespace FairyGUI
             string v;
             if ((v = (string)e.Attribute("text")) != null)
                 child.text = v;
+            if (child is GTextField field && v != null && v.Contains('{'))
+                field.templateVars = new Dictionary<string, string>();  // a template: its {name=} parts show the vars
             if ((v = (string)e.Attribute("icon")) != null)
                 child.icon = v;
             if ((string)e.Attribute("visible") == "false")
