@@ -86,9 +86,11 @@ namespace Game.Tests
             void Request(int type, IMessage req, string tip)
             {
                 int before = host.Count(tip), trees = host.Count("HUD (");
-                host.Send("tree HUD\n");  // the tips window is open
+                host.Send("tree HUD\n");  // the host has run the commands before
                 Assert.True(LocalServer.Until(() => host.Count("HUD (") > trees, 30), host.Output);
+                int tips = host.Count("OpenWinClass:TipsWindow");
                 LocalServer.Call(s, "Handle", type, req.ToByteArray());
+                Assert.True(LocalServer.Until(() => host.Count("OpenWinClass:TipsWindow") > tips, 60), host.Output);
                 host.Send("wait 0.3\ntree HUD\nwait 0.3\ntree HUD\nwait 0.4\ntree HUD\n");  // the tip shows for a moment
                 Assert.True(LocalServer.Until(() => host.Count(tip) > before, 30), host.Output);
             }

@@ -35,9 +35,13 @@ namespace Game.Tests
             /// <summary>A request as the client sends it, then the tips that the client shows.</summary>
             public string Request(int type, IMessage req)
             {
-                Tree("", "HUD");  // the tips window is open
+                Tree("", "HUD");  // the host has run the commands before
+                int tips = Host.Count("OpenWinClass:TipsWindow"), from = Host.Output.Length;
                 LocalServer.Call(Session, "Handle", type, req.ToByteArray());
-                return Tree("wait 1\n", "HUD");
+                Assert.True(LocalServer.Until(() => Host.Count("OpenWinClass:TipsWindow") > tips, 60), Host.Output);
+                Tree("wait 0.3\n", "HUD");
+                Tree("wait 0.5\n", "HUD");
+                return Host.Output.Substring(from);
             }
 
             public void Dispose()
