@@ -104,8 +104,17 @@ LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)},  # GetC
           # the collection shop's limited-time and points tabs: buttons with a time and its controller (TreeNewItem1)
           ('UI_CollectionShopNewWindow', 'tagButtonList'): {n: ('button', 'ui://h3h6a5f0iowcbnh') for n in ('page2', 'page1')}}
 SELECT[('UI_CollectionShopNewWindow', 'tagButtonList')] = 'pageType'
+# the artifact's growth bar and attribute bars show their value in their title (titleText)
+LABELS.update({('UI_EquipArtifactDevelopView', 'developBar'): {'title': ('text', None)}, ('UI_artifactDevelopAttriItem', 'attriPro'): {'title': ('text', None)}})
 # Buttons that the code looks up by a name it builds (string.Format), by class: names, their controllers.
 FORMED = {'UI_WorldPageView': (['n%d' % i for i in list(range(1, 15)) + list(range(101, 105))], ['isShowOccupy'])}
+# The artifact's and the edge's page tabs, unnamed buttons of the editor that select pageCon (identify, refine, develop, gems;
+# appraise, upgrade, gems), the pages that the windows' pageConChanged reads.
+for cls, tabs in (('UI_EquipArtifactWindow', ['identifyPage', 'refinePage', 'developPage', 'gemPage']),
+                  ('UI_EquipEdgeCultivateWindow', ['appraisePage', 'honePage', 'gemPage'])):
+    FORMED[cls] = (tabs, [])
+    RELATED.update({(cls, t): ('pageCon', i) for i, t in enumerate(tabs)})
+    PAGES[(cls, 'pageCon')] = len(tabs)
 CALLS = {'PetUtil': 'UI_Public.UI_petNewPropertyItem'}  # lists handed to these classes' methods: their item
 # Controllers that the code looks up by name on a component held as a plain GComponent: (class, controller).
 CTRLS = {('UI_BattleBtn', 'ctrl_state'), ('UI_BattleSkill', 'ctrl_state')}  # BattleWindow.RefreshRoleBtnState
@@ -540,8 +549,8 @@ def main():
         sub.ctrls = dict(enumerate(ctrls))
         comps[(c.ns, sub.cls)] = byurl[sub.url] = sub
         for n in names:  # a name that an unbound gap would get takes the gap's place
-            i = int(n[1:])
-            if i not in c.kids and i < max(c.kids):
+            i = int(n[1:]) if n[1:].isdigit() else -1
+            if 0 <= i < max(c.kids) and i not in c.kids:
                 c.kids[i] = [n, 'button', sub.url, None]
             else:
                 c.add_kid(n, 'button', sub.url)

@@ -20,6 +20,10 @@ namespace GameServer
         public readonly List<int> Jewels = new List<int>();
         /// <summary>An artifact's refined entries and the refine's staged ones, each [ConfigThesaurus id, attribute key, value].</summary>
         public List<int[]> Entries = new List<int[]>(), Staging = new List<int[]>();
+        /// <summary>An artifact's (ConfigMythologyEquip row) growth: the progress of each rank up to its level, and its fixed
+        /// attributes (ConfigMythologyThesaurus id -> value in hundredths).</summary>
+        public List<int> Progress = new List<int>();
+        public SortedDictionary<int, int> Myth = new SortedDictionary<int, int>();
     }
 
     public partial class Role
@@ -53,6 +57,10 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigSharpCostVO> SharpCosts = Platform.Read<ConfigSharpCostVO>("ConfigSharpCost", (vo, br) => vo.readFromBytes(br), vo => vo.sharpId);
         public static readonly Dictionary<int, ConfigConciseEntriesVO> Concise = Platform.Read<ConfigConciseEntriesVO>("ConfigConciseEntries", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigThesaurusVO> Thesaurus = Platform.Read<ConfigThesaurusVO>("ConfigThesaurus", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigMythologyEquipVO> MythEquips = Platform.Read<ConfigMythologyEquipVO>("ConfigMythologyEquip", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigMythologyThesaurusVO> MythAttrs = Platform.Read<ConfigMythologyThesaurusVO>("ConfigMythologyThesaurus", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigMythologyGrowVO> MythGrows = Platform.Read<ConfigMythologyGrowVO>("ConfigMythologyGrow", (vo, br) => vo.readFromBytes(br), vo => vo.rank);
+        public static readonly Dictionary<int, ConfigMythologyExpVO> MythExps = Platform.Read<ConfigMythologyExpVO>("ConfigMythologyExp", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigSelectGiftVO> Gifts = Platform.Read<ConfigSelectGiftVO>("ConfigSelectGift", (vo, br) => vo.readFromBytes(br), vo => vo.id);
 
         /// <summary>Equipment config ids end in 3 (the client's ConfigCategoryVO.equip).</summary>
@@ -148,6 +156,12 @@ namespace GameServer
                     e.Character = eq.characterType;
                     e.FeatureArg = Random.Shared.Next(eq.characterInterval[0][0], eq.characterInterval[0][1] + 1);
                 }
+                if (BagTables.MythEquips.TryGetValue(itemId, out var myth) && eq != null)
+                {
+                    e.Progress = Enumerable.Repeat(0, eq.level).ToList();
+                    foreach (int a in myth.fixedAttr)
+                        if (BagTables.MythAttrs.TryGetValue(a * 100 + myth.rank, out var t) && t.attrGrow.Count > 0) e.Myth[t.id] = t.attrGrow[0][0];
+                }
                 if (BagTables.Items.TryGetValue(itemId, out var item) && item.factionName == "Item_usePercious")
                     (e.MapId, e.MapX, e.MapY) = (r.MapId, r.X + Random.Shared.Next(-3, 4), r.Y + Random.Shared.Next(1, 4));
                 r.Bag[slot] = e;
@@ -187,6 +201,8 @@ namespace GameServer
                     info.Magics.AddRange(EquipMagics(e.ConfigId));
                     foreach (var (list, from) in new[] { (info.EquipEntry, e.Entries), (info.EquipEntryRefineStaging, e.Staging) })
                         foreach (int[] en in from) list.Add(new EquipEntry { ConfigId = en[0], Attr = new KeyValueMap { AttrKey = en[1], AttrValue = en[2] } });
+                    info.MythologyTrainProgress.AddRange(e.Progress);
+                    foreach (var a in e.Myth) info.MythologyFixedAttrs.Add(new KeyValueMap { AttrKey = a.Key, AttrValue = a.Value });
                     for (int i = 0; i < e.Jewels.Count; i++) info.Jewels.Add(new PropItemInfo { Index = i, Id = e.Uid * 100 + i, ConfigId = e.Jewels[i], Count = 1 });
                     equips.Add(info);
                 }
@@ -661,6 +677,31 @@ namespace GameServer
                 SendEquip(equip, slot, req.Location);
             });
 
+            // Artifact growth (7703, no answer but the bag's): the bag's pieces named (ConfigMythologyExp rows by tab, feature
+            // grade and level) give their Exp to the progress of rank Rank (1..the artifact's level, capped at its
+            // ConfigMythologyGrow.growCost), for mythologyEquipGrowItem: Num1 a piece at the artifact's own rank, Num2 below it.
+            // A fixed attribute of that rank grows from attrGrow's low to its high with the progress.
+            On<ReqMythologyTrain>(7703, req =>
+            {
+                Role r = m_role;
+                BagEntry myth = EquipOf(req.MythologyId, req.Location, out int slot);
+                if (myth == null || req.Rank < 1 || req.Rank > myth.Progress.Count || !BagTables.MythGrows.TryGetValue(req.Rank, out var grow)) return;
+                var fed = req.Materials.Select(kv => SlotOf(r.Bag, -1, kv.AttrKey)).Where(i => i >= 0 && r.Bag[i] != myth).Distinct()
+                    .Select(i => (slot: i, exp: MythExp(r.Bag[i]))).Where(f => f.exp != null).ToList();
+                int need = fed.Count * (req.Rank == myth.Progress.Count ? ConfigAllControlVO.mythologyEquipGrowItemNum1 : ConfigAllControlVO.mythologyEquipGrowItemNum2);
+                if (fed.Count == 0 || myth.Progress[req.Rank - 1] >= grow.growCost || r.ItemCount(ConfigAllControlVO.mythologyEquipGrowItem) < need) return;
+                var changed = new List<KeyValuePair<int, BagEntry>>();
+                var removed = new List<int>();
+                ChangeItem(r, ConfigAllControlVO.mythologyEquipGrowItem, -need, 0, changed, removed);
+                foreach (var f in fed) TakeFromSlot(f.slot, r.Bag[f.slot].Count, changed, removed);
+                int progress = myth.Progress[req.Rank - 1] = Math.Min(grow.growCost, myth.Progress[req.Rank - 1] + fed.Sum(f => f.exp.Exp));
+                foreach (int key in myth.Myth.Keys.ToList())
+                    if (BagTables.MythAttrs.TryGetValue(key, out var t) && t.rank == req.Rank && t.attrGrow.Count > 0 && t.attrGrow[0].Count > 1)
+                        myth.Myth[key] = t.attrGrow[0][0] + (t.attrGrow[0][1] - t.attrGrow[0][0]) * progress / grow.growCost;
+                SendBagChange(changed, removed);
+                SendEquip(myth, slot, req.Location);
+            });
+
             // Smithing (1101): ConfigEquipBuild row configId; the stacks that the request names ([uid, count]) give its
             // necesMaterials [id, count], its currency [key, amount] is paid, the equipment successfullyObtained given.
             On<ReqStrengthen>(1101, req =>
@@ -770,6 +811,13 @@ namespace GameServer
             }
             SendBagChange(changed, removed);
             return made ? 0 : 1;
+        }
+
+        /// <summary>The ConfigMythologyExp row that a piece fed to an artifact gives, or null.</summary>
+        static ConfigMythologyExpVO MythExp(BagEntry e)
+        {
+            return BagTables.Equips.TryGetValue(e.ConfigId, out var eq) && !BagTables.MythEquips.ContainsKey(e.ConfigId)
+                ? BagTables.MythExps.Values.FirstOrDefault(x => x.tab == eq.tab && x.quality == e.Character && x.level == eq.level) : null;
         }
 
         /// <summary>The piece of equipment of this uid: worn (location 1) or in the bag.</summary>
