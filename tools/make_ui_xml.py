@@ -105,6 +105,7 @@ LABELS = {('UI_ItemBagPanel', 'itemDes'): {'title': ('richtext', None)},  # GetC
           ('UI_CollectionShopNewWindow', 'tagButtonList'): {n: ('button', 'ui://h3h6a5f0iowcbnh') for n in ('page2', 'page1')}}
 SELECT[('UI_CollectionShopNewWindow', 'tagButtonList')] = 'pageType'
 # the artifact's growth bar and attribute bars show their value in their title (titleText)
+ITEMS[('UI_EquipArtifactGemInlayView', 'consumeList')] = 'UI_Public.UI_ResourceButton'  # updateMaterialsShow's cost rows
 LABELS.update({('UI_EquipArtifactDevelopView', 'developBar'): {'title': ('text', None)}, ('UI_artifactDevelopAttriItem', 'attriPro'): {'title': ('text', None)}})
 # Buttons that the code looks up by a name it builds (string.Format), by class: names, their controllers.
 FORMED = {'UI_WorldPageView': (['n%d' % i for i in list(range(1, 15)) + list(range(101, 105))], ['isShowOccupy'])}
