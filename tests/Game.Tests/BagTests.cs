@@ -256,6 +256,24 @@ namespace Game.Tests
             object relic = ((IDictionary)LocalServer.Field(s, "Bag"))[3];
             Assert.True(LocalServer.Until(() => ((ICollection)relic.GetType().GetField("Entries").GetValue(relic)).Count == 2), host.Output);
             Assert.Equal(0L, LocalServer.Items(s, 160054) + LocalServer.Money(s, 400101));
+            // Its develop tab: the Dawn Relic (attack 1.00..5.00 over 100 growth) takes a Bronze Sword's 40 growth for one
+            // Relic Essence, refused without it; its gem tab sets a ruby.
+            Give(s, 160123, 1);  // slot 1
+            Give(s, 160013, 1);  // slot 2
+            var train = new ProtoVO.ReqMythologyTrain { MythologyId = Uid(s, 1), Rank = 1 };
+            train.Materials.Add(new ProtoVO.KeyValueMap { AttrKey = Uid(s, 2), AttrValue = 1 });
+            LocalServer.Call(s, "Handle", 7703, train.ToByteArray());
+            Assert.Equal(1L, LocalServer.Items(s, 160013));
+            Give(s, 401029, 1);
+            Give(s, 160064, 1);
+            host.Send("click developPage\nclick equipList/#1\nclick equipArtifactDevelopView/materialList/#1\nwait 1\nclick bagList/#0\n" +
+                      "click selectBtn\nclick equipArtifactDevelopView/upButton\nwait 2\ntree equipArtifactDevelopView/attriList\nclick gemPage\n" +
+                      "click equipArtifactGemInlayView/materialsList/#1\nwait 1\nclick bagList/#0\nclick selectBtn\nclick equipArtifactGemInlayView/retainButton\n");
+            object dawn = ((IDictionary)LocalServer.Field(s, "Bag"))[1];
+            Assert.True(LocalServer.Until(() => ((ICollection)dawn.GetType().GetField("Jewels").GetValue(dawn)).Count == 1), host.Output);
+            Assert.Equal(40, ((System.Collections.Generic.List<int>)dawn.GetType().GetField("Progress").GetValue(dawn))[0]);
+            Assert.Equal(0L, LocalServer.Items(s, 160013) + LocalServer.Items(s, 401029) + LocalServer.Items(s, 160064));
+            Assert.True(host.WaitFor("title (GTextField) \"2.60\""), host.Output);
             MainCity.NoError(host.Finish());
         }
 
