@@ -74,6 +74,7 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigExpVO> Levels = Platform.Read<ConfigExpVO>("ConfigExp", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigPartnerBaseVO> Partners = Platform.Read<ConfigPartnerBaseVO>("ConfigPartnerBase", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigPetTalentSkillVO> Talents = Platform.Read<ConfigPetTalentSkillVO>("ConfigPetTalentSkill", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+        public static readonly Dictionary<int, ConfigPetTalentSkillAttrVO> TalentAttrs = Platform.Read<ConfigPetTalentSkillAttrVO>("ConfigPetTalentSkillAttr", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
         public static readonly Dictionary<int, ConfigPetTalentSkillLevelVO> TalentLevels = Platform.Read<ConfigPetTalentSkillLevelVO>("ConfigPetTalentSkillLevel", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
         public static readonly Dictionary<int, ConfigPetRideVO> Rides = Platform.Read<ConfigPetRideVO>("ConfigPetRide", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigPetRunesCostVO> RuneCosts = Platform.Read<ConfigPetRunesCostVO>("ConfigPetRunesCost", (vo, br) => vo.readFromBytes(br), vo => vo.id);
@@ -88,7 +89,7 @@ namespace GameServer
     public partial class GameSession
     {
         // ConfigTip rows of the refusals.
-        public const int TipReleaseFighting = 17001, TipEmptyName = 17002, TipLacking = 17003, TipNoSuch = 17004, TipBagFull = 17005, TipLocked = 17006, TipNoRide = 17007, TipRest = 17008;
+        public const int TipReleaseFighting = 17001, TipEmptyName = 17002, TipLacking = 17003, TipNoSuch = 17004, TipBagFull = 17005, TipLocked = 17006, TipNoRide = 17007, TipRest = 17008, TipTopQuality = 17009;
         const int TeamSeats = 4;
         static readonly Random s_petRandom = new Random();
 
@@ -168,6 +169,26 @@ namespace GameServer
         public static int Power(RolePet p)
         {
             return p.Attack + p.Def + p.Quick + p.MaxHp / 10;
+        }
+
+        /// <summary>The pet practice's ranking: the roles that offered a pet, best score first (Param1), with the asking role's own row (rank 0 when it offered none).</summary>
+        AckRank PracticeRank(int type)
+        {
+            var ack = new AckRank { Type = type };
+            foreach (Role r in Accounts.Roles.Values.Where(r => r.PetPractice.Id != 0).OrderByDescending(r => r.PetPractice.Score))
+            {
+                var row = PracticeRow(r, ack.Items.Count + 1);
+                ack.Items.Add(row);
+                if (r == m_role) ack.MyRank = row;
+            }
+            ack.MyRank ??= PracticeRow(m_role, 0);
+            return ack;
+        }
+
+        static PBRankInfo PracticeRow(Role r, int rank)
+        {
+            var player = new PBRankPlayerInfo { PlayerId = r.Id, NickName = r.Name, FamilyName = r.Family?.Name ?? "", ServerId = Accounts.ServerId, ServerName = Accounts.ServerName };
+            return new PBRankInfo { Rank = rank, Player = player, Param1 = r.PetPractice.Score, Param2 = r.PetPractice.Lv, Param3 = r.PetPractice.Id };
         }
 
         /// <summary>The ConfigEnemyBase row of the open pet practice's kind (ConfigPracticePet isOpen, its ConfigPetType's former id), 0 when none.</summary>
@@ -376,6 +397,31 @@ namespace GameServer
         {
             int colour = PetTables.Talents.TryGetValue(skill.SkillId, out var vo) ? vo.petSkillQuality : -1;
             return PetTables.TalentLevels.Values.FirstOrDefault(v => v.skillQuality == colour && v.level == skill.Level);
+        }
+
+        /// <summary>
+        /// A talent skill's quality lifted (ConfigPetTalentConstantVO): below the first quality of PetSkillQualityWeight4 it is drawn
+        /// from the weights of its quality (PetSkillQualityWeight1..3) for the QualityBaseBook row of the skill's grade, from there
+        /// from PetSkillQualityWeight4 for the ExtraordinaryBook row; a grade without a row, or a quality at the top of the skill's
+        /// ConfigPetTalentSkillAttr rows, is not lifted. 0, or the tip of the refusal.
+        /// </summary>
+        int LiftQuality(PBPetTalentSkill skill)
+        {
+            bool holy = Rows(ConfigPetTalentConstantVO.PetSkillQualityWeight4).Any(r => r[0] <= skill.Quality);
+            int[,] weights = holy ? ConfigPetTalentConstantVO.PetSkillQualityWeight4 : skill.Quality == 2 ? ConfigPetTalentConstantVO.PetSkillQualityWeight2
+                : skill.Quality == 3 ? ConfigPetTalentConstantVO.PetSkillQualityWeight3 : ConfigPetTalentConstantVO.PetSkillQualityWeight1;
+            int grade = PetTables.Talents.TryGetValue(skill.SkillId, out var vo) ? vo.petSkillQuality : -1;
+            int[] book = Rows(holy ? ConfigPetTalentConstantVO.ExtraordinaryBook : ConfigPetTalentConstantVO.QualityBaseBook).FirstOrDefault(r => r[0] == grade);
+            int top = PetTables.TalentAttrs.Values.Where(v => v.skillId == skill.SkillId).Select(v => v.quality).DefaultIfEmpty(0).Max();
+            if (book == null || skill.Quality >= top) return TipTopQuality;
+            if (!ChangeItem(book[1], -book[2])) return TipLacking;
+            skill.Quality = Math.Min(top, PickByWeight(Rows(weights), r => r[1])[0]);
+            return 0;
+        }
+
+        static List<int[]> Rows(int[,] table)
+        {
+            return Enumerable.Range(0, table.GetLength(0)).Select(i => Enumerable.Range(0, table.GetLength(1)).Select(j => table[i, j]).ToArray()).ToList();
         }
 
         /// <summary>The seats of a rune attribute: its row's count in the ConfigPetRunesVO tables.</summary>
@@ -667,6 +713,25 @@ namespace GameServer
                 m_send(10004, new AckPetUpgradeTalentSkill { Code = code, PetId = req.PetId, TalentSkillId = req.TalentSkillId, Level = skill?.Level ?? 0, Exp = skill?.Exp ?? 0 });
             });
 
+            // A talent's quality lifted (LiftQuality); the pet is sent before the answer, whose quality the window compares with the one it shows.
+            On<ReqPetQualityTalentSkill>(10005, req =>
+            {
+                RolePet pet = PetOf(req.PetId);
+                PBPetTalentSkill skill = pet?.Talents.FirstOrDefault(t => t.SkillId == req.TalentSkillId);
+                int code = skill == null ? TipNoSuch : LiftQuality(skill);
+                if (code == 0) SendPets(pet);
+                m_send(10006, new AckPetQualityTalentSkill { Code = code, PetId = req.PetId, TalentSkillId = req.TalentSkillId, Quality = skill?.Quality ?? 0 });
+            });
+
+            // A talent of a grid removed (the innate ones stay).
+            On<ReqPetTalentSkillRemove>(10015, req =>
+            {
+                RolePet pet = PetOf(req.PetId);
+                if (pet == null || pet.Talents.RemoveAll(t => t.SkillId == req.TalentSkillId && t.GridId > 0) == 0) { Tip(TipNoSuch); return; }
+                SendPets(pet);
+                m_send(10016, new AckPetTalentSkillRemove { PetId = req.PetId, TalentSkillId = req.TalentSkillId });
+            });
+
             // A talent learned from a book of the bag (its ConfigPetTalentSkill row's price_1 names it) into an unlocked grid,
             // replacing the talent there; books of a colour that ConfigPetTalentConstantVO.LearningSuccessRate lists may fail (the book spent).
             On<ReqPetComprehendTalentSkill>(10009, req =>
@@ -755,6 +820,14 @@ namespace GameServer
             });
             // The pet practice (ActivityType.PetCultivate, the activity 23 that its view reads): a pet of the open practice kind is offered up,
             // replacing the one before; the info is that pet as it was offered (its kind, level with rebirths, fight power as its score).
+            // The practice's ranking (RankingType.PetCultivate through the rankings' request): the roles that offered a pet, by its score.
+            Before(600, body =>
+            {
+                var req = Parse<ReqRank>(body);
+                if (req.Type != 26) return false;
+                m_send(601, PracticeRank(req.Type));
+                return true;
+            });
             On<ReqPracticePetInfo>(2805, req => m_send(2806, m_role.PetPractice));
             On<ReqPracticePetUp>(2807, req =>
             {

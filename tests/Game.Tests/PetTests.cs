@@ -167,7 +167,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void APetIsRiddenOnlyWithTheLicenceLearnedFromTheBag()
+        public void APetIsRiddenOnlyWithTheLicenceLearnedFromTheBagAndATalentsQualityIsLifted()
         {
             using var server = new LocalServer();
             using var host = new HostRun(MainCity.Enter("ride_test", "Rider") + "click sysPetButton\nwait 2\nclick riDingBtn\nwait 1\ntree HUD\n");
@@ -180,6 +180,32 @@ namespace Game.Tests
                       "click ItemTipsView/btnList/#0\nwait 2\nclick sysPetButton\nwait 2\nclick riDingBtn\nwait 1\n");
             Assert.True(LocalServer.Until(() => (int)pet.GetType().GetField("Status").GetValue(pet) == 2), host.Output);
             Assert.Equal(0L, LocalServer.Items(s, 401046));
+            // Talent quality: Pebble's innate Stone Heart (grade 2) refined once from the talent page for a Quality Tome.
+            object pebble = LocalServer.Call(s, "GivePet", 3005, 1);
+            var heart = ((System.Collections.IList)pebble.GetType().GetField("Talents").GetValue(pebble)).Cast<ProtoVO.PBPetTalentSkill>().Single();
+            LocalServer.Call(s, "ChangeItem", 6802084, 1L);
+            const string enhance = "click petTalentSkillCultivateView/petList/#1\nwait 1\nclick petTalentSkillCultivateView/skillList/#0/enhanceBtn\nwait 2\n";
+            host.Send("click cultivateButton\nwait 2\n" + enhance + "tree petTalentSkillLiftQualityView/resourceList\nclick petTalentSkillLiftQualityView/liftBtn\n");
+            Assert.True(host.WaitFor("#0 (UI_ResourceButton) \"[color=#075B01]1[/color]/1\""), host.Output);
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 6802084) == 0), host.Output);
+            Assert.InRange(heart.Quality, 1, 3);  // PetSkillQualityWeight1
+            // From quality 4 the window opens on sanctifying; lifts for its tomes until quality 5 opens the result window.
+            heart.Quality = 4;
+            LocalServer.Call(s, "SendPets", new object[] { Array.CreateInstance(pet.GetType(), 0) });
+            LocalServer.Call(s, "ChangeItem", 6802084, 400L);
+            host.Send("wait 1\nclick petTalentSkillLiftQualityView/bg/closeButton\nwait 1\n" + enhance + "tree petTalentSkillLiftQualityMaxView/num\n");
+            var lift = Google.Protobuf.MessageExtensions.ToByteArray(new ProtoVO.ReqPetQualityTalentSkill { PetId = (int)pebble.GetType().GetField("Id").GetValue(pebble), TalentSkillId = 5003 });
+            Assert.True(host.WaitFor("num (GTextField) \"35\""), host.Output);  // ExtraordinaryCount
+            for (int i = 0; i < 400 && heart.Quality == 4; i++) LocalServer.Call(s, "Handle", 10005, lift);
+            Assert.Equal(5, heart.Quality);
+            Assert.True(host.WaitFor("OpenWinClass:PetTalentSkillMaxWindow"), host.Output);
+            host.Send("tree petTalentSkillMaxView/desc\n");  // its quality-5 row
+            Assert.True(host.WaitFor("Max HP +[color=#BF5500]60.00%"), host.Output);
+            // At the top, and for Ripple's grade-1 Thick Hide (no tome of its grade), nothing is paid.
+            long tomes = LocalServer.Items(s, 6802084);
+            LocalServer.Call(s, "Handle", 10005, lift);
+            LocalServer.Call(s, "Handle", 10005, Google.Protobuf.MessageExtensions.ToByteArray(new ProtoVO.ReqPetQualityTalentSkill { PetId = (int)pet.GetType().GetField("Id").GetValue(pet), TalentSkillId = 5001 }));
+            Assert.Equal(tomes, LocalServer.Items(s, 6802084));
             MainCity.NoError(host.Finish());
         }
 
