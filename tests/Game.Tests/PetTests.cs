@@ -154,7 +154,10 @@ namespace Game.Tests
                 "click petTalentSkillCultivateView/skillList/#1/unlockButton\nwait 1\nclick petTalentSkillCultivateView/skillList/#2/unlockButton\nwait 1\n" +
                 // Keen Eye's book into the open grid, through the book choice window.
                 "click petTalentSkillCultivateView/skillList/#1\nwait 1\nclick petTalentSkillCultivateView/addSkillItem\nwait 2\nclick bagList/#0\nwait 1\n" +
-                "click selectBtn\nwait 1\nclick petTalentSkillCultivateView/realizeBtn\nwait 2\ntree petTalentSkillCultivateView/skillList/#1/name\n");
+                "click selectBtn\nwait 1\nclick petTalentSkillCultivateView/realizeBtn\nwait 2\ntree petTalentSkillCultivateView/skillList/#1/name\n" +
+                // Its replace button: the window's removal page, confirmed.
+                "click petTalentSkillCultivateView/skillList/#1/delButton\nwait 2\ntree petTalentSkillExtractView/name\nclick petTalentSkillExtractView/delButton\nwait 1\n" +
+                "click PopUp/#0/sureButton\nwait 2\n");
             MainCity.NoError(output);
             // Ripple's innate Thick Hide: level 1 (10% x 0.65 x 0.5), then 2 x 60 of its 100 exp make level 2; a third try lacks the fruit.
             Assert.Contains("Defence +[color=#BF5500]3.25%", output);
@@ -164,6 +167,8 @@ namespace Game.Tests
             string log = server.Log.Replace("\r", "");
             Assert.Matches(@"-> 10011\ntcp: <- 151 \w+\ntcp: <- 1001 AckUpdatePet\ntcp: -> 10011\ntcp: <- 182 AckTips", log);
             Assert.Contains("name (GTextField) \"Keen Eye\"", output);
+            Assert.Contains("name (GTextField) \"Keen Eye\"", Last(output, "name"));  // the removal page
+            Assert.Matches(@"-> 10015\r?\ntcp: <- 1001 AckUpdatePet\r?\ntcp: <- 10016 AckPetTalentSkillRemove", server.Log);
         }
 
         [Fact]
@@ -319,6 +324,10 @@ namespace Game.Tests
             host.Send("click selectPetList/#0\nclick Middle/" + window + "/handUpBtn\nwait 1\nclick PopUp/#0/sureButton\nwait 2\ntree handUpPetList\n");
             Assert.True(LocalServer.Until(() => ((ProtoVO.AckPracticePetInfo)LocalServer.Field(s, "PetPractice")).Id == 3002), host.Output);
             Assert.True(host.WaitFor("handUpPetList (GList)\n  #0 (UI_petHandUpBtn)"), host.Output);
+            // The practice's ranking, asked again on the tab's show, ranks the role by the offered pet's score.
+            int score = ((ProtoVO.AckPracticePetInfo)LocalServer.Field(s, "PetPractice")).Score;
+            host.Send("click Middle/" + window + "/closeBtn\nclick tagButton/petDisPatch\nwait 1\nclick tagButton/petCultivate\nwait 2\ntree LimitActivityPetCultivateView/myRankInfo\n");
+            Assert.True(host.WaitFor("myPetFight (GTextField) \"" + score + "\""), host.Output);
             // A pet of another kind is refused, and the offered one stays.
             object sprout = LocalServer.Call(s, "GivePet", 3001, 1);
             var other = new ProtoVO.ReqPracticePetUp { PetId = (int)sprout.GetType().GetField("Id").GetValue(sprout) };
