@@ -138,6 +138,7 @@ FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_BagPetSkillLearningWindow',
           ('UI_QuarterlyGameEventsWindow', 'tagList'): 6}  # the quarterly window's tabs (tagCon's pages), 1 and 2 hidden by index
 ITEMS[('UI_PetExchangeWindow', 'pageList')] = 'UI_tagButton_01'  # the pet exchange's two pages, the second (timed) with its time
 FILLED[('UI_PetExchangeWindow', 'pageList')] = 2
+FILLED[('UI_BagSpecialPetChoiceWindow', 'list')] = 4  # the special pet's four element sliders, read by child index
 # DigWindow's wheel: its 20 frames in four lists (top, right, bottom, left), read as UI_ItemPublicFrame
 ITEMS.update({('UI_ComItemList', 'item_list_%d' % i): 'UI_Public.UI_ItemPublicFrame' for i in range(1, 5)})
 FILLED.update({('UI_ComItemList', 'item_list_%d' % i): n for i, n in zip(range(1, 5), (6, 4, 6, 4))})

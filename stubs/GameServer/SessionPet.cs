@@ -248,6 +248,28 @@ namespace GameServer
             return 0;
         }
 
+        /// <summary>
+        /// A special pet item (one that opens BagSpecialPetChoiceView, OpenWindowTypeCommand 2009; its argument a ConfigEnemyBase id) used:
+        /// that many pets of its kind, with the element points chosen; the code, or -1 for another item.
+        /// </summary>
+        int HatchSpecialPet(ReqUseItem req)
+        {
+            Role r = m_role;
+            if (r == null || !r.Bag.TryGetValue(req.Index, out BagEntry e) || (e.Uid != req.Id && e.ConfigId != req.Id)
+                || !BagTables.Items.TryGetValue(e.ConfigId, out ConfigItemVO vo) || vo.OpenWindow != 2009) return -1;
+            int[] points = { req.Param?.Earth ?? 0, req.Param?.Water ?? 0, req.Param?.Fire ?? 0, req.Param?.Wind ?? 0 };
+            if (!int.TryParse(vo.argument, out int kind) || !PetTables.Bases.ContainsKey(kind) || req.Count < 1 || points.Any(p => p < 0) || points.Sum() == 0) return TipNoSuch;
+            if (r.Pets.Count + req.Count > r.PetBagSize) return TipBagFull;
+            if (!ChangeItem(e.ConfigId, -req.Count)) return TipLacking;
+            for (int i = 0; i < req.Count; i++)
+            {
+                RolePet pet = GivePet(kind);
+                for (int k = 0; k < Elements.Length; k++) pet.Elements[Elements[k]] = points[k];
+                SendPets(pet);
+            }
+            return 0;
+        }
+
         void SendPartners()
         {
             var msg = new AckUpdatePartner();
@@ -461,6 +483,7 @@ namespace GameServer
             {
                 var use = Parse<ReqUseItem>(body);
                 int code = LearnRide(use);
+                if (code < 0) code = HatchSpecialPet(use);
                 if (code < 0) code = UseOnPetOrPartner(use);
                 if (code < 0) bagUse?.Invoke(body);
                 else

@@ -211,6 +211,20 @@ namespace Game.Tests
             LocalServer.Call(s, "Handle", 10005, lift);
             LocalServer.Call(s, "Handle", 10005, Google.Protobuf.MessageExtensions.ToByteArray(new ProtoVO.ReqPetQualityTalentSkill { PetId = (int)pet.GetType().GetField("Id").GetValue(pet), TalentSkillId = 5001 }));
             Assert.Equal(tomes, LocalServer.Items(s, 6802084));
+            // The Pebble Egg (its item opens the special pet choice) hatches a Pebble with the element points chosen; none chosen is refused.
+            LocalServer.Call(s, "ChangeItem", 401170, 2L);
+            var bag = (System.Collections.IDictionary)LocalServer.Field(s, "Bag");
+            int slot = bag.Keys.Cast<int>().First(k => (int)bag[k].GetType().GetField("ConfigId").GetValue(bag[k]) == 401170);
+            Func<int, int, byte[]> egg = (earth, water) => Google.Protobuf.MessageExtensions.ToByteArray(new ProtoVO.ReqUseItem
+                { Id = 401170, Index = slot, Count = 1, Param = new ProtoVO.ItemUseParam { Earth = earth, Water = water } });
+            LocalServer.Call(s, "Handle", 308, egg(0, 0));
+            Assert.Equal(2L, LocalServer.Items(s, 401170));
+            LocalServer.Call(s, "Handle", 308, egg(3, 7));
+            var pets = (System.Collections.IList)LocalServer.Field(s, "Pets");
+            object hatched = pets[pets.Count - 1];
+            Assert.Equal(3005, (int)hatched.GetType().GetField("ConfigId").GetValue(hatched));
+            Assert.Equal(7, (int)((System.Collections.IDictionary)hatched.GetType().GetField("Elements").GetValue(hatched))[6]);
+            Assert.Equal(1L, LocalServer.Items(s, 401170));
             MainCity.NoError(host.Finish());
         }
 
