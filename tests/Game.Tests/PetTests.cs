@@ -287,6 +287,7 @@ namespace Game.Tests
             string output = host.Finish();
             MainCity.NoError(output);
             Assert.Contains("\"A fighting pet cannot be given\"", output);
+            Assert.Contains("OpenWinClass:PetSelectWindow", output);  // the slots' pet choice
         }
 
         [Fact]
