@@ -330,8 +330,7 @@ namespace Game.Tests
             // Three hours out: Ripple's quality row (1) a whole hour.
             LocalServer.Set(s, "DispatchSince", DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 3 * 3600 - 10);
             host.Send("click getRewardBtn\nwait 1\n");
-            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 401018) == 3), host.Output);
-            Assert.Equal(0L, (long)LocalServer.Field(s, "DispatchSince"));
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 401018) == 3 && (long)LocalServer.Field(s, "DispatchSince") == 0), host.Output);
             // The pet practice tab's hang-up window lists the Ripple (the open practice kind) and offers it up, then shows it as offered.
             host.Send("click tagButton/petCultivate\nwait 2\nclick LimitActivityPetCultivateView/handUpBtn\nwait 2\ntree Middle\n");
             Assert.True(host.WaitFor("(UI_PetHandUpWindow)"), host.Output);
