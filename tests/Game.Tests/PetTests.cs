@@ -154,7 +154,10 @@ namespace Game.Tests
                 "click petTalentSkillCultivateView/skillList/#1/unlockButton\nwait 1\nclick petTalentSkillCultivateView/skillList/#2/unlockButton\nwait 1\n" +
                 // Keen Eye's book into the open grid, through the book choice window.
                 "click petTalentSkillCultivateView/skillList/#1\nwait 1\nclick petTalentSkillCultivateView/addSkillItem\nwait 2\nclick bagList/#0\nwait 1\n" +
-                "click selectBtn\nwait 1\nclick petTalentSkillCultivateView/realizeBtn\nwait 2\ntree petTalentSkillCultivateView/skillList/#1/name\n");
+                "click selectBtn\nwait 1\nclick petTalentSkillCultivateView/realizeBtn\nwait 2\ntree petTalentSkillCultivateView/skillList/#1/name\n" +
+                // Its replace button: the window's removal page, confirmed.
+                "click petTalentSkillCultivateView/skillList/#1/delButton\nwait 2\ntree petTalentSkillExtractView/name\nclick petTalentSkillExtractView/delButton\nwait 1\n" +
+                "click PopUp/#0/sureButton\nwait 2\n");
             MainCity.NoError(output);
             // Ripple's innate Thick Hide: level 1 (10% x 0.65 x 0.5), then 2 x 60 of its 100 exp make level 2; a third try lacks the fruit.
             Assert.Contains("Defence +[color=#BF5500]3.25%", output);
@@ -164,10 +167,12 @@ namespace Game.Tests
             string log = server.Log.Replace("\r", "");
             Assert.Matches(@"-> 10011\ntcp: <- 151 \w+\ntcp: <- 1001 AckUpdatePet\ntcp: -> 10011\ntcp: <- 182 AckTips", log);
             Assert.Contains("name (GTextField) \"Keen Eye\"", output);
+            Assert.Contains("name (GTextField) \"Keen Eye\"", Last(output, "name"));  // the removal page
+            Assert.Matches(@"-> 10015\r?\ntcp: <- 1001 AckUpdatePet\r?\ntcp: <- 10016 AckPetTalentSkillRemove", server.Log);
         }
 
         [Fact]
-        public void APetIsRiddenOnlyWithTheLicenceLearnedFromTheBag()
+        public void APetIsRiddenOnlyWithTheLicenceLearnedFromTheBagAndATalentsQualityIsLifted()
         {
             using var server = new LocalServer();
             using var host = new HostRun(MainCity.Enter("ride_test", "Rider") + "click sysPetButton\nwait 2\nclick riDingBtn\nwait 1\ntree HUD\n");
@@ -180,6 +185,46 @@ namespace Game.Tests
                       "click ItemTipsView/btnList/#0\nwait 2\nclick sysPetButton\nwait 2\nclick riDingBtn\nwait 1\n");
             Assert.True(LocalServer.Until(() => (int)pet.GetType().GetField("Status").GetValue(pet) == 2), host.Output);
             Assert.Equal(0L, LocalServer.Items(s, 401046));
+            // Talent quality: Pebble's innate Stone Heart (grade 2) refined once from the talent page for a Quality Tome.
+            object pebble = LocalServer.Call(s, "GivePet", 3005, 1);
+            var heart = ((System.Collections.IList)pebble.GetType().GetField("Talents").GetValue(pebble)).Cast<ProtoVO.PBPetTalentSkill>().Single();
+            LocalServer.Call(s, "ChangeItem", 6802084, 1L);
+            const string enhance = "click petTalentSkillCultivateView/petList/#1\nwait 1\nclick petTalentSkillCultivateView/skillList/#0/enhanceBtn\nwait 2\n";
+            host.Send("click cultivateButton\nwait 2\n" + enhance + "tree petTalentSkillLiftQualityView/resourceList\nclick petTalentSkillLiftQualityView/liftBtn\n");
+            Assert.True(host.WaitFor("#0 (UI_ResourceButton) \"[color=#075B01]1[/color]/1\""), host.Output);
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 6802084) == 0), host.Output);
+            Assert.InRange(heart.Quality, 1, 3);  // PetSkillQualityWeight1
+            // From quality 4 the window opens on sanctifying; lifts for its tomes until quality 5 opens the result window.
+            heart.Quality = 4;
+            LocalServer.Call(s, "SendPets", new object[] { Array.CreateInstance(pet.GetType(), 0) });
+            LocalServer.Call(s, "ChangeItem", 6802084, 400L);
+            host.Send("wait 1\nclick petTalentSkillLiftQualityView/bg/closeButton\nwait 1\n" + enhance + "tree petTalentSkillLiftQualityMaxView/num\n");
+            var lift = Google.Protobuf.MessageExtensions.ToByteArray(new ProtoVO.ReqPetQualityTalentSkill { PetId = (int)pebble.GetType().GetField("Id").GetValue(pebble), TalentSkillId = 5003 });
+            Assert.True(host.WaitFor("num (GTextField) \"35\""), host.Output);  // ExtraordinaryCount
+            for (int i = 0; i < 400 && heart.Quality == 4; i++) LocalServer.Call(s, "Handle", 10005, lift);
+            Assert.Equal(5, heart.Quality);
+            Assert.True(host.WaitFor("OpenWinClass:PetTalentSkillMaxWindow"), host.Output);
+            host.Send("tree petTalentSkillMaxView/desc\n");  // its quality-5 row
+            Assert.True(host.WaitFor("Max HP +[color=#BF5500]60.00%"), host.Output);
+            // At the top, and for Ripple's grade-1 Thick Hide (no tome of its grade), nothing is paid.
+            long tomes = LocalServer.Items(s, 6802084);
+            LocalServer.Call(s, "Handle", 10005, lift);
+            LocalServer.Call(s, "Handle", 10005, Google.Protobuf.MessageExtensions.ToByteArray(new ProtoVO.ReqPetQualityTalentSkill { PetId = (int)pet.GetType().GetField("Id").GetValue(pet), TalentSkillId = 5001 }));
+            Assert.Equal(tomes, LocalServer.Items(s, 6802084));
+            // The Pebble Egg (its item opens the special pet choice) hatches a Pebble with the element points chosen; none chosen is refused.
+            LocalServer.Call(s, "ChangeItem", 401170, 2L);
+            var bag = (System.Collections.IDictionary)LocalServer.Field(s, "Bag");
+            int slot = bag.Keys.Cast<int>().First(k => (int)bag[k].GetType().GetField("ConfigId").GetValue(bag[k]) == 401170);
+            Func<int, int, byte[]> egg = (earth, water) => Google.Protobuf.MessageExtensions.ToByteArray(new ProtoVO.ReqUseItem
+                { Id = 401170, Index = slot, Count = 1, Param = new ProtoVO.ItemUseParam { Earth = earth, Water = water } });
+            LocalServer.Call(s, "Handle", 308, egg(0, 0));
+            Assert.Equal(2L, LocalServer.Items(s, 401170));
+            LocalServer.Call(s, "Handle", 308, egg(3, 7));
+            var pets = (System.Collections.IList)LocalServer.Field(s, "Pets");
+            object hatched = pets[pets.Count - 1];
+            Assert.Equal(3005, (int)hatched.GetType().GetField("ConfigId").GetValue(hatched));
+            Assert.Equal(7, (int)((System.Collections.IDictionary)hatched.GetType().GetField("Elements").GetValue(hatched))[6]);
+            Assert.Equal(1L, LocalServer.Items(s, 401170));
             MainCity.NoError(host.Finish());
         }
 
@@ -242,6 +287,7 @@ namespace Game.Tests
             string output = host.Finish();
             MainCity.NoError(output);
             Assert.Contains("\"A fighting pet cannot be given\"", output);
+            Assert.Contains("OpenWinClass:PetSelectWindow", output);  // the slots' pet choice
         }
 
         [Fact]
@@ -284,8 +330,7 @@ namespace Game.Tests
             // Three hours out: Ripple's quality row (1) a whole hour.
             LocalServer.Set(s, "DispatchSince", DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 3 * 3600 - 10);
             host.Send("click getRewardBtn\nwait 1\n");
-            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 401018) == 3), host.Output);
-            Assert.Equal(0L, (long)LocalServer.Field(s, "DispatchSince"));
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 401018) == 3 && (long)LocalServer.Field(s, "DispatchSince") == 0), host.Output);
             // The pet practice tab's hang-up window lists the Ripple (the open practice kind) and offers it up, then shows it as offered.
             host.Send("click tagButton/petCultivate\nwait 2\nclick LimitActivityPetCultivateView/handUpBtn\nwait 2\ntree Middle\n");
             Assert.True(host.WaitFor("(UI_PetHandUpWindow)"), host.Output);
@@ -293,6 +338,10 @@ namespace Game.Tests
             host.Send("click selectPetList/#0\nclick Middle/" + window + "/handUpBtn\nwait 1\nclick PopUp/#0/sureButton\nwait 2\ntree handUpPetList\n");
             Assert.True(LocalServer.Until(() => ((ProtoVO.AckPracticePetInfo)LocalServer.Field(s, "PetPractice")).Id == 3002), host.Output);
             Assert.True(host.WaitFor("handUpPetList (GList)\n  #0 (UI_petHandUpBtn)"), host.Output);
+            // The practice's ranking, asked again on the tab's show, ranks the role by the offered pet's score.
+            int score = ((ProtoVO.AckPracticePetInfo)LocalServer.Field(s, "PetPractice")).Score;
+            host.Send("click Middle/" + window + "/closeBtn\nclick tagButton/petDisPatch\nwait 1\nclick tagButton/petCultivate\nwait 2\ntree LimitActivityPetCultivateView/myRankInfo\n");
+            Assert.True(host.WaitFor("myPetFight (GTextField) \"" + score + "\""), host.Output);
             // A pet of another kind is refused, and the offered one stays.
             object sprout = LocalServer.Call(s, "GivePet", 3001, 1);
             var other = new ProtoVO.ReqPracticePetUp { PetId = (int)sprout.GetType().GetField("Id").GetValue(sprout) };
