@@ -185,6 +185,8 @@ SELECT[('UI_GameLoginWindow', 'MultilingualButton')] = 'MultilingualCon'
 # The practice's role and pet tabs (tagCon 0 role, 1 pet).
 ITEMS[('UI_PracticeWindow', 'tagList')], FILLED[('UI_PracticeWindow', 'tagList')], SELECT[('UI_PracticeWindow', 'tagList')] = 'GButton', 2, 'tagCon'
 PAGES[('UI_LimitActivityWindow', 'tagCon')] = 36
+PAGES[('UI_MonthCardActivityPreviewWindow', 'monthCon')] = 12  # the server month's artwork (Month - 1)
+FILLED[('UI_LimitActivityQiXiMysteryBoxView', 'shopList')] = 10  # the QiXi box's ten boxes, placed in the editor
 # the gold cup's seven tabs (tagCon) and four formats (pvpType), shown and clicked by index
 G = 'UI_GlodCupWindow'
 ITEMS.update({(G, 'tagList'): 'GButton', (G, 'pvpTypeList'): 'GButton'})

@@ -46,6 +46,9 @@ namespace GameServer
         public long Created = Accounts.NowSeconds();
         public readonly HashSet<int> NoviceClaims = new HashSet<int>();
         public readonly HashSet<int> NoviceIntegrals = new HashSet<int>();
+        /// <summary>The QiXi mystery boxes opened (the activity's Process) and the milestones (ConfigQixiShopGuarantee ids) claimed.</summary>
+        public int QiXiBoxes;
+        public readonly HashSet<int> QiXiClaims = new HashSet<int>();
     }
 
     /// <summary>
@@ -131,6 +134,8 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigNoviceVO> Novice = Read<ConfigNoviceVO>("ConfigNovice", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigIntegralVO> Integrals = Read<ConfigIntegralVO>("ConfigIntegral", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigPreferentialVO> NoviceGifts = Read<ConfigPreferentialVO>("ConfigPreferential", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigQixiDrawVO> QiXiDraws = Read<ConfigQixiDrawVO>("ConfigQixiDraw", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+        public static readonly Dictionary<int, ConfigQixiShopGuaranteeVO> QiXiMilestones = Read<ConfigQixiShopGuaranteeVO>("ConfigQixiShopGuarantee", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
         public static readonly Dictionary<int, ConfigActivityDropsVO> Drops = Read<ConfigActivityDropsVO>("ConfigActivityDrops", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
     }
 
@@ -182,6 +187,30 @@ namespace GameServer
                 m_send(2714, new AckLuckyCashReward { Item = new RewardInfo { ConfigId = r[0], Count = r[1], Binding = r[2] } });
             });
             m_onEnter.Add(SendLuckyBagOpen);
+            m_onEnter.Add(SendQiXiBox);
+            // The QiXi mystery box (2893): one or ten boxes for their keys (ConfigAllControlVO.ConfigQixiDraw1/10),
+            // each a ConfigQixiDraw row drawn by its probability; the prizes a row together (2891).
+            On<ReqLoverMysteryBox>(2893, req =>
+            {
+                int[] cost = req.IsTen ? ConfigAllControlVO.ConfigQixiDraw10 : ConfigAllControlVO.ConfigQixiDraw1;
+                if (ActivityTables.QiXiDraws.Count == 0 || !ChangeItem(cost[0], -cost[1])) { m_send(2891, new AckLoverMysteryBox { Code = ErrMaterials }); return; }
+                var won = new SortedDictionary<int, int>();
+                for (int i = 0; i < cost[1]; i++)
+                {
+                    var vo = PickByWeight(ActivityTables.QiXiDraws.Values.ToList(), v => v.probability);
+                    won.TryGetValue(vo.ID, out int n);
+                    won[vo.ID] = n + vo.randomReward[0][1];
+                }
+                m_role.QiXiBoxes += cost[1];
+                var ack = new AckLoverMysteryBox { IsTen = req.IsTen };
+                foreach (var w in won)
+                {
+                    ChangeItem(ActivityTables.QiXiDraws[w.Key].randomReward[0][0], w.Value);
+                    ack.Reward.Add(new KeyValueMap { AttrKey = w.Key, AttrValue = w.Value });
+                }
+                SendQiXiBox();
+                m_send(2891, ack);
+            });
             // The novice seven days: open (2784) while the role's day (1 on the day it was made) is within the rows' days,
             // with the newcomers' activity (NewHandOdds) whose button opens LimitActivitiesWindow; the page (2780), a task's
             // reward (2782: reached, of a day come, once) and a point reward (2783: the points of the claimed tasks reached, once).
@@ -342,6 +371,17 @@ namespace GameServer
             On<ReqCheckPuManWuLiBuy>(2777, req => m_send(2778, new AckCheckPuManWuLiBuy { Code = LuckLottery.ToDraw < LuckLottery.Closing ? TipNotOpen : 0 }));
             On<ReqActivityTakeReward>(3502, req =>
             {
+                // The QiXi box's milestone (Extend1): its boxes opened reached, once.
+                if (req.ConfigId == QiXiBoxType)
+                {
+                    if (!ActivityTables.QiXiMilestones.TryGetValue(req.Extend1, out var m)) return;
+                    if (m_role.QiXiClaims.Contains(m.ID)) { Tip(TipClaimed); return; }
+                    if (m_role.QiXiBoxes < m.number) { Tip(TipNotReached); return; }
+                    m_role.QiXiClaims.Add(m.ID);
+                    foreach (var g in m.reward) ChangeItem(g[0], g[1]);
+                    SendQiXiBox();
+                    return;
+                }
                 var pool = LotteryPool();
                 if (req.ConfigId != OnlineLotteryId || pool == null) return;
                 if (m_role.LotterySlot < 0) { Tip(TipClaimed); return; }
@@ -435,6 +475,23 @@ namespace GameServer
             long start = new DateTimeOffset(Today()).ToUnixTimeMilliseconds();
             var ack = new AckActivityInfo();
             ack.Infos.Add(new PBActivityInfo { ConfigId = LuckBagId, ActivityType = LuckBagType, StartTime = start, EndTime = start + 7 * 86400000L });
+            m_send(3501, ack);
+        }
+
+        /// <summary>ActivityType.QiXiBox, also its config id (the one that its milestone claims name).</summary>
+        const int QiXiBoxType = 52;
+
+        /// <summary>The QiXi box opens, as the lucky bag, for the week from today: the boxes opened (Process), the milestones claimed (Ext1).</summary>
+        void SendQiXiBox()
+        {
+            if (ActivityTables.QiXiDraws.Count == 0) return;
+            long start = new DateTimeOffset(Today()).ToUnixTimeMilliseconds();
+            var ack = new AckActivityInfo();
+            ack.Infos.Add(new PBActivityInfo
+            {
+                ConfigId = QiXiBoxType, ActivityType = QiXiBoxType, StartTime = start, EndTime = start + 7 * 86400000L,
+                Process = m_role.QiXiBoxes, Extend1 = string.Join(",", m_role.QiXiClaims.OrderBy(id => id)),
+            });
             m_send(3501, ack);
         }
 

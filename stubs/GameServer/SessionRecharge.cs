@@ -61,6 +61,7 @@ namespace GameServer
             m_onEnter.Add(() => SendLimitGifts(false));
             m_onEnter.Add(SendCards);
             m_onEnter.Add(SendExclusiveVip);
+            m_onEnter.Add(SendMonthCardGiveaway);
             // A card's daily reward (2723): only while the card that a payment bought lasts, once a day.
             On<ReqDayReward>(2723, req =>
             {
@@ -94,6 +95,19 @@ namespace GameServer
             long start = Accounts.NowSeconds() / 86400 * 86400000L;
             var ack = new AckActivityInfo();
             ack.Infos.Add(new PBActivityInfo { ConfigId = ExclusiveVipType, ActivityType = ExclusiveVipType, StartTime = start, EndTime = start + 86400000L, Extend1 = "0" });
+            m_send(3501, ack);
+        }
+
+        /// <summary>ActivityType.MonthCardActivity: the month card giveaway, whose preview pops up on entering.</summary>
+        const int MonthCardGiveawayType = 72;
+
+        /// <summary>The month card giveaway is open for the server's month.</summary>
+        void SendMonthCardGiveaway()
+        {
+            var today = Today();
+            long start = new System.DateTimeOffset(today.AddDays(1 - today.Day)).ToUnixTimeMilliseconds();
+            var ack = new AckActivityInfo();
+            ack.Infos.Add(new PBActivityInfo { ConfigId = MonthCardGiveawayType, ActivityType = MonthCardGiveawayType, StartTime = start, EndTime = new System.DateTimeOffset(today.AddDays(1 - today.Day).AddMonths(1)).ToUnixTimeMilliseconds() });
             m_send(3501, ack);
         }
 
