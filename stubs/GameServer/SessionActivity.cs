@@ -193,7 +193,8 @@ namespace GameServer
             On<ReqLoverMysteryBox>(2893, req =>
             {
                 int[] cost = req.IsTen ? ConfigAllControlVO.ConfigQixiDraw10 : ConfigAllControlVO.ConfigQixiDraw1;
-                if (ActivityTables.QiXiDraws.Count == 0 || !ChangeItem(cost[0], -cost[1])) { m_send(2891, new AckLoverMysteryBox { Code = ErrMaterials }); return; }
+                if (ActivityTables.QiXiDraws.Count == 0 || m_role.Level < FestivalLevel) { m_send(2891, new AckLoverMysteryBox { Code = TipNotOpen }); return; }
+                if (!ChangeItem(cost[0], -cost[1])) { m_send(2891, new AckLoverMysteryBox { Code = ErrMaterials }); return; }
                 var won = new SortedDictionary<int, int>();
                 for (int i = 0; i < cost[1]; i++)
                 {
@@ -480,11 +481,16 @@ namespace GameServer
 
         /// <summary>ActivityType.QiXiBox, also its config id (the one that its milestone claims name).</summary>
         const int QiXiBoxType = 52;
+        /// <summary>The festival (the QiXi box) and the month card giveaway open to roles from this level, as the first recharge's button.</summary>
+        public const int FestivalLevel = 10;
 
-        /// <summary>The QiXi box opens, as the lucky bag, for the week from today: the boxes opened (Process), the milestones claimed (Ext1).</summary>
+        /// <summary>
+        /// The QiXi box opens to a role from FestivalLevel, as the lucky bag, for the week from today: the boxes opened (Process),
+        /// the milestones claimed (Ext1). Open on entering, its preview pops up.
+        /// </summary>
         void SendQiXiBox()
         {
-            if (ActivityTables.QiXiDraws.Count == 0) return;
+            if (ActivityTables.QiXiDraws.Count == 0 || m_role.Level < FestivalLevel) return;
             long start = new DateTimeOffset(Today()).ToUnixTimeMilliseconds();
             var ack = new AckActivityInfo();
             ack.Infos.Add(new PBActivityInfo

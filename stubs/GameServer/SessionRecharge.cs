@@ -101,9 +101,10 @@ namespace GameServer
         /// <summary>ActivityType.MonthCardActivity: the month card giveaway, whose preview pops up on entering.</summary>
         const int MonthCardGiveawayType = 72;
 
-        /// <summary>The month card giveaway is open for the server's month.</summary>
+        /// <summary>The month card giveaway is open for the server's month to a role from FestivalLevel.</summary>
         void SendMonthCardGiveaway()
         {
+            if (m_role.Level < FestivalLevel) return;
             var today = Today();
             long start = new System.DateTimeOffset(today.AddDays(1 - today.Day)).ToUnixTimeMilliseconds();
             var ack = new AckActivityInfo();

@@ -115,7 +115,9 @@ namespace Game.Tests
             Request(2782, new ProtoVO.ReqGetTaskReward { TaskConfigId = 1 }, "\"Already claimed\"");
             Assert.Equal(new[] { 1 }, ((System.Collections.Generic.IEnumerable<int>)LocalServer.Field(s, "NoviceClaims")).ToArray());
             Assert.Empty((System.Collections.IEnumerable)LocalServer.Field(s, "NoviceIntegrals"));
-            // The QiXi box: a milestone before its boxes are opened, and ten boxes without their ten keys, give and take nothing.
+            // The QiXi box: closed below level 10; a milestone before its boxes are opened, and ten boxes without their ten keys, give and take nothing.
+            Request(2893, new ProtoVO.ReqLoverMysteryBox { IsTen = true }, "\"Not open now\"");
+            LocalServer.Set(s, "Level", 10);
             Request(3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 52, Extend1 = 1 }, "\"Not reached yet\"");
             Request(2893, new ProtoVO.ReqLoverMysteryBox { IsTen = true }, "\"Materials are missing.\"");
             Assert.Equal(0, (int)LocalServer.Field(s, "QiXiBoxes"));
@@ -174,22 +176,11 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void LimitedActivitiesGiveTheLuckyBagsAndTheQiXiBoxesWhosePreviewPopsUpOnEntering()
+        public void LimitedActivitiesGiveTheLuckyBagsAndTheQiXiBoxes()
         {
-            // The month card preview pops up once a day a role id: forget the days of earlier runs' roles.
-            string prefs = System.IO.Path.Combine(Repo.Root, "run", "PlayerPrefs.json");
-            if (System.IO.File.Exists(prefs))
-            {
-                var values = System.Text.Json.JsonSerializer.Deserialize<System.Collections.Generic.Dictionary<string, string[]>>(System.IO.File.ReadAllText(prefs));
-                System.IO.File.WriteAllText(prefs, System.Text.Json.JsonSerializer.Serialize(values.Where(v => !v.Key.EndsWith("isopen_MonthCardActivityPreviewWindow")).ToDictionary(v => v.Key, v => v.Value)));
-            }
             using var server = new LocalServer();
-            // Entering pops up the open QiXi box's preview, and once it is closed the month card giveaway's.
-            using var host = new HostRun(MainCity.Enter("bag_luck", "Bagger") + "wait 3\nclick Top/#0/closeBtn\nwait 1\nclick Top/#0/closeBtn\nwait 1\n" +
-                "click list_activityBtns/timerActivity\nwait 3\nclick tagButton/luckBag\nwait 2\n");
+            using var host = new HostRun(MainCity.Enter("bag_luck", "Bagger") + "wait 3\nclick list_activityBtns/timerActivity\nwait 3\nclick tagButton/luckBag\nwait 2\n");
             Assert.True(host.WaitFor("OpenWinClass:LimitActivityWindow"), host.Output);
-            Assert.Contains("OpenWinClass:QiXiActivityPreviewWindow", host.Output);
-            Assert.Contains("OpenWinClass:MonthCardActivityPreviewWindow", host.Output);
             object s = server.Session("Bagger");
             long tonics = LocalServer.Items(s, 170014), charms = LocalServer.Items(s, 170024), shards = LocalServer.Items(s, 170034);
             void Click(string path, string tip)
@@ -212,6 +203,13 @@ namespace Game.Tests
             Click("hugRewardBtn", "HUD (");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170034) == shards + 5), host.Output);
             // The QiXi box's tab: ten boxes for ten keys, each a ConfigQixiDraw row (1 tonic, 1 shard or 2 charms); 10 opened reach the first milestone (3 charms), once.
+            // The festival opens from level 10 (the stand-in's push, as on entering at that level); its tab shows.
+            host.Send("tree tagButton/qixiBox\n");
+            Assert.True(LocalServer.Until(() => Regex.IsMatch(host.Output, @"qixiBox \(\w+\) \[hidden\]")), host.Output);
+            LocalServer.Set(s, "Level", 10);
+            LocalServer.Call(s, "SendQiXiBox");
+            host.Send("wait 1\ntree tagButton/qixiBox\n");
+            Assert.True(LocalServer.Until(() => Regex.IsMatch(host.Output, @"qixiBox \(\w+\)\n")), host.Output);
             LocalServer.Call(s, "ChangeItem", 401039, 11L);
             tonics = LocalServer.Items(s, 170014); charms = LocalServer.Items(s, 170024); shards = LocalServer.Items(s, 170034);
             host.Send("click tagButton/qixiBox\nwait 1\n");
