@@ -187,6 +187,11 @@ ITEMS[('UI_PracticeWindow', 'tagList')], FILLED[('UI_PracticeWindow', 'tagList')
 PAGES[('UI_LimitActivityWindow', 'tagCon')] = 36
 PAGES[('UI_MonthCardActivityPreviewWindow', 'monthCon')] = 12  # the server month's artwork (Month - 1)
 FILLED[('UI_LimitActivityQiXiMysteryBoxView', 'shopList')] = 10  # the QiXi box's ten boxes, placed in the editor
+# LimitActivitiesWindow's tabs, the selected one activityCtr's page, whose child's name tagButtonClick takes (the weekly card's last)
+L = ('UI_LimitActivitiesWindow', 'list_btns')
+ORDER[L] = ['SevenDayActivity', 'SevenDayDig', 'firstDeal', 'SevenDayBeginnerActivity', 'beginnerTask', 'beginnerTask1', 'sevenRecharge',
+            'sevenDiscountShop', 'levelWarMakes', 'weeklyCardButton']
+ORDER_ITEM[L], SELECT[L], PAGES[('UI_LimitActivitiesWindow', 'activityCtr')] = 'UI_tagButton_02', 'activityCtr', 10
 # the gold cup's seven tabs (tagCon) and four formats (pvpType), shown and clicked by index
 G = 'UI_GlodCupWindow'
 ITEMS.update({(G, 'tagList'): 'GButton', (G, 'pvpTypeList'): 'GButton'})

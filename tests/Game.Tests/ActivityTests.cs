@@ -172,6 +172,12 @@ namespace Game.Tests
             // The 20 points reach the first point reward (ConfigIntegral 1).
             host.Send("click pointBtn0/ItemBtn\nwait 2\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170014) == tonics + 2, 30), host.Output);
+            // The weekly card tab (NewWeeklyCardWindow): the card unbought, and buying it answered unpaid.
+            long diamonds = LocalServer.Money(s, 400001);
+            host.Send("click list_btns/weeklyCardButton\nwait 2\ntree WeeklyCardWindow\nclick WeeklyCardWindow/monthlyCardList/#0/MonthlyCardItem/priceButton\nwait 1\ntree HUD\n");
+            Assert.True(LocalServer.Until(() => host.Count("\"The payment was not made\"") > 0, 30), host.Output);
+            Assert.Contains("priceButton (UI_generalButton) \"$0.99\"", host.Output);
+            Assert.Equal(diamonds, LocalServer.Money(s, 400001));
             MainCity.NoError(host.Finish());
         }
 
