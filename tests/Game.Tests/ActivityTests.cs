@@ -117,6 +117,13 @@ namespace Game.Tests
             Request(2782, new ProtoVO.ReqGetTaskReward { TaskConfigId = 1 }, "\"Already claimed\"");
             Assert.Equal(new[] { 1 }, ((System.Collections.Generic.IEnumerable<int>)LocalServer.Field(s, "NoviceClaims")).ToArray());
             Assert.Empty((System.Collections.IEnumerable)LocalServer.Field(s, "NoviceIntegrals"));
+            // The QiXi box: closed below level 10; a milestone before its boxes are opened, and ten boxes without their ten keys, give and take nothing.
+            Request(2893, new ProtoVO.ReqLoverMysteryBox { IsTen = true }, "\"Not open now\"");
+            LocalServer.Set(s, "Level", 10);
+            Request(3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 52, Extend1 = 1 }, "\"Not reached yet\"");
+            Request(2893, new ProtoVO.ReqLoverMysteryBox { IsTen = true }, "\"Materials are missing.\"");
+            Assert.Equal(0, (int)LocalServer.Field(s, "QiXiBoxes"));
+            Assert.Empty((System.Collections.IEnumerable)LocalServer.Field(s, "QiXiClaims"));
             MainCity.NoError(host.Finish());
         }
 
@@ -167,11 +174,17 @@ namespace Game.Tests
             // The 20 points reach the first point reward (ConfigIntegral 1).
             host.Send("click pointBtn0/ItemBtn\nwait 2\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170014) == tonics + 2, 30), host.Output);
+            // The weekly card tab (NewWeeklyCardWindow): the card unbought, and buying it answered unpaid.
+            long diamonds = LocalServer.Money(s, 400001);
+            host.Send("click list_btns/weeklyCardButton\nwait 2\ntree WeeklyCardWindow\nclick WeeklyCardWindow/monthlyCardList/#0/MonthlyCardItem/priceButton\nwait 1\ntree HUD\n");
+            Assert.True(LocalServer.Until(() => host.Count("\"The payment was not made\"") > 0, 30), host.Output);
+            Assert.Contains("priceButton (UI_generalButton) \"$0.99\"", host.Output);
+            Assert.Equal(diamonds, LocalServer.Money(s, 400001));
             MainCity.NoError(host.Finish());
         }
 
         [Fact]
-        public void LuckyBagGivesTheFreeBagOnceSellsABagForMoneyAndTheGrandPrizeByScore()
+        public void LimitedActivitiesGiveTheLuckyBagsAndTheQiXiBoxes()
         {
             using var server = new LocalServer();
             using var host = new HostRun(MainCity.Enter("bag_luck", "Bagger") + "wait 3\nclick list_activityBtns/timerActivity\nwait 3\nclick tagButton/luckBag\nwait 2\n");
@@ -181,7 +194,7 @@ namespace Game.Tests
             void Click(string path, string tip)
             {
                 int before = host.Count(tip);
-                host.Send("click LimitActivityLuckyBagView/" + path + "\nwait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
+                host.Send("click " + (path.Contains("View/") ? "" : "LimitActivityLuckyBagView/") + path + "\nwait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
                 Assert.True(LocalServer.Until(() => host.Count(tip) > before, 30), host.Output);
             }
             // The free bag once; the second take is refused with its tip.
@@ -197,6 +210,27 @@ namespace Game.Tests
             Assert.Equal(0, LocalServer.Money(s, 400001));
             Click("hugRewardBtn", "HUD (");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170034) == shards + 5), host.Output);
+            // The QiXi box's tab: ten boxes for ten keys, each a ConfigQixiDraw row (1 tonic, 1 shard or 2 charms); 10 opened reach the first milestone (3 charms), once.
+            // The festival opens from level 10 (the stand-in's push, as on entering at that level); its tab shows.
+            host.Send("tree tagButton/qixiBox\n");
+            Assert.True(LocalServer.Until(() => Regex.IsMatch(host.Output, @"qixiBox \(\w+\) \[hidden\]")), host.Output);
+            LocalServer.Set(s, "Level", 10);
+            LocalServer.Call(s, "SendQiXiBox");
+            host.Send("wait 1\ntree tagButton/qixiBox\n");
+            Assert.True(LocalServer.Until(() => Regex.IsMatch(host.Output, @"qixiBox \(\w+\)\n")), host.Output);
+            LocalServer.Call(s, "ChangeItem", 401039, 11L);
+            tonics = LocalServer.Items(s, 170014); charms = LocalServer.Items(s, 170024); shards = LocalServer.Items(s, 170034);
+            host.Send("click tagButton/qixiBox\nwait 1\n");
+            Click("LimitActivityQiXiMysteryBoxView/buyTenButton", "HUD (");
+            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "QiXiBoxes") == 10), host.Output);
+            Assert.Equal(1, LocalServer.Items(s, 401039));
+            long prizes() => LocalServer.Items(s, 170014) - tonics + LocalServer.Items(s, 170034) - shards + (LocalServer.Items(s, 170024) - charms) / 2;
+            Assert.True(LocalServer.Until(() => prizes() == 10), host.Output);
+            charms = LocalServer.Items(s, 170024);
+            Click("LimitActivityQiXiMysteryBoxView/boxList/#0", "HUD (");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170024) == charms + 3), host.Output);
+            Click("LimitActivityQiXiMysteryBoxView/boxList/#0", "OpenWinClass:GiftBagItemListWindow");  // claimed: its preview
+            Assert.Equal(charms + 3, LocalServer.Items(s, 170024));
             MainCity.NoError(host.Finish());
         }
 
