@@ -57,6 +57,23 @@ namespace GameServer
         public readonly List<FeedNote> FeedLog = new List<FeedNote>();
         /// <summary>The boss buffs bought for the whole family (ConfigFamilyBossBuff ids of type 1).</summary>
         public readonly List<int> BossBuffs = new List<int>();
+        /// <summary>The elite monster: the one summoned (null when none), the last one fought, and the next to summon (ConfigFamilyEliteMonster id).</summary>
+        public Elite EliteNow, EliteLast;
+        public int EliteNext, EliteLevel = 1;
+        /// <summary>Each member's best damage in one fight against an elite monster.</summary>
+        public readonly Dictionary<int, int> EliteBest = new Dictionary<int, int>();
+    }
+
+    /// <summary>A summoned elite monster: its row, level, blood, stage (1 fought, 2 over), when the fight and the loot's allocation end,
+    /// each member's damage, the boxes dropped (drop tier -> drop group ids) and the loot to allocate (pool 1 drawn, 2 and 3 auctioned).</summary>
+    public class Elite
+    {
+        public int ConfigId, Level, MaxHp, Hp, State = 1, Refresh;
+        public long End, AllocateEnd;
+        public bool Allocated;
+        public readonly Dictionary<int, int> Damage = new Dictionary<int, int>();
+        public readonly List<PBFamilyEliteMonsterDrop> Drops = new List<PBFamilyEliteMonsterDrop>();
+        public readonly List<PBFamilyEliteMonsterAuctionDrop> Loot = new List<PBFamilyEliteMonsterAuctionDrop>();
     }
 
     /// <summary>One feed: its day, the fed pet's owner, and what the record shows (the feeder, its own placed pet, the fed pet's name, the rise).</summary>
@@ -632,6 +649,7 @@ namespace GameServer
             });
             m_onEnter.Add(() => { lock (s_social) if (m_role.Family != null) SendFamilyId(m_role); });
             RegisterFamilyBoss();
+            RegisterElite();
         }
 
         static readonly List<ConfigFamilyBossVO> s_bosses = Platform.Rows<ConfigFamilyBossVO>("ConfigFamilyBoss", (vo, br) => vo.readFromBytes(br));
@@ -835,6 +853,203 @@ namespace GameServer
         {
             if (SessionOf(r) is GameSession s) s.ChangeItem(id, count);
             else r.FamilyOwed[id] = (r.FamilyOwed.TryGetValue(id, out int c) ? c : 0) + count;
+        }
+    }
+}
+
+namespace GameServer
+{
+    public partial class GameSession
+    {
+        static readonly List<ConfigFamilyEliteMonsterVO> s_elites = Platform.Rows<ConfigFamilyEliteMonsterVO>("ConfigFamilyEliteMonster", (vo, br) => vo.readFromBytes(br));
+        static readonly List<ConfigFamilyEliteMonsterDropVO> s_eliteDrops = Platform.Rows<ConfigFamilyEliteMonsterDropVO>("ConfigFamilyEliteMonsterDrop", (vo, br) => vo.readFromBytes(br));
+        static readonly List<ConfigFamilyEliteMonsterDropGroVO> s_eliteGroups = Platform.Rows<ConfigFamilyEliteMonsterDropGroVO>("ConfigFamilyEliteMonsterDropGro", (vo, br) => vo.readFromBytes(br));
+        static readonly List<ConfigFamilyEliteMonsterRefreshVO> s_eliteRefresh = Platform.Rows<ConfigFamilyEliteMonsterRefreshVO>("ConfigFamilyEliteMonsterRefresh", (vo, br) => vo.readFromBytes(br));
+        static readonly List<ConfigFamilyEliteMonsterTopVO> s_eliteTops = Platform.Rows<ConfigFamilyEliteMonsterTopVO>("ConfigFamilyEliteMonsterTop", (vo, br) => vo.readFromBytes(br));
+        /// <summary>How long a summoned elite monster may be fought (seconds).</summary>
+        const int EliteFightTime = 1800;
+
+        /// <summary>The elite monster (FamilyBossNewView): the patriarch or vice summons it at its refresh place, members fight it at the NPC that
+        /// stands there, its boxes drop as its blood falls past their marks, and once it is over the loot is allocated (FamilyBossAwardWindow).</summary>
+        void RegisterElite()
+        {
+            On<ReqFamilyEliteMonsterPanel>(3150, req => { lock (s_social) if (m_role.Family is Family f) { EliteTick(f); m_send(3151, ElitePanel(f, m_role)); } });
+            On<ReqFamilyEliteMonsterSummon>(3174, req =>
+            {
+                lock (s_social)
+                {
+                    Family f = MyFamily(PostVice);
+                    if (f != null) EliteTick(f);
+                    ConfigFamilyEliteMonsterVO row = f == null || f.EliteNow != null ? null : s_elites.Find(x => x.id == (f.EliteNext > 0 ? f.EliteNext : s_elites[0].id));
+                    if (row == null || s_eliteRefresh.Count == 0) { Tip(ErrCannot); return; }
+                    int hp = 3 * EnemyHp(row.monserteId);
+                    f.EliteNow = new Elite { ConfigId = row.id, Level = f.EliteLevel, MaxHp = hp, Hp = hp, Refresh = s_eliteRefresh[0].id, End = Accounts.NowSeconds() + EliteFightTime };
+                    foreach (Role m in f.Members)
+                    {
+                        SendTo(m, 3151, ElitePanel(f, m));
+                        SendTo(m, 3156, new AckFamilyEliteMonsterJump { MonsterInfo = EliteInfo(f, f.EliteNow, m) });
+                    }
+                }
+            });
+            // The NPC at an elite monster's refresh place: the role's family's monster, while it is fought, else the world boss handler's "not open".
+            Before(2113, body =>
+            {
+                var req = Parse<ReqNpcBarbaric>(body);
+                ConfigNpcVO npc = s_npcs.Value.Find(n => n.id == req.Id);
+                if (npc == null || !s_eliteRefresh.Any(r => r.mapId == npc.floorid && r.RefreshCoordinate.SequenceEqual(npc.borncenter))) return false;
+                lock (s_social)
+                {
+                    Family f = m_role.Family;
+                    if (f != null) EliteTick(f);
+                    Elite e = f?.EliteNow;
+                    ConfigFamilyEliteMonsterVO row = e == null || e.State != 1 ? null : s_elites.Find(x => x.id == e.ConfigId);
+                    if (row == null) return false;
+                    Battle b = null;
+                    if (EventFight(new[] { row.monserteId }, won => EliteFought(f, e, b))) b = m_role.Battle;
+                }
+                return true;
+            });
+            // The loot's allocation: the patriarch or vice sees it, moves a drop to a pool, and confirms (or the time runs out).
+            On<ReqFamilyEliteMonsterAuctionDropAllocatePanel>(3169, req =>
+            {
+                lock (s_social)
+                {
+                    Family f = MyFamily(PostVice);
+                    if (f != null) EliteTick(f);
+                    if (f?.EliteNow is Elite e && e.State == 2 && !e.Allocated) SendAllocation(e, 1);
+                    else Tip(ErrCannot);
+                }
+            });
+            On<ReqFamilyEliteMonsterAuctionDropAllocate>(3166, req =>
+            {
+                lock (s_social)
+                {
+                    Family f = MyFamily(PostVice);
+                    if (f != null) EliteTick(f);
+                    Elite e = f?.EliteNow;
+                    PBFamilyEliteMonsterAuctionDrop d = e == null || e.State != 2 || e.Allocated ? null : e.Loot.Find(x => x.Index == req.DropIndex);
+                    if (d == null || req.ToPool < 1 || req.ToPool > 3) return;
+                    d.Pool = req.ToPool;
+                    SendAllocation(e, 0);
+                }
+            });
+            On<ReqFamilyEliteMonsterAuctionDropAllocateConfirm>(3170, req =>
+            {
+                lock (s_social)
+                    if (MyFamily(PostVice) is Family f && f.EliteNow is Elite e && e.State == 2 && !e.Allocated)
+                    {
+                        EliteAllocate(f, e);
+                        foreach (Role m in f.Members) SendTo(m, 3151, ElitePanel(f, m));
+                    }
+            });
+        }
+
+        /// <summary>A monster's blood in the battle stand-in's numbers (SessionBattle.StartBattle).</summary>
+        static int EnemyHp(int enemyId)
+        {
+            ConfigEnemyVO e = Enemy(enemyId);
+            ConfigEnemyBaseVO eb = e == null ? null : EnemyBase(e.baseFormerId);
+            int vit = eb?.attribute.FirstOrDefault(kv => kv.Count > 1 && kv[0] == 1)?[1] ?? 0, lv = e != null && e.level.Count > 0 ? Math.Max(1, e.level[0]) : 1;
+            return 30 + vit * 4 + lv * 8;
+        }
+
+        /// <summary>Ends the fight whose time is up, and allocates the loot whose allocation time is up.</summary>
+        static void EliteTick(Family f)
+        {
+            Elite e = f.EliteNow;
+            long now = Accounts.NowSeconds();
+            if (e != null && e.State == 1 && now >= e.End) EliteOver(f, e);
+            if (e != null && e.State == 2 && !e.Allocated && now >= e.AllocateEnd) EliteAllocate(f, e);
+        }
+
+        /// <summary>The fight is over (beaten or its time up): the next summon is the row's next, a level up when it was beaten; the loot waits for its allocation.</summary>
+        static void EliteOver(Family f, Elite e)
+        {
+            e.State = 2;
+            e.AllocateEnd = Accounts.NowSeconds() + ConfigFamilyAllocateVO.AllocationCountdown;
+            if (e.Hp > 0) return;
+            f.EliteNext = s_elites.Find(x => x.id == e.ConfigId)?.nextbossId ?? 0;
+            f.EliteLevel = Math.Min(ConfigFamilyAllocateVO.MaxLevel, f.EliteLevel + 1);
+        }
+
+        /// <summary>The pool-1 loot is drawn among those who fought, by their damage; with nothing left for an auction the monster becomes the last one.</summary>
+        static void EliteAllocate(Family f, Elite e)
+        {
+            e.Allocated = true;
+            var fighters = e.Damage.Where(kv => kv.Value > 0 && FindRole(kv.Key) != null).ToList();
+            foreach (PBFamilyEliteMonsterAuctionDrop d in e.Loot.Where(d => d.Pool == 1))
+                if (fighters.Count > 0 && s_eliteGroups.Find(g => g.id == d.DropId) is ConfigFamilyEliteMonsterDropGroVO g)
+                {
+                    d.State = 2;
+                    Pay(FindRole(PickByWeight(fighters, kv => kv.Value).Key), g.reward[0][0], g.reward[0][1]);
+                }
+            if (e.Loot.Any(d => d.Pool != 1)) return;
+            f.EliteLast = e;
+            f.EliteNow = null;
+        }
+
+        /// <summary>The loot to allocate (FamilyBossAwardWindow opens on next 1, else it refreshes).</summary>
+        void SendAllocation(Elite e, int next)
+        {
+            var ack = new AckFamilyEliteMonsterAuctionDropAllocatePanel { EndTime = (int)e.AllocateEnd, NextOp = next };
+            ack.Drops.AddRange(e.Loot);
+            m_send(3165, ack);
+        }
+
+        /// <summary>A fight's end: its damage takes the monster's blood down and drops the boxes whose marks it passed; the result window shows it.</summary>
+        void EliteFought(Family f, Elite e, Battle b)
+        {
+            lock (s_social)
+            {
+                int hurt = b.Units.Values.Where(u => u.Index >= EnemyIndex).Sum(u => u.MaxHp - Math.Max(0, u.Hp));
+                int best = f.EliteBest.TryGetValue(m_role.Id, out int x) ? x : 0;
+                f.EliteBest[m_role.Id] = Math.Max(best, hurt);
+                e.Damage[m_role.Id] = (e.Damage.TryGetValue(m_role.Id, out int d) ? d : 0) + hurt;
+                e.Hp = Math.Max(0, e.Hp - hurt);
+                foreach (ConfigFamilyEliteMonsterDropVO tier in s_eliteDrops.Where(t => t.bossLevel == e.Level && e.Hp <= t.requireHp / 100f * e.MaxHp))
+                {
+                    if (e.Drops.Any(y => y.ConfigId == tier.id)) continue;
+                    var drop = new PBFamilyEliteMonsterDrop { ConfigId = tier.id };
+                    foreach (List<int> g in tier.GuaranteedDrop.Where(g => g.Count > 1))
+                    {
+                        var library = s_eliteGroups.Where(y => y.LibraryId == g[0]).ToList();
+                        for (int i = 0; i < g[1] && library.Count > 0; i++) drop.DropId.Add(PickByWeight(library, y => y.weight).id);
+                    }
+                    e.Drops.Add(drop);
+                    foreach (int id in drop.DropId) e.Loot.Add(new PBFamilyEliteMonsterAuctionDrop { Index = e.Loot.Count + 1, DropId = id, Pool = 1, State = 1 });
+                }
+                if (e.Hp == 0) EliteOver(f, e);
+                var ack = new AckFamilyEliteMonsterBattleResult { MonsterInfo = EliteInfo(f, e, m_role) };
+                ack.DamageOutput.Add(new PBFamilyEliteMonsterDamageOutput { PlayerInfo = Simple(m_role, m_role), Damage = hurt, LastHistoryHighestDamage = best });
+                m_send(3152, ack);
+                foreach (Role m in f.Members) SendTo(m, 3151, ElitePanel(f, m));
+            }
+        }
+
+        /// <summary>The panel: before a summon the last monster and the next; after it the monster summoned.</summary>
+        static AckFamilyEliteMonsterPanel ElitePanel(Family f, Role viewer)
+        {
+            if (f.EliteNow != null) return new AckFamilyEliteMonsterPanel { BossPhase = 1, CurrMonsterInfo = EliteInfo(f, f.EliteNow, viewer) };
+            var ack = new AckFamilyEliteMonsterPanel { BossPhase = 0, NextMonsterInfo = new PBFamilyEliteMonsterInfo { ConfigId = f.EliteNext > 0 ? f.EliteNext : s_elites.FirstOrDefault()?.id ?? 0, Level = f.EliteLevel } };
+            if (f.EliteLast != null) ack.LastMonsterInfo = EliteInfo(f, f.EliteLast, viewer);
+            return ack;
+        }
+
+        /// <summary>A monster as the viewer sees it; the first title (ConfigFamilyEliteMonsterTop) goes to the member of the most damage.</summary>
+        static PBFamilyEliteMonsterInfo EliteInfo(Family f, Elite e, Role viewer)
+        {
+            var info = new PBFamilyEliteMonsterInfo
+            {
+                ConfigId = e.ConfigId, Level = e.Level, MaxHp = e.MaxHp, Hp = e.Hp, State = e.State, RefreshLocation = e.Refresh,
+                ReadyEndTime = (int)Accounts.NowSeconds(), ChallengeEndTime = (int)e.End,
+                Statistics = new PBFamilyEliteMonsterStatistics { FamilyWarInvolved = f.Bids.Count > 0 },
+            };
+            info.Drops.AddRange(e.Drops);
+            var top = e.Damage.OrderByDescending(kv => kv.Value).FirstOrDefault(kv => FindRole(kv.Key) != null);
+            if (s_eliteTops.Count > 0 && top.Value > 0)
+                info.Statistics.Top.Add(new PBFamilyEliteMonsterTop { TopId = s_eliteTops[0].id, PlayerInfo = Simple(FindRole(top.Key), viewer), TopValue = top.Value,
+                    MyValue = e.Damage.TryGetValue(viewer.Id, out int mine) ? mine : 0 });
+            return info;
         }
     }
 }
