@@ -58,7 +58,8 @@ ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
 ITEMS.update({(c, l): 'UI_Public.UI_littleTagButton' for c, l in [('UI_ShopWindow', 'pageBtnList'), ('UI_ShopWindow', 'roleShopGradeSelectListBtn'),
               ('UI_ShopWindow', 'roleShopAuraSelectListBtn'), ('UI_RankingView', 'rankingType')]})
 ITEMS[('UI_AuctionNewWindow', 'pageBtnList')] = 'UI_BtnTag'
-ITEMS.update({('UI_bossHistoryItem', 'awardList'): 'UI_LotteryBox', ('UI_FamilyBossNowBattleNewView', 'bossBoxList'): 'UI_LotteryBox'})  # the elite monster's boxes
+ITEMS.update({('UI_bossHistoryItem', 'awardList'): 'UI_LotteryBox', ('UI_FamilyBossNowBattleNewView', 'bossBoxList'): 'UI_LotteryBox',
+              **{('UI_FamilyBossAwardWindow', l): 'UI_BossAwardItem' for l in ['list_rewards', 'list_auction', 'list_prices']}})  # the elite monster's boxes
 ITEMS[('UI_TitleView', 'tagList')] = 'UI_Public.UI_littleTagButton'  # the owned / all titles tabs
 ITEMS[('UI_guardAttriItem', 'selectAttriList')] = 'UI_guardAttriProgressBar'  # a guardian attribute's stages (lambda renderer)
 ITEMS[('UI_Family.UI_CheckInAwardItem', 'awardList')] = 'UI_Public.UI_ItemPublicFrame'  # the family war's awards (setItemData)

@@ -882,7 +882,7 @@ namespace GameServer
                     if (f != null) EliteTick(f);
                     ConfigFamilyEliteMonsterVO row = f == null || f.EliteNow != null ? null : s_elites.Find(x => x.id == (f.EliteNext > 0 ? f.EliteNext : s_elites[0].id));
                     if (row == null || s_eliteRefresh.Count == 0) { Tip(ErrCannot); return; }
-                    int hp = 3 * EnemyHp(row.monserteId);
+                    int hp = 2 * EnemyHp(row.monserteId);
                     f.EliteNow = new Elite { ConfigId = row.id, Level = f.EliteLevel, MaxHp = hp, Hp = hp, Refresh = s_eliteRefresh[0].id, End = Accounts.NowSeconds() + EliteFightTime };
                     foreach (Role m in f.Members)
                     {
