@@ -1006,23 +1006,30 @@ namespace GameServer
                 f.EliteBest[m_role.Id] = Math.Max(best, hurt);
                 e.Damage[m_role.Id] = (e.Damage.TryGetValue(m_role.Id, out int d) ? d : 0) + hurt;
                 e.Hp = Math.Max(0, e.Hp - hurt);
-                foreach (ConfigFamilyEliteMonsterDropVO tier in s_eliteDrops.Where(t => t.bossLevel == e.Level && e.Hp <= t.requireHp / 100f * e.MaxHp))
-                {
-                    if (e.Drops.Any(y => y.ConfigId == tier.id)) continue;
-                    var drop = new PBFamilyEliteMonsterDrop { ConfigId = tier.id };
-                    foreach (List<int> g in tier.GuaranteedDrop.Where(g => g.Count > 1))
-                    {
-                        var library = s_eliteGroups.Where(y => y.LibraryId == g[0]).ToList();
-                        for (int i = 0; i < g[1] && library.Count > 0; i++) drop.DropId.Add(PickByWeight(library, y => y.weight).id);
-                    }
-                    e.Drops.Add(drop);
-                    foreach (int id in drop.DropId) e.Loot.Add(new PBFamilyEliteMonsterAuctionDrop { Index = e.Loot.Count + 1, DropId = id, Pool = 1, State = 1 });
-                }
+                EliteDrops(e);
                 if (e.Hp == 0) EliteOver(f, e);
                 var ack = new AckFamilyEliteMonsterBattleResult { MonsterInfo = EliteInfo(f, e, m_role) };
                 ack.DamageOutput.Add(new PBFamilyEliteMonsterDamageOutput { PlayerInfo = Simple(m_role, m_role), Damage = hurt, LastHistoryHighestDamage = best });
                 m_send(3152, ack);
                 foreach (Role m in f.Members) SendTo(m, 3151, ElitePanel(f, m));
+            }
+        }
+
+        /// <summary>Drops the boxes (ConfigFamilyEliteMonsterDrop tiers of the monster's level) whose blood marks it has fallen to:
+        /// each GuaranteedDrop [library, count] draws count drop groups by weight; each group becomes a drop to allocate.</summary>
+        static void EliteDrops(Elite e)
+        {
+            foreach (ConfigFamilyEliteMonsterDropVO tier in s_eliteDrops.Where(t => t.bossLevel == e.Level && e.Hp <= t.requireHp / 100f * e.MaxHp))
+            {
+                if (e.Drops.Any(y => y.ConfigId == tier.id)) continue;
+                var drop = new PBFamilyEliteMonsterDrop { ConfigId = tier.id };
+                foreach (List<int> g in tier.GuaranteedDrop.Where(g => g.Count > 1))
+                {
+                    var library = s_eliteGroups.Where(y => y.LibraryId == g[0]).ToList();
+                    for (int i = 0; i < g[1] && library.Count > 0; i++) drop.DropId.Add(PickByWeight(library, y => y.weight).id);
+                }
+                e.Drops.Add(drop);
+                foreach (int id in drop.DropId) e.Loot.Add(new PBFamilyEliteMonsterAuctionDrop { Index = e.Loot.Count + 1, DropId = id, Pool = 1, State = 1 });
             }
         }
 

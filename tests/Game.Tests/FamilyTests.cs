@@ -191,6 +191,21 @@ namespace Game.Tests
             host.Send("click activityList/#0/studyButton\nwait 2\nclick rankRewardBtn\nwait 2\ntree familyRankList\nclick serverRankBtn\nwait 2\ntree rankList\n");
             Assert.True(host.WaitFor("nick (GTextField) \"Yew Hall\""), host.Output);
             Assert.Contains("rankNum (GTextField) \"Others\"", host.Output);
+            // The elite monster tab: the patriarch summons ConfigFamilyEliteMonster 1 (the code's prompt to go to it follows).
+            host.Send(Family + "click Button/#1\nwait 2\nclick summonButton\nwait 2\ntree FamilyBossNowBattleNewView/bossName\ntree PopUp\n");
+            Assert.True(host.WaitFor("The family's elite monster has appeared. Go to it now?"), host.Output);
+            Assert.Contains("bossName (GTextField) \"Stone Titan\"", host.Output);
+            // Beaten down as a fight at its NPC would (its blood, its boxes), the allocation window lists the three drops; confirming draws them for the fighters.
+            object elite = family.GetType().GetField("EliteNow").GetValue(family);
+            elite.GetType().GetField("Hp").SetValue(elite, 0);
+            ((System.Collections.IDictionary)elite.GetType().GetField("Damage").GetValue(elite))[LocalServer.Field(s, "Id")] = 10;
+            Elite(s, "EliteDrops", elite);
+            Elite(s, "EliteOver", family, elite);
+            host.Send("click PopUp/#0/cancelButton\nclick Button/#1\nwait 2\nclick awardAllot\nwait 2\ntree list_rewards\n");
+            Assert.True(host.WaitFor("#2 (UI_BossAwardItem)"), host.Output);
+            host.Send("click btn_allocation\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 100002) == 1), host.Output);
+            Assert.Null(family.GetType().GetField("EliteNow").GetValue(family));
             MainCity.NoError(host.Finish());
         }
 
@@ -231,6 +246,47 @@ namespace Game.Tests
             MainCity.NoError(owner.Finish());
             MainCity.NoError(feeder.Finish());
         }
+
+        [Fact]
+        public void EliteMonsterDropsItsBoxesAsItsBloodFallsAndLevelsUpOnlyWhenBeaten()
+        {
+            using var server = new LocalServer();
+            System.Type t = System.AppDomain.CurrentDomain.GetAssemblies().First(a => a.GetName().Name == "GameServer").GetType("GameServer.Family");
+            object family = System.Activator.CreateInstance(t), e = System.Activator.CreateInstance(t.Assembly.GetType("GameServer.Elite"));
+            foreach (var (name, value) in new[] { ("ConfigId", 1), ("Level", 1), ("MaxHp", 100), ("Hp", 60) }) e.GetType().GetField(name).SetValue(e, value);
+            var loot = (System.Collections.IList)e.GetType().GetField("Loot").GetValue(e);
+            // Above the first box's mark (50%) nothing drops; at it, the box of library 1 (one group); beaten, the last box adds one of each library.
+            Elite(null, "EliteDrops", e);
+            Assert.Empty(loot);
+            e.GetType().GetField("Hp").SetValue(e, 50);
+            Elite(null, "EliteDrops", e);
+            Elite(null, "EliteDrops", e);
+            Assert.Single(loot);
+            // Its time up unbeaten: over, and the next summon is the same monster at the same level.
+            Elite(null, "EliteOver", family, e);
+            Assert.Equal(2, e.GetType().GetField("State").GetValue(e));
+            Assert.Equal(1, t.GetField("EliteLevel").GetValue(family));
+            e.GetType().GetField("Hp").SetValue(e, 0);
+            Elite(null, "EliteDrops", e);
+            Assert.Equal(3, loot.Count);
+            Elite(null, "EliteOver", family, e);
+            Assert.Equal(2, t.GetField("EliteLevel").GetValue(family));
+            Assert.Equal(2, t.GetField("EliteNext").GetValue(family));
+            // A drop moved to the auction pool keeps the monster current after the allocation; with none it becomes the last monster.
+            t.GetField("EliteNow").SetValue(family, e);
+            loot[0].GetType().GetProperty("Pool").SetValue(loot[0], 3);
+            Elite(null, "EliteAllocate", family, e);
+            Assert.Same(e, t.GetField("EliteNow").GetValue(family));
+            loot[0].GetType().GetProperty("Pool").SetValue(loot[0], 1);
+            Elite(null, "EliteAllocate", family, e);
+            Assert.Null(t.GetField("EliteNow").GetValue(family));
+            Assert.Same(e, t.GetField("EliteLast").GetValue(family));
+        }
+
+        /// <summary>Calls one of the server stand-in's static elite monster rules.</summary>
+        static void Elite(object session, string rule, params object[] args) =>
+            (session?.GetType() ?? System.AppDomain.CurrentDomain.GetAssemblies().First(a => a.GetName().Name == "GameServer").GetType("GameServer.GameSession"))
+                .GetMethod(rule, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, args);
 
         /// <summary>The "#n" of the last tree line that shows a window of this class.</summary>
         static string Index(string output, string cls) => output.Split('\n').Last(l => l.Contains("(" + cls + ")")).Trim().Split(' ')[0];
