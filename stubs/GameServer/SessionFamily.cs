@@ -34,7 +34,7 @@ namespace GameServer
 
     public class Family
     {
-        public int Id, Level = 1, Guard, AutoJoin, PetLevel = 1;
+        public int Id, Level = 1, Guard, AutoJoin, PetLevel = 1, Spirit;
         public string Name, Purpose;
         public readonly List<Role> Members = new List<Role>();
         /// <summary>Applicant id -> reason.</summary>
@@ -103,6 +103,7 @@ namespace GameServer
         static readonly List<ConfigFamilyGuardianPartVO> s_guardParts = Platform.Rows<ConfigFamilyGuardianPartVO>("ConfigFamilyGuardianPart", (vo, br) => vo.readFromBytes(br));
         static readonly List<ConfigFamilyGuardianAttributeVO> s_guardAttrs = Platform.Rows<ConfigFamilyGuardianAttributeVO>("ConfigFamilyGuardianAttribute", (vo, br) => vo.readFromBytes(br));
         static readonly Random s_guardRandom = new Random();
+        static readonly List<ConfigFamilyMagicVO> s_spirits = Platform.Rows<ConfigFamilyMagicVO>("ConfigFamilyMagic", (vo, br) => vo.readFromBytes(br));
         static readonly List<ConfigHamletVO> s_hamlets = Platform.Rows<ConfigHamletVO>("ConfigHamlet", (vo, br) => vo.readFromBytes(br));
         static int s_nextFamily = 100;
         static readonly List<ConfigFamilyPetDetVO> s_petDet = Platform.Rows<ConfigFamilyPetDetVO>("ConfigFamilyPetDet", (vo, br) => vo.readFromBytes(br));
@@ -221,7 +222,7 @@ namespace GameServer
             var s = new PBFamilySimpleInfo
             {
                 FamilyId = f.Id, FamilyName = f.Name, MemberSzie = f.Members.Count, Level = f.Level, Purpose = f.Purpose,
-                Guard = f.Guard, AutoJoin = f.AutoJoin, LeaderInfo = Simple(f.Members.First(m => m.FamilyPost == PostLeader), null),
+                Guard = f.Guard, AutoJoin = f.AutoJoin, Spirit = f.Spirit, LeaderInfo = Simple(f.Members.First(m => m.FamilyPost == PostLeader), null),
             };
             foreach (var kv in f.Funds) s.Attributes.Add(new KeyValueMap { AttrKey = kv.Key, AttrValue = kv.Value });
             return s;
@@ -430,6 +431,21 @@ namespace GameServer
                     if (req.Type == 1) f.Name = req.Value;
                     else f.Purpose = req.Value;
                     foreach (Role m in f.Members) { SendMyFamily(m); if (req.Type == 1) SendFamilyId(m); }
+                }
+            });
+            // The family spirit (FamilyElvesWindow): the patriarch or vice changes it for its ConfigFamilyMagic cost, from the family's funds when it is one of them.
+            On<ReqModifyFamilySpirit>(3114, req =>
+            {
+                lock (s_social)
+                {
+                    Family f = MyFamily(PostVice);
+                    ConfigFamilyMagicVO row = s_spirits.Find(x => x.ID == req.ConfigId);
+                    if (f == null || row == null || f.Spirit == row.ID) return;
+                    bool fund = f.Funds.ContainsKey(row.changeCostType);
+                    if (fund ? f.Funds[row.changeCostType] < row.changeCostValue : !ChangeItem(row.changeCostType, -row.changeCostValue)) { Tip(ErrMaterials); return; }
+                    if (fund) f.Funds[row.changeCostType] -= row.changeCostValue;
+                    f.Spirit = row.ID;
+                    foreach (Role m in f.Members) SendMyFamily(m);
                 }
             });
             On<ReqFamilyEvent>(3124, req =>
