@@ -62,6 +62,8 @@ namespace GameServer
         public int EliteNext, EliteLevel = 1;
         /// <summary>Each member's best damage in one fight against an elite monster.</summary>
         public readonly Dictionary<int, int> EliteBest = new Dictionary<int, int>();
+        /// <summary>The family's pet race seats (FamilyPetsTypeSelectWindow): grid id -> its race (ConfigRace id, 0 for none) and the end of its cooldown.</summary>
+        public readonly Dictionary<int, PBFamilyPetRace> PetSeats = new Dictionary<int, PBFamilyPetRace>();
     }
 
     /// <summary>A summoned elite monster: its row, level, blood, stage (1 fought, 2 over), when the fight and the loot's allocation end,
@@ -235,6 +237,22 @@ namespace GameServer
             foreach (ConfigFamilyShopVO row in s_shop.Where(x => x.isShow == 1))
                 ack.ShopItemList.Add(new PBFamilyShopItem { ConfigId = row.id, Stock = f.Stock.TryGetValue(row.id, out int left) ? left : row.limitTotal });
             m_send(3122, ack);
+        }
+
+        static readonly Lazy<List<ConfigRaceVO>> s_races = new Lazy<List<ConfigRaceVO>>(() => Platform.Rows<ConfigRaceVO>("ConfigRace", (vo, br) => vo.readFromBytes(br)));
+
+        /// <summary>The family's seats (occupationQuantity's last row): those beyond the count for the manors it holds (none on the stand-in) wait for manors.</summary>
+        static AckFamilyPetRaceList PetSeats(Family f)
+        {
+            var q = ConfigFamilyPetAllocateVO.occupationQuantity;
+            var ack = new AckFamilyPetRaceList();
+            for (int grid = 1; grid <= q[q.GetLength(0) - 1, 1]; grid++)
+            {
+                if (!f.PetSeats.TryGetValue(grid, out PBFamilyPetRace seat)) f.PetSeats[grid] = seat = new PBFamilyPetRace { GridId = grid };
+                seat.HamletGrid = seat.Unavailable = grid > q[0, 1];
+                ack.FamilyPetSeats.Add(seat);
+            }
+            return ack;
         }
 
         /// <summary>The role's guardian part, made at level 1 with an empty stage a level for each attribute of its rows.</summary>
@@ -431,6 +449,25 @@ namespace GameServer
                     if (req.Type == 1) f.Name = req.Value;
                     else f.Purpose = req.Value;
                     foreach (Role m in f.Members) { SendMyFamily(m); if (req.Type == 1) SendFamilyId(m); }
+                }
+            });
+            // The family's pet race seats: the patriarch or vice sets a race in an open seat out of its cooldown (petCategoriesCountdown).
+            On<ReqFamilyPetRaceList>(3183, req => { lock (s_social) if (m_role.Family is Family f) SendTo(m_role, 3184, PetSeats(f)); });
+            On<ReqFamilyPetRace>(3181, req =>
+            {
+                lock (s_social)
+                {
+                    if (!(MyFamily(PostVice) is Family f)) return;
+                    PetSeats(f);
+                    long now = Accounts.NowSeconds();
+                    foreach (PBFamilyPetGrid g in req.Grids)
+                        if (f.PetSeats.TryGetValue(g.GridId, out PBFamilyPetRace seat) && !seat.Unavailable && seat.ConfigId != g.ConfigId && seat.EndTime <= now
+                            && (g.ConfigId == 0 || s_races.Value.Any(r => r.id == g.ConfigId)))
+                        {
+                            seat.ConfigId = g.ConfigId;
+                            seat.EndTime = g.ConfigId == 0 ? 0 : now + ConfigFamilyPetAllocateVO.petCategoriesCountdown;
+                        }
+                    foreach (Role m in f.Members) SendTo(m, 3184, PetSeats(f));
                 }
             });
             // The family spirit (FamilyElvesWindow): the patriarch or vice changes it for its ConfigFamilyMagic cost, from the family's funds when it is one of them.
