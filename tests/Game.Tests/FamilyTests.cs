@@ -29,6 +29,17 @@ namespace Game.Tests
             Assert.Equal(0L, LocalServer.Money(s, 400401));
             object family = LocalServer.Field(s, "Family");
             Assert.Equal("Stone Hall", family.GetType().GetField("Name").GetValue(family));
+            // The patriarch changes the family spirit (ConfigFamilyMagic 2: 200 of the funds) and sets the Beasts race in the first pet seat.
+            host.Send("click FamilyInforMation/changeSpriteButton\nwait 2\nclick elvesList/#1\ntree Middle\n");
+            Assert.True(host.WaitFor("(UI_FamilyElvesWindow)"), host.Output);
+            host.Send("click Middle/" + Index(host.Output, "UI_FamilyElvesWindow") + "/openButton\nwait 2\nclick PopUp/#0/sureButton\nwait 2\n" +
+                "click GuardianshipAndPurpose/generalButton1\nwait 2\nclick list_petTypes/#0/btn_add\ntree Middle\n");
+            Assert.True(host.WaitFor("(UI_FamilyPetsTypeSelectWindow)"), host.Output);
+            host.Send("click Middle/" + Index(host.Output, "UI_FamilyPetsTypeSelectWindow") + "/btn_submit\nwait 2\nclick PopUp/#0/sureButton\nwait 1\n");
+            Assert.True(LocalServer.Until(() => family.GetType().GetField("Spirit").GetValue(family).Equals(2)), host.Output);
+            Assert.Equal(800, ((System.Collections.IDictionary)family.GetType().GetField("Funds").GetValue(family))[400501]);
+            object seat = ((System.Collections.IDictionary)family.GetType().GetField("PetSeats").GetValue(family))[1];
+            Assert.True(LocalServer.Until(() => seat.GetType().GetProperty("ConfigId").GetValue(seat).Equals(1)), host.Output);
             MainCity.NoError(host.Finish());
         }
 
