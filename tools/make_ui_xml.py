@@ -197,6 +197,7 @@ FILLED[('UI_GameLoginWindow', 'MultilingualButton')] = PAGES[('UI_GameLoginWindo
 SELECT[('UI_GameLoginWindow', 'MultilingualButton')] = 'MultilingualCon'
 # The practice's role and pet tabs (tagCon 0 role, 1 pet).
 ITEMS[('UI_PracticeWindow', 'tagList')], FILLED[('UI_PracticeWindow', 'tagList')], SELECT[('UI_PracticeWindow', 'tagList')] = 'GButton', 2, 'tagCon'
+PAGES[('UI_PetTalentSkillLiftQualityWindow', 'liftTyoeCon')] = 3  # lift, top grade, removal
 PAGES[('UI_LimitActivityWindow', 'tagCon')] = 36
 PAGES[('UI_MonthCardActivityPreviewWindow', 'monthCon')] = 12  # the server month's artwork (Month - 1)
 FILLED[('UI_LimitActivityQiXiMysteryBoxView', 'shopList')] = 10  # the QiXi box's ten boxes, placed in the editor
