@@ -116,7 +116,8 @@ BUILT = {('UI_BattleHUD', 'BattleUnitSelect'): ('FightSelectShow orderCtrl', 'n4
          ('UI_BattleHUD', 'BattleUnitBar'): ('', 'title:text', ''),
          ('UI_BattleHUD', 'BattleUnitHUD'): ('c1 outLineCtrl', 'battleSelect:component:BattleUnitSelect name:text playerHp:progressbar:BattleUnitBar '
                                             'playerMp:progressbar:BattleUnitBar petHp:progressbar enemyHp:progressbar attrIcon1:loader attrIcon2:loader '
-                                            'attrObj:component:BattleUnitAttrs listPetStar:list listRidePetStar:list n25:movieclip n26:component', 'anim')}
+                                            'attrObj:component:BattleUnitAttrs listPetStar:list listRidePetStar:list n25:movieclip n26:component', 'anim'),
+         ('UI_BattleHUD', 'NpcHpBar'): ('campCtr stateCtr', 'barGroup:group occupationBar:progressbar', '')}  # Thing's tribe flag bar
 # Lists that hold items placed in the editor, by (class, list): how many (the nature bars' 10 slots, which
 # UIComNatureInfo.UpdateBar reads by index in the component that the bars use).
 FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_BagPetSkillLearningWindow', 'skillList'): 8, ('UI_cnt_bar_wind', 'list_cell'): 10,

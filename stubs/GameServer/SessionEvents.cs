@@ -1,6 +1,6 @@
 // Stands in for the game's server: the dungeons' spirit tower (its tries, damage, rank and rewards), the arena (season, matching against made-up players, score)
 // and the world bosses (each woken when the one before is beaten, fought at its NPC, the first clear kept for the whole server).
-// Also the brave land, the brawl, the quarterly and gold cups (matching made-up rivals) and the chief fight's map and donations.
+// Also the brave land, the brawl, the quarterly and gold cups (matching made-up rivals) and the chief fight's map, donations and flags.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -35,6 +35,9 @@ namespace GameServer
         public int ChiefPoint, ChiefBackMap, ChiefBackX, ChiefBackY;
         /// <summary>The chief fight's donations: diamonds given and the points that they gave.</summary>
         public int ChiefDonated, ChiefDonatePoint;
+        /// <summary>The chief fight's flags taken, guards (NPCs) beaten, fights with other tribes won and lost, and the time (s) until which a lost fight keeps it from fighting.</summary>
+        public int ChiefOccupied, ChiefNpcWins, ChiefPvpWins, ChiefPvpLosses;
+        public long ChiefReviveAt;
         /// <summary>The brave land: the day that BraveTries counts and the tries used.</summary>
         public DateTime BraveDay;
         public int BraveTries;
@@ -61,6 +64,8 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigBraveRealmVO> BraveRealms = Platform.Read<ConfigBraveRealmVO>("ConfigBraveRealm", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         /// <summary>The passes' rows: type 1 the level pass, 6 the melted war's (stage from 1); AwardType 1 free, 2 bought; Award [[item, count, bind]].</summary>
         public static readonly Dictionary<int, ConfigWarMakesVO> WarMakes = Platform.Read<ConfigWarMakesVO>("ConfigWarMakes", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+        /// <summary>The tribes' map cells: flagposition 1 a flag, held at first by campId (0 none), npcid its NPC in the map, level its guards' (NPCPersonalIntegral).</summary>
+        public static readonly Dictionary<int, ConfigTribeMapVO> TribeCells = Platform.Read<ConfigTribeMapVO>("ConfigTribeMap", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigWorldBossVO> WorldBosses = Platform.Read<ConfigWorldBossVO>("ConfigWorldBoss", (vo, br) => vo.readFromBytes(br), vo => vo.id);
     }
 
@@ -257,7 +262,7 @@ namespace GameServer
             });
             // No season has ended on the stand-in: no champions yet.
             On<ReqQuarterChampion>(3604, req => m_send(3605, new AckQuarterChampion()));
-            // The chief fight: its page (the role's points and all roles' points; donations give points, no fight of the stand-in does yet), entering and leaving the tribes' map (ConfigTribeAlltypeVO.TheMapID).
+            // The chief fight: its page (the role's points and all roles' points; donations and flag fights give points), entering and leaving the tribes' map (ConfigTribeAlltypeVO.TheMapID).
             On<ReqTribeMainUi>(4034, req => m_send(4035, new AckTribeMainUi
             {
                 MyPoint = m_role.ChiefPoint, ChiefPoint = Accounts.Roles.Values.Sum(r => r.ChiefPoint), Status = 1, Session = 1,
@@ -269,8 +274,9 @@ namespace GameServer
                 (m_role.ChiefBackMap, m_role.ChiefBackX, m_role.ChiefBackY) = (m_role.MapId, m_role.X, m_role.Y);
                 DailyDone(DailyChief);
                 // The role's tribe (two, by its id) and its place in it (a member), taking part.
-                m_send(4002, new AckChiefMyInfo { ChiefId = 1 + m_role.Id % 2, Job = 1, Point = m_role.ChiefPoint, Status = 1 });
+                m_send(4002, new AckChiefMyInfo { ChiefId = ChiefTribe(m_role), Job = 1, Point = m_role.ChiefPoint, Status = 1 });
                 EnterScene(ConfigTribeAlltypeVO.TheMapID, ChiefEntry, ChiefEntry);
+                foreach (var flag in EventTables.TribeCells.Values.Where(c => c.flagposition == 1)) SendChiefFlag(flag);
             });
             On<ReqTribeExit>(4042, req =>
             {
@@ -287,6 +293,30 @@ namespace GameServer
                 SendChiefBuff();
                 SendChiefRecord();
                 SendChiefRank();
+            });
+            // A flag's NPC in the tribes' map: its fight event (ConfigNpcEvent FIGHT) fights the flag's guards, NPCs while no tribe holds it,
+            // else the holder's guard (a fight with another tribe); the won flag is the role's tribe's.
+            Before(2115, body =>
+            {
+                var req = Parse<ReqNpcEvent>(body);
+                var flag = EventTables.TribeCells.Values.FirstOrDefault(c => c.flagposition == 1 && c.npcid == req.Id);
+                if (flag == null || m_role.MapId != ConfigTribeAlltypeVO.TheMapID) return false;
+                int tribe = ChiefFlagHolder(flag);
+                if (tribe == ChiefTribe(m_role)) { Tip(TipClaimed); return true; }
+                if (m_role.ChiefReviveAt > Accounts.NowSeconds()) { Tip(TipNotReached); return true; }
+                var ev = s_npcEvents.Value.Find(e => e.id == req.EventId);
+                var guards = Table("ConfigFightNpc", br => { var v = new ConfigFightNpcVO(); v.readFromBytes(br); return v; }).FirstOrDefault(v => ev != null && v.ID.ToString() == ev.eventValue1);
+                if (tribe == 0 && guards == null) return false;
+                EventFight(tribe == 0 ? guards.enemyno : new List<int> { ArenaRivalEnemy }, won =>
+                {
+                    ChiefFlagEnd(m_role, flag, tribe != 0, won);
+                    m_send(4043, new AckTribeBattleCool { BattleFail = won ? 0 : ConfigTribeAlltypeVO.Resurrection, BattleSuccess = won ? ConfigTribeAlltypeVO.Protect : 0 });
+                    if (won)
+                        foreach (GameSession s in Online.Keys.Where(s => s.m_role?.MapId == ConfigTribeAlltypeVO.TheMapID)) s.SendChiefFlag(flag);
+                    SendChiefRecord();
+                    SendChiefRank();
+                });
+                return true;
             });
             On<ReqTribePlayerPointRank>(4049, req => SendChiefRank());
             On<ReqTribePlayerRecord>(4053, req => SendChiefRecord());
@@ -532,7 +562,51 @@ namespace GameServer
 
         void SendChiefRecord()
         {
-            m_send(4052, new AckTribePlayerRecord { Donate = m_role.ChiefDonated, DonateGetPoint = m_role.ChiefDonatePoint });
+            m_send(4052, new AckTribePlayerRecord
+            {
+                Donate = m_role.ChiefDonated, DonateGetPoint = m_role.ChiefDonatePoint, OccupyCount = m_role.ChiefOccupied, NpcWinCount = m_role.ChiefNpcWins,
+                PvpWinCount = m_role.ChiefPvpWins, PvpFailCount = m_role.ChiefPvpLosses,
+            });
+        }
+
+        /// <summary>The role's tribe (two, by its id).</summary>
+        static int ChiefTribe(Role r) => 1 + r.Id % 2;
+
+        /// <summary>The flags' holders (ConfigTribeMap id -> tribe), kept for the whole server; a flag not taken yet is its row's campId's.</summary>
+        static readonly Dictionary<int, int> s_chiefFlags = new Dictionary<int, int>();
+
+        static int ChiefFlagHolder(ConfigTribeMapVO flag)
+        {
+            lock (s_chiefFlags) return s_chiefFlags.TryGetValue(flag.id, out int tribe) ? tribe : flag.campId;
+        }
+
+        /// <summary>
+        /// A flag fight's end for role r (pvp: against another tribe's guard, else its NPC guards): a guard beaten gives NPCPersonalIntegral of
+        /// the flag's level, a fight won BattlePersonal, lost takes BattlePersonalLoss and keeps the role out of fights for Resurrection s;
+        /// won, the flag is the role's tribe's and gives FlagOccupyIntegral more. The points got.
+        /// </summary>
+        static int ChiefFlagEnd(Role r, ConfigTribeMapVO flag, bool pvp, bool won)
+        {
+            int got = 0;
+            if (pvp && won) { r.ChiefPvpWins++; got = ConfigTribeAlltypeVO.BattlePersonal; }
+            else if (pvp) { r.ChiefPvpLosses++; got = -ConfigTribeAlltypeVO.BattlePersonalLoss; }
+            else if (won) { r.ChiefNpcWins++; got = ConfigTribeAlltypeVO.NPCPersonalIntegral.GetValueOrDefault(flag.level); }
+            if (won)
+            {
+                r.ChiefOccupied++;
+                got += ConfigTribeAlltypeVO.FlagOccupyIntegral;
+                lock (s_chiefFlags) s_chiefFlags[flag.id] = ChiefTribe(r);
+            }
+            else r.ChiefReviveAt = Accounts.NowSeconds() + ConfigTribeAlltypeVO.Resurrection;
+            r.ChiefPoint += got;
+            return got;
+        }
+
+        /// <summary>A flag's holder on its NPC's bar (taken whole: its progress full).</summary>
+        void SendChiefFlag(ConfigTribeMapVO flag)
+        {
+            int tribe = ChiefFlagHolder(flag);
+            m_send(4024, new AckTribeFlagOccupyInfo { Id = flag.id, NpcId = flag.npcid, Belong = tribe, Process = tribe == 0 ? 0 : 100, Speed = tribe == 0 ? 0 : 100 });
         }
 
         void SendChiefRank()
