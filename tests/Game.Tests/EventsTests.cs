@@ -1,3 +1,6 @@
+using System.Linq;
+using System.Reflection;
+using ILGame;
 using Xunit;
 
 namespace Game.Tests
@@ -126,7 +129,7 @@ namespace Game.Tests
                 "click GmBtn\nwait 1\nclick GmBtnList/#1\ntype paramList/#0/ParamInput 400001\ntype paramList/#1/ParamInput 100\nclick SendBtn\nwait 1\nclick GmBtn\nwait 1\n" +
                 "click list_leftBtns/#0\nwait 2\nclick activitiesList/#5/particiButton\nwait 2\ntree chiefMainView\nclick joinBtn\nwait 4\ntree mapName\n" +
                 "click buyBuffButton\nwait 2\nclick donationBtn\nwait 2\ntype inputCount 30\nclick confirmBtn\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n" +
-                "tree shareCount\nclick btn_back\nwait 1\ntree myPointCom/list/doa\n" +
+                "tree shareCount\nclick btn_back\nwait 1\ntree myPointCom/list/doa\ntapnpc 450101\nwait 1\ntree list_btns\nclick list_btns/#1\n" +
                 "click OutActivityButton\nwait 1\nclick PopUp/#0/sureButton\nwait 4\ntree mapName\n");
             MainCity.NoError(output);
             Assert.Contains("mypointText (GTextField) \"0\"", output);
@@ -137,7 +140,33 @@ namespace Game.Tests
             // In the map, a donation of 30 diamonds becomes the tribes' material and gives the role its points.
             Assert.Contains("shareCount (GTextField) \"30\"", output);
             Assert.Matches("desTitle \\(GTextField\\) \"A donation: 100 points\"\\s+num \\(GTextField\\) \"100\"", output);
+            // The map's flag: its NPC (with its tribe bar) offers the fight for it.
+            Assert.Contains("#0 (GButton) \"Take the flag\"", output);
             Assert.True(output.IndexOf("mapName (GTextField) \"River Town\"") > output.IndexOf("Tribe Battlefield"), output);
+        }
+
+        [Fact]
+        public void ChiefFlagFightScoresTheGuardsTheFightsAndTheFlagTaken()
+        {
+            using var server = new LocalServer();
+            System.Type session = System.AppDomain.CurrentDomain.GetAssemblies().First(a => a.GetName().Name == "GameServer").GetType("GameServer.GameSession");
+            const BindingFlags Static = BindingFlags.NonPublic | BindingFlags.Static;
+            object role = System.Activator.CreateInstance(session.Assembly.GetType("GameServer.Role"));
+            role.GetType().GetField("Id").SetValue(role, 7);
+            int End(ConfigTribeMapVO f, bool pvp, bool won) => (int)session.GetMethod("ChiefFlagEnd", Static).Invoke(null, new object[] { role, f, pvp, won });
+            int Holder(ConfigTribeMapVO f) => (int)session.GetMethod("ChiefFlagHolder", Static).Invoke(null, new object[] { f });
+            int Field(string name) => (int)role.GetType().GetField(name).GetValue(role);
+            // Tribe 1's flag: the role (tribe 2) loses to its guard: the loss's points, no fights until it revives, the flag stays.
+            var held = new ConfigTribeMapVO { id = 901, flagposition = 1, campId = 1 };
+            Assert.Equal(-ConfigTribeAlltypeVO.BattlePersonalLoss, End(held, true, false));
+            Assert.Equal(1, Holder(held));
+            Assert.True((long)role.GetType().GetField("ChiefReviveAt").GetValue(role) >= System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() + ConfigTribeAlltypeVO.Resurrection - 5);
+            // Won: the fight's points and the flag's; the flag is tribe 2's.
+            Assert.Equal(ConfigTribeAlltypeVO.BattlePersonal + ConfigTribeAlltypeVO.FlagOccupyIntegral, End(held, true, true));
+            Assert.Equal(2, Holder(held));
+            // A neutral flag's level-2 NPC guards beaten: their points and the flag's.
+            Assert.Equal(500 + ConfigTribeAlltypeVO.FlagOccupyIntegral, End(new ConfigTribeMapVO { id = 902, flagposition = 1, level = 2 }, false, true));
+            Assert.Equal((1, 1, 1, 2, 770), (Field("ChiefPvpLosses"), Field("ChiefPvpWins"), Field("ChiefNpcWins"), Field("ChiefOccupied"), Field("ChiefPoint")));
         }
 
         [Fact]
