@@ -90,8 +90,8 @@ namespace GameServer
         /// <summary>The quarterly wins that move the role on to the next stage.</summary>
         const int QuarterStageWins = 3;
 
-        /// <summary>The gold cup's activity (ActivityType.GoldBattle) and its stage shown on the main city's button (Extend3 1: signing up); the seconds to agree.</summary>
-        const int GoldBattleType = 18, GoldAgreeSeconds = 30;
+        /// <summary>The gold cup's activity (ActivityType.GoldBattle), whose button shows the role's stage (Extend3); the seconds to agree; its points ranking (RankingType.GlodCup).</summary>
+        const int GoldBattleType = 18, GoldAgreeSeconds = 30, GoldRank = 23;
         /// <summary>The gold cup's votes for its four formats (1v1, 2v2, 5v5, 3v3), kept for the whole server.</summary>
         static readonly int[] s_goldVotes = new int[4];
 
@@ -102,7 +102,7 @@ namespace GameServer
             {
                 long start = new DateTimeOffset(Today()).ToUnixTimeMilliseconds();
                 var act = new AckActivityInfo();
-                act.Infos.Add(new PBActivityInfo { ConfigId = GoldBattleType, ActivityType = GoldBattleType, StartTime = start, EndTime = start + 7 * 86400000L, Extend3 = "1" });
+                act.Infos.Add(new PBActivityInfo { ConfigId = GoldBattleType, ActivityType = GoldBattleType, StartTime = start, EndTime = start + 7 * 86400000L, Extend3 = GoldStage(m_role).ToString() });
                 m_send(3501, act);
             });
             On<ReqGoldCupVoteInfo>(6401, req => SendGoldVotes());
@@ -145,14 +145,17 @@ namespace GameServer
                     SendGoldReport();
                 });
             });
-            // The bracket (4082): the signed-up roles by points, then made-up players, to 32.
+            // The bracket (4082): the signed-up roles and made-up players by points, to 32, then each round reached at the role's stage
+            // (GoldStage 5 the sixteen, 6 the eight, 7 the four): the one of a pair with more points goes on (Status 1).
             On<ReqGoldCupTop>(4082, req =>
             {
                 var ack = new AckGoldCupTop();
-                var names = Accounts.Roles.Values.Where(r => r.GoldSignedUp).OrderByDescending(r => r.GoldPoint)
-                    .Select(r => new PBSimplePlayerInfo { RoleId = r.Id, RoleName = r.Name, Level = r.Level, ServerName = Accounts.ServerName })
-                    .Concat(s_names.Select(n => new PBSimplePlayerInfo { RoleName = n, ServerName = Accounts.ServerName })).Take(32).ToList();
-                for (int i = 0; i < names.Count; i++) ack.TopThirtyTwo.Add(new PBGoldCupTop { Index = i + 1, Player = names[i] });
+                var field = GoldField().Select(p => p.Item1).Take(32).ToList();
+                int stage = GoldStage(m_role);
+                var rounds = new[] { ack.TopThirtyTwo, ack.TopSixteen, ack.TopEight, ack.TopFour };
+                for (int round = 0, step = 1; round < rounds.Length && stage >= 4 + round; round++, step *= 2)
+                    for (int i = 0; i * step < field.Count; i++)
+                        rounds[round].Add(new PBGoldCupTop { Index = i + 1, Player = field[i * step], Status = stage > 4 + round && i % 2 == 0 ? 1 : 0 });
                 m_send(4083, ack);
             });
             // No cup has ended on the stand-in: no champions yet.
@@ -239,9 +242,9 @@ namespace GameServer
             Before(600, body =>
             {
                 var req = Parse<ReqRank>(body);
-                if (req.Type != 9 && req.Type != 16) return false;
+                if (req.Type != 9 && req.Type != 16 && req.Type != GoldRank) return false;
                 var ack = new AckRank { Type = req.Type };
-                foreach (var (p, point) in QuarterField())
+                foreach (var (p, point) in req.Type == GoldRank ? GoldField() : QuarterField())
                 {
                     var row = RankRow(p.RoleId, p.RoleName, point, 0, p.Level);
                     row.Rank = ack.Items.Count + 1;
@@ -479,12 +482,12 @@ namespace GameServer
             m_send(6402, ack);
         }
 
-        /// <summary>The role's cup: signing up (fight type 1) until it has agreed, then its fights (2, open).</summary>
+        /// <summary>The role's cup: its stage (GoldStage); FightStatus 0 once its fights gave it points (its ranking tab shows in stage 3).</summary>
         void SendGoldReport()
         {
             var ack = new AckGoldCupPlayerReport
             {
-                Point = m_role.GoldPoint, SignUp = m_role.GoldSignedUp, FightType = m_role.GoldSignedUp ? 2 : 1, Status = 1, FightStatus = 1, Session = 1, PvpType = 1,
+                Point = m_role.GoldPoint, SignUp = m_role.GoldSignedUp, FightType = GoldStage(m_role), Status = 1, FightStatus = m_role.GoldPoint > 0 ? 0 : 1, Session = 1, PvpType = 1,
             };
             ack.Infos.AddRange(m_role.GoldReports);
             ack.MemberInfos.Add(new PBSimplePlayerInfo { RoleId = m_role.Id, RoleName = m_role.Name, Level = m_role.Level });
@@ -508,6 +511,21 @@ namespace GameServer
         static int QuarterStage(Role r)
         {
             return Math.Min(6, 1 + r.QuarterWins / QuarterStageWins);
+        }
+
+        /// <summary>The gold cup's stage (its fight type, as the main city's button names it): 1 signing up, 2 the points fights, 3 their ranking,
+        /// 4 the round of 32, 5 of 16, 6 the quarter-finals, 7 the semi-finals and final; one on every QuarterStageWins wins.</summary>
+        static int GoldStage(Role r)
+        {
+            return r.GoldSignedUp ? Math.Min(7, 2 + r.GoldWins / QuarterStageWins) : 1;
+        }
+
+        /// <summary>The gold cup's field: the signed-up roles and the made-up players, by points.</summary>
+        static List<(PBSimplePlayerInfo, int)> GoldField()
+        {
+            return Accounts.Roles.Values.Where(r => r.GoldSignedUp).Select(r => (new PBSimplePlayerInfo { RoleId = r.Id, RoleName = r.Name, Level = r.Level, ServerName = Accounts.ServerName }, r.GoldPoint))
+                .Concat(s_names.Select((n, i) => (new PBSimplePlayerInfo { RoleName = n, ServerName = Accounts.ServerName }, 60 - i * 10)))
+                .OrderByDescending(p => p.Item2).ToList();
         }
 
         /// <summary>The quarterly event's field: the roles and the made-up players, by points.</summary>
