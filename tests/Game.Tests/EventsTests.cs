@@ -186,7 +186,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void QuarterlyCupRanksTheRoleInItsRankingStageAndThePassGivesWhatItsLevelReached()
+        public void QuarterlyAndGoldCupsPlaceTheRoleInTheirLaterStagesAndThePassGivesWhatItsLevelReached()
         {
             using var server = new LocalServer();
             using var host = new HostRun(MainCity.Enter("quarter_rank", "Ranker"));
@@ -201,6 +201,11 @@ namespace Game.Tests
             host.Send("click btn_swicth2\nwait 1\nclick list_activityBtns/warMakesButton\nwait 2\ntree warMakesView/awardList/#1\nclick warMakesView/oneKeyGetBtn\nwait 2\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == herbs + 1), host.Output);
             host.Send("click warMakesView/oneKeyGetBtn\nwait 2\ntree HUD\n");
+            // Signed up to the gold cup with 9 wins: its round of 16 (stage 5), where the role leads the field by its 65 points.
+            LocalServer.Set(s, "GoldSignedUp", true);
+            LocalServer.Set(s, "GoldWins", 9);
+            LocalServer.Set(s, "GoldPoint", 65);
+            host.Send("click closeButton\nwait 1\nclick list_activityBtns/#0\nwait 2\nclick tagList/#2\nwait 2\ntree thirtyTwoList/#0\ntree sixteenList/#0\n");
             string output = host.Finish();
             MainCity.NoError(output);
             Assert.Contains("\"Level 20\"", output);
@@ -209,6 +214,8 @@ namespace Game.Tests
             // The ranking tab shows (FightStatus 0) and lists the role second by its points.
             Assert.Matches("tagList \\(GList\\)\\s+#0 \\(GButton\\)\\s+#1 \\(GButton\\)\\r?\\n", output);
             Assert.Matches("name \\(GTextField\\) \"Ranker\"\\s+integralText \\(GTextField\\) \"55\"\\s+rankText \\(GTextField\\) \"2\"", output);
+            // The bracket: the role against the best made-up player in the round of 32, then on in the round of 16.
+            Assert.Matches("leftTitle \\(GRichTextField\\) \"Ranker\"\\s+rightTitle \\(GRichTextField\\) \"Aruna\"\\s+#0 \\(UI_scheduleItem\\)\\s+n0 \\(GGraph\\)\\s+name \\(GTextField\\) \"Ranker\"", output);
         }
 
         [Fact]
