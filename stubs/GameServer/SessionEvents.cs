@@ -1,6 +1,6 @@
 // Stands in for the game's server: the dungeons' spirit tower (its tries, damage, rank and rewards), the arena (season, matching against made-up players, score)
 // and the world bosses (each woken when the one before is beaten, fought at its NPC, the first clear kept for the whole server).
-// Also the brave land, the brawl, the quarterly and gold cups (matching made-up rivals) and the chief fight's map, donations and flags.
+// Also the brave land, the brawl, the quarterly and gold cups (matching made-up rivals), the chief fight's map, donations and flags, and Emirates supremacy's page.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -66,6 +66,10 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigWarMakesVO> WarMakes = Platform.Read<ConfigWarMakesVO>("ConfigWarMakes", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
         /// <summary>The tribes' map cells: flagposition 1 a flag, held at first by campId (0 none), npcid its NPC in the map, level its guards' (NPCPersonalIntegral).</summary>
         public static readonly Dictionary<int, ConfigTribeMapVO> TribeCells = Platform.Read<ConfigTribeMapVO>("ConfigTribeMap", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        /// <summary>Emirates supremacy's positions in a camp (id from 1, the chief first): positionnumber the roles that hold one.</summary>
+        public static readonly Dictionary<int, ConfigChiefWordVO> ChiefWords = Platform.Read<ConfigChiefWordVO>("ConfigChiefWord", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        /// <summary>Emirates supremacy's camps (ConfigcampName id = the tribe): campmap its map.</summary>
+        public static readonly Dictionary<int, ConfigcampNameVO> Camps = Platform.Read<ConfigcampNameVO>("ConfigcampName", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigWorldBossVO> WorldBosses = Platform.Read<ConfigWorldBossVO>("ConfigWorldBoss", (vo, br) => vo.readFromBytes(br), vo => vo.id);
     }
 
@@ -276,8 +280,7 @@ namespace GameServer
                 if (m_role.MapId == ConfigTribeAlltypeVO.TheMapID) return;
                 (m_role.ChiefBackMap, m_role.ChiefBackX, m_role.ChiefBackY) = (m_role.MapId, m_role.X, m_role.Y);
                 DailyDone(DailyChief);
-                // The role's tribe (two, by its id) and its place in it (a member), taking part.
-                m_send(4002, new AckChiefMyInfo { ChiefId = ChiefTribe(m_role), Job = 1, Point = m_role.ChiefPoint, Status = 1 });
+                SendChiefMyInfo();
                 EnterScene(ConfigTribeAlltypeVO.TheMapID, ChiefEntry, ChiefEntry);
                 foreach (var flag in EventTables.TribeCells.Values.Where(c => c.flagposition == 1)) SendChiefFlag(flag);
             });
@@ -320,6 +323,39 @@ namespace GameServer
                     SendChiefRank();
                 });
                 return true;
+            });
+            // Emirates supremacy (from its daily activity): the role's camp is its tribe; the page: its points, its chief fights, the camp's roles,
+            // and the camp's positions (ConfigChiefWord, positionnumber each) held by its roles in order of chief points.
+            On<ReqChief>(4001, req =>
+            {
+                SendChiefMyInfo();
+                var camp = ChiefRanks().Where(r => ChiefTribe(r) == ChiefTribe(m_role)).ToList();
+                var ack = new AckChief
+                {
+                    ChiefId = ChiefTribe(m_role), LastChief = ChiefTribe(m_role), Status = 1, ChiefMember = camp.Count,
+                    Fight = m_role.ChiefPvpWins + m_role.ChiefPvpLosses + m_role.ChiefNpcWins,
+                };
+                int held = 0;
+                foreach (var word in EventTables.ChiefWords.Values.OrderBy(w => w.id))
+                {
+                    var job = new PBChiefJobInfo { JobId = word.id };
+                    foreach (Role r in camp.Skip(held).Take(word.positionnumber))
+                    {
+                        job.Players.Add(new PBChiefRoleInfo { Role = new PBSimplePlayerInfo { RoleId = r.Id, RoleName = r.Name, Level = r.Level, ServerName = Accounts.ServerName }, Point = r.ChiefPoint });
+                        if (r == m_role) ack.LastJob = word.id;
+                    }
+                    held += word.positionnumber;
+                    ack.Infos.Add(job);
+                }
+                m_send(4000, ack);
+            });
+            On<ReqChiefRaceScheduleInfo>(4010, req => m_send(4009, new AckChiefRaceScheduleInfo { Session = 1 }));
+            // Entering the camp's map (ConfigcampName campmap): the stand-in's table holds no camp, so not open.
+            On<ReqChiefEnterMap>(4003, req =>
+            {
+                var camp = EventTables.Camps.GetValueOrDefault(ChiefTribe(m_role));
+                if (camp == null) Tip(TipNotOpen);
+                else EnterScene(camp.campmap, ChiefEntry, ChiefEntry);
             });
             On<ReqTribePlayerPointRank>(4049, req => SendChiefRank());
             On<ReqTribePlayerRecord>(4053, req => SendChiefRecord());
@@ -585,6 +621,12 @@ namespace GameServer
                 Donate = m_role.ChiefDonated, DonateGetPoint = m_role.ChiefDonatePoint, OccupyCount = m_role.ChiefOccupied, NpcWinCount = m_role.ChiefNpcWins,
                 PvpWinCount = m_role.ChiefPvpWins, PvpFailCount = m_role.ChiefPvpLosses,
             });
+        }
+
+        /// <summary>The role's tribe (camp) and its place in it (a member), taking part.</summary>
+        void SendChiefMyInfo()
+        {
+            m_send(4002, new AckChiefMyInfo { ChiefId = ChiefTribe(m_role), Job = 1, Point = m_role.ChiefPoint, Status = 1 });
         }
 
         /// <summary>The role's tribe (two, by its id).</summary>
