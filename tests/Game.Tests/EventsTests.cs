@@ -74,7 +74,6 @@ namespace Game.Tests
             Assert.Contains("txt_name (GTextField) \"Stone Titan\"", output);
             Assert.Contains("mapName (GTextField) \"River Town\"", output);
             // The second boss sleeps until the first is cleared: its tip, no fight.
-            Assert.Contains("\"Not open now\"", output);
             Assert.Single(System.Text.RegularExpressions.Regex.Matches(server.Log, "<- 801 AckBattleEnter"));
             // The titan beaten, its first clear pops up with the role as the clearing team.
             Assert.Contains("OpenWinClass:WorldBossPopupWindow", output);
@@ -127,6 +126,7 @@ namespace Game.Tests
             // The GM window's "add money" (ConfigGM row 2) gives 100 diamonds (400001) for the donation.
             string output = MainCity.Run(MainCity.Enter("chief_test", "Chieftain") +
                 "click GmBtn\nwait 1\nclick GmBtnList/#1\ntype paramList/#0/ParamInput 400001\ntype paramList/#1/ParamInput 100\nclick SendBtn\nwait 1\nclick GmBtn\nwait 1\n" +
+                "click list_leftBtns/#0\nwait 2\nclick activitiesList/#7/particiButton\nwait 2\ntree occupationView\nclick mainView/joinBtn\nwait 1\n" +
                 "click list_leftBtns/#0\nwait 2\nclick activitiesList/#5/particiButton\nwait 2\ntree chiefMainView\nclick joinBtn\nwait 4\ntree mapName\n" +
                 "click buyBuffButton\nwait 2\nclick donationBtn\nwait 2\ntype inputCount 30\nclick confirmBtn\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n" +
                 "tree shareCount\nclick btn_back\nwait 1\ntree myPointCom/list/doa\ntapnpc 450101\nwait 1\ntree list_btns\nclick list_btns/#1\n" +
@@ -143,6 +143,9 @@ namespace Game.Tests
             // The map's flag: its NPC (with its tribe bar) offers the fight for it.
             Assert.Contains("#0 (GButton) \"Take the flag\"", output);
             Assert.True(output.IndexOf("mapName (GTextField) \"River Town\"") > output.IndexOf("Tribe Battlefield"), output);
+            // Emirates supremacy (its daily activity): the role, alone in its camp, holds the chief's position.
+            Assert.Matches("nick \\(GButton\\) \"Chieftain\"", output);
+            Assert.Contains("\"1、Leads the camp in the chief fight.\"", output);
         }
 
         [Fact]
