@@ -1,6 +1,6 @@
 // Stands in for the game's server: the dungeons' spirit tower (its tries, damage, rank and rewards), the arena (season, matching against made-up players, score)
 // and the world bosses (each woken when the one before is beaten, fought at its NPC, the first clear kept for the whole server).
-// Also the brave land, the brawl, the quarterly and gold cups (matching made-up rivals) and the chief fight's map and donations.
+// Also the brave land, the brawl, the quarterly and gold cups (matching made-up rivals), the chief fight's map, donations and flags, and Emirates supremacy's page.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -35,6 +35,9 @@ namespace GameServer
         public int ChiefPoint, ChiefBackMap, ChiefBackX, ChiefBackY;
         /// <summary>The chief fight's donations: diamonds given and the points that they gave.</summary>
         public int ChiefDonated, ChiefDonatePoint;
+        /// <summary>The chief fight's flags taken, guards (NPCs) beaten, fights with other tribes won and lost, and the time (s) until which a lost fight keeps it from fighting.</summary>
+        public int ChiefOccupied, ChiefNpcWins, ChiefPvpWins, ChiefPvpLosses;
+        public long ChiefReviveAt;
         /// <summary>The brave land: the day that BraveTries counts and the tries used.</summary>
         public DateTime BraveDay;
         public int BraveTries;
@@ -61,6 +64,12 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigBraveRealmVO> BraveRealms = Platform.Read<ConfigBraveRealmVO>("ConfigBraveRealm", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         /// <summary>The passes' rows: type 1 the level pass, 6 the melted war's (stage from 1); AwardType 1 free, 2 bought; Award [[item, count, bind]].</summary>
         public static readonly Dictionary<int, ConfigWarMakesVO> WarMakes = Platform.Read<ConfigWarMakesVO>("ConfigWarMakes", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+        /// <summary>The tribes' map cells: flagposition 1 a flag, held at first by campId (0 none), npcid its NPC in the map, level its guards' (NPCPersonalIntegral).</summary>
+        public static readonly Dictionary<int, ConfigTribeMapVO> TribeCells = Platform.Read<ConfigTribeMapVO>("ConfigTribeMap", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        /// <summary>Emirates supremacy's positions in a camp (id from 1, the chief first): positionnumber the roles that hold one.</summary>
+        public static readonly Dictionary<int, ConfigChiefWordVO> ChiefWords = Platform.Read<ConfigChiefWordVO>("ConfigChiefWord", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        /// <summary>Emirates supremacy's camps (ConfigcampName id = the tribe): campmap its map.</summary>
+        public static readonly Dictionary<int, ConfigcampNameVO> Camps = Platform.Read<ConfigcampNameVO>("ConfigcampName", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigWorldBossVO> WorldBosses = Platform.Read<ConfigWorldBossVO>("ConfigWorldBoss", (vo, br) => vo.readFromBytes(br), vo => vo.id);
     }
 
@@ -85,8 +94,8 @@ namespace GameServer
         /// <summary>The quarterly wins that move the role on to the next stage.</summary>
         const int QuarterStageWins = 3;
 
-        /// <summary>The gold cup's activity (ActivityType.GoldBattle) and its stage shown on the main city's button (Extend3 1: signing up); the seconds to agree.</summary>
-        const int GoldBattleType = 18, GoldAgreeSeconds = 30;
+        /// <summary>The gold cup's activity (ActivityType.GoldBattle), whose button shows the role's stage (Extend3); the seconds to agree; its points ranking (RankingType.GlodCup).</summary>
+        const int GoldBattleType = 18, GoldAgreeSeconds = 30, GoldRank = 23;
         /// <summary>The gold cup's votes for its four formats (1v1, 2v2, 5v5, 3v3), kept for the whole server.</summary>
         static readonly int[] s_goldVotes = new int[4];
 
@@ -97,7 +106,7 @@ namespace GameServer
             {
                 long start = new DateTimeOffset(Today()).ToUnixTimeMilliseconds();
                 var act = new AckActivityInfo();
-                act.Infos.Add(new PBActivityInfo { ConfigId = GoldBattleType, ActivityType = GoldBattleType, StartTime = start, EndTime = start + 7 * 86400000L, Extend3 = "1" });
+                act.Infos.Add(new PBActivityInfo { ConfigId = GoldBattleType, ActivityType = GoldBattleType, StartTime = start, EndTime = start + 7 * 86400000L, Extend3 = GoldStage(m_role).ToString() });
                 m_send(3501, act);
             });
             On<ReqGoldCupVoteInfo>(6401, req => SendGoldVotes());
@@ -140,14 +149,17 @@ namespace GameServer
                     SendGoldReport();
                 });
             });
-            // The bracket (4082): the signed-up roles by points, then made-up players, to 32.
+            // The bracket (4082): the signed-up roles and made-up players by points, to 32, then each round reached at the role's stage
+            // (GoldStage 5 the sixteen, 6 the eight, 7 the four): the one of a pair with more points goes on (Status 1).
             On<ReqGoldCupTop>(4082, req =>
             {
                 var ack = new AckGoldCupTop();
-                var names = Accounts.Roles.Values.Where(r => r.GoldSignedUp).OrderByDescending(r => r.GoldPoint)
-                    .Select(r => new PBSimplePlayerInfo { RoleId = r.Id, RoleName = r.Name, Level = r.Level, ServerName = Accounts.ServerName })
-                    .Concat(s_names.Select(n => new PBSimplePlayerInfo { RoleName = n, ServerName = Accounts.ServerName })).Take(32).ToList();
-                for (int i = 0; i < names.Count; i++) ack.TopThirtyTwo.Add(new PBGoldCupTop { Index = i + 1, Player = names[i] });
+                var field = GoldField().Select(p => p.Item1).Take(32).ToList();
+                int stage = GoldStage(m_role);
+                var rounds = new[] { ack.TopThirtyTwo, ack.TopSixteen, ack.TopEight, ack.TopFour };
+                for (int round = 0, step = 1; round < rounds.Length && stage >= 4 + round; round++, step *= 2)
+                    for (int i = 0; i * step < field.Count; i++)
+                        rounds[round].Add(new PBGoldCupTop { Index = i + 1, Player = field[i * step], Status = stage > 4 + round && i % 2 == 0 ? 1 : 0 });
                 m_send(4083, ack);
             });
             // No cup has ended on the stand-in: no champions yet.
@@ -234,9 +246,9 @@ namespace GameServer
             Before(600, body =>
             {
                 var req = Parse<ReqRank>(body);
-                if (req.Type != 9 && req.Type != 16) return false;
+                if (req.Type != 9 && req.Type != 16 && req.Type != GoldRank) return false;
                 var ack = new AckRank { Type = req.Type };
-                foreach (var (p, point) in QuarterField())
+                foreach (var (p, point) in req.Type == GoldRank ? GoldField() : QuarterField())
                 {
                     var row = RankRow(p.RoleId, p.RoleName, point, 0, p.Level);
                     row.Rank = ack.Items.Count + 1;
@@ -257,7 +269,7 @@ namespace GameServer
             });
             // No season has ended on the stand-in: no champions yet.
             On<ReqQuarterChampion>(3604, req => m_send(3605, new AckQuarterChampion()));
-            // The chief fight: its page (the role's points and all roles' points; donations give points, no fight of the stand-in does yet), entering and leaving the tribes' map (ConfigTribeAlltypeVO.TheMapID).
+            // The chief fight: its page (the role's points and all roles' points; donations and flag fights give points), entering and leaving the tribes' map (ConfigTribeAlltypeVO.TheMapID).
             On<ReqTribeMainUi>(4034, req => m_send(4035, new AckTribeMainUi
             {
                 MyPoint = m_role.ChiefPoint, ChiefPoint = Accounts.Roles.Values.Sum(r => r.ChiefPoint), Status = 1, Session = 1,
@@ -268,9 +280,9 @@ namespace GameServer
                 if (m_role.MapId == ConfigTribeAlltypeVO.TheMapID) return;
                 (m_role.ChiefBackMap, m_role.ChiefBackX, m_role.ChiefBackY) = (m_role.MapId, m_role.X, m_role.Y);
                 DailyDone(DailyChief);
-                // The role's tribe (two, by its id) and its place in it (a member), taking part.
-                m_send(4002, new AckChiefMyInfo { ChiefId = 1 + m_role.Id % 2, Job = 1, Point = m_role.ChiefPoint, Status = 1 });
+                SendChiefMyInfo();
                 EnterScene(ConfigTribeAlltypeVO.TheMapID, ChiefEntry, ChiefEntry);
+                foreach (var flag in EventTables.TribeCells.Values.Where(c => c.flagposition == 1)) SendChiefFlag(flag);
             });
             On<ReqTribeExit>(4042, req =>
             {
@@ -287,6 +299,63 @@ namespace GameServer
                 SendChiefBuff();
                 SendChiefRecord();
                 SendChiefRank();
+            });
+            // A flag's NPC in the tribes' map: its fight event (ConfigNpcEvent FIGHT) fights the flag's guards, NPCs while no tribe holds it,
+            // else the holder's guard (a fight with another tribe); the won flag is the role's tribe's.
+            Before(2115, body =>
+            {
+                var req = Parse<ReqNpcEvent>(body);
+                var flag = EventTables.TribeCells.Values.FirstOrDefault(c => c.flagposition == 1 && c.npcid == req.Id);
+                if (flag == null || m_role.MapId != ConfigTribeAlltypeVO.TheMapID) return false;
+                int tribe = ChiefFlagHolder(flag);
+                if (tribe == ChiefTribe(m_role)) { Tip(TipClaimed); return true; }
+                if (m_role.ChiefReviveAt > Accounts.NowSeconds()) { Tip(TipNotReached); return true; }
+                var ev = s_npcEvents.Value.Find(e => e.id == req.EventId);
+                var guards = Table("ConfigFightNpc", br => { var v = new ConfigFightNpcVO(); v.readFromBytes(br); return v; }).FirstOrDefault(v => ev != null && v.ID.ToString() == ev.eventValue1);
+                if (tribe == 0 && guards == null) return false;
+                EventFight(tribe == 0 ? guards.enemyno : new List<int> { ArenaRivalEnemy }, won =>
+                {
+                    ChiefFlagEnd(m_role, flag, tribe != 0, won);
+                    m_send(4043, new AckTribeBattleCool { BattleFail = won ? 0 : ConfigTribeAlltypeVO.Resurrection, BattleSuccess = won ? ConfigTribeAlltypeVO.Protect : 0 });
+                    if (won)
+                        foreach (GameSession s in Online.Keys.Where(s => s.m_role?.MapId == ConfigTribeAlltypeVO.TheMapID)) s.SendChiefFlag(flag);
+                    SendChiefRecord();
+                    SendChiefRank();
+                });
+                return true;
+            });
+            // Emirates supremacy (from its daily activity): the role's camp is its tribe; the page: its points, its chief fights, the camp's roles,
+            // and the camp's positions (ConfigChiefWord, positionnumber each) held by its roles in order of chief points.
+            On<ReqChief>(4001, req =>
+            {
+                SendChiefMyInfo();
+                var camp = ChiefRanks().Where(r => ChiefTribe(r) == ChiefTribe(m_role)).ToList();
+                var ack = new AckChief
+                {
+                    ChiefId = ChiefTribe(m_role), LastChief = ChiefTribe(m_role), Status = 1, ChiefMember = camp.Count,
+                    Fight = m_role.ChiefPvpWins + m_role.ChiefPvpLosses + m_role.ChiefNpcWins,
+                };
+                int held = 0;
+                foreach (var word in EventTables.ChiefWords.Values.OrderBy(w => w.id))
+                {
+                    var job = new PBChiefJobInfo { JobId = word.id };
+                    foreach (Role r in camp.Skip(held).Take(word.positionnumber))
+                    {
+                        job.Players.Add(new PBChiefRoleInfo { Role = new PBSimplePlayerInfo { RoleId = r.Id, RoleName = r.Name, Level = r.Level, ServerName = Accounts.ServerName }, Point = r.ChiefPoint });
+                        if (r == m_role) ack.LastJob = word.id;
+                    }
+                    held += word.positionnumber;
+                    ack.Infos.Add(job);
+                }
+                m_send(4000, ack);
+            });
+            On<ReqChiefRaceScheduleInfo>(4010, req => m_send(4009, new AckChiefRaceScheduleInfo { Session = 1 }));
+            // Entering the camp's map (ConfigcampName campmap): the stand-in's table holds no camp, so not open.
+            On<ReqChiefEnterMap>(4003, req =>
+            {
+                var camp = EventTables.Camps.GetValueOrDefault(ChiefTribe(m_role));
+                if (camp == null) Tip(TipNotOpen);
+                else EnterScene(camp.campmap, ChiefEntry, ChiefEntry);
             });
             On<ReqTribePlayerPointRank>(4049, req => SendChiefRank());
             On<ReqTribePlayerRecord>(4053, req => SendChiefRecord());
@@ -449,12 +518,12 @@ namespace GameServer
             m_send(6402, ack);
         }
 
-        /// <summary>The role's cup: signing up (fight type 1) until it has agreed, then its fights (2, open).</summary>
+        /// <summary>The role's cup: its stage (GoldStage); FightStatus 0 once its fights gave it points (its ranking tab shows in stage 3).</summary>
         void SendGoldReport()
         {
             var ack = new AckGoldCupPlayerReport
             {
-                Point = m_role.GoldPoint, SignUp = m_role.GoldSignedUp, FightType = m_role.GoldSignedUp ? 2 : 1, Status = 1, FightStatus = 1, Session = 1, PvpType = 1,
+                Point = m_role.GoldPoint, SignUp = m_role.GoldSignedUp, FightType = GoldStage(m_role), Status = 1, FightStatus = m_role.GoldPoint > 0 ? 0 : 1, Session = 1, PvpType = 1,
             };
             ack.Infos.AddRange(m_role.GoldReports);
             ack.MemberInfos.Add(new PBSimplePlayerInfo { RoleId = m_role.Id, RoleName = m_role.Name, Level = m_role.Level });
@@ -478,6 +547,21 @@ namespace GameServer
         static int QuarterStage(Role r)
         {
             return Math.Min(6, 1 + r.QuarterWins / QuarterStageWins);
+        }
+
+        /// <summary>The gold cup's stage (its fight type, as the main city's button names it): 1 signing up, 2 the points fights, 3 their ranking,
+        /// 4 the round of 32, 5 of 16, 6 the quarter-finals, 7 the semi-finals and final; one on every QuarterStageWins wins.</summary>
+        static int GoldStage(Role r)
+        {
+            return r.GoldSignedUp ? Math.Min(7, 2 + r.GoldWins / QuarterStageWins) : 1;
+        }
+
+        /// <summary>The gold cup's field: the signed-up roles and the made-up players, by points.</summary>
+        static List<(PBSimplePlayerInfo, int)> GoldField()
+        {
+            return Accounts.Roles.Values.Where(r => r.GoldSignedUp).Select(r => (new PBSimplePlayerInfo { RoleId = r.Id, RoleName = r.Name, Level = r.Level, ServerName = Accounts.ServerName }, r.GoldPoint))
+                .Concat(s_names.Select((n, i) => (new PBSimplePlayerInfo { RoleName = n, ServerName = Accounts.ServerName }, 60 - i * 10)))
+                .OrderByDescending(p => p.Item2).ToList();
         }
 
         /// <summary>The quarterly event's field: the roles and the made-up players, by points.</summary>
@@ -532,7 +616,57 @@ namespace GameServer
 
         void SendChiefRecord()
         {
-            m_send(4052, new AckTribePlayerRecord { Donate = m_role.ChiefDonated, DonateGetPoint = m_role.ChiefDonatePoint });
+            m_send(4052, new AckTribePlayerRecord
+            {
+                Donate = m_role.ChiefDonated, DonateGetPoint = m_role.ChiefDonatePoint, OccupyCount = m_role.ChiefOccupied, NpcWinCount = m_role.ChiefNpcWins,
+                PvpWinCount = m_role.ChiefPvpWins, PvpFailCount = m_role.ChiefPvpLosses,
+            });
+        }
+
+        /// <summary>The role's tribe (camp) and its place in it (a member), taking part.</summary>
+        void SendChiefMyInfo()
+        {
+            m_send(4002, new AckChiefMyInfo { ChiefId = ChiefTribe(m_role), Job = 1, Point = m_role.ChiefPoint, Status = 1 });
+        }
+
+        /// <summary>The role's tribe (two, by its id).</summary>
+        static int ChiefTribe(Role r) => 1 + r.Id % 2;
+
+        /// <summary>The flags' holders (ConfigTribeMap id -> tribe), kept for the whole server; a flag not taken yet is its row's campId's.</summary>
+        static readonly Dictionary<int, int> s_chiefFlags = new Dictionary<int, int>();
+
+        static int ChiefFlagHolder(ConfigTribeMapVO flag)
+        {
+            lock (s_chiefFlags) return s_chiefFlags.TryGetValue(flag.id, out int tribe) ? tribe : flag.campId;
+        }
+
+        /// <summary>
+        /// A flag fight's end for role r (pvp: against another tribe's guard, else its NPC guards): a guard beaten gives NPCPersonalIntegral of
+        /// the flag's level, a fight won BattlePersonal, lost takes BattlePersonalLoss and keeps the role out of fights for Resurrection s;
+        /// won, the flag is the role's tribe's and gives FlagOccupyIntegral more. The points got.
+        /// </summary>
+        static int ChiefFlagEnd(Role r, ConfigTribeMapVO flag, bool pvp, bool won)
+        {
+            int got = 0;
+            if (pvp && won) { r.ChiefPvpWins++; got = ConfigTribeAlltypeVO.BattlePersonal; }
+            else if (pvp) { r.ChiefPvpLosses++; got = -ConfigTribeAlltypeVO.BattlePersonalLoss; }
+            else if (won) { r.ChiefNpcWins++; got = ConfigTribeAlltypeVO.NPCPersonalIntegral.GetValueOrDefault(flag.level); }
+            if (won)
+            {
+                r.ChiefOccupied++;
+                got += ConfigTribeAlltypeVO.FlagOccupyIntegral;
+                lock (s_chiefFlags) s_chiefFlags[flag.id] = ChiefTribe(r);
+            }
+            else r.ChiefReviveAt = Accounts.NowSeconds() + ConfigTribeAlltypeVO.Resurrection;
+            r.ChiefPoint += got;
+            return got;
+        }
+
+        /// <summary>A flag's holder on its NPC's bar (taken whole: its progress full).</summary>
+        void SendChiefFlag(ConfigTribeMapVO flag)
+        {
+            int tribe = ChiefFlagHolder(flag);
+            m_send(4024, new AckTribeFlagOccupyInfo { Id = flag.id, NpcId = flag.npcid, Belong = tribe, Process = tribe == 0 ? 0 : 100, Speed = tribe == 0 ? 0 : 100 });
         }
 
         void SendChiefRank()
