@@ -88,6 +88,7 @@ SELECT[('UI_Decorate', 'tabList')] = 'ctrl_select'
 RELATED = {('UI_AutoPointWindow', 'btn%d' % i): ('ctrl_selected', i - 1) for i in range(1, 5)}  # the three presets and the custom plan
 # Check buttons (set in the editor) whose click reads .selected, by (class, child).
 CHECK = {('UI_ComMyPlane', 'btn_selected')}  # the trade's confirm toggle
+CHECK |= {('UI_ChatSettingWindow', 'btn_t_' + n) for n in ('check', 'reject', 'world', 'nearly', 'clan', 'team')}  # the chat settings' toggles
 # Children cast through a variable that no declaration types (var x = list[i]), by (class, child): their component.
 KIDS = {('UI_CntAttriExtraItem', 'item'): 'UI_Public.UI_ItemPublicFrame',  # FamilyPetsRaiseView's attribute icons
         ('UI_WatchPlayerItem', 'PetAvatar'): 'UI_Public.UI_BtnHead'}  # BattleMatchListWindow's heads (HeadButton)
@@ -147,6 +148,11 @@ SELECT[('UI_CollectorsActivityWindow', 'tagButtonList')] = 'tabTypeCon'
 ITEMS.update({(c, 'itemList'): 'UI_Public.UI_ItemPublicFrame' for c in ('UI_tskillAwardItem', 'UI_tskillAwardItem1')})  # setItemData
 SELECT[('UI_WarMakesWindow', 'list_btns')] = 'tageCon'  # its five pass tabs, by the selected child's name
 PAGES[('UI_WarMakesWindow', 'tageCon')] = 5
+# ChatWindow's six tabs (emoji, history, prop, pet, task, horn): the selected index is ctrl_chat's page, read as ChatBtnType
+FILLED[('UI_ChatWindow', 'list_btns')] = 6
+ITEMS[('UI_ChatWindow', 'list_btns')] = 'GButton'
+SELECT[('UI_ChatWindow', 'list_btns')] = 'ctrl_chat'
+PAGES[('UI_ChatWindow', 'ctrl_chat')] = 6
 PAGES.update({('UI_CollectorsActivityWindow', 'tabTypeCon'): 3, ('UI_tskillAwardItem', 'stateCon'): 5, ('UI_tskillAwardItem1', 'stateCon'): 5})
 # Children placed in the editor in an order that the code reads by index, by (class, list): MainCityNewWindow's
 # InitListBtns gives each button the id base + index, read as MainViewBtnNewType (None: a button no code names).

@@ -232,6 +232,16 @@ namespace GameServer
                             if (c.RecvId == m_role.Id && req.Ids.Contains(c.Id)) { c.IsRead = true; ack.Ids.Add(c.Id); }
                 m_send(1302, ack);
             });
+            // A horn (ChatWindow): one horn item taken from the bag puts the line on every online role's marquee.
+            On<ReqRunHorse>(187, req =>
+            {
+                lock (s_social)
+                {
+                    if (string.IsNullOrWhiteSpace(req.Content) || !ChangeItem(req.ItemId, -1)) { Tip(RefusedTip); return; }
+                    var ack = new AckRunHorse { RunTimes = 1, Weight = 1, Content = req.Content, ItemId = req.ItemId, PlayerInfo = Simple(m_role, null) };
+                    foreach (GameSession o in Online.Keys.Where(o => o.m_role != null)) o.Send(188, ack);
+                }
+            });
             // Mail.
             On<ReqMail>(2601, req => { lock (s_social) SendMailPage(req.Page); });
             On<ReqMailRead>(2603, req =>
