@@ -56,7 +56,7 @@ namespace GameServer
 
     public partial class GameSession
     {
-        const int ChFriend = 0, ChTeam = 1, ChClan = 2;
+        const int ChFriend = 0, ChTeam = 1, ChClan = 2, FriendAlreadyTip = 24071;
         static readonly object s_social = new object();
         static int s_nextChat, s_nextMail, s_nextTeam;
         static List<Role> s_others;
@@ -432,7 +432,8 @@ namespace GameServer
                 if (other == null || other == me) { ack.Code = 1; continue; }
                 switch (req.Type)
                 {
-                    case 0: // apply: refused to a friend already, a blacklisted role or one who takes none
+                    case 0: // apply: refused to a friend already (with a tip), a blacklisted role or one who takes none
+                        if (me.Friends.Contains(other.Id)) Tip(FriendAlreadyTip);
                         if (me.Friends.Contains(other.Id) || other.Black.Contains(me.Id) || other.VerifyState < 0) { ack.Code = 1; break; }
                         if (other.IsOther || other.VerifyState == 0 || me.FriendApplies.ContainsKey(other.Id)) MakeFriends(me, other);
                         else

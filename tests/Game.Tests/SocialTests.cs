@@ -34,17 +34,26 @@ namespace Game.Tests
             // The sender opens the chat from the main city's chat line, on the local world tab (ChatSelectType 4).
             using var sender = new HostRun(MainCity.Enter("chat_sender", "Sender") + "click chatInfo/list_chat\n");
             Assert.True(sender.WaitFor("OpenWinClass:ChatSystemWindow"), sender.Output);
+            object s = server.Session("Sender");
+            LocalServer.Call(s, "ChangeItem", 1014024, 1L);  // a horn for ChatWindow's horn tab
             int tips = sender.Count("OpenWinClass:TipsWindow");
             sender.Send("wait 1\nclick list_btns/btn4\nwait 1\nclick btn_send\n");
             Assert.True(LocalServer.Until(() => sender.Count("OpenWinClass:TipsWindow") > tips, 60), sender.Output);
             sender.Send("wait 1\ntree HUD\ntype cnt_input/input_content hi all\nclick btn_send\nwait 2\ntree list_common_chat\n");
             Assert.True(sender.WaitFor("txt_content (GRichTextField) \"hi all\""), sender.Output);
+            // The horn, confirmed: the item is taken and the line runs on the marquee.
+            sender.Send("click btn_emoticon\nwait 1\nclick Top/#0/list_btns/#5\nwait 1\nclick cnt_horn/list_horn/#0\n" +
+                        "type cnt_horn/input_content hear ye\nclick cnt_horn/btn_ok\nwait 1\nclick PopUp/#0/sureButton\nwait 1\ntree cnt_notice_marquee\n");
+            Assert.True(sender.WaitFor("Sender:[/color]hear ye"), sender.Output);
+            Assert.Equal(0L, LocalServer.Items(s, 1014024));
             string output = sender.Finish();
             MainCity.NoError(output);
             Assert.Contains("\"The message is empty\"", output);
-            // The other role's main city chat line shows it too.
-            listener.Send("wait 1\ntree chatInfo/list_chat\n");
+            // The other role's main city chat line shows it too; its channel filter window shields the local world channel.
+            listener.Send("wait 1\ntree chatInfo/list_chat\nclick chatInfo/btnCustom\nwait 1\nclick local\n");
             Assert.True(listener.WaitFor("hi all</a>"), listener.Output);
+            var shielded = (System.Collections.IEnumerable)LocalServer.Field(server.Session("Listener"), "Shielded");
+            Assert.True(LocalServer.Until(() => shielded.Cast<int>().SequenceEqual(new[] { 20 })), listener.Output);
             MainCity.NoError(listener.Finish());
         }
 
@@ -97,6 +106,9 @@ namespace Game.Tests
             Assert.Equal(3, Members(s));
             // The member menu of the third slot (Dorin): kick (its fourth entry); then the second (Cyra): hand the lead.
             string list = "click Middle/" + Index(host.Output, "UI_TeamMemberListWindow") + "/list_team/";
+            // Cyra's "Add friend" (her second entry) makes her a friend at once; asked again, the stand-in refuses with its tip.
+            host.Send(list + "#1\nwait 1\nclick cnt_btns/list_btns/#1\nwait 1\n" + list + "#1\nwait 1\nclick cnt_btns/list_btns/#1\nwait 1\ntree tipsView\n");
+            Assert.True(host.WaitFor("\"You are friends already\""), host.Output);
             host.Send(list + "#2\nwait 1\nclick cnt_btns/list_btns/#3\nwait 1\n");
             Assert.True(LocalServer.Until(() => Members(s) == 2), host.Output);
             host.Send(list + "#1\nwait 1\nclick cnt_btns/list_btns/#2\nwait 1\n");
