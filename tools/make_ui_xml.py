@@ -150,6 +150,9 @@ SELECT[('UI_WarMakesWindow', 'list_btns')] = 'tageCon'  # its five pass tabs, by
 PAGES[('UI_WarMakesWindow', 'tageCon')] = 5
 # ChatWindow's six tabs (emoji, history, prop, pet, task, horn): the selected index is ctrl_chat's page, read as ChatBtnType
 FILLED[('UI_ChatWindow', 'list_btns')] = 6
+# ChatSystemWindow's send channel box: Team, Family, Local, Nearby, World, its values the ChatSelectType ids that the All tab reads
+FILLED[('UI_TeamSpeak', 'cb_chat')] = 5
+VALUES = {('UI_TeamSpeak', 'cb_chat'): '2,3,4,5,6'}
 ITEMS[('UI_ChatWindow', 'list_btns')] = 'GButton'
 SELECT[('UI_ChatWindow', 'list_btns')] = 'ctrl_chat'
 PAGES[('UI_ChatWindow', 'ctrl_chat')] = 6
@@ -647,6 +650,7 @@ def main():
                 name, kind, src, item = c.kids.get(i, ['n%d' % i, 'graph', None, None])
                 a = (' src=%s' % quoteattr(src) if src else '') + (' defaultItem=%s' % quoteattr(item) if item else '')
                 a += ' items="%d"' % FILLED[(c.cls, name)] if (c.cls, name) in FILLED else ''
+                a += ' values=%s' % quoteattr(VALUES[(c.cls, name)]) if (c.cls, name) in VALUES else ''
                 a += ' selectionController=%s' % quoteattr(SELECT[(c.cls, name)]) if (c.cls, name) in SELECT else ''
                 a += ' controller=%s page="%d"' % (quoteattr(RELATED[(c.cls, name)][0]), RELATED[(c.cls, name)][1]) if (c.cls, name) in RELATED else ''
                 a += ' mode="check"' if (c.cls, name) in CHECK else ''

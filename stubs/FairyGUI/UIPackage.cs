@@ -262,9 +262,12 @@ namespace FairyGUI
                 for (int i = (int?)e.Attribute("items") ?? 0; i > 0; i--)
                     list.AddItemFromPool();
             }
-            // A combo box's items set in the editor: their indices stand for their labels.
+            // A combo box's items set in the editor: their indices stand for their labels (and values, unless given).
             if (child is GComboBox box)
+            {
                 box.items = box.values = Enumerable.Range(0, (int?)e.Attribute("items") ?? 0).Select(i => i.ToString()).ToArray();
+                if (e.Attribute("values") != null) box.values = ((string)e.Attribute("values")).Split(',');
+            }
             string v;
             if ((v = (string)e.Attribute("text")) != null)
                 child.text = v;
