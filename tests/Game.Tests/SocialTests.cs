@@ -41,6 +41,9 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => sender.Count("OpenWinClass:TipsWindow") > tips, 60), sender.Output);
             sender.Send("wait 1\ntree HUD\ntype cnt_input/input_content hi all\nclick btn_send\nwait 2\ntree list_common_chat\n");
             Assert.True(sender.WaitFor("txt_content (GRichTextField) \"hi all\""), sender.Output);
+            // A world line costs a stone (400801) that a new role lacks: refused with a tip.
+            sender.Send("click list_btns/btn6\nwait 1\ntype cnt_input/input_content paid\nclick btn_send\nwait 1\nclick PopUp/#0/sureButton\nwait 1\ntree tipsView\n");
+            Assert.True(sender.WaitFor("\"Not enough to pay for this\""), sender.Output);
             // The horn, confirmed: the item is taken and the line runs on the marquee.
             sender.Send("click btn_emoticon\nwait 1\nclick Top/#0/list_btns/#5\nwait 1\nclick cnt_horn/list_horn/#0\n" +
                         "type cnt_horn/input_content hear ye\nclick cnt_horn/btn_ok\nwait 1\nclick PopUp/#0/sureButton\nwait 1\ntree cnt_notice_marquee\n");
