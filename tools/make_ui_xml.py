@@ -90,6 +90,7 @@ SELECT[('UI_Decorate', 'tabList')] = 'ctrl_select'
 RELATED = {('UI_AutoPointWindow', 'btn%d' % i): ('ctrl_selected', i - 1) for i in range(1, 5)}  # the three presets and the custom plan
 # Check buttons (set in the editor) whose click reads .selected, by (class, child).
 CHECK = {('UI_ComMyPlane', 'btn_selected')}  # the trade's confirm toggle
+CHECK |= {('UI_ChatSettingWindow', 'btn_t_' + n) for n in ('check', 'reject', 'world', 'nearly', 'clan', 'team')}  # the chat settings' toggles
 # Children cast through a variable that no declaration types (var x = list[i]), by (class, child): their component.
 KIDS = {('UI_CntAttriExtraItem', 'item'): 'UI_Public.UI_ItemPublicFrame',  # FamilyPetsRaiseView's attribute icons
         ('UI_WatchPlayerItem', 'PetAvatar'): 'UI_Public.UI_BtnHead'}  # BattleMatchListWindow's heads (HeadButton)
@@ -161,6 +162,14 @@ SELECT[('UI_CollectorsActivityWindow', 'tagButtonList')] = 'tabTypeCon'
 ITEMS.update({(c, 'itemList'): 'UI_Public.UI_ItemPublicFrame' for c in ('UI_tskillAwardItem', 'UI_tskillAwardItem1')})  # setItemData
 SELECT[('UI_WarMakesWindow', 'list_btns')] = 'tageCon'  # its five pass tabs, by the selected child's name
 PAGES[('UI_WarMakesWindow', 'tageCon')] = 5
+# ChatWindow's six tabs (emoji, history, prop, pet, task, horn): the selected index is ctrl_chat's page, read as ChatBtnType
+FILLED[('UI_ChatWindow', 'list_btns')] = 6
+# ChatSystemWindow's send channel box: Team, Family, Local, Nearby, World, its values the ChatSelectType ids that the All tab reads
+FILLED[('UI_TeamSpeak', 'cb_chat')] = 5
+VALUES = {('UI_TeamSpeak', 'cb_chat'): '2,3,4,5,6'}
+ITEMS[('UI_ChatWindow', 'list_btns')] = 'GButton'
+SELECT[('UI_ChatWindow', 'list_btns')] = 'ctrl_chat'
+PAGES[('UI_ChatWindow', 'ctrl_chat')] = 6
 PAGES.update({('UI_CollectorsActivityWindow', 'tabTypeCon'): 3, ('UI_tskillAwardItem', 'stateCon'): 5, ('UI_tskillAwardItem1', 'stateCon'): 5})
 # Children placed in the editor in an order that the code reads by index, by (class, list): MainCityNewWindow's
 # InitListBtns gives each button the id base + index, read as MainViewBtnNewType (None: a button no code names).
@@ -663,6 +672,7 @@ def main():
                 name, kind, src, item = c.kids.get(i, ['n%d' % i, 'graph', None, None])
                 a = (' src=%s' % quoteattr(src) if src else '') + (' defaultItem=%s' % quoteattr(item) if item else '')
                 a += ' items="%d"' % FILLED[(c.cls, name)] if (c.cls, name) in FILLED else ''
+                a += ' values=%s' % quoteattr(VALUES[(c.cls, name)]) if (c.cls, name) in VALUES else ''
                 a += ' selectionController=%s' % quoteattr(SELECT[(c.cls, name)]) if (c.cls, name) in SELECT else ''
                 a += ' controller=%s page="%d"' % (quoteattr(RELATED[(c.cls, name)][0]), RELATED[(c.cls, name)][1]) if (c.cls, name) in RELATED else ''
                 a += ' mode="check"' if (c.cls, name) in CHECK else ''

@@ -56,7 +56,7 @@ namespace GameServer
 
     public partial class GameSession
     {
-        const int ChFriend = 0, ChTeam = 1, ChClan = 2;
+        const int ChFriend = 0, ChTeam = 1, ChClan = 2, ChWorld = 3, FriendAlreadyTip = 24071, PayTip = 17003;
         static readonly object s_social = new object();
         static int s_nextChat, s_nextMail, s_nextTeam;
         static List<Role> s_others;
@@ -231,6 +231,16 @@ namespace GameServer
                         foreach (ChatInfo c in list)
                             if (c.RecvId == m_role.Id && req.Ids.Contains(c.Id)) { c.IsRead = true; ack.Ids.Add(c.Id); }
                 m_send(1302, ack);
+            });
+            // A horn (ChatWindow): one horn item taken from the bag puts the line on every online role's marquee.
+            On<ReqRunHorse>(187, req =>
+            {
+                lock (s_social)
+                {
+                    if (string.IsNullOrWhiteSpace(req.Content) || !ChangeItem(req.ItemId, -1)) { Tip(PayTip); return; }
+                    var ack = new AckRunHorse { RunTimes = 1, Weight = 1, Content = req.Content, ItemId = req.ItemId, PlayerInfo = Simple(m_role, null) };
+                    foreach (GameSession o in Online.Keys.Where(o => o.m_role != null)) o.Send(188, ack);
+                }
             });
             // Mail.
             On<ReqMail>(2601, req => { lock (s_social) SendMailPage(req.Page); });
@@ -422,7 +432,8 @@ namespace GameServer
                 if (other == null || other == me) { ack.Code = 1; continue; }
                 switch (req.Type)
                 {
-                    case 0: // apply: refused to a friend already, a blacklisted role or one who takes none
+                    case 0: // apply: refused to a friend already (with a tip), a blacklisted role or one who takes none
+                        if (me.Friends.Contains(other.Id)) Tip(FriendAlreadyTip);
                         if (me.Friends.Contains(other.Id) || other.Black.Contains(me.Id) || other.VerifyState < 0) { ack.Code = 1; break; }
                         if (other.IsOther || other.VerifyState == 0 || me.FriendApplies.ContainsKey(other.Id)) MakeFriends(me, other);
                         else
@@ -477,6 +488,9 @@ namespace GameServer
         {
             Role me = m_role;
             if (me == null || string.IsNullOrWhiteSpace(req.Content)) return;
+            // The world channel costs what the client's confirm names (ConfigAllControlVO.WorldCharCostSton).
+            int[] cost = ConfigAllControlVO.WorldCharCostSton;
+            if (req.Channel == ChWorld && !ChangeItem(cost[0], -cost[1])) { Tip(PayTip); return; }
             var info = new ChatInfo
             {
                 Id = ++s_nextChat, Channel = req.Channel, Content = req.Content, RecvId = req.RecvId,
