@@ -32,9 +32,9 @@ namespace Game.Tests
             using var listener = new HostRun(MainCity.Enter("chat_listener", "Listener"));
             Assert.True(listener.WaitFor("OpenWinClass:MainCityNewWindow"), listener.Output);
             // The sender opens the chat from the main city's chat line, on the local world tab (ChatSelectType 4).
-            using var sender = new HostRun(MainCity.Enter("chat_sender", "Sender") + "click chatInfo/list_chat\n");
+            using var sender = new HostRun(MainCity.Enter("chat_sender", "Chatter") + "click chatInfo/list_chat\n");
             Assert.True(sender.WaitFor("OpenWinClass:ChatSystemWindow"), sender.Output);
-            object s = server.Session("Sender");
+            object s = server.Session("Chatter");
             LocalServer.Call(s, "ChangeItem", 1014024, 1L);  // a horn for ChatWindow's horn tab
             int tips = sender.Count("OpenWinClass:TipsWindow");
             sender.Send("wait 1\nclick list_btns/btn4\nwait 1\nclick btn_send\n");
@@ -47,7 +47,7 @@ namespace Game.Tests
             // The horn, confirmed: the item is taken and the line runs on the marquee.
             sender.Send("click btn_emoticon\nwait 1\nclick Top/#0/list_btns/#5\nwait 1\nclick cnt_horn/list_horn/#0\n" +
                         "type cnt_horn/input_content hear ye\nclick cnt_horn/btn_ok\nwait 1\nclick PopUp/#0/sureButton\nwait 1\ntree cnt_notice_marquee\n");
-            Assert.True(sender.WaitFor("Sender:[/color]hear ye"), sender.Output);
+            Assert.True(sender.WaitFor("Chatter:[/color]hear ye"), sender.Output);
             Assert.Equal(0L, LocalServer.Items(s, 1014024));
             string output = sender.Finish();
             MainCity.NoError(output);
