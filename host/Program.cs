@@ -81,7 +81,9 @@ namespace Host
                         case "click":
                             if (p.Length < 2) { Console.WriteLine(Help); break; }
                             GObject btn = Find(string.Join(" ", p, 1, p.Length - 1));
-                            if (btn != null) Guard(() => btn.onClick.BubbleCall());
+                            var link = btn is GRichTextField ? System.Text.RegularExpressions.Regex.Match(btn.text ?? "", "<a href=\"?([^\">]*)") : null;
+                            if (link != null && link.Success) Guard(() => btn.onClickLink.Call(link.Groups[1].Value));  // a tap on a text's link
+                            else if (btn != null) Guard(() => btn.onClick.BubbleCall());
                             break;
                         case "type":
                             if (p.Length < 2) { Console.WriteLine(Help); break; }
