@@ -202,6 +202,8 @@ ORDER_ITEM = {('UI_TeamListWindow', 'list_btn_teams'): 'UI_littleTagButton_02', 
               ('UI_LuckLotteryWindow', 'tagList'): 'UI_TreeNewItem1'}  # else the main city's button
 SELECT[('UI_LimitActivityWindow', 'tagButton')] = 'tagCon'
 SELECT[('UI_LuckLotteryWindow', 'tagList')] = 'tagListCon'
+# The privilege window's eleven tabs (viewType 0..10; the month cards are the seventh).
+FILLED[('UI_PrivilegeActivityWindow', 'list_tag')], SELECT[('UI_PrivilegeActivityWindow', 'list_tag')], PAGES[('UI_PrivilegeActivityWindow', 'viewType')] = 11, 'viewType', 11
 # The login's language box (MultilingualType 0 auto, 1 Traditional, 2 English), its pick the page of MultilingualCon.
 FILLED[('UI_GameLoginWindow', 'MultilingualButton')] = PAGES[('UI_GameLoginWindow', 'MultilingualCon')] = 3
 SELECT[('UI_GameLoginWindow', 'MultilingualButton')] = 'MultilingualCon'
