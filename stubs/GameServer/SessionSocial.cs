@@ -56,7 +56,7 @@ namespace GameServer
 
     public partial class GameSession
     {
-        const int ChFriend = 0, ChTeam = 1, ChClan = 2, ChWorld = 3, FriendAlreadyTip = 24071, PayTip = 17003;
+        const int ChFriend = 0, ChTeam = 1, ChClan = 2, ChWorld = 3, FriendAlreadyTip = 24071;
         static readonly object s_social = new object();
         static int s_nextChat, s_nextMail, s_nextTeam;
         static List<Role> s_others;
@@ -237,7 +237,7 @@ namespace GameServer
             {
                 lock (s_social)
                 {
-                    if (string.IsNullOrWhiteSpace(req.Content) || !ChangeItem(req.ItemId, -1)) { Tip(PayTip); return; }
+                    if (string.IsNullOrWhiteSpace(req.Content) || !ChangeItem(req.ItemId, -1)) { Tip(TipLacking); return; }
                     var ack = new AckRunHorse { RunTimes = 1, Weight = 1, Content = req.Content, ItemId = req.ItemId, PlayerInfo = Simple(m_role, null) };
                     foreach (GameSession o in Online.Keys.Where(o => o.m_role != null)) o.Send(188, ack);
                 }
@@ -490,7 +490,7 @@ namespace GameServer
             if (me == null || string.IsNullOrWhiteSpace(req.Content)) return;
             // The world channel costs what the client's confirm names (ConfigAllControlVO.WorldCharCostSton).
             int[] cost = ConfigAllControlVO.WorldCharCostSton;
-            if (req.Channel == ChWorld && !ChangeItem(cost[0], -cost[1])) { Tip(PayTip); return; }
+            if (req.Channel == ChWorld && !ChangeItem(cost[0], -cost[1])) { Tip(TipLacking); return; }
             var info = new ChatInfo
             {
                 Id = ++s_nextChat, Channel = req.Channel, Content = req.Content, RecvId = req.RecvId,
