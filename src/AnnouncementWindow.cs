@@ -64,6 +64,7 @@ public class AnnouncementWindow : UIBaseViewMode
         // Page buttons are drawn from noticeInfoItems, so numItems must only be set after that
         // list is assigned.
         window.m_pageBtnList.itemRenderer = RightTitleRender;
+        window.m_previewTitles.itemRenderer = titleRender;
         window.m_pageBtnList.onClickItem.Add((EventContext context) =>
         {
             GObject target = (GObject)context.data;
@@ -138,6 +139,7 @@ public class AnnouncementWindow : UIBaseViewMode
         window.m_txt_title.visible = false;
         //SelectFirst
         RefreshNoticeContent(0);
+        refreshPreviewView();
     }
 
     private void RefreshNoticeContent(int index)

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using ILGame;
 using ProtoVO;
 
@@ -32,6 +33,8 @@ namespace GameServer
         public bool AutoAddSetting;
         /// <summary>Practice tracks (buff_target * 100 + typesort): the ConfigPractice row reached and the exp toward its bar.</summary>
         public readonly Dictionary<int, int[]> Practice = new Dictionary<int, int[]>();
+        /// <summary>Answers to the surveys (ConfigFeatureTeasers id -> the options chosen and the edits left).</summary>
+        public readonly Dictionary<int, PBVoteInfo> Votes = new Dictionary<int, PBVoteInfo>();
     }
 
     public class Plan
@@ -163,6 +166,7 @@ namespace GameServer
                 SendTitles();
             });
             On<ReqPointInfo>(171, req => SendPointInfo());
+            On<ReqVoteNotice>(7502, Vote);
             On<ReqPracticePage>(3920, req => SendPractice(false));
             On<ReqPracticeLvUp>(3921, PracticeLvUp);
             // Skins and auras: op 0 wears the look, 1 the attributes; id 0 takes it off; only one won is worn.
@@ -590,6 +594,31 @@ namespace GameServer
             }
             m_send(3923, new AckPracticeLvUp { Code = code, IsBreach = breach });
             SendPractice(breach && code != CodePracticeShort);
+        }
+
+        /// <summary>
+        /// A survey's answer (AdviseWindow): options of the row's own; the first answer gives the row's reward, and it may
+        /// be changed submitMax - 1 times. The client hears the role's answers (7501), then whether this one was taken.
+        /// </summary>
+        void Vote(ReqVoteNotice req)
+        {
+            if (m_role == null) return;
+            var row = Row<ConfigFeatureTeasersVO>("ConfigFeatureTeasers", req.ConfigId, v => v.ID);
+            m_role.Votes.TryGetValue(req.ConfigId, out PBVoteInfo had);
+            bool ok = row != null && req.Option.Count > 0 && req.Option.All(row.option.Contains) && (had == null ? row.submitMax > 0 : had.CanEditCount > 0);
+            if (ok)
+            {
+                var info = new PBVoteInfo { ConfigId = req.ConfigId, CanEditCount = (had == null ? row.submitMax : had.CanEditCount) - 1 };
+                info.Option.AddRange(req.Option);
+                m_role.Votes[req.ConfigId] = info;
+                if (had == null)
+                    foreach (List<int> reward in row.optionReward) ChangeItem(reward[0], reward[1]);
+                Console.WriteLine("tcp: vote {0} [{1}] \"{2}\"", req.ConfigId, string.Join(",", req.Option), req.Idea);
+                var ack = new AckPlayerVoteInfo();
+                ack.VoteInfo.AddRange(m_role.Votes.Values);
+                m_send(7501, ack);
+            }
+            m_send(7503, new AckVoteNotice { ConfigId = req.ConfigId, Succeed = ok });
         }
 
         static ConfigExpVO ExpRow(int level) => Row<ConfigExpVO>("ConfigExp", level, v => v.id);
