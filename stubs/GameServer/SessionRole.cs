@@ -238,6 +238,7 @@ namespace GameServer
                 SendSkins();
                 SendAutoPoint();
                 m_send(196, new AckSettingAutoAddPoint { State = m_role.AutoAddSetting });
+                if (m_role.Votes.Count > 0) SendVotes();
                 HookGm();
             });
         }
@@ -597,7 +598,7 @@ namespace GameServer
         }
 
         /// <summary>
-        /// A survey's answer (AdviseWindow): options of the row's own; the first answer gives the row's reward, and it may
+        /// A notice's survey answer (AdviseWindow): options of the row's own; the first answer gives the row's reward, and it may
         /// be changed submitMax - 1 times. The client hears the role's answers (7501), then whether this one was taken.
         /// </summary>
         void Vote(ReqVoteNotice req)
@@ -614,11 +615,16 @@ namespace GameServer
                 if (had == null)
                     foreach (List<int> reward in row.optionReward) ChangeItem(reward[0], reward[1]);
                 Console.WriteLine("tcp: vote {0} [{1}] \"{2}\"", req.ConfigId, string.Join(",", req.Option), req.Idea);
-                var ack = new AckPlayerVoteInfo();
-                ack.VoteInfo.AddRange(m_role.Votes.Values);
-                m_send(7501, ack);
+                SendVotes();
             }
             m_send(7503, new AckVoteNotice { ConfigId = req.ConfigId, Succeed = ok });
+        }
+
+        void SendVotes()
+        {
+            var ack = new AckPlayerVoteInfo();
+            ack.VoteInfo.AddRange(m_role.Votes.Values);
+            m_send(7501, ack);
         }
 
         static ConfigExpVO ExpRow(int level) => Row<ConfigExpVO>("ConfigExp", level, v => v.id);

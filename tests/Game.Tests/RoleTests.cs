@@ -197,12 +197,12 @@ namespace Game.Tests
         public void TheSettingsNoticeListsTheServersNoticesAndItsSurveyTakesOneAnswer()
         {
             using var server = ServerProcess.Start();
-            // The survey's submit (AdviseWindow): without an answer it is refused; an answer is sent and closes it.
+            // The survey's submit (AdviseWindow): without an answer it is refused; an answer is sent and closes it, and is kept.
             const string submit = "click cnt_evalution/btn_submit\nwait 2\n";
             string output = MainCity.Run(MainCity.Enter("notice_test", "Herald") + "click list_mainBtns1/sysSettingButton\nwait 2\n" +
                 "click notice\nwait 2\ntree pageBtnList\nclick pageBtnList/#1\nwait 1\ntree label_content\ntree txtPreview\n" +
                 "click btn_submit\nwait 2\nclick cnt_evalution/btn_submit\nwait 0.5\ntree HUD\nclick cnt_evalution/list_evaluation/#1\n" +
-                "type cnt_evalution/input_evaluation More maps\n" + submit + "tree AdviseWindow\n");
+                "type cnt_evalution/input_evaluation More maps\n" + submit + "tree AdviseWindow\nclick btn_submit\nwait 2\ntree cnt_evalution/reward/txtLabel\n");
             MainCity.NoError(output);
             Assert.Contains("(UI_tagButton_01) \"Welcome\"", output);
             Assert.Contains("label_content (GLabel) \"No maintenance is planned for this server.\"", output);
@@ -210,6 +210,7 @@ namespace Game.Tests
             Assert.Contains("\"Please choose your answer\"", output);
             Assert.Contains("tcp: vote 1 [72205] \"More maps\"", server.Log);
             Assert.Contains("not found: AdviseWindow", output);
+            Assert.Contains("txtLabel (GTextField) \"Received\"", output);  // the answer kept, its gift given
         }
 
         [Fact]
