@@ -56,6 +56,8 @@ namespace GameServer
         public long DispatchSince;
         /// <summary>The pet offered up to the pet practice, as it was then (Id its ConfigEnemyBase row, 0 when none).</summary>
         public AckPracticePetInfo PetPractice = new AckPracticePetInfo();
+        /// <summary>The talents held by inheritance books of the bag and storehouse, by the book's uid.</summary>
+        public readonly Dictionary<int, PBSkillBook> TalentBooks = new Dictionary<int, PBSkillBook>();
 
         public int NewPetId() { return Id * 100 + m_nextPet++; }
         /// <summary>The fighting pet's id, 0 when none fights.</summary>
@@ -414,6 +416,15 @@ namespace GameServer
             return 0;
         }
 
+        /// <summary>Tells the bag of the talents that these inheritance books hold.</summary>
+        void SendTalentBooks(IEnumerable<KeyValuePair<int, BagEntry>> books)
+        {
+            var up = new AckUpdateBag();
+            foreach (var kv in books)
+                up.Props.Add(new PropItemInfo { Index = kv.Key, Id = kv.Value.Uid, ConfigId = kv.Value.ConfigId, Count = kv.Value.Count, Bind = kv.Value.Bind, Book = m_role.TalentBooks[kv.Value.Uid] });
+            if (up.Props.Count > 0) m_send(300, up);
+        }
+
         /// <summary>The ConfigPetTalentSkillLevel row of a talent skill's colour and level.</summary>
         static ConfigPetTalentSkillLevelVO TalentLevel(PBPetTalentSkill skill)
         {
@@ -510,6 +521,7 @@ namespace GameServer
                 SendPets();
                 SendHouse(r.HousePets.ToArray());
                 SendRidePapers();
+                SendTalentBooks(r.Bag.Where(kv => r.TalentBooks.ContainsKey(kv.Value.Uid)));
             });
 
             // Pet actions: 1 fight, 2 rest, 3 ride, 4 release, 5 bag to storehouse and back, 6 storehouse to bag, 7 loyalty.
@@ -755,22 +767,63 @@ namespace GameServer
                 m_send(10016, new AckPetTalentSkillRemove { PetId = req.PetId, TalentSkillId = req.TalentSkillId });
             });
 
-            // A talent learned from a book of the bag (its ConfigPetTalentSkill row's price_1 names it) into an unlocked grid,
-            // replacing the talent there; books of a colour that ConfigPetTalentConstantVO.LearningSuccessRate lists may fail (the book spent).
+            // A grid talent taken off into the inheritance book of its colour (ConfigPetTalentConstantVO.InheritanceBooks, read by
+            // colour - 1 as the removal page shows it), for the extract cost of its ConfigPetTalentSkillAttr row ([item, count] rows, as
+            // the page shows them); the book keeps the talent.
+            On<ReqPetTakeOffTalentSkill>(10007, req =>
+            {
+                RolePet pet = PetOf(req.PetId);
+                PBPetTalentSkill skill = pet?.Talents.FirstOrDefault(t => t.SkillId == req.TalentSkillId && t.GridId > 0);
+                int grade = skill != null && PetTables.Talents.TryGetValue(skill.SkillId, out var tvo) ? tvo.petSkillQuality : 0;
+                if (grade < 1 || grade > ConfigPetTalentConstantVO.InheritanceBooks.GetLength(0)) { Tip(TipNoSuch); return; }
+                var cost = (PetTables.TalentAttrs.Values.FirstOrDefault(v => v.skillId == skill.SkillId && v.quality == skill.Quality && v.level == skill.Level)
+                    ?.extract ?? new List<List<int>>()).Where(r => r.Count > 1).ToList();
+                if (cost.Any(r => (BagTables.IsMoney(r[0]) ? AttrValue(r[0]) : m_role.ItemCount(r[0])) < r[1])) { Tip(TipLacking); return; }
+                int bookId = ConfigPetTalentConstantVO.InheritanceBooks[grade - 1, 1];
+                var before = m_role.Bag.Values.Select(e => e.Uid).ToHashSet();
+                if (!ChangeItem(bookId, 1))
+                {
+                    Tip(ErrNoRoom);
+                    return;
+                }
+                foreach (var r in cost) ChangeItem(r[0], -r[1]);
+                var added = m_role.Bag.First(kv => kv.Value.ConfigId == bookId && !before.Contains(kv.Value.Uid));
+                m_role.TalentBooks[added.Value.Uid] = new PBSkillBook { SkillId = skill.SkillId, Level = skill.Level, Exp = skill.Exp, Quality = skill.Quality };
+                SendTalentBooks(new[] { added });
+                pet.Talents.Remove(skill);
+                SendPets(pet);
+                m_send(10008, new AckPetTakeOffTalentSkill { PetId = req.PetId, TalentSkillId = req.TalentSkillId });
+            });
+
+            // A talent learned from a book of the bag into an unlocked grid, replacing the talent there: an inheritance book's own talent,
+            // or the one whose ConfigPetTalentSkill row's price_1 names the book; books of a colour that
+            // ConfigPetTalentConstantVO.LearningSuccessRate lists may fail (the book spent), inheritance books don't.
             On<ReqPetComprehendTalentSkill>(10009, req =>
             {
                 RolePet pet = PetOf(req.PetId);
-                BagEntry book = m_role.Bag.Values.FirstOrDefault(e => e.Uid == req.GoodId);
-                ConfigPetTalentSkillVO vo = book == null ? null : PetTables.Talents.Values.FirstOrDefault(v => v.price_1.Any(p => p.Count > 0 && p[0] == book.ConfigId));
+                var slot = m_role.Bag.FirstOrDefault(e => e.Value.Uid == req.GoodId);
+                BagEntry book = slot.Value;
+                PBSkillBook held = book == null ? null : m_role.TalentBooks.GetValueOrDefault(book.Uid);
+                ConfigPetTalentSkillVO vo = book == null ? null : held != null ? PetTables.Talents.GetValueOrDefault(held.SkillId)
+                    : PetTables.Talents.Values.FirstOrDefault(v => v.price_1.Any(p => p.Count > 0 && p[0] == book.ConfigId));
                 int code = pet == null || vo == null || vo.beLearned != 1 || req.GridId < 1 || req.GridId > pet.TalentGrids
-                    || pet.Talents.Any(t => t.SkillId == vo.ID) || !ChangeItem(book.ConfigId, -1) ? TipLacking : 0;
+                    || pet.Talents.Any(t => t.SkillId == vo.ID) || held == null && !ChangeItem(book.ConfigId, -1) ? TipLacking : 0;
+                if (code == 0 && held != null)
+                {
+                    // The very book that holds the talent, not another of its id.
+                    m_role.Bag.Remove(slot.Key);
+                    m_role.TalentBooks.Remove(book.Uid);
+                    var del = new AckDelBagItem();
+                    del.ItemIds.Add(book.Uid);
+                    m_send(301, del);
+                }
                 var ack = new AckPetComprehendTalentSkill { Code = code, PetId = req.PetId, GoodId = req.GoodId, EatenPetId = 0 };
                 var rates = ConfigPetTalentConstantVO.LearningSuccessRate;
-                int rate = Enumerable.Range(0, rates.GetLength(0)).Where(i => rates[i, 0] == vo?.petSkillQuality).Select(i => rates[i, 1]).DefaultIfEmpty(100).First();
+                int rate = held != null ? 100 : Enumerable.Range(0, rates.GetLength(0)).Where(i => rates[i, 0] == vo?.petSkillQuality).Select(i => rates[i, 1]).DefaultIfEmpty(100).First();
                 if (code == 0 && s_petRandom.Next(100) < rate)
                 {
                     pet.Talents.RemoveAll(t => t.GridId == req.GridId);
-                    var learned = new PBPetTalentSkill { SkillId = vo.ID, Level = 1, Quality = 1, Exp = 0, PetBornSkill = false, GridId = req.GridId };
+                    var learned = new PBPetTalentSkill { SkillId = vo.ID, Level = held?.Level ?? 1, Quality = held?.Quality ?? 1, Exp = held?.Exp ?? 0, PetBornSkill = false, GridId = req.GridId };
                     pet.Talents.Add(learned);
                     ack.TalentSkills.Add(learned);
                     SendPets(pet);

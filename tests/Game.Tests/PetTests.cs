@@ -155,6 +155,9 @@ namespace Game.Tests
                 // Keen Eye's book into the open grid, through the book choice window.
                 "click petTalentSkillCultivateView/skillList/#1\nwait 1\nclick petTalentSkillCultivateView/addSkillItem\nwait 2\nclick bagList/#0\nwait 1\n" +
                 "click selectBtn\nwait 1\nclick petTalentSkillCultivateView/realizeBtn\nwait 2\ntree petTalentSkillCultivateView/skillList/#1/name\n" +
+                // Its replace button's page takes it off into an inheritance book, which teaches it back.
+                "click petTalentSkillCultivateView/skillList/#1/delButton\nwait 2\ntree petTalentSkillExtractView/resourceList\nclick petTalentSkillExtractView/okBtn\nwait 1\n" +
+                "click petTalentSkillCultivateView/addSkillItem\nwait 1\nclick bagList/#0\nwait 1\ntree targetDes\nclick selectBtn\nwait 1\nclick petTalentSkillCultivateView/realizeBtn\nwait 1\n" +
                 // Its replace button: the window's removal page, confirmed.
                 "click petTalentSkillCultivateView/skillList/#1/delButton\nwait 2\ntree petTalentSkillExtractView/name\nclick petTalentSkillExtractView/delButton\nwait 1\n" +
                 "click PopUp/#0/sureButton\nwait 2\n");
@@ -169,6 +172,11 @@ namespace Game.Tests
             Assert.Contains("name (GTextField) \"Keen Eye\"", output);
             Assert.Contains("name (GTextField) \"Keen Eye\"", Last(output, "name"));  // the removal page
             Assert.Matches(@"-> 10015\r?\ntcp: <- 1001 AckUpdatePet\r?\ntcp: <- 10016 AckPetTalentSkillRemove", server.Log);
+            // Taking it off costs 100 of the 500 diamonds left; the book holds the talent and is spent teaching it back.
+            Assert.Contains("\"[color=#075B01]500[/color]/100\"", output);
+            Assert.Matches(@"-> 10007\ntcp: <- 300 AckUpdateBag\ntcp: <- 151 \w+\ntcp: <- 300 AckUpdateBag\ntcp: <- 1001 AckUpdatePet\ntcp: <- 10008", log);
+            Assert.Contains("Talent level   1[/color]\n[color=#FFF9D9]Exp   0[/color]\n<img src='ui://UI_LanguageResources/petr_xtb_011' width='35' height='18'/> Hit", output.Replace("\r", ""));
+            Assert.Matches(@"-> 10009\ntcp: <- 301 AckDelBagItem\ntcp: <- 1001 AckUpdatePet\ntcp: <- 10010", log[log.IndexOf("-> 10007")..]);
         }
 
         [Fact]
