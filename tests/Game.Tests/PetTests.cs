@@ -233,6 +233,22 @@ namespace Game.Tests
             Assert.Equal(3005, (int)hatched.GetType().GetField("ConfigId").GetValue(hatched));
             Assert.Equal(7, (int)((System.Collections.IDictionary)hatched.GetType().GetField("Elements").GetValue(hatched))[6]);
             Assert.Equal(1L, LocalServer.Items(s, 401170));
+            // Taking a talent off: an innate one is refused, so is a grid one without the 100 diamonds of its extract cost; then its book keeps it.
+            var talents = (System.Collections.IList)pebble.GetType().GetField("Talents").GetValue(pebble);
+            talents.Add(new ProtoVO.PBPetTalentSkill { SkillId = 5002, Level = 1, Quality = 1, Exp = 7, GridId = 1 });
+            Func<int, byte[]> off = id => Google.Protobuf.MessageExtensions.ToByteArray(new ProtoVO.ReqPetTakeOffTalentSkill { PetId = (int)pebble.GetType().GetField("Id").GetValue(pebble), TalentSkillId = id });
+            LocalServer.Call(s, "ChangeAttr", 400001, 99L - LocalServer.Money(s, 400001));
+            LocalServer.Call(s, "Handle", 10007, off(5003));
+            LocalServer.Call(s, "Handle", 10007, off(5002));
+            Assert.Equal(2, talents.Count);
+            Assert.Equal(0L, LocalServer.Items(s, 6802004));
+            LocalServer.Call(s, "ChangeAttr", 400001, 1L);
+            LocalServer.Call(s, "Handle", 10007, off(5002));
+            Assert.Equal(1, talents.Count);
+            Assert.Equal(0L, LocalServer.Money(s, 400001));
+            Assert.Equal(1L, LocalServer.Items(s, 6802004));
+            var book = ((System.Collections.IDictionary)LocalServer.Field(s, "TalentBooks")).Values.Cast<ProtoVO.PBSkillBook>().Single();
+            Assert.Equal((5002, 7), (book.SkillId, book.Exp));
             MainCity.NoError(host.Finish());
         }
 
