@@ -84,6 +84,8 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigPetDevouringVO> Devouring = Platform.Read<ConfigPetDevouringVO>("ConfigPetDevouring", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigPetChangeVO> Changes = Platform.Read<ConfigPetChangeVO>("ConfigPetChange", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
         public static readonly Dictionary<int, ConfigPracticePetVO> Practice = Platform.Read<ConfigPracticePetVO>("ConfigPracticePet", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigPetExchangeVO> EquipExchanges = Platform.Read<ConfigPetExchangeVO>("ConfigPetExchange", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigPetEquipVO> Equips = Platform.Read<ConfigPetEquipVO>("ConfigPetEquip", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigPetTypeVO> Types = Platform.Read<ConfigPetTypeVO>("ConfigPetType", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigLanguageVO> Names = Platform.Read<ConfigLanguageVO>("ConfigLanguage", (vo, br) => vo.readFromBytes(br), vo => vo.id);
     }
@@ -849,6 +851,26 @@ namespace GameServer
                 bool won = s_petRandom.Next(10000) < row.getSuccess + row.SacrificeProbability * added.Count;
                 if (won && row.getLib.Count > 1) ChangeItem(row.getLib[0], row.getLib[1]);
                 m_send(1034, new AckComposePet { Code = won ? 0 : 973 });
+            });
+
+            // Pet equipment exchange (ConfigPetExchange, the shown row of the type and type1 of the pet's ConfigPetType, its type open to
+            // equipment): a resting, unlocked pet of at least RequireLowest fight power is given up for a piece of a GainArticleWeight1 group.
+            On<ReqPetEquipExchange>(1028, req =>
+            {
+                RolePet pet = PetOf(req.Id);
+                ConfigPetTypeVO type = pet == null ? null : PetTables.Types.GetValueOrDefault(EnemyBase(pet.ConfigId)?.PetType ?? 0);
+                var row = type == null || type.isOpenEquip == 0 ? null
+                    : PetTables.EquipExchanges.Values.FirstOrDefault(v => v.classType == type.type && v.Type1 == type.type1 && v.isShow == 1);
+                var groups = row?.GainArticleWeight1.Where(g => g.Count > 1 && PetTables.Equips.Values.Any(e => e.equipGroup == g[0])).ToList();
+                if (groups == null || groups.Count == 0) { Tip(TipNoSuch); return; }
+                if (pet.Status != 0 || pet.Locked) { Tip(pet.Locked ? TipLocked : TipRest); return; }
+                if (Power(pet) < row.RequireLowest) { Tip(TipLacking); return; }
+                int group = PickByWeight(groups, g => g[1])[0];
+                if (!ChangeItem(PickByWeight(PetTables.Equips.Values.Where(e => e.equipGroup == group).ToList(), e => 1).id, 1)) { Tip(ErrNoRoom); return; }
+                m_role.Pets.Remove(pet);
+                var gone = new AckRemovePet();
+                gone.PetIds.Add(pet.Id);
+                m_send(1002, gone);
             });
 
             // Absorbing: a resting, unlocked pet is gone for its ConfigPetDevouring row's reward (by its quality and melt grade), the deplete paid.

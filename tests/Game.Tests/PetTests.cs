@@ -331,6 +331,15 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => (int)elements()[6] == 9), host.Output);
             Assert.Equal(1, (int)elements()[5]);
             Assert.Equal(3L, LocalServer.Items(s, 401049));  // water moved 2: two crystals
+            // Its third button: the fighting pet is not exchanged for pet equipment; once resting it is, for the Tide Collar.
+            const string exchange = "click exchangeButton\nwait 1\nclick PopUp/#0/sureButton\nwait 1\n";
+            host.Send("tapnpc 200110\nwait 2\nclick list_btns/#2\nwait 2\n" + exchange + "tree HUD\n");
+            Assert.True(host.WaitFor("\"Rest the pet first\""), host.Output);
+            pet.GetType().GetField("Status").SetValue(pet, 0);
+            LocalServer.Call(s, "SendPets", new object[] { Array.CreateInstance(pet.GetType(), 0) });
+            host.Send("wait 1\n" + exchange);
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 7000015) == 1), host.Output);
+            Assert.Empty((System.Collections.IList)LocalServer.Field(s, "Pets"));
             MainCity.NoError(host.Finish());
         }
 
