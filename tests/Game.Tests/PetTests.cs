@@ -155,6 +155,9 @@ namespace Game.Tests
                 // Keen Eye's book into the open grid, through the book choice window.
                 "click petTalentSkillCultivateView/skillList/#1\nwait 1\nclick petTalentSkillCultivateView/addSkillItem\nwait 2\nclick bagList/#0\nwait 1\n" +
                 "click selectBtn\nwait 1\nclick petTalentSkillCultivateView/realizeBtn\nwait 2\ntree petTalentSkillCultivateView/skillList/#1/name\n" +
+                // Its replace button's page takes it off into an inheritance book, which teaches it back.
+                "click petTalentSkillCultivateView/skillList/#1/delButton\nwait 2\ntree petTalentSkillExtractView/resourceList\nclick petTalentSkillExtractView/okBtn\nwait 1\n" +
+                "click petTalentSkillCultivateView/addSkillItem\nwait 1\nclick bagList/#0\nwait 1\ntree targetDes\nclick selectBtn\nwait 1\nclick petTalentSkillCultivateView/realizeBtn\nwait 1\n" +
                 // Its replace button: the window's removal page, confirmed.
                 "click petTalentSkillCultivateView/skillList/#1/delButton\nwait 2\ntree petTalentSkillExtractView/name\nclick petTalentSkillExtractView/delButton\nwait 1\n" +
                 "click PopUp/#0/sureButton\nwait 2\n");
@@ -169,6 +172,11 @@ namespace Game.Tests
             Assert.Contains("name (GTextField) \"Keen Eye\"", output);
             Assert.Contains("name (GTextField) \"Keen Eye\"", Last(output, "name"));  // the removal page
             Assert.Matches(@"-> 10015\r?\ntcp: <- 1001 AckUpdatePet\r?\ntcp: <- 10016 AckPetTalentSkillRemove", server.Log);
+            // Taking it off costs 100 of the 500 diamonds left; the book holds the talent and is spent teaching it back.
+            Assert.Contains("\"[color=#075B01]500[/color]/100\"", output);
+            Assert.Matches(@"-> 10007\ntcp: <- 300 AckUpdateBag\ntcp: <- 151 \w+\ntcp: <- 300 AckUpdateBag\ntcp: <- 1001 AckUpdatePet\ntcp: <- 10008", log);
+            Assert.Contains("Talent level   1[/color]\n[color=#FFF9D9]Exp   0[/color]\n<img src='ui://UI_LanguageResources/petr_xtb_011' width='35' height='18'/> Hit", output.Replace("\r", ""));
+            Assert.Matches(@"-> 10009\ntcp: <- 301 AckDelBagItem\ntcp: <- 1001 AckUpdatePet\ntcp: <- 10010", log[log.IndexOf("-> 10007")..]);
         }
 
         [Fact]
@@ -225,6 +233,22 @@ namespace Game.Tests
             Assert.Equal(3005, (int)hatched.GetType().GetField("ConfigId").GetValue(hatched));
             Assert.Equal(7, (int)((System.Collections.IDictionary)hatched.GetType().GetField("Elements").GetValue(hatched))[6]);
             Assert.Equal(1L, LocalServer.Items(s, 401170));
+            // Taking a talent off: an innate one is refused, so is a grid one without the 100 diamonds of its extract cost; then its book keeps it.
+            var talents = (System.Collections.IList)pebble.GetType().GetField("Talents").GetValue(pebble);
+            talents.Add(new ProtoVO.PBPetTalentSkill { SkillId = 5002, Level = 1, Quality = 1, Exp = 7, GridId = 1 });
+            Func<int, byte[]> off = id => Google.Protobuf.MessageExtensions.ToByteArray(new ProtoVO.ReqPetTakeOffTalentSkill { PetId = (int)pebble.GetType().GetField("Id").GetValue(pebble), TalentSkillId = id });
+            LocalServer.Call(s, "ChangeAttr", 400001, 99L - LocalServer.Money(s, 400001));
+            LocalServer.Call(s, "Handle", 10007, off(5003));
+            LocalServer.Call(s, "Handle", 10007, off(5002));
+            Assert.Equal(2, talents.Count);
+            Assert.Equal(0L, LocalServer.Items(s, 6802004));
+            LocalServer.Call(s, "ChangeAttr", 400001, 1L);
+            LocalServer.Call(s, "Handle", 10007, off(5002));
+            Assert.Equal(1, talents.Count);
+            Assert.Equal(0L, LocalServer.Money(s, 400001));
+            Assert.Equal(1L, LocalServer.Items(s, 6802004));
+            var book = ((System.Collections.IDictionary)LocalServer.Field(s, "TalentBooks")).Values.Cast<ProtoVO.PBSkillBook>().Single();
+            Assert.Equal((5002, 7), (book.SkillId, book.Exp));
             MainCity.NoError(host.Finish());
         }
 
@@ -307,6 +331,15 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => (int)elements()[6] == 9), host.Output);
             Assert.Equal(1, (int)elements()[5]);
             Assert.Equal(3L, LocalServer.Items(s, 401049));  // water moved 2: two crystals
+            // Its third button: the fighting pet is not exchanged for pet equipment; once resting it is, for the Tide Collar.
+            const string exchange = "click exchangeButton\nwait 1\nclick PopUp/#0/sureButton\nwait 1\n";
+            host.Send("tapnpc 200110\nwait 2\nclick list_btns/#2\nwait 2\n" + exchange + "tree HUD\n");
+            Assert.True(host.WaitFor("\"Rest the pet first\""), host.Output);
+            pet.GetType().GetField("Status").SetValue(pet, 0);
+            LocalServer.Call(s, "SendPets", new object[] { Array.CreateInstance(pet.GetType(), 0) });
+            host.Send("wait 1\n" + exchange);
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 7000015) == 1), host.Output);
+            Assert.Empty((System.Collections.IList)LocalServer.Field(s, "Pets"));
             MainCity.NoError(host.Finish());
         }
 
