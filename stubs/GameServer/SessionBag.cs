@@ -24,6 +24,8 @@ namespace GameServer
         /// attributes (ConfigMythologyThesaurus id -> value in hundredths).</summary>
         public List<int> Progress = new List<int>();
         public SortedDictionary<int, int> Myth = new SortedDictionary<int, int>();
+        /// <summary>An artifact box's (item type 48) absorbed artifacts: their level and how many.</summary>
+        public int AbsorbLevel, Absorbed;
     }
 
     public partial class Role
@@ -207,7 +209,11 @@ namespace GameServer
                     equips.Add(info);
                 }
                 else
-                    props.Add(new PropItemInfo { Index = kv.Key, Id = e.Uid, ConfigId = e.ConfigId, Count = e.Count, Bind = e.Bind, MapId = e.MapId, MapX = e.MapX, MapY = e.MapY });
+                {
+                    var info = new PropItemInfo { Index = kv.Key, Id = e.Uid, ConfigId = e.ConfigId, Count = e.Count, Bind = e.Bind, MapId = e.MapId, MapX = e.MapX, MapY = e.MapY };
+                    if (e.Absorbed > 0) info.UpgradeMaterials.Add(new KeyValueMap { AttrKey = e.AbsorbLevel, AttrValue = e.Absorbed });
+                    props.Add(info);
+                }
             }
         }
 
@@ -702,6 +708,61 @@ namespace GameServer
                 SendEquip(myth, slot, req.Location);
             });
 
+            // Artifact box fusion (7707, answered by the bag): the box FusionGood (item type 48) absorbs the bag's artifacts named
+            // (equipType 2 of its mythologyTab, with a next level, all of one level: the box's once it holds some), up to
+            // mythologyEquipRankUpNum; a full box of level L is an artifact of level L's rank-up material.
+            On<ReqMythologyFusionUpgrade>(7707, req =>
+            {
+                Role r = m_role;
+                int boxSlot = SlotOf(r.Bag, -1, req.FusionGood);
+                if (boxSlot < 0 || !BagTables.Items.TryGetValue(r.Bag[boxSlot].ConfigId, out var item) || item.type != 48) return;
+                BagEntry box = r.Bag[boxSlot];
+                var fed = req.MythologyId.Distinct().Select(uid => SlotOf(r.Bag, -1, uid)).Where(i => i >= 0 && BagTables.IsEquip(r.Bag[i].ConfigId)).ToList();
+                var eqs = fed.Select(i => BagTables.Equips[r.Bag[i].ConfigId]).ToList();
+                int level = box.Absorbed > 0 ? box.AbsorbLevel : eqs.Count > 0 ? eqs[0].level : 0;
+                if (fed.Count == 0 || fed.Count != req.MythologyId.Distinct().Count() || box.Absorbed + fed.Count > ConfigAllControlVO.mythologyEquipRankUpNum
+                    || eqs.Any(eq => eq.equipType != 2 || eq.tab != item.mythologyTab || eq.level != level
+                        || !BagTables.Equips.Values.Any(n => n.equipmentType == eq.equipmentType && n.level == eq.level + 1))) return;
+                var changed = new List<KeyValuePair<int, BagEntry>> { new KeyValuePair<int, BagEntry>(boxSlot, box) };
+                var removed = new List<int>();
+                foreach (int i in fed) TakeFromSlot(i, 1, changed, removed);
+                (box.AbsorbLevel, box.Absorbed) = (level, box.Absorbed + fed.Count);
+                SendBagChange(changed, removed);
+            });
+
+            // Artifact rank-up (7704, answered 7705): the artifact (worn at location 1, else in the bag) whose ConfigMythologyEquip row
+            // has a fetch spends one of its rankUpItem boxes full at its level and becomes the fetch row: a rank more of progress,
+            // the new rank's fixed attributes at their start (as the client's getAttriInit).
+            On<ReqMythologyUpgrade>(7704, req =>
+            {
+                Role r = m_role;
+                BagEntry myth = EquipOf(req.MythologyId, req.Location, out int slot);
+                ConfigMythologyEquipVO vo = null, next = null;
+                int level = myth != null ? BagTables.Equips[myth.ConfigId].level : 0;
+                int box = myth == null || !BagTables.MythEquips.TryGetValue(myth.ConfigId, out vo) || !BagTables.MythEquips.TryGetValue(vo.fetch, out next) ? -1
+                    : r.Bag.Where(kv => kv.Value.ConfigId == vo.rankUpItem && kv.Value.AbsorbLevel == level && kv.Value.Absorbed >= ConfigAllControlVO.mythologyEquipRankUpNum)
+                        .Select(kv => kv.Key).DefaultIfEmpty(-1).First();
+                if (box < 0)
+                {
+                    m_send(7705, new AckMythologyUpgrade { Code = next == null ? ErrCannot : ErrMaterials });
+                    return;
+                }
+                var changed = new List<KeyValuePair<int, BagEntry>>();
+                var removed = new List<int>();
+                TakeFromSlot(box, 1, changed, removed);
+                SendBagChange(changed, removed);
+                myth.ConfigId = next.id;
+                while (myth.Progress.Count < BagTables.Equips[next.id].level) myth.Progress.Add(0);
+                myth.Myth.Clear();
+                foreach (int a in next.fixedAttr) myth.Myth[a * 100 + next.rank] = MythInit(a * 100 + next.rank, myth.Progress);
+                SendEquip(myth, slot, req.Location);
+                var ack = new AckMythologyUpgrade { Code = 0 };
+                var info = new List<EquipItemInfo>();
+                Fill(new[] { new KeyValuePair<int, BagEntry>(slot, myth) }, new List<PropItemInfo>(), info);
+                ack.MythologyInfo = info[0];
+                m_send(7705, ack);
+            });
+
             // Smithing (1101): ConfigEquipBuild row configId; the stacks that the request names ([uid, count]) give its
             // necesMaterials [id, count], its currency [key, amount] is paid, the equipment successfullyObtained given.
             On<ReqStrengthen>(1101, req =>
@@ -818,6 +879,19 @@ namespace GameServer
         {
             return BagTables.Equips.TryGetValue(e.ConfigId, out var eq) && !BagTables.MythEquips.ContainsKey(e.ConfigId)
                 ? BagTables.MythExps.Values.FirstOrDefault(x => x.tab == eq.tab && x.quality == e.Character && x.level == eq.level) : null;
+        }
+
+        /// <summary>
+        /// A ConfigMythologyThesaurus row's start value at an artifact's progress, as the client's getAttriInit: its attrGrow low,
+        /// what the rank below added to its own, and attrExtraGrow by the rate (ConfigMythologyGrow growMapping) of the rank below's progress.
+        /// </summary>
+        static int MythInit(int id, List<int> progress)
+        {
+            if (!BagTables.MythAttrs.TryGetValue(id, out var t) || t.attrGrow.Count == 0) return 0;
+            var below = BagTables.MythAttrs.Values.FirstOrDefault(p => p.type == t.type && p.index == t.index && p.rank == t.rank - 1 && p.attrGrow.Count > 0);
+            float rate = t.rank >= 2 && progress.Count > t.rank - 2 && BagTables.MythGrows.TryGetValue(t.rank, out var g)
+                ? g.growMapping.Where(m => m.Count > 2 && progress[t.rank - 2] >= m[0] && progress[t.rank - 2] <= m[1]).Select(m => m[2] / 100f).FirstOrDefault() : 0;
+            return t.attrGrow[0][0] + (below == null ? 0 : MythInit(below.id, progress) - below.attrGrow[0][0]) + (int)(t.attrExtraGrow * rate / 100f);
         }
 
         /// <summary>The piece of equipment of this uid: worn (location 1) or in the bag.</summary>
