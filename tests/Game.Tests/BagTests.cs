@@ -308,6 +308,25 @@ namespace Game.Tests
                       "click PopUp/#0/sureButton\nwait 1\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160134) == 0), host.Output);
             Assert.Equal(0, (int)bind.GetValue(sword));
+            // The Relic Casket (type 48) opens the select window of its artifacts: ten Dawn Relics picked and confirmed fill
+            // it; a full casket of level 1 raises the eleventh to the Risen Dawn Relic, which an empty one can't.
+            Give(s, 160123, 11);  // slots 2 to 12
+            Give(s, 160144, 1);   // slot 13
+            object relic = ((IDictionary)LocalServer.Field(s, "Bag"))[12];
+            var config = relic.GetType().GetField("ConfigId");
+            LocalServer.Call(s, "Handle", 7704, new ProtoVO.ReqMythologyUpgrade { MythologyId = Uid(s, 12) }.ToByteArray());
+            Assert.Equal(160123, (int)config.GetValue(relic));
+            Assert.Equal(1L, LocalServer.Items(s, 160144));
+            host.Send("click bagPanel/bagList/#13\nwait 1\nclick ItemTipsView/btnList/#0\nwait 2\n" +
+                      string.Concat(Enumerable.Range(1, 9).Select(i => "click Top/#0/bagList/#" + i + "\n")) + "click selectBtn\nwait 1\nclick PopUp/#0/sureButton\nwait 1\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160123) == 1), host.Output);
+            host.Send("click bagPanel/bagList/#12\nwait 1\nclick ItemTipsView/btnList/#3\nwait 2\nclick developPage\n" +
+                      "click equipArtifactDevelopView/developUpLevelButton\nclick equipArtifactUpLevelView/upLevelButton\nwait 1\nclick PopUp/#0/sureButton\n");
+            Assert.True(host.WaitFor("OpenWinClass:EquipArtifactUpLevelSucceedWindow"), host.Output);
+            host.Send("tree Middle\n");
+            Assert.True(host.WaitFor("attriNum (GTextField) \"+5.01"), host.Output);  // attack's start at rank 2
+            Assert.Equal(160133, (int)config.GetValue(relic));
+            Assert.Equal(0L, LocalServer.Items(s, 160144));
             MainCity.NoError(host.Finish());
         }
 
