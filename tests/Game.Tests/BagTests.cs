@@ -126,6 +126,10 @@ namespace Game.Tests
             Assert.Equal(1L, LocalServer.Items(s, 160054));
             Assert.Equal(2L, LocalServer.Items(s, 160013));
             Assert.Equal(80L, LocalServer.Money(s, 400101));
+            // The build page's materials button lists the ways to get them; the compose way opens the bag again.
+            host.Send("click EquipCompoundView/bagFunctionBtn\nwait 1\ntree accessList/#0/name\nclick accessList/#0/goButton\nwait 1\n");
+            Assert.True(host.WaitFor("name (GTextField) \"Compose in the bag\""), host.Output);
+            Assert.True(LocalServer.Until(() => host.Count("OpenWinClass:BagWindow") == 2), host.Output);
             MainCity.NoError(host.Finish());
         }
 
