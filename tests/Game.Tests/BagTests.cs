@@ -46,6 +46,10 @@ namespace Game.Tests
             Assert.Equal(1L, LocalServer.Items(s, 160034));
             Assert.Contains("count (GTextField) \"2/3\"", host.Output);
             Assert.True(host.WaitFor("num (GTextField) \"9\""), host.Output);
+            // Herbs won in a lottery wait in the reward storehouse (the luck cards' storehouse button); the stack picked is taken.
+            LocalServer.Call(s, "PutInRewardStore", 160014, 3, 0);
+            host.Send("click list_activityBtns/lottery\nwait 2\nclick bagHouseBtn\nwait 2\nclick itemList/#0\nclick getBtn\nwait 1\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == 12 && Held(s, "RewardStore") == 0), host.Output);
             MainCity.NoError(host.Finish());
         }
 
