@@ -324,6 +324,9 @@ namespace Game.Tests
             var config = relic.GetType().GetField("ConfigId");
             LocalServer.Call(s, "Handle", 7704, new ProtoVO.ReqMythologyUpgrade { MythologyId = Uid(s, 12) }.ToByteArray());
             Assert.Equal(160123, (int)config.GetValue(relic));
+            // The casket takes artifacts only: the sword is refused and kept.
+            LocalServer.Call(s, "Handle", 7707, new ProtoVO.ReqMythologyFusionUpgrade { FusionGood = Uid(s, 13), MythologyId = { Uid(s, 0) } }.ToByteArray());
+            Assert.Equal(1L, LocalServer.Items(s, 160013));
             Assert.Equal(1L, LocalServer.Items(s, 160144));
             host.Send("click bagPanel/bagList/#13\nwait 1\nclick ItemTipsView/btnList/#0\nwait 2\n" +
                       string.Concat(Enumerable.Range(1, 9).Select(i => "click Top/#0/bagList/#" + i + "\n")) + "click selectBtn\nwait 1\nclick PopUp/#0/sureButton\nwait 1\n");
