@@ -49,6 +49,12 @@ namespace GameServer
         /// <summary>The QiXi mystery boxes opened (the activity's Process) and the milestones (ConfigQixiShopGuarantee ids) claimed.</summary>
         public int QiXiBoxes;
         public readonly HashSet<int> QiXiClaims = new HashSet<int>();
+        /// <summary>The recall: its chest's reward ([item, count, bind] of a ConfigRecall row, empty before the first draw), the one drawn
+        /// by a refresh, the refreshes used, the reward taken, the gifts bought, the roles that bound this role's code, the code bound.</summary>
+        public int[] RecallChoose = new int[0], RecallCasual = new int[0];
+        public int RecallRefreshes, RecallBought, RecallBinds;
+        public bool RecallTaken;
+        public string RecallBound;
     }
 
     /// <summary>
@@ -136,6 +142,8 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigPreferentialVO> NoviceGifts = Read<ConfigPreferentialVO>("ConfigPreferential", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigQixiDrawVO> QiXiDraws = Read<ConfigQixiDrawVO>("ConfigQixiDraw", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
         public static readonly Dictionary<int, ConfigQixiShopGuaranteeVO> QiXiMilestones = Read<ConfigQixiShopGuaranteeVO>("ConfigQixiShopGuarantee", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+        public static readonly List<ConfigRecallVO> Recall = Read<ConfigRecallVO>("ConfigRecall", (vo, br) => vo.readFromBytes(br), vo => vo.id).Values.OrderBy(v => v.ChestLevel).ToList();
+        public static readonly Dictionary<int, ConfigRecallTaskVO> RecallTasks = Read<ConfigRecallTaskVO>("ConfigRecallTask", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigActivityDropsVO> Drops = Read<ConfigActivityDropsVO>("ConfigActivityDrops", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
     }
 
@@ -235,6 +243,7 @@ namespace GameServer
                 foreach (var r in vo.reward) ChangeItem(r[0], r[1]);
                 SendNovice();
             });
+            RegisterRecall();
             m_onEnter.Add(SendCollectorsOpen);
             // The collectors (10101): a day counts once that day's paid payments reach the type's signCondition;
             // a day's reward (10103) or grand prize (10105) is claimed once its day is counted.
@@ -671,6 +680,114 @@ namespace GameServer
                 ack.DayInfos.Add(info);
             }
             m_send(2781, ack);
+        }
+
+        /// <summary>The recall (ActivityType.Recall; the config id that AnniversaryReacllWindow reads), its days, the refreshes and the type of
+        /// each ConfigRecallTask: 1 roles bound to the code, 2 days checked in, 4 gifts bought.</summary>
+        const int RecallType = 25, RecallId = 29, RecallDays = 7, RecallRefreshes = 3, RecallBindTask = 1, RecallSignTask = 2, RecallBuyTask = 4;
+
+        /// <summary>The recall runs the week from the day the role was made; its chest is taken on the last day.</summary>
+        long RecallStart() => m_role.Created / 86400 * 86400;
+        long RecallCd() => Math.Max(0, RecallStart() + (RecallDays - 1) * 86400L - Accounts.NowSeconds());
+        static string RecallCode(Role r) => "RC" + r.Id;
+
+        int RecallProgress(int type) => type == RecallBindTask ? m_role.RecallBinds : type == RecallSignTask ? m_role.SignDays.Count : type == RecallBuyTask ? m_role.RecallBought : 0;
+
+        /// <summary>The chest's exp: each task's completions (up to its total) times its condition; a level takes its row's exp.</summary>
+        (int lv, int num) RecallChest()
+        {
+            int exp = ActivityTables.RecallTasks.Values.Sum(t => Math.Min(RecallProgress(t.type), t.totalCompletions) * t.condition);
+            int lv = 0;
+            while (lv < ActivityTables.Recall.Count - 1 && exp >= ActivityTables.Recall[lv].exp) exp -= ActivityTables.Recall[lv++].exp;
+            return (lv, exp);
+        }
+
+        /// <summary>A reward of the chest's level, drawn by its weight (the fourth value).</summary>
+        int[] RecallDraw() => PickByWeight(ActivityTables.Recall[RecallChest().lv].rewardDetails, r => r[3]).Take(3).ToArray();
+
+        void RegisterRecall()
+        {
+            m_onEnter.Add(() =>
+            {
+                if (ActivityTables.Recall.Count == 0 || Accounts.NowSeconds() >= RecallStart() + RecallDays * 86400L) return;
+                var ack = new AckActivityInfo();
+                ack.Infos.Add(new PBActivityInfo { ConfigId = RecallId, ActivityType = RecallType, StartTime = RecallStart() * 1000, EndTime = (RecallStart() + RecallDays * 86400L) * 1000 });
+                m_send(3501, ack);
+            });
+            On<ReqRecallInfo>(2830, req => SendRecall());
+            On<ReqRecallDailyMissionInfo>(2838, req => SendRecallTasks());
+            // A refresh (2834) draws a reward of the chest's level beside the kept one; the first fills the kept one. Rare: the pool's least likely row.
+            On<ReqRecallRefresh>(2834, req =>
+            {
+                if (m_role.RecallRefreshes >= RecallRefreshes || m_role.RecallTaken) { m_send(2835, new AckRecallRefresh { Code = TipNotReached }); return; }
+                m_role.RecallRefreshes++;
+                var drawn = RecallDraw();
+                if (m_role.RecallChoose.Length == 0) m_role.RecallChoose = drawn; else m_role.RecallCasual = drawn;
+                var ack = new AckRecallRefresh();
+                var pool = ActivityTables.Recall[RecallChest().lv].rewardDetails;
+                if (drawn[0] == pool.OrderBy(r => r[3]).First()[0]) ack.Rare.AddRange(drawn);
+                m_send(2835, ack);
+                SendRecall();
+            });
+            // Replace (2832): the drawn reward becomes the kept one.
+            On<ReqRecallReplace>(2832, req =>
+            {
+                if (m_role.RecallCasual.Length == 0 || m_role.RecallTaken) { Tip(TipNotReached); return; }
+                m_role.RecallChoose = m_role.RecallCasual;
+                m_role.RecallCasual = new int[0];
+                SendRecall();
+            });
+            // Take (2836): the kept reward once, on the last day.
+            On<ReqRecallTake>(2836, req =>
+            {
+                if (m_role.RecallTaken) { Tip(TipClaimed); return; }
+                if (m_role.RecallChoose.Length == 0 || RecallCd() > 0) { Tip(TipNotReached); return; }
+                m_role.RecallTaken = true;
+                ChangeItem(m_role.RecallChoose[0], m_role.RecallChoose[1]);
+                SendRecall();
+            });
+            // Buy (2842): the buy task's gift for its cost, up to its completions; it adds the chest's exp.
+            On<ReqRecallBuy>(2842, req =>
+            {
+                var task = ActivityTables.RecallTasks.Values.FirstOrDefault(t => t.type == RecallBuyTask);
+                if (task == null || m_role.RecallBought >= task.totalCompletions) { Tip(TipClaimed); return; }
+                if (!ChangeItem(task.consumption[0][0], -task.consumption[0][1])) { Tip(ErrNoMoney); return; }
+                m_role.RecallBought++;
+                SendRecallTasks();
+                SendRecall();
+            });
+            // Bind (2840): another role's code, once; that role's bind task counts one more.
+            On<ReqRecallBinding>(2840, req =>
+            {
+                var other = Accounts.Roles.Values.FirstOrDefault(r => RecallCode(r) == req.Code);
+                var task = ActivityTables.RecallTasks.Values.FirstOrDefault(t => t.type == RecallBindTask);
+                int code = m_role.RecallBound != null ? TipClaimed : other == null || other == m_role || task == null || other.RecallBinds >= task.totalCompletions ? TipNotReached : 0;
+                if (code == 0)
+                {
+                    m_role.RecallBound = req.Code;
+                    lock (other) other.RecallBinds++;
+                }
+                else Tip(code);
+                m_send(2841, new AckRecallBinding { Code = code });
+                SendRecallTasks();
+            });
+        }
+
+        void SendRecall()
+        {
+            var (lv, num) = RecallChest();
+            var ack = new AckRecallInfo { Refresh = RecallRefreshes - m_role.RecallRefreshes, Lv = lv, Num = num, Take = m_role.RecallTaken, Cd = RecallCd() * 1000 };
+            ack.Choose.AddRange(m_role.RecallChoose);
+            ack.Casual.AddRange(m_role.RecallCasual);
+            m_send(2831, ack);
+        }
+
+        void SendRecallTasks()
+        {
+            var ack = new AckRecallDailyMissionInfo { Code = RecallCode(m_role), Binding = m_role.RecallBound != null };
+            foreach (int type in ActivityTables.RecallTasks.Values.Select(t => t.type).Distinct())
+                ack.Progress.Add(new KeyValueMap { AttrKey = type, AttrValue = RecallProgress(type) });
+            m_send(2839, ack);
         }
 }
 }

@@ -180,6 +180,23 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => host.Count("\"The payment was not made\"") > 0, 30), host.Output);
             Assert.Contains("priceButton (UI_generalButton) \"$0.99\"", host.Output);
             Assert.Equal(diamonds, LocalServer.Money(s, 400001));
+            // The recall, open the week from the role's making (anniversaryButton): a gift bought for 60 diamonds gives the
+            // chest 30 exp (level 1); a refresh draws its reward among the level's rows (ConfigRecall).
+            LocalServer.Call(s, "ChangeAttr", 400001, 60L);
+            host.Send("click Bg/closeButton\nwait 1\nclick list_activityBtns/anniversaryButton\nwait 2\nclick taskList/#1/buyBtn\nwait 1\nclick sureButton\nwait 2\nclick refreshBtn\nwait 2\ntree lvText\n");
+            Assert.True(host.WaitFor("lvText (GTextField) \"1 2\""), host.Output);
+            Assert.Equal(diamonds, LocalServer.Money(s, 400001));
+            var reward = (int[])LocalServer.Field(s, "RecallChoose");
+            Assert.Contains(reward[0], new[] { 170014, 170024, 160024 });
+            // On the week's last day the chest is taken once: the second take is refused and gives nothing.
+            LocalServer.Set(s, "Created", (long)LocalServer.Field(s, "Created") - 6 * 86400);
+            long held = LocalServer.Items(s, reward[0]);
+            host.Send("click CloseButton\nwait 1\nclick list_activityBtns/anniversaryButton\nwait 2\nclick getRewardBtn\nwait 1\nclick sureButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, reward[0]) == held + reward[1], 30), host.Output);
+            int claimed = host.Count("\"Already claimed\"");
+            host.Send("click getRewardBtn\nwait 1\nclick sureButton\nwait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
+            Assert.True(LocalServer.Until(() => host.Count("\"Already claimed\"") > claimed, 30), host.Output);
+            Assert.Equal(held + reward[1], LocalServer.Items(s, reward[0]));
             MainCity.NoError(host.Finish());
         }
 
