@@ -106,6 +106,7 @@ namespace GameServer
                 string list = System.IO.File.Exists(file) ? System.IO.File.ReadAllText(file) : "[]";
                 return "{\"status\":1,\"data\":{\"list\":" + list + "}}";
             }
+            if (path.EndsWith("/game/gift/receive")) return GameSession.GiftCode(q["playerId"], q["code"]);
             return Json(new { code = 0, status = 0 });
         }
 

@@ -55,6 +55,8 @@ namespace GameServer
         public int RecallRefreshes, RecallBought, RecallBinds;
         public bool RecallTaken;
         public string RecallBound;
+        /// <summary>The gift codes (assets/gift_codes.json) that the role has redeemed.</summary>
+        public readonly HashSet<string> GiftCodes = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
     }
 
     /// <summary>
@@ -788,6 +790,30 @@ namespace GameServer
             foreach (int type in ActivityTables.RecallTasks.Values.Select(t => t.type).Distinct())
                 ack.Progress.Add(new KeyValueMap { AttrKey = type, AttrValue = RecallProgress(type) });
             m_send(2839, ack);
+        }
+
+        /// <summary>
+        /// The welfare window's package code (the login server's /game/gift/receive): a code of assets/gift_codes.json gives its
+        /// items to the role, online, once; the answer's message is the tip that the client shows.
+        /// </summary>
+        public static string GiftCode(string playerId, string code)
+        {
+            var session = Online.Keys.FirstOrDefault(g => g.m_role != null && g.m_role.Id.ToString() == playerId);
+            var gift = System.Text.Json.JsonDocument.Parse(File.ReadAllText(Path.Combine(FindRoot(), "assets", "gift_codes.json"))).RootElement
+                .EnumerateArray().FirstOrDefault(g => string.Equals(g.GetProperty("code").GetString(), code?.Trim(), StringComparison.OrdinalIgnoreCase));
+            string message;
+            if (session == null) message = "Enter the game first";
+            else if (gift.ValueKind == System.Text.Json.JsonValueKind.Undefined) message = "This code is not valid";
+            else lock (session.m_role)
+            {
+                if (!session.m_role.GiftCodes.Add(code.Trim())) message = "This code has been used";
+                else
+                {
+                    foreach (var item in gift.GetProperty("items").EnumerateArray()) session.ChangeItem(item[0].GetInt32(), item[1].GetInt32());
+                    message = "The gift is in your bag";
+                }
+            }
+            return System.Text.Json.JsonSerializer.Serialize(new { message });
         }
 }
 }

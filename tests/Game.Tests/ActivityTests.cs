@@ -197,6 +197,15 @@ namespace Game.Tests
             host.Send("click getRewardBtn\nwait 1\nclick sureButton\nwait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
             Assert.True(LocalServer.Until(() => host.Count("\"Already claimed\"") > claimed, 30), host.Output);
             Assert.Equal(held + reward[1], LocalServer.Items(s, reward[0]));
+            // The welfare window's package code (assets/gift_codes.json) gives its items once; the second use is refused.
+            long tonicsNow = LocalServer.Items(s, 170014);
+            host.Send("click CloseButton\nwait 1\nclick list_activityBtns/welfare\nwait 2\ntype WelfarePackageCodeView/numText welcome\n" +
+                      "click WelfarePackageCodeView/studyButton\nwait 1\nclick WelfarePackageCodeView/studyButton\nwait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
+            Assert.True(host.WaitFor("\"This code has been used\""), host.Output);
+            Assert.Equal(tonicsNow + 2, LocalServer.Items(s, 170014));
+            // The brave land's NPC in River Town previews its rewards (ConfigBraveLandView) without asking the server.
+            host.Send("tapnpc 200109\nwait 1\nclick list_btns/#1\nwait 1\n");
+            Assert.True(host.WaitFor("OpenWinClass:PublicRewardPreviewWindow"), host.Output);
             MainCity.NoError(host.Finish());
         }
 
