@@ -57,6 +57,8 @@ namespace GameServer
         public string RecallBound;
         /// <summary>The gift codes (assets/gift_codes.json) that the role has redeemed.</summary>
         public readonly HashSet<string> GiftCodes = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        /// <summary>The ancient blessing's draws: the ConfigAncientBlessing row and when.</summary>
+        public readonly List<(int id, long time)> Blessings = new List<(int, long)>();
     }
 
     /// <summary>
@@ -146,6 +148,7 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigQixiShopGuaranteeVO> QiXiMilestones = Read<ConfigQixiShopGuaranteeVO>("ConfigQixiShopGuarantee", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
         public static readonly List<ConfigRecallVO> Recall = Read<ConfigRecallVO>("ConfigRecall", (vo, br) => vo.readFromBytes(br), vo => vo.id).Values.OrderBy(v => v.ChestLevel).ToList();
         public static readonly Dictionary<int, ConfigRecallTaskVO> RecallTasks = Read<ConfigRecallTaskVO>("ConfigRecallTask", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigAncientBlessingVO> Blessings = Read<ConfigAncientBlessingVO>("ConfigAncientBlessing", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigActivityDropsVO> Drops = Read<ConfigActivityDropsVO>("ConfigActivityDrops", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
     }
 
@@ -246,6 +249,30 @@ namespace GameServer
                 SendNovice();
             });
             RegisterRecall();
+            // The ancient blessing (6303): a draw a day once the day's paid payments reach its price, among the rows not drawn yet;
+            // its record (6301) lists the role's draws.
+            m_onEnter.Add(SendBlessing);
+            On<ReqAncientBlessingLottery>(6303, req =>
+            {
+                int state = BlessingState();
+                if (state != 1) { Tip(state == 2 ? TipClaimed : TipNotReached); return; }
+                var left = ActivityTables.Blessings.Values.Where(v => m_role.Blessings.All(b => b.id != v.id)).ToList();
+                var vo = PickByWeight(left, v => 1);
+                m_role.Blessings.Add((vo.id, Accounts.NowSeconds()));
+                ChangeItem(vo.reward[0], vo.reward[1]);
+                SendBlessing();
+                m_send(6304, new AckAncientBlessingLottery { ConfigId = vo.id });
+            });
+            On<ReqAncientBlessingRecord>(6301, req =>
+            {
+                var ack = new AckAncientBlessingRecord();
+                foreach (var (id, time) in m_role.Blessings)
+                {
+                    var r = ActivityTables.Blessings[id].reward;
+                    ack.Records.Add(new AncientBlessingRecordInfo { Id = id, ItemId = r[0], Count = r[1], Binding = r[2], Time = time * 1000 });
+                }
+                m_send(6302, ack);
+            });
             m_onEnter.Add(SendCollectorsOpen);
             // The collectors (10101): a day counts once that day's paid payments reach the type's signCondition;
             // a day's reward (10103) or grand prize (10105) is claimed once its day is counted.
@@ -427,6 +454,7 @@ namespace GameServer
 
         void SendCollectors()
         {
+            SendBlessing();  // the day's paid payments, which the ancient blessing reads too
             m_role.DayPaid.TryGetValue(Today(), out int today);
             var ack = new AckMechanicalBonusInfo { RechargeAmount = today };
             foreach (var g in ActivityTables.Collectors.Values.GroupBy(v => v.type))
@@ -814,6 +842,32 @@ namespace GameServer
                 }
             }
             return System.Text.Json.JsonSerializer.Serialize(new { message });
+        }
+
+        /// <summary>ActivityType.WelfareAncientBenediction and its config id; the day's paid payments (cents) that open a draw.</summary>
+        const int BlessingType = 43, BlessingId = 4301, BlessingPrice = 600;
+
+        /// <summary>0 the day's payments short of the price, 1 a draw to take, 2 drawn today or every row drawn.</summary>
+        int BlessingState()
+        {
+            if (m_role.Blessings.Any(b => b.time / 86400 == Accounts.NowSeconds() / 86400) || m_role.Blessings.Count >= ActivityTables.Blessings.Count) return 2;
+            m_role.DayPaid.TryGetValue(Today(), out int cents);
+            return cents >= BlessingPrice ? 1 : 0;
+        }
+
+        /// <summary>The blessing as the day's activity: its price (Process), the rows drawn (Ext1), today's (Ext2), the draw's state.</summary>
+        void SendBlessing()
+        {
+            if (ActivityTables.Blessings.Count == 0) return;
+            long start = new DateTimeOffset(Today()).ToUnixTimeMilliseconds();
+            var today = m_role.Blessings.Where(b => b.time / 86400 == Accounts.NowSeconds() / 86400).Select(b => b.id).ToList();
+            var ack = new AckActivityInfo();
+            ack.Infos.Add(new PBActivityInfo
+            {
+                ConfigId = BlessingId, ActivityType = BlessingType, StartTime = start, EndTime = start + 86400000L, Process = BlessingPrice,
+                Extend1 = string.Join(",", m_role.Blessings.Select(b => b.id)), Extend2 = today.Count > 0 ? today[0].ToString() : "", RewardState = BlessingState(),
+            });
+            m_send(3501, ack);
         }
 }
 }

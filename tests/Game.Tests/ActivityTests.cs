@@ -316,6 +316,20 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => host.Count("\"Already claimed\"") > claimed && host.Count("\"Not reached yet\"") > notReached, 30), host.Output);
             Assert.Equal(tonics + 2, LocalServer.Items(s, 170014));
             Assert.Equal(0L, LocalServer.Items(s, 170024));
+            // The same 6 paid open the day's ancient blessing (the welfare window's fifth tab): a row drawn among
+            // ConfigAncientBlessing's, its reward given; a second draw today is refused.
+            var draws = (System.Collections.IList)LocalServer.Field(s, "Blessings");
+            var rows = (System.Collections.IDictionary)s.GetType().Assembly.GetType("GameServer.ActivityTables").GetField("Blessings").GetValue(null);
+            System.Collections.Generic.List<int> Reward(object row) => (System.Collections.Generic.List<int>)row.GetType().GetField("reward").GetValue(row);
+            var before = rows.Values.Cast<object>().Select(Reward).ToDictionary(r => r[0], r => LocalServer.Items(s, r[0]));
+            host.Send("click list_activityBtns/welfare\nwait 2\nclick WelfareAncientBenedictionView/toggleAni\nclick WelfareAncientBenedictionView/benedictionButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => draws.Count == 1, 30), host.Output);
+            int id = ((System.ValueTuple<int, long>)draws[0]).Item1;
+            var reward = Reward(rows[id]);
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, reward[0]) == before[reward[0]] + reward[1], 30), host.Output);
+            host.Send("click WelfareAncientBenedictionView/benedictionButton\nwait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
+            Assert.True(host.WaitFor("\"Today's blessing has been drawn\""), host.Output);
+            Assert.Equal(1, draws.Count);
             MainCity.NoError(host.Finish());
         }
     }
