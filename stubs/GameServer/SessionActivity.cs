@@ -1,4 +1,4 @@
-// Stands in for the game's server: the day's activities and their points, the daily check-in, the online lottery and digging.
+// Stands in for the game's server: the day's activities and their points, the daily check-in, the online lottery, digging, the recall, the ancient blessing and gift codes.
 using System;
 using System.Collections.Generic;
 using System.IO;
