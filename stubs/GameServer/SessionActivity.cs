@@ -1,4 +1,4 @@
-// Stands in for the game's server: the day's activities and their points, the daily check-in, the online lottery and digging.
+// Stands in for the game's server: the day's activities and their points, the daily check-in, the online lottery, digging, the recall, the ancient blessing and gift codes.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -49,6 +49,16 @@ namespace GameServer
         /// <summary>The QiXi mystery boxes opened (the activity's Process) and the milestones (ConfigQixiShopGuarantee ids) claimed.</summary>
         public int QiXiBoxes;
         public readonly HashSet<int> QiXiClaims = new HashSet<int>();
+        /// <summary>The recall: its chest's reward ([item, count, bind] of a ConfigRecall row, empty before the first draw), the one drawn
+        /// by a refresh, the refreshes used, the reward taken, the gifts bought, the roles that bound this role's code, the code bound.</summary>
+        public int[] RecallChoose = new int[0], RecallCasual = new int[0];
+        public int RecallRefreshes, RecallBought, RecallBinds;
+        public bool RecallTaken;
+        public string RecallBound;
+        /// <summary>The gift codes (assets/gift_codes.json) that the role has redeemed.</summary>
+        public readonly HashSet<string> GiftCodes = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        /// <summary>The ancient blessing's draws: the ConfigAncientBlessing row and when.</summary>
+        public readonly List<(int id, long time)> Blessings = new List<(int, long)>();
     }
 
     /// <summary>
@@ -136,6 +146,9 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigPreferentialVO> NoviceGifts = Read<ConfigPreferentialVO>("ConfigPreferential", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigQixiDrawVO> QiXiDraws = Read<ConfigQixiDrawVO>("ConfigQixiDraw", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
         public static readonly Dictionary<int, ConfigQixiShopGuaranteeVO> QiXiMilestones = Read<ConfigQixiShopGuaranteeVO>("ConfigQixiShopGuarantee", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+        public static readonly List<ConfigRecallVO> Recall = Read<ConfigRecallVO>("ConfigRecall", (vo, br) => vo.readFromBytes(br), vo => vo.id).Values.OrderBy(v => v.ChestLevel).ToList();
+        public static readonly Dictionary<int, ConfigRecallTaskVO> RecallTasks = Read<ConfigRecallTaskVO>("ConfigRecallTask", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigAncientBlessingVO> Blessings = Read<ConfigAncientBlessingVO>("ConfigAncientBlessing", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigActivityDropsVO> Drops = Read<ConfigActivityDropsVO>("ConfigActivityDrops", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
     }
 
@@ -234,6 +247,31 @@ namespace GameServer
                 m_role.NoviceIntegrals.Add(vo.id);
                 foreach (var r in vo.reward) ChangeItem(r[0], r[1]);
                 SendNovice();
+            });
+            RegisterRecall();
+            // The ancient blessing (6303): a draw a day once the day's paid payments reach its price, among the rows not drawn yet;
+            // its record (6301) lists the role's draws.
+            m_onEnter.Add(SendBlessing);
+            On<ReqAncientBlessingLottery>(6303, req =>
+            {
+                int state = BlessingState();
+                if (state != 1) { Tip(state == 2 ? TipClaimed : TipNotReached); return; }
+                var left = ActivityTables.Blessings.Values.Where(v => m_role.Blessings.All(b => b.id != v.id)).ToList();
+                var vo = PickByWeight(left, v => 1);
+                m_role.Blessings.Add((vo.id, Accounts.NowSeconds()));
+                ChangeItem(vo.reward[0], vo.reward[1]);
+                SendBlessing();
+                m_send(6304, new AckAncientBlessingLottery { ConfigId = vo.id });
+            });
+            On<ReqAncientBlessingRecord>(6301, req =>
+            {
+                var ack = new AckAncientBlessingRecord();
+                foreach (var (id, time) in m_role.Blessings)
+                {
+                    var r = ActivityTables.Blessings[id].reward;
+                    ack.Records.Add(new AncientBlessingRecordInfo { Id = id, ItemId = r[0], Count = r[1], Binding = r[2], Time = time * 1000 });
+                }
+                m_send(6302, ack);
             });
             m_onEnter.Add(SendCollectorsOpen);
             // The collectors (10101): a day counts once that day's paid payments reach the type's signCondition;
@@ -416,6 +454,7 @@ namespace GameServer
 
         void SendCollectors()
         {
+            SendBlessing();  // the day's paid payments, which the ancient blessing reads too
             m_role.DayPaid.TryGetValue(Today(), out int today);
             var ack = new AckMechanicalBonusInfo { RechargeAmount = today };
             foreach (var g in ActivityTables.Collectors.Values.GroupBy(v => v.type))
@@ -671,6 +710,164 @@ namespace GameServer
                 ack.DayInfos.Add(info);
             }
             m_send(2781, ack);
+        }
+
+        /// <summary>The recall (ActivityType.Recall; the config id that AnniversaryReacllWindow reads), its days, the refreshes and the type of
+        /// each ConfigRecallTask: 1 roles bound to the code, 2 days checked in, 4 gifts bought.</summary>
+        const int RecallType = 25, RecallId = 29, RecallDays = 7, RecallRefreshes = 3, RecallBindTask = 1, RecallSignTask = 2, RecallBuyTask = 4;
+
+        /// <summary>The recall runs the week from the day the role was made; its chest is taken on the last day.</summary>
+        long RecallStart() => m_role.Created / 86400 * 86400;
+        long RecallCd() => Math.Max(0, RecallStart() + (RecallDays - 1) * 86400L - Accounts.NowSeconds());
+        static string RecallCode(Role r) => "RC" + r.Id;
+
+        int RecallProgress(int type) => type == RecallBindTask ? m_role.RecallBinds : type == RecallSignTask ? m_role.SignDays.Count : type == RecallBuyTask ? m_role.RecallBought : 0;
+
+        /// <summary>The chest's exp: each task's completions (up to its total) times its condition; a level takes its row's exp.</summary>
+        (int lv, int num) RecallChest()
+        {
+            int exp = ActivityTables.RecallTasks.Values.Sum(t => Math.Min(RecallProgress(t.type), t.totalCompletions) * t.condition);
+            int lv = 0;
+            while (lv < ActivityTables.Recall.Count - 1 && exp >= ActivityTables.Recall[lv].exp) exp -= ActivityTables.Recall[lv++].exp;
+            return (lv, exp);
+        }
+
+        /// <summary>A reward of the chest's level, drawn by its weight (the fourth value).</summary>
+        int[] RecallDraw() => PickByWeight(ActivityTables.Recall[RecallChest().lv].rewardDetails, r => r[3]).Take(3).ToArray();
+
+        void RegisterRecall()
+        {
+            m_onEnter.Add(() =>
+            {
+                if (ActivityTables.Recall.Count == 0 || Accounts.NowSeconds() >= RecallStart() + RecallDays * 86400L) return;
+                var ack = new AckActivityInfo();
+                ack.Infos.Add(new PBActivityInfo { ConfigId = RecallId, ActivityType = RecallType, StartTime = RecallStart() * 1000, EndTime = (RecallStart() + RecallDays * 86400L) * 1000 });
+                m_send(3501, ack);
+            });
+            On<ReqRecallInfo>(2830, req => SendRecall());
+            On<ReqRecallDailyMissionInfo>(2838, req => SendRecallTasks());
+            // A refresh (2834) draws a reward of the chest's level beside the kept one; the first fills the kept one. Rare: the pool's least likely row.
+            On<ReqRecallRefresh>(2834, req =>
+            {
+                if (m_role.RecallRefreshes >= RecallRefreshes || m_role.RecallTaken) { m_send(2835, new AckRecallRefresh { Code = TipNotReached }); return; }
+                m_role.RecallRefreshes++;
+                var drawn = RecallDraw();
+                if (m_role.RecallChoose.Length == 0) m_role.RecallChoose = drawn; else m_role.RecallCasual = drawn;
+                var ack = new AckRecallRefresh();
+                var pool = ActivityTables.Recall[RecallChest().lv].rewardDetails;
+                if (drawn[0] == pool.OrderBy(r => r[3]).First()[0]) ack.Rare.AddRange(drawn);
+                m_send(2835, ack);
+                SendRecall();
+            });
+            // Replace (2832): the drawn reward becomes the kept one.
+            On<ReqRecallReplace>(2832, req =>
+            {
+                if (m_role.RecallCasual.Length == 0 || m_role.RecallTaken) { Tip(TipNotReached); return; }
+                m_role.RecallChoose = m_role.RecallCasual;
+                m_role.RecallCasual = new int[0];
+                SendRecall();
+            });
+            // Take (2836): the kept reward once, on the last day.
+            On<ReqRecallTake>(2836, req =>
+            {
+                if (m_role.RecallTaken) { Tip(TipClaimed); return; }
+                if (m_role.RecallChoose.Length == 0 || RecallCd() > 0) { Tip(TipNotReached); return; }
+                m_role.RecallTaken = true;
+                ChangeItem(m_role.RecallChoose[0], m_role.RecallChoose[1]);
+                SendRecall();
+            });
+            // Buy (2842): the buy task's gift for its cost, up to its completions; it adds the chest's exp.
+            On<ReqRecallBuy>(2842, req =>
+            {
+                var task = ActivityTables.RecallTasks.Values.FirstOrDefault(t => t.type == RecallBuyTask);
+                if (task == null || m_role.RecallBought >= task.totalCompletions) { Tip(TipClaimed); return; }
+                if (!ChangeItem(task.consumption[0][0], -task.consumption[0][1])) { Tip(ErrNoMoney); return; }
+                m_role.RecallBought++;
+                SendRecallTasks();
+                SendRecall();
+            });
+            // Bind (2840): another role's code, once; that role's bind task counts one more.
+            On<ReqRecallBinding>(2840, req =>
+            {
+                var other = Accounts.Roles.Values.FirstOrDefault(r => RecallCode(r) == req.Code);
+                var task = ActivityTables.RecallTasks.Values.FirstOrDefault(t => t.type == RecallBindTask);
+                int code = m_role.RecallBound != null ? TipClaimed : other == null || other == m_role || task == null || other.RecallBinds >= task.totalCompletions ? TipNotReached : 0;
+                if (code == 0)
+                {
+                    m_role.RecallBound = req.Code;
+                    lock (other) other.RecallBinds++;
+                }
+                else Tip(code);
+                m_send(2841, new AckRecallBinding { Code = code });
+                SendRecallTasks();
+            });
+        }
+
+        void SendRecall()
+        {
+            var (lv, num) = RecallChest();
+            var ack = new AckRecallInfo { Refresh = RecallRefreshes - m_role.RecallRefreshes, Lv = lv, Num = num, Take = m_role.RecallTaken, Cd = RecallCd() * 1000 };
+            ack.Choose.AddRange(m_role.RecallChoose);
+            ack.Casual.AddRange(m_role.RecallCasual);
+            m_send(2831, ack);
+        }
+
+        void SendRecallTasks()
+        {
+            var ack = new AckRecallDailyMissionInfo { Code = RecallCode(m_role), Binding = m_role.RecallBound != null };
+            foreach (int type in ActivityTables.RecallTasks.Values.Select(t => t.type).Distinct())
+                ack.Progress.Add(new KeyValueMap { AttrKey = type, AttrValue = RecallProgress(type) });
+            m_send(2839, ack);
+        }
+
+        /// <summary>
+        /// The welfare window's package code (the login server's /game/gift/receive): a code of assets/gift_codes.json gives its
+        /// items to the role, online, once; the answer's message is the tip that the client shows.
+        /// </summary>
+        public static string GiftCode(string playerId, string code)
+        {
+            var session = Online.Keys.FirstOrDefault(g => g.m_role != null && g.m_role.Id.ToString() == playerId);
+            var gift = System.Text.Json.JsonDocument.Parse(File.ReadAllText(Path.Combine(FindRoot(), "assets", "gift_codes.json"))).RootElement
+                .EnumerateArray().FirstOrDefault(g => string.Equals(g.GetProperty("code").GetString(), code?.Trim(), StringComparison.OrdinalIgnoreCase));
+            string message;
+            if (session == null) message = "Enter the game first";
+            else if (gift.ValueKind == System.Text.Json.JsonValueKind.Undefined) message = "This code is not valid";
+            else lock (session.m_role)
+            {
+                if (!session.m_role.GiftCodes.Add(code.Trim())) message = "This code has been used";
+                else
+                {
+                    foreach (var item in gift.GetProperty("items").EnumerateArray()) session.ChangeItem(item[0].GetInt32(), item[1].GetInt32());
+                    message = "The gift is in your bag";
+                }
+            }
+            return System.Text.Json.JsonSerializer.Serialize(new { message });
+        }
+
+        /// <summary>ActivityType.WelfareAncientBenediction and its config id; the day's paid payments (cents) that open a draw.</summary>
+        const int BlessingType = 43, BlessingId = 4301, BlessingPrice = 600;
+
+        /// <summary>0 the day's payments short of the price, 1 a draw to take, 2 drawn today or every row drawn.</summary>
+        int BlessingState()
+        {
+            if (m_role.Blessings.Any(b => b.time / 86400 == Accounts.NowSeconds() / 86400) || m_role.Blessings.Count >= ActivityTables.Blessings.Count) return 2;
+            m_role.DayPaid.TryGetValue(Today(), out int cents);
+            return cents >= BlessingPrice ? 1 : 0;
+        }
+
+        /// <summary>The blessing as the day's activity: its price (Process), the rows drawn (Ext1), today's (Ext2), the draw's state.</summary>
+        void SendBlessing()
+        {
+            if (ActivityTables.Blessings.Count == 0) return;
+            long start = new DateTimeOffset(Today()).ToUnixTimeMilliseconds();
+            var today = m_role.Blessings.Where(b => b.time / 86400 == Accounts.NowSeconds() / 86400).Select(b => b.id).ToList();
+            var ack = new AckActivityInfo();
+            ack.Infos.Add(new PBActivityInfo
+            {
+                ConfigId = BlessingId, ActivityType = BlessingType, StartTime = start, EndTime = start + 86400000L, Process = BlessingPrice,
+                Extend1 = string.Join(",", m_role.Blessings.Select(b => b.id)), Extend2 = today.Count > 0 ? today[0].ToString() : "", RewardState = BlessingState(),
+            });
+            m_send(3501, ack);
         }
 }
 }

@@ -180,6 +180,32 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => host.Count("\"The payment was not made\"") > 0, 30), host.Output);
             Assert.Contains("priceButton (UI_generalButton) \"$0.99\"", host.Output);
             Assert.Equal(diamonds, LocalServer.Money(s, 400001));
+            // The recall, open the week from the role's making (anniversaryButton): a gift bought for 60 diamonds gives the
+            // chest 30 exp (level 1); a refresh draws its reward among the level's rows (ConfigRecall).
+            LocalServer.Call(s, "ChangeAttr", 400001, 60L);
+            host.Send("click Bg/closeButton\nwait 1\nclick list_activityBtns/anniversaryButton\nwait 2\nclick taskList/#1/buyBtn\nwait 1\nclick sureButton\nwait 2\nclick refreshBtn\nwait 2\ntree lvText\n");
+            Assert.True(host.WaitFor("lvText (GTextField) \"1 2\""), host.Output);
+            Assert.Equal(diamonds, LocalServer.Money(s, 400001));
+            var reward = (int[])LocalServer.Field(s, "RecallChoose");
+            Assert.Contains(reward[0], new[] { 170014, 170024, 160024 });
+            // On the week's last day the chest is taken once: the second take is refused and gives nothing.
+            LocalServer.Set(s, "Created", (long)LocalServer.Field(s, "Created") - 6 * 86400);
+            long held = LocalServer.Items(s, reward[0]);
+            host.Send("click CloseButton\nwait 1\nclick list_activityBtns/anniversaryButton\nwait 2\nclick getRewardBtn\nwait 1\nclick sureButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, reward[0]) == held + reward[1], 30), host.Output);
+            int claimed = host.Count("\"Already claimed\"");
+            host.Send("click getRewardBtn\nwait 1\nclick sureButton\nwait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
+            Assert.True(LocalServer.Until(() => host.Count("\"Already claimed\"") > claimed, 30), host.Output);
+            Assert.Equal(held + reward[1], LocalServer.Items(s, reward[0]));
+            // The welfare window's package code (assets/gift_codes.json) gives its items once; the second use is refused.
+            long tonicsNow = LocalServer.Items(s, 170014);
+            host.Send("click CloseButton\nwait 1\nclick list_activityBtns/welfare\nwait 2\ntype WelfarePackageCodeView/numText welcome\n" +
+                      "click WelfarePackageCodeView/studyButton\nwait 1\nclick WelfarePackageCodeView/studyButton\nwait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
+            Assert.True(host.WaitFor("\"This code has been used\""), host.Output);
+            Assert.Equal(tonicsNow + 2, LocalServer.Items(s, 170014));
+            // The brave land's NPC in River Town previews its rewards (ConfigBraveLandView) without asking the server.
+            host.Send("tapnpc 200109\nwait 1\nclick list_btns/#1\nwait 1\n");
+            Assert.True(host.WaitFor("OpenWinClass:PublicRewardPreviewWindow"), host.Output);
             MainCity.NoError(host.Finish());
         }
 
@@ -290,6 +316,20 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => host.Count("\"Already claimed\"") > claimed && host.Count("\"Not reached yet\"") > notReached, 30), host.Output);
             Assert.Equal(tonics + 2, LocalServer.Items(s, 170014));
             Assert.Equal(0L, LocalServer.Items(s, 170024));
+            // The same 6 paid open the day's ancient blessing (the welfare window's fifth tab): a row drawn among
+            // ConfigAncientBlessing's, its reward given; a second draw today is refused.
+            var draws = (System.Collections.IList)LocalServer.Field(s, "Blessings");
+            var rows = (System.Collections.IDictionary)s.GetType().Assembly.GetType("GameServer.ActivityTables").GetField("Blessings").GetValue(null);
+            System.Collections.Generic.List<int> Reward(object row) => (System.Collections.Generic.List<int>)row.GetType().GetField("reward").GetValue(row);
+            var before = rows.Values.Cast<object>().Select(Reward).ToDictionary(r => r[0], r => LocalServer.Items(s, r[0]));
+            host.Send("click list_activityBtns/welfare\nwait 2\nclick WelfareAncientBenedictionView/toggleAni\nclick WelfareAncientBenedictionView/benedictionButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => draws.Count == 1, 30), host.Output);
+            int id = ((System.ValueTuple<int, long>)draws[0]).Item1;
+            var reward = Reward(rows[id]);
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, reward[0]) == before[reward[0]] + reward[1], 30), host.Output);
+            host.Send("click WelfareAncientBenedictionView/benedictionButton\nwait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
+            Assert.True(host.WaitFor("\"Today's blessing has been drawn\""), host.Output);
+            Assert.Equal(1, draws.Count);
             MainCity.NoError(host.Finish());
         }
     }
