@@ -20,6 +20,8 @@ namespace GameServer
         public int StallStatus, StallMap, StallX, StallY, StallEnd;
         /// <summary>Luck-card draws made (the extra awards count them).</summary>
         public int LotteryTimes;
+        /// <summary>Trade-house sales made to one chosen player, and such sales bought by this role.</summary>
+        public int AppointSold, AppointBought;
     }
 
     /// <summary>A trade between two roles: what each offers (bag uid -> count), its confirm and its final yes.</summary>
@@ -39,7 +41,7 @@ namespace GameServer
     public partial class GameSession
     {
         /// <summary>Error codes of the shop answers (rows of ConfigTip).</summary>
-        public const int ErrNoGoods = 7501, ErrNoMoney = 7502, ErrBadCount = 7503, ErrSoldOut = 7504, ErrVipLow = 7506;
+        public const int ErrNoGoods = 7501, ErrNoMoney = 7502, ErrBadCount = 7503, ErrSoldOut = 7504, ErrVipLow = 7506, ErrNoPlayer = 7510;
 
         static Dictionary<int, Dictionary<int, Goods>> s_shops;
 
@@ -85,6 +87,15 @@ namespace GameServer
             On<ReqTradeHouseBuy>(5413, req => TradeBuy(req.UniqueId, req.Count));
             On<ReqTradeHouseOffshelf>(5407, req => TradeOffshelf(req.UniqueId));
             On<ReqTradeHouseRecord>(5421, req => m_send(5422, TradeRecords()));
+            // The sell-to-one-player dialog looks the player up by role id (or name) among the roles and made-up players.
+            On<ReqTradeHouseOtherPlayerInfo>(5441, req =>
+            {
+                Role found;
+                lock (s_social)
+                    found = int.TryParse(req.Key, out int id) ? FindRole(id) : Accounts.Roles.Values.Concat(Others).FirstOrDefault(r => r.Name == req.Key);
+                if (found != null) m_send(5442, new AckTradeHouseOtherPlayerInfo { Player = Simple(found, m_role) });
+                else m_send(182, new AckTips { TipsId = ErrNoPlayer, TipsContent = "" });
+            });
             // Luck cards: a draw takes the card tickets (ConfigAllControlVO.laiji1 a draw) and puts rows of ConfigLaijiItemList, by weight, in the reward storehouse.
             On<ReqLuckPage>(3001, req => m_send(3002, new AckLuckPage { LotteryTime = m_role.LotteryTimes }));
             On<ReqLottery>(3003, req =>
@@ -378,7 +389,11 @@ namespace GameServer
         /// <summary>The goods on sale, as every role sees them.</summary>
         void SendTradeHouse()
         {
-            var ack = new AckTradeHouseInfo { BoothCount = 4, AppointCount = 3, BeAppointCount = 3, CrossOpen = 7 * 86400 };
+            var ack = new AckTradeHouseInfo
+            {
+                BoothCount = 4, CrossOpen = 7 * 86400, AppointCount = ConfigExchangeGlobalTableVO.SpecifyItemNum[0] - (m_role?.AppointSold ?? 0),
+                BeAppointCount = ConfigExchangeGlobalTableVO.DealSpecifyNum[0] - (m_role?.AppointBought ?? 0),
+            };
             lock (s_trade)
             {
                 var rows = Exchange;  // read once, with the made-up sellers' goods
@@ -392,7 +407,8 @@ namespace GameServer
         {
             lock (s_trade)
             {
-                if (!s_trade.TryGetValue(uniqueId, out PBTradeHouseGoodInfo g) || count <= 0 || count > g.Count || m_role == null || g.PlayerId == m_role.Id)
+                if (!s_trade.TryGetValue(uniqueId, out PBTradeHouseGoodInfo g) || count <= 0 || count > g.Count || m_role == null || g.PlayerId == m_role.Id
+                    || g.AppointPlayerId != 0 && (g.AppointPlayerId != m_role.Id || m_role.AppointBought >= ConfigExchangeGlobalTableVO.DealSpecifyNum[0]))
                 {
                     m_send(182, new AckTips { TipsId = ErrNoGoods, TipsContent = "" });
                     return;
@@ -404,6 +420,7 @@ namespace GameServer
                     return;
                 }
                 ChangeItem(g.ConfigId, count);
+                if (g.AppointPlayerId != 0) m_role.AppointBought++;
                 g.Count -= count;
                 g.ItemInfo.Count = g.Count;
                 if (g.Count == 0) s_trade.Remove(uniqueId);
@@ -433,13 +450,25 @@ namespace GameServer
             int count = req.Goods.Count == 0 ? 0 : req.Goods[0].AttrValue;
             if (m_role != null && (m_role.Transmigration < ConfigExchangeGlobalTableVO.ExchangeRoleLevelRequirements[0, 0] || m_role.Level < ConfigExchangeGlobalTableVO.ExchangeRoleLevelRequirements[0, 1]))
                 vo = null;
-            if (vo == null || count <= 0 || count > e.Count || req.Prices <= 0 || !ChangeItem(e.ConfigId, -count))
+            // A sale to one player (not the seller) takes one of the role's sales to a player and the consumable that such a sale costs.
+            Role to = req.BeAppointPlayerId == 0 ? null : FindRole(req.BeAppointPlayerId);
+            int[,] fee = ConfigExchangeGlobalTableVO.SpecifyConsumpt;
+            if (req.BeAppointPlayerId != 0 && (to == null || to == m_role || m_role.AppointSold >= ConfigExchangeGlobalTableVO.SpecifyItemNum[0]))
+                vo = null;
+            if (vo == null || count <= 0 || count > e.Count || req.Prices <= 0 || to != null && m_role.ItemCount(fee[0, 0]) < fee[0, 1] || !ChangeItem(e.ConfigId, -count))
             {
                 m_send(182, new AckTips { TipsId = ErrNoGoods, TipsContent = "" });
                 return;
             }
             PBTradeHouseGoodInfo g;
             lock (s_trade) g = AddGoods(m_role.Id, m_role.Name, vo, count, req.Prices);
+            if (to != null)
+            {
+                ChangeItem(fee[0, 0], -fee[0, 1]);
+                m_role.AppointSold++;
+                g.AppointPlayerId = to.Id;
+                g.AppointPlayerName = to.Name;
+            }
             m_send(5406, new AckTradeHouseOnshelf { TradeInfo = g });
             SendTradeHouse();
         }

@@ -153,14 +153,21 @@ namespace Game.Tests
             LocalServer.Set(s, "Level", 120);
             LocalServer.Set(s, "Transmigration", 1);
             LocalServer.Call(s, "Send", 151, new ProtoVO.AckUpdatePlayerInfo { Playinfo = new ProtoVO.PBPlayerInfo { Level = 120, Transmigration = 1 } });
-            LocalServer.Call(s, "ChangeItem", 160014, 1L - LocalServer.Items(s, 160014));
+            LocalServer.Call(s, "ChangeItem", 160014, 2L - LocalServer.Items(s, 160014));
+            LocalServer.Call(s, "ChangeItem", 1020504, 1L - LocalServer.Items(s, 1020504));  // a Sale Seal, spent on a sale to one player
             LocalServer.Call(b, "ChangeAttr", 400101, 50L - LocalServer.Money(b, 400101));
             LocalServer.Call(s, "ChangeAttr", 400101, -LocalServer.Money(s, 400101));
-            // The seller puts its herb on sale at the lowest price (10) through the sell tab's notice, then opens its stall.
+            int buyerId = (int)LocalServer.Field(b, "Id");
+            // The seller puts a herb on sale at the lowest price (10) through the sell tab's notice, and sells the other to
+            // the buyer through the sell-to-player dialog (the buyer found by role id); then it opens its stall.
             seller.Send("click list_leftBtns/btn2\nwait 3\nclick pageBtnList/#1\nwait 2\nclick btn_sell\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n" +
+                        "click btn_sell_player\nwait 1\ntype input_name " + buyerId + "\nclick btn_search\nwait 2\ntree txt_roleName\n" +
+                        "click btn_ok\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n" +
                         "click pageBtnList/#4\nwait 2\nclick cnt_stall_view/buyBtn\nwait 2\n");
-            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "StallStatus") == 1), seller.Output);
+            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "StallStatus") == 1, 40), seller.Output);
             Assert.Equal(0L, LocalServer.Items(s, 160014));
+            Assert.Equal(0L, LocalServer.Items(s, 1020504));
+            Assert.Contains("txt_roleName (GTextField) \"Passerby\"", seller.Output);
             // The buyer taps the stall on the map, its row in the popup, and buys the herb.
             int stall = 3000000 + (int)LocalServer.Field(s, "Id");
             buyer.Send("wait 2\ntapnpc " + stall + "\nwait 1\nclick stallList/#0\nwait 3\nclick cnt_stall_view/stallList/#0\nwait 1\n" +
@@ -168,6 +175,11 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => LocalServer.Items(b, 160014) == 1), buyer.Output);
             Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400101) == 10), seller.Output);
             Assert.Equal(40L, LocalServer.Money(b, 400101));
+            // The herb sold to the buyer: bought after the code's notice of the purchases left to it.
+            buyer.Send("click cnt_stall_view/stallList/#0\nwait 1\nclick cnt_stall_view/btn_buy\nwait 1\nclick PopUp/#0/sureButton\nwait 1\n" +
+                       "click PopUp/#0/sureButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(b, 160014) == 2 && (int)LocalServer.Field(b, "AppointBought") == 1), buyer.Output);
+            Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400101) == 20), seller.Output);
             // The seller packs up: the stall leaves the map.
             seller.Send("click cnt_stall_view/buyBtn\nwait 2\n");
             Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "StallStatus") == 0), seller.Output);
