@@ -190,7 +190,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TradeHouseSellingNeedsARebirthAndLevel120()
+        public void TradeHouseSellingNeedsARebirthAndLevel120AndASaleToOnePlayerASeal()
         {
             using var server = new LocalServer();
             using var host = new HostRun(MainCity.Enter("sell_rule", "Novice") + "wait 2\n");
@@ -211,10 +211,31 @@ namespace Game.Tests
             LocalServer.Set(s, "Transmigration", 1);
             LocalServer.Call(s, "Handle", 5405, req.ToByteArray());
             Assert.Equal(1L, LocalServer.Items(s, 160014));
-            // Taken off sale again (the trade house is shared by the tests).
+            // A sale to one player needs a player that exists and a Sale Seal; with both it is for that player alone.
+            req.BeAppointPlayerId = 123456;
+            LocalServer.Call(s, "ChangeItem", 1020504, 1L - LocalServer.Items(s, 1020504));
+            LocalServer.Call(s, "Handle", 5405, req.ToByteArray());
+            req.BeAppointPlayerId = 900001;  // a made-up player
+            LocalServer.Call(s, "ChangeItem", 1020504, -1L);
+            LocalServer.Call(s, "Handle", 5405, req.ToByteArray());
+            Assert.Equal(1L, LocalServer.Items(s, 160014));
+            LocalServer.Call(s, "ChangeItem", 1020504, 1L);
+            LocalServer.Call(s, "Handle", 5405, req.ToByteArray());
+            Assert.Equal(0L, LocalServer.Items(s, 160014));
+            Assert.Equal(0L, LocalServer.Items(s, 1020504));
             var goods = (System.Collections.IDictionary)s.GetType().GetField("s_trade", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            int mine = goods.Values.Cast<ProtoVO.PBTradeHouseGoodInfo>().Single(g => g.PlayerId == (int)LocalServer.Field(s, "Id")).UniqueId;
-            LocalServer.Call(s, "Handle", 5407, new ProtoVO.ReqTradeHouseOffshelf { UniqueId = mine }.ToByteArray());
+            var mine = goods.Values.Cast<ProtoVO.PBTradeHouseGoodInfo>().Where(g => g.PlayerId == (int)LocalServer.Field(s, "Id")).ToList();
+            Assert.Equal(new[] { 0, 900001 }, mine.Select(g => g.AppointPlayerId).OrderBy(x => x));
+            // Goods for another player are refused to a buyer who has the money.
+            LocalServer.Call(s, "ChangeAttr", 400101, 100L - LocalServer.Money(s, 400101));
+            var theirs = mine.Single(g => g.AppointPlayerId != 0);
+            theirs.PlayerId = 2000001;
+            LocalServer.Call(s, "Handle", 5413, new ProtoVO.ReqTradeHouseBuy { UniqueId = theirs.UniqueId, Count = 1 }.ToByteArray());
+            Assert.Equal(100L, LocalServer.Money(s, 400101));
+            theirs.PlayerId = (int)LocalServer.Field(s, "Id");
+            // Taken off sale again (the trade house is shared by the tests).
+            foreach (var g in mine)
+                LocalServer.Call(s, "Handle", 5407, new ProtoVO.ReqTradeHouseOffshelf { UniqueId = g.UniqueId }.ToByteArray());
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == 2), host.Output);
             MainCity.NoError(host.Finish());
         }
