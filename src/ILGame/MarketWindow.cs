@@ -150,8 +150,21 @@ namespace ILGame
                 subMenu = sub;
             }
         }
+        /// <summary>A folder for each kind of goods (the items' type names), holding one menu of all goods of that kind.</summary>
         void createMenus()
         {
+            m_itemList = new List<int>();
+            var kinds = new List<int>();
+            foreach (int id in ConfigStoneShopMgr.Ins.getShopIdList())
+            {
+                int kind = ConfigItemMgr.Ins.getVO(ConfigStoneShopMgr.Ins.getVO(id).itemID).typeName;
+                if (kinds.Contains(kind))
+                    continue;
+                kinds.Add(kind);
+                var folder = new GTreeNode(true, UI_TreeItem.URL) { data = kind };
+                folder.AddChild(new GTreeNode(false, UI_TreeSubItem.URL) { data = new MenuParam(kind, kind) });
+                window.m_menuList.rootNode.AddChild(folder);
+            }
         }
 
         void onMenuRenderer(GTreeNode node, GComponent obj)
@@ -170,8 +183,15 @@ namespace ILGame
             }
         }
 
+        /// <summary>A menu shows the goods of its kind, by their sort; a folder only opens or closes.</summary>
         void onClickMenu(EventContext context)
         {
+            var param = (context.data as GObject).treeNode.data as MenuParam;
+            if (param == null)
+                return;
+            m_itemList = ConfigStoneShopMgr.Ins.getShopIdList().FindAll(id => ConfigItemMgr.Ins.getVO(ConfigStoneShopMgr.Ins.getVO(id).itemID).typeName == param.mainMenu);
+            m_itemList.Sort(sortShopItem);
+            window.m_shopList2.numItems = m_itemList.Count;
         }
 
         /// <summary>

@@ -190,7 +190,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TradeHouseSellingNeedsARebirthAndLevel120AndASaleToOnePlayerASeal()
+        public void TradeHouseSellingNeedsARebirthAndLevel120AndASaleToOnePlayerASealThatTheStoneMarketSells()
         {
             using var server = new LocalServer();
             using var host = new HostRun(MainCity.Enter("sell_rule", "Novice") + "wait 2\n");
@@ -237,7 +237,21 @@ namespace Game.Tests
             foreach (var g in mine)
                 LocalServer.Call(s, "Handle", 5407, new ProtoVO.ReqTradeHouseOffshelf { UniqueId = g.UniqueId }.ToByteArray());
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == 2), host.Output);
-            MainCity.NoError(host.Finish());
+            // The Sale Seal's tips lead to the stone market (its access row opens window 1004), which sells it for stone coins.
+            LocalServer.Call(s, "ChangeItem", 160014, -2L);
+            LocalServer.Call(s, "ChangeItem", 1020504, 1L);
+            LocalServer.Call(s, "ChangeAttr", 400101, 40L - LocalServer.Money(s, 400101));
+            host.Send("click mainPanel/closeButton\nwait 1\nclick sysBackpackButton\nwait 2\nclick bagPanel/bagList/#0\nwait 1\nclick getBtnList/#0\nwait 2\n" +
+                      "click shopList2/#0\nwait 1\nclick buyBtn\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 1020504) == 2 && LocalServer.Money(s, 400101) == 10), host.Output);
+            // Two more cost 60: refused with the code's tip, nothing taken.
+            host.Send("click addBtn\nclick buyBtn\nwait 1\ntree HUD\ntree selectItemName\n");
+            Assert.True(host.WaitFor("\"Not enough money\""), host.Output);
+            Assert.Equal(10L, LocalServer.Money(s, 400101));
+            string output = host.Finish();
+            MainCity.NoError(output);
+            Assert.Contains("OpenWinClass:MarketWindow", output);
+            Assert.Contains("selectItemName (GTextField) \"Sale Seal\"", output);
         }
 
         [Fact]
