@@ -233,6 +233,16 @@ namespace Game.Tests
             LocalServer.Call(s, "Handle", 5413, new ProtoVO.ReqTradeHouseBuy { UniqueId = theirs.UniqueId, Count = 1 }.ToByteArray());
             Assert.Equal(100L, LocalServer.Money(s, 400101));
             theirs.PlayerId = (int)LocalServer.Field(s, "Id");
+            // The role's own goods (at 10, the others' herbs cost 20) in the goods list open the take-off window, which takes them off sale.
+            host.Send("click pageBtnList/#0\nwait 2\ntree list_goods\n");
+            Assert.True(host.WaitFor("list_goods (GList)"), host.Output);
+            string list = host.Output.Substring(host.Output.LastIndexOf("list_goods (GList)"));
+            int row = list.Substring(0, list.IndexOf("priceNum (GTextField) \"10\"")).Split("priceNum (GTextField)").Length - 1;
+            host.Send("click list_goods/#" + row + "\nwait 2\ntree Middle\n");
+            Assert.True(host.WaitFor("(UI_AuctionNewOffSellWindow)"), host.Output);
+            string middle = host.Output.Substring(0, host.Output.LastIndexOf(" (UI_AuctionNewOffSellWindow)"));
+            host.Send("click Middle/" + middle.Substring(middle.LastIndexOf('#')) + "/btn_pre_buy\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == 1), host.Output);
             // Taken off sale again (the trade house is shared by the tests).
             foreach (var g in mine)
                 LocalServer.Call(s, "Handle", 5407, new ProtoVO.ReqTradeHouseOffshelf { UniqueId = g.UniqueId }.ToByteArray());
