@@ -79,7 +79,7 @@ ITEMS.update({('UI_EquipSmithingWindow', 'pageBtnList'): 'GButton', ('UI_EquipSm
               ('UI_BattleMainRecordWindow', 'pageBtnList'): 'GButton'})
 # Tab lists whose selected item sets a controller of their component (set in the editor), by (class, list).
 SELECT = {('UI_ShopWindow', 'pageBtnList'): 'pageCtrl', ('UI_RankingView', 'rankingType'): 'Ranking',
-          ('UI_AuctionNewWindow', 'pageBtnList'): 'ctrl_type', ('UI_TitleView', 'tagList'): 'tagCut',
+          ('UI_AuctionNewWindow', 'pageBtnList'): 'ctrl_type', ('UI_CarefullySelectWindow', 'list_btns'): 'tagCon', ('UI_TitleView', 'tagList'): 'tagCut',
           ('UI_PetNewWindow', 'pageBtnList'): 'pageCon', ('UI_BagWindow', 'pageBtnList'): 'pageCtrl',
           ('UI_EquipSmithingWindow', 'pageBtnList'): 'pageCon', ('UI_FamilyWindow', 'Button'): 'Family',
           ('UI_QuarterlyGameEventsWindow', 'tagList'): 'tagCon', ('UI_BattleMainRecordWindow', 'pageBtnList'): 'viewCtrl'}

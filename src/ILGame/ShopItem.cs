@@ -204,6 +204,8 @@ namespace ILGame
                         return (int) ConfigSpoilsWarMgr.Ins.getVO(configId).limitTotal - buyCount;
                     case (int)ShopType.VipLimitShop://vip限购商店
                         return (int) ConfigVIPStoreMgr.Ins.getVO(configId).limitTotal - buyCount;
+                    case (int)ShopType.CarefullySelectShop:
+                        return ConfigPremiumShopMgr.Ins.getVO(configId).limitTotal - buyCount;
                     case (int)ShopType.HonorShop://荣誉商店
                         return (int) ConfigHonorShopMgr.Ins.getVO(configId).limitTotal - buyCount;
                     case (int)ShopType.SeashellShop://海贝礼包

@@ -69,14 +69,21 @@ namespace GameServer
                 foreach (var v in Platform.Rows("ConfigCollectionStore", br => { var vo = new ConfigCollectionStoreVO(); vo.readFromBytes(br); return vo; }))
                     if (v.isShow == 1 && (v.activityType == 1 || v.activityType == 2))
                         add(v.activityType == 1 ? 8 : 10, new Goods { Id = v.id, ItemId = v.itemId, Cost = v.cost, CostType = v.type, Limit = v.limitTotal });
+                // The handpicked shop (CarefullySelectShop): each row sells its reward's first item for its first cost.
+                foreach (var v in Platform.Rows("ConfigPremiumShop", br => { var vo = new ConfigPremiumShopVO(); vo.readFromBytes(br); return vo; }))
+                    if (v.isShow == 1) add(CarefullySelectShop, new Goods { Id = v.id, ItemId = v.reward[0][0], Cost = v.cost[0][1], CostType = v.cost[0][0], Limit = v.limitTotal > 0 ? v.limitTotal : -1 });
                 foreach (var v in Platform.Rows("ConfigVIPStore", br => { var vo = new ConfigVIPStoreVO(); vo.readFromBytes(br); return vo; }))
                     if (v.isShow == 1) add(14, new Goods { Id = v.id, ItemId = v.itemId, Cost = v.cost, CostType = v.type, Limit = v.limitTotal, VipLevel = v.limitVIPLevel });
                 return s_shops = shops;
             }
         }
 
+        /// <summary>ShopType.CarefullySelectShop and its activity (ActivityType.CarefullySelectShop), open to roles from SelectLevel.</summary>
+        const int CarefullySelectShop = 25, CarefullySelectActivity = 70, SelectLevel = 100;
+
         partial void RegisterTrade()
         {
+            m_onEnter.Add(SendSelectShop);
             On<ReqShopItemList>(750, req => SendShop(req.ShopType));
             On<ReqBuyShopItem>(752, req => m_send(753, new AckBuyShopItem { Code = BuyGoods(req.ShopType, req.ConfigId, req.Count) }));
             On<ReqRefreshShop>(754, req => SendShop(req.ShopType));
@@ -156,6 +163,16 @@ namespace GameServer
                 ToMap(m_role.StallMap, gone);
                 m_send(2301, new AckMyStallInfo { StallInfo = StallDetail(m_role) });
             });
+        }
+
+        /// <summary>The handpicked shop's activity, for the week from today, to a role from SelectLevel; open on entering, its preview pops up.</summary>
+        void SendSelectShop()
+        {
+            if (m_role.Level < SelectLevel || !Shops.ContainsKey(CarefullySelectShop)) return;
+            long start = new DateTimeOffset(Today()).ToUnixTimeMilliseconds();
+            var ack = new AckActivityInfo();
+            ack.Infos.Add(new PBActivityInfo { ConfigId = CarefullySelectActivity, ActivityType = CarefullySelectActivity, StartTime = start, EndTime = start + 7 * 86400000L });
+            m_send(3501, ack);
         }
 
         static readonly Lazy<List<ConfigLaijiItemListVO>> s_cards = new Lazy<List<ConfigLaijiItemListVO>>(() =>

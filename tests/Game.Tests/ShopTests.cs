@@ -38,7 +38,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void VipLimitShopSellsItsGoodsAndRefusesThoseAboveTheRolesVipLevel()
+        public void VipLimitShopSellsItsGoodsAndRefusesThoseAboveTheRolesVipLevelAndTheHandpickedShopItsGifts()
         {
             using var server = new LocalServer();
             using var host = new HostRun(MainCity.Enter("vip_shop", "VipShopper") + "wait 2\n");
@@ -54,6 +54,13 @@ namespace Game.Tests
             Assert.True(host.WaitFor("\"This VIP level is not reached yet\""), host.Output);
             Assert.Equal(92L, LocalServer.Money(s, 400001));
             Assert.Equal(bundles, LocalServer.Items(s, 160024));
+            // From level 100 the handpicked shop's activity (sent on entering) shows its main city button; its bundle costs 40.
+            LocalServer.Set(s, "Level", 100);
+            LocalServer.Call(s, "SendSelectShop");
+            host.Send("wait 1\nclick list_topBtns/carefullySelectButton\nwait 3\nclick quotaGiftList/#0/getButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400001) == 52 && LocalServer.Items(s, 160024) == bundles + 1), host.Output);
+            host.Send("tree quotaGiftList/#0\n");
+            Assert.True(host.WaitFor("descText (GTextField) \"Today: 1/2\""), host.Output);
             MainCity.NoError(host.Finish());
         }
 
