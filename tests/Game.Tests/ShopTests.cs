@@ -38,7 +38,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void VipLimitShopSellsItsGoodsAndRefusesThoseAboveTheRolesVipLevel()
+        public void VipLimitShopSellsItsGoodsAndRefusesThoseAboveTheRolesVipLevelAndTheHandpickedShopItsGifts()
         {
             using var server = new LocalServer();
             using var host = new HostRun(MainCity.Enter("vip_shop", "VipShopper") + "wait 2\n");
@@ -54,6 +54,13 @@ namespace Game.Tests
             Assert.True(host.WaitFor("\"This VIP level is not reached yet\""), host.Output);
             Assert.Equal(92L, LocalServer.Money(s, 400001));
             Assert.Equal(bundles, LocalServer.Items(s, 160024));
+            // From level 100 the handpicked shop's activity (sent on entering) shows its main city button; its bundle costs 40.
+            LocalServer.Set(s, "Level", 100);
+            LocalServer.Call(s, "SendSelectShop");
+            host.Send("wait 1\nclick list_topBtns/carefullySelectButton\nwait 3\nclick quotaGiftList/#0/getButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400001) == 52 && LocalServer.Items(s, 160024) == bundles + 1), host.Output);
+            host.Send("tree quotaGiftList/#0\n");
+            Assert.True(host.WaitFor("descText (GTextField) \"Today: 1/2\""), host.Output);
             MainCity.NoError(host.Finish());
         }
 
@@ -153,14 +160,21 @@ namespace Game.Tests
             LocalServer.Set(s, "Level", 120);
             LocalServer.Set(s, "Transmigration", 1);
             LocalServer.Call(s, "Send", 151, new ProtoVO.AckUpdatePlayerInfo { Playinfo = new ProtoVO.PBPlayerInfo { Level = 120, Transmigration = 1 } });
-            LocalServer.Call(s, "ChangeItem", 160014, 1L - LocalServer.Items(s, 160014));
+            LocalServer.Call(s, "ChangeItem", 160014, 2L - LocalServer.Items(s, 160014));
+            LocalServer.Call(s, "ChangeItem", 1020504, 1L - LocalServer.Items(s, 1020504));  // a Sale Seal, spent on a sale to one player
             LocalServer.Call(b, "ChangeAttr", 400101, 50L - LocalServer.Money(b, 400101));
             LocalServer.Call(s, "ChangeAttr", 400101, -LocalServer.Money(s, 400101));
-            // The seller puts its herb on sale at the lowest price (10) through the sell tab's notice, then opens its stall.
+            int buyerId = (int)LocalServer.Field(b, "Id");
+            // The seller puts a herb on sale at the lowest price (10) through the sell tab's notice, and sells the other to
+            // the buyer through the sell-to-player dialog (the buyer found by role id); then it opens its stall.
             seller.Send("click list_leftBtns/btn2\nwait 3\nclick pageBtnList/#1\nwait 2\nclick btn_sell\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n" +
+                        "click btn_sell_player\nwait 1\ntype input_name " + buyerId + "\nclick btn_search\nwait 2\ntree txt_roleName\n" +
+                        "click btn_ok\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n" +
                         "click pageBtnList/#4\nwait 2\nclick cnt_stall_view/buyBtn\nwait 2\n");
-            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "StallStatus") == 1), seller.Output);
+            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "StallStatus") == 1, 40), seller.Output);
             Assert.Equal(0L, LocalServer.Items(s, 160014));
+            Assert.Equal(0L, LocalServer.Items(s, 1020504));
+            Assert.Contains("txt_roleName (GTextField) \"Passerby\"", seller.Output);
             // The buyer taps the stall on the map, its row in the popup, and buys the herb.
             int stall = 3000000 + (int)LocalServer.Field(s, "Id");
             buyer.Send("wait 2\ntapnpc " + stall + "\nwait 1\nclick stallList/#0\nwait 3\nclick cnt_stall_view/stallList/#0\nwait 1\n" +
@@ -168,6 +182,11 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => LocalServer.Items(b, 160014) == 1), buyer.Output);
             Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400101) == 10), seller.Output);
             Assert.Equal(40L, LocalServer.Money(b, 400101));
+            // The herb sold to the buyer: bought after the code's notice of the purchases left to it.
+            buyer.Send("click cnt_stall_view/stallList/#0\nwait 1\nclick cnt_stall_view/btn_buy\nwait 1\nclick PopUp/#0/sureButton\nwait 1\n" +
+                       "click PopUp/#0/sureButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(b, 160014) == 2 && (int)LocalServer.Field(b, "AppointBought") == 1), buyer.Output);
+            Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400101) == 20), seller.Output);
             // The seller packs up: the stall leaves the map.
             seller.Send("click cnt_stall_view/buyBtn\nwait 2\n");
             Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "StallStatus") == 0), seller.Output);
@@ -178,7 +197,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TradeHouseSellingNeedsARebirthAndLevel120()
+        public void TradeHouseSellingNeedsARebirthAndLevel120AndASaleToOnePlayerASealThatTheStoneMarketSells()
         {
             using var server = new LocalServer();
             using var host = new HostRun(MainCity.Enter("sell_rule", "Novice") + "wait 2\n");
@@ -199,12 +218,57 @@ namespace Game.Tests
             LocalServer.Set(s, "Transmigration", 1);
             LocalServer.Call(s, "Handle", 5405, req.ToByteArray());
             Assert.Equal(1L, LocalServer.Items(s, 160014));
-            // Taken off sale again (the trade house is shared by the tests).
+            // A sale to one player needs a player that exists and a Sale Seal; with both it is for that player alone.
+            req.BeAppointPlayerId = 123456;
+            LocalServer.Call(s, "ChangeItem", 1020504, 1L - LocalServer.Items(s, 1020504));
+            LocalServer.Call(s, "Handle", 5405, req.ToByteArray());
+            req.BeAppointPlayerId = 900001;  // a made-up player
+            LocalServer.Call(s, "ChangeItem", 1020504, -1L);
+            LocalServer.Call(s, "Handle", 5405, req.ToByteArray());
+            Assert.Equal(1L, LocalServer.Items(s, 160014));
+            LocalServer.Call(s, "ChangeItem", 1020504, 1L);
+            LocalServer.Call(s, "Handle", 5405, req.ToByteArray());
+            Assert.Equal(0L, LocalServer.Items(s, 160014));
+            Assert.Equal(0L, LocalServer.Items(s, 1020504));
             var goods = (System.Collections.IDictionary)s.GetType().GetField("s_trade", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            int mine = goods.Values.Cast<ProtoVO.PBTradeHouseGoodInfo>().Single(g => g.PlayerId == (int)LocalServer.Field(s, "Id")).UniqueId;
-            LocalServer.Call(s, "Handle", 5407, new ProtoVO.ReqTradeHouseOffshelf { UniqueId = mine }.ToByteArray());
+            var mine = goods.Values.Cast<ProtoVO.PBTradeHouseGoodInfo>().Where(g => g.PlayerId == (int)LocalServer.Field(s, "Id")).ToList();
+            Assert.Equal(new[] { 0, 900001 }, mine.Select(g => g.AppointPlayerId).OrderBy(x => x));
+            // Goods for another player are refused to a buyer who has the money.
+            LocalServer.Call(s, "ChangeAttr", 400101, 100L - LocalServer.Money(s, 400101));
+            var theirs = mine.Single(g => g.AppointPlayerId != 0);
+            theirs.PlayerId = 2000001;
+            LocalServer.Call(s, "Handle", 5413, new ProtoVO.ReqTradeHouseBuy { UniqueId = theirs.UniqueId, Count = 1 }.ToByteArray());
+            Assert.Equal(100L, LocalServer.Money(s, 400101));
+            theirs.PlayerId = (int)LocalServer.Field(s, "Id");
+            // The role's own goods (at 10, the others' herbs cost 20) in the goods list open the take-off window, which takes them off sale.
+            host.Send("click pageBtnList/#0\nwait 2\ntree list_goods\n");
+            Assert.True(host.WaitFor("list_goods (GList)"), host.Output);
+            string list = host.Output.Substring(host.Output.LastIndexOf("list_goods (GList)"));
+            int row = list.Substring(0, list.IndexOf("priceNum (GTextField) \"10\"")).Split("priceNum (GTextField)").Length - 1;
+            host.Send("click list_goods/#" + row + "\nwait 2\ntree Middle\n");
+            Assert.True(host.WaitFor("(UI_AuctionNewOffSellWindow)"), host.Output);
+            string middle = host.Output.Substring(0, host.Output.LastIndexOf(" (UI_AuctionNewOffSellWindow)"));
+            host.Send("click Middle/" + middle.Substring(middle.LastIndexOf('#')) + "/btn_pre_buy\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == 1), host.Output);
+            // Taken off sale again (the trade house is shared by the tests).
+            foreach (var g in mine)
+                LocalServer.Call(s, "Handle", 5407, new ProtoVO.ReqTradeHouseOffshelf { UniqueId = g.UniqueId }.ToByteArray());
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == 2), host.Output);
-            MainCity.NoError(host.Finish());
+            // The Sale Seal's tips lead to the stone market (its access row opens window 1004), which sells it for stone coins.
+            LocalServer.Call(s, "ChangeItem", 160014, -2L);
+            LocalServer.Call(s, "ChangeItem", 1020504, 1L);
+            LocalServer.Call(s, "ChangeAttr", 400101, 40L - LocalServer.Money(s, 400101));
+            host.Send("click mainPanel/closeButton\nwait 1\nclick sysBackpackButton\nwait 2\nclick bagPanel/bagList/#0\nwait 1\nclick getBtnList/#0\nwait 2\n" +
+                      "click shopList2/#0\nwait 1\nclick buyBtn\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 1020504) == 2 && LocalServer.Money(s, 400101) == 10), host.Output);
+            // Two more cost 60: refused with the code's tip, nothing taken.
+            host.Send("click addBtn\nclick buyBtn\nwait 1\ntree HUD\ntree selectItemName\n");
+            Assert.True(host.WaitFor("\"Not enough money\""), host.Output);
+            Assert.Equal(10L, LocalServer.Money(s, 400101));
+            string output = host.Finish();
+            MainCity.NoError(output);
+            Assert.Contains("OpenWinClass:MarketWindow", output);
+            Assert.Contains("selectItemName (GTextField) \"Sale Seal\"", output);
         }
 
         [Fact]
