@@ -20,6 +20,8 @@ namespace GameServer
         /// <summary>The cards (ConfigMonthlyCard ids) bought: when each ends (seconds), and the day its daily reward was last taken.</summary>
         public readonly Dictionary<int, long> CardEnds = new Dictionary<int, long>();
         public readonly Dictionary<int, long> CardClaimDays = new Dictionary<int, long>();
+        /// <summary>The prayer cards' saved picks: card id, then the slot's ConfigPray* id, then the item ids picked (0 none).</summary>
+        public readonly Dictionary<int, SortedDictionary<int, List<int>>> Prayers = new Dictionary<int, SortedDictionary<int, List<int>>>();
     }
 
     public partial class GameSession
@@ -74,6 +76,19 @@ namespace GameServer
                 foreach (List<int> r in card.dailyReward) ChangeItem(r[0], r[1]);
                 SendCards();
             });
+            On<ReqPrayPage>(2726, req => SendPrayPage(req.MonthCardId));
+            // Saving a prayer card's picks (2728): only while the card lasts, each pick one that its slot offers.
+            On<ReqPray>(2728, req =>
+            {
+                long now = Accounts.NowSeconds();
+                if (!m_role.CardEnds.TryGetValue(req.MonthCardId, out long end) || end <= now) { Tip(TipNoCard); return; }
+                if (req.PrayList.Any(p => PrayOffers(req.MonthCardId, p.ConfigId) is not { } offers
+                        || p.PropId.Count > offers.Count || p.PropId.Select((id, k) => id == 0 || offers[k].Any(r => r[0] == id)).Contains(false)))
+                { SendPrayPage(req.MonthCardId); return; }
+                var picks = m_role.Prayers[req.MonthCardId] = new SortedDictionary<int, List<int>>();
+                foreach (PBPrayInfo p in req.PrayList) picks[p.ConfigId] = p.PropId.ToList();
+                SendPrayPage(req.MonthCardId);
+            });
             On<ReqLimitGift>(2930, req => SendLimitGifts(false));
             // A tier's reward (2932): a free tier reached, or a paid one that a payment unlocked; once.
             On<ReqGetLimitGiftReward>(2932, req =>
@@ -86,6 +101,40 @@ namespace GameServer
                 foreach (List<int> r in tier.reward) ChangeItem(r[0], r[2]);
                 m_send(2933, new AckGetLimitGiftReward { GiftInfo = GiftInfo(Gifts.First(g => g.id == tier.gitfId)) });
             });
+        }
+
+        static List<ConfigPrayBraveVO> s_prayBrave;
+        static List<ConfigPrayDailyVO> s_prayDaily;
+
+        /// <summary>
+        /// What a prayer card's slot offers at each pick: the brave card (5) reads ConfigPrayBrave, the daily ones
+        /// (6-8) ConfigPrayDaily; null for a slot the card has not.
+        /// </summary>
+        static List<List<List<int>>> PrayOffers(int cardId, int configId)
+        {
+            if (cardId == 5)
+            {
+                s_prayBrave ??= Platform.Rows<ConfigPrayBraveVO>("ConfigPrayBrave", (vo, br) => vo.readFromBytes(br));
+                var b = s_prayBrave.FirstOrDefault(v => v.ID == configId);
+                return b == null ? null : new List<List<List<int>>> { b.selectiveReward1, b.selectiveReward2 };
+            }
+            s_prayDaily ??= Platform.Rows<ConfigPrayDailyVO>("ConfigPrayDaily", (vo, br) => vo.readFromBytes(br));
+            var d = s_prayDaily.FirstOrDefault(v => v.ID == configId && v.type == cardId - 5);
+            return d == null ? null : new List<List<List<int>>> { d.selectiveReward, d.selectiveReward1, d.selectiveReward2 };
+        }
+
+        /// <summary>A prayer card's page: the picks that the role saved, by slot.</summary>
+        void SendPrayPage(int cardId)
+        {
+            var ack = new AckPrayPage { MonthCardId = cardId };
+            if (m_role.Prayers.TryGetValue(cardId, out var picks))
+                foreach (var p in picks)
+                {
+                    var info = new PBPrayInfo { ConfigId = p.Key };
+                    info.PropId.AddRange(p.Value);
+                    ack.PrayList.Add(info);
+                }
+            m_send(2727, ack);
         }
 
         /// <summary>The exclusive VIP service (ActivityType.ExclusiveVip) is open for the day to a role of VIP 1 or more.</summary>

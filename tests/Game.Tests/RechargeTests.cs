@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Google.Protobuf;
 using Xunit;
@@ -153,6 +154,18 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400001) == diamonds + 350), run.Host.Output);
             Assert.Contains("\"This reward is already claimed\"", run.Request(2723, new ProtoVO.ReqDayReward { ConfigId = 16 }));
             Assert.Equal(diamonds + 350, LocalServer.Money(s, 400001));
+
+            // A prayer card's picks (2728): refused unbought; once a paid payment bought card 6, saved when each pick is one its slot offers.
+            var pray = new ProtoVO.ReqPray { MonthCardId = 6 };
+            pray.PrayList.Add(new ProtoVO.PBPrayInfo { ConfigId = 1, PropId = { 170014, 160014, 0 } });
+            Assert.Contains("\"Buy this card first\"", run.Request(2728, pray));
+            LocalServer.Call(s, "Paid", 2006);
+            LocalServer.Call(s, "Handle", 2728, pray.ToByteArray());
+            var prayers = (Dictionary<int, SortedDictionary<int, List<int>>>)LocalServer.Field(s, "Prayers");
+            Assert.Equal(new[] { 170014, 160014, 0 }, prayers[6][1]);
+            pray.PrayList[0].PropId[2] = 400001;  // not offered
+            LocalServer.Call(s, "Handle", 2728, pray.ToByteArray());
+            Assert.Equal(0, prayers[6][1][2]);
         }
 
         [Fact]
