@@ -130,14 +130,23 @@ namespace GameServer
         /// <summary>What other features add to a player's card (its family, ...).</summary>
         static partial void FillSimple(PBSimplePlayerInfo p, Role r);
 
-        /// <summary>A match's state (1 waiting, 2 matched with the other) for the role.</summary>
-        static void SendMatchState(Role r, int state, Role other)
+        /// <summary>A match's state (1 waiting, 2 matched with the other side) for each role of a side: its own side and the other.</summary>
+        static void SendMatchState(List<Role> side, int state, List<Role> others)
         {
-            var ack = new AckPKMatchState { State = state };
-            ack.MyShow.Add(Simple(r, r));
-            if (other != null) ack.OtherShow.Add(Simple(other, r));
-            SendTo(r, 3705, ack);
+            foreach (Role r in side)
+            {
+                var ack = new AckPKMatchState { State = state };
+                ack.MyShow.AddRange(side.Select(m => Simple(m, r)));
+                if (others != null) ack.OtherShow.AddRange(others.Select(o => Simple(o, r)));
+                SendTo(r, 3705, ack);
+            }
         }
+
+        /// <summary>Who matches with a role: its team, or the role alone.</summary>
+        static List<Role> Side(Role r) => r.Team != null ? r.Team.Members.ToList() : new List<Role> { r };
+
+        /// <summary>PK types 1-3 (1V1, 2V2, 5V5): the most roles a side has.</summary>
+        static readonly int[] s_pkSizes = { 1, 2, 5 };
 
         static void SendTo(Role r, int type, Google.Protobuf.IMessage msg)
         {
@@ -157,15 +166,19 @@ namespace GameServer
             {
                 lock (s_social)
                 {
-                    bool ok = req.Type > 0 && m_role.PkMatching == 0 && m_role.Battle == null;
+                    // Only a team's leader matches, for the whole team, in a type whose sides it fits.
+                    var side = Side(m_role);
+                    bool ok = req.Type > 0 && req.Type <= s_pkSizes.Length && side.Count <= s_pkSizes[req.Type - 1] && side[0] == m_role
+                              && side.All(r => r.PkMatching == 0 && r.Battle == null);
                     m_send(3704, new AckPKMatch { Code = ok ? 0 : RefusedTip });
                     if (!ok) return;
-                    m_role.PkMatching = req.Type;
-                    Role other = Online.Keys.Select(x => x.m_role).FirstOrDefault(r => r != null && r != m_role && r.PkMatching == req.Type);
-                    if (other == null) { SendMatchState(m_role, 1, null); return; }
-                    other.PkMatching = m_role.PkMatching = 0;
-                    SendMatchState(m_role, 2, other);
-                    SendMatchState(other, 2, m_role);
+                    side.ForEach(r => r.PkMatching = req.Type);
+                    Role other = Online.Keys.Select(x => x.m_role).FirstOrDefault(r => r != null && !side.Contains(r) && r.PkMatching == req.Type && Side(r)[0] == r);
+                    if (other == null) { SendMatchState(side, 1, null); return; }
+                    var others = Side(other);
+                    side.Concat(others).ToList().ForEach(r => r.PkMatching = 0);
+                    SendMatchState(side, 2, others);
+                    SendMatchState(others, 2, side);
                 }
             });
             On<ReqPKCancelMatch>(3706, req =>
@@ -173,7 +186,10 @@ namespace GameServer
                 lock (s_social)
                 {
                     m_send(3708, new AckPKCancelMatch { Code = m_role.PkMatching != 0 ? 0 : RefusedTip });
-                    m_role.PkMatching = 0;
+                    // The rest of a waiting team stops too (state 0 closes its match window).
+                    var side = Side(m_role).Where(r => r.PkMatching != 0).ToList();
+                    side.ForEach(r => r.PkMatching = 0);
+                    SendMatchState(side.Where(r => r != m_role).ToList(), 0, null);
                 }
             });
             m_onEnter.Add(() => { lock (s_social) m_role.PkMatching = 0; });

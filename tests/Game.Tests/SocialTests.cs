@@ -1,4 +1,5 @@
 using System.Linq;
+using Google.Protobuf;
 using Xunit;
 
 namespace Game.Tests
@@ -146,6 +147,20 @@ namespace Game.Tests
             leader.Send("wait 1\nclick cnt_list_apply/list_member/#0\nclick btn_accept\nwait 2\n");
             object a = server.Session("Recruit");
             Assert.True(LocalServer.Until(() => LocalServer.Field(a, "Team") == team), leader.Output);
+            // Team matching (PK 2V2): only the leader starts it, for the whole team, both waiting in MatchWindow; the leader's cancel stops both.
+            LocalServer.Call(a, "Handle", 3703, new ProtoVO.ReqPKMatch { Type = 2 }.ToByteArray());
+            LocalServer.Call(l, "Handle", 3703, new ProtoVO.ReqPKMatch { Type = 1 }.ToByteArray());  // two don't fit 1V1
+            Assert.Equal(0, (int)LocalServer.Field(a, "PkMatching") + (int)LocalServer.Field(l, "PkMatching"));
+            LocalServer.Call(l, "Handle", 3703, new ProtoVO.ReqPKMatch { Type = 2 }.ToByteArray());
+            Assert.True(asker.WaitFor("OpenWinClass:MatchWindow"), asker.Output);
+            Assert.True(leader.WaitFor("OpenWinClass:MatchWindow"), leader.Output);
+            Assert.Equal(2, (int)LocalServer.Field(a, "PkMatching"));
+            LocalServer.Call(l, "Handle", 3706, new ProtoVO.ReqPKCancelMatch().ToByteArray());
+            Assert.Equal(0, (int)LocalServer.Field(a, "PkMatching"));
+            int trees = asker.Count("(UI_MatchWindow)");
+            asker.Send("wait 1\ntree Middle\n");
+            Assert.True(LocalServer.Until(() => asker.Count("(UI_MatchWindow)") > trees), asker.Output);
+            Assert.Contains("(UI_MatchWindow) [hidden]", asker.Output.Split('\n').Last(x => x.Contains("(UI_MatchWindow)")));
             MainCity.NoError(asker.Finish());
             MainCity.NoError(leader.Finish());
         }
