@@ -35,6 +35,9 @@ namespace Game.Tests
             // The sender opens the chat from the main city's chat line, on the local world tab (ChatSelectType 4).
             using var sender = new HostRun(MainCity.Enter("chat_sender", "Chatter") + "click chatInfo/list_chat\n");
             Assert.True(sender.WaitFor("OpenWinClass:ChatSystemWindow"), sender.Output);
+            // The stand-in's notice of the sender's coming runs on the listener's marquee.
+            listener.Send("tree cnt_notice_marquee\n");
+            Assert.True(listener.WaitFor("txt_content (GRichTextField) \"Chatter has come online"), listener.Output);
             object s = server.Session("Chatter");
             LocalServer.Call(s, "ChangeItem", 1014024, 1L);  // a horn for ChatWindow's horn tab
             int tips = sender.Count("OpenWinClass:TipsWindow");
