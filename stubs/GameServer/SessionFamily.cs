@@ -73,6 +73,14 @@ namespace GameServer
         public int ConfigId, Level, MaxHp, Hp, State = 1, Refresh;
         public long End, AllocateEnd;
         public bool Allocated;
+        /// <summary>The auction of pools 2 and 3 (FamilyBossAuctionWindow): launched, the last time to launch it, the end of the bidding pool (2),
+        /// the lot of pool 3 under the hammer and its end, the takings by currency, the roles in the room, the clock that runs it.</summary>
+        public bool Launched, BiddingOver;
+        public long LaunchEnd, BiddingEnd, LotEnd;
+        public int Current;
+        public readonly Dictionary<int, int> Takings = new Dictionary<int, int>();
+        public readonly List<Role> Room = new List<Role>();
+        public System.Threading.Timer Clock;
         public readonly Dictionary<int, int> Damage = new Dictionary<int, int>();
         public readonly List<PBFamilyEliteMonsterDrop> Drops = new List<PBFamilyEliteMonsterDrop>();
         public readonly List<PBFamilyEliteMonsterAuctionDrop> Loot = new List<PBFamilyEliteMonsterAuctionDrop>();
@@ -970,6 +978,7 @@ namespace GameServer
                     Family f = MyFamily(PostVice);
                     if (f != null) EliteTick(f);
                     if (f?.EliteNow is Elite e && e.State == 2 && !e.Allocated) SendAllocation(e, 1);
+                    else if (f?.EliteNow is Elite a && a.Launched) SendAllocation(a, 2);
                     else Tip(ErrCannot);
                 }
             });
@@ -995,6 +1004,153 @@ namespace GameServer
                         foreach (Role m in f.Members) SendTo(m, 3151, ElitePanel(f, m));
                     }
             });
+            // The auction of the loot left in pools 2 and 3: the patriarch or vice launches it (else it launches itself at its deadline),
+            // the members in its room bid for the pool-2 drops until the bidding ends, and for the pool-3 drops one at a time.
+            On<ReqFamilyEliteMonsterAuctionLaunch>(3175, req =>
+            {
+                lock (s_social)
+                    if (MyFamily(PostVice) is Family f && f.EliteNow is Elite e && e.Allocated && !e.Launched) AuctionLaunch(f, e);
+                    else Tip(ErrCannot);
+            });
+            On<ReqFamilyEliteMonsterAuctionEnter>(3161, req =>
+            {
+                lock (s_social)
+                {
+                    Elite e = m_role.Family?.EliteNow;
+                    if (e == null || !e.Launched) { Tip(ErrCannot); return; }
+                    if (!e.Room.Contains(m_role)) e.Room.Add(m_role);
+                    var ack = new AckFamilyEliteMonsterAuctionEnter { AuctionInfo = AuctionInfo(e, m_role) };
+                    ack.Players.AddRange(e.Room.Select(r => Simple(r, m_role)));
+                    m_send(3162, ack);
+                    foreach (Role r in e.Room.Where(r => r != m_role)) SendAuction(e, r);
+                }
+            });
+            On<ReqFamilyEliteMonsterAuctionExit>(3163, req => { lock (s_social) if (m_role.Family?.EliteNow is Elite e && e.Room.Remove(m_role)) SendAuction(e, null); });
+            On<ReqFamilyEliteMonsterBiddingDropBid>(3167, req => { lock (s_social) AuctionBid(req.DropIndex, req.Bid, 2); });
+            On<ReqFamilyEliteMonsterAuctioningDropBid>(3168, req => { lock (s_social) AuctionBid(req.DropIndex, req.Bid, 3); });
+        }
+
+        /// <summary>Opens the auction: the members are shown its window, the bidding pool runs BiddingCountdown, a clock moves it on each second.</summary>
+        static void AuctionLaunch(Family f, Elite e)
+        {
+            e.Launched = true;
+            e.BiddingEnd = Accounts.NowSeconds() + ConfigFamilyAllocateVO.BiddingCountdown;
+            foreach (PBFamilyEliteMonsterAuctionDrop d in e.Loot.Where(d => d.Pool == 2)) d.EndTime = (int)e.BiddingEnd;
+            e.Clock = new System.Threading.Timer(_ => { lock (s_social) AuctionTick(f, e); }, null, 1000, 1000);
+            var ack = new AckFamilyEliteMonsterAuctionDropAllocatePanel { EndTime = (int)e.BiddingEnd, NextOp = 2 };
+            ack.Drops.AddRange(e.Loot);
+            foreach (Role m in f.Members) { SendTo(m, 3165, ack); SendTo(m, 3151, ElitePanel(f, m)); }
+        }
+
+        /// <summary>A bid for a drop of the pool (2 bidding, 3 the lot under the hammer): the first at least its price, later ones above the highest;
+        /// paid at once in the drop's currency, the beaten bid paid back; a bid on the lot keeps it open the last AuctionCountdown seconds at least.</summary>
+        void AuctionBid(int index, int bid, int pool)
+        {
+            Family f = m_role.Family;
+            Elite e = f?.EliteNow;
+            PBFamilyEliteMonsterAuctionDrop d = e == null || !e.Launched ? null : e.Loot.Find(x => x.Index == index && x.Pool == pool && x.State == 1);
+            ConfigFamilyEliteMonsterDropGroVO g = d == null || (pool == 2 ? e.BiddingOver : e.Current != index) ? null : s_eliteGroups.Find(x => x.id == d.DropId);
+            if (g == null || (d.CurrBid > 0 ? bid <= d.CurrBid : bid < g.price)) { Tip(ErrCannot); return; }
+            if (!ChangeItem(g.currency, -bid)) { Tip(ErrMoney); return; }
+            if (d.CurrBid > 0 && FindRole(d.CurBidPlayer.RoleId) is Role beaten) Pay(beaten, g.currency, d.CurrBid);
+            d.CurrBid = bid;
+            d.CurBidPlayer = Simple(m_role, null);
+            if (pool == 3)
+            {
+                var c = ConfigFamilyAllocateVO.AuctionCountdown;
+                e.LotEnd = Math.Max(e.LotEnd, Accounts.NowSeconds() + c[c.GetLength(0) - 1, 1]);
+                d.EndTime = (int)e.LotEnd;
+                foreach (Role r in e.Room) SendTo(r, 3171, new AckFamilyEliteMonsterAuctioningDropBid { CurrAuctioningDrop = AuctionDrop(d, r) });
+            }
+            SendAuction(e, null);
+        }
+
+        /// <summary>Each second: the bidding pool closes at its end; the lot whose time is up is sold or passed (its state sent while the room
+        /// still holds it, for the winner's show) and the next of pool 3 goes up (AuctionCountdown's first seconds); with none left the takings are shared among those who fought and the monster becomes the last one.</summary>
+        static void AuctionTick(Family f, Elite e)
+        {
+            if (f.EliteNow != e) return;
+            long now = Accounts.NowSeconds();
+            bool changed = false;
+            if (!e.BiddingOver && now >= e.BiddingEnd)
+            {
+                foreach (PBFamilyEliteMonsterAuctionDrop d in e.Loot.Where(d => d.Pool == 2 && d.State == 1)) AuctionClose(e, d);
+                e.BiddingOver = changed = true;
+            }
+            if (e.Loot.Find(d => d.Index == e.Current) is PBFamilyEliteMonsterAuctionDrop lot && now >= e.LotEnd)
+            {
+                AuctionClose(e, lot);
+                AuctionState(e, lot, EliteMonsterAuctioningDropStateChange.ESTATE.bidding2, EliteMonsterAuctioningDropStateChange.ESTATE.pending2);
+                e.Current = 0;
+                changed = true;
+            }
+            if (e.Current == 0 && e.Loot.Find(d => d.Pool == 3 && d.State == 1) is PBFamilyEliteMonsterAuctionDrop next)
+            {
+                e.Current = next.Index;
+                e.LotEnd = now + ConfigFamilyAllocateVO.AuctionCountdown[0, 1];
+                next.EndTime = (int)e.LotEnd;
+                // The room sees the lot before its state: the window reads the lot's prices when it goes up.
+                SendAuction(e, null);
+                AuctionState(e, next, EliteMonsterAuctioningDropStateChange.ESTATE.普通0, EliteMonsterAuctioningDropStateChange.ESTATE.pending1);
+                changed = false;
+            }
+            if (e.Current == 0 && e.BiddingOver)
+            {
+                var fighters = e.Damage.Where(kv => kv.Value > 0).Select(kv => FindRole(kv.Key)).Where(r => r != null).ToList();
+                foreach (var kv in e.Takings)
+                    foreach (Role r in fighters) Pay(r, kv.Key, kv.Value / fighters.Count);
+                e.Clock.Dispose();
+                f.EliteLast = e;
+                f.EliteNow = null;
+                foreach (Role m in f.Members) SendTo(m, 3151, ElitePanel(f, m));
+            }
+            if (changed || f.EliteNow == null) SendAuction(e, null);
+        }
+
+        /// <summary>A drop's auction is over: to its highest bid (paid already, the family's takings), else passed.</summary>
+        static void AuctionClose(Elite e, PBFamilyEliteMonsterAuctionDrop d)
+        {
+            d.State = 2;
+            d.Result = d.CurrBid > 0 ? 1 : 2;
+            if (d.Result != 1 || !(s_eliteGroups.Find(x => x.id == d.DropId) is ConfigFamilyEliteMonsterDropGroVO g)) return;
+            e.Takings[g.currency] = (e.Takings.TryGetValue(g.currency, out int t) ? t : 0) + d.CurrBid;
+            if (FindRole(d.CurBidPlayer.RoleId) is Role r) Pay(r, g.reward[0][0], g.reward[0][1]);
+        }
+
+        static void AuctionState(Elite e, PBFamilyEliteMonsterAuctionDrop d, EliteMonsterAuctioningDropStateChange.ESTATE prior, EliteMonsterAuctioningDropStateChange.ESTATE now)
+        {
+            foreach (Role r in e.Room)
+                SendTo(r, 3172, new AckFamilyEliteMonsterAuctioningDropStateChange { DropIndex = d.Index, PriorState = (int)prior, CurrState = (int)now, Result = d.Result });
+        }
+
+        /// <summary>The auction as the viewer sees it: 2 while a lot is up, 3 between lots, 5 over.</summary>
+        static PBFamilyEliteMonsterAuction AuctionInfo(Elite e, Role viewer)
+        {
+            bool over = e.Current == 0 && e.BiddingOver;
+            var info = new PBFamilyEliteMonsterAuction { State = over ? 5 : e.Current > 0 ? 2 : 3, RewardPool = e.Takings.Values.Sum(), BiddingEndTime = (int)e.BiddingEnd,
+                IsAuctionEnd = over, IsBiddingEnd = e.BiddingOver };
+            info.Drops.AddRange(e.Loot.Where(d => d.Pool != 1).Select(d => AuctionDrop(d, viewer)));
+            if (e.Loot.Find(d => d.Index == e.Current) is PBFamilyEliteMonsterAuctionDrop cur) info.CurrAuctioningDrop = AuctionDrop(cur, viewer);
+            return info;
+        }
+
+        static PBFamilyEliteMonsterAuctionDrop AuctionDrop(PBFamilyEliteMonsterAuctionDrop d, Role viewer)
+        {
+            var c = new PBFamilyEliteMonsterAuctionDrop { Index = d.Index, DropId = d.DropId, Pool = d.Pool, CurrBid = d.CurrBid, State = d.State, Result = d.Result, EndTime = d.EndTime };
+            if (d.CurBidPlayer != null) c.CurBidPlayer = FindRole(d.CurBidPlayer.RoleId) is Role b ? Simple(b, viewer) : d.CurBidPlayer;
+            c.MyBid = d.CurBidPlayer?.RoleId == viewer.Id ? d.CurrBid : 0;
+            return c;
+        }
+
+        /// <summary>The auction's update (3164) to the role, or to everyone in the room.</summary>
+        static void SendAuction(Elite e, Role only)
+        {
+            foreach (Role r in only != null ? new List<Role> { only } : e.Room)
+            {
+                var ack = new AckFamilyEliteMonsterAuctionUpdate { AuctionInfo = AuctionInfo(e, r) };
+                ack.Players.AddRange(e.Room.Select(p => Simple(p, r)));
+                SendTo(r, 3164, ack);
+            }
         }
 
         /// <summary>A monster's blood in the battle stand-in's numbers (SessionBattle.StartBattle).</summary>
@@ -1013,6 +1169,7 @@ namespace GameServer
             long now = Accounts.NowSeconds();
             if (e != null && e.State == 1 && now >= e.End) EliteOver(f, e);
             if (e != null && e.State == 2 && !e.Allocated && now >= e.AllocateEnd) EliteAllocate(f, e);
+            if (e != null && e.Allocated && !e.Launched && f.EliteNow == e && now >= e.LaunchEnd) AuctionLaunch(f, e);
         }
 
         /// <summary>The fight is over (beaten or its time up): the next summon is the row's next, a level up when it was beaten; the loot waits for its allocation.</summary>
@@ -1036,6 +1193,7 @@ namespace GameServer
                     d.State = 2;
                     Pay(FindRole(PickByWeight(fighters, kv => kv.Value).Key), g.reward[0][0], g.reward[0][1]);
                 }
+            e.LaunchEnd = Accounts.NowSeconds() + ConfigFamilyAllocateVO.OpenAuctionPermissionCountdown;
             if (e.Loot.Any(d => d.Pool != 1)) return;
             f.EliteLast = e;
             f.EliteNow = null;
@@ -1102,6 +1260,7 @@ namespace GameServer
             {
                 ConfigId = e.ConfigId, Level = e.Level, MaxHp = e.MaxHp, Hp = e.Hp, State = e.State, RefreshLocation = e.Refresh,
                 ReadyEndTime = (int)Accounts.NowSeconds(), ChallengeEndTime = (int)e.End,
+                EnableLaunchAuction = e.Allocated && !e.Launched && f.EliteNow == e, LaunchAuctionDeadline = (int)e.LaunchEnd,
                 Statistics = new PBFamilyEliteMonsterStatistics { FamilyWarInvolved = f.Bids.Count > 0 },
             };
             info.Drops.AddRange(e.Drops);

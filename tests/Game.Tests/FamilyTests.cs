@@ -214,10 +214,28 @@ namespace Game.Tests
             Elite(s, "EliteOver", family, elite);
             host.Send("click PopUp/#0/cancelButton\nclick Button/#1\nwait 2\nclick awardAllot\nwait 2\ntree list_rewards\n");
             Assert.True(host.WaitFor("#2 (UI_BossAwardItem)"), host.Output);
-            host.Send("click btn_allocation\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n");
-            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 100002) == 1), host.Output);
-            Assert.Null(family.GetType().GetField("EliteNow").GetValue(family));
+            // One drop goes to the auction pool (3), one to the bidding pool (2); the one left in pool 1 is drawn for the fighter.
+            var loot = ((System.Collections.IEnumerable)elite.GetType().GetField("Loot").GetValue(elite)).Cast<object>().ToList();
+            int Drop(object d, string field) => (int)d.GetType().GetProperty(field).GetValue(d);
+            long items = LocalServer.Items(s, 100031) + LocalServer.Items(s, 100001), won = loot.Sum(d => Drop(d, "DropId") == 11 ? 2 : 1);
+            host.Send("click list_rewards/#0\nwait 1\nclick ItemTipsView/btnList/#9\nwait 1\nclick list_rewards/#0\nwait 1\nclick ItemTipsView/btnList/#10\nwait 1\n" +
+                "click btn_allocation\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => loot.Count(d => Drop(d, "Pool") == 1 && Drop(d, "State") == 2) == 1 && loot.All(d => Drop(d, "Pool") > 1 || Drop(d, "State") == 2)), host.Output);
+            Assert.Same(elite, family.GetType().GetField("EliteNow").GetValue(family));
+            // The patriarch launches the auction; in its window a bid for the lot under the hammer and one for the bidding pool's drop.
+            LocalServer.Call(s, "ChangeAttr", 400401, 100L - LocalServer.Money(s, 400401));
+            host.Send("click Button/#1\nwait 2\nclick startAllot\nwait 1\nclick PopUp/#0/sureButton\nwait 3\nclick btn_autionMin\nwait 1\n" +
+                "click list_awards/#0\nwait 1\nclick btn_aution\nwait 1\nclick useBtn\nwait 2\n");
+            Assert.True(LocalServer.Until(() => loot.All(d => Drop(d, "Pool") == 1 || Drop(d, "CurrBid") > 0)), host.Output);
+            // Their times up, both are sold to the role, the takings shared among those who fought, and the monster is over.
+            elite.GetType().GetField("BiddingEnd").SetValue(elite, 0L);
+            elite.GetType().GetField("LotEnd").SetValue(elite, 0L);
+            Assert.True(LocalServer.Until(() => family.GetType().GetField("EliteNow").GetValue(family) == null), host.Output);
+            Assert.Equal(100L, LocalServer.Money(s, 400401));
+            Assert.Equal(items + won, LocalServer.Items(s, 100031) + LocalServer.Items(s, 100001));
+            host.Send("wait 2\ntree Middle\n");
             MainCity.NoError(host.Finish());
+            Assert.DoesNotContain("(UI_FamilyBossAuctionWindow)", host.Output.Substring(host.Output.LastIndexOf("Middle (GComponent)")));
         }
 
         [Fact]
