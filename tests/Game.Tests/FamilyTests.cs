@@ -306,6 +306,17 @@ namespace Game.Tests
             loot[0].GetType().GetProperty("Pool").SetValue(loot[0], 3);
             Elite(null, "EliteAllocate", family, e);
             Assert.Same(e, t.GetField("EliteNow").GetValue(family));
+            // Not launched by its deadline, the auction launches itself; its lot, unbid when its time is up, is passed and the monster is over.
+            e.GetType().GetField("LaunchEnd").SetValue(e, 0L);
+            Elite(null, "EliteTick", family);
+            Assert.Equal(true, e.GetType().GetField("Launched").GetValue(e));
+            e.GetType().GetField("BiddingEnd").SetValue(e, 0L);
+            Elite(null, "AuctionTick", family, e);
+            e.GetType().GetField("LotEnd").SetValue(e, 0L);
+            Elite(null, "AuctionTick", family, e);
+            Assert.Equal(2, loot[0].GetType().GetProperty("Result").GetValue(loot[0]));
+            Assert.Null(t.GetField("EliteNow").GetValue(family));
+            t.GetField("EliteNow").SetValue(family, e);
             loot[0].GetType().GetProperty("Pool").SetValue(loot[0], 1);
             Elite(null, "EliteAllocate", family, e);
             Assert.Null(t.GetField("EliteNow").GetValue(family));
