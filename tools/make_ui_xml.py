@@ -112,6 +112,8 @@ ITEMS[('UI_EquipArtifactGemInlayView', 'consumeList')] = 'UI_Public.UI_ResourceB
 LABELS.update({('UI_EquipArtifactDevelopView', 'developBar'): {'title': ('text', None)}, ('UI_artifactDevelopAttriItem', 'attriPro'): {'title': ('text', None)}})
 # Buttons that the code looks up by a name it builds (string.Format), by class: names, their controllers.
 FORMED = {'UI_WorldPageView': (['n%d' % i for i in list(range(1, 15)) + list(range(101, 105))], ['isShowOccupy'])}
+# Named children of another component: VillagePageView's manors (n101..n104) are VillageNames that show who holds them.
+NAMED = {('UI_WorldPageView', 'n%d' % i): 'UI_VillageName' for i in range(101, 105)}
 # The artifact's and the edge's page tabs, unnamed buttons of the editor that select pageCon (identify, refine, develop, gems;
 # appraise, upgrade, gems), the pages that the windows' pageConChanged reads.
 for cls, tabs in (('UI_EquipArtifactWindow', ['identifyPage', 'refinePage', 'developPage', 'gemPage']),
@@ -584,6 +586,10 @@ def main():
                 c.kids[i] = [n, 'button', sub.url, None]
             else:
                 c.add_kid(n, 'button', sub.url)
+    for (cls, name), t in NAMED.items():
+        c = next(x for x in comps.values() if x.cls == cls)
+        k, sub = next(k for k in c.kids.values() if k[0] == name), resolve(comps, c.ns, t)
+        k[1], k[2] = KIND.get(sub.base, 'component'), sub.url
     for (cls, fld), item in ITEMS.items():
         for c in [resolve(comps, '', cls)] if '.' in cls else [x for x in comps.values() if x.cls == cls]:
             sub = resolve(comps, c.ns, item)

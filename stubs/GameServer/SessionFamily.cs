@@ -23,6 +23,8 @@ namespace GameServer
         public readonly List<int> BossBuffs = new List<int>();
         /// <summary>The role's family guardians: part id (ConfigFamilyGuardianPart) -> its level and stages.</summary>
         public readonly Dictionary<int, GuardPart> Guard = new Dictionary<int, GuardPart>();
+        /// <summary>Where the role stood when it entered a manor's map (map, x, y), for leaving it; null when not in one.</summary>
+        public int[] ManorFrom;
     }
 
     /// <summary>One guardian part: its level (1..3) and, by attribute, one stage a level (index level - 1).</summary>
@@ -64,6 +66,9 @@ namespace GameServer
         public readonly Dictionary<int, int> EliteBest = new Dictionary<int, int>();
         /// <summary>The family's pet race seats (FamilyPetsTypeSelectWindow): grid id -> its race (ConfigRace id, 0 for none) and the end of its cooldown.</summary>
         public readonly Dictionary<int, PBFamilyPetRace> PetSeats = new Dictionary<int, PBFamilyPetRace>();
+        /// <summary>The patriarch's pet that guards the family (its kind is Guard), and the roles invited to join.</summary>
+        public RolePet GuardPet;
+        public readonly HashSet<int> Invited = new HashSet<int>();
     }
 
     /// <summary>A summoned elite monster: its row, level, blood, stage (1 fought, 2 over), when the fight and the loot's allocation end,
@@ -128,6 +133,7 @@ namespace GameServer
         static partial void FamilyPetAttrs(RolePet p, PBPet pb)
         {
             lock (s_petAttrs) foreach (var kv in PetAttrs(p)) pb.FamilyPetAttrs.Add(new KeyValueMap { AttrKey = kv.Key, AttrValue = kv.Value });
+            lock (s_social) pb.FamilyGuard = s_families.Any(f => f.GuardPet == p) ? 1 : 0;
         }
 
         /// <summary>The family's members with the pets they placed, the family's pet level and the feeds left today.</summary>
@@ -705,7 +711,62 @@ namespace GameServer
                     ConfigHamletVO h = s_hamlets.Find(x => x.id == req.ConfigId && x.isUse == 1);
                     ConfigSceneVO scene = h == null ? null : s_scenes.Value.Find(x => x.id == h.mapId);
                     if (scene == null || m_role.Family?.Bids.ContainsKey(h.id) != true) return;
+                    if (m_role.ManorFrom == null) m_role.ManorFrom = new[] { m_role.MapId, m_role.X, m_role.Y };
                     EnterScene(h.mapId, scene.size[0] / 2, scene.size[1] / 2);
+                }
+            });
+            // Leaving a manor's map (its NPC's QuitFamilyBattleWindow) goes back to where the role entered it from.
+            On<ReqFamilyWarLeave>(3140, req =>
+            {
+                int[] from = m_role.ManorFrom;
+                if (from == null || !s_hamlets.Any(h => h.mapId == m_role.MapId)) { Tip(ErrCannot); return; }
+                m_role.ManorFrom = null;
+                EnterScene(from[0], from[1], from[2]);
+            });
+            // The manors on the world map (VillagePageView): the stand-in's families fight no family war, so no family holds one yet.
+            On<ReqFamilyHamletOccupy>(3138, req =>
+            {
+                var ack = new AckFamilyHamletOccupy();
+                foreach (ConfigHamletVO h in s_hamlets.Where(x => x.isUse == 1))
+                    ack.Infos.Add(new PBHamletOccupyInfo { MapId = h.mapId, FamilyName = "", ServerId = Accounts.ServerId, ServerName = Accounts.ServerName });
+                m_send(3139, ack);
+            });
+            // The patriarch sets one of its pets as the family's guardian (FamilyInforMationView), or clears it with 0.
+            On<ReqModifyFamilyGuard>(3115, req =>
+            {
+                lock (s_social)
+                {
+                    Family f = MyFamily(PostLeader);
+                    RolePet pet = m_role.Pets.Find(x => x.Id == req.ConfigId);
+                    if (f == null || (req.ConfigId != 0 && pet == null)) { Tip(ErrCannot); return; }
+                    RolePet old = f.GuardPet;
+                    f.GuardPet = pet;
+                    f.Guard = pet?.ConfigId ?? 0;
+                    RolePet[] changed = new[] { old, pet }.Where(x => x != null && m_role.Pets.Contains(x)).ToArray();
+                    if (changed.Length > 0) SendPets(changed);
+                    foreach (Role m in f.Members) SendMyFamily(m);
+                }
+            });
+            // A member invites a role in no family (RoleDetailsWindow); the invited one agrees in the code's confirm and joins.
+            On<ReqInvitationJoinFamily>(3135, req =>
+            {
+                lock (s_social)
+                {
+                    Family f = m_role.Family;
+                    Role t = FindRole(req.TargetId);
+                    if (f == null || t == null || t.Family != null || SessionOf(t) == null) { Tip(ErrCannot); return; }
+                    f.Invited.Add(t.Id);
+                    SendTo(t, 3136, new AckInvitationJoinFamily { Invitee = m_role.Id, InviteeName = m_role.Name, FamilyId = f.Id, FamilyName = f.Name });
+                }
+            });
+            On<ReqAgreeInvitation>(3137, req =>
+            {
+                lock (s_social)
+                {
+                    Family f = s_families.Find(x => x.Id == req.FamilyId);
+                    if (f == null || m_role.Family != null || !f.Invited.Remove(m_role.Id)) { Tip(ErrCannot); return; }
+                    FamilyJoin(f, m_role);
+                    foreach (Role m in f.Members) SendMyFamily(m);
                 }
             });
             m_onEnter.Add(() => { lock (s_social) if (m_role.Family != null) SendFamilyId(m_role); });

@@ -40,6 +40,12 @@ namespace Game.Tests
             Assert.Equal(800, ((System.Collections.IDictionary)family.GetType().GetField("Funds").GetValue(family))[400501]);
             object seat = ((System.Collections.IDictionary)family.GetType().GetField("PetSeats").GetValue(family))[1];
             Assert.True(LocalServer.Until(() => seat.GetType().GetProperty("ConfigId").GetValue(seat).Equals(1)), host.Output);
+            // The patriarch makes the first of its pets the family's guardian.
+            LocalServer.Call(s, "GivePet", 3001, 1);
+            host.Send("wait 1\nclick GuardianshipAndPurpose/generalButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => family.GetType().GetField("GuardPet").GetValue(family) != null), host.Output);
+            object guard = family.GetType().GetField("GuardPet").GetValue(family);
+            Assert.Equal(guard.GetType().GetField("ConfigId").GetValue(guard), family.GetType().GetField("Guard").GetValue(family));
             MainCity.NoError(host.Finish());
         }
 
@@ -148,6 +154,9 @@ namespace Game.Tests
             Assert.True(host.WaitFor("(UI_FamilyEntryManorWindow)"), host.Output);
             host.Send("click Middle/" + Index(host.Output, "UI_FamilyEntryManorWindow") + "/bindButton\nwait 2\n");
             Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "MapId") == 3006), host.Output);
+            // The manor's herald lets it leave, back to River Town; the world map asks who holds the manors.
+            host.Send("tapnpc 200131\nwait 2\nclick list_btns/#0\nwait 1\nclick PopUp/#0/sureButton\nwait 3\nclick transmiBtn\nwait 2\n");
+            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "MapId") == 2006), host.Output);
             MainCity.NoError(host.Finish());
         }
 
