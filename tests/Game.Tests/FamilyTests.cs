@@ -131,6 +131,9 @@ namespace Game.Tests
             host.Send("click Middle/" + Index(host.Output, "UI_FamilyGuardBreakWindow") + "/breakButton\nwait 2\ntree partName\n");
             Assert.True(host.WaitFor("partName (GTextField) \"Lv.2 Guardian of the hall\""), host.Output);
             Assert.Equal(1000L - 3 * 10 - 50, LocalServer.Money(s, 400401));
+            // The sum-up of the guardians' attributes lists the hall's guardian.
+            host.Send("click lookButton\nwait 2\ntree attriItemList\n");
+            Assert.True(host.WaitFor("(UI_guardAttriSumUpItem)"), host.Output);
             MainCity.NoError(host.Finish());
         }
 
