@@ -40,6 +40,12 @@ namespace Game.Tests
             Assert.Equal(800, ((System.Collections.IDictionary)family.GetType().GetField("Funds").GetValue(family))[400501]);
             object seat = ((System.Collections.IDictionary)family.GetType().GetField("PetSeats").GetValue(family))[1];
             Assert.True(LocalServer.Until(() => seat.GetType().GetProperty("ConfigId").GetValue(seat).Equals(1)), host.Output);
+            // The patriarch makes the first of its pets the family's guardian.
+            LocalServer.Call(s, "GivePet", 3001, 1);
+            host.Send("wait 1\nclick GuardianshipAndPurpose/generalButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => family.GetType().GetField("GuardPet").GetValue(family) != null), host.Output);
+            object guard = family.GetType().GetField("GuardPet").GetValue(family);
+            Assert.Equal(guard.GetType().GetField("ConfigId").GetValue(guard), family.GetType().GetField("Guard").GetValue(family));
             MainCity.NoError(host.Finish());
         }
 
@@ -125,6 +131,9 @@ namespace Game.Tests
             host.Send("click Middle/" + Index(host.Output, "UI_FamilyGuardBreakWindow") + "/breakButton\nwait 2\ntree partName\n");
             Assert.True(host.WaitFor("partName (GTextField) \"Lv.2 Guardian of the hall\""), host.Output);
             Assert.Equal(1000L - 3 * 10 - 50, LocalServer.Money(s, 400401));
+            // The sum-up of the guardians' attributes lists the hall's guardian.
+            host.Send("click lookButton\nwait 2\ntree attriItemList\n");
+            Assert.True(host.WaitFor("(UI_guardAttriSumUpItem)"), host.Output);
             MainCity.NoError(host.Finish());
         }
 
@@ -148,6 +157,9 @@ namespace Game.Tests
             Assert.True(host.WaitFor("(UI_FamilyEntryManorWindow)"), host.Output);
             host.Send("click Middle/" + Index(host.Output, "UI_FamilyEntryManorWindow") + "/bindButton\nwait 2\n");
             Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "MapId") == 3006), host.Output);
+            // The manor's herald lets it leave, back to River Town; the world map asks who holds the manors.
+            host.Send("tapnpc 200131\nwait 2\nclick list_btns/#0\nwait 1\nclick PopUp/#0/sureButton\nwait 3\nclick transmiBtn\nwait 2\n");
+            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "MapId") == 2006), host.Output);
             MainCity.NoError(host.Finish());
         }
 
@@ -214,10 +226,28 @@ namespace Game.Tests
             Elite(s, "EliteOver", family, elite);
             host.Send("click PopUp/#0/cancelButton\nclick Button/#1\nwait 2\nclick awardAllot\nwait 2\ntree list_rewards\n");
             Assert.True(host.WaitFor("#2 (UI_BossAwardItem)"), host.Output);
-            host.Send("click btn_allocation\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n");
-            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 100002) == 1), host.Output);
-            Assert.Null(family.GetType().GetField("EliteNow").GetValue(family));
+            // One drop goes to the auction pool (3), one to the bidding pool (2); the one left in pool 1 is drawn for the fighter.
+            var loot = ((System.Collections.IEnumerable)elite.GetType().GetField("Loot").GetValue(elite)).Cast<object>().ToList();
+            int Drop(object d, string field) => (int)d.GetType().GetProperty(field).GetValue(d);
+            long items = LocalServer.Items(s, 100031) + LocalServer.Items(s, 100001), won = loot.Sum(d => Drop(d, "DropId") == 11 ? 2 : 1);
+            host.Send("click list_rewards/#0\nwait 1\nclick ItemTipsView/btnList/#9\nwait 1\nclick list_rewards/#0\nwait 1\nclick ItemTipsView/btnList/#10\nwait 1\n" +
+                "click btn_allocation\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => loot.Count(d => Drop(d, "Pool") == 1 && Drop(d, "State") == 2) == 1 && loot.All(d => Drop(d, "Pool") > 1 || Drop(d, "State") == 2)), host.Output);
+            Assert.Same(elite, family.GetType().GetField("EliteNow").GetValue(family));
+            // The patriarch launches the auction; in its window a bid for the lot under the hammer and one for the bidding pool's drop.
+            LocalServer.Call(s, "ChangeAttr", 400401, 100L - LocalServer.Money(s, 400401));
+            host.Send("click Button/#1\nwait 2\nclick startAllot\nwait 1\nclick PopUp/#0/sureButton\nwait 3\nclick btn_autionMin\nwait 1\n" +
+                "click list_awards/#0\nwait 1\nclick btn_aution\nwait 1\nclick useBtn\nwait 2\n");
+            Assert.True(LocalServer.Until(() => loot.All(d => Drop(d, "Pool") == 1 || Drop(d, "CurrBid") > 0)), host.Output);
+            // Their times up, both are sold to the role, the takings shared among those who fought, and the monster is over.
+            elite.GetType().GetField("BiddingEnd").SetValue(elite, 0L);
+            elite.GetType().GetField("LotEnd").SetValue(elite, 0L);
+            Assert.True(LocalServer.Until(() => family.GetType().GetField("EliteNow").GetValue(family) == null), host.Output);
+            Assert.Equal(100L, LocalServer.Money(s, 400401));
+            Assert.Equal(items + won, LocalServer.Items(s, 100031) + LocalServer.Items(s, 100001));
+            host.Send("wait 2\ntree Middle\n");
             MainCity.NoError(host.Finish());
+            Assert.DoesNotContain("(UI_FamilyBossAuctionWindow)", host.Output.Substring(host.Output.LastIndexOf("Middle (GComponent)")));
         }
 
         [Fact]
@@ -288,6 +318,17 @@ namespace Game.Tests
             loot[0].GetType().GetProperty("Pool").SetValue(loot[0], 3);
             Elite(null, "EliteAllocate", family, e);
             Assert.Same(e, t.GetField("EliteNow").GetValue(family));
+            // Not launched by its deadline, the auction launches itself; its lot, unbid when its time is up, is passed and the monster is over.
+            e.GetType().GetField("LaunchEnd").SetValue(e, 0L);
+            Elite(null, "EliteTick", family);
+            Assert.Equal(true, e.GetType().GetField("Launched").GetValue(e));
+            e.GetType().GetField("BiddingEnd").SetValue(e, 0L);
+            Elite(null, "AuctionTick", family, e);
+            e.GetType().GetField("LotEnd").SetValue(e, 0L);
+            Elite(null, "AuctionTick", family, e);
+            Assert.Equal(2, loot[0].GetType().GetProperty("Result").GetValue(loot[0]));
+            Assert.Null(t.GetField("EliteNow").GetValue(family));
+            t.GetField("EliteNow").SetValue(family, e);
             loot[0].GetType().GetProperty("Pool").SetValue(loot[0], 1);
             Elite(null, "EliteAllocate", family, e);
             Assert.Null(t.GetField("EliteNow").GetValue(family));
