@@ -41,9 +41,10 @@ namespace GameServer
         /// <summary>The brave land: the day that BraveTries counts and the tries used.</summary>
         public DateTime BraveDay;
         public int BraveTries;
-        /// <summary>The gold cup: signed up (agreed), the format voted for (0 none), points, wins, and its reports.</summary>
+        /// <summary>The gold cup: signed up (agreed), the format voted for (0 none), points, wins, and its reports;
+        /// its answer to the last sign-up asked of it (0 asked, 1 agreed, 2 refused).</summary>
         public bool GoldSignedUp;
-        public int GoldVote, GoldPoint, GoldWins;
+        public int GoldVote, GoldPoint, GoldWins, GoldAgree;
         public readonly List<PBGoldCupReport> GoldReports = new List<PBGoldCupReport>();
     }
 
@@ -98,6 +99,10 @@ namespace GameServer
         const int GoldBattleType = 18, GoldAgreeSeconds = 30, GoldRank = 23;
         /// <summary>The gold cup's votes for its four formats (1v1, 2v2, 5v5, 3v3), kept for the whole server.</summary>
         static readonly int[] s_goldVotes = new int[4];
+        /// <summary>The vote closes at GoldCupVoteOverTime o'clock of the server's first day (the vote window's time); signing up in its format opens then.</summary>
+        static DateTime s_goldVoteEnd = Today().AddHours(ConfigAllControlVO.GoldCupVoteOverTime);
+        /// <summary>The tip (ConfigTip) for a sign-up to a team format by a role that leads no team of its size.</summary>
+        const int TipGoldTeam = 40701;
 
         partial void RegisterEvents()
         {
@@ -113,24 +118,32 @@ namespace GameServer
             // A vote (6403): one a role, for a format 1..4.
             On<ReqGoldCupVote>(6403, req =>
             {
+                if (GoldVoteResult() != 0) { Tip(TipNotOpen); return; }
                 if (m_role.GoldVote != 0 || req.VoteIndex < 1 || req.VoteIndex > 4) { Tip(TipClaimed); return; }
                 m_role.GoldVote = req.VoteIndex;
                 lock (s_goldVotes) s_goldVotes[req.VoteIndex - 1]++;
                 SendGoldVotes();
             });
             On<ReqGoldCupPlayerReport>(4080, req => SendGoldReport());
-            // Signing up (4092, VoteType 1 withdraws): the role is asked to agree within GoldAgreeSeconds.
+            // Signing up (4092, VoteType 1 withdraws the team): in the format of the vote (1v1 while it is open) the role, or the team that it leads
+            // with as many members as the format, is asked to agree within GoldAgreeSeconds; the made-up players agree at once.
             On<ReqGoldCupSignUp>(4092, req =>
             {
-                if (req.VoteType == 1) { m_role.GoldSignedUp = false; SendGoldReport(); return; }
+                var members = GoldMembers(m_role);
+                if (req.VoteType == 1) { foreach (Role r in members) { r.GoldSignedUp = false; SessionOf(r)?.SendGoldReport(); } return; }
                 if (m_role.GoldSignedUp) { Tip(TipClaimed); return; }
-                SendGoldAgree(0, req.VoteType);
+                if (members[0] != m_role || members.Count != GoldTeamSize(GoldFormat())) { Tip(TipGoldTeam); return; }
+                foreach (Role r in members) r.GoldAgree = r.IsOther ? 1 : 0;
+                SendGoldAgree(members, req.VoteType);
             });
+            // A member's answer: told to all; once all agreed, they are signed up.
             On<ReqGoldCupSignUpAgree>(4094, req =>
             {
-                m_role.GoldSignedUp = req.State == 1;
-                SendGoldAgree(req.State == 1 ? 1 : 2, req.VoteType);
-                SendGoldReport();
+                var members = GoldMembers(m_role);
+                m_role.GoldAgree = req.State == 1 ? 1 : 2;
+                SendGoldAgree(members, req.VoteType);
+                if (members.Any(r => r.GoldAgree != 1)) return;
+                foreach (Role r in members) { r.GoldSignedUp = true; SessionOf(r)?.SendGoldReport(); }
             });
             // Entering (4086): only signed up; matched against a made-up player, a win scores as in the quarterly cup.
             On<ReqGoldCupEnter>(4086, req =>
@@ -513,7 +526,7 @@ namespace GameServer
 
         void SendGoldVotes()
         {
-            var ack = new AckGoldCupVoteInfo { VoteIndex = m_role.GoldVote };
+            var ack = new AckGoldCupVoteInfo { VoteIndex = m_role.GoldVote, VoteResult = GoldVoteResult(), SignUpTime = s_goldVoteEnd.ToString("yyyy-MM-dd HH:mm") };
             lock (s_goldVotes) ack.Votes.AddRange(s_goldVotes);
             m_send(6402, ack);
         }
@@ -523,20 +536,38 @@ namespace GameServer
         {
             var ack = new AckGoldCupPlayerReport
             {
-                Point = m_role.GoldPoint, SignUp = m_role.GoldSignedUp, FightType = GoldStage(m_role), Status = 1, FightStatus = m_role.GoldPoint > 0 ? 0 : 1, Session = 1, PvpType = 1,
+                Point = m_role.GoldPoint, SignUp = m_role.GoldSignedUp, FightType = GoldStage(m_role), Status = 1, FightStatus = m_role.GoldPoint > 0 ? 0 : 1, Session = 1, PvpType = GoldFormat(),
+                SignUpTime = s_goldVoteEnd.ToString("yyyy-MM-dd HH:mm"),
             };
             ack.Infos.AddRange(m_role.GoldReports);
-            ack.MemberInfos.Add(new PBSimplePlayerInfo { RoleId = m_role.Id, RoleName = m_role.Name, Level = m_role.Level });
+            foreach (Role r in GoldMembers(m_role)) ack.MemberInfos.Add(new PBSimplePlayerInfo { RoleId = r.Id, RoleName = r.Name, Level = r.Level });
             m_send(4081, ack);
         }
 
-        /// <summary>The agreement asked of the role (state 0 asked, 1 agreed, 2 refused).</summary>
-        void SendGoldAgree(int state, int voteType)
+        /// <summary>The agreement asked of the members, with each one's answer, told to each of them.</summary>
+        static void SendGoldAgree(List<Role> members, int voteType)
         {
-            var ack = new AckGoldCupSignUpAgree { Second = GoldAgreeSeconds, PvpType = 1, VoteType = voteType };
-            ack.Infos.Add(new PBGoldCupSignUpAgreeInfo { State = state, Player = new PBSimplePlayerInfo { RoleId = m_role.Id, RoleName = m_role.Name, Level = m_role.Level } });
-            m_send(4093, ack);
+            var ack = new AckGoldCupSignUpAgree { Second = GoldAgreeSeconds, PvpType = GoldFormat(), VoteType = voteType };
+            foreach (Role r in members)
+                ack.Infos.Add(new PBGoldCupSignUpAgreeInfo { State = r.GoldAgree, Player = new PBSimplePlayerInfo { RoleId = r.Id, RoleName = r.Name, Level = r.Level } });
+            foreach (Role r in members) SendTo(r, 4093, ack);
         }
+
+        /// <summary>The vote's result once it is closed: the format (1..4) with the most votes, the first on a tie; 0 while it is open.</summary>
+        static int GoldVoteResult()
+        {
+            if (DateTimeOffset.FromUnixTimeSeconds(Accounts.NowSeconds()).UtcDateTime < s_goldVoteEnd) return 0;
+            lock (s_goldVotes) return Array.IndexOf(s_goldVotes, s_goldVotes.Max()) + 1;
+        }
+
+        /// <summary>The cup's format (PvpType): the vote's result, 1v1 while it is open.</summary>
+        static int GoldFormat() => Math.Max(1, GoldVoteResult());
+
+        /// <summary>A format's team size, as the agreement names it (PvpType 3 is 5v5, 4 is 3v3).</summary>
+        static int GoldTeamSize(int format) => format == 3 ? 5 : format == 4 ? 3 : format;
+
+        /// <summary>Who signs up with the role: its team (leader first) in a team format, else the role alone.</summary>
+        static List<Role> GoldMembers(Role r) => GoldFormat() > 1 && r.Team != null ? r.Team.Members.ToList() : new List<Role> { r };
 
         void SendGoldPoints()
         {

@@ -204,12 +204,25 @@ namespace Game.Tests
             host.Send("click btn_swicth2\nwait 1\nclick list_activityBtns/warMakesButton\nwait 2\ntree warMakesView/awardList/#1\nclick warMakesView/oneKeyGetBtn\nwait 2\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == herbs + 1), host.Output);
             host.Send("click warMakesView/oneKeyGetBtn\nwait 2\ntree HUD\n");
-            // Signed up to the gold cup with 9 wins: its round of 16 (stage 5), where the role leads the field by its 65 points.
-            LocalServer.Set(s, "GoldSignedUp", true);
+            // The gold cup's vote closed with 2v2 ahead: the role, leading a team with a made-up player, signs it up; once both agreed,
+            // with 9 wins it is in the round of 16 (stage 5), where it leads the field by its 65 points.
+            System.Type gs = s.GetType();
+            const BindingFlags Static = BindingFlags.NonPublic | BindingFlags.Static;
+            object voteEnd = gs.GetField("s_goldVoteEnd", Static).GetValue(null);
+            System.DateTime closed = System.DateTime.UtcNow.AddHours(-1);
+            gs.GetField("s_goldVoteEnd", Static).SetValue(null, closed);
+            var votes = (int[])gs.GetField("s_goldVotes", Static).GetValue(null);
+            votes[1] += 2;
+            object other = ((System.Collections.IList)gs.GetProperty("Others", Static).GetValue(null))[3];
+            gs.GetMethod("Join", Static).Invoke(null, new[] { gs.GetMethod("NewTeam", Static).Invoke(null, new[] { gs.GetProperty("Role").GetValue(s) }), other });
             LocalServer.Set(s, "GoldWins", 9);
             LocalServer.Set(s, "GoldPoint", 65);
-            host.Send("click closeButton\nwait 1\nclick list_activityBtns/#0\nwait 2\nclick tagList/#2\nwait 2\ntree thirtyTwoList/#0\ntree sixteenList/#0\n");
+            host.Send("click closeButton\nwait 1\nclick list_activityBtns/#0\nwait 2\ntree GlodCupForecastView\nclick GlodCupApplyView/applyButton\nwait 1\ntree spendDescText\n" +
+                "click agreeVote\nwait 1\ntree GlodCupApplyView/applyMemberText\nclick tagList/#2\nwait 2\ntree thirtyTwoList/#0\ntree sixteenList/#0\n");
             string output = host.Finish();
+            gs.GetField("s_goldVoteEnd", Static).SetValue(null, voteEnd);
+            votes[1] -= 2;
+            gs.GetMethod("Leave", Static).Invoke(null, new[] { other });
             MainCity.NoError(output);
             Assert.Contains("\"Level 20\"", output);
             Assert.Contains("\"Not reached yet\"", output);
@@ -217,6 +230,11 @@ namespace Game.Tests
             // The ranking tab shows (FightStatus 0) and lists the role second by its points.
             Assert.Matches("tagList \\(GList\\)\\s+#0 \\(GButton\\)\\s+#1 \\(GButton\\)\\r?\\n", output);
             Assert.Matches("name \\(GTextField\\) \"Ranker\"\\s+integralText \\(GTextField\\) \"55\"\\s+rankText \\(GTextField\\) \"2\"", output);
+            // The vote's result shows its forecast (signing up from the vote's end); the team of 2 is asked and signed up with its leader.
+            Assert.Matches("GlodCupForecastView \\(UI_GlodCupForecastView\\)(\\r?\\n .*)*applyTime \\(GTextField\\) \"" + closed.ToString("yyyy-MM-dd HH:mm") + "\"", output);
+            Assert.Contains("spendDescText (GTextField) \"Signing up for the 2v2 gold cup: each member agrees\"", output);
+            Assert.Matches("applyMemberText \\(GTextField\\) \"Leader  Ranker\\r?\\nMember  Dorin\"", output);
+            Assert.True((bool)LocalServer.Field(s, "GoldSignedUp"), host.Output);
             // The bracket: the role against the best made-up player in the round of 32, then on in the round of 16.
             Assert.Matches("leftTitle \\(GRichTextField\\) \"Ranker\"\\s+rightTitle \\(GRichTextField\\) \"Aruna\"\\s+#0 \\(UI_scheduleItem\\)\\s+n0 \\(GGraph\\)\\s+name \\(GTextField\\) \"Ranker\"", output);
         }
