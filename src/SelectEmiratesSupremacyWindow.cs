@@ -79,6 +79,7 @@ public class SelectEmiratesSupremacyWindow : ILGame.UIBaseViewMode
         //阵营列表按钮
         for (int i = 0; i < selectBtns.Count; i++)
         {
+            selectBtns[i].data = i;
             selectBtns[i].onClick.Add(SelectClick);
         }
         //确认查看成功按钮

@@ -236,6 +236,8 @@ ITEMS.update({('UI_GlodCupGameHistoryChampionView', l): i for l, i in [('champoi
 LABELS.update({('UI_VipLevelView', 'vip%d' % i): {'icon': ('loader', None), 'title': ('text', None)} for i in range(1, 11)})
 LABELS.update({('UI_SevenDayDigView', m): LABELS[('UI_partnerPosComp', 'partnerModel')] for m in ('modle1', 'modle2')})  # AddAnimator's holders
 LABELS[('UI_FirstRechargeView', 'cnt_model')] = LABELS[('UI_partnerPosComp', 'partnerModel')]
+# the three camps' buttons, looked up as "camp" + i (SelectEmiratesSupremacyWindow.InitBtnList)
+LABELS[('UI_SelectEmiratesSupremacyWindow', 'campCom')] = {'camp%d' % i: ('button', 'ui://5wa6r3o7nl7i1') for i in range(3)}
 
 
 class Comp:

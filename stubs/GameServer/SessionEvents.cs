@@ -1,6 +1,6 @@
 // Stands in for the game's server: the dungeons' spirit tower (its tries, damage, rank and rewards), the arena (season, matching against made-up players, score)
 // and the world bosses (each woken when the one before is beaten, fought at its NPC, the first clear kept for the whole server).
-// Also the brave land, the brawl, the quarterly and gold cups (matching made-up rivals), the chief fight's map, donations and flags, and Emirates supremacy's page.
+// Also the brave land, the brawl, the quarterly and gold cups (matching made-up rivals), the chief fight's map, donations and flags, and Emirates supremacy's page and camps.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -33,6 +33,8 @@ namespace GameServer
         public readonly List<int> WarMakesTaken = new List<int>();
         /// <summary>The chief fight: the role's points, and where it stood before it entered the tribes' map.</summary>
         public int ChiefPoint, ChiefBackMap, ChiefBackX, ChiefBackY;
+        /// <summary>Emirates supremacy's camp that the role chose (ConfigcampName id), 0 while it keeps the one its id gives.</summary>
+        public int Camp;
         /// <summary>The chief fight's donations: diamonds given and the points that they gave.</summary>
         public int ChiefDonated, ChiefDonatePoint;
         /// <summary>The chief fight's flags taken, guards (NPCs) beaten, fights with other tribes won and lost, and the time (s) until which a lost fight keeps it from fighting.</summary>
@@ -363,11 +365,22 @@ namespace GameServer
                 m_send(4000, ack);
             });
             On<ReqChiefRaceScheduleInfo>(4010, req => m_send(4009, new AckChiefRaceScheduleInfo { Session = 1 }));
-            // Entering the camp's map (ConfigcampName campmap): the stand-in's table holds no camp, so not open.
+            // Choosing a camp (4006, 0 a random one, whose first choice gives RandomCampReward): the role's chief points start again from ChiefInitialIntegral.
+            On<ReqChiefChoose>(4006, req =>
+            {
+                int camp = req.ChiefId == 0 ? PickByWeight(EventTables.Camps.Keys.ToList(), k => 1) : req.ChiefId;
+                if (!EventTables.Camps.ContainsKey(camp)) { Tip(TipNotOpen); return; }
+                var reward = ConfigMiscellaneousVO.RandomCampReward;
+                for (int i = 0; req.ChiefId == 0 && m_role.Camp == 0 && i < reward.GetLength(0); i++) ChangeItem(reward[i, 0], reward[i, 1]);
+                m_role.Camp = camp;
+                m_role.ChiefPoint = ConfigMiscellaneousVO.ChiefInitialIntegral;
+                SendChiefMyInfo();
+            });
+            // Entering the camp's map (ConfigcampName campmap): the stand-in's camps have no map of their own, so not open.
             On<ReqChiefEnterMap>(4003, req =>
             {
                 var camp = EventTables.Camps.GetValueOrDefault(ChiefTribe(m_role));
-                if (camp == null) Tip(TipNotOpen);
+                if (camp == null || camp.campmap == 0) Tip(TipNotOpen);
                 else EnterScene(camp.campmap, ChiefEntry, ChiefEntry);
             });
             On<ReqTribePlayerPointRank>(4049, req => SendChiefRank());
@@ -660,8 +673,8 @@ namespace GameServer
             m_send(4002, new AckChiefMyInfo { ChiefId = ChiefTribe(m_role), Job = 1, Point = m_role.ChiefPoint, Status = 1 });
         }
 
-        /// <summary>The role's tribe (two, by its id).</summary>
-        static int ChiefTribe(Role r) => 1 + r.Id % 2;
+        /// <summary>The role's tribe: the camp it chose, else one of two by its id.</summary>
+        static int ChiefTribe(Role r) => r.Camp != 0 ? r.Camp : 1 + r.Id % 2;
 
         /// <summary>The flags' holders (ConfigTribeMap id -> tribe), kept for the whole server; a flag not taken yet is its row's campId's.</summary>
         static readonly Dictionary<int, int> s_chiefFlags = new Dictionary<int, int>();

@@ -130,7 +130,8 @@ namespace Game.Tests
                 "click list_leftBtns/#0\nwait 2\nclick activitiesList/#5/particiButton\nwait 2\ntree chiefMainView\nclick joinBtn\nwait 4\ntree mapName\n" +
                 "click buyBuffButton\nwait 2\nclick donationBtn\nwait 2\ntype inputCount 30\nclick confirmBtn\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n" +
                 "tree shareCount\nclick btn_back\nwait 1\ntree myPointCom/list/doa\ntapnpc 450101\nwait 1\ntree list_btns\nclick list_btns/#1\n" +
-                "click OutActivityButton\nwait 1\nclick PopUp/#0/sureButton\nwait 4\ntree mapName\n");
+                "click OutActivityButton\nwait 1\nclick PopUp/#0/sureButton\nwait 4\ntree mapName\n" +
+                "click roleInfoView/cnt_head\nwait 1\nclick campBtn\nwait 1\nclick campCom/camp2\nclick confirmBtn\nwait 1\nclick PopUp/#0/sureButton\nwait 1\ntree campCom\ntree tipsText\n");
             MainCity.NoError(output);
             Assert.Contains("mypointText (GTextField) \"0\"", output);
             // Joining enters the tribes' map, where its info window opens; leaving (confirmed) goes back to the town.
@@ -146,6 +147,9 @@ namespace Game.Tests
             // Emirates supremacy (its daily activity): the role, alone in its camp, holds the chief's position.
             Assert.Matches("nick \\(GButton\\) \"Chieftain\"", output);
             Assert.Contains("\"1、Leads the camp in the chief fight.\"", output);
+            // The role window's camp button changes its camp (confirmed): the third camp (ConfigcampName 3) alone is left, with its text.
+            Assert.Matches("camp1 \\(UI_SelectCampBtn\\) \\[hidden\\]\\s+camp2 \\(UI_SelectCampBtn\\)", output);
+            Assert.Contains("tipsText (GRichTextField) \"The Star Camp: a new camp that grows from its members' points.\"", output);
         }
 
         [Fact]
