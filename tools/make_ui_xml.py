@@ -67,6 +67,7 @@ ITEMS[('UI_FamilyBossRankRewardCom', 'rewardList')] = 'UI_Public.UI_ItemPublicFr
 ITEMS.update({('UI_PracticeView', l): 'UI_Public.UI_ItemPublicFrame' for l in ('upgradeMaterList', 'upgradeMaterListTwo')})  # the practice items (setItemData)
 ITEMS[('UI_BagPetSkillLearningWindow', 'skillList')] = 'UI_SkillButton'  # a pet's skill slots
 ITEMS[('UI_SevenDayTaskItem', 'rewardList')] = 'UI_Public.UI_PublicItem'  # a seven-day task's rewards (AddItemFromPool)
+ITEMS.update({('UI_BrawlPK.UI_RewardRankListItem', 'itemList'): 'UI_RewardRankItem', ('UI_BrawlPK.UI_RewardRankItem', 'rewardList'): 'UI_Public.UI_PublicItem'})  # the brawl's reward rows
 ITEMS.update({('UI_PetHandUpWindow', 'handUpPetList'): 'UI_petHandUpBtn', ('UI_LimitActivityPetCultivateView', 'rankList'): 'UI_petFightRankItem',
               ('UI_petRewardItem', 'rewardList'): 'UI_Public.UI_PublicItem'})  # the pet practice's offered pet, ranking, rank rewards
 PAGES[('UI_petFightRankItem', 'rankCtr')] = 5  # unranked, 1..3, the rest
