@@ -67,6 +67,7 @@ ITEMS[('UI_FamilyBossRankRewardCom', 'rewardList')] = 'UI_Public.UI_ItemPublicFr
 ITEMS.update({('UI_PracticeView', l): 'UI_Public.UI_ItemPublicFrame' for l in ('upgradeMaterList', 'upgradeMaterListTwo')})  # the practice items (setItemData)
 ITEMS[('UI_BagPetSkillLearningWindow', 'skillList')] = 'UI_SkillButton'  # a pet's skill slots
 ITEMS[('UI_SevenDayTaskItem', 'rewardList')] = 'UI_Public.UI_PublicItem'  # a seven-day task's rewards (AddItemFromPool)
+ITEMS.update({('UI_RankRewardItem', 'itemList'): 'UI_Public.UI_PublicItem', ('UI_RankLevelRewardItem', 'itemList'): 'UI_Public.UI_PublicItem'})
 ITEMS.update({('UI_BrawlPK.UI_RewardRankListItem', 'itemList'): 'UI_RewardRankItem', ('UI_BrawlPK.UI_RewardRankItem', 'rewardList'): 'UI_Public.UI_PublicItem'})  # the brawl's reward rows
 ITEMS.update({('UI_PetHandUpWindow', 'handUpPetList'): 'UI_petHandUpBtn', ('UI_LimitActivityPetCultivateView', 'rankList'): 'UI_petFightRankItem',
               ('UI_petRewardItem', 'rewardList'): 'UI_Public.UI_PublicItem'})  # the pet practice's offered pet, ranking, rank rewards
@@ -137,6 +138,7 @@ BUILT = {('UI_BattleHUD', 'BattleUnitSelect'): ('FightSelectShow orderCtrl', 'n4
 FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_BagPetSkillLearningWindow', 'skillList'): 8, ('UI_cnt_bar_wind', 'list_cell'): 10,
           ('UI_EvaluateWindow', 'list_stars'): 5,  # the rating's five stars
           ('UI_ArenaRankingWindow', 'rewardBtnList'): 4,  # the arena's four reward buttons
+          ('UI_RankRewardItem', 'itemList'): 3, ('UI_RankLevelRewardItem', 'itemList'): 3,  # an arena reward row's item slots
           # the tabs that the shop, ranking and trade-house windows reach by index
           ('UI_ShopWindow', 'pageBtnList'): 8, ('UI_ShopWindow', 'roleShopGradeSelectListBtn'): 4,
           ('UI_ShopWindow', 'roleShopAuraSelectListBtn'): 3, ('UI_RankingView', 'rankingType'): 8,

@@ -20,6 +20,8 @@ namespace GameServer
         public DateTime ArenaDay;
         public int ArenaTries, ArenaType = 1;
         public readonly List<KeyValuePair<string, string>> ArenaFights = new List<KeyValuePair<string, string>>();
+        /// <summary>The arena's fight rewards (ConfigRankAward ids) taken.</summary>
+        public readonly List<int> ArenaRewardsTaken = new List<int>();
         /// <summary>An event's fight going on (a world boss, the brave land, the brawl) and what its end (won or not) gives, settled when the battle is over.</summary>
         public Battle EventBattle;
         public Action<bool> EventEnd;
@@ -58,6 +60,8 @@ namespace GameServer
         /// <summary>The tower's rules a mode (ConfigElfTowerRuler id = mode): turn is the rounds that the boss lasts.</summary>
         public static readonly Dictionary<int, ConfigElfTowerRulerVO> TowerRules = Platform.Read<ConfigElfTowerRulerVO>("ConfigElfTowerRuler", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         /// <summary>The arena's tiers: UpgradeTerm is the score that reaches it.</summary>
+        /// <summary>The arena's rewards: those with win or participation given for the role's wins and fights (the others by rank and tier, shown).</summary>
+        public static readonly Dictionary<int, ConfigRankAwardVO> ArenaRewards = Platform.Read<ConfigRankAwardVO>("ConfigRankAward", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
         public static readonly Dictionary<int, ConfigRankingVO> ArenaTiers = Platform.Read<ConfigRankingVO>("ConfigRanking", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
         /// <summary>Damage tiers (type 1: harm reached, Award given) and rank tiers.</summary>
         public static readonly Dictionary<int, ConfigElfAwardVO> TowerAwards = Platform.Read<ConfigElfAwardVO>("ConfigElfAward", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
@@ -409,6 +413,15 @@ namespace GameServer
             On<ReqArenaHomePage>(3301, req =>
             {
                 m_role.ArenaType = req.ArenaType >= 1 && req.ArenaType <= 3 ? req.ArenaType : 1;
+                SendArenaPage(req.Type);
+            });
+            // Taking a fight reward (3303): reached (state 1) and not taken; its Award goes to the bag.
+            On<ReqArenaGetReward>(3303, req =>
+            {
+                int state = ArenaRewardState(req.ConfigId);
+                if (state != 1) { Tip(state == 2 ? TipClaimed : TipNotReached); return; }
+                m_role.ArenaRewardsTaken.Add(req.ConfigId);
+                foreach (var a in EventTables.ArenaRewards[req.ConfigId].Award) ChangeItem(a[0], a[1]);
                 SendArenaPage(req.Type);
             });
             // Matching (3305): in the season with a fight left today; the rival is a made-up player near the role's score,
@@ -775,9 +788,19 @@ namespace GameServer
                 RankRatio = score, CrossType = cross, Type = type,
             };
             foreach (var f in m_role.ArenaFights) ack.MyBattleMsg.Add(new PBBattleMsg { Win = f.Key, Lose = f.Value });
+            foreach (var r in EventTables.ArenaRewards.Values.Where(r => r.CrossRealm == cross && (r.win > 0 || r.participation > 0)))
+                ack.RewardInfo.Add(new PBRewardInfo { ConfigId = r.ID, State = ArenaRewardState(r.ID) });
             foreach (Role r in Accounts.Roles.Values)
                 foreach (var f in r.ArenaFights.Take(3)) ack.BattleMsg.Add(new PBBattleMsg { Win = f.Key, Lose = f.Value });
             m_send(3302, ack);
+        }
+
+        /// <summary>A fight reward's state: 2 taken, 1 the role's fights and wins reached its participation and win, else 0.</summary>
+        int ArenaRewardState(int id)
+        {
+            if (!EventTables.ArenaRewards.TryGetValue(id, out var r) || r.win == 0 && r.participation == 0) return 0;
+            if (m_role.ArenaRewardsTaken.Contains(id)) return 2;
+            return m_role.ArenaFights.Count >= r.participation && m_role.ArenaFights.Count(f => f.Key == m_role.Name) >= r.win ? 1 : 0;
         }
 
         /// <summary>A new day gives the tries back.</summary>

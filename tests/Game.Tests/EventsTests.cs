@@ -49,7 +49,7 @@ namespace Game.Tests
             using var server = ServerProcess.Start();
             const string Open = "tapnpc 200106\nwait 1\nclick list_btns/#0\nwait 2\n";
             string output = MainCity.Run(MainCity.Enter("arena_test", "Gladius") + Open + "tree infoView\n" +
-                "click infoView/goRankBtn\nwait 3\n" + Open + "tree infoView/challngeNum\n");
+                "click infoView/goRankBtn\nwait 3\n" + Open + "tree infoView/challngeNum\nclick rewardBtnList/#2\nwait 1\ntree rankRewardList\n");
             MainCity.NoError(output);
             // The week's season is open: the role's tier (ConfigRanking row 1) and its 10 fights a day.
             Assert.Contains("rankTitleText (GTextField) \"Local 1v1 ranking\"", output);
@@ -59,6 +59,8 @@ namespace Game.Tests
             Assert.Contains("OpenWinClass:ArenaMatchWindow", output);
             Assert.True(server.Saw("<- 801 AckBattleEnter"), server.Log);
             Assert.Contains("challngeNum (GTextField) \"9\"", output);
+            // Its rank rewards (ConfigRankAward, the 1v1 ranks): places and ranges with their awards.
+            Assert.Matches("rank \\(GTextField\\) \"2~3\"\\s+itemList \\(GList\\)\\s+#0 \\(UI_PublicItem\\)", output);
         }
 
         [Fact]
