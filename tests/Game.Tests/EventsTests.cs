@@ -179,6 +179,34 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void GoldCupVoteDecidesTheFormatOnceClosedAndItsTeamSize()
+        {
+            using var server = new LocalServer();
+            System.Type gs = System.AppDomain.CurrentDomain.GetAssemblies().First(a => a.GetName().Name == "GameServer").GetType("GameServer.GameSession");
+            const BindingFlags Static = BindingFlags.NonPublic | BindingFlags.Static;
+            int Call(string name, params object[] args) => (int)gs.GetMethod(name, Static).Invoke(null, args);
+            FieldInfo end = gs.GetField("s_goldVoteEnd", Static);
+            object before = end.GetValue(null);
+            var votes = (int[])gs.GetField("s_goldVotes", Static).GetValue(null);
+            int[] kept = (int[])votes.Clone();
+            try
+            {
+                // Open: no result, 1v1; closed: the most voted format, the first of a tie (3, 5v5, before 4, 3v3).
+                end.SetValue(null, System.DateTime.UtcNow.AddHours(1));
+                System.Array.Copy(new[] { 0, 1, 4, 4 }, votes, 4);
+                Assert.Equal((0, 1), (Call("GoldVoteResult"), Call("GoldFormat")));
+                end.SetValue(null, System.DateTime.UtcNow.AddHours(-1));
+                Assert.Equal((3, 3), (Call("GoldVoteResult"), Call("GoldFormat")));
+                Assert.Equal(new[] { 1, 2, 5, 3 }, new[] { 1, 2, 3, 4 }.Select(f => Call("GoldTeamSize", f)));
+            }
+            finally
+            {
+                end.SetValue(null, before);
+                System.Array.Copy(kept, votes, 4);
+            }
+        }
+
+        [Fact]
         public void QuarterlyCupMatchesARivalAndScoresTheWin()
         {
             using var server = ServerProcess.Start();
