@@ -68,6 +68,8 @@ ITEMS.update({('UI_PracticeView', l): 'UI_Public.UI_ItemPublicFrame' for l in ('
 ITEMS[('UI_BagPetSkillLearningWindow', 'skillList')] = 'UI_SkillButton'  # a pet's skill slots
 ITEMS[('UI_SevenDayTaskItem', 'rewardList')] = 'UI_Public.UI_PublicItem'  # a seven-day task's rewards (AddItemFromPool)
 ITEMS[('UI_PetEquipExchangeOpenInquireView', 'petList')] = 'GButton'  # the pet kinds' names (asButton.title)
+ITEMS.update({('UI_RankRewardItem', 'itemList'): 'UI_Public.UI_PublicItem', ('UI_RankLevelRewardItem', 'itemList'): 'UI_Public.UI_PublicItem'})
+ITEMS.update({('UI_BrawlPK.UI_RewardRankListItem', 'itemList'): 'UI_RewardRankItem', ('UI_BrawlPK.UI_RewardRankItem', 'rewardList'): 'UI_Public.UI_PublicItem'})  # the brawl's reward rows
 ITEMS.update({('UI_PetHandUpWindow', 'handUpPetList'): 'UI_petHandUpBtn', ('UI_LimitActivityPetCultivateView', 'rankList'): 'UI_petFightRankItem',
               ('UI_petRewardItem', 'rewardList'): 'UI_Public.UI_PublicItem'})  # the pet practice's offered pet, ranking, rank rewards
 PAGES[('UI_petFightRankItem', 'rankCtr')] = 5  # unranked, 1..3, the rest
@@ -139,6 +141,7 @@ BUILT = {('UI_BattleHUD', 'BattleUnitSelect'): ('FightSelectShow orderCtrl', 'n4
 FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_BagPetSkillLearningWindow', 'skillList'): 8, ('UI_cnt_bar_wind', 'list_cell'): 10,
           ('UI_EvaluateWindow', 'list_stars'): 5,  # the rating's five stars
           ('UI_ArenaRankingWindow', 'rewardBtnList'): 4,  # the arena's four reward buttons
+          ('UI_RankRewardItem', 'itemList'): 3, ('UI_RankLevelRewardItem', 'itemList'): 3,  # an arena reward row's item slots
           # the tabs that the shop, ranking and trade-house windows reach by index
           ('UI_ShopWindow', 'pageBtnList'): 8, ('UI_ShopWindow', 'roleShopGradeSelectListBtn'): 4,
           ('UI_ShopWindow', 'roleShopAuraSelectListBtn'): 3, ('UI_RankingView', 'rankingType'): 8,
@@ -240,6 +243,8 @@ ITEMS.update({('UI_GlodCupGameHistoryChampionView', l): i for l, i in [('champoi
 LABELS.update({('UI_VipLevelView', 'vip%d' % i): {'icon': ('loader', None), 'title': ('text', None)} for i in range(1, 11)})
 LABELS.update({('UI_SevenDayDigView', m): LABELS[('UI_partnerPosComp', 'partnerModel')] for m in ('modle1', 'modle2')})  # AddAnimator's holders
 LABELS[('UI_FirstRechargeView', 'cnt_model')] = LABELS[('UI_partnerPosComp', 'partnerModel')]
+# the three camps' buttons, looked up as "camp" + i (SelectEmiratesSupremacyWindow.InitBtnList)
+LABELS[('UI_SelectEmiratesSupremacyWindow', 'campCom')] = {'camp%d' % i: ('button', 'ui://5wa6r3o7nl7i1') for i in range(3)}
 
 
 class Comp:

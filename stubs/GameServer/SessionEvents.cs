@@ -1,6 +1,6 @@
 // Stands in for the game's server: the dungeons' spirit tower (its tries, damage, rank and rewards), the arena (season, matching against made-up players, score)
 // and the world bosses (each woken when the one before is beaten, fought at its NPC, the first clear kept for the whole server).
-// Also the brave land, the brawl, the quarterly and gold cups (matching made-up rivals), the chief fight's map, donations and flags, and Emirates supremacy's page.
+// Also the brave land, the brawl, the quarterly and gold cups (matching made-up rivals), the chief fight's map, donations and flags, and Emirates supremacy's page and camps.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,6 +20,8 @@ namespace GameServer
         public DateTime ArenaDay;
         public int ArenaTries, ArenaType = 1;
         public readonly List<KeyValuePair<string, string>> ArenaFights = new List<KeyValuePair<string, string>>();
+        /// <summary>The arena's fight rewards (ConfigRankAward ids) taken.</summary>
+        public readonly List<int> ArenaRewardsTaken = new List<int>();
         /// <summary>An event's fight going on (a world boss, the brave land, the brawl) and what its end (won or not) gives, settled when the battle is over.</summary>
         public Battle EventBattle;
         public Action<bool> EventEnd;
@@ -33,6 +35,8 @@ namespace GameServer
         public readonly List<int> WarMakesTaken = new List<int>();
         /// <summary>The chief fight: the role's points, and where it stood before it entered the tribes' map.</summary>
         public int ChiefPoint, ChiefBackMap, ChiefBackX, ChiefBackY;
+        /// <summary>Emirates supremacy's camp that the role chose (ConfigcampName id), 0 while it keeps the one its id gives.</summary>
+        public int Camp;
         /// <summary>The chief fight's donations: diamonds given and the points that they gave.</summary>
         public int ChiefDonated, ChiefDonatePoint;
         /// <summary>The chief fight's flags taken, guards (NPCs) beaten, fights with other tribes won and lost, and the time (s) until which a lost fight keeps it from fighting.</summary>
@@ -41,9 +45,10 @@ namespace GameServer
         /// <summary>The brave land: the day that BraveTries counts and the tries used.</summary>
         public DateTime BraveDay;
         public int BraveTries;
-        /// <summary>The gold cup: signed up (agreed), the format voted for (0 none), points, wins, and its reports.</summary>
+        /// <summary>The gold cup: signed up (agreed), the format voted for (0 none), points, wins, and its reports;
+        /// its answer to the last sign-up asked of it (0 asked, 1 agreed, 2 refused).</summary>
         public bool GoldSignedUp;
-        public int GoldVote, GoldPoint, GoldWins;
+        public int GoldVote, GoldPoint, GoldWins, GoldAgree;
         public readonly List<PBGoldCupReport> GoldReports = new List<PBGoldCupReport>();
     }
 
@@ -55,6 +60,8 @@ namespace GameServer
         /// <summary>The tower's rules a mode (ConfigElfTowerRuler id = mode): turn is the rounds that the boss lasts.</summary>
         public static readonly Dictionary<int, ConfigElfTowerRulerVO> TowerRules = Platform.Read<ConfigElfTowerRulerVO>("ConfigElfTowerRuler", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         /// <summary>The arena's tiers: UpgradeTerm is the score that reaches it.</summary>
+        /// <summary>The arena's rewards: those with win or participation given for the role's wins and fights (the others by rank and tier, shown).</summary>
+        public static readonly Dictionary<int, ConfigRankAwardVO> ArenaRewards = Platform.Read<ConfigRankAwardVO>("ConfigRankAward", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
         public static readonly Dictionary<int, ConfigRankingVO> ArenaTiers = Platform.Read<ConfigRankingVO>("ConfigRanking", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
         /// <summary>Damage tiers (type 1: harm reached, Award given) and rank tiers.</summary>
         public static readonly Dictionary<int, ConfigElfAwardVO> TowerAwards = Platform.Read<ConfigElfAwardVO>("ConfigElfAward", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
@@ -98,6 +105,10 @@ namespace GameServer
         const int GoldBattleType = 18, GoldAgreeSeconds = 30, GoldRank = 23;
         /// <summary>The gold cup's votes for its four formats (1v1, 2v2, 5v5, 3v3), kept for the whole server.</summary>
         static readonly int[] s_goldVotes = new int[4];
+        /// <summary>The vote closes at GoldCupVoteOverTime o'clock of the server's first day (the vote window's time); signing up in its format opens then.</summary>
+        static DateTime s_goldVoteEnd = Today().AddHours(ConfigAllControlVO.GoldCupVoteOverTime);
+        /// <summary>The tip (ConfigTip) for a sign-up to a team format by a role that leads no team of its size.</summary>
+        const int TipGoldTeam = 40701;
 
         partial void RegisterEvents()
         {
@@ -113,24 +124,32 @@ namespace GameServer
             // A vote (6403): one a role, for a format 1..4.
             On<ReqGoldCupVote>(6403, req =>
             {
+                if (GoldVoteResult() != 0) { Tip(TipNotOpen); return; }
                 if (m_role.GoldVote != 0 || req.VoteIndex < 1 || req.VoteIndex > 4) { Tip(TipClaimed); return; }
                 m_role.GoldVote = req.VoteIndex;
                 lock (s_goldVotes) s_goldVotes[req.VoteIndex - 1]++;
                 SendGoldVotes();
             });
             On<ReqGoldCupPlayerReport>(4080, req => SendGoldReport());
-            // Signing up (4092, VoteType 1 withdraws): the role is asked to agree within GoldAgreeSeconds.
+            // Signing up (4092, VoteType 1 withdraws the team): in the format of the vote (1v1 while it is open) the role, or the team that it leads
+            // with as many members as the format, is asked to agree within GoldAgreeSeconds; the made-up players agree at once.
             On<ReqGoldCupSignUp>(4092, req =>
             {
-                if (req.VoteType == 1) { m_role.GoldSignedUp = false; SendGoldReport(); return; }
+                var members = GoldMembers(m_role);
+                if (req.VoteType == 1) { foreach (Role r in members) { r.GoldSignedUp = false; SessionOf(r)?.SendGoldReport(); } return; }
                 if (m_role.GoldSignedUp) { Tip(TipClaimed); return; }
-                SendGoldAgree(0, req.VoteType);
+                if (members[0] != m_role || members.Count != GoldTeamSize(GoldFormat())) { Tip(TipGoldTeam); return; }
+                foreach (Role r in members) r.GoldAgree = r.IsOther ? 1 : 0;
+                SendGoldAgree(members, req.VoteType);
             });
+            // A member's answer: told to all; once all agreed, they are signed up.
             On<ReqGoldCupSignUpAgree>(4094, req =>
             {
-                m_role.GoldSignedUp = req.State == 1;
-                SendGoldAgree(req.State == 1 ? 1 : 2, req.VoteType);
-                SendGoldReport();
+                var members = GoldMembers(m_role);
+                m_role.GoldAgree = req.State == 1 ? 1 : 2;
+                SendGoldAgree(members, req.VoteType);
+                if (members.Any(r => r.GoldAgree != 1)) return;
+                foreach (Role r in members) { r.GoldSignedUp = true; SessionOf(r)?.SendGoldReport(); }
             });
             // Entering (4086): only signed up; matched against a made-up player, a win scores as in the quarterly cup.
             On<ReqGoldCupEnter>(4086, req =>
@@ -350,11 +369,22 @@ namespace GameServer
                 m_send(4000, ack);
             });
             On<ReqChiefRaceScheduleInfo>(4010, req => m_send(4009, new AckChiefRaceScheduleInfo { Session = 1 }));
-            // Entering the camp's map (ConfigcampName campmap): the stand-in's table holds no camp, so not open.
+            // Choosing a camp (4006, 0 a random one, whose first choice gives RandomCampReward): the role's chief points start again from ChiefInitialIntegral.
+            On<ReqChiefChoose>(4006, req =>
+            {
+                int camp = req.ChiefId == 0 ? PickByWeight(EventTables.Camps.Keys.ToList(), k => 1) : req.ChiefId;
+                if (!EventTables.Camps.ContainsKey(camp)) { Tip(TipNotOpen); return; }
+                var reward = ConfigMiscellaneousVO.RandomCampReward;
+                for (int i = 0; req.ChiefId == 0 && m_role.Camp == 0 && i < reward.GetLength(0); i++) ChangeItem(reward[i, 0], reward[i, 1]);
+                m_role.Camp = camp;
+                m_role.ChiefPoint = ConfigMiscellaneousVO.ChiefInitialIntegral;
+                SendChiefMyInfo();
+            });
+            // Entering the camp's map (ConfigcampName campmap): the stand-in's camps have no map of their own, so not open.
             On<ReqChiefEnterMap>(4003, req =>
             {
                 var camp = EventTables.Camps.GetValueOrDefault(ChiefTribe(m_role));
-                if (camp == null) Tip(TipNotOpen);
+                if (camp == null || camp.campmap == 0) Tip(TipNotOpen);
                 else EnterScene(camp.campmap, ChiefEntry, ChiefEntry);
             });
             On<ReqTribePlayerPointRank>(4049, req => SendChiefRank());
@@ -383,6 +413,15 @@ namespace GameServer
             On<ReqArenaHomePage>(3301, req =>
             {
                 m_role.ArenaType = req.ArenaType >= 1 && req.ArenaType <= 3 ? req.ArenaType : 1;
+                SendArenaPage(req.Type);
+            });
+            // Taking a fight reward (3303): reached (state 1) and not taken; its Award goes to the bag.
+            On<ReqArenaGetReward>(3303, req =>
+            {
+                int state = ArenaRewardState(req.ConfigId);
+                if (state != 1) { Tip(state == 2 ? TipClaimed : TipNotReached); return; }
+                m_role.ArenaRewardsTaken.Add(req.ConfigId);
+                foreach (var a in EventTables.ArenaRewards[req.ConfigId].Award) ChangeItem(a[0], a[1]);
                 SendArenaPage(req.Type);
             });
             // Matching (3305): in the season with a fight left today; the rival is a made-up player near the role's score,
@@ -513,7 +552,7 @@ namespace GameServer
 
         void SendGoldVotes()
         {
-            var ack = new AckGoldCupVoteInfo { VoteIndex = m_role.GoldVote };
+            var ack = new AckGoldCupVoteInfo { VoteIndex = m_role.GoldVote, VoteResult = GoldVoteResult(), SignUpTime = s_goldVoteEnd.ToString("yyyy-MM-dd HH:mm") };
             lock (s_goldVotes) ack.Votes.AddRange(s_goldVotes);
             m_send(6402, ack);
         }
@@ -523,20 +562,38 @@ namespace GameServer
         {
             var ack = new AckGoldCupPlayerReport
             {
-                Point = m_role.GoldPoint, SignUp = m_role.GoldSignedUp, FightType = GoldStage(m_role), Status = 1, FightStatus = m_role.GoldPoint > 0 ? 0 : 1, Session = 1, PvpType = 1,
+                Point = m_role.GoldPoint, SignUp = m_role.GoldSignedUp, FightType = GoldStage(m_role), Status = 1, FightStatus = m_role.GoldPoint > 0 ? 0 : 1, Session = 1, PvpType = GoldFormat(),
+                SignUpTime = s_goldVoteEnd.ToString("yyyy-MM-dd HH:mm"),
             };
             ack.Infos.AddRange(m_role.GoldReports);
-            ack.MemberInfos.Add(new PBSimplePlayerInfo { RoleId = m_role.Id, RoleName = m_role.Name, Level = m_role.Level });
+            foreach (Role r in GoldMembers(m_role)) ack.MemberInfos.Add(new PBSimplePlayerInfo { RoleId = r.Id, RoleName = r.Name, Level = r.Level });
             m_send(4081, ack);
         }
 
-        /// <summary>The agreement asked of the role (state 0 asked, 1 agreed, 2 refused).</summary>
-        void SendGoldAgree(int state, int voteType)
+        /// <summary>The agreement asked of the members, with each one's answer, told to each of them.</summary>
+        static void SendGoldAgree(List<Role> members, int voteType)
         {
-            var ack = new AckGoldCupSignUpAgree { Second = GoldAgreeSeconds, PvpType = 1, VoteType = voteType };
-            ack.Infos.Add(new PBGoldCupSignUpAgreeInfo { State = state, Player = new PBSimplePlayerInfo { RoleId = m_role.Id, RoleName = m_role.Name, Level = m_role.Level } });
-            m_send(4093, ack);
+            var ack = new AckGoldCupSignUpAgree { Second = GoldAgreeSeconds, PvpType = GoldFormat(), VoteType = voteType };
+            foreach (Role r in members)
+                ack.Infos.Add(new PBGoldCupSignUpAgreeInfo { State = r.GoldAgree, Player = new PBSimplePlayerInfo { RoleId = r.Id, RoleName = r.Name, Level = r.Level } });
+            foreach (Role r in members) SendTo(r, 4093, ack);
         }
+
+        /// <summary>The vote's result once it is closed: the format (1..4) with the most votes, the first on a tie; 0 while it is open.</summary>
+        static int GoldVoteResult()
+        {
+            if (DateTimeOffset.FromUnixTimeSeconds(Accounts.NowSeconds()).UtcDateTime < s_goldVoteEnd) return 0;
+            lock (s_goldVotes) return Array.IndexOf(s_goldVotes, s_goldVotes.Max()) + 1;
+        }
+
+        /// <summary>The cup's format (PvpType): the vote's result, 1v1 while it is open.</summary>
+        static int GoldFormat() => Math.Max(1, GoldVoteResult());
+
+        /// <summary>A format's team size, as the agreement names it (PvpType 3 is 5v5, 4 is 3v3).</summary>
+        static int GoldTeamSize(int format) => format == 3 ? 5 : format == 4 ? 3 : format;
+
+        /// <summary>Who signs up with the role: its team (leader first) in a team format, else the role alone.</summary>
+        static List<Role> GoldMembers(Role r) => GoldFormat() > 1 && r.Team != null ? r.Team.Members.ToList() : new List<Role> { r };
 
         void SendGoldPoints()
         {
@@ -629,8 +686,8 @@ namespace GameServer
             m_send(4002, new AckChiefMyInfo { ChiefId = ChiefTribe(m_role), Job = 1, Point = m_role.ChiefPoint, Status = 1 });
         }
 
-        /// <summary>The role's tribe (two, by its id).</summary>
-        static int ChiefTribe(Role r) => 1 + r.Id % 2;
+        /// <summary>The role's tribe: the camp it chose, else one of two by its id.</summary>
+        static int ChiefTribe(Role r) => r.Camp != 0 ? r.Camp : 1 + r.Id % 2;
 
         /// <summary>The flags' holders (ConfigTribeMap id -> tribe), kept for the whole server; a flag not taken yet is its row's campId's.</summary>
         static readonly Dictionary<int, int> s_chiefFlags = new Dictionary<int, int>();
@@ -731,9 +788,19 @@ namespace GameServer
                 RankRatio = score, CrossType = cross, Type = type,
             };
             foreach (var f in m_role.ArenaFights) ack.MyBattleMsg.Add(new PBBattleMsg { Win = f.Key, Lose = f.Value });
+            foreach (var r in EventTables.ArenaRewards.Values.Where(r => r.CrossRealm == cross && (r.win > 0 || r.participation > 0)))
+                ack.RewardInfo.Add(new PBRewardInfo { ConfigId = r.ID, State = ArenaRewardState(r.ID) });
             foreach (Role r in Accounts.Roles.Values)
                 foreach (var f in r.ArenaFights.Take(3)) ack.BattleMsg.Add(new PBBattleMsg { Win = f.Key, Lose = f.Value });
             m_send(3302, ack);
+        }
+
+        /// <summary>A fight reward's state: 2 taken, 1 the role's fights and wins reached its participation and win, else 0.</summary>
+        int ArenaRewardState(int id)
+        {
+            if (!EventTables.ArenaRewards.TryGetValue(id, out var r) || r.win == 0 && r.participation == 0) return 0;
+            if (m_role.ArenaRewardsTaken.Contains(id)) return 2;
+            return m_role.ArenaFights.Count >= r.participation && m_role.ArenaFights.Count(f => f.Key == m_role.Name) >= r.win ? 1 : 0;
         }
 
         /// <summary>A new day gives the tries back.</summary>

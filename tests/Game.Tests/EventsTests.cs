@@ -49,7 +49,7 @@ namespace Game.Tests
             using var server = ServerProcess.Start();
             const string Open = "tapnpc 200106\nwait 1\nclick list_btns/#0\nwait 2\n";
             string output = MainCity.Run(MainCity.Enter("arena_test", "Gladius") + Open + "tree infoView\n" +
-                "click infoView/goRankBtn\nwait 3\n" + Open + "tree infoView/challngeNum\n");
+                "click infoView/goRankBtn\nwait 3\n" + Open + "tree infoView/challngeNum\nclick rewardBtnList/#2\nwait 1\ntree rankRewardList\n");
             MainCity.NoError(output);
             // The week's season is open: the role's tier (ConfigRanking row 1) and its 10 fights a day.
             Assert.Contains("rankTitleText (GTextField) \"Local 1v1 ranking\"", output);
@@ -59,6 +59,8 @@ namespace Game.Tests
             Assert.Contains("OpenWinClass:ArenaMatchWindow", output);
             Assert.True(server.Saw("<- 801 AckBattleEnter"), server.Log);
             Assert.Contains("challngeNum (GTextField) \"9\"", output);
+            // Its rank rewards (ConfigRankAward, the 1v1 ranks): places and ranges with their awards.
+            Assert.Matches("rank \\(GTextField\\) \"2~3\"\\s+itemList \\(GList\\)\\s+#0 \\(UI_PublicItem\\)", output);
         }
 
         [Fact]
@@ -130,7 +132,8 @@ namespace Game.Tests
                 "click list_leftBtns/#0\nwait 2\nclick activitiesList/#5/particiButton\nwait 2\ntree chiefMainView\nclick joinBtn\nwait 4\ntree mapName\n" +
                 "click buyBuffButton\nwait 2\nclick donationBtn\nwait 2\ntype inputCount 30\nclick confirmBtn\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n" +
                 "tree shareCount\nclick btn_back\nwait 1\ntree myPointCom/list/doa\ntapnpc 450101\nwait 1\ntree list_btns\nclick list_btns/#1\n" +
-                "click OutActivityButton\nwait 1\nclick PopUp/#0/sureButton\nwait 4\ntree mapName\n");
+                "click OutActivityButton\nwait 1\nclick PopUp/#0/sureButton\nwait 4\ntree mapName\n" +
+                "click roleInfoView/cnt_head\nwait 1\nclick campBtn\nwait 1\nclick campCom/camp2\nclick confirmBtn\nwait 1\nclick PopUp/#0/sureButton\nwait 1\ntree campCom\ntree tipsText\n");
             MainCity.NoError(output);
             Assert.Contains("mypointText (GTextField) \"0\"", output);
             // Joining enters the tribes' map, where its info window opens; leaving (confirmed) goes back to the town.
@@ -146,6 +149,9 @@ namespace Game.Tests
             // Emirates supremacy (its daily activity): the role, alone in its camp, holds the chief's position.
             Assert.Matches("nick \\(GButton\\) \"Chieftain\"", output);
             Assert.Contains("\"1、Leads the camp in the chief fight.\"", output);
+            // The role window's camp button changes its camp (confirmed): the third camp (ConfigcampName 3) alone is left, with its text.
+            Assert.Matches("camp1 \\(UI_SelectCampBtn\\) \\[hidden\\]\\s+camp2 \\(UI_SelectCampBtn\\)", output);
+            Assert.Contains("tipsText (GRichTextField) \"The Star Camp: a new camp that grows from its members' points.\"", output);
         }
 
         [Fact]
@@ -170,6 +176,34 @@ namespace Game.Tests
             // A neutral flag's level-2 NPC guards beaten: their points and the flag's.
             Assert.Equal(500 + ConfigTribeAlltypeVO.FlagOccupyIntegral, End(new ConfigTribeMapVO { id = 902, flagposition = 1, level = 2 }, false, true));
             Assert.Equal((1, 1, 1, 2, 770), (Field("ChiefPvpLosses"), Field("ChiefPvpWins"), Field("ChiefNpcWins"), Field("ChiefOccupied"), Field("ChiefPoint")));
+        }
+
+        [Fact]
+        public void GoldCupVoteDecidesTheFormatOnceClosedAndItsTeamSize()
+        {
+            using var server = new LocalServer();
+            System.Type gs = System.AppDomain.CurrentDomain.GetAssemblies().First(a => a.GetName().Name == "GameServer").GetType("GameServer.GameSession");
+            const BindingFlags Static = BindingFlags.NonPublic | BindingFlags.Static;
+            int Call(string name, params object[] args) => (int)gs.GetMethod(name, Static).Invoke(null, args);
+            FieldInfo end = gs.GetField("s_goldVoteEnd", Static);
+            object before = end.GetValue(null);
+            var votes = (int[])gs.GetField("s_goldVotes", Static).GetValue(null);
+            int[] kept = (int[])votes.Clone();
+            try
+            {
+                // Open: no result, 1v1; closed: the most voted format, the first of a tie (3, 5v5, before 4, 3v3).
+                end.SetValue(null, System.DateTime.UtcNow.AddHours(1));
+                System.Array.Copy(new[] { 0, 1, 4, 4 }, votes, 4);
+                Assert.Equal((0, 1), (Call("GoldVoteResult"), Call("GoldFormat")));
+                end.SetValue(null, System.DateTime.UtcNow.AddHours(-1));
+                Assert.Equal((3, 3), (Call("GoldVoteResult"), Call("GoldFormat")));
+                Assert.Equal(new[] { 1, 2, 5, 3 }, new[] { 1, 2, 3, 4 }.Select(f => Call("GoldTeamSize", f)));
+            }
+            finally
+            {
+                end.SetValue(null, before);
+                System.Array.Copy(kept, votes, 4);
+            }
         }
 
         [Fact]
@@ -204,12 +238,25 @@ namespace Game.Tests
             host.Send("click btn_swicth2\nwait 1\nclick list_activityBtns/warMakesButton\nwait 2\ntree warMakesView/awardList/#1\nclick warMakesView/oneKeyGetBtn\nwait 2\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == herbs + 1), host.Output);
             host.Send("click warMakesView/oneKeyGetBtn\nwait 2\ntree HUD\n");
-            // Signed up to the gold cup with 9 wins: its round of 16 (stage 5), where the role leads the field by its 65 points.
-            LocalServer.Set(s, "GoldSignedUp", true);
+            // The gold cup's vote closed with 2v2 ahead: the role, leading a team with a made-up player, signs it up; once both agreed,
+            // with 9 wins it is in the round of 16 (stage 5), where it leads the field by its 65 points.
+            System.Type gs = s.GetType();
+            const BindingFlags Static = BindingFlags.NonPublic | BindingFlags.Static;
+            object voteEnd = gs.GetField("s_goldVoteEnd", Static).GetValue(null);
+            System.DateTime closed = System.DateTime.UtcNow.AddHours(-1);
+            gs.GetField("s_goldVoteEnd", Static).SetValue(null, closed);
+            var votes = (int[])gs.GetField("s_goldVotes", Static).GetValue(null);
+            votes[1] += 2;
+            object other = ((System.Collections.IList)gs.GetProperty("Others", Static).GetValue(null))[3];
+            gs.GetMethod("Join", Static).Invoke(null, new[] { gs.GetMethod("NewTeam", Static).Invoke(null, new[] { gs.GetProperty("Role").GetValue(s) }), other });
             LocalServer.Set(s, "GoldWins", 9);
             LocalServer.Set(s, "GoldPoint", 65);
-            host.Send("click closeButton\nwait 1\nclick list_activityBtns/#0\nwait 2\nclick tagList/#2\nwait 2\ntree thirtyTwoList/#0\ntree sixteenList/#0\n");
+            host.Send("click closeButton\nwait 1\nclick list_activityBtns/#0\nwait 2\ntree GlodCupForecastView\nclick GlodCupApplyView/applyButton\nwait 1\ntree spendDescText\n" +
+                "click agreeVote\nwait 1\ntree GlodCupApplyView/applyMemberText\nclick tagList/#2\nwait 2\ntree thirtyTwoList/#0\ntree sixteenList/#0\n");
             string output = host.Finish();
+            gs.GetField("s_goldVoteEnd", Static).SetValue(null, voteEnd);
+            votes[1] -= 2;
+            gs.GetMethod("Leave", Static).Invoke(null, new[] { other });
             MainCity.NoError(output);
             Assert.Contains("\"Level 20\"", output);
             Assert.Contains("\"Not reached yet\"", output);
@@ -217,6 +264,11 @@ namespace Game.Tests
             // The ranking tab shows (FightStatus 0) and lists the role second by its points.
             Assert.Matches("tagList \\(GList\\)\\s+#0 \\(GButton\\)\\s+#1 \\(GButton\\)\\r?\\n", output);
             Assert.Matches("name \\(GTextField\\) \"Ranker\"\\s+integralText \\(GTextField\\) \"55\"\\s+rankText \\(GTextField\\) \"2\"", output);
+            // The vote's result shows its forecast (signing up from the vote's end); the team of 2 is asked and signed up with its leader.
+            Assert.Matches("GlodCupForecastView \\(UI_GlodCupForecastView\\)(\\r?\\n .*)*applyTime \\(GTextField\\) \"" + closed.ToString("yyyy-MM-dd HH:mm") + "\"", output);
+            Assert.Contains("spendDescText (GTextField) \"Signing up for the 2v2 gold cup: each member agrees\"", output);
+            Assert.Matches("applyMemberText \\(GTextField\\) \"Leader  Ranker\\r?\\nMember  Dorin\"", output);
+            Assert.True((bool)LocalServer.Field(s, "GoldSignedUp"), host.Output);
             // The bracket: the role against the best made-up player in the round of 32, then on in the round of 16.
             Assert.Matches("leftTitle \\(GRichTextField\\) \"Ranker\"\\s+rightTitle \\(GRichTextField\\) \"Aruna\"\\s+#0 \\(UI_scheduleItem\\)\\s+n0 \\(GGraph\\)\\s+name \\(GTextField\\) \"Ranker\"", output);
         }
