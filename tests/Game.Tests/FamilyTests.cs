@@ -261,14 +261,15 @@ namespace Game.Tests
             LocalServer.Call(a, "ChangeAttr", 400401, 100L - LocalServer.Money(a, 400401));
             owner.Send(Family + string.Format(Create, "Oak Den"));
             Assert.True(LocalServer.Until(() => LocalServer.Field(a, "Family") != null), owner.Output);
-            // The feeder joins (the family takes members at once); each places a pet.
+            // The patriarch finds the feeder by the friends search and invites it from its card; the feeder agrees in the code's confirm.
             object family = LocalServer.Field(a, "Family");
-            family.GetType().GetField("AutoJoin").SetValue(family, 1);
-            feeder.Send(Family + "tree familyList\n");
-            Assert.True(feeder.WaitFor("\"Oak Den\""), feeder.Output);
-            string row = feeder.Output.Split('\n').TakeWhile(l => !l.Contains("\"Oak Den\"")).Last(l => l.Contains("(UI_familyListItem)")).Trim().Split(' ')[0];
-            feeder.Send("click familyList/" + row + "\nclick applyFoJoinButton\nwait 1\ntype excuseText hi\nclick sponsorImpeachButton\nwait 2\n");
-            Assert.True(LocalServer.Until(() => LocalServer.Field(b, "Family") == family), feeder.Output);
+            owner.Send("click sysFriendButton\nwait 1\ntype cnt_search_id/input_id Feedgiver\nclick btn_search\nwait 2\ntree RoleDetailsView/list_btns\n");
+            Assert.True(owner.WaitFor("\"Invite to family\""), owner.Output);
+            owner.Send("click RoleDetailsView/list_btns/#4\nwait 1\n");
+            Assert.True(feeder.WaitFor("OpenWinClass:NoticeConfirmWindow"), feeder.Output);
+            feeder.Send("tree PopUp\nclick PopUp/#0/sureButton\nwait 1\n");
+            Assert.True(feeder.WaitFor("\"Petowner invites you to join the family Oak Den.\""), feeder.Output);
+            Assert.True(LocalServer.Until(() => LocalServer.Field(b, "Family") == family), owner.Output + feeder.Output);
             foreach (object s in new[] { a, b })
             {
                 object pet = LocalServer.Call(s, "GivePet", 3001, 1);
@@ -276,9 +277,13 @@ namespace Game.Tests
             }
             // The feeder picks the owner's pet in the feed window and feeds it free three times (feedingTimesFed); a fourth is refused.
             feeder.Send(Family + "click Button/#4\nwait 2\nclick btn_feed_free\nwait 2\nclick list_feeds/#1\nwait 2\ntree Middle\n");
-            Assert.True(feeder.WaitFor("(UI_FamilyPetsFeedWindow)"), feeder.Output);
-            string window = "Middle/" + Index(feeder.Output, "UI_FamilyPetsFeedWindow");
-            feeder.Send(string.Concat(Enumerable.Repeat("click " + window + "/btn_feed_free\nwait 1\n", 4)) + "tree HUD\ntree list_feeds\n");
+            // The window's index is read before each click: the window manager's sweep takes the hidden login windows out of Middle.
+            for (int i = 0, n = 1; i < 4; i++, n++)
+            {
+                Assert.True(LocalServer.Until(() => feeder.Count("(UI_FamilyPetsFeedWindow)") >= n), feeder.Output);
+                feeder.Send("click Middle/" + Index(feeder.Output, "UI_FamilyPetsFeedWindow") + "/btn_feed_free\nwait 1\ntree Middle\n");
+            }
+            feeder.Send("tree HUD\ntree list_feeds\n");
             Assert.True(feeder.WaitFor("state (GTextField) \"3/3\"") && feeder.WaitFor("\"That item can't be used that way.\""), feeder.Output);
             // The owner's record shows the feeds of its pet, each with the button that feeds back.
             owner.Send("click Button/#4\nwait 2\nclick btn_detail\nwait 2\ntree list_record_sell\n");
