@@ -82,7 +82,8 @@ namespace GameServer
             {
                 long now = Accounts.NowSeconds();
                 if (!m_role.CardEnds.TryGetValue(req.MonthCardId, out long end) || end <= now) { Tip(TipNoCard); return; }
-                if (req.PrayList.Any(p => PrayOffers(req.MonthCardId, p.ConfigId) is not { } offers
+                var slots = PraySlots(req.MonthCardId);
+                if (req.PrayList.Any(p => !slots.TryGetValue(p.ConfigId, out var offers)
                         || p.PropId.Count > offers.Count || p.PropId.Select((id, k) => id == 0 || offers[k].Any(r => r[0] == id)).Contains(false)))
                 { SendPrayPage(req.MonthCardId); return; }
                 var picks = m_role.Prayers[req.MonthCardId] = new SortedDictionary<int, List<int>>();
@@ -107,33 +108,32 @@ namespace GameServer
         static List<ConfigPrayDailyVO> s_prayDaily;
 
         /// <summary>
-        /// What a prayer card's slot offers at each pick: the brave card (5) reads ConfigPrayBrave, the daily ones
-        /// (6-8) ConfigPrayDaily; null for a slot the card has not.
+        /// A prayer card's slots by ConfigPray* id, each with what it offers at each pick: the brave card (5) reads
+        /// ConfigPrayBrave, the daily ones (6-8) the ConfigPrayDaily rows of type card - 5.
         /// </summary>
-        static List<List<List<int>>> PrayOffers(int cardId, int configId)
+        static SortedDictionary<int, List<List<List<int>>>> PraySlots(int cardId)
         {
             if (cardId == 5)
             {
                 s_prayBrave ??= Platform.Rows<ConfigPrayBraveVO>("ConfigPrayBrave", (vo, br) => vo.readFromBytes(br));
-                var b = s_prayBrave.FirstOrDefault(v => v.ID == configId);
-                return b == null ? null : new List<List<List<int>>> { b.selectiveReward1, b.selectiveReward2 };
+                return new SortedDictionary<int, List<List<List<int>>>>(s_prayBrave.ToDictionary(b => b.ID, b => new List<List<List<int>>> { b.selectiveReward1, b.selectiveReward2 }));
             }
             s_prayDaily ??= Platform.Rows<ConfigPrayDailyVO>("ConfigPrayDaily", (vo, br) => vo.readFromBytes(br));
-            var d = s_prayDaily.FirstOrDefault(v => v.ID == configId && v.type == cardId - 5);
-            return d == null ? null : new List<List<List<int>>> { d.selectiveReward, d.selectiveReward1, d.selectiveReward2 };
+            return new SortedDictionary<int, List<List<List<int>>>>(s_prayDaily.Where(d => d.type == cardId - 5)
+                .ToDictionary(d => d.ID, d => new List<List<List<int>>> { d.selectiveReward, d.selectiveReward1, d.selectiveReward2 }));
         }
 
-        /// <summary>A prayer card's page: the picks that the role saved, by slot.</summary>
+        /// <summary>A prayer card's page: every slot of the card with the picks that the role saved (0 none).</summary>
         void SendPrayPage(int cardId)
         {
             var ack = new AckPrayPage { MonthCardId = cardId };
-            if (m_role.Prayers.TryGetValue(cardId, out var picks))
-                foreach (var p in picks)
-                {
-                    var info = new PBPrayInfo { ConfigId = p.Key };
-                    info.PropId.AddRange(p.Value);
-                    ack.PrayList.Add(info);
-                }
+            m_role.Prayers.TryGetValue(cardId, out var picks);
+            foreach (var slot in PraySlots(cardId))
+            {
+                var info = new PBPrayInfo { ConfigId = slot.Key };
+                info.PropId.AddRange(picks != null && picks.TryGetValue(slot.Key, out var ids) ? ids : slot.Value.Select(o => 0));
+                ack.PrayList.Add(info);
+            }
             m_send(2727, ack);
         }
 

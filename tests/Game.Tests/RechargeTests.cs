@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Google.Protobuf;
 using Xunit;
 
@@ -142,6 +144,9 @@ namespace Game.Tests
         [Fact]
         public void CardsDailyRewardIsRefusedUnboughtAndTakenOnceADayAfterAPaidPayment()
         {
+            // The month card preview pops up once a day a role id (kept in PlayerPrefs): an earlier run's role of this id must not hold it.
+            string prefs = Path.Combine(Repo.Root, "run", "PlayerPrefs.json");
+            if (File.Exists(prefs)) File.WriteAllText(prefs, Regex.Replace(File.ReadAllText(prefs), @"""\d+isopen_MonthCardActivityPreviewWindow"":\[[^\]]*\],?", "").Replace(",}", "}"));
             using var run = new Started("card_day", "Dailycard", "click list_topBtns/weeklyCardButton\nwait 2\n");
             object s = run.Session;
             long diamonds = LocalServer.Money(s, 400001);
@@ -166,6 +171,18 @@ namespace Game.Tests
             pray.PrayList[0].PropId[2] = 400001;  // not offered
             LocalServer.Call(s, "Handle", 2728, pray.ToByteArray());
             Assert.Equal(0, prayers[6][1][2]);
+            // From level 10, entering again pops up the QiXi preview, then the month card giveaway's, whose look button opens the
+            // privilege window: the prayer page's second slot opens PrayerSelectWindow on that slot's offers, and saving sends the pick.
+            LocalServer.Set(s, "Level", 10);
+            string offers = run.Tree("click list_mainBtns1/sysSettingButton\nwait 1\nclick reLoginBtn\nwait 0.5\nclick sureButton\nwait 4\n" +
+                "click pl_login/btn_enterGame\nwait 1\nclick pl_login/btn_enterGame\nwait 5\nclick Top/#0/closeBtn\nwait 1\nclick lookBtn\nwait 2\n" +
+                "click com2/comindex1_2/Item1\nwait 1\n", "Top");
+            Assert.Contains("#0 (UI_GiftSelectItem) \"Lucky Charm\"", offers);
+            Assert.Contains("ItemTitle1 (GTextField) \"Lucky Charm\"", run.Tree("click giftList/#0\nclick useBtn\nwait 0.5\n", "comindex1_2"));
+            run.Tree("click com2/save\nwait 1\n", "HUD");
+            Assert.True(LocalServer.Until(() => prayers[6].ContainsKey(2)), run.Host.Output);
+            Assert.Equal(new[] { 170024, 0, 0 }, prayers[6][2]);
+            Assert.Equal(new[] { 170014, 160014, 0 }, prayers[6][1]);
         }
 
         [Fact]
