@@ -216,6 +216,10 @@ SELECT[('UI_GameLoginWindow', 'MultilingualButton')] = 'MultilingualCon'
 # The practice's role and pet tabs (tagCon 0 role, 1 pet).
 ITEMS[('UI_PracticeWindow', 'tagList')], FILLED[('UI_PracticeWindow', 'tagList')], SELECT[('UI_PracticeWindow', 'tagList')] = 'GButton', 2, 'tagCon'
 PAGES[('UI_PetTalentSkillLiftQualityWindow', 'liftTyoeCon')] = 3  # lift, top grade, removal
+# The treasure court's five tabs (TreasureCourt's pages; the window opens on the fifth, the third hidden).
+ITEMS[('UI_TreasureCourtWindow', 'tagButton')], FILLED[('UI_TreasureCourtWindow', 'tagButton')], SELECT[('UI_TreasureCourtWindow', 'tagButton')] = 'GButton', 5, 'TreasureCourt'
+PAGES[('UI_TreasureCourtWindow', 'TreasureCourt')] = 5
+BUILT[('UI_TreasureCourt', 'TreasureTreeSubItem')] = ('c0 ctrl_done isPetOrItem', 'icon:loader', '')  # TreeNodeRender's GetChild("icon")
 PAGES[('UI_LimitActivityWindow', 'tagCon')] = 36
 PAGES[('UI_MonthCardActivityPreviewWindow', 'monthCon')] = 12  # the server month's artwork (Month - 1)
 FILLED[('UI_LimitActivityQiXiMysteryBoxView', 'shopList')] = 10  # the QiXi box's ten boxes, placed in the editor

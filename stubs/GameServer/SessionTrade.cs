@@ -1,5 +1,5 @@
 // Stands in for the game's server: shops (goods from the client's shop tables), buying and refreshing, the trade house,
-// stalls, trades between two roles, luck cards and the rankings.
+// stalls, trades between two roles, luck cards, the rankings and the treasure court (goods sold for real money, never paid here).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -22,6 +22,8 @@ namespace GameServer
         public int LotteryTimes;
         /// <summary>Trade-house sales made to one chosen player, and such sales bought by this role.</summary>
         public int AppointSold, AppointBought;
+        /// <summary>Treasure-court goods this role collected (by good id).</summary>
+        public readonly HashSet<int> RmbCollect = new HashSet<int>();
     }
 
     /// <summary>A trade between two roles: what each offers (bag uid -> count), its confirm and its final yes.</summary>
@@ -84,6 +86,7 @@ namespace GameServer
         partial void RegisterTrade()
         {
             m_onEnter.Add(SendSelectShop);
+            RegisterTreasureCourt();
             On<ReqShopItemList>(750, req => SendShop(req.ShopType));
             On<ReqBuyShopItem>(752, req => m_send(753, new AckBuyShopItem { Code = BuyGoods(req.ShopType, req.ConfigId, req.Count) }));
             On<ReqRefreshShop>(754, req => SendShop(req.ShopType));
@@ -542,6 +545,81 @@ namespace GameServer
         {
             var player = new PBRankPlayerInfo { PlayerId = id, NickName = name, FamilyName = "", ServerId = Accounts.ServerId, ServerName = Accounts.ServerName };
             return new PBRankInfo { Player = player, Param1 = tier, Param2 = score, Param3 = rounds };
+        }
+
+        /// <summary>The treasure court's goods by id: made-up sellers' pets, one kind of each ConfigTreasureHouse pet row after another.</summary>
+        static Dictionary<int, PBRmbGood> s_rmb;
+        const int RmbPageSize = 6, RmbShowDays = 3;
+
+        static Dictionary<int, PBRmbGood> RmbGoods
+        {
+            get
+            {
+                if (s_rmb != null) return s_rmb;
+                var goods = new Dictionary<int, PBRmbGood>();
+                foreach (var row in Platform.Rows("ConfigTreasureHouse", br => { var vo = new ConfigTreasureHouseVO(); vo.readFromBytes(br); return vo; }))
+                {
+                    if (row.goodsType != 2) continue;  // equipment rows: no made-up seller offers any
+                    foreach (var kind in PetTables.Bases.Values.Where(b => b.data_49 == row.secondID).Take(3))
+                    {
+                        int id = 100 * row.id + goods.Count + 1, level = 10 * (goods.Count + 1);
+                        var pet = new RolePet { Id = id, ConfigId = kind.id, Level = level, Name = LangName(kind.name) };
+                        foreach (var kv in s_initial) pet.Initial[kv.Key] = kv.Value;
+                        Recount(pet);
+                        // A made-up seller asks a yuan a level, for three days.
+                        goods[id] = new PBRmbGood { Id = id, GoodsType = row.goodsType, Price = level, Num = 1, SaleStatus = 1, PetInfo = ToPB(pet), EndTime = RmbShowDays * 86400000L };
+                    }
+                }
+                return s_rmb = goods;
+            }
+        }
+
+        /// <summary>The treasure court: its list (filtered, sorted, paged), collecting, and the role's sales, collects and orders.
+        /// Buying is paid in real money through the SDK, which answers unpaid, so no order is ever made.</summary>
+        void RegisterTreasureCourt()
+        {
+            On<ReqRmbShopInfo>(2901, req => m_send(2902, RmbShopInfo(req)));
+            On<ReqMySaleGoodInfo>(2905, req => m_send(2904, new AckMySaleGoodInfo()));
+            On<ReqMyCollectGoodInfo>(2907, req => SendRmbCollect());
+            On<ReqCollectRmbGood>(2908, req =>
+            {
+                if (m_role == null || !RmbGoods.ContainsKey(req.Id)) return;
+                if (req.Op == 1) m_role.RmbCollect.Add(req.Id); else m_role.RmbCollect.Remove(req.Id);
+                SendRmbCollect();
+            });
+            On<ReqRmbShopMyOrderInfo>(2913, req => m_send(2914, new AckRmbShopMyOrderInfo()));
+        }
+
+        void SendRmbCollect()
+        {
+            var ack = new AckMyCollectGoodInfo();
+            foreach (int id in m_role?.RmbCollect ?? new HashSet<int>()) ack.Goods.Add(RmbGood(id));
+            m_send(2906, ack);
+        }
+
+        PBRmbGood RmbGood(int id)
+        {
+            var g = RmbGoods[id];
+            return new PBRmbGood { Id = id, GoodsType = g.GoodsType, Price = g.Price, Num = g.Num, SaleStatus = g.SaleStatus, PetInfo = g.PetInfo, EndTime = g.EndTime,
+                IsCollect = m_role != null && m_role.RmbCollect.Contains(id) ? 1 : 0 };
+        }
+
+        /// <summary>One page of the goods of a category (its goodsType2 and secondID), within the filter (-1: any), by name and price.</summary>
+        public AckRmbShopInfo RmbShopInfo(ReqRmbShopInfo req)
+        {
+            var f = req.Filter ?? new PBGoodsFilter { MinPrice = -1, MaxPrice = -1, MinLevel = -1, MaxLevel = -1, IsRebirth = -1 };
+            var rows = Platform.Rows("ConfigTreasureHouse", br => { var vo = new ConfigTreasureHouseVO(); vo.readFromBytes(br); return vo; });
+            var row = rows.Find(r => r.goodsType2 == req.GoodsType2 && r.secondID == req.SecondID);
+            var list = RmbGoods.Values.Where(g => row != null && g.GoodsType == row.goodsType && g.PetInfo != null
+                && (f.MinPrice < 0 || g.Price >= f.MinPrice) && (f.MaxPrice < 0 || g.Price <= f.MaxPrice)
+                && (f.MinLevel < 0 || g.PetInfo.Level >= f.MinLevel) && (f.MaxLevel < 0 || g.PetInfo.Level <= f.MaxLevel)
+                && (f.IsRebirth < 0 || g.PetInfo.Transmigration == f.IsRebirth)
+                && (string.IsNullOrEmpty(req.Keyword) || g.PetInfo.Name.Contains(req.Keyword))).ToList();
+            list = req.PriceSort == 2 ? list.OrderByDescending(g => g.Price).ToList() : req.PriceSort == 1 ? list.OrderBy(g => g.Price).ToList() : list;
+            int pages = Math.Max(1, (list.Count + RmbPageSize - 1) / RmbPageSize), page = Math.Min(Math.Max(req.Page, 1), pages);
+            var ack = new AckRmbShopInfo { GoodsType2 = req.GoodsType2, SecondID = req.SecondID, Filter = f, PriceSort = req.PriceSort, Keyword = req.Keyword ?? "", Page = page, TotalPage = pages };
+            foreach (var g in list.Skip((page - 1) * RmbPageSize).Take(RmbPageSize)) ack.Goods.Add(RmbGood(g.Id));
+            return ack;
         }
     }
 }
