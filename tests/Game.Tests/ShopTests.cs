@@ -267,11 +267,15 @@ namespace Game.Tests
             Assert.Equal(10L, LocalServer.Money(s, 400101));
             // Its second access row opens the treasure court (window 1032): made-up sellers' pets for real money, which
             // is never paid here; a good's buy window collects it.
-            host.Send("click bagPanel/bagList/#0\nwait 1\nclick getBtnList/#1\nwait 3\nclick TreasureView/petList/#1\nwait 2\ntree priceText\nclick soldOutButton\nwait 1\n");
+            host.Send("click bagPanel/bagList/#0\nwait 1\nclick getBtnList/#1\nwait 3\nclick TreasureView/petList/#1\nwait 2\ntree priceText\nclick soldOutButton\nwait 1\n" +
+                      "type TreasureView/findButton/name Ember\nclick TreasureView/findButton/findButton\nwait 2\ntree TreasureView/petList\n");
             Assert.True(LocalServer.Until(() => ((System.Collections.Generic.HashSet<int>)LocalServer.Field(s, "RmbCollect")).Count == 1), host.Output);
             string output = host.Finish();
             MainCity.NoError(output);
             Assert.Contains("priceText (GTextField) \"￥20\"", output);
+            string found = output.Substring(output.LastIndexOf("petList (GList)"));  // the name search: that pet alone
+            Assert.Contains("#0 (UI_Ranking_TreasureItem) \"Ember\"", found);
+            Assert.DoesNotContain("#1 (UI_Ranking_TreasureItem)", found);
             Assert.Contains("OpenWinClass:MarketWindow", output);
             Assert.Contains("selectItemName (GTextField) \"Sale Seal\"", output);
         }
