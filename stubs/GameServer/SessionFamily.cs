@@ -49,6 +49,8 @@ namespace GameServer
         public readonly Dictionary<int, int> Stock = new Dictionary<int, int>();
         /// <summary>ConfigHamlet id -> the family's bid for the manor, paid from its funds.</summary>
         public readonly Dictionary<int, int> Bids = new Dictionary<int, int>();
+        /// <summary>ConfigHamlet id -> the family's points in the manor's family war.</summary>
+        public readonly Dictionary<int, int> WarPoints = new Dictionary<int, int>();
         /// <summary>The family boss: its blood (percent), each member's damage to it; the lots its loot put up, the takings of those sold.</summary>
         public int BossBlood = 100, AuctionTotal;
         /// <summary>When its first fight began and, once beaten, how long it stood (seconds).</summary>
@@ -171,6 +173,9 @@ namespace GameServer
                 {
                     Family f = NewFamily(Others[2], Others[2].Name + "'s Hall", "Friends of the forest", 0);
                     FamilyJoin(f, Others[3]);
+                    // It signs up for the desert manor's war at its base price.
+                    ConfigHamletVO h = s_hamlets.Find(x => x.id == 2);
+                    if (h != null) { f.Bids[h.id] = h.applyReputation; f.Funds[ConfigDefinitionVO.clanMoney] -= h.applyReputation; }
                 }
                 return s_families;
             }
@@ -312,19 +317,49 @@ namespace GameServer
             return true;
         }
 
+        /// <summary>Seconds until the manor's sign-up ends (its row's hour, signUpEndTime, today or tomorrow).</summary>
+        static int SignUpLeft(ConfigHamletVO h)
+        {
+            DateTime now = DateTime.Now, end = now.Date.AddHours(h.signUpEndTime);
+            return (int)((end <= now ? end.AddDays(1) : end) - now).TotalSeconds;
+        }
+
+        static bool IsWarMap(int mapId) => mapId >= 116000 && mapId <= 116003;
+
+        /// <summary>The family war on a manor's fight map (3130), as the role sees it: its family's members there and points, the
+        /// families signed up ranked by points, the rivals' members left to challenge, and when the fight opens (ms, at the sign-up's end).</summary>
+        void SendWarFight(ConfigHamletVO h)
+        {
+            Family mine = m_role.Family;
+            var ack = new AckFamilyWarFightInfo
+            {
+                MyFamilyMember = mine == null ? 0 : mine.Members.Count(m => m.MapId == h.mapId),
+                CurTeamGrade = mine != null && mine.WarPoints.TryGetValue(h.id, out int p) ? p : 0,
+                PvpType = h.pvpType, FightOpenTime = (Accounts.NowSeconds() + SignUpLeft(h)) * 1000L,
+            };
+            int rank = 0;
+            foreach (Family f in Families.Where(x => x.Bids.ContainsKey(h.id)).OrderByDescending(x => x.WarPoints.TryGetValue(h.id, out int g) ? g : 0))
+            {
+                ack.Ranks.Add(new PBFamilyWarCurrentGrade
+                {
+                    Rank = ++rank, FamilyId = f.Id, FamilyName = f.Name, Grade = f.WarPoints.TryGetValue(h.id, out int g) ? g : 0,
+                    ServerId = Accounts.ServerId, ServerName = Accounts.ServerName,
+                });
+                if (f != mine) foreach (Role r in f.Members.Where(r => r.IsOther || r.MapId == h.mapId)) ack.FightPlayers.Add(Simple(r, m_role));
+            }
+            m_send(3130, ack);
+        }
+
         /// <summary>The manors in use with the bids on them; the sign-up ends at the row's hour (signUpEndTime) today or tomorrow.</summary>
         void SendWarSignUp()
         {
             var ack = new AckFamilyWarSignUpInfo();
-            DateTime now = DateTime.Now;
             foreach (ConfigHamletVO h in s_hamlets.Where(x => x.isUse == 1))
             {
-                DateTime end = now.Date.AddHours(h.signUpEndTime);
-                if (end <= now) end = end.AddDays(1);
                 var bids = s_families.Where(f => f.Bids.ContainsKey(h.id)).Select(f => f.Bids[h.id]).ToList();
                 ack.Infos.Add(new PBFamilyWarSignUpInfo
                 {
-                    ConfigId = h.id, EndTime = (int)(end - now).TotalSeconds, BasePrice = h.applyReputation, JoinFamilyNum = bids.Count,
+                    ConfigId = h.id, EndTime = SignUpLeft(h), BasePrice = h.applyReputation, JoinFamilyNum = bids.Count,
                     MaxPrice = bids.Count > 0 ? bids.Max() : 0, MyPrice = m_role.Family != null && m_role.Family.Bids.TryGetValue(h.id, out int mine) ? mine : 0, PvpType = h.pvpType,
                 });
             }
@@ -713,6 +748,7 @@ namespace GameServer
                     if (scene == null || m_role.Family?.Bids.ContainsKey(h.id) != true) return;
                     if (m_role.ManorFrom == null) m_role.ManorFrom = new[] { m_role.MapId, m_role.X, m_role.Y };
                     EnterScene(h.mapId, scene.size[0] / 2, scene.size[1] / 2);
+                    if (IsWarMap(h.mapId)) SendWarFight(h);
                 }
             });
             // Leaving a manor's map (its NPC's QuitFamilyBattleWindow) goes back to where the role entered it from.
@@ -721,7 +757,10 @@ namespace GameServer
                 int[] from = m_role.ManorFrom;
                 if (from == null || !s_hamlets.Any(h => h.mapId == m_role.MapId)) { Tip(ErrCannot); return; }
                 m_role.ManorFrom = null;
+                ConfigHamletVO h = s_hamlets.Find(x => x.mapId == m_role.MapId);
                 EnterScene(from[0], from[1], from[2]);
+                // Off the fight map the client closes the war's window.
+                if (IsWarMap(h.mapId)) lock (s_social) SendWarFight(h);
             });
             // The manors on the world map (VillagePageView): the stand-in's families fight no family war, so no family holds one yet.
             On<ReqFamilyHamletOccupy>(3138, req =>
