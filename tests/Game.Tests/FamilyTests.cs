@@ -160,6 +160,17 @@ namespace Game.Tests
             // The manor's herald lets it leave, back to River Town; the world map asks who holds the manors.
             host.Send("tapnpc 200131\nwait 2\nclick list_btns/#0\nwait 1\nclick PopUp/#0/sureButton\nwait 3\nclick transmiBtn\nwait 2\n");
             Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "MapId") == 2006), host.Output);
+            // The desert manor, which Cyra's family signed up for, is a family war fight map (116000): entering it opens the points match
+            // with the family's points, the families ranked and the rivals to challenge; its herald leaves it and the window closes.
+            ((System.Collections.IDictionary)family.GetType().GetField("WarPoints").GetValue(family))[2] = 30;
+            host.Send("tapnpc 200111\nwait 2\nclick list_btns/#0\nwait 2\nclick familyList/#1\ntype addPrice 200\nclick Middle/" +
+                Index(host.Output, "UI_FamilyQualificationBiddingWindow") + "/bindButton\nwait 2\ntapnpc 200111\nwait 2\nclick list_btns/#1\nwait 2\n" +
+                "click manorList/#1\nclick Middle/" + Index(host.Output, "UI_FamilyEntryManorWindow") + "/bindButton\nwait 2\ntree dragFrame\n");
+            Assert.True(host.WaitFor("nowIntegral (GTextField) \"30\""), host.Output);
+            Assert.Contains("familyName (GTextField) \"Cyra's Hall\"", host.Output[host.Output.IndexOf("nowIntegral")..]);
+            host.Send("tapnpc 200132\nwait 2\nclick list_btns/#0\nwait 1\nclick PopUp/#0/sureButton\nwait 3\ntree Middle\n");
+            Assert.True(host.WaitFor("(UI_FamilyPointsMatchWindow) [hidden]"), host.Output);
+            Assert.Equal(2006, (int)LocalServer.Field(s, "MapId"));
             MainCity.NoError(host.Finish());
         }
 
