@@ -148,6 +148,7 @@ FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_BagPetSkillLearningWindow',
           ('UI_AuctionNewWindow', 'pageBtnList'): 5, ('UI_WelfareWindow', 'tagButtonList'): 9,  # the welfare window's 9 tabs
           ('UI_DungeonWindow', 'pageList'): 2, ('UI_DungeonPage1', 'difficultyList'): 2,  # the dungeon's pages, the tower's easy and hard
           ('UI_BagWindow', 'pageBtnList'): 4,  # the bag's tabs, red dots by index
+          ('UI_DragonTideActivityWindow', 'monsterPageList'): 3,  # the dragon tide's three monster slots a page
           ('UI_EquipSmithingWindow', 'pageBtnList'): 6, ('UI_EquipSmithingWindow', 'equipTypeList'): 5,  # smithing's pages, the 5 kinds
           ('UI_EquipInheritWindow', 'equipTypeList'): 3,  # inherit's three kinds (EquipPos 1..3)
           ('UI_EquipEdgeCultivateWindow', 'equipTypeList'): 5, ('UI_EquipArtifactWindow', 'equipTypeList'): 5,  # edge's and artifact's 5 kinds

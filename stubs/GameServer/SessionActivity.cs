@@ -150,12 +150,13 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigRecallTaskVO> RecallTasks = Read<ConfigRecallTaskVO>("ConfigRecallTask", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigAncientBlessingVO> Blessings = Read<ConfigAncientBlessingVO>("ConfigAncientBlessing", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigActivityDropsVO> Drops = Read<ConfigActivityDropsVO>("ConfigActivityDrops", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+        public static readonly Dictionary<int, ConfigStrikeVO> Strikes = Read<ConfigStrikeVO>("ConfigStrike", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
     }
 
     public partial class GameSession
     {
         /// <summary>Daily activity ids that the stand-in counts: the check-in, the quiz and the tower.</summary>
-        public const int DailySign = 210, DailyQuiz = 201, DailyTower = 205;
+        public const int DailySign = 210, DailyQuiz = 201, DailyTower = 205, DailyDragon = 211;
         /// <summary>ActivityType.WelfareOnlineLottery and the config id that the stand-in gives it.</summary>
         const int OnlineLotteryType = 2, OnlineLotteryId = 20001;
         /// <summary>The quiz's questions a day (the client's ActivityModel.MaxQuestion) and the item that each right answer gives.</summary>
@@ -306,6 +307,21 @@ namespace GameServer
                 m_role.OnlineSince = Accounts.NowSeconds();
                 SendDaily(ActivityTables.Daily.Keys, true);
                 SendOnlineLottery();
+            });
+            // The dragon tide (3802, the day's row 211): its stage by the row's time against the clock, and while it runs a
+            // dragon at each ConfigStrike point, the first fighting NPC of the point's map.
+            On<ReqDragonInfo>(3802, req =>
+            {
+                ActivityTables.Texts.TryGetValue(ActivityTables.Daily[DailyDragon].activityTime[0], out var time);
+                var (status, second) = DragonTide(time?.Chinese, Accounts.NowSeconds());
+                var ack = new AckDragonInfo { Status = status, Second = second };
+                if (status == 2)
+                    foreach (var s in ActivityTables.Strikes.Values)
+                    {
+                        var npc = s_npcs.Value.FirstOrDefault(n => n.floorid == s.Map && !string.IsNullOrEmpty(n.enemy));
+                        if (npc != null) ack.DragonInfos.Add(new PBDragonInfo { ConfigId = s.ID, NpcId = npc.id, Num = 1 });
+                    }
+                m_send(3801, ack);
             });
             // Claim a degree reward (2731): reached and not claimed yet, else refused.
             On<ReqActivitiesDailyReward>(2731, req =>
@@ -580,6 +596,18 @@ namespace GameServer
             var ack = new AckQuestions { RightCount = r.QuizRight, TotalCount = r.QuizIds.Count, CurrentIndex = r.QuizIndex, GiftState = r.QuizGift ? 1 : 0 };
             ack.QuestionList.AddRange(r.QuizIds);
             m_send(2702, ack);
+        }
+
+        /// <summary>
+        /// The dragon tide's stage from its time ("HH:MM-HH:MM" of the day, server clock; any other text is all day) and the
+        /// seconds that the stage has left: 1 before the start (to the start), 2 running (to the end), 0 over for the day.
+        /// </summary>
+        public static (int status, int second) DragonTide(string time, long now)
+        {
+            var m = System.Text.RegularExpressions.Regex.Match(time ?? "", @"^(\d+):(\d+)-(\d+):(\d+)$");
+            int At(int g) => int.Parse(m.Groups[g].Value) * 3600 + int.Parse(m.Groups[g + 1].Value) * 60;
+            int day = (int)(now % 86400), start = m.Success ? At(1) : 0, end = m.Success ? At(3) : 86400;
+            return day < start ? (1, start - day) : day < end ? (2, end - day) : (0, 0);
         }
 
         /// <summary>Counts one more of a daily activity (other features call this when the role does it) and sends the change.</summary>

@@ -23,7 +23,8 @@ namespace Game.Tests
             string output = MainCity.Run(MainCity.Enter("daily_test", "Daily") + Daily + "tree Middle\n" +
                 "click activitiesList/#2/particiButton\nwait 2\nclick WelfareDailyCheckInView/signInButton\nwait 2\n" +
                 "click Middle/#5/Bg/closeButton\nwait 1\ntree Middle/#4\n" +
-                "click awardView/awardItemButton1\nwait 2\nclick awardView/awardItemButton1\nwait 2\n");
+                "click awardView/awardItemButton1\nwait 2\nclick awardView/awardItemButton1\nwait 2\n" +
+                "click activitiesList/#7/particiButton\nwait 2\ntree monsterPageList\nclick go_btn\nwait 5\ntree topMapInfo\nwait 3\ntree topMapInfo\n");
             MainCity.NoError(output);
             // The rows of ConfigActivitiesDaily with the role's progress; the level-30 row is locked.
             Assert.Contains("#2 (UI_generalButton5) \"Challenge\"", output);
@@ -36,6 +37,23 @@ namespace Game.Tests
             // The first reward (10 points) is claimed once; the second click only shows what it holds.
             Assert.Equal(1, Count(server, "-> 2731"));
             Assert.Contains("OpenWinClass:GiftBagItemListWindow", output);
+            // The dragon tide's row (after the open rows: #7 once the check-in is done): its open stage's dragons at the ConfigStrike points; going walks to the first.
+            Assert.Contains("monsterName (GRichTextField) \"Frost Wyrm\"", output);
+            Assert.Contains("mapPos (GTextField) \"30,40\"", output);
+        }
+
+        [Fact]
+        public void DragonTideStageFollowsItsTimeAgainstTheClock()
+        {
+            var dll = System.IO.Directory.GetFiles(System.IO.Path.Combine(Repo.Root, "stubs", "GameServer", "bin"), "GameServer.dll", System.IO.SearchOption.AllDirectories)
+                .OrderByDescending(System.IO.File.GetLastWriteTimeUtc).First();
+            var tide = System.Reflection.Assembly.LoadFrom(dll).GetType("GameServer.GameSession").GetMethod("DragonTide");
+            (int, int) At(string time, long now) => ((int, int))tide.Invoke(null, new object[] { time, now });
+            long day = 20 * 86400;
+            Assert.Equal((1, 3600), At("20:00-20:30", day + 19 * 3600));
+            Assert.Equal((2, 600), At("20:00-20:30", day + 20 * 3600 + 1200));
+            Assert.Equal((0, 0), At("20:00-20:30", day + 21 * 3600));
+            Assert.Equal((2, 86400), At("All day", day));
         }
 
         [Fact]
