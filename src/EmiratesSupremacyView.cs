@@ -369,7 +369,7 @@ public class EmiratesSupremacyView:UIViewBase
     /// </summary>
     public override void Show(params object[] data)
     {
-        if (data != null)
+        if (data != null && data.Length > 0)
         {
             if (data[0] != null)
             {

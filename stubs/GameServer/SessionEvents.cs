@@ -380,12 +380,33 @@ namespace GameServer
                 m_role.ChiefPoint = ConfigMiscellaneousVO.ChiefInitialIntegral;
                 SendChiefMyInfo();
             });
-            // Entering the camp's map (ConfigcampName campmap): the stand-in's camps have no map of their own, so not open.
+            // Entering the camp's map (ConfigcampName campmap, the camps' arena): the camp's ranking shows its duel panel there.
             On<ReqChiefEnterMap>(4003, req =>
             {
                 var camp = EventTables.Camps.GetValueOrDefault(ChiefTribe(m_role));
-                if (camp == null || camp.campmap == 0) Tip(TipNotOpen);
-                else EnterScene(camp.campmap, ChiefEntry, ChiefEntry);
+                if (camp == null || camp.campmap == 0) { Tip(TipNotOpen); return; }
+                EnterScene(camp.campmap, ChiefEntry, ChiefEntry);
+                SendChiefMyInfo();
+                SendCampRank();
+            });
+            // A duel (4012) in the camp's map: matched against a role of another camp on the map, else a made-up player; fought on the
+            // battle's stand-in, it gives VictoryRewardIntegral (won) or FailRewardIntegral chief points and counts the fight.
+            On<ReqChiefMatchStart>(4012, req =>
+            {
+                var camp = EventTables.Camps.GetValueOrDefault(ChiefTribe(m_role));
+                if (camp == null || m_role.MapId != camp.campmap) { Tip(TipNotOpen); return; }
+                m_send(4014, new AckChiefMatch { Status = 1 });
+                Role other = Online.Keys.Select(s => s.m_role).FirstOrDefault(r => r != null && r != m_role && r.MapId == m_role.MapId && ChiefTribe(r) != ChiefTribe(m_role));
+                var rival = new PBSimplePlayerInfo { RoleId = other?.Id ?? 0, RoleName = other?.Name ?? s_names[s_rnd.Next(s_names.Length)], Level = other?.Level ?? m_role.Level, ServerName = Accounts.ServerName };
+                m_send(4014, new AckChiefMatch { Status = 2, Second = BrawlCountDown, Opponents = rival });
+                EventFight(new[] { ArenaRivalEnemy }, won =>
+                {
+                    ChiefDuelEnd(m_role, won);
+                    if (other != null) ChiefDuelEnd(other, !won);
+                    m_send(4014, new AckChiefMatch { Status = 0 });
+                    SendChiefMyInfo();
+                    SendCampRank();
+                });
             });
             On<ReqTribePlayerPointRank>(4049, req => SendChiefRank());
             On<ReqTribePlayerRecord>(4053, req => SendChiefRecord());
@@ -688,6 +709,24 @@ namespace GameServer
 
         /// <summary>The role's tribe: the camp it chose, else one of two by its id.</summary>
         static int ChiefTribe(Role r) => r.Camp != 0 ? r.Camp : 1 + r.Id % 2;
+
+        /// <summary>A duel's end for role r: its chief points (VictoryRewardIntegral won, FailRewardIntegral lost) and its fights.</summary>
+        static void ChiefDuelEnd(Role r, bool won)
+        {
+            if (won) r.ChiefPvpWins++;
+            else r.ChiefPvpLosses++;
+            r.ChiefPoint += won ? ConfigMiscellaneousVO.VictoryRewardIntegral : ConfigMiscellaneousVO.FailRewardIntegral;
+        }
+
+        /// <summary>The camp's ranking (its type; roles of the camp by chief points, Param1) that shows the duel panel in the camp's map.</summary>
+        void SendCampRank()
+        {
+            var camp = ChiefRanks().Where(r => ChiefTribe(r) == ChiefTribe(m_role)).ToList();
+            PBRankInfo Row(Role r) => new PBRankInfo { Rank = camp.IndexOf(r) + 1, Param1 = r.ChiefPoint, Player = new PBRankPlayerInfo { PlayerId = r.Id, NickName = r.Name, ServerName = Accounts.ServerName } };
+            var ack = new AckChiefRank { Type = EventTables.Camps[ChiefTribe(m_role)].camptype, MyRank = Row(m_role) };
+            ack.Items.AddRange(camp.Select(Row));
+            m_send(4008, ack);
+        }
 
         /// <summary>The flags' holders (ConfigTribeMap id -> tribe), kept for the whole server; a flag not taken yet is its row's campId's.</summary>
         static readonly Dictionary<int, int> s_chiefFlags = new Dictionary<int, int>();

@@ -128,12 +128,13 @@ namespace Game.Tests
             // The GM window's "add money" (ConfigGM row 2) gives 100 diamonds (400001) for the donation.
             string output = MainCity.Run(MainCity.Enter("chief_test", "Chieftain") +
                 "click GmBtn\nwait 1\nclick GmBtnList/#1\ntype paramList/#0/ParamInput 400001\ntype paramList/#1/ParamInput 100\nclick SendBtn\nwait 1\nclick GmBtn\nwait 1\n" +
-                "click list_leftBtns/#0\nwait 2\nclick activitiesList/#7/particiButton\nwait 2\ntree occupationView\nclick mainView/joinBtn\nwait 1\n" +
                 "click list_leftBtns/#0\nwait 2\nclick activitiesList/#5/particiButton\nwait 2\ntree chiefMainView\nclick joinBtn\nwait 4\ntree mapName\n" +
                 "click buyBuffButton\nwait 2\nclick donationBtn\nwait 2\ntype inputCount 30\nclick confirmBtn\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n" +
                 "tree shareCount\nclick btn_back\nwait 1\ntree myPointCom/list/doa\ntapnpc 450101\nwait 1\ntree list_btns\nclick list_btns/#1\n" +
                 "click OutActivityButton\nwait 1\nclick PopUp/#0/sureButton\nwait 4\ntree mapName\n" +
-                "click roleInfoView/cnt_head\nwait 1\nclick campBtn\nwait 1\nclick campCom/camp2\nclick confirmBtn\nwait 1\nclick PopUp/#0/sureButton\nwait 1\ntree campCom\ntree tipsText\n");
+                "click roleInfoView/cnt_head\nwait 1\nclick campBtn\nwait 1\nclick campCom/camp2\nclick confirmBtn\nwait 1\nclick PopUp/#0/sureButton\nwait 1\ntree campCom\ntree tipsText\n" +
+                "click list_leftBtns/#0\nwait 2\nclick activitiesList/#6/particiButton\nwait 2\ntree occupationView\nclick mainView/joinBtn\nwait 3\ntree mapName\n" +
+                "tree emiratesSupremacyView/myRankInfo\nclick emiratesSupremacyView/matchBtn\nwait 2\nclick unit20\nwait 1\nclick BtnS3List2/AutoBtn\nwait 8\ntree emiratesSupremacyView/myRankInfo\n");
             MainCity.NoError(output);
             Assert.Contains("mypointText (GTextField) \"0\"", output);
             // Joining enters the tribes' map, where its info window opens; leaving (confirmed) goes back to the town.
@@ -152,6 +153,12 @@ namespace Game.Tests
             // The role window's camp button changes its camp (confirmed): the third camp (ConfigcampName 3) alone is left, with its text.
             Assert.Matches("camp1 \\(UI_SelectCampBtn\\) \\[hidden\\]\\s+camp2 \\(UI_SelectCampBtn\\)", output);
             Assert.Contains("tipsText (GRichTextField) \"The Star Camp: a new camp that grows from its members' points.\"", output);
+            // Joining enters the camps' arena (ConfigcampName campmap), where the duel panel ranks the camp by chief points (100 from the
+            // change); a duel against a made-up player, fought out, gives its points (VictoryRewardIntegral or FailRewardIntegral).
+            Assert.Contains("mapName (GTextField) \"Supremacy Arena\"", output);
+            Assert.Matches("pointNum \\(GTextField\\) \"100\"\\s+playerName \\(GTextField\\) \"Chieftain\"", output);
+            Assert.True(server.Saw("<- 4014 AckChiefMatch"), server.Log);
+            Assert.True(output.IndexOf("pointNum (GTextField) \"110\"") > output.IndexOf("Supremacy Arena"), output);
         }
 
         [Fact]
