@@ -389,25 +389,27 @@ namespace GameServer
                 SendChiefMyInfo();
                 SendCampRank();
             });
-            // A duel (4012) in the camp's map: matched against a role of another camp on the map, else a made-up player; fought on the
+            // A duel (4012) in the camp's map: matched against a role of another camp that stands on the map, else a made-up player; fought on the
             // battle's stand-in, it gives VictoryRewardIntegral (won) or FailRewardIntegral chief points and counts the fight.
             On<ReqChiefMatchStart>(4012, req =>
             {
                 var camp = EventTables.Camps.GetValueOrDefault(ChiefTribe(m_role));
                 if (camp == null || m_role.MapId != camp.campmap) { Tip(TipNotOpen); return; }
                 m_send(4014, new AckChiefMatch { Status = 1 });
-                Role other = Online.Keys.Select(s => s.m_role).FirstOrDefault(r => r != null && r != m_role && r.MapId == m_role.MapId && ChiefTribe(r) != ChiefTribe(m_role));
+                Role other = Accounts.Roles.Values.FirstOrDefault(r => r != m_role && r.MapId == m_role.MapId && ChiefTribe(r) != ChiefTribe(m_role));
                 var rival = new PBSimplePlayerInfo { RoleId = other?.Id ?? 0, RoleName = other?.Name ?? s_names[s_rnd.Next(s_names.Length)], Level = other?.Level ?? m_role.Level, ServerName = Accounts.ServerName };
                 m_send(4014, new AckChiefMatch { Status = 2, Second = BrawlCountDown, Opponents = rival });
                 EventFight(new[] { ArenaRivalEnemy }, won =>
                 {
                     ChiefDuelEnd(m_role, won);
-                    if (other != null) ChiefDuelEnd(other, !won);
+                    if (other != null) { ChiefDuelEnd(other, !won); SessionOf(other)?.SendCampRank(); }
                     m_send(4014, new AckChiefMatch { Status = 0 });
                     SendChiefMyInfo();
                     SendCampRank();
                 });
             });
+            // Cancelling the match (4013): the stand-in matches at once, so nothing waits; the match window closes.
+            On<ReqChiefMatchCancel>(4013, req => m_send(4014, new AckChiefMatch { Status = 0 }));
             On<ReqTribePlayerPointRank>(4049, req => SendChiefRank());
             On<ReqTribePlayerRecord>(4053, req => SendChiefRecord());
             On<ReqBraveRealmPage>(3230, req => SendBravePage());
