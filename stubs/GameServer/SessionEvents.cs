@@ -327,7 +327,7 @@ namespace GameServer
                 var flag = EventTables.TribeCells.Values.FirstOrDefault(c => c.flagposition == 1 && c.npcid == req.Id);
                 if (flag == null || m_role.MapId != ConfigTribeAlltypeVO.TheMapID) return false;
                 int tribe = ChiefFlagHolder(flag);
-                if (tribe == ChiefTribe(m_role)) { Tip(TipClaimed); return true; }
+                if (tribe == ChiefTribe(m_role)) { ChiefAskGuard(m_role, flag); return true; }
                 if (m_role.ChiefReviveAt > Accounts.NowSeconds()) { Tip(TipNotReached); return true; }
                 var ev = s_npcEvents.Value.Find(e => e.id == req.EventId);
                 var guards = Table("ConfigFightNpc", br => { var v = new ConfigFightNpcVO(); v.readFromBytes(br); return v; }).FirstOrDefault(v => ev != null && v.ID.ToString() == ev.eventValue1);
@@ -342,6 +342,17 @@ namespace GameServer
                     SendChiefRank();
                 });
                 return true;
+            });
+            // The guard's answer (ChiefChangeOccTipsWindow) to a tribe mate's ask for its flag: agreed, the asker guards it; refused, the asker is told.
+            On<ReqTribeFlagAgreeReplace>(4028, req =>
+            {
+                int flagId;
+                lock (s_chiefFlags) flagId = s_chiefGuards.FirstOrDefault(g => g.Value == m_role.Id && s_chiefAsks.TryGetValue(g.Key, out int a) && a == req.TargetId).Key;
+                if (flagId == 0) return;
+                lock (s_chiefFlags) { s_chiefAsks.Remove(flagId); if (req.Agree == 1) s_chiefGuards[flagId] = req.TargetId; }
+                GameSession asker = Online.Keys.FirstOrDefault(s => s.m_role?.Id == req.TargetId);
+                if (req.Agree != 1) asker?.Tip(TipGuardKept);
+                else foreach (GameSession s in Online.Keys.Where(s => s.m_role?.MapId == ConfigTribeAlltypeVO.TheMapID)) s.SendChiefFlag(EventTables.TribeCells[flagId]);
             });
             // Emirates supremacy (from its daily activity): the role's camp is its tribe; the page: its points, its chief fights, the camp's roles,
             // and the camp's positions (ConfigChiefWord, positionnumber each) held by its roles in order of chief points.
@@ -733,6 +744,23 @@ namespace GameServer
         /// <summary>The flags' holders (ConfigTribeMap id -> tribe), kept for the whole server; a flag not taken yet is its row's campId's.</summary>
         static readonly Dictionary<int, int> s_chiefFlags = new Dictionary<int, int>();
 
+        /// <summary>The flags' guards (ConfigTribeMap id -> role id: the role that took it) and the pending asks to take their guard over (-> the asker).</summary>
+        static readonly Dictionary<int, int> s_chiefGuards = new Dictionary<int, int>(), s_chiefAsks = new Dictionary<int, int>();
+        const int TipGuardKept = 40702;
+
+        /// <summary>A role of the flag's tribe asks to take over its guard: the guard, another role online, is asked (AckTribeFlagAskReplace); else it is the tribe's already.</summary>
+        static void ChiefAskGuard(Role asker, ConfigTribeMapVO flag)
+        {
+            GameSession guard, self = Online.Keys.FirstOrDefault(s => s.m_role == asker);
+            lock (s_chiefFlags)
+            {
+                guard = Online.Keys.FirstOrDefault(s => s.m_role != null && s.m_role != asker && s_chiefGuards.TryGetValue(flag.id, out int g) && s.m_role.Id == g);
+                if (guard != null) s_chiefAsks[flag.id] = asker.Id;
+            }
+            if (guard == null) self?.Tip(TipClaimed);
+            else guard.m_send(4027, new AckTribeFlagAskReplace { Target = new PBSimplePlayerInfo { RoleId = asker.Id, RoleName = asker.Name } });
+        }
+
         static int ChiefFlagHolder(ConfigTribeMapVO flag)
         {
             lock (s_chiefFlags) return s_chiefFlags.TryGetValue(flag.id, out int tribe) ? tribe : flag.campId;
@@ -753,7 +781,7 @@ namespace GameServer
             {
                 r.ChiefOccupied++;
                 got += ConfigTribeAlltypeVO.FlagOccupyIntegral;
-                lock (s_chiefFlags) s_chiefFlags[flag.id] = ChiefTribe(r);
+                lock (s_chiefFlags) (s_chiefFlags[flag.id], s_chiefGuards[flag.id]) = (ChiefTribe(r), r.Id);
             }
             else r.ChiefReviveAt = Accounts.NowSeconds() + ConfigTribeAlltypeVO.Resurrection;
             r.ChiefPoint += got;
