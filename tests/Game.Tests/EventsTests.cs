@@ -260,6 +260,24 @@ namespace Game.Tests
             LocalServer.Set(s, "GoldPoint", 65);
             host.Send("click closeButton\nwait 1\nclick list_activityBtns/#0\nwait 2\ntree GlodCupForecastView\nclick GlodCupApplyView/applyButton\nwait 1\ntree spendDescText\n" +
                 "click agreeVote\nwait 1\ntree GlodCupApplyView/applyMemberText\nclick tagList/#2\nwait 2\ntree thirtyTwoList/#0\ntree sixteenList/#0\n");
+            // The chief fight's flag 1 guarded by the role: a tribe mate's ask (its tap of the flag's NPC) opens ChiefChangeOccTipsWindow; refused,
+            // the role keeps the guard; asked again and agreed, the mate guards it.
+            var guards = (System.Collections.Generic.Dictionary<int, int>)gs.GetField("s_chiefGuards", Static).GetValue(null);
+            object mate = System.Activator.CreateInstance(gs.Assembly.GetType("GameServer.Role"));
+            mate.GetType().GetField("Id").SetValue(mate, 990001);
+            mate.GetType().GetField("Name").SetValue(mate, "Flagmate");
+            var flag = new ConfigTribeMapVO { id = 1 };
+            void Ask() => gs.GetMethod("ChiefAskGuard", Static).Invoke(null, new[] { mate, flag });
+            guards[1] = (int)LocalServer.Field(s, "Id");
+            Ask();
+            host.Send("wait 1\ntree changeTips\nclick cancleBtn\nwait 1\n");
+            var asks = (System.Collections.Generic.Dictionary<int, int>)gs.GetField("s_chiefAsks", Static).GetValue(null);
+            Assert.True(LocalServer.Until(() => !asks.ContainsKey(1)), host.Output);
+            Assert.Equal((int)LocalServer.Field(s, "Id"), guards[1]);
+            Ask();
+            host.Send("wait 1\nclick confirmBtn\nwait 1\n");
+            Assert.True(LocalServer.Until(() => guards[1] == 990001), host.Output);
+            guards.Remove(1);
             string output = host.Finish();
             gs.GetField("s_goldVoteEnd", Static).SetValue(null, voteEnd);
             votes[1] -= 2;
@@ -268,6 +286,8 @@ namespace Game.Tests
             Assert.Contains("\"Level 20\"", output);
             Assert.Contains("\"Not reached yet\"", output);
             Assert.Equal(herbs + 1, LocalServer.Items(s, 160014));
+            Assert.Contains("changeTips (GTextField) \"Flagmate\"", output);
+            Assert.Equal(2, host.Count("OpenWinClass:ChiefChangeOccTipsWindow"));
             // The ranking tab shows (FightStatus 0) and lists the role second by its points.
             Assert.Matches("tagList \\(GList\\)\\s+#0 \\(GButton\\)\\s+#1 \\(GButton\\)\\r?\\n", output);
             Assert.Matches("name \\(GTextField\\) \"Ranker\"\\s+integralText \\(GTextField\\) \"55\"\\s+rankText \\(GTextField\\) \"2\"", output);
