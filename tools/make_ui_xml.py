@@ -115,6 +115,7 @@ ITEMS[('UI_EquipArtifactGemInlayView', 'consumeList')] = 'UI_Public.UI_ResourceB
 LABELS.update({('UI_EquipArtifactDevelopView', 'developBar'): {'title': ('text', None)}, ('UI_artifactDevelopAttriItem', 'attriPro'): {'title': ('text', None)}})
 # Buttons that the code looks up by a name it builds (string.Format), by class: names, their controllers.
 FORMED = {'UI_WorldPageView': (['n%d' % i for i in list(range(1, 15)) + list(range(101, 105))], ['isShowOccupy'])}
+FORMED['UI_GuoQingActivityWindow'] = (['n%d' % i for i in range(10, 15)], [])  # the parade's five formation slots
 # Named children of another component: VillagePageView's manors (n101..n104) are VillageNames that show who holds them.
 NAMED = {('UI_WorldPageView', 'n%d' % i): 'UI_VillageName' for i in range(101, 105)}
 # The artifact's and the edge's page tabs, unnamed buttons of the editor that select pageCon (identify, refine, develop, gems;

@@ -49,6 +49,9 @@ namespace GameServer
         /// <summary>The QiXi mystery boxes opened (the activity's Process) and the milestones (ConfigQixiShopGuarantee ids) claimed.</summary>
         public int QiXiBoxes;
         public readonly HashSet<int> QiXiClaims = new HashSet<int>();
+        /// <summary>In the national day parade (entered, not quit yet), and the balloons released there.</summary>
+        public bool InParade;
+        public int Balloons;
         /// <summary>The recall: its chest's reward ([item, count, bind] of a ConfigRecall row, empty before the first draw), the one drawn
         /// by a refresh, the refreshes used, the reward taken, the gifts bought, the roles that bound this role's code, the code bound.</summary>
         public int[] RecallChoose = new int[0], RecallCasual = new int[0];
@@ -202,6 +205,7 @@ namespace GameServer
             });
             m_onEnter.Add(SendLuckyBagOpen);
             m_onEnter.Add(SendQiXiBox);
+            RegisterParade();
             // The QiXi mystery box (2893): one or ten boxes for their keys (ConfigAllControlVO.ConfigQixiDraw1/10),
             // each a ConfigQixiDraw row drawn by its probability; the prizes a row together (2891).
             On<ReqLoverMysteryBox>(2893, req =>
@@ -554,6 +558,56 @@ namespace GameServer
                 Process = m_role.QiXiBoxes, Extend1 = string.Join(",", m_role.QiXiClaims.OrderBy(id => id)),
             });
             m_send(3501, ack);
+        }
+
+        /// <summary>ActivityType.GuoQingReviewTroops, also its config id.</summary>
+        const int ParadeType = 58;
+
+        /// <summary>The parade's activity opens as the QiXi box: from FestivalLevel, for the week from today.</summary>
+        long ParadeStart() => new DateTimeOffset(Today()).ToUnixTimeMilliseconds();
+
+        /// <summary>
+        /// The national day parade (type 58): its times (7064), entering (7042: refused with the code's tip 71277 before
+        /// FestivalLevel), releasing a balloon inside it (7048: a ConfigNationalDayConstantVO.ReleaseBalloonsRewards row
+        /// [weight, count, item] drawn by weight, given), leaving (7046).
+        /// </summary>
+        void SendParadeOpen()
+        {
+            if (m_role.Level < FestivalLevel) return;
+            var ack = new AckActivityInfo();
+            ack.Infos.Add(new PBActivityInfo { ConfigId = ParadeType, ActivityType = ParadeType, StartTime = ParadeStart(), EndTime = ParadeStart() + 7 * 86400000L });
+            m_send(3501, ack);
+        }
+
+        void RegisterParade()
+        {
+            m_onEnter.Add(SendParadeOpen);
+            On<ReqNationalParade>(7063, req => m_send(7064, new AckNationalParade
+            {
+                Replay = m_role.Balloons > 0, OpenTime = ParadeStart(), StartTime = ParadeStart(), EndTime = ParadeStart() + 7 * 86400000L,
+            }));
+            On<ReqEnterParade>(7041, req =>
+            {
+                if (m_role.Level < FestivalLevel) { m_send(7042, new AckEnterParade { Code = TipNotOpen }); return; }
+                m_role.InParade = true;
+                m_send(7042, new AckEnterParade { Replay = m_role.Balloons > 0 ? 1 : 0, StartTime = DateTimeOffset.Now.ToUnixTimeMilliseconds() });
+            });
+            On<ReqReleaseBalloons>(7047, req =>
+            {
+                if (!m_role.InParade) { Tip(TipNotOpen); return; }
+                var rows = ConfigNationalDayConstantVO.ReleaseBalloonsRewards;
+                var r = PickByWeight(Enumerable.Range(0, rows.GetLength(0)).ToList(), i => rows[i, 0]);
+                m_role.Balloons++;
+                ChangeItem(rows[r, 2], rows[r, 1]);
+                var ack = new AckReleaseBalloons();
+                ack.ConfigId.Add(rows[r, 2]);
+                m_send(7048, ack);
+            });
+            On<ReqQuitParade>(7045, req =>
+            {
+                m_role.InParade = false;
+                m_send(7046, new AckQuitParade());
+            });
         }
 
         void SendLuckyBag()
