@@ -275,6 +275,14 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170024) == charms + 3), host.Output);
             Click("LimitActivityQiXiMysteryBoxView/boxList/#0", "OpenWinClass:GiftBagItemListWindow");  // claimed: its preview
             Assert.Equal(charms + 3, LocalServer.Items(s, 170024));
+            // The national day parade (type 58, also from level 10): goButton enters it, a balloon gives a drawn reward, back leaves it.
+            LocalServer.Call(s, "SendParadeOpen");
+            host.Send("wait 1\nclick tagButton/guoqingReviewTroops\nwait 1\nclick LimitActivityGuoQingReviewTroopsView/goButton\n");
+            Assert.True(host.WaitFor("OpenWinClass:GuoQingActivityWindow") && LocalServer.Until(() => (bool)LocalServer.Field(s, "InParade")), host.Output);
+            host.Send("wait 1\nclick btn_boll\n");
+            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "Balloons") == 1 && LocalServer.Items(s, 5020024) > 0), host.Output);
+            host.Send("click btn_back\n");
+            Assert.True(LocalServer.Until(() => !(bool)LocalServer.Field(s, "InParade")), host.Output);
             MainCity.NoError(host.Finish());
         }
 
