@@ -137,6 +137,11 @@ namespace Game.Tests
             Assert.Empty((System.Collections.IEnumerable)LocalServer.Field(s, "NoviceIntegrals"));
             // The QiXi box: closed below level 10; a milestone before its boxes are opened, and ten boxes without their ten keys, give and take nothing.
             Request(2893, new ProtoVO.ReqLoverMysteryBox { IsTen = true }, "\"Not open now\"");
+            // The parade: entering refused below level 10 with the code's tip, a balloon outside it gives nothing.
+            Request(7041, new ProtoVO.ReqEnterParade(), "\"The parade is not open yet.\"");
+            Request(7047, new ProtoVO.ReqReleaseBalloons(), "\"Not open now\"");
+            Assert.Equal(0, (int)LocalServer.Field(s, "Balloons"));
+            Assert.Equal(0, LocalServer.Items(s, 5020024));
             LocalServer.Set(s, "Level", 10);
             Request(3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 52, Extend1 = 1 }, "\"Not reached yet\"");
             Request(2893, new ProtoVO.ReqLoverMysteryBox { IsTen = true }, "\"Materials are missing.\"");
