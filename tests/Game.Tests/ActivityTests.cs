@@ -137,6 +137,11 @@ namespace Game.Tests
             Assert.Empty((System.Collections.IEnumerable)LocalServer.Field(s, "NoviceIntegrals"));
             // The QiXi box: closed below level 10; a milestone before its boxes are opened, and ten boxes without their ten keys, give and take nothing.
             Request(2893, new ProtoVO.ReqLoverMysteryBox { IsTen = true }, "\"Not open now\"");
+            // The parade: entering refused below level 10 with the code's tip, a balloon outside it gives nothing.
+            Request(7041, new ProtoVO.ReqEnterParade(), "\"The parade is not open yet.\"");
+            Request(7047, new ProtoVO.ReqReleaseBalloons(), "\"Not open now\"");
+            Assert.Equal(0, (int)LocalServer.Field(s, "Balloons"));
+            Assert.Equal(0, LocalServer.Items(s, 5020024));
             LocalServer.Set(s, "Level", 10);
             Request(3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 52, Extend1 = 1 }, "\"Not reached yet\"");
             Request(2893, new ProtoVO.ReqLoverMysteryBox { IsTen = true }, "\"Materials are missing.\"");
@@ -275,6 +280,14 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170024) == charms + 3), host.Output);
             Click("LimitActivityQiXiMysteryBoxView/boxList/#0", "OpenWinClass:GiftBagItemListWindow");  // claimed: its preview
             Assert.Equal(charms + 3, LocalServer.Items(s, 170024));
+            // The national day parade (type 58, also from level 10): goButton enters it, a balloon gives a drawn reward, back leaves it.
+            LocalServer.Call(s, "SendParadeOpen");
+            host.Send("wait 1\nclick tagButton/guoqingReviewTroops\nwait 1\nclick LimitActivityGuoQingReviewTroopsView/goButton\n");
+            Assert.True(host.WaitFor("OpenWinClass:GuoQingActivityWindow") && LocalServer.Until(() => (bool)LocalServer.Field(s, "InParade")), host.Output);
+            host.Send("wait 1\nclick btn_boll\n");
+            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "Balloons") == 1 && LocalServer.Items(s, 5020024) > 0), host.Output);
+            host.Send("click btn_back\n");
+            Assert.True(LocalServer.Until(() => !(bool)LocalServer.Field(s, "InParade")), host.Output);
             MainCity.NoError(host.Finish());
         }
 
