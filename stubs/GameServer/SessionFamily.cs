@@ -331,18 +331,19 @@ namespace GameServer
         void SendWarFight(ConfigHamletVO h)
         {
             Family mine = m_role.Family;
+            int Points(Family f) => f != null && f.WarPoints.TryGetValue(h.id, out int p) ? p : 0;
             var ack = new AckFamilyWarFightInfo
             {
                 MyFamilyMember = mine == null ? 0 : mine.Members.Count(m => m.MapId == h.mapId),
-                CurTeamGrade = mine != null && mine.WarPoints.TryGetValue(h.id, out int p) ? p : 0,
+                CurTeamGrade = Points(mine),
                 PvpType = h.pvpType, FightOpenTime = (Accounts.NowSeconds() + SignUpLeft(h)) * 1000L,
             };
             int rank = 0;
-            foreach (Family f in Families.Where(x => x.Bids.ContainsKey(h.id)).OrderByDescending(x => x.WarPoints.TryGetValue(h.id, out int g) ? g : 0))
+            foreach (Family f in Families.Where(x => x.Bids.ContainsKey(h.id)).OrderByDescending(Points))
             {
                 ack.Ranks.Add(new PBFamilyWarCurrentGrade
                 {
-                    Rank = ++rank, FamilyId = f.Id, FamilyName = f.Name, Grade = f.WarPoints.TryGetValue(h.id, out int g) ? g : 0,
+                    Rank = ++rank, FamilyId = f.Id, FamilyName = f.Name, Grade = Points(f),
                     ServerId = Accounts.ServerId, ServerName = Accounts.ServerName,
                 });
                 if (f != mine) foreach (Role r in f.Members.Where(r => r.IsOther || r.MapId == h.mapId)) ack.FightPlayers.Add(Simple(r, m_role));
@@ -755,9 +756,9 @@ namespace GameServer
             On<ReqFamilyWarLeave>(3140, req =>
             {
                 int[] from = m_role.ManorFrom;
-                if (from == null || !s_hamlets.Any(h => h.mapId == m_role.MapId)) { Tip(ErrCannot); return; }
-                m_role.ManorFrom = null;
                 ConfigHamletVO h = s_hamlets.Find(x => x.mapId == m_role.MapId);
+                if (from == null || h == null) { Tip(ErrCannot); return; }
+                m_role.ManorFrom = null;
                 EnterScene(from[0], from[1], from[2]);
                 // Off the fight map the client closes the war's window.
                 if (IsWarMap(h.mapId)) lock (s_social) SendWarFight(h);

@@ -549,7 +549,11 @@ namespace GameServer
 
         /// <summary>The treasure court's goods by id: made-up sellers' pets, one kind of each ConfigTreasureHouse pet row after another.</summary>
         static Dictionary<int, PBRmbGood> s_rmb;
+        static List<ConfigTreasureHouseVO> s_treasureRows;
         const int RmbPageSize = 6, RmbShowDays = 3;
+
+        static List<ConfigTreasureHouseVO> TreasureRows =>
+            s_treasureRows ??= Platform.Rows("ConfigTreasureHouse", br => { var vo = new ConfigTreasureHouseVO(); vo.readFromBytes(br); return vo; });
 
         static Dictionary<int, PBRmbGood> RmbGoods
         {
@@ -557,7 +561,7 @@ namespace GameServer
             {
                 if (s_rmb != null) return s_rmb;
                 var goods = new Dictionary<int, PBRmbGood>();
-                foreach (var row in Platform.Rows("ConfigTreasureHouse", br => { var vo = new ConfigTreasureHouseVO(); vo.readFromBytes(br); return vo; }))
+                foreach (var row in TreasureRows)
                 {
                     if (row.goodsType != 2) continue;  // equipment rows: no made-up seller offers any
                     foreach (var kind in PetTables.Bases.Values.Where(b => b.data_49 == row.secondID).Take(3))
@@ -608,8 +612,7 @@ namespace GameServer
         public AckRmbShopInfo RmbShopInfo(ReqRmbShopInfo req)
         {
             var f = req.Filter ?? new PBGoodsFilter { MinPrice = -1, MaxPrice = -1, MinLevel = -1, MaxLevel = -1, IsRebirth = -1 };
-            var rows = Platform.Rows("ConfigTreasureHouse", br => { var vo = new ConfigTreasureHouseVO(); vo.readFromBytes(br); return vo; });
-            var row = rows.Find(r => r.goodsType2 == req.GoodsType2 && r.secondID == req.SecondID);
+            var row = TreasureRows.Find(r => r.goodsType2 == req.GoodsType2 && r.secondID == req.SecondID);
             var list = RmbGoods.Values.Where(g => row != null && g.GoodsType == row.goodsType && g.PetInfo != null
                 && (f.MinPrice < 0 || g.Price >= f.MinPrice) && (f.MaxPrice < 0 || g.Price <= f.MaxPrice)
                 && (f.MinLevel < 0 || g.PetInfo.Level >= f.MinLevel) && (f.MaxLevel < 0 || g.PetInfo.Level <= f.MaxLevel)
