@@ -627,7 +627,7 @@ namespace GameServer
         static int GoldTeamSize(int format) => format == 3 ? 5 : format == 4 ? 3 : format;
 
         /// <summary>Who signs up with the role: its team (leader first) in a team format, else the role alone.</summary>
-        static List<Role> GoldMembers(Role r) => GoldFormat() > 1 && r.Team != null ? r.Team.Members.ToList() : new List<Role> { r };
+        static List<Role> GoldMembers(Role r) => GoldFormat() > 1 ? Side(r) : new List<Role> { r };
 
         void SendGoldPoints()
         {
@@ -751,7 +751,7 @@ namespace GameServer
         /// <summary>A role of the flag's tribe asks to take over its guard: the guard, another role online, is asked (AckTribeFlagAskReplace); else it is the tribe's already.</summary>
         static void ChiefAskGuard(Role asker, ConfigTribeMapVO flag)
         {
-            GameSession guard, self = Online.Keys.FirstOrDefault(s => s.m_role == asker);
+            GameSession guard, self = SessionOf(asker);
             lock (s_chiefFlags)
             {
                 guard = Online.Keys.FirstOrDefault(s => s.m_role != null && s.m_role != asker && s_chiefGuards.TryGetValue(flag.id, out int g) && s.m_role.Id == g);
