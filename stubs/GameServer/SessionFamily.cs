@@ -25,6 +25,8 @@ namespace GameServer
         public readonly Dictionary<int, GuardPart> Guard = new Dictionary<int, GuardPart>();
         /// <summary>Where the role stood when it entered a manor's map (map, x, y), for leaving it; null when not in one.</summary>
         public int[] ManorFrom;
+        /// <summary>The manors (ConfigHamlet ids) whose family war the role is out of, beaten in a challenge.</summary>
+        public readonly HashSet<int> WarOut = new HashSet<int>();
     }
 
     /// <summary>One guardian part: its level (1..3) and, by attribute, one stage a level (index level - 1).</summary>
@@ -326,6 +328,15 @@ namespace GameServer
 
         static bool IsWarMap(int mapId) => mapId >= 116000 && mapId <= 116003;
 
+        /// <summary>The stand-in's rule: a won challenge gives the winner's family these points.</summary>
+        const int WarWinPoints = 10;
+
+        /// <summary>The manor's fight opens at its sign-up's end (signUpEndTime) and lasts the rest of the day.</summary>
+        static DateTime WarStart(ConfigHamletVO h) => DateTime.Now.Date.AddHours(h.signUpEndTime);
+
+        /// <summary>A member of a family signed up for the manor, on its map (a made-up role is always there) and not beaten yet.</summary>
+        static bool InWar(Role r, ConfigHamletVO h) => r.Family?.Bids.ContainsKey(h.id) == true && !r.WarOut.Contains(h.id) && (r.IsOther || r.MapId == h.mapId);
+
         /// <summary>The family war on a manor's fight map (3130), as the role sees it: its family's members there and points, the
         /// families signed up ranked by points, the rivals' members left to challenge, and when the fight opens (ms, at the sign-up's end).</summary>
         void SendWarFight(ConfigHamletVO h)
@@ -334,9 +345,9 @@ namespace GameServer
             int Points(Family f) => f != null && f.WarPoints.TryGetValue(h.id, out int p) ? p : 0;
             var ack = new AckFamilyWarFightInfo
             {
-                MyFamilyMember = mine == null ? 0 : mine.Members.Count(m => m.MapId == h.mapId),
+                MyFamilyMember = mine == null ? 0 : mine.Members.Count(m => m.MapId == h.mapId && InWar(m, h)),
                 CurTeamGrade = Points(mine),
-                PvpType = h.pvpType, FightOpenTime = (Accounts.NowSeconds() + SignUpLeft(h)) * 1000L,
+                PvpType = h.pvpType, FightOpenTime = new DateTimeOffset(WarStart(h)).ToUnixTimeMilliseconds(),
             };
             int rank = 0;
             foreach (Family f in Families.Where(x => x.Bids.ContainsKey(h.id)).OrderByDescending(Points))
@@ -346,7 +357,7 @@ namespace GameServer
                     Rank = ++rank, FamilyId = f.Id, FamilyName = f.Name, Grade = Points(f),
                     ServerId = Accounts.ServerId, ServerName = Accounts.ServerName,
                 });
-                if (f != mine) foreach (Role r in f.Members.Where(r => r.IsOther || r.MapId == h.mapId)) ack.FightPlayers.Add(Simple(r, m_role));
+                if (f != mine) foreach (Role r in f.Members.Where(r => InWar(r, h))) ack.FightPlayers.Add(Simple(r, m_role));
             }
             m_send(3130, ack);
         }
@@ -750,6 +761,29 @@ namespace GameServer
                     if (m_role.ManorFrom == null) m_role.ManorFrom = new[] { m_role.MapId, m_role.X, m_role.Y };
                     EnterScene(h.mapId, scene.size[0] / 2, scene.size[1] / 2);
                     if (IsWarMap(h.mapId)) SendWarFight(h);
+                }
+            });
+            // A challenge on a manor's fight map (FamilyPointsMatchWindow's rivals): once the fight is open, a member still in the war fights a
+            // rival's member still in it on the battle's stand-in; the winner's family gets the points and the loser is out of this war.
+            On<ReqPvpForFamilyWar>(3134, req =>
+            {
+                lock (s_social)
+                {
+                    ConfigHamletVO h = s_hamlets.Find(x => x.id == req.ConfigId && x.mapId == m_role.MapId && IsWarMap(x.mapId));
+                    Role target = FindRole(req.TargetId);
+                    Family mine = m_role.Family, theirs = target?.Family;
+                    if (h == null || !InWar(m_role, h) || theirs == mine || !InWar(target, h)) { Tip(ErrCannot); return; }
+                    if (WarStart(h) > DateTime.Now) { Tip(TipNotOpen); return; }
+                    EventFight(new[] { ArenaRivalEnemy }, won =>
+                    {
+                        lock (s_social)
+                        {
+                            Family f = won ? mine : theirs;
+                            f.WarPoints[h.id] = (f.WarPoints.TryGetValue(h.id, out int p) ? p : 0) + WarWinPoints;
+                            (won ? target : m_role).WarOut.Add(h.id);
+                            foreach (GameSession s in Online.Keys.Where(s => s.m_role?.MapId == h.mapId)) s.SendWarFight(h);
+                        }
+                    });
                 }
             });
             // Leaving a manor's map (its NPC's QuitFamilyBattleWindow) goes back to where the role entered it from.
