@@ -162,12 +162,27 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "MapId") == 2006), host.Output);
             // The desert manor, which Cyra's family signed up for, is a family war fight map (116000): entering it opens the points match
             // with the family's points, the families ranked and the rivals to challenge; its herald leaves it and the window closes.
-            ((System.Collections.IDictionary)family.GetType().GetField("WarPoints").GetValue(family))[2] = 30;
+            var points = (System.Collections.IDictionary)family.GetType().GetField("WarPoints").GetValue(family);
+            points[2] = 30;
             host.Send("tapnpc 200111\nwait 2\nclick list_btns/#0\nwait 2\nclick familyList/#1\ntype addPrice 200\nclick Middle/" +
                 Index(host.Output, "UI_FamilyQualificationBiddingWindow") + "/bindButton\nwait 2\ntapnpc 200111\nwait 2\nclick list_btns/#1\nwait 2\n" +
                 "click manorList/#1\nclick Middle/" + Index(host.Output, "UI_FamilyEntryManorWindow") + "/bindButton\nwait 2\ntree dragFrame\n");
             Assert.True(host.WaitFor("nowIntegral (GTextField) \"30\""), host.Output);
             Assert.Contains("familyName (GTextField) \"Cyra's Hall\"", host.Output[host.Output.IndexOf("nowIntegral")..]);
+            // Challenging the rival Cyra before the fight opens (the manor's signUpEndTime hour, set to the day's end) is refused with the code's tip;
+            // once it is open (hour 0) the fight runs on the battle's stand-in: the won fight gives the family 10 points and Cyra is out.
+            object desert = ((System.Collections.IList)s.GetType().GetField("s_hamlets", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null))[1];
+            desert.GetType().GetField("signUpEndTime").SetValue(desert, 24);
+            host.Send("click playerList/#0/challengeButton\nwait 2\ntree HUD\n");
+            Assert.True(host.WaitFor("\"Not open now\""), host.Output);
+            desert.GetType().GetField("signUpEndTime").SetValue(desert, 0);
+            host.Send("click playerList/#0/challengeButton\nwait 3\nclick BtnS3List2/AutoBtn\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Field(s, "Battle") != null), host.Output);
+            desert.GetType().GetField("signUpEndTime").SetValue(desert, 22);
+            Assert.True(LocalServer.Until(() => points[2].Equals(40), 90), host.Output);
+            host.Send("wait 3\ntree dragFrame\n");
+            Assert.True(host.WaitFor("nowIntegral (GTextField) \"40\""), host.Output);
+            Assert.DoesNotContain("Cyra[/color]", host.Output[host.Output.LastIndexOf("playerList (GList)")..]);
             host.Send("tapnpc 200132\nwait 2\nclick list_btns/#0\nwait 1\nclick PopUp/#0/sureButton\nwait 3\ntree Middle\n");
             Assert.True(host.WaitFor("(UI_FamilyPointsMatchWindow) [hidden]"), host.Output);
             Assert.Equal(2006, (int)LocalServer.Field(s, "MapId"));
