@@ -308,6 +308,14 @@ namespace GameServer
                 if (m_role.MapId == ConfigTribeAlltypeVO.TheMapID) EnterScene(m_role.ChiefBackMap, m_role.ChiefBackX, m_role.ChiefBackY);
             });
             On<ReqTribeBuffInfo>(4037, req => SendChiefBuff());
+            // Buying a buff (4039) in the tribes' map: told to the tribe's roles there.
+            On<ReqTribeBufferBuy>(4039, req =>
+            {
+                var buff = s_tribeBuffs.GetValueOrDefault(req.BufferId);
+                int code = buff == null || m_role.MapId != ConfigTribeAlltypeVO.TheMapID ? TipNotOpen : ChiefBuyBuff(m_role, buff, (item, n) => ChangeItem(item, n));
+                if (code != 0) { Tip(code); return; }
+                foreach (GameSession s in Online.Keys.Where(s => s.m_role?.MapId == ConfigTribeAlltypeVO.TheMapID && ChiefTribe(s.m_role) == ChiefTribe(m_role))) s.SendChiefBuff();
+            });
             // A donation (4040): diamonds the role has become the tribes' material, each donation gives DonationPersonal points.
             On<ReqTribeDonate>(4040, req =>
             {
@@ -698,11 +706,52 @@ namespace GameServer
             m_send(3608, new AckQuarterPointInfo { Point = m_role.QuarterPoint, ContinueWin = m_role.QuarterStreak, AddupWin = m_role.QuarterWins, MaxContinueWin = m_role.QuarterBestStreak });
         }
 
-        /// <summary>The tribes' material: all roles' donations.</summary>
+        /// <summary>The tribes' buffs (tribe -> ConfigTribeBuff indexes -> level bought) and the material that they cost (tribe -> spent), kept for the whole server.</summary>
+        static readonly Dictionary<int, Dictionary<int, int>> s_chiefBuffs = new Dictionary<int, Dictionary<int, int>>();
+        static readonly Dictionary<int, int> s_chiefSpent = new Dictionary<int, int>();
+        /// <summary>The chief fight's buffs: a row a level (ids of one indexes in a row), type 1 bought with the tribe's material, 2 with an item.</summary>
+        static readonly Dictionary<int, ConfigTribeBuffVO> s_tribeBuffs = Platform.Read<ConfigTribeBuffVO>("ConfigTribeBuff", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+
+        /// <summary>A tribe's material: its roles' donations less what its buffs cost.</summary>
+        static int ChiefMaterial(int tribe)
+        {
+            lock (s_chiefBuffs) return Accounts.Roles.Values.Where(r => ChiefTribe(r) == tribe).Sum(r => r.ChiefDonated) - s_chiefSpent.GetValueOrDefault(tribe);
+        }
+
+        /// <summary>A tribe's level of each buff (ConfigTribeBuff indexes; 0 not bought).</summary>
+        static List<KeyValueMap> ChiefBuffLevels(int tribe)
+        {
+            lock (s_chiefBuffs)
+                return s_tribeBuffs.Values.Select(b => b.indexes).Distinct().OrderBy(i => i)
+                    .Select(i => new KeyValueMap { AttrKey = i, AttrValue = s_chiefBuffs.GetValueOrDefault(tribe)?.GetValueOrDefault(i) ?? 0 }).ToList();
+        }
+
+        /// <summary>
+        /// Buys a buff's next level (its ConfigTribeBuff row) for role r's tribe: type 1 costs the tribe's material (currency), type 2 the role's
+        /// item (diamonds: [item, count]). The tip refused, else 0.
+        /// </summary>
+        static int ChiefBuyBuff(Role r, ConfigTribeBuffVO buff, Func<int, int, bool> pay)
+        {
+            int tribe = ChiefTribe(r);
+            lock (s_chiefBuffs)
+            {
+                var levels = s_chiefBuffs.TryGetValue(tribe, out var l) ? l : s_chiefBuffs[tribe] = new Dictionary<int, int>();
+                if (buff.level != levels.GetValueOrDefault(buff.indexes) + 1) return TipClaimed;
+                if (buff.type == 1 ? ChiefMaterial(tribe) < buff.currency : !pay(buff.diamonds[0], -buff.diamonds[1])) return TipNotReached;
+                if (buff.type == 1) s_chiefSpent[tribe] = s_chiefSpent.GetValueOrDefault(tribe) + buff.currency;
+                levels[buff.indexes] = buff.level;
+            }
+            return 0;
+        }
+
+        /// <summary>The role's tribe's material, donations and buffs, then its fight info (its material and the role's points).</summary>
         void SendChiefBuff()
         {
-            int material = Accounts.Roles.Values.Sum(r => r.ChiefDonated);
-            m_send(4038, new AckTribeBuffInfo { Material = material, DonateDiamond = material, MyDonateDiamond = m_role.ChiefDonated });
+            int tribe = ChiefTribe(m_role), material = ChiefMaterial(tribe);
+            var ack = new AckTribeBuffInfo { Material = material, DonateDiamond = Accounts.Roles.Values.Where(r => ChiefTribe(r) == tribe).Sum(r => r.ChiefDonated), MyDonateDiamond = m_role.ChiefDonated };
+            ack.BufferLv.AddRange(ChiefBuffLevels(tribe));
+            m_send(4038, ack);
+            m_send(4025, new AckTribeFightInfo { MyCampMaterial = material, MyPoint = m_role.ChiefPoint });
         }
 
         void SendChiefRecord()
