@@ -130,7 +130,7 @@ namespace Game.Tests
                 "click GmBtn\nwait 1\nclick GmBtnList/#1\ntype paramList/#0/ParamInput 400001\ntype paramList/#1/ParamInput 100\nclick SendBtn\nwait 1\nclick GmBtn\nwait 1\n" +
                 "click list_leftBtns/#0\nwait 2\nclick activitiesList/#5/particiButton\nwait 2\ntree chiefMainView\nclick joinBtn\nwait 4\ntree mapName\n" +
                 "click buyBuffButton\nwait 2\nclick donationBtn\nwait 2\ntype inputCount 30\nclick confirmBtn\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n" +
-                "tree shareCount\nclick btn_back\nwait 1\ntree myPointCom/list/doa\ntapnpc 450101\nwait 1\ntree list_btns\nclick list_btns/#1\n" +
+                "click buffList1/#0\nclick buyBtn\nwait 2\ntree shareCount\nclick btn_back\nwait 1\nclick info/BUFFDescList/#0\nwait 1\ntree list_buff\ntree haveResCount\nclick closeClick\nwait 1\ntree myPointCom/list/doa\ntapnpc 450101\nwait 1\ntree list_btns\nclick list_btns/#1\n" +
                 "click OutActivityButton\nwait 1\nclick PopUp/#0/sureButton\nwait 4\ntree mapName\n" +
                 "click roleInfoView/cnt_head\nwait 1\nclick campBtn\nwait 1\nclick campCom/camp2\nclick confirmBtn\nwait 1\nclick PopUp/#0/sureButton\nwait 1\ntree campCom\ntree tipsText\n" +
                 "click list_leftBtns/#0\nwait 2\nclick activitiesList/#6/particiButton\nwait 2\ntree occupationView\nclick mainView/joinBtn\nwait 3\ntree mapName\n" +
@@ -144,6 +144,10 @@ namespace Game.Tests
             // In the map, a donation of 30 diamonds becomes the tribes' material and gives the role its points.
             Assert.Contains("shareCount (GTextField) \"30\"", output);
             Assert.Matches("desTitle \\(GTextField\\) \"A donation: 100 points\"\\s+num \\(GTextField\\) \"100\"", output);
+            // The tribe's first buff bought for 20 of its 30 material: the map's buff list opens its detail with the buff bought.
+            Assert.Contains("OpenWinClass:ChiefBuffDetailInfoWindow", output);
+            Assert.Matches("txt_content \\(GRichTextField\\) \"Attack up 5%\"(\\r?\\n.*){2}\\s+txt_title \\(GTextField\\) \"Tribe's Might\"", output);
+            Assert.Contains("haveResCount (GTextField) \"10\"", output);
             // The map's flag: its NPC (with its tribe bar) offers the fight for it.
             Assert.Contains("#0 (GButton) \"Take the flag\"", output);
             Assert.True(output.IndexOf("mapName (GTextField) \"River Town\"") > output.IndexOf("Tribe Battlefield"), output);
@@ -183,6 +187,14 @@ namespace Game.Tests
             // A neutral flag's level-2 NPC guards beaten: their points and the flag's.
             Assert.Equal(500 + ConfigTribeAlltypeVO.FlagOccupyIntegral, End(new ConfigTribeMapVO { id = 902, flagposition = 1, level = 2 }, false, true));
             Assert.Equal((1, 1, 1, 2, 770), (Field("ChiefPvpLosses"), Field("ChiefPvpWins"), Field("ChiefNpcWins"), Field("ChiefOccupied"), Field("ChiefPoint")));
+            // Buffs, for a tribe of its own (99) without material: a level in its order, paid by the tribe's material (type 1) or the role's item (type 2).
+            role.GetType().GetField("Camp").SetValue(role, 99);
+            var buffs = (System.Collections.Generic.Dictionary<int, ConfigTribeBuffVO>)session.GetField("s_tribeBuffs", Static).GetValue(null);
+            int Buy(int id, bool paid) => (int)session.GetMethod("ChiefBuyBuff", Static).Invoke(null, new object[] { role, buffs[id], new System.Func<int, int, bool>((item, n) => paid) });
+            int claimed = (int)session.GetField("TipClaimed").GetValue(null), short_ = (int)session.GetField("TipNotReached").GetValue(null);
+            Assert.Equal((claimed, short_, short_, 0, claimed), (Buy(2, true), Buy(1, true), Buy(3, false), Buy(3, true), Buy(3, true)));
+            var levels = (System.Collections.IEnumerable)session.GetMethod("ChiefBuffLevels", Static).Invoke(null, new object[] { 99 });
+            Assert.Equal(new[] { "1:0", "2:1" }, levels.Cast<ProtoVO.KeyValueMap>().Select(l => l.AttrKey + ":" + l.AttrValue));
         }
 
         [Fact]
