@@ -39,6 +39,7 @@ namespace Game.Tests
             Assert.True(server.Saw("<- 8103 AckGetSocialReward"), server.Log);
             // The try starts the boss fight on the battle stand-in; the damage and its result come back.
             Assert.True(server.Saw("<- 801 AckBattleEnter"), server.Log);
+            Assert.Contains("OpenWinClass:BattleDungeonInfoWindow", output);
             Assert.Contains("OpenWinClass:BattleDungeonResultWindow", output);
             Assert.Matches("maxHurt \\(GTextField\\) \"[1-9][0-9]*\"", output);
         }
@@ -111,7 +112,7 @@ namespace Game.Tests
             // The brawl from the day's list (toUI 3010): entering shows the matched rival and its countdown, then the fight.
             string output = MainCity.Run(MainCity.Enter("brawl_test", "Brawler") + "click list_leftBtns/#0\nwait 2\n" +
                 "click activitiesList/#4/particiButton\nwait 2\nclick enterBattle\nwait 1\ntree Buttom\n" +
-                "click unit20\nwait 1\nclick BtnS3List2/AutoBtn\nwait 10\n");
+                "click unit20\nwait 1\nclick BtnS3List2/AutoBtn\nwait 10\nclick dragFrame/tipsButton\nwait 1\ntree dragFrame/integralText\ntree dragFrame/personNum\n");
             MainCity.NoError(output);
             Assert.Contains("OpenWinClass:BrawIPKWindow", output);
             Assert.Contains("matchTime (GRichTextField) \"3s\"", output);
@@ -119,6 +120,9 @@ namespace Game.Tests
             // The rival beaten: the result window with the points won.
             Assert.Contains("OpenWinClass:BrawIPKGameBattleCloseWindow", output);
             Assert.True(server.Saw("<- 4156 AckBrawlPKBattleResult"), server.Log);
+            // The match window's points (tipsButton): the fight's points (a win or a loss) and the one fight.
+            Assert.Matches("integralText \\(GTextField\\) \"(10|2)\"", output);
+            Assert.Contains("personNum (GTextField) \"1\"", output);
         }
 
         [Fact]
@@ -162,6 +166,7 @@ namespace Game.Tests
             Assert.Contains("mapName (GTextField) \"Supremacy Arena\"", output);
             Assert.Matches("pointNum \\(GTextField\\) \"100\"\\s+playerName \\(GTextField\\) \"Chieftain\"", output);
             Assert.True(server.Saw("<- 4014 AckChiefMatch"), server.Log);
+            Assert.Contains("OpenWinClass:ChiefMatchWindow", output);
             Assert.True(output.IndexOf("pointNum (GTextField) \"110\"") > output.IndexOf("Supremacy Arena"), output);
         }
 
