@@ -463,7 +463,7 @@ def main():
             if r and kid(*r) and kid(*r)[1] in ('text', 'richtext'):
                 got = templates.setdefault((r[0].cls, kid(*r)[0]), [])
                 got += [n for n in re.findall(r'\bSetVar\s*\(\s*"(\w+)"', text[at:text.find(';', at)]) if n not in got]
-        for chain, name, at in scan(CHAIN + r'\s*\.\s*GetController\s*\(\s*"(\w+)"\s*\)', text):
+        for chain, name, at in scan(CHAIN + r'(?:\s+as\s+(?:FairyGUI\.)?GComponent\s*\))?\s*\.\s*GetController\s*\(\s*"(\w+)"\s*\)', text):
             r = walk(vars_, chain, usings, at)
             if r and kid(*r) and kid(*r)[1] in COMPS:
                 lookups.setdefault((r[0], kid(*r)[0]), {}).setdefault(('ctrl', name), ('component', None))

@@ -378,6 +378,10 @@ namespace GameServer
         static readonly List<KeyValuePair<int, PBTradeHouseBuyRecord>> s_deals = new List<KeyValuePair<int, PBTradeHouseBuyRecord>>();
         static int s_nextGoods = 1;
         static List<ConfigStockExchangeVO> s_exchange;
+        /// <summary>The pets on sale (goods UniqueId -> the pet), handed to the buyer or back to the seller.</summary>
+        static readonly Dictionary<int, RolePet> s_tradePets = new Dictionary<int, RolePet>();
+        /// <summary>The tip of a fighting pet put on sale (a row of ConfigTip).</summary>
+        public const int ErrPetFighting = 7531;
 
         /// <summary>The trade-house rows (ConfigStockExchange): what may be sold, its item and its coin.</summary>
         static List<ConfigStockExchangeVO> Exchange
@@ -387,7 +391,7 @@ namespace GameServer
                 if (s_exchange != null) return s_exchange;
                 s_exchange = Platform.Rows("ConfigStockExchange", br => { var vo = new ConfigStockExchangeVO(); vo.readFromBytes(br); return vo; });
                 // Made-up sellers' goods, so that the house is not empty before roles sell.
-                foreach (ConfigStockExchangeVO vo in s_exchange)
+                foreach (ConfigStockExchangeVO vo in s_exchange.Where(v => v.largeTABID[0] != AuctionBaseType.TYPE_PET))
                     AddGoods(2000000 + vo.id, s_rankNames[vo.id % s_rankNames.Length], vo, 5, vo.referencePricing[0][1]);
                 return s_exchange;
             }
@@ -434,12 +438,17 @@ namespace GameServer
                     return;
                 }
                 int coin = Exchange.Find(v => v.id == g.Index).referencePricing[0][0];
+                if (s_tradePets.TryGetValue(uniqueId, out RolePet pet) && m_role.Pets.Count >= m_role.PetBagSize)
+                {
+                    m_send(182, new AckTips { TipsId = TipBagFull, TipsContent = "" });
+                    return;
+                }
                 if (!ChangeAttr(coin, -(long)g.Price * count))
                 {
                     m_send(182, new AckTips { TipsId = ErrNoMoney, TipsContent = "" });
                     return;
                 }
-                ChangeItem(g.ConfigId, count);
+                if (pet != null) GivePetBack(uniqueId, pet); else ChangeItem(g.ConfigId, count);
                 if (g.AppointPlayerId != 0) m_role.AppointBought++;
                 g.Count -= count;
                 g.ItemInfo.Count = g.Count;
@@ -465,9 +474,16 @@ namespace GameServer
         /// <summary>Puts a stack of the role's bag (by its uid) on sale at a price within the row's bounds.</summary>
         void TradeOnshelf(ReqTradeHouseOnshelf req)
         {
-            BagEntry e = m_role == null || req.Goods.Count == 0 ? null : Stack(m_role, req.Goods[0].AttrKey);
-            ConfigStockExchangeVO vo = e == null ? null : Exchange.Find(v => v.contentOnShelves == e.ConfigId);
-            int count = req.Goods.Count == 0 ? 0 : req.Goods[0].AttrValue;
+            int key = req.Goods.Count == 0 ? 0 : req.Goods[0].AttrKey, count = req.Goods.Count == 0 ? 0 : req.Goods[0].AttrValue;
+            // A pet (TradeType 2) of the pet bag, one at a time, of a pet row's kind (ConfigPetType), meeting the pet rules that the stand-in keeps.
+            RolePet pet = req.TradeType == AuctionBaseType.TYPE_PET ? m_role?.Pets.FirstOrDefault(p => p.Id == key) : null;
+            BagEntry e = m_role == null || req.TradeType == AuctionBaseType.TYPE_PET ? null : Stack(m_role, key);
+            ConfigStockExchangeVO vo = e != null ? Exchange.Find(v => v.contentOnShelves == e.ConfigId) : pet != null && PetMaySell(pet) ? Exchange.Find(v => IsPetRow(v, pet)) : null;
+            if (pet != null && pet.Status == 1)
+            {
+                m_send(182, new AckTips { TipsId = ErrPetFighting, TipsContent = "" });
+                return;
+            }
             if (m_role != null && (m_role.Transmigration < ConfigExchangeGlobalTableVO.ExchangeRoleLevelRequirements[0, 0] || m_role.Level < ConfigExchangeGlobalTableVO.ExchangeRoleLevelRequirements[0, 1]))
                 vo = null;
             // A sale to one player (not the seller) takes one of the role's sales to a player and the consumable that such a sale costs.
@@ -475,13 +491,23 @@ namespace GameServer
             int[,] fee = ConfigExchangeGlobalTableVO.SpecifyConsumpt;
             if (req.BeAppointPlayerId != 0 && (to == null || to == m_role || m_role.AppointSold >= ConfigExchangeGlobalTableVO.SpecifyItemNum[0]))
                 vo = null;
-            if (vo == null || count <= 0 || count > e.Count || req.Prices <= 0 || to != null && m_role.ItemCount(fee[0, 0]) < fee[0, 1] || !ChangeItem(e.ConfigId, -count))
+            if (vo == null || count <= 0 || count > (e?.Count ?? 1) || req.Prices <= 0 || to != null && m_role.ItemCount(fee[0, 0]) < fee[0, 1] || e != null && !ChangeItem(e.ConfigId, -count))
             {
                 m_send(182, new AckTips { TipsId = ErrNoGoods, TipsContent = "" });
                 return;
             }
             PBTradeHouseGoodInfo g;
             lock (s_trade) g = AddGoods(m_role.Id, m_role.Name, vo, count, req.Prices);
+            if (pet != null)
+            {
+                m_role.Pets.Remove(pet);
+                var gone = new AckRemovePet();
+                gone.PetIds.Add(pet.Id);
+                m_send(1002, gone);
+                lock (s_trade) s_tradePets[g.UniqueId] = pet;
+                g.PetInfo = ToPB(pet);
+                g.ItemInfoFlag_ = false;
+            }
             if (to != null)
             {
                 ChangeItem(fee[0, 0], -fee[0, 1]);
@@ -499,11 +525,36 @@ namespace GameServer
             lock (s_trade)
             {
                 if (!s_trade.TryGetValue(uniqueId, out PBTradeHouseGoodInfo g) || m_role == null || g.PlayerId != m_role.Id) return;
+                bool isPet = s_tradePets.TryGetValue(uniqueId, out RolePet pet);
+                if (isPet && m_role.Pets.Count >= m_role.PetBagSize)
+                {
+                    m_send(182, new AckTips { TipsId = TipBagFull, TipsContent = "" });
+                    return;
+                }
                 s_trade.Remove(uniqueId);
-                ChangeItem(g.ConfigId, g.Count);
+                if (isPet) GivePetBack(uniqueId, pet); else ChangeItem(g.ConfigId, g.Count);
                 m_send(5408, new AckTradeHouseOffshelf { UniqueId = uniqueId });
             }
             SendTradeHouse();
+        }
+
+        /// <summary>The pet rules of ConfigExchangeGlobalTableVO that the stand-in keeps: rebirths and level, quality (its skill slots are always
+        /// ConfigAllControlVO.petSkillList; the gifted pearls it took are not kept).</summary>
+        static bool PetMaySell(RolePet pet) =>
+            pet.Rebirth >= ConfigExchangeGlobalTableVO.PetLevel[0, 0] && pet.Level >= ConfigExchangeGlobalTableVO.PetLevel[0, 1] && pet.MeltQuality >= ConfigExchangeGlobalTableVO.PetQualifications[0];
+
+        /// <summary>A pet row of the trade house whose pet type (ConfigPetType) is the pet's kind.</summary>
+        static bool IsPetRow(ConfigStockExchangeVO v, RolePet pet) =>
+            v.largeTABID[0] == AuctionBaseType.TYPE_PET && PetTables.Types.TryGetValue(v.contentOnShelves, out var type) && PetTables.Bases[pet.ConfigId].formerId == type.enemyBaseId;
+
+        /// <summary>The pet of goods taken off sale or bought, into the role's pet bag (resting, with an id of this role).</summary>
+        void GivePetBack(int uniqueId, RolePet pet)
+        {
+            s_tradePets.Remove(uniqueId);
+            if (pet.Id / 100 != m_role.Id) pet.Id = m_role.NewPetId();
+            pet.Status = 0;
+            m_role.Pets.Add(pet);
+            SendPets(pet);
         }
 
         /// <summary>What the role bought.</summary>

@@ -190,6 +190,26 @@ namespace Game.Tests
             // The seller packs up: the stall leaves the map.
             seller.Send("click cnt_stall_view/buyBtn\nwait 2\n");
             Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "StallStatus") == 0), seller.Output);
+            // The seller's Breeze (meeting the pet rules) on sale shows in the buyer's goods list; buying it moves the pet and pays the seller.
+            object pet = LocalServer.Call(s, "GivePet", 3004, 1);
+            foreach (var (f, v) in new[] { ("Level", 120), ("Rebirth", 1), ("MeltQuality", 4) }) pet.GetType().GetField(f).SetValue(pet, v);
+            var sellPet = new ProtoVO.ReqTradeHouseOnshelf { TradeType = 2, Prices = 100 };
+            sellPet.Goods.Add(new ProtoVO.KeyValueMap { AttrKey = (int)pet.GetType().GetField("Id").GetValue(pet), AttrValue = 1 });
+            LocalServer.Call(s, "Handle", 5405, sellPet.ToByteArray());
+            LocalServer.Call(b, "ChangeAttr", 400101, 100L - LocalServer.Money(b, 400101));
+            buyer.Send("click list_leftBtns/btn2\nwait 3\ntree list_goods\n");
+            Assert.True(buyer.WaitFor("name (GTextField) \"Breeze\""), buyer.Output);
+            string goods = buyer.Output.Substring(0, buyer.Output.LastIndexOf("name (GTextField) \"Breeze\""));
+            goods = goods.Substring(goods.LastIndexOf("\n  #") + 4);
+            int row = int.Parse(goods.Substring(0, goods.IndexOf(' ')));
+            buyer.Send("click list_goods/#" + row + "\nwait 2\ntree Middle\n");
+            Assert.True(buyer.WaitFor("(UI_AuctionNewBuyWindow)"), buyer.Output);
+            string middle = buyer.Output.Substring(0, buyer.Output.LastIndexOf(" (UI_AuctionNewBuyWindow)"));
+            buyer.Send("click Middle/" + middle.Substring(middle.LastIndexOf('#')) + "/btn_buy\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => ((System.Collections.IList)LocalServer.Field(b, "Pets")).Contains(pet)), buyer.Output);
+            Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400101) == 120), seller.Output);
+            Assert.Equal(0L, LocalServer.Money(b, 400101));
+            Assert.False(((System.Collections.IList)LocalServer.Field(s, "Pets")).Contains(pet));
             string output = buyer.Finish();
             MainCity.NoError(output);
             MainCity.NoError(seller.Finish());
@@ -254,6 +274,27 @@ namespace Game.Tests
             foreach (var g in mine)
                 LocalServer.Call(s, "Handle", 5407, new ProtoVO.ReqTradeHouseOffshelf { UniqueId = g.UniqueId }.ToByteArray());
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == 2), host.Output);
+            // A Breeze (a pet row's kind) fails the pet rules: the sell tab opens on its pets, and selling it opens the condition window.
+            var pets = (System.Collections.IList)LocalServer.Field(s, "Pets");
+            object pet = LocalServer.Call(s, "GivePet", 3004, 1);
+            LocalServer.Call(s, "Send", 151, new ProtoVO.AckUpdatePlayerInfo { Playinfo = new ProtoVO.PBPlayerInfo { Level = 120, Transmigration = 1 } });
+            host.Send("click pageBtnList/#1\nwait 2\nclick btn_sell\nwait 2\ntree list_conditions\ntree txt_roleLevel\nclick bg/closeButton\nwait 1\n");
+            Assert.True(host.WaitFor("txt_roleLevel (GTextField)"), host.Output);
+            // The stand-in refuses it too, and a fighting pet with the code's tip; at level 120 with a rebirth and quality 4 it goes on sale.
+            var sellPet = new ProtoVO.ReqTradeHouseOnshelf { TradeType = 2, Prices = 100 };
+            sellPet.Goods.Add(new ProtoVO.KeyValueMap { AttrKey = (int)pet.GetType().GetField("Id").GetValue(pet), AttrValue = 1 });
+            LocalServer.Call(s, "Handle", 5405, sellPet.ToByteArray());
+            foreach (var (f, v) in new[] { ("Level", 120), ("Rebirth", 1), ("MeltQuality", 4), ("Status", 1) }) pet.GetType().GetField(f).SetValue(pet, v);
+            LocalServer.Call(s, "Handle", 5405, sellPet.ToByteArray());
+            host.Send("wait 1\ntree HUD\n");
+            Assert.True(host.WaitFor("A fighting pet cannot be put on sale"), host.Output);
+            Assert.Contains(pet, pets.Cast<object>());
+            pet.GetType().GetField("Status").SetValue(pet, 0);
+            LocalServer.Call(s, "Handle", 5405, sellPet.ToByteArray());
+            Assert.DoesNotContain(pet, pets.Cast<object>());
+            var onSale = goods.Values.Cast<ProtoVO.PBTradeHouseGoodInfo>().Single(g => g.PetInfo != null && g.PlayerId == (int)LocalServer.Field(s, "Id"));
+            LocalServer.Call(s, "Handle", 5407, new ProtoVO.ReqTradeHouseOffshelf { UniqueId = onSale.UniqueId }.ToByteArray());
+            Assert.Contains(pet, pets.Cast<object>());
             // The Sale Seal's tips lead to the stone market (its access row opens window 1004), which sells it for stone coins.
             LocalServer.Call(s, "ChangeItem", 160014, -2L);
             LocalServer.Call(s, "ChangeItem", 1020504, 1L);
@@ -278,6 +319,8 @@ namespace Game.Tests
             Assert.DoesNotContain("#1 (UI_Ranking_TreasureItem)", found);
             Assert.Contains("OpenWinClass:MarketWindow", output);
             Assert.Contains("selectItemName (GTextField) \"Sale Seal\"", output);
+            Assert.Contains("txt_content (GTextField) \"The pet's quality is Epic or Legendary\"", output);  // the condition window's rows
+            Assert.Contains("txt_roleLevel (GTextField) \"0 1\"", output);
         }
 
         [Fact]
