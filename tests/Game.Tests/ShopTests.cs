@@ -196,7 +196,14 @@ namespace Game.Tests
             var sellPet = new ProtoVO.ReqTradeHouseOnshelf { TradeType = 2, Prices = 100 };
             sellPet.Goods.Add(new ProtoVO.KeyValueMap { AttrKey = (int)pet.GetType().GetField("Id").GetValue(pet), AttrValue = 1 });
             LocalServer.Call(s, "Handle", 5405, sellPet.ToByteArray());
-            LocalServer.Call(b, "ChangeAttr", 400101, 100L - LocalServer.Money(b, 400101));
+            // Short of its price (100), the buyer is refused and the pet stays on sale.
+            var trade = (System.Collections.IDictionary)s.GetType().GetField("s_trade", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            int petGoods = trade.Values.Cast<ProtoVO.PBTradeHouseGoodInfo>().Single(g => g.PetInfo != null).UniqueId;
+            LocalServer.Call(b, "ChangeAttr", 400101, 99L - LocalServer.Money(b, 400101));
+            LocalServer.Call(b, "Handle", 5413, new ProtoVO.ReqTradeHouseBuy { UniqueId = petGoods, Count = 1 }.ToByteArray());
+            Assert.Equal(99L, LocalServer.Money(b, 400101));
+            Assert.True(trade.Contains(petGoods));
+            LocalServer.Call(b, "ChangeAttr", 400101, 1L);
             buyer.Send("click list_leftBtns/btn2\nwait 3\ntree list_goods\n");
             Assert.True(buyer.WaitFor("name (GTextField) \"Breeze\""), buyer.Output);
             string goods = buyer.Output.Substring(0, buyer.Output.LastIndexOf("name (GTextField) \"Breeze\""));
