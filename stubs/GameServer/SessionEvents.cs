@@ -424,26 +424,10 @@ namespace GameServer
             On<ReqTribePlayerPointRank>(4049, req => SendChiefRank());
             On<ReqTribePlayerRecord>(4053, req => SendChiefRecord());
             On<ReqBraveRealmPage>(3230, req => SendBravePage());
-            // A brave land stage's fight (3232): from level BraveRealmLevelopen, a try left today; its enemies drawn by weight, its rewards by chance on a win.
-            On<ReqBraveRealmBattle>(3232, req =>
-            {
-                BraveNewDay();
-                EventTables.BraveLands.TryGetValue(req.ConfigId, out var land);
-                EventTables.BraveRealms.TryGetValue(req.ConfigId, out var realm);
-                int code = land == null || realm == null ? TipNotOpen : m_role.Level < ConfigAllControlVO.BraveRealmLevelopen ? TipLevelLow
-                    : m_role.BraveTries >= land.maxTimeDay ? TipNotReached : 0;
-                m_send(3233, new AckBraveRealmBattle { Code = code });
-                if (code != 0) return;
-                var enemies = Enumerable.Range(0, s_rnd.Next(1, 4)).Select(_ => PickByWeight(realm.listID, g => g[1])[0]);
-                if (!EventFight(enemies.ToList(), won =>
-                {
-                    if (won)
-                        foreach (var r in realm.oddsReward)
-                            if (s_rnd.Next(100) < r[2]) ChangeItem(r[0], r[1]);
-                })) return;
-                m_role.BraveTries++;
-                SendBravePage();
-            });
+            On<ReqBraveRealmBattle>(3232, req => BraveFight(req.ConfigId));
+            // A team's fight there is voted on: asked by its leader (3234), answered by each member (3236).
+            On<ReqBraveRealmVote>(3234, req => BraveVoteStart(req.ConfigId));
+            On<ReqBraveRealmChoiceVote>(3236, req => BraveVoteAnswer(req.State));
             On<ReqArenaHomePage>(3301, req =>
             {
                 m_role.ArenaType = req.ArenaType >= 1 && req.ArenaType <= 3 ? req.ArenaType : 1;
@@ -828,6 +812,92 @@ namespace GameServer
             BraveNewDay();
             int day = EventTables.BraveLands.Values.Select(l => l.maxTimeDay).FirstOrDefault();
             m_send(3231, new AckBraveRealmPage { ChallengeTimes = Math.Max(0, day - m_role.BraveTries), DayTotalTimes = day });
+        }
+
+        /// <summary>Why a role can't fight brave land stage configId now (the code's tip), 0 when it can: a stage of the tables, from level
+        /// BraveRealmLevelopen, a try left today.</summary>
+        static int BraveCode(Role r, int configId)
+        {
+            if (!EventTables.BraveLands.TryGetValue(configId, out var land) || !EventTables.BraveRealms.ContainsKey(configId)) return TipNotOpen;
+            if (r.Level < ConfigAllControlVO.BraveRealmLevelopen) return TipLevelLow;
+            return (r.BraveDay == Today() ? r.BraveTries : 0) >= land.maxTimeDay ? TipNotReached : 0;
+        }
+
+        /// <summary>A brave land stage's fight (its code told by 3233): its enemies drawn by weight, its rewards by chance on a win.</summary>
+        void BraveFight(int configId)
+        {
+            BraveNewDay();
+            int code = BraveCode(m_role, configId);
+            m_send(3233, new AckBraveRealmBattle { Code = code });
+            if (code != 0) return;
+            var realm = EventTables.BraveRealms[configId];
+            var enemies = Enumerable.Range(0, s_rnd.Next(1, 4)).Select(_ => PickByWeight(realm.listID, g => g[1])[0]);
+            if (!EventFight(enemies.ToList(), won =>
+            {
+                if (won)
+                    foreach (var r in realm.oddsReward)
+                        if (s_rnd.Next(100) < r[2]) ChangeItem(r[0], r[1]);
+            })) return;
+            m_role.BraveTries++;
+            SendBravePage();
+        }
+
+        /// <summary>A team's vote on a brave land stage: each member's answer (0 asked, 1 agreed, 2 refused) and when (s) it closes.</summary>
+        class BraveVote
+        {
+            public int Land;
+            public long End;
+            public readonly Dictionary<Role, int> States = new Dictionary<Role, int>();
+        }
+
+        static readonly Dictionary<Team, BraveVote> s_braveVotes = new Dictionary<Team, BraveVote>();
+        const int BraveVoteSeconds = 30, TipBraveLeader = 40721, TipBraveRefused = 40722;
+
+        /// <summary>The leader asks its team: each member that will fight must be able to (else the code's tip, and nothing is asked);
+        /// the made-up players agree at once.</summary>
+        void BraveVoteStart(int configId)
+        {
+            lock (s_braveVotes)
+            {
+                var members = Side(m_role);
+                int code = m_role.Team == null || members[0] != m_role ? TipBraveLeader
+                    : members.Where(r => !r.IsOther).Select(r => BraveCode(r, configId)).FirstOrDefault(c => c != 0);
+                if (code != 0) { m_send(3233, new AckBraveRealmBattle { Code = code }); return; }
+                var vote = new BraveVote { Land = configId, End = Accounts.NowSeconds() + BraveVoteSeconds };
+                foreach (Role r in members) vote.States[r] = r.IsOther ? 1 : 0;
+                s_braveVotes[m_role.Team] = vote;
+                BraveVoteTell(m_role.Team, vote);
+            }
+        }
+
+        /// <summary>A member's answer while its team's vote is open.</summary>
+        void BraveVoteAnswer(int state)
+        {
+            lock (s_braveVotes)
+            {
+                Team team = m_role.Team;
+                if (team == null || !s_braveVotes.TryGetValue(team, out var vote) || vote.End < Accounts.NowSeconds() || !vote.States.ContainsKey(m_role))
+                {
+                    Tip(TipNotOpen);
+                    return;
+                }
+                vote.States[m_role] = state == 1 ? 1 : 2;
+                BraveVoteTell(team, vote);
+            }
+        }
+
+        /// <summary>Tells the members the answers; a refusal calls the fight off (its tip to each), all agreed start it for each member online.</summary>
+        static void BraveVoteTell(Team team, BraveVote vote)
+        {
+            var ack = new AckBraveRealmVote { ConfigId = vote.Land, LastVoteTime = Math.Max(0, vote.End - Accounts.NowSeconds()) };
+            foreach (var kv in vote.States) ack.Infos.Add(new PBBraveRealmVoteInfo { Player = Simple(kv.Key, null), State = kv.Value });
+            foreach (Role r in vote.States.Keys) SendTo(r, 3235, ack);
+            bool refused = vote.States.Values.Contains(2);
+            if (!refused && vote.States.Values.Any(s => s == 0)) return;
+            s_braveVotes.Remove(team);
+            foreach (Role r in vote.States.Keys)
+                if (refused) SendTo(r, 3233, new AckBraveRealmBattle { Code = TipBraveRefused });
+                else SessionOf(r)?.BraveFight(vote.Land);
         }
 
         /// <summary>The season is the week (server clock, from Monday): ms left of it.</summary>
