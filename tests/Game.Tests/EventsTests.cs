@@ -105,6 +105,38 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void BraveLandRefusesAnUnknownStageALowLevelOrNoTriesLeftAndATeamVoteWaitsForAllThenEnds()
+        {
+            using var server = new LocalServer();
+            System.Type gs = System.AppDomain.CurrentDomain.GetAssemblies().First(a => a.GetName().Name == "GameServer").GetType("GameServer.GameSession");
+            const BindingFlags Static = BindingFlags.NonPublic | BindingFlags.Static;
+            object Role(int level) { object r = System.Activator.CreateInstance(gs.Assembly.GetType("GameServer.Role")); r.GetType().GetField("Level").SetValue(r, level); r.GetType().GetField("Name").SetValue(r, "Bravevoter"); return r; }
+            object role = Role(ConfigAllControlVO.BraveRealmLevelopen);
+            int Code(object r, int stage) => (int)gs.GetMethod("BraveCode", Static).Invoke(null, new[] { r, stage });
+            Assert.Equal((31003, 31004, 0), (Code(role, 999), Code(Role(ConfigAllControlVO.BraveRealmLevelopen - 1), 4), Code(role, 4)));
+            // The tries used count on their day only.
+            role.GetType().GetField("BraveTries").SetValue(role, 3);
+            role.GetType().GetField("BraveDay").SetValue(role, System.DateTime.UtcNow.Date.AddDays(-1));
+            Assert.Equal(0, Code(role, 4));
+            role.GetType().GetField("BraveDay").SetValue(role, gs.GetMethod("Today", Static).Invoke(null, null));
+            Assert.Equal(31002, Code(role, 4));
+            // A team's vote stays while a member is yet to answer; a refusal ends it.
+            object other = Role(30), team = gs.GetMethod("NewTeam", Static).Invoke(null, new[] { role });
+            var votes = (System.Collections.IDictionary)gs.GetField("s_braveVotes", Static).GetValue(null);
+            object vote = System.Activator.CreateInstance(gs.GetNestedType("BraveVote", BindingFlags.NonPublic));
+            var states = (System.Collections.IDictionary)vote.GetType().GetField("States").GetValue(vote);
+            states[role] = 1;
+            states[other] = 0;
+            votes[team] = vote;
+            void Tell() => gs.GetMethod("BraveVoteTell", Static).Invoke(null, new[] { team, vote });
+            Tell();
+            Assert.True(votes.Contains(team));
+            states[other] = 2;
+            Tell();
+            Assert.False(votes.Contains(team));
+        }
+
+        [Fact]
         public void BrawlMatchesARivalAndScoresTheFight()
         {
             using var server = ServerProcess.Start();
@@ -278,6 +310,25 @@ namespace Game.Tests
             host.Send("wait 1\nclick confirmBtn\nwait 1\n");
             Assert.True(LocalServer.Until(() => guards[1] == 990001), host.Output);
             guards.Remove(1);
+            // The brave land at level 30: the leader's tap of its NPC asks the team (Dorin agreed at once); a refusal calls it off with
+            // its tip; asked again, the leader's agreement starts the fight.
+            LocalServer.Set(s, "Level", 30);
+            var braveVotes = (System.Collections.IDictionary)gs.GetField("s_braveVotes", Static).GetValue(null);
+            // Other windows have a list_btns too: the NPC window's is found by its place in Middle.
+            string Storm()
+            {
+                int trees = host.Count("(UI_NpcTaskChatWindow)");
+                host.Send("tapnpc 200109\nwait 1\ntree Middle\n");
+                Assert.True(LocalServer.Until(() => host.Count("(UI_NpcTaskChatWindow)") > trees), host.Output);
+                return "click Middle/" + host.Output.Split('\n').Last(l => l.Contains("(UI_NpcTaskChatWindow)")).Trim().Split(' ')[0] + "/list_btns/#0\nwait 1\n";
+            }
+            host.Send(Storm() + "tree teamLIst\n");
+            Assert.True(host.WaitFor("teamLIst (GList)") && braveVotes.Count == 1, host.Output);
+            LocalServer.Call(s, "Handle", 3236, Google.Protobuf.MessageExtensions.ToByteArray(new ProtoVO.ReqBraveRealmChoiceVote { State = 2 }));
+            Assert.Empty(braveVotes);
+            host.Send("wait 1\ntree tipsView\n");
+            host.Send(Storm() + "click agreeVote\nwait 1\n");
+            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "BraveTries") == 1), host.Output);
             string output = host.Finish();
             gs.GetField("s_goldVoteEnd", Static).SetValue(null, voteEnd);
             votes[1] -= 2;
@@ -288,6 +339,8 @@ namespace Game.Tests
             Assert.Equal(herbs + 1, LocalServer.Items(s, 160014));
             Assert.Contains("changeTips (GTextField) \"Flagmate\"", output);
             Assert.Equal(2, host.Count("OpenWinClass:ChiefChangeOccTipsWindow"));
+            Assert.Matches("teamLIst \\(GList\\)(\\r?\\n .*)*nick \\(GTextField\\) \"\\[color=#FFFFFF\\]Dorin", output);
+            Assert.Contains("\"A team member refused: the fight is called off\"", output);
             // The ranking tab shows (FightStatus 0) and lists the role second by its points.
             Assert.Matches("tagList \\(GList\\)\\s+#0 \\(GButton\\)\\s+#1 \\(GButton\\)\\r?\\n", output);
             Assert.Matches("name \\(GTextField\\) \"Ranker\"\\s+integralText \\(GTextField\\) \"55\"\\s+rankText \\(GTextField\\) \"2\"", output);
