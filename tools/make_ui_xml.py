@@ -221,6 +221,7 @@ PAGES[('UI_PetTalentSkillLiftQualityWindow', 'liftTyoeCon')] = 3  # lift, top gr
 # The treasure court's five tabs (TreasureCourt's pages; the window opens on the fifth, the third hidden).
 ITEMS[('UI_TreasureCourtWindow', 'tagButton')], FILLED[('UI_TreasureCourtWindow', 'tagButton')], SELECT[('UI_TreasureCourtWindow', 'tagButton')] = 'GButton', 5, 'TreasureCourt'
 PAGES[('UI_TreasureCourtWindow', 'TreasureCourt')] = 5
+CHECK.add(('UI_TreasureCourtRuleView', 'affirmButton'))  # the court's rules agreed (its selected state saved)
 BUILT[('UI_TreasureCourt', 'TreasureTreeSubItem')] = ('c0 ctrl_done isPetOrItem', 'icon:loader', '')  # TreeNodeRender's GetChild("icon")
 PAGES[('UI_LimitActivityWindow', 'tagCon')] = 36
 PAGES[('UI_MonthCardActivityPreviewWindow', 'monthCon')] = 12  # the server month's artwork (Month - 1)

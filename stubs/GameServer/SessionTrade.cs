@@ -583,7 +583,26 @@ namespace GameServer
         void RegisterTreasureCourt()
         {
             On<ReqRmbShopInfo>(2901, req => m_send(2902, RmbShopInfo(req)));
-            On<ReqMySaleGoodInfo>(2905, req => m_send(2904, new AckMySaleGoodInfo()));
+            // The sell tab: the role's own pets put up (2903), taken down (2910), repriced (2911); each answers with its goods on sale.
+            On<ReqMySaleGoodInfo>(2905, req => SendRmbSales());
+            On<ReqRmbShopOnShelf>(2903, req => { RmbOnShelf(req); SendRmbSales(); });
+            On<ReqRmbShopOffShelf>(2910, req =>
+            {
+                if (s_rmbSales.TryGetValue(req.Id, out var sale) && sale.Seller == m_role)
+                {
+                    s_rmbSales.Remove(req.Id);
+                    RmbGoods.Remove(req.Id);
+                    m_role.Pets.Add(sale.Pet);
+                    SendPets(sale.Pet);
+                }
+                SendRmbSales();
+            });
+            On<ReqRmbShopChangePrice>(2911, req =>
+            {
+                if (s_rmbSales.TryGetValue(req.Id, out var sale) && sale.Seller == m_role && req.Price >= ConfigAllControlVO.transaction_limit[0]
+                    && req.Price <= ConfigAllControlVO.transaction_limit[1]) RmbGoods[req.Id].Price = req.Price;
+                SendRmbSales();
+            });
             On<ReqMyCollectGoodInfo>(2907, req => SendRmbCollect());
             On<ReqCollectRmbGood>(2908, req =>
             {
@@ -594,10 +613,41 @@ namespace GameServer
             On<ReqRmbShopMyOrderInfo>(2913, req => m_send(2914, new AckRmbShopMyOrderInfo()));
         }
 
+        /// <summary>The goods that roles put up: good id -> its seller and the pet, given back when taken down.</summary>
+        static readonly Dictionary<int, (Role Seller, RolePet Pet)> s_rmbSales = new Dictionary<int, (Role Seller, RolePet Pet)>();
+        static int s_rmbLastId = 1000000;
+
+        /// <summary>Puts one of the role's pets up (its kind must be the category's, goodsType2), for the pet fee
+        /// (ConfigAllControl servicecharge_pet); short of it, refused with "Not enough money" and nothing changes.</summary>
+        void RmbOnShelf(ReqRmbShopOnShelf req)
+        {
+            RolePet pet = m_role?.Pets.FirstOrDefault(p => p.Id == req.GoodId);
+            if (pet == null || !TreasureRows.Any(r => r.goodsType == 2 && r.goodsType2 == req.GoodsType2 && r.secondID == PetTables.Bases[pet.ConfigId].data_49)) return;
+            if (!ChangeAttr(ConfigAllControlVO.servicecharge_pet[0], -ConfigAllControlVO.servicecharge_pet[1]))
+            {
+                m_send(182, new AckTips { TipsId = ErrNoMoney, TipsContent = "" });
+                return;
+            }
+            m_role.Pets.Remove(pet);
+            var gone = new AckRemovePet();
+            gone.PetIds.Add(pet.Id);
+            m_send(1002, gone);
+            int id = ++s_rmbLastId;
+            RmbGoods[id] = new PBRmbGood { Id = id, GoodsType = 2, Price = req.Price, Num = 1, SaleStatus = 1, PetInfo = ToPB(pet), EndTime = RmbShowDays * 86400000L };
+            s_rmbSales[id] = (m_role, pet);
+        }
+
+        void SendRmbSales()
+        {
+            var ack = new AckMySaleGoodInfo();
+            foreach (var kv in s_rmbSales.Where(kv => kv.Value.Seller == m_role)) ack.Goods.Add(RmbGood(kv.Key));
+            m_send(2904, ack);
+        }
+
         void SendRmbCollect()
         {
             var ack = new AckMyCollectGoodInfo();
-            foreach (int id in m_role?.RmbCollect ?? new HashSet<int>()) ack.Goods.Add(RmbGood(id));
+            foreach (int id in (m_role?.RmbCollect ?? new HashSet<int>()).Where(RmbGoods.ContainsKey)) ack.Goods.Add(RmbGood(id));  // a good taken down is no longer listed
             m_send(2906, ack);
         }
 
