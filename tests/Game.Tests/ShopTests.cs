@@ -200,6 +200,9 @@ namespace Game.Tests
         public void TradeHouseSellingNeedsARebirthAndLevel120AndASaleToOnePlayerASealThatTheStoneMarketSells()
         {
             using var server = new LocalServer();
+            // The treasure court's rules start unagreed (the test's click agrees to them): an earlier run's agreement is dropped.
+            string prefs = Path.Combine(Repo.Root, "run", "PlayerPrefs.json");
+            if (File.Exists(prefs)) File.WriteAllText(prefs, System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(prefs), @"""TreasureCourtRuleButton"":\[[^\]]*\],?", "").Replace(",}", "}"));
             using var host = new HostRun(MainCity.Enter("sell_rule", "Novice") + "wait 2\n");
             Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
             object s = server.Session("Novice");
@@ -270,6 +273,16 @@ namespace Game.Tests
             host.Send("click bagPanel/bagList/#0\nwait 1\nclick getBtnList/#1\nwait 3\nclick TreasureView/petList/#1\nwait 2\ntree priceText\nclick soldOutButton\nwait 1\n" +
                       "type TreasureView/findButton/name Ember\nclick TreasureView/findButton/findButton\nwait 2\ntree TreasureView/petList\n");
             Assert.True(LocalServer.Until(() => ((System.Collections.Generic.HashSet<int>)LocalServer.Field(s, "RmbCollect")).Count == 1), host.Output);
+            // The sell tab, once the rules are agreed, puts the role's pet up for the pet fee (400801), reprices it and takes it down.
+            var pets = (System.Collections.ICollection)LocalServer.Field(s, "Pets");
+            int had = pets.Count;
+            LocalServer.Call(s, "ChangeAttr", 400801, 1L - LocalServer.Money(s, 400801));
+            host.Send("click TreasureCourtRuleView/affirmButton\nclick tagButton/#1\nwait 1\nclick TreasureCourtSellView/petList/#0\nwait 1\ntype writePrice 30\n" +
+                      "click putAwayButton\nwait 1\nclick PopUp/#0/sureButton\nwait 1\nclick consignmentList/#0\nwait 1\ntype writePrice 45\nclick alterPriceButton\nwait 1\ntree consignmentList\n");
+            Assert.True(LocalServer.Until(() => pets.Count == had - 1 && LocalServer.Money(s, 400801) == 0), host.Output);
+            Assert.True(host.WaitFor("price (GTextField) \"￥45\""), host.Output);
+            host.Send("click consignmentList/#0\nwait 1\nclick soldOutButton\nwait 1\n");
+            Assert.True(LocalServer.Until(() => pets.Count == had), host.Output);
             string output = host.Finish();
             MainCity.NoError(output);
             Assert.Contains("priceText (GTextField) \"￥20\"", output);
