@@ -582,33 +582,42 @@ namespace GameServer
         /// Buying is paid in real money through the SDK, which answers unpaid, so no order is ever made.</summary>
         void RegisterTreasureCourt()
         {
-            On<ReqRmbShopInfo>(2901, req => m_send(2902, RmbShopInfo(req)));
+            On<ReqRmbShopInfo>(2901, req => { lock (s_rmbSales) m_send(2902, RmbShopInfo(req)); });  // the goods are shared by the sessions' threads
             // The sell tab: the role's own pets put up (2903), taken down (2910), repriced (2911); each answers with its goods on sale.
-            On<ReqMySaleGoodInfo>(2905, req => SendRmbSales());
-            On<ReqRmbShopOnShelf>(2903, req => { RmbOnShelf(req); SendRmbSales(); });
+            On<ReqMySaleGoodInfo>(2905, req => { lock (s_rmbSales) SendRmbSales(); });
+            On<ReqRmbShopOnShelf>(2903, req => { lock (s_rmbSales) { RmbOnShelf(req); SendRmbSales(); } });
             On<ReqRmbShopOffShelf>(2910, req =>
             {
-                if (s_rmbSales.TryGetValue(req.Id, out var sale) && sale.Seller == m_role)
+                lock (s_rmbSales)
                 {
-                    s_rmbSales.Remove(req.Id);
-                    RmbGoods.Remove(req.Id);
-                    m_role.Pets.Add(sale.Pet);
-                    SendPets(sale.Pet);
+                    if (s_rmbSales.TryGetValue(req.Id, out var sale) && sale.Seller == m_role)
+                    {
+                        s_rmbSales.Remove(req.Id);
+                        RmbGoods.Remove(req.Id);
+                        m_role.Pets.Add(sale.Pet);
+                        SendPets(sale.Pet);
+                    }
+                    SendRmbSales();
                 }
-                SendRmbSales();
             });
             On<ReqRmbShopChangePrice>(2911, req =>
             {
-                if (s_rmbSales.TryGetValue(req.Id, out var sale) && sale.Seller == m_role && req.Price >= ConfigAllControlVO.transaction_limit[0]
-                    && req.Price <= ConfigAllControlVO.transaction_limit[1]) RmbGoods[req.Id].Price = req.Price;
-                SendRmbSales();
+                lock (s_rmbSales)
+                {
+                    if (s_rmbSales.TryGetValue(req.Id, out var sale) && sale.Seller == m_role && req.Price >= ConfigAllControlVO.transaction_limit[0]
+                        && req.Price <= ConfigAllControlVO.transaction_limit[1]) RmbGoods[req.Id].Price = req.Price;
+                    SendRmbSales();
+                }
             });
-            On<ReqMyCollectGoodInfo>(2907, req => SendRmbCollect());
+            On<ReqMyCollectGoodInfo>(2907, req => { lock (s_rmbSales) SendRmbCollect(); });
             On<ReqCollectRmbGood>(2908, req =>
             {
-                if (m_role == null || !RmbGoods.ContainsKey(req.Id)) return;
-                if (req.Op == 1) m_role.RmbCollect.Add(req.Id); else m_role.RmbCollect.Remove(req.Id);
-                SendRmbCollect();
+                lock (s_rmbSales)
+                {
+                    if (m_role == null || !RmbGoods.ContainsKey(req.Id)) return;
+                    if (req.Op == 1) m_role.RmbCollect.Add(req.Id); else m_role.RmbCollect.Remove(req.Id);
+                    SendRmbCollect();
+                }
             });
             On<ReqRmbShopMyOrderInfo>(2913, req => m_send(2914, new AckRmbShopMyOrderInfo()));
         }
