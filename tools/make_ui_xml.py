@@ -97,6 +97,7 @@ CHECK |= {('UI_ChatSettingWindow', 'btn_t_' + n) for n in ('check', 'reject', 'w
 # Children cast through a variable that no declaration types (var x = list[i]), by (class, child): their component.
 KIDS = {('UI_CntAttriExtraItem', 'item'): 'UI_Public.UI_ItemPublicFrame',  # FamilyPetsRaiseView's attribute icons
         ('UI_WatchPlayerItem', 'PetAvatar'): 'UI_Public.UI_BtnHead'}  # BattleMatchListWindow's heads (HeadButton)
+KIDS.update({('UI_GuoQingMaNianCompoundView', 'manianItem%d' % i): 'UI_Public.UI_ItemPublicFrame' for i in range(1, 5)})  # GetChild("manianItem" + n)
 # FamilyWindow's five tabs (information, boss, assessment, guard, pets) and the boss view's three tags, read by index.
 ITEMS.update({('UI_FamilyWindow', 'Button'): 'UI_Public.UI_tagButton_01', ('UI_FamilyBossNewView', 'tagList'): 'GButton',
               ('UI_FamilyInforMationView', 'familyMessage'): 'UI_Information', ('UI_QuarterlyGameEventsWindow', 'tagList'): 'GButton'})  # the family's 8 numbers (FamilyShowType 1..8)

@@ -206,6 +206,7 @@ namespace GameServer
             m_onEnter.Add(SendLuckyBagOpen);
             m_onEnter.Add(SendQiXiBox);
             RegisterParade();
+            RegisterGuoQingLottery();
             // The QiXi mystery box (2893): one or ten boxes for their keys (ConfigAllControlVO.ConfigQixiDraw1/10),
             // each a ConfigQixiDraw row drawn by its probability; the prizes a row together (2891).
             On<ReqLoverMysteryBox>(2893, req =>
@@ -607,6 +608,56 @@ namespace GameServer
             {
                 m_role.InParade = false;
                 m_send(7046, new AckQuitParade());
+            });
+        }
+
+        /// <summary>ActivityType.GuoQingLottery, also its config id: the national day lottery, whose horse button opens the ma nian compound.</summary>
+        const int GuoQingLotteryType = 57;
+
+        /// <summary>The ma nian compound's rows (ConfigNationalDaySynthesis): four pets by slot ([enemy base, 0 any of
+        /// ConfigNationalDayConstantVO.BaseHorse; least fight power]), the items ([id, count]) and the blueprint (picture,
+        /// an item) it takes, the pool ([enemy base, weight]) of the pet it gives.</summary>
+        static readonly Dictionary<int, ConfigNationalDaySynthesisVO> s_synthesis = Read<ConfigNationalDaySynthesisVO>("ConfigNationalDaySynthesis", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+
+        /// <summary>The lottery opens as the other festival activities: from FestivalLevel, for the week from today, while the compound has rows.</summary>
+        void SendGuoQingLotteryOpen()
+        {
+            if (m_role.Level < FestivalLevel || s_synthesis.Count == 0) return;
+            long start = new DateTimeOffset(Today()).ToUnixTimeMilliseconds();
+            var ack = new AckActivityInfo();
+            ack.Infos.Add(new PBActivityInfo { ConfigId = GuoQingLotteryType, ActivityType = GuoQingLotteryType, StartTime = start, EndTime = start + 7 * 86400000L });
+            m_send(3501, ack);
+        }
+
+        /// <summary>
+        /// The compound (7031 -> 7032): the role's four pets, each of its slot's kind and power, its items and blueprint
+        /// are taken and a pet drawn by weight from the row's pool is given; a pet that doesn't fit is refused with
+        /// TipNoSuch (the fighting one with TipReleaseFighting), lacking items with ErrMaterials, and nothing is taken.
+        /// </summary>
+        void RegisterGuoQingLottery()
+        {
+            m_onEnter.Add(SendGuoQingLotteryOpen);
+            On<ReqNationalDayCompound>(7031, req =>
+            {
+                var ack = new AckNationalDayCompound { ConfigId = req.ConfigId };
+                var pets = req.PetIdList.Select(PetOf).ToList();
+                var cost = new List<List<int>>();
+                if (s_synthesis.TryGetValue(req.ConfigId, out var vo)) cost.AddRange(vo.costItem.Append(new List<int> { vo.picture, 1 }));
+                bool Fits(int i) => pets[i] != null && pets.IndexOf(pets[i]) == i
+                    && (vo.costPet[i][0] == 0 ? ConfigNationalDayConstantVO.BaseHorse.Contains(pets[i].ConfigId) : vo.costPet[i][0] == pets[i].ConfigId)
+                    && Power(pets[i]) >= vo.costPet[i][1];
+                if (vo == null || m_role.Level < FestivalLevel) ack.Code = TipNotOpen;
+                else if (pets.Count != vo.costPet.Count || !Enumerable.Range(0, pets.Count).All(Fits)) ack.Code = TipNoSuch;
+                else if (pets.Any(p => p.Status == 1)) ack.Code = TipReleaseFighting;
+                else if (cost.Any(c => m_role.ItemCount(c[0]) < c[1]) || !PayItems(cost)) ack.Code = ErrMaterials;
+                else
+                {
+                    var gone = new AckRemovePet();
+                    foreach (var p in pets) { m_role.Pets.Remove(p); gone.PetIds.Add(p.Id); }
+                    m_send(1002, gone);
+                    ack.PetId = GivePet(PickByWeight(vo.result, r => r[1])[0]).Id;
+                }
+                m_send(7032, ack);
             });
         }
 

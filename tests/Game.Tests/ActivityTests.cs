@@ -288,6 +288,21 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "Balloons") == 1 && LocalServer.Items(s, 5020024) > 0), host.Output);
             host.Send("click btn_back\n");
             Assert.True(LocalServer.Until(() => !(bool)LocalServer.Field(s, "InParade")), host.Output);
+            // The national day lottery (type 57, from level 10): horseButton opens the ma nian compound, whose blueprint, two
+            // badges and four pets of the slots' kinds give a pet drawn from the row's pool; with one badge it is refused.
+            LocalServer.Call(s, "SendGuoQingLotteryOpen");
+            foreach (int kind in new[] { 3001, 3001, 3003, 3003 }) LocalServer.Call(s, "GivePet", kind, 1);
+            LocalServer.Call(s, "ChangeItem", 5020024, 1 - LocalServer.Items(s, 5020024));
+            LocalServer.Call(s, "ChangeItem", 660364, 1L);
+            int pets = ((System.Collections.IList)LocalServer.Field(s, "Pets")).Count;
+            host.Send("wait 1\nclick tagButton/guoqingLottery\nwait 1\nclick LimitActivityGuoQingLotteryView/horseButton\nwait 1\nclick drawingList/#0\nwait 1\n" +
+                      "click bagList/#0\nclick selectBtn\nwait 1\n" + string.Concat(Enumerable.Range(1, 4).Select(i => $"click manianItem{i}\nwait 1\nclick petList/#0\nclick okButton\nwait 0.5\n")) +
+                      "tree GuoQingMaNianCompoundView\n");
+            Click("GuoQingMaNianCompoundView/comButton", "\"Materials are missing.\"");
+            LocalServer.Call(s, "ChangeItem", 5020024, 1L);
+            host.Send("click GuoQingMaNianCompoundView/comButton\n");
+            Assert.True(host.WaitFor("OpenWinClass:RewardTipsWindow") && ((System.Collections.IList)LocalServer.Field(s, "Pets")).Count == pets - 3, host.Output);
+            Assert.Equal(0, LocalServer.Items(s, 660364) + LocalServer.Items(s, 5020024));
             MainCity.NoError(host.Finish());
         }
 
