@@ -147,6 +147,19 @@ namespace Game.Tests
             Request(2893, new ProtoVO.ReqLoverMysteryBox { IsTen = true }, "\"Materials are missing.\"");
             Assert.Equal(0, (int)LocalServer.Field(s, "QiXiBoxes"));
             Assert.Empty((System.Collections.IEnumerable)LocalServer.Field(s, "QiXiClaims"));
+            // The ma nian compound: a pet of another kind than its slot's is refused, and nothing is taken.
+            var compound = new ProtoVO.ReqNationalDayCompound { ConfigId = 1 };
+            foreach (int kind in new[] { 3001, 3001, 3003, 3001 })
+            {
+                object pet = LocalServer.Call(s, "GivePet", kind, 1);
+                compound.PetIdList.Add((int)pet.GetType().GetField("Id").GetValue(pet));
+            }
+            LocalServer.Call(s, "ChangeItem", 660364, 1L);
+            LocalServer.Call(s, "ChangeItem", 5020024, 2L);
+            int owned = ((System.Collections.IList)LocalServer.Field(s, "Pets")).Count;
+            Request(7031, compound, "\"No such pet or partner\"");
+            Assert.Equal(3, LocalServer.Items(s, 660364) + LocalServer.Items(s, 5020024));
+            Assert.Equal(owned, ((System.Collections.IList)LocalServer.Field(s, "Pets")).Count);
             MainCity.NoError(host.Finish());
         }
 
@@ -296,12 +309,13 @@ namespace Game.Tests
             LocalServer.Call(s, "ChangeItem", 660364, 1L);
             int pets = ((System.Collections.IList)LocalServer.Field(s, "Pets")).Count;
             host.Send("wait 1\nclick tagButton/guoqingLottery\nwait 1\nclick LimitActivityGuoQingLotteryView/horseButton\nwait 1\nclick drawingList/#0\nwait 1\n" +
-                      "click bagList/#0\nclick selectBtn\nwait 1\n" + string.Concat(Enumerable.Range(1, 4).Select(i => $"click manianItem{i}\nwait 1\nclick petList/#0\nclick okButton\nwait 0.5\n")) +
-                      "tree GuoQingMaNianCompoundView\n");
+                      "click bagList/#0\nclick selectBtn\nwait 1\n" + string.Concat(Enumerable.Range(1, 4).Select(i => $"click manianItem{i}\nwait 1\nclick petList/#0\nclick okButton\nwait 0.5\n")));
             Click("GuoQingMaNianCompoundView/comButton", "\"Materials are missing.\"");
             LocalServer.Call(s, "ChangeItem", 5020024, 1L);
+            int shown = host.Count("OpenWinClass:RewardTipsWindow");
             host.Send("click GuoQingMaNianCompoundView/comButton\n");
-            Assert.True(host.WaitFor("OpenWinClass:RewardTipsWindow") && ((System.Collections.IList)LocalServer.Field(s, "Pets")).Count == pets - 3, host.Output);
+            Assert.True(LocalServer.Until(() => host.Count("OpenWinClass:RewardTipsWindow") > shown, 30), host.Output);
+            Assert.Equal(pets - 3, ((System.Collections.IList)LocalServer.Field(s, "Pets")).Count);
             Assert.Equal(0, LocalServer.Items(s, 660364) + LocalServer.Items(s, 5020024));
             MainCity.NoError(host.Finish());
         }
