@@ -142,6 +142,7 @@ BUILT = {('UI_BattleHUD', 'BattleUnitSelect'): ('FightSelectShow orderCtrl', 'n4
 # UIComNatureInfo.UpdateBar reads by index in the component that the bars use).
 FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_BagPetSkillLearningWindow', 'skillList'): 8, ('UI_cnt_bar_wind', 'list_cell'): 10,
           ('UI_EvaluateWindow', 'list_stars'): 5,  # the rating's five stars
+          ('UI_LimitActivityGuoQingLotteryView', 'lotteryAwardList1'): 5, ('UI_LimitActivityGuoQingLotteryView', 'lotteryAwardList2'): 5,  # the lottery's 10 boxes
           ('UI_ArenaRankingWindow', 'rewardBtnList'): 4,  # the arena's four reward buttons
           ('UI_RankRewardItem', 'itemList'): 3, ('UI_RankLevelRewardItem', 'itemList'): 3,  # an arena reward row's item slots
           # the tabs that the shop, ranking and trade-house windows reach by index

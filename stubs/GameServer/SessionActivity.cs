@@ -62,6 +62,10 @@ namespace GameServer
         public readonly HashSet<string> GiftCodes = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         /// <summary>The ancient blessing's draws: the ConfigAncientBlessing row and when.</summary>
         public readonly List<(int id, long time)> Blessings = new List<(int, long)>();
+        /// <summary>The national day lottery: its boxes opened (the activity's Process), those of this round (1..10), the milestones claimed.</summary>
+        public int GuoQingDraws;
+        public readonly List<int> GuoQingOpened = new List<int>();
+        public readonly HashSet<int> GuoQingClaims = new HashSet<int>();
     }
 
     /// <summary>
@@ -619,13 +623,22 @@ namespace GameServer
         /// an item) it takes, the pool ([enemy base, weight]) of the pet it gives.</summary>
         static readonly Dictionary<int, ConfigNationalDaySynthesisVO> s_synthesis = Read<ConfigNationalDaySynthesisVO>("ConfigNationalDaySynthesis", (vo, br) => vo.readFromBytes(br), vo => vo.id);
 
-        /// <summary>The lottery opens as the other festival activities: from FestivalLevel, for the week from today, while the compound has rows.</summary>
+        /// <summary>The lottery's boxes (ConfigNationalDayItemList: a reward and its weight).</summary>
+        static readonly Dictionary<int, ConfigNationalDayTimeBoxRewardVO> s_guoQingMilestones = Read<ConfigNationalDayTimeBoxRewardVO>("ConfigNationalDayTimeBoxReward", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+        static readonly Dictionary<int, ConfigNationalDayItemListVO> s_guoQingBoxes = Read<ConfigNationalDayItemListVO>("ConfigNationalDayItemList", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+
+        /// <summary>The lottery opens as the other festival activities: from FestivalLevel, for the week from today, while the compound has rows:
+        /// the boxes opened (Process), the milestones claimed (Ext1), the boxes of this round (Ext4).</summary>
         void SendGuoQingLotteryOpen()
         {
             if (m_role.Level < FestivalLevel || s_synthesis.Count == 0) return;
             long start = new DateTimeOffset(Today()).ToUnixTimeMilliseconds();
             var ack = new AckActivityInfo();
-            ack.Infos.Add(new PBActivityInfo { ConfigId = GuoQingLotteryType, ActivityType = GuoQingLotteryType, StartTime = start, EndTime = start + 7 * 86400000L });
+            ack.Infos.Add(new PBActivityInfo
+            {
+                ConfigId = GuoQingLotteryType, ActivityType = GuoQingLotteryType, StartTime = start, EndTime = start + 7 * 86400000L, Process = m_role.GuoQingDraws,
+                Extend1 = string.Join(",", m_role.GuoQingClaims.OrderBy(id => id)), Extend4 = string.Join(",", m_role.GuoQingOpened),
+            });
             m_send(3501, ack);
         }
 
@@ -637,6 +650,44 @@ namespace GameServer
         void RegisterGuoQingLottery()
         {
             m_onEnter.Add(SendGuoQingLotteryOpen);
+            // Opening boxes (7023 -> 7024): a key (ConfigNationalDayConstantVO.BoxesCost1) each, up to the round's 10, each box
+            // one of the round's left drawn at random with a ConfigNationalDayItemList row by weight, whose reward is given.
+            On<ReqNationalDayLottery>(7023, req =>
+            {
+                var ack = new AckNationalDayLottery();
+                int times = Math.Min(req.Times, ConfigNationalDayConstantVO.NationalDayBoxesCount - m_role.GuoQingOpened.Count);
+                if (m_role.Level < FestivalLevel || s_guoQingBoxes.Count == 0) ack.Code = TipNotOpen;
+                else if (times < 1 || !ChangeItem(ConfigNationalDayConstantVO.BoxesCost1[0], -(long)ConfigNationalDayConstantVO.BoxesCost1[1] * times)) ack.Code = ErrMaterials;
+                for (int i = 0; i < times && ack.Code == 0; i++)
+                {
+                    var box = PickByWeight(s_guoQingBoxes.Values.ToList(), v => v.weight);
+                    int index = PickByWeight(Enumerable.Range(1, ConfigNationalDayConstantVO.NationalDayBoxesCount).Except(m_role.GuoQingOpened).ToList(), n => 1);
+                    ChangeItem(box.randomReward[0][0], box.randomReward[0][1]);
+                    m_role.GuoQingOpened.Add(index);
+                    m_role.GuoQingDraws++;
+                    ack.ConfigIdList.Add(box.id);
+                    ack.IndexList.Add(index);
+                }
+                if (m_role.GuoQingOpened.Count >= ConfigNationalDayConstantVO.NationalDayBoxesCount) m_role.GuoQingOpened.Clear();
+                m_send(7024, ack);
+                if (ack.Code == 0) SendGuoQingLotteryOpen();
+            });
+            // A milestone (ConfigNationalDayTimeBoxReward, its number of boxes opened), once.
+            Before(3502, body =>
+            {
+                var req = Parse<ReqActivityTakeReward>(body);
+                if (req.ConfigId != GuoQingLotteryType) return false;
+                if (!s_guoQingMilestones.TryGetValue(req.Extend1, out var m)) return true;
+                if (m_role.GuoQingClaims.Contains(m.ID)) Tip(TipClaimed);
+                else if (m_role.GuoQingDraws < m.number) Tip(TipNotReached);
+                else
+                {
+                    m_role.GuoQingClaims.Add(m.ID);
+                    foreach (var g in m.reward) ChangeItem(g[0], g[1]);
+                    SendGuoQingLotteryOpen();
+                }
+                return true;
+            });
             On<ReqNationalDayCompound>(7031, req =>
             {
                 var ack = new AckNationalDayCompound { ConfigId = req.ConfigId };

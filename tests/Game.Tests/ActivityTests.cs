@@ -301,14 +301,24 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "Balloons") == 1 && LocalServer.Items(s, 5020024) > 0), host.Output);
             host.Send("click btn_back\n");
             Assert.True(LocalServer.Until(() => !(bool)LocalServer.Field(s, "InParade")), host.Output);
-            // The national day lottery (type 57, from level 10): horseButton opens the ma nian compound, whose blueprint, two
+            // The national day lottery (type 57, from level 10). Its horseButton opens the ma nian compound, whose blueprint, two
             // badges and four pets of the slots' kinds give a pet drawn from the row's pool; with one badge it is refused.
+            // Its ten boxes take ten keys and give ten drawn rewards; ten opened reach the first milestone (a tonic), once.
             LocalServer.Call(s, "SendGuoQingLotteryOpen");
+            LocalServer.Call(s, "ChangeItem", 660354, 10L);
+            long got() => LocalServer.Items(s, 170014) + LocalServer.Items(s, 5020024) + LocalServer.Items(s, 660364);
+            long before = got();
+            host.Send("wait 1\nclick tagButton/guoqingLottery\nwait 1\nclick LimitActivityGuoQingLotteryView/buyTenButton\nwait 3\n");
+            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "GuoQingDraws") == 10 && got() == before + 10), host.Output);
+            Assert.Equal(0, LocalServer.Items(s, 660354));
+            Click("LimitActivityGuoQingLotteryView/boxList/#0", "HUD (");
+            Assert.True(LocalServer.Until(() => got() == before + 11), host.Output);
+            Click("LimitActivityGuoQingLotteryView/boxList/#0", "OpenWinClass:GiftBagItemListWindow");  // claimed: its preview
             foreach (int kind in new[] { 3001, 3001, 3003, 3003 }) LocalServer.Call(s, "GivePet", kind, 1);
             LocalServer.Call(s, "ChangeItem", 5020024, 1 - LocalServer.Items(s, 5020024));
-            LocalServer.Call(s, "ChangeItem", 660364, 1L);
+            LocalServer.Call(s, "ChangeItem", 660364, 1 - LocalServer.Items(s, 660364));
             int pets = ((System.Collections.IList)LocalServer.Field(s, "Pets")).Count;
-            host.Send("wait 1\nclick tagButton/guoqingLottery\nwait 1\nclick LimitActivityGuoQingLotteryView/horseButton\nwait 1\nclick drawingList/#0\nwait 1\n" +
+            host.Send("wait 1\nclick LimitActivityGuoQingLotteryView/horseButton\nwait 1\nclick drawingList/#0\nwait 1\n" +
                       "click bagList/#0\nclick selectBtn\nwait 1\n" + string.Concat(Enumerable.Range(1, 4).Select(i => $"click manianItem{i}\nwait 1\nclick petList/#0\nclick okButton\nwait 0.5\n")));
             Click("GuoQingMaNianCompoundView/comButton", "\"Materials are missing.\"");
             LocalServer.Call(s, "ChangeItem", 5020024, 1L);
