@@ -147,6 +147,11 @@ namespace Game.Tests
             Request(2893, new ProtoVO.ReqLoverMysteryBox { IsTen = true }, "\"Materials are missing.\"");
             Assert.Equal(0, (int)LocalServer.Field(s, "QiXiBoxes"));
             Assert.Empty((System.Collections.IEnumerable)LocalServer.Field(s, "QiXiClaims"));
+            // The national day lottery: a box without its key, and a milestone before its boxes are opened, give and take nothing.
+            Request(7023, new ProtoVO.ReqNationalDayLottery { Times = 1 }, "\"Materials are missing.\"");
+            Request(3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 57, Extend1 = 1 }, "\"Not reached yet\"");
+            Assert.Equal(0, (int)LocalServer.Field(s, "GuoQingDraws"));
+            Assert.Empty((System.Collections.IEnumerable)LocalServer.Field(s, "GuoQingClaims"));
             // The ma nian compound: a pet of another kind than its slot's is refused, and nothing is taken.
             var compound = new ProtoVO.ReqNationalDayCompound { ConfigId = 1 };
             foreach (int kind in new[] { 3001, 3001, 3003, 3001 })
