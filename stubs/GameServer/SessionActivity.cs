@@ -623,7 +623,7 @@ namespace GameServer
         /// an item) it takes, the pool ([enemy base, weight]) of the pet it gives.</summary>
         static readonly Dictionary<int, ConfigNationalDaySynthesisVO> s_synthesis = Read<ConfigNationalDaySynthesisVO>("ConfigNationalDaySynthesis", (vo, br) => vo.readFromBytes(br), vo => vo.id);
 
-        /// <summary>The lottery's boxes (ConfigNationalDayItemList: a reward and its weight).</summary>
+        /// <summary>The lottery's milestones (ConfigNationalDayTimeBoxReward) and boxes (ConfigNationalDayItemList: a reward and its weight).</summary>
         static readonly Dictionary<int, ConfigNationalDayTimeBoxRewardVO> s_guoQingMilestones = Read<ConfigNationalDayTimeBoxRewardVO>("ConfigNationalDayTimeBoxReward", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
         static readonly Dictionary<int, ConfigNationalDayItemListVO> s_guoQingBoxes = Read<ConfigNationalDayItemListVO>("ConfigNationalDayItemList", (vo, br) => vo.readFromBytes(br), vo => vo.id);
 
@@ -643,7 +643,7 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The compound (7031 -> 7032): the role's four pets, each of its slot's kind and power, its items and blueprint
+        /// The lottery's boxes and milestones, and the compound (7031 -> 7032): the role's four pets, each of its slot's kind and power, its items and blueprint
         /// are taken and a pet drawn by weight from the row's pool is given; a pet that doesn't fit is refused with
         /// TipNoSuch (the fighting one with TipReleaseFighting), lacking items with ErrMaterials, and nothing is taken.
         /// </summary>
