@@ -97,6 +97,7 @@ CHECK |= {('UI_ChatSettingWindow', 'btn_t_' + n) for n in ('check', 'reject', 'w
 # Children cast through a variable that no declaration types (var x = list[i]), by (class, child): their component.
 KIDS = {('UI_CntAttriExtraItem', 'item'): 'UI_Public.UI_ItemPublicFrame',  # FamilyPetsRaiseView's attribute icons
         ('UI_WatchPlayerItem', 'PetAvatar'): 'UI_Public.UI_BtnHead'}  # BattleMatchListWindow's heads (HeadButton)
+KIDS.update({('UI_GuoQingMaNianCompoundView', 'manianItem%d' % i): 'UI_Public.UI_ItemPublicFrame' for i in range(1, 5)})  # GetChild("manianItem" + n)
 # FamilyWindow's five tabs (information, boss, assessment, guard, pets) and the boss view's three tags, read by index.
 ITEMS.update({('UI_FamilyWindow', 'Button'): 'UI_Public.UI_tagButton_01', ('UI_FamilyBossNewView', 'tagList'): 'GButton',
               ('UI_FamilyInforMationView', 'familyMessage'): 'UI_Information', ('UI_QuarterlyGameEventsWindow', 'tagList'): 'GButton'})  # the family's 8 numbers (FamilyShowType 1..8)
@@ -141,6 +142,7 @@ BUILT = {('UI_BattleHUD', 'BattleUnitSelect'): ('FightSelectShow orderCtrl', 'n4
 # UIComNatureInfo.UpdateBar reads by index in the component that the bars use).
 FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_BagPetSkillLearningWindow', 'skillList'): 8, ('UI_cnt_bar_wind', 'list_cell'): 10,
           ('UI_EvaluateWindow', 'list_stars'): 5,  # the rating's five stars
+          ('UI_LimitActivityGuoQingLotteryView', 'lotteryAwardList1'): 5, ('UI_LimitActivityGuoQingLotteryView', 'lotteryAwardList2'): 5,  # the lottery's 10 boxes
           ('UI_ArenaRankingWindow', 'rewardBtnList'): 4,  # the arena's four reward buttons
           ('UI_RankRewardItem', 'itemList'): 3, ('UI_RankLevelRewardItem', 'itemList'): 3,  # an arena reward row's item slots
           # the tabs that the shop, ranking and trade-house windows reach by index

@@ -62,6 +62,10 @@ namespace GameServer
         public readonly HashSet<string> GiftCodes = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         /// <summary>The ancient blessing's draws: the ConfigAncientBlessing row and when.</summary>
         public readonly List<(int id, long time)> Blessings = new List<(int, long)>();
+        /// <summary>The national day lottery: its boxes opened (the activity's Process), those of this round (1..10), the milestones claimed.</summary>
+        public int GuoQingDraws;
+        public readonly List<int> GuoQingOpened = new List<int>();
+        public readonly HashSet<int> GuoQingClaims = new HashSet<int>();
     }
 
     /// <summary>
@@ -206,6 +210,7 @@ namespace GameServer
             m_onEnter.Add(SendLuckyBagOpen);
             m_onEnter.Add(SendQiXiBox);
             RegisterParade();
+            RegisterGuoQingLottery();
             // The QiXi mystery box (2893): one or ten boxes for their keys (ConfigAllControlVO.ConfigQixiDraw1/10),
             // each a ConfigQixiDraw row drawn by its probability; the prizes a row together (2891).
             On<ReqLoverMysteryBox>(2893, req =>
@@ -607,6 +612,103 @@ namespace GameServer
             {
                 m_role.InParade = false;
                 m_send(7046, new AckQuitParade());
+            });
+        }
+
+        /// <summary>ActivityType.GuoQingLottery, also its config id: the national day lottery, whose horse button opens the ma nian compound.</summary>
+        const int GuoQingLotteryType = 57;
+
+        /// <summary>The ma nian compound's rows (ConfigNationalDaySynthesis): four pets by slot ([enemy base, 0 any of
+        /// ConfigNationalDayConstantVO.BaseHorse; least fight power]), the items ([id, count]) and the blueprint (picture,
+        /// an item) it takes, the pool ([enemy base, weight]) of the pet it gives.</summary>
+        static readonly Dictionary<int, ConfigNationalDaySynthesisVO> s_synthesis = Read<ConfigNationalDaySynthesisVO>("ConfigNationalDaySynthesis", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+
+        /// <summary>The lottery's milestones (ConfigNationalDayTimeBoxReward) and boxes (ConfigNationalDayItemList: a reward and its weight).</summary>
+        static readonly Dictionary<int, ConfigNationalDayTimeBoxRewardVO> s_guoQingMilestones = Read<ConfigNationalDayTimeBoxRewardVO>("ConfigNationalDayTimeBoxReward", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+        static readonly Dictionary<int, ConfigNationalDayItemListVO> s_guoQingBoxes = Read<ConfigNationalDayItemListVO>("ConfigNationalDayItemList", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+
+        /// <summary>The lottery opens as the other festival activities: from FestivalLevel, for the week from today, while the compound has rows:
+        /// the boxes opened (Process), the milestones claimed (Ext1), the boxes of this round (Ext4).</summary>
+        void SendGuoQingLotteryOpen()
+        {
+            if (m_role.Level < FestivalLevel || s_synthesis.Count == 0) return;
+            long start = new DateTimeOffset(Today()).ToUnixTimeMilliseconds();
+            var ack = new AckActivityInfo();
+            ack.Infos.Add(new PBActivityInfo
+            {
+                ConfigId = GuoQingLotteryType, ActivityType = GuoQingLotteryType, StartTime = start, EndTime = start + 7 * 86400000L, Process = m_role.GuoQingDraws,
+                Extend1 = string.Join(",", m_role.GuoQingClaims.OrderBy(id => id)), Extend4 = string.Join(",", m_role.GuoQingOpened),
+            });
+            m_send(3501, ack);
+        }
+
+        /// <summary>
+        /// The lottery's boxes and milestones, and the compound (7031 -> 7032): the role's four pets, each of its slot's kind and power, its items and blueprint
+        /// are taken and a pet drawn by weight from the row's pool is given; a pet that doesn't fit is refused with
+        /// TipNoSuch (the fighting one with TipReleaseFighting), lacking items with ErrMaterials, and nothing is taken.
+        /// </summary>
+        void RegisterGuoQingLottery()
+        {
+            m_onEnter.Add(SendGuoQingLotteryOpen);
+            // Opening boxes (7023 -> 7024): a key (ConfigNationalDayConstantVO.BoxesCost1) each, up to the round's 10, each box
+            // one of the round's left drawn at random with a ConfigNationalDayItemList row by weight, whose reward is given.
+            On<ReqNationalDayLottery>(7023, req =>
+            {
+                var ack = new AckNationalDayLottery();
+                int times = Math.Min(req.Times, ConfigNationalDayConstantVO.NationalDayBoxesCount - m_role.GuoQingOpened.Count);
+                if (m_role.Level < FestivalLevel || s_guoQingBoxes.Count == 0) ack.Code = TipNotOpen;
+                else if (times < 1 || !ChangeItem(ConfigNationalDayConstantVO.BoxesCost1[0], -(long)ConfigNationalDayConstantVO.BoxesCost1[1] * times)) ack.Code = ErrMaterials;
+                for (int i = 0; i < times && ack.Code == 0; i++)
+                {
+                    var box = PickByWeight(s_guoQingBoxes.Values.ToList(), v => v.weight);
+                    int index = PickByWeight(Enumerable.Range(1, ConfigNationalDayConstantVO.NationalDayBoxesCount).Except(m_role.GuoQingOpened).ToList(), n => 1);
+                    ChangeItem(box.randomReward[0][0], box.randomReward[0][1]);
+                    m_role.GuoQingOpened.Add(index);
+                    m_role.GuoQingDraws++;
+                    ack.ConfigIdList.Add(box.id);
+                    ack.IndexList.Add(index);
+                }
+                if (m_role.GuoQingOpened.Count >= ConfigNationalDayConstantVO.NationalDayBoxesCount) m_role.GuoQingOpened.Clear();
+                m_send(7024, ack);
+                if (ack.Code == 0) SendGuoQingLotteryOpen();
+            });
+            // A milestone (ConfigNationalDayTimeBoxReward, its number of boxes opened), once.
+            Before(3502, body =>
+            {
+                var req = Parse<ReqActivityTakeReward>(body);
+                if (req.ConfigId != GuoQingLotteryType) return false;
+                if (!s_guoQingMilestones.TryGetValue(req.Extend1, out var m)) return true;
+                if (m_role.GuoQingClaims.Contains(m.ID)) Tip(TipClaimed);
+                else if (m_role.GuoQingDraws < m.number) Tip(TipNotReached);
+                else
+                {
+                    m_role.GuoQingClaims.Add(m.ID);
+                    foreach (var g in m.reward) ChangeItem(g[0], g[1]);
+                    SendGuoQingLotteryOpen();
+                }
+                return true;
+            });
+            On<ReqNationalDayCompound>(7031, req =>
+            {
+                var ack = new AckNationalDayCompound { ConfigId = req.ConfigId };
+                var pets = req.PetIdList.Select(PetOf).ToList();
+                var cost = new List<List<int>>();
+                if (s_synthesis.TryGetValue(req.ConfigId, out var vo)) cost.AddRange(vo.costItem.Append(new List<int> { vo.picture, 1 }));
+                bool Fits(int i) => pets[i] != null && pets.IndexOf(pets[i]) == i
+                    && (vo.costPet[i][0] == 0 ? ConfigNationalDayConstantVO.BaseHorse.Contains(pets[i].ConfigId) : vo.costPet[i][0] == pets[i].ConfigId)
+                    && Power(pets[i]) >= vo.costPet[i][1];
+                if (vo == null || m_role.Level < FestivalLevel) ack.Code = TipNotOpen;
+                else if (pets.Count != vo.costPet.Count || !Enumerable.Range(0, pets.Count).All(Fits)) ack.Code = TipNoSuch;
+                else if (pets.Any(p => p.Status == 1)) ack.Code = TipReleaseFighting;
+                else if (cost.Any(c => m_role.ItemCount(c[0]) < c[1]) || !PayItems(cost)) ack.Code = ErrMaterials;
+                else
+                {
+                    var gone = new AckRemovePet();
+                    foreach (var p in pets) { m_role.Pets.Remove(p); gone.PetIds.Add(p.Id); }
+                    m_send(1002, gone);
+                    ack.PetId = GivePet(PickByWeight(vo.result, r => r[1])[0]).Id;
+                }
+                m_send(7032, ack);
             });
         }
 

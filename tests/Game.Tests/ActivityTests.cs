@@ -147,6 +147,24 @@ namespace Game.Tests
             Request(2893, new ProtoVO.ReqLoverMysteryBox { IsTen = true }, "\"Materials are missing.\"");
             Assert.Equal(0, (int)LocalServer.Field(s, "QiXiBoxes"));
             Assert.Empty((System.Collections.IEnumerable)LocalServer.Field(s, "QiXiClaims"));
+            // The national day lottery: a box without its key, and a milestone before its boxes are opened, give and take nothing.
+            Request(7023, new ProtoVO.ReqNationalDayLottery { Times = 1 }, "\"Materials are missing.\"");
+            Request(3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 57, Extend1 = 1 }, "\"Not reached yet\"");
+            Assert.Equal(0, (int)LocalServer.Field(s, "GuoQingDraws"));
+            Assert.Empty((System.Collections.IEnumerable)LocalServer.Field(s, "GuoQingClaims"));
+            // The ma nian compound: a pet of another kind than its slot's is refused, and nothing is taken.
+            var compound = new ProtoVO.ReqNationalDayCompound { ConfigId = 1 };
+            foreach (int kind in new[] { 3001, 3001, 3003, 3001 })
+            {
+                object pet = LocalServer.Call(s, "GivePet", kind, 1);
+                compound.PetIdList.Add((int)pet.GetType().GetField("Id").GetValue(pet));
+            }
+            LocalServer.Call(s, "ChangeItem", 660364, 1L);
+            LocalServer.Call(s, "ChangeItem", 5020024, 2L);
+            int owned = ((System.Collections.IList)LocalServer.Field(s, "Pets")).Count;
+            Request(7031, compound, "\"No such pet or partner\"");
+            Assert.Equal(3, LocalServer.Items(s, 660364) + LocalServer.Items(s, 5020024));
+            Assert.Equal(owned, ((System.Collections.IList)LocalServer.Field(s, "Pets")).Count);
             MainCity.NoError(host.Finish());
         }
 
@@ -288,6 +306,32 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "Balloons") == 1 && LocalServer.Items(s, 5020024) > 0), host.Output);
             host.Send("click btn_back\n");
             Assert.True(LocalServer.Until(() => !(bool)LocalServer.Field(s, "InParade")), host.Output);
+            // The national day lottery (type 57, from level 10). Its horseButton opens the ma nian compound, whose blueprint, two
+            // badges and four pets of the slots' kinds give a pet drawn from the row's pool; with one badge it is refused.
+            // Its ten boxes take ten keys and give ten drawn rewards; ten opened reach the first milestone (a tonic), once.
+            LocalServer.Call(s, "SendGuoQingLotteryOpen");
+            LocalServer.Call(s, "ChangeItem", 660354, 10L);
+            long got() => LocalServer.Items(s, 170014) + LocalServer.Items(s, 5020024) + LocalServer.Items(s, 660364);
+            long before = got();
+            host.Send("wait 1\nclick tagButton/guoqingLottery\nwait 1\nclick LimitActivityGuoQingLotteryView/buyTenButton\nwait 3\n");
+            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "GuoQingDraws") == 10 && got() == before + 10), host.Output);
+            Assert.Equal(0, LocalServer.Items(s, 660354));
+            Click("LimitActivityGuoQingLotteryView/boxList/#0", "HUD (");
+            Assert.True(LocalServer.Until(() => got() == before + 11), host.Output);
+            Click("LimitActivityGuoQingLotteryView/boxList/#0", "OpenWinClass:GiftBagItemListWindow");  // claimed: its preview
+            foreach (int kind in new[] { 3001, 3001, 3003, 3003 }) LocalServer.Call(s, "GivePet", kind, 1);
+            LocalServer.Call(s, "ChangeItem", 5020024, 1 - LocalServer.Items(s, 5020024));
+            LocalServer.Call(s, "ChangeItem", 660364, 1 - LocalServer.Items(s, 660364));
+            int pets = ((System.Collections.IList)LocalServer.Field(s, "Pets")).Count;
+            host.Send("wait 1\nclick LimitActivityGuoQingLotteryView/horseButton\nwait 1\nclick drawingList/#0\nwait 1\n" +
+                      "click bagList/#0\nclick selectBtn\nwait 1\n" + string.Concat(Enumerable.Range(1, 4).Select(i => $"click manianItem{i}\nwait 1\nclick petList/#0\nclick okButton\nwait 0.5\n")));
+            Click("GuoQingMaNianCompoundView/comButton", "\"Materials are missing.\"");
+            LocalServer.Call(s, "ChangeItem", 5020024, 1L);
+            int shown = host.Count("OpenWinClass:RewardTipsWindow");
+            host.Send("click GuoQingMaNianCompoundView/comButton\n");
+            Assert.True(LocalServer.Until(() => host.Count("OpenWinClass:RewardTipsWindow") > shown, 30), host.Output);
+            Assert.Equal(pets - 3, ((System.Collections.IList)LocalServer.Field(s, "Pets")).Count);
+            Assert.Equal(0, LocalServer.Items(s, 660364) + LocalServer.Items(s, 5020024));
             MainCity.NoError(host.Finish());
         }
 
