@@ -322,7 +322,6 @@ namespace Game.Tests
                       "type TreasureView/findButton/name Ember\nclick TreasureView/findButton/findButton\nwait 2\ntree TreasureView/petList\n");
             Assert.True(LocalServer.Until(() => ((System.Collections.Generic.HashSet<int>)LocalServer.Field(s, "RmbCollect")).Count == 1), host.Output);
             // The sell tab, once the rules are agreed, puts the role's pet up for the pet fee (400801), reprices it and takes it down.
-            var pets = (System.Collections.ICollection)LocalServer.Field(s, "Pets");
             int had = pets.Count;
             LocalServer.Call(s, "ChangeAttr", 400801, 1L - LocalServer.Money(s, 400801));
             host.Send("click TreasureCourtRuleView/affirmButton\nclick tagButton/#1\nwait 1\nclick TreasureCourtSellView/petList/#0\nwait 1\ntype writePrice 30\n" +
