@@ -556,9 +556,9 @@ public class GuoQingActivityWindow : UIBaseViewMode
         #endregion
 
         #region 进度开始控制器
-        // The pre-start countdown only runs while the state is Start, which is also the state the
-        // switch below uses, so both branches act on the same tick.
-        if (pbEnterData != null && _state == GroupState.Start)
+        // The pre-start countdown runs while the parade waits; once the start time passes it
+        // moves to Start, which the switch below plays.
+        if (pbEnterData != null && _state == GroupState.Wait)
         {
             // StartTime is in milliseconds and ServerTime in seconds, so dividing by 1000 gives
             // seconds left; a start already passed clamps to 0.

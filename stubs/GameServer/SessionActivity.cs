@@ -568,8 +568,9 @@ namespace GameServer
 
         /// <summary>
         /// The national day parade (type 58): its times (7064), entering (7042: refused with the code's tip 71277 before
-        /// FestivalLevel), releasing a balloon inside it (7048: a ConfigNationalDayConstantVO.ReleaseBalloonsRewards row
-        /// [weight, count, item] drawn by weight, given), leaving (7046).
+        /// FestivalLevel; the formations' serial numbers, ConfigNationalMilitaryParade's sort), each formation (7062), releasing
+        /// a balloon inside it (7048: a ConfigNationalDayConstantVO.ReleaseBalloonsRewards row [weight, count, item] drawn by
+        /// weight, given), leaving (7046).
         /// </summary>
         void SendParadeOpen()
         {
@@ -577,6 +578,51 @@ namespace GameServer
             var ack = new AckActivityInfo();
             ack.Infos.Add(new PBActivityInfo { ConfigId = ParadeType, ActivityType = ParadeType, StartTime = ParadeStart(), EndTime = ParadeStart() + 7 * 86400000L });
             m_send(3501, ack);
+        }
+
+        /// <summary>The parade's formations (ConfigNationalMilitaryParade) in their order.</summary>
+        static readonly Lazy<List<ConfigNationalMilitaryParadeVO>> s_parade = new Lazy<List<ConfigNationalMilitaryParadeVO>>(() =>
+            Platform.Rows<ConfigNationalMilitaryParadeVO>("ConfigNationalMilitaryParade", (vo, br) => vo.readFromBytes(br)).OrderBy(vo => vo.sort).ToList());
+
+        /// <summary>The family with the most points in a manor's war, and that manor (ConfigHamlet id); none before a war's points.</summary>
+        static (Family family, int hamlet) GloryFamily()
+        {
+            return Accounts.Roles.Values.Select(r => r.Family).Where(x => x != null).Distinct()
+                .SelectMany(x => x.WarPoints.Where(w => w.Value > 0).Select(w => (family: x, hamlet: w.Key, points: w.Value)))
+                .OrderByDescending(w => w.points).Select(w => (w.family, w.hamlet)).FirstOrDefault();
+        }
+
+        /// <summary>The formations that march now: the family's only once a family leads a manor's war.</summary>
+        static List<ConfigNationalMilitaryParadeVO> ParadeRows()
+        {
+            return s_parade.Value.Where(vo => vo.moduleType != 1 || GloryFamily().family != null).ToList();
+        }
+
+        /// <summary>
+        /// A formation of the parade by its row's type: 0 the row's monsters (ConfigNationalMilitaryParadeKu); 1 the family that
+        /// leads a manor's war by its points, with its members (the row marches only once there is one);
+        /// else the roles from FestivalLevel, highest level first, each with its fighting pet (ten at most).
+        /// </summary>
+        static PBNationalParadeFormationMessage Formation(int moduleType)
+        {
+            var f = new PBNationalParadeFormationMessage { ModuleType = moduleType };
+            if (moduleType == 1)
+            {
+                var best = GloryFamily();
+                var info = new PBFamilyInfo { SimpleInfo = FamilySimple(best.family) };
+                foreach (Role m in best.family.Members) info.Members.Add(new PBFamilyMember { FamilyMemberId = m.Id, Position = m.FamilyPost, PlayerInfo = Simple(m, null) });
+                f.FamilyMessage = new PBNationalFamilyMessage { ServerName = Accounts.ServerName, BattleMode = s_hamlets.Find(h => h.id == best.hamlet)?.pvpType ?? 0 };
+                f.FamilyMessage.FamilyInfo.Add(info);
+            }
+            else if (moduleType != 0)
+                foreach (Role r in Accounts.Roles.Values.Where(r => r.Level >= FestivalLevel).OrderByDescending(r => r.Level).Take(10))
+                {
+                    var one = new PBNationalParadeFormationPetMessage { PlayerInfo = Simple(r, null) };
+                    RolePet pet = r.Pets.FirstOrDefault(p => p.Id == r.FightPetId);
+                    if (pet != null) one.FightPetInfo = ToPB(pet);
+                    f.PetMessage.Add(one);
+                }
+            return f;
         }
 
         void RegisterParade()
@@ -590,7 +636,15 @@ namespace GameServer
             {
                 if (m_role.Level < FestivalLevel) { m_send(7042, new AckEnterParade { Code = TipNotOpen }); return; }
                 m_role.InParade = true;
-                m_send(7042, new AckEnterParade { Replay = m_role.Balloons > 0 ? 1 : 0, StartTime = DateTimeOffset.Now.ToUnixTimeMilliseconds() });
+                var ack = new AckEnterParade { Replay = m_role.Balloons > 0 ? 1 : 0, StartTime = DateTimeOffset.Now.ToUnixTimeMilliseconds() };
+                ack.SerialNumberList.AddRange(ParadeRows().Select(vo => vo.sort));
+                m_send(7042, ack);
+            });
+            On<ReqParadeInfo>(7061, req =>
+            {
+                ConfigNationalMilitaryParadeVO vo = ParadeRows().Find(x => x.sort == req.SerialNumber);
+                if (!m_role.InParade || vo == null) { Tip(TipNotOpen); return; }
+                m_send(7062, new AckParadeInfo { SerialNumber = vo.sort, ParadeConfigId = vo.id, FormationInfo = Formation(vo.moduleType) });
             });
             On<ReqReleaseBalloons>(7047, req =>
             {

@@ -280,12 +280,22 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170024) == charms + 3), host.Output);
             Click("LimitActivityQiXiMysteryBoxView/boxList/#0", "OpenWinClass:GiftBagItemListWindow");  // claimed: its preview
             Assert.Equal(charms + 3, LocalServer.Items(s, 170024));
-            // The national day parade (type 58, also from level 10): goButton enters it, a balloon gives a drawn reward, back leaves it.
+            // The national day parade (type 58, also from level 10): goButton enters it, a balloon gives a drawn reward, a formation marches, back leaves it.
             LocalServer.Call(s, "SendParadeOpen");
             host.Send("wait 1\nclick tagButton/guoqingReviewTroops\nwait 1\nclick LimitActivityGuoQingReviewTroopsView/goButton\n");
             Assert.True(host.WaitFor("OpenWinClass:GuoQingActivityWindow") && LocalServer.Until(() => (bool)LocalServer.Field(s, "InParade")), host.Output);
             host.Send("wait 1\nclick btn_boll\n");
             Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "Balloons") == 1 && LocalServer.Items(s, 5020024) > 0), host.Output);
+            // Formation 2 (the roles from level 10) marches in the window's first slot; the family's (3) is refused: no family leads a manor's war.
+            LocalServer.Call(s, "Handle", 7061, new ProtoVO.ReqParadeInfo { SerialNumber = 2 }.ToByteArray());
+            Assert.True(host.WaitFor("创建阵型组groupId=2"), host.Output);
+            host.Send("tree n10/#0/txt_name\ntree n11/#0/txt_name\n");
+            Assert.True(host.WaitFor("txt_name (GTextField) \"Bagger\""), host.Output);
+            int refused = host.Count("\"Not open now\"");
+            LocalServer.Call(s, "Handle", 7061, new ProtoVO.ReqParadeInfo { SerialNumber = 3 }.ToByteArray());
+            host.Send("wait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
+            Assert.True(LocalServer.Until(() => host.Count("\"Not open now\"") > refused, 30), host.Output);
+            Assert.DoesNotContain("groupId=3", host.Output);
             host.Send("click btn_back\n");
             Assert.True(LocalServer.Until(() => !(bool)LocalServer.Field(s, "InParade")), host.Output);
             MainCity.NoError(host.Finish());
