@@ -584,15 +584,14 @@ namespace GameServer
         static readonly Lazy<List<ConfigNationalMilitaryParadeVO>> s_parade = new Lazy<List<ConfigNationalMilitaryParadeVO>>(() =>
             Platform.Rows<ConfigNationalMilitaryParadeVO>("ConfigNationalMilitaryParade", (vo, br) => vo.readFromBytes(br)).OrderBy(vo => vo.sort).ToList());
 
-        /// <summary>The family with the most points in a manor's war, and that manor (ConfigHamlet id); none before a war's points.</summary>
+        /// <summary>The family that leads a manor's war (by its points, then by its bid) and that manor (ConfigHamlet id); none before a sign-up.</summary>
         static (Family family, int hamlet) GloryFamily()
         {
-            return Accounts.Roles.Values.Select(r => r.Family).Where(x => x != null).Distinct()
-                .SelectMany(x => x.WarPoints.Where(w => w.Value > 0).Select(w => (family: x, hamlet: w.Key, points: w.Value)))
-                .OrderByDescending(w => w.points).Select(w => (w.family, w.hamlet)).FirstOrDefault();
+            return Families.SelectMany(x => x.Bids.Select(b => (family: x, hamlet: b.Key, points: x.WarPoints.TryGetValue(b.Key, out int p) ? p : 0, bid: b.Value)))
+                .OrderByDescending(w => w.points).ThenByDescending(w => w.bid).Select(w => (w.family, w.hamlet)).FirstOrDefault();
         }
 
-        /// <summary>The formations that march now: the family's only once a family leads a manor's war.</summary>
+        /// <summary>The formations that march now: the family's only once a family has signed up for a manor's war.</summary>
         static List<ConfigNationalMilitaryParadeVO> ParadeRows()
         {
             return s_parade.Value.Where(vo => vo.moduleType != 1 || GloryFamily().family != null).ToList();
@@ -600,7 +599,7 @@ namespace GameServer
 
         /// <summary>
         /// A formation of the parade by its row's type: 0 the row's monsters (ConfigNationalMilitaryParadeKu); 1 the family that
-        /// leads a manor's war by its points, with its members (the row marches only once there is one);
+        /// leads a manor's war, with its members (the row marches only once there is one);
         /// else the roles from FestivalLevel, highest level first, each with its fighting pet (ten at most).
         /// </summary>
         static PBNationalParadeFormationMessage Formation(int moduleType)
@@ -628,10 +627,22 @@ namespace GameServer
         void RegisterParade()
         {
             m_onEnter.Add(SendParadeOpen);
-            On<ReqNationalParade>(7063, req => m_send(7064, new AckNationalParade
+            On<ReqNationalParade>(7063, req =>
             {
-                Replay = m_role.Balloons > 0, OpenTime = ParadeStart(), StartTime = ParadeStart(), EndTime = ParadeStart() + 7 * 86400000L,
-            }));
+                m_send(7064, new AckNationalParade
+                {
+                    Replay = m_role.Balloons > 0, OpenTime = ParadeStart(), StartTime = ParadeStart(), EndTime = ParadeStart() + 7 * 86400000L,
+                });
+                if (!m_role.InParade) return;
+                // The parade's window asks once open: its onlookers (7044), the roles in the parade; the others there get this one.
+                var there = Online.Keys.Select(x => x.m_role).Where(r => r != null && r.InParade).ToList();
+                var all = new AckNationalRobot();
+                all.PlayerInfo.AddRange(there.Select(r => Simple(r, null)));
+                m_send(7044, all);
+                var me = new AckNationalRobot();
+                me.PlayerInfo.Add(Simple(m_role, null));
+                foreach (Role r in there.Where(r => r != m_role)) SendTo(r, 7044, me);
+            });
             On<ReqEnterParade>(7041, req =>
             {
                 if (m_role.Level < FestivalLevel) { m_send(7042, new AckEnterParade { Code = TipNotOpen }); return; }

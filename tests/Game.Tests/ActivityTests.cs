@@ -286,18 +286,19 @@ namespace Game.Tests
             Assert.True(host.WaitFor("OpenWinClass:GuoQingActivityWindow") && LocalServer.Until(() => (bool)LocalServer.Field(s, "InParade")), host.Output);
             host.Send("wait 1\nclick btn_boll\n");
             Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "Balloons") == 1 && LocalServer.Items(s, 5020024) > 0), host.Output);
-            // Formation 2 (the roles from level 10) marches in the window's first slot; the family's (3) is refused: no family leads a manor's war.
+            // Formation 2 (the roles from level 10) and 3 (the family signed up for a manor, with its members) march in the window's slots.
             LocalServer.Call(s, "Handle", 7061, new ProtoVO.ReqParadeInfo { SerialNumber = 2 }.ToByteArray());
-            Assert.True(host.WaitFor("创建阵型组groupId=2"), host.Output);
-            host.Send("tree n10/#0/txt_name\ntree n11/#0/txt_name\n");
-            Assert.True(host.WaitFor("txt_name (GTextField) \"Bagger\""), host.Output);
-            int refused = host.Count("\"Not open now\"");
             LocalServer.Call(s, "Handle", 7061, new ProtoVO.ReqParadeInfo { SerialNumber = 3 }.ToByteArray());
-            host.Send("wait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
-            Assert.True(LocalServer.Until(() => host.Count("\"Not open now\"") > refused, 30), host.Output);
-            Assert.DoesNotContain("groupId=3", host.Output);
+            Assert.True(host.WaitFor("创建阵型组groupId=3") && host.WaitFor("转化家族信息count="), host.Output);
+            host.Send("tree n10/#0/txt_name\ntree n11/#0/txt_name\ntree n12/#0/txt_name\n");
+            Assert.True(host.WaitFor("txt_name (GTextField) \"Bagger\""), host.Output);
             host.Send("click btn_back\n");
             Assert.True(LocalServer.Until(() => !(bool)LocalServer.Field(s, "InParade")), host.Output);
+            // Outside the parade a formation is refused with its tip.
+            int refused = host.Count("\"Not open now\"");
+            LocalServer.Call(s, "Handle", 7061, new ProtoVO.ReqParadeInfo { SerialNumber = 1 }.ToByteArray());
+            host.Send("wait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
+            Assert.True(LocalServer.Until(() => host.Count("\"Not open now\"") > refused, 30), host.Output);
             MainCity.NoError(host.Finish());
         }
 
