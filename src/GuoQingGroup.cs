@@ -271,8 +271,8 @@ public class GuoQingGroup
 		ParadeDataConverter converter = converters[index];
 
 		// Rows round up so every converter gets a cell, e.g. 12 converters in 5 columns gives 3
-		// rows and 15 cells, the last 3 hidden.
-		int row = (int)Math.Ceiling((float)converters.Count / type.Columns);
+		// rows and 15 cells, the last 3 hidden; a first row of layoutNum cells takes a row of its own.
+		int row = layoutNum > 0 ? 1 + (int)Math.Ceiling((float)(converters.Count - layoutNum) / type.Columns) : (int)Math.Ceiling((float)converters.Count / type.Columns);
 
 		for (int i = 0; i < row; i++)
 		{

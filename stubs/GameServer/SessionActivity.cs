@@ -599,7 +599,7 @@ namespace GameServer
 
         /// <summary>
         /// A formation of the parade by its row's type: 0 the row's monsters (ConfigNationalMilitaryParadeKu); 1 the family that
-        /// leads a manor's war, with its members (the row marches only once there is one);
+        /// leads a manor's war, its leader in front of its members (the row marches only once there is one);
         /// else the roles from FestivalLevel, highest level first, each with its fighting pet (ten at most).
         /// </summary>
         static PBNationalParadeFormationMessage Formation(int moduleType)
@@ -609,7 +609,7 @@ namespace GameServer
             {
                 var best = GloryFamily();
                 var info = new PBFamilyInfo { SimpleInfo = FamilySimple(best.family) };
-                foreach (Role m in best.family.Members) info.Members.Add(new PBFamilyMember { FamilyMemberId = m.Id, Position = m.FamilyPost, PlayerInfo = Simple(m, null) });
+                foreach (Role m in best.family.Members.Where(m => m.FamilyPost != PostLeader)) info.Members.Add(new PBFamilyMember { FamilyMemberId = m.Id, Position = m.FamilyPost, PlayerInfo = Simple(m, null) });
                 f.FamilyMessage = new PBNationalFamilyMessage { ServerName = Accounts.ServerName, BattleMode = s_hamlets.Find(h => h.id == best.hamlet)?.pvpType ?? 0 };
                 f.FamilyMessage.FamilyInfo.Add(info);
             }
