@@ -573,8 +573,9 @@ namespace GameServer
 
         /// <summary>
         /// The national day parade (type 58): its times (7064), entering (7042: refused with the code's tip 71277 before
-        /// FestivalLevel), releasing a balloon inside it (7048: a ConfigNationalDayConstantVO.ReleaseBalloonsRewards row
-        /// [weight, count, item] drawn by weight, given), leaving (7046).
+        /// FestivalLevel; the formations' serial numbers, ConfigNationalMilitaryParade's sort), each formation (7062), releasing
+        /// a balloon inside it (7048: a ConfigNationalDayConstantVO.ReleaseBalloonsRewards row [weight, count, item] drawn by
+        /// weight, given), leaving (7046).
         /// </summary>
         void SendParadeOpen()
         {
@@ -584,18 +585,82 @@ namespace GameServer
             m_send(3501, ack);
         }
 
+        /// <summary>The parade's formations (ConfigNationalMilitaryParade) in their order.</summary>
+        static readonly Lazy<List<ConfigNationalMilitaryParadeVO>> s_parade = new Lazy<List<ConfigNationalMilitaryParadeVO>>(() =>
+            Platform.Rows<ConfigNationalMilitaryParadeVO>("ConfigNationalMilitaryParade", (vo, br) => vo.readFromBytes(br)).OrderBy(vo => vo.sort).ToList());
+
+        /// <summary>The family that leads a manor's war (by its points, then by its bid) and that manor (ConfigHamlet id); none before a sign-up.</summary>
+        static (Family family, int hamlet) GloryFamily()
+        {
+            return Families.SelectMany(x => x.Bids.Select(b => (family: x, hamlet: b.Key, points: x.WarPoints.TryGetValue(b.Key, out int p) ? p : 0, bid: b.Value)))
+                .OrderByDescending(w => w.points).ThenByDescending(w => w.bid).Select(w => (w.family, w.hamlet)).FirstOrDefault();
+        }
+
+        /// <summary>The formations that march now: the family's only once a family has signed up for a manor's war.</summary>
+        static List<ConfigNationalMilitaryParadeVO> ParadeRows()
+        {
+            return s_parade.Value.Where(vo => vo.moduleType != 1 || GloryFamily().family != null).ToList();
+        }
+
+        /// <summary>
+        /// A formation of the parade by its row's type: 0 the row's monsters (ConfigNationalMilitaryParadeKu); 1 the family that
+        /// leads a manor's war, its leader in front of its members (the row marches only once there is one);
+        /// else the roles from FestivalLevel, highest level first, each with its fighting pet (ten at most).
+        /// </summary>
+        static PBNationalParadeFormationMessage Formation(int moduleType)
+        {
+            var f = new PBNationalParadeFormationMessage { ModuleType = moduleType };
+            if (moduleType == 1)
+            {
+                var best = GloryFamily();
+                var info = new PBFamilyInfo { SimpleInfo = FamilySimple(best.family) };
+                foreach (Role m in best.family.Members.Where(m => m.FamilyPost != PostLeader)) info.Members.Add(new PBFamilyMember { FamilyMemberId = m.Id, Position = m.FamilyPost, PlayerInfo = Simple(m, null) });
+                f.FamilyMessage = new PBNationalFamilyMessage { ServerName = Accounts.ServerName, BattleMode = s_hamlets.Find(h => h.id == best.hamlet)?.pvpType ?? 0 };
+                f.FamilyMessage.FamilyInfo.Add(info);
+            }
+            else if (moduleType != 0)
+                foreach (Role r in Accounts.Roles.Values.Where(r => r.Level >= FestivalLevel).OrderByDescending(r => r.Level).Take(10))
+                {
+                    var one = new PBNationalParadeFormationPetMessage { PlayerInfo = Simple(r, null) };
+                    RolePet pet = r.Pets.FirstOrDefault(p => p.Id == r.FightPetId);
+                    if (pet != null) one.FightPetInfo = ToPB(pet);
+                    f.PetMessage.Add(one);
+                }
+            return f;
+        }
+
         void RegisterParade()
         {
             m_onEnter.Add(SendParadeOpen);
-            On<ReqNationalParade>(7063, req => m_send(7064, new AckNationalParade
+            On<ReqNationalParade>(7063, req =>
             {
-                Replay = m_role.Balloons > 0, OpenTime = ParadeStart(), StartTime = ParadeStart(), EndTime = ParadeStart() + 7 * 86400000L,
-            }));
+                m_send(7064, new AckNationalParade
+                {
+                    Replay = m_role.Balloons > 0, OpenTime = ParadeStart(), StartTime = ParadeStart(), EndTime = ParadeStart() + 7 * 86400000L,
+                });
+                if (!m_role.InParade) return;
+                // The parade's window asks once open: its onlookers (7044), the roles in the parade; the others there get this one.
+                var there = Online.Keys.Select(x => x.m_role).Where(r => r != null && r.InParade).ToList();
+                var all = new AckNationalRobot();
+                all.PlayerInfo.AddRange(there.Select(r => Simple(r, null)));
+                m_send(7044, all);
+                var me = new AckNationalRobot();
+                me.PlayerInfo.Add(Simple(m_role, null));
+                foreach (Role r in there.Where(r => r != m_role)) SendTo(r, 7044, me);
+            });
             On<ReqEnterParade>(7041, req =>
             {
                 if (m_role.Level < FestivalLevel) { m_send(7042, new AckEnterParade { Code = TipNotOpen }); return; }
                 m_role.InParade = true;
-                m_send(7042, new AckEnterParade { Replay = m_role.Balloons > 0 ? 1 : 0, StartTime = DateTimeOffset.Now.ToUnixTimeMilliseconds() });
+                var ack = new AckEnterParade { Replay = m_role.Balloons > 0 ? 1 : 0, StartTime = DateTimeOffset.Now.ToUnixTimeMilliseconds() };
+                ack.SerialNumberList.AddRange(ParadeRows().Select(vo => vo.sort));
+                m_send(7042, ack);
+            });
+            On<ReqParadeInfo>(7061, req =>
+            {
+                ConfigNationalMilitaryParadeVO vo = ParadeRows().Find(x => x.sort == req.SerialNumber);
+                if (!m_role.InParade || vo == null) { Tip(TipNotOpen); return; }
+                m_send(7062, new AckParadeInfo { SerialNumber = vo.sort, ParadeConfigId = vo.id, FormationInfo = Formation(vo.moduleType) });
             });
             On<ReqReleaseBalloons>(7047, req =>
             {

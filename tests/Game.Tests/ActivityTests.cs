@@ -298,14 +298,25 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170024) == charms + 3), host.Output);
             Click("LimitActivityQiXiMysteryBoxView/boxList/#0", "OpenWinClass:GiftBagItemListWindow");  // claimed: its preview
             Assert.Equal(charms + 3, LocalServer.Items(s, 170024));
-            // The national day parade (type 58, also from level 10): goButton enters it, a balloon gives a drawn reward, back leaves it.
+            // The national day parade (type 58, also from level 10): goButton enters it, a balloon gives a drawn reward, a formation marches, back leaves it.
             LocalServer.Call(s, "SendParadeOpen");
             host.Send("wait 1\nclick tagButton/guoqingReviewTroops\nwait 1\nclick LimitActivityGuoQingReviewTroopsView/goButton\n");
             Assert.True(host.WaitFor("OpenWinClass:GuoQingActivityWindow") && LocalServer.Until(() => (bool)LocalServer.Field(s, "InParade")), host.Output);
             host.Send("wait 1\nclick btn_boll\n");
             Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "Balloons") == 1 && LocalServer.Items(s, 5020024) > 0), host.Output);
+            // Formation 2 (the roles from level 10) and 3 (the family signed up for a manor, with its members) march in the window's slots.
+            LocalServer.Call(s, "Handle", 7061, new ProtoVO.ReqParadeInfo { SerialNumber = 2 }.ToByteArray());
+            LocalServer.Call(s, "Handle", 7061, new ProtoVO.ReqParadeInfo { SerialNumber = 3 }.ToByteArray());
+            Assert.True(host.WaitFor("创建阵型组groupId=3") && host.WaitFor("转化家族信息count="), host.Output);
+            host.Send("tree n10/#0/txt_name\ntree n11/#0/txt_name\ntree n12/#0/txt_name\n");
+            Assert.True(host.WaitFor("txt_name (GTextField) \"Bagger\""), host.Output);
             host.Send("click btn_back\n");
             Assert.True(LocalServer.Until(() => !(bool)LocalServer.Field(s, "InParade")), host.Output);
+            // Outside the parade a formation is refused with its tip.
+            int refused = host.Count("\"Not open now\"");
+            LocalServer.Call(s, "Handle", 7061, new ProtoVO.ReqParadeInfo { SerialNumber = 1 }.ToByteArray());
+            host.Send("wait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
+            Assert.True(LocalServer.Until(() => host.Count("\"Not open now\"") > refused, 30), host.Output);
             // The national day lottery (type 57, from level 10). Its horseButton opens the ma nian compound, whose blueprint, two
             // badges and four pets of the slots' kinds give a pet drawn from the row's pool; with one badge it is refused.
             // Its ten boxes take ten keys and give ten drawn rewards; ten opened reach the first milestone (a tonic), once.
