@@ -864,15 +864,16 @@ namespace GameServer
         }
 
         /// <summary>Why a role can't fight brave land stage configId now (the code's tip), 0 when it can: a stage of the tables, from level
-        /// BraveRealmLevelopen, a try left today.</summary>
+        /// BraveRealmLevelopen, a try left today, the stage's cost in the bag.</summary>
         static int BraveCode(Role r, int configId)
         {
-            if (!EventTables.BraveLands.TryGetValue(configId, out var land) || !EventTables.BraveRealms.ContainsKey(configId)) return TipNotOpen;
+            if (!EventTables.BraveLands.TryGetValue(configId, out var land) || !EventTables.BraveRealms.TryGetValue(configId, out var realm)) return TipNotOpen;
             if (r.Level < ConfigAllControlVO.BraveRealmLevelopen) return TipLevelLow;
-            return (r.BraveDay == Today() ? r.BraveTries : 0) >= land.maxTimeDay ? TipNotReached : 0;
+            if ((r.BraveDay == Today() ? r.BraveTries : 0) >= land.maxTimeDay) return TipNotReached;
+            return r.ItemCount(realm.cost[0]) < realm.cost[1] ? ErrMaterials : 0;
         }
 
-        /// <summary>A brave land stage's fight (its code told by 3233): its enemies drawn by weight, its rewards by chance on a win.</summary>
+        /// <summary>A brave land stage's fight (its code told by 3233), for its cost: its enemies drawn by weight, its rewards by chance on a win.</summary>
         void BraveFight(int configId)
         {
             BraveNewDay();
@@ -887,6 +888,7 @@ namespace GameServer
                     foreach (var r in realm.oddsReward)
                         if (s_rnd.Next(100) < r[2]) ChangeItem(r[0], r[1]);
             })) return;
+            ChangeItem(realm.cost[0], -realm.cost[1]);
             m_role.BraveTries++;
             SendBravePage();
         }

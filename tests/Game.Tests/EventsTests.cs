@@ -93,11 +93,12 @@ namespace Game.Tests
                 "tapnpc 200109\nwait 1\nclick list_btns/#0\nwait 1\ntree HUD\n" +
                 "click GmBtn\nwait 1\nclick GmBtnList/#3\ntype paramList/#0/ParamInput 29\nclick SendBtn\nwait 1\nclick GmBtn\nwait 1\n" +
                 "click list_stars/#3\nclick btn_submit\nwait 1\n" +
+                "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 170024,1\nclick btn_send\nwait 2\nclick btn_back\n" +
                 "tapnpc 200109\nwait 1\nclick list_btns/#0\nwait 2\nclick unit20\nwait 1\nclick BtnS3List2/AutoBtn\nwait 10\n");
             MainCity.NoError(output);
             Assert.Contains("#0 (GButton) \"Bandit Ridge\"", output);
             Assert.Contains("challengeLv (GTextField) \"30\"", output);
-            // Level 1: the code's tip, no fight; level 30: the stage's fight, and its sure reward on the win.
+            // Level 1: the code's tip, no fight; level 30 with its Lucky Charm: the stage's fight, and its sure reward on the win.
             Assert.Contains("\"Your level is too low\"", output);
             Assert.Single(System.Text.RegularExpressions.Regex.Matches(server.Log, "<- 801 AckBattleEnter"));
             string log = server.Log;
@@ -106,7 +107,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void BraveLandRefusesAnUnknownStageALowLevelOrNoTriesLeftAndATeamVoteWaitsForAllThenEnds()
+        public void BraveLandRefusesAnUnknownStageALowLevelNoTriesLeftOrNoCostAndATeamVoteWaitsForAllThenEnds()
         {
             using var server = new LocalServer();
             System.Type gs = System.AppDomain.CurrentDomain.GetAssemblies().First(a => a.GetName().Name == "GameServer").GetType("GameServer.GameSession");
@@ -114,7 +115,12 @@ namespace Game.Tests
             object Role(int level) { object r = System.Activator.CreateInstance(gs.Assembly.GetType("GameServer.Role")); r.GetType().GetField("Level").SetValue(r, level); r.GetType().GetField("Name").SetValue(r, "Bravevoter"); return r; }
             object role = Role(ConfigAllControlVO.BraveRealmLevelopen);
             int Code(object r, int stage) => (int)gs.GetMethod("BraveCode", Static).Invoke(null, new[] { r, stage });
-            Assert.Equal((31003, 31004, 0), (Code(role, 999), Code(Role(ConfigAllControlVO.BraveRealmLevelopen - 1), 4), Code(role, 4)));
+            Assert.Equal((31003, 31004, 30003), (Code(role, 999), Code(Role(ConfigAllControlVO.BraveRealmLevelopen - 1), 4), Code(role, 4)));
+            // With the stage's cost (a Lucky Charm) in the bag it may fight.
+            object charm = System.Activator.CreateInstance(gs.Assembly.GetType("GameServer.BagEntry"));
+            foreach (var (f, v) in new[] { ("ConfigId", 170024), ("Count", 1) }) charm.GetType().GetField(f).SetValue(charm, v);
+            ((System.Collections.IDictionary)role.GetType().GetField("Bag").GetValue(role))[1] = charm;
+            Assert.Equal(0, Code(role, 4));
             // The tries used count on their day only.
             role.GetType().GetField("BraveTries").SetValue(role, 3);
             role.GetType().GetField("BraveDay").SetValue(role, System.DateTime.UtcNow.Date.AddDays(-1));
@@ -330,6 +336,7 @@ namespace Game.Tests
             // The brave land at level 30: the leader's tap of its NPC asks the team (Dorin agreed at once); a refusal calls it off with
             // its tip; asked again, the leader's agreement starts the fight.
             LocalServer.Set(s, "Level", 30);
+            LocalServer.Call(s, "ChangeItem", 170024, 1L);
             var braveVotes = (System.Collections.IDictionary)gs.GetField("s_braveVotes", Static).GetValue(null);
             // Other windows have a list_btns too: the NPC window's is found by its place in Middle.
             string Storm()
@@ -345,7 +352,7 @@ namespace Game.Tests
             Assert.Empty(braveVotes);
             host.Send("wait 1\ntree tipsView\n");
             host.Send(Storm() + "click agreeVote\nwait 1\n");
-            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "BraveTries") == 1), host.Output);
+            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "BraveTries") == 1 && LocalServer.Items(s, 170024) == 0), host.Output);
             string output = host.Finish();
             gs.GetField("s_goldVoteEnd", Static).SetValue(null, voteEnd);
             votes[1] -= 2;
