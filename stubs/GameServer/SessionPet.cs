@@ -29,6 +29,9 @@ namespace GameServer
         public int NextRune = 1;
         /// <summary>Earth, water, fire and wind points: its kind's (ConfigEnemyBase), moved by an attribute change.</summary>
         public Dictionary<int, int> Elements = new Dictionary<int, int>();
+        /// <summary>The gifted pearls used: in all, by attribute key, and the base value each attribute gained by them.</summary>
+        public int UseItemCount;
+        public Dictionary<int, int> UseItems = new Dictionary<int, int>(), ItemAttrs = new Dictionary<int, int>();
     }
 
     /// <summary>One partner of a role; ConfigId is its ConfigPartnerBase row, Place its seat (1..4) when it fights.</summary>
@@ -94,7 +97,7 @@ namespace GameServer
     {
         // ConfigTip rows of the refusals.
         public const int TipReleaseFighting = 17001, TipEmptyName = 17002, TipLacking = 17003, TipNoSuch = 17004, TipBagFull = 17005, TipLocked = 17006, TipNoRide = 17007, TipRest = 17008, TipTopQuality = 17009;
-        const int TeamSeats = 4;
+        const int TeamSeats = 4, GiftedPearl = 39;
         static readonly Random s_petRandom = new Random();
 
         /// <summary>A new pet of enemy base <paramref name="configId"/> into the role's pet bag; null when the bag is full.</summary>
@@ -127,7 +130,7 @@ namespace GameServer
         static void Recount(RolePet p)
         {
             int up = p.Rebirth * 140 + p.Level - 1;
-            Func<int, int> at = key => p.Initial[key] + s_gain[key] * up;
+            Func<int, int> at = key => p.Initial[key] + p.ItemAttrs.GetValueOrDefault(key) + s_gain[key] * up;
             p.MaxHp = at(ConfigDefinitionVO.maxHp);
             p.MaxMp = 50 + 10 * up;
             p.Attack = at(ConfigDefinitionVO.attack);
@@ -148,7 +151,10 @@ namespace GameServer
             {
                 Id = p.Id, ConfigId = p.ConfigId, Name = p.Name, Level = p.Level, Transmigration = p.Rebirth, Exp = p.Exp,
                 Status = p.Status, Loyal = p.Loyal, MeltQuality = p.MeltQuality, SkillSize = ConfigAllControlVO.petSkillList, IsLock = p.Locked,
+                UseItemCount = p.UseItemCount,
             };
+            foreach (var kv in p.UseItems) pb.UseItemList.Add(new KeyValueMap { AttrKey = kv.Key, AttrValue = kv.Value });
+            foreach (var kv in p.ItemAttrs) pb.ItemAttrs.Add(new KeyValueMap { AttrKey = kv.Key, AttrValue = kv.Value });
             int[,] attrs =
             {
                 { ConfigDefinitionVO.hp, p.Hp }, { ConfigDefinitionVO.maxHp, p.MaxHp }, { ConfigDefinitionVO.mp, p.Mp },
@@ -384,6 +390,20 @@ namespace GameServer
                     || !ChangeItem(e.ConfigId, -1)) return TipLacking;
                 if (slot < pet.Skills.Count) pet.Skills[slot] = each;
                 else pet.Skills.Add(each);
+                SendPets(pet);
+            }
+            else if (vo.type == GiftedPearl && pet != null)
+            {
+                // A gifted pearl (item type 39, its argument an attribute key): the pet's base value of that attribute rises by
+                // what the client reads from GiftedPearlAdd; refused at GiftedPearlLimit[1] pearls in all.
+                int add = ConfigAllControlMgr.Ins.getNowAttriGiftedPearlAdd(each);
+                if (!pet.Initial.ContainsKey(each)) return TipNoSuch;
+                if (pet.UseItemCount >= ConfigAllControlVO.GiftedPearlLimit[1]) return TipTopQuality;
+                if (!ChangeItem(e.ConfigId, -1)) return TipLacking;
+                pet.UseItemCount++;
+                pet.UseItems[each] = pet.UseItems.GetValueOrDefault(each) + 1;
+                pet.ItemAttrs[each] = pet.ItemAttrs.GetValueOrDefault(each) + add;
+                Recount(pet);
                 SendPets(pet);
             }
             else if (use.Contains("ITEM_usePartnerAddExp") && partner != null)

@@ -111,8 +111,9 @@ namespace Game.Tests
             using var server = ServerProcess.Start();
             string output = MainCity.Run(MainCity.Enter("level_test", "Leveller") +
                 "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 401014,2\nclick btn_send\nwait 1\n" +
-                "type cnt_input/input_content @bag 401036,2\nclick btn_send\nwait 2\nclick btn_back\n" +
-                "click sysPetButton\nwait 2\nclick expAddLoyal\nwait 2\nclick useButton\nwait 1\nclick useButton\nwait 1\ntree basicsAttriList/#0\n" +
+                "type cnt_input/input_content @bag 401036,2\nclick btn_send\nwait 1\ntype cnt_input/input_content @bag 401017,1\nclick btn_send\nwait 2\nclick btn_back\n" +
+                "click sysPetButton\nwait 2\nclick expAddLoyal\nwait 2\nclick useButton\nwait 1\nclick useButton\nwait 1\n" +
+                "click itemAddLoyal\nwait 2\nclick selectBtn\nwait 2\ntree lingShiText\ntree basicsAttriList/#0\ntree basicsAttriList/#1\n" +
                 "click sysPartherButton\nwait 2\nclick unlockBtn\nwait 1\nclick btnAdd\nwait 2\nclick btnUse\nwait 1\nclick btnUse\nwait 1\n" +
                 "tree txtLevel\ntree txtExp\n");
             MainCity.NoError(output);
@@ -121,7 +122,10 @@ namespace Game.Tests
             // 2 x 100 exp: level 1 (100) to 2, with 100 of the 200 of level 2.
             Assert.Contains("txtLevel (GTextField) \"Rebirth 0 Lv.2\"", output);
             Assert.Contains("txtExp (GTextField) \"100/200\"", output);
-            Assert.Equal(4, server.Log.Split('\n').Count(l => l.Contains("<- 309 AckUseItem")));
+            // A gifted pearl (argument attack): one of the ten, attack 20 + 2 x 5 with GiftedPearlAdd's 2 shown apart.
+            Assert.Contains("lingShiText (GTextField) \"1 10\"", output);
+            Assert.Contains("attriText (GTextField) \"30[color=#137200](+2)[/color]\"", output);
+            Assert.Equal(5, server.Log.Split('\n').Count(l => l.Contains("<- 309 AckUseItem")));
         }
 
         [Fact]
