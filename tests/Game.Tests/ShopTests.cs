@@ -290,18 +290,31 @@ namespace Game.Tests
             LocalServer.Call(s, "Send", 151, new ProtoVO.AckUpdatePlayerInfo { Playinfo = new ProtoVO.PBPlayerInfo { Level = 120, Transmigration = 1 } });
             host.Send("click pageBtnList/#1\nwait 2\nclick btn_sell\nwait 2\ntree list_conditions\ntree txt_roleLevel\nclick bg/closeButton\nwait 1\n");
             Assert.True(host.WaitFor("txt_roleLevel (GTextField)"), host.Output);
-            // The stand-in refuses it too, and a fighting pet with the code's tip; at level 120 with a rebirth and quality 4 it goes on sale.
+            // The stand-in refuses it too; at level 120 with a rebirth and quality 4 its first gifted pearl (one of ten) passes the
+            // pet rules, none is taken past the tenth; the screens sell it, refused with the code's tip while it fights.
+            int petId = (int)pet.GetType().GetField("Id").GetValue(pet);
             var sellPet = new ProtoVO.ReqTradeHouseOnshelf { TradeType = 2, Prices = 100 };
-            sellPet.Goods.Add(new ProtoVO.KeyValueMap { AttrKey = (int)pet.GetType().GetField("Id").GetValue(pet), AttrValue = 1 });
+            sellPet.Goods.Add(new ProtoVO.KeyValueMap { AttrKey = petId, AttrValue = 1 });
             LocalServer.Call(s, "Handle", 5405, sellPet.ToByteArray());
             foreach (var (f, v) in new[] { ("Level", 120), ("Rebirth", 1), ("MeltQuality", 4), ("Status", 1) }) pet.GetType().GetField(f).SetValue(pet, v);
-            LocalServer.Call(s, "Handle", 5405, sellPet.ToByteArray());
-            host.Send("wait 1\ntree HUD\n");
+            var bag = ((System.Collections.IDictionary)LocalServer.Field(s, "Bag"));
+            Func<ProtoVO.ReqUseItem> pearl = () => bag.Keys.Cast<int>().Where(i => (int)bag[i].GetType().GetField("ConfigId").GetValue(bag[i]) == 401017)
+                .Select(i => new ProtoVO.ReqUseItem { Id = (int)bag[i].GetType().GetField("Uid").GetValue(bag[i]), Index = i, Count = 1, PetId = petId }).First();
+            LocalServer.Call(s, "ChangeItem", 401017, 2L);
+            LocalServer.Call(s, "Handle", 308, pearl().ToByteArray());
+            Assert.Equal(1, (int)pet.GetType().GetField("UseItemCount").GetValue(pet));
+            pet.GetType().GetField("UseItemCount").SetValue(pet, 10);
+            LocalServer.Call(s, "Handle", 308, pearl().ToByteArray());
+            Assert.Equal(1L, LocalServer.Items(s, 401017));
+            LocalServer.Call(s, "ChangeItem", 401017, -1L);
+            const string sell = "click pageBtnList/#0\nwait 1\nclick pageBtnList/#1\nwait 2\nclick btn_sell\nwait 1\nclick PopUp/#0/sureButton\nwait 1\n";
+            host.Send(sell + "tree lingShiText\ntree HUD\n");
             Assert.True(host.WaitFor("A fighting pet cannot be put on sale"), host.Output);
+            Assert.Contains("lingShiText (GTextField) \"1 10\"", host.Output);
             Assert.Contains(pet, pets.Cast<object>());
             pet.GetType().GetField("Status").SetValue(pet, 0);
-            LocalServer.Call(s, "Handle", 5405, sellPet.ToByteArray());
-            Assert.DoesNotContain(pet, pets.Cast<object>());
+            host.Send(sell);
+            Assert.True(LocalServer.Until(() => !pets.Contains(pet)), host.Output);
             var onSale = goods.Values.Cast<ProtoVO.PBTradeHouseGoodInfo>().Single(g => g.PetInfo != null && g.PlayerId == (int)LocalServer.Field(s, "Id"));
             LocalServer.Call(s, "Handle", 5407, new ProtoVO.ReqTradeHouseOffshelf { UniqueId = onSale.UniqueId }.ToByteArray());
             Assert.Contains(pet, pets.Cast<object>());
