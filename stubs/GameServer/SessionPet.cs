@@ -96,7 +96,7 @@ namespace GameServer
     public partial class GameSession
     {
         // ConfigTip rows of the refusals.
-        public const int TipReleaseFighting = 17001, TipEmptyName = 17002, TipLacking = 17003, TipNoSuch = 17004, TipBagFull = 17005, TipLocked = 17006, TipNoRide = 17007, TipRest = 17008, TipTopQuality = 17009;
+        public const int TipReleaseFighting = 17001, TipEmptyName = 17002, TipLacking = 17003, TipNoSuch = 17004, TipBagFull = 17005, TipLocked = 17006, TipNoRide = 17007, TipRest = 17008, TipTopQuality = 17009, TipPearlsFull = 17010;
         const int TeamSeats = 4, GiftedPearl = 39;
         static readonly Random s_petRandom = new Random();
 
@@ -398,7 +398,7 @@ namespace GameServer
                 // what the client reads from GiftedPearlAdd; refused at GiftedPearlLimit[1] pearls in all.
                 int add = ConfigAllControlMgr.Ins.getNowAttriGiftedPearlAdd(each);
                 if (!pet.Initial.ContainsKey(each)) return TipNoSuch;
-                if (pet.UseItemCount >= ConfigAllControlVO.GiftedPearlLimit[1]) return TipTopQuality;
+                if (pet.UseItemCount >= ConfigAllControlVO.GiftedPearlLimit[1]) return TipPearlsFull;
                 if (!ChangeItem(e.ConfigId, -1)) return TipLacking;
                 pet.UseItemCount++;
                 pet.UseItems[each] = pet.UseItems.GetValueOrDefault(each) + 1;
