@@ -27,6 +27,8 @@ namespace GameServer
         public Action<bool> EventEnd;
         /// <summary>The brawl: points, fights, wins, and its reports (rival, won, time ms, points).</summary>
         public int BrawlPoint, BrawlFights, BrawlWins;
+        /// <summary>Where the role stood when it entered the brawl's map (map, x, y), for leaving it; null when not on it.</summary>
+        public int[] BrawlFrom;
         public readonly List<PBBrawlPKReport> BrawlReports = new List<PBBrawlPKReport>();
         /// <summary>The quarterly event: points, wins in a row (now and best), all wins, and its reports.</summary>
         public int QuarterPoint, QuarterStreak, QuarterBestStreak, QuarterWins;
@@ -97,6 +99,8 @@ namespace GameServer
         /// <summary>Where a role stands when it enters the tribes' map (x and y).</summary>
         const int ChiefEntry = 20;
         /// <summary>The points of a brawl win, a quarterly win, a loss (both); the rivals that the matching shows, and the seconds before the fight.</summary>
+        /// <summary>The brawl's map (ConfigScene), where its herald (ConfigNpc 200312) lets the role leave, and where the role stands on it.</summary>
+        const int BrawlMap = 31200, BrawlEntry = 20;
         const int BrawlWinPoint = 10, QuarterWinPoint = 10, BrawlLosePoint = 2, BrawlShown = 3, BrawlCountDown = 3;
         /// <summary>The quarterly wins that move the role on to the next stage.</summary>
         const int QuarterStageWins = 3;
@@ -212,6 +216,12 @@ namespace GameServer
             On<ReqBrawlPKEnter>(4155, req =>
             {
                 if (!BrawlOpen()) { Tip(TipNotOpen); return; }
+                // Entering takes the role to the brawl's map first; it matches there.
+                if (m_role.BrawlFrom == null)
+                {
+                    m_role.BrawlFrom = new[] { m_role.MapId, m_role.X, m_role.Y };
+                    EnterScene(BrawlMap, BrawlEntry, BrawlEntry);
+                }
                 string rival = Match(4157, () => new AckBrawlPKMatchInfo(), (m, st, sec) => { m.Status = st; m.Second = sec; return m.Opponents; });
                 EventFight(new[] { ArenaRivalEnemy }, won =>
                 {
@@ -224,8 +234,15 @@ namespace GameServer
                     m_send(4156, new AckBrawlPKBattleResult { Win = won, PointReward = got, Point = m_role.BrawlPoint, Type = 1, WinCount = m_role.BrawlWins });
                 });
             });
-            // Leaving ends the role's brawl: its wins and points.
-            On<ReqBrawlPKLeave>(4161, req => m_send(4164, new AckBrawlPKEnd { WinCount = m_role.BrawlWins, Point = m_role.BrawlPoint }));
+            // Leaving (the herald's QuitBrawlPKWindow) ends the role's brawl: its wins and points, then back where it entered from.
+            On<ReqBrawlPKLeave>(4161, req =>
+            {
+                int[] from = m_role.BrawlFrom;
+                if (from == null) { Tip(ErrCannot); return; }
+                m_role.BrawlFrom = null;
+                m_send(4164, new AckBrawlPKEnd { WinCount = m_role.BrawlWins, Point = m_role.BrawlPoint });
+                EnterScene(from[0], from[1], from[2]);
+            });
             // The quarterly event: the role's record and stage (QuarterStage); entering matches it against a made-up player, a win scores more in a row.
             On<ReqQuarterPlayerReport>(3607, req =>
             {

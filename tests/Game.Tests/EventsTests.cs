@@ -149,8 +149,9 @@ namespace Game.Tests
             using var server = ServerProcess.Start();
             // The brawl from the day's list (toUI 3010): entering shows the matched rival and its countdown, then the fight.
             string output = MainCity.Run(MainCity.Enter("brawl_test", "Brawler") + "click list_leftBtns/#0\nwait 2\n" +
-                "click activitiesList/#4/particiButton\nwait 2\nclick enterBattle\nwait 1\ntree Buttom\n" +
-                "click unit20\nwait 1\nclick BtnS3List2/AutoBtn\nwait 10\nclick dragFrame/tipsButton\nwait 1\ntree dragFrame/integralText\ntree dragFrame/personNum\n");
+                "click activitiesList/#4/particiButton\nwait 2\nclick enterBattle\nwait 1\ntree Buttom\ntree mapName\n" +
+                "click unit20\nwait 1\nclick BtnS3List2/AutoBtn\nwait 10\nclick dragFrame/tipsButton\nwait 1\ntree dragFrame/integralText\ntree dragFrame/personNum\n" +
+                "tapnpc 200312\nwait 1\nclick list_btns/#0\nwait 1\nclick PopUp/#0/sureButton\nwait 2\ntree mapName\ntree num1\ntree num2\n");
             MainCity.NoError(output);
             Assert.Contains("OpenWinClass:BrawIPKWindow", output);
             Assert.Contains("matchTime (GRichTextField) \"3s\"", output);
@@ -161,6 +162,12 @@ namespace Game.Tests
             // The match window's points (tipsButton): the fight's points (a win or a loss) and the one fight.
             Assert.Matches("integralText \\(GTextField\\) \"(10|2)\"", output);
             Assert.Contains("personNum (GTextField) \"1\"", output);
+            // Entering took the role to the brawl's map; its herald's leave button (confirmed) ends the brawl with the role's wins and points
+            // and takes it back to the town.
+            Assert.Contains("mapName (GTextField) \"Brawl Arena\"", output);
+            Assert.True(server.Saw("<- 4164 AckBrawlPKEnd"), server.Log);
+            Assert.Matches("num1 \\(GTextField\\) \"1\"[\\s\\S]*?num2 \\(GTextField\\) \"10\"|num1 \\(GTextField\\) \"0\"[\\s\\S]*?num2 \\(GTextField\\) \"2\"", output);
+            Assert.Contains("mapName (GTextField) \"River Town\"", output.Substring(output.LastIndexOf("OpenWinClass:BrawlPKOverWindow")));
         }
 
         [Fact]
