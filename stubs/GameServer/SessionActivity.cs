@@ -286,7 +286,7 @@ namespace GameServer
             m_onEnter.Add(SendCollectorsOpen);
             // The collectors (10101): a day counts once that day's paid payments reach the type's signCondition;
             // a day's reward (10103) or grand prize (10105) is claimed once its day is counted.
-            On<ReqMechanicalBonusInfo>(10101, req => SendCollectors());
+            On<ReqMechanicalBonusInfo>(10101, req => SendCollectors(false));
             On<ReqMechanicalBonusClaimDay>(10103, req => ClaimCollector(req.ConfigId));
             On<ReqMechanicalBonusClaimExtra>(10105, req => ClaimCollector(req.ConfigId));
             // The lucky bag (2850): the score and the bags taken. Take (2854): a free bag once, the grand prize once
@@ -477,9 +477,11 @@ namespace GameServer
             return first == null ? 0 : m_role.DayPaid.Values.Count(cents => cents >= first.signCondition * 100);
         }
 
-        void SendCollectors()
+        /// <summary>blessing: after a payment, the ancient blessing's activity too (it reads the day's paid payments). Not on the
+        /// window's own request: the collectors window asks again on each activity update, so that would never end.</summary>
+        void SendCollectors(bool blessing = true)
         {
-            SendBlessing();  // the day's paid payments, which the ancient blessing reads too
+            if (blessing) SendBlessing();
             m_role.DayPaid.TryGetValue(Today(), out int today);
             var ack = new AckMechanicalBonusInfo { RechargeAmount = today };
             foreach (var g in ActivityTables.Collectors.Values.GroupBy(v => v.type))
@@ -502,7 +504,7 @@ namespace GameServer
             if (CollectorDays(vo.type) < vo.day) { Tip(TipNotReached); return; }
             m_role.CollectorClaims.Add(id);
             foreach (var r in vo.reward) ChangeItem(r[0], r[1]);
-            SendCollectors();
+            SendCollectors(false);
         }
 
         /// <summary>The dig's row, drawn once among the wheel's rows.</summary>
