@@ -94,6 +94,7 @@ RELATED = {('UI_AutoPointWindow', 'btn%d' % i): ('ctrl_selected', i - 1) for i i
 # Check buttons (set in the editor) whose click reads .selected, by (class, child).
 CHECK = {('UI_ComMyPlane', 'btn_selected')}  # the trade's confirm toggle
 CHECK |= {('UI_ChatSettingWindow', 'btn_t_' + n) for n in ('check', 'reject', 'world', 'nearly', 'clan', 'team')}  # the chat settings' toggles
+CHECK.add(('UI_ApplicationListView', 'toggle1'))  # the family's auto-join toggle
 # Children cast through a variable that no declaration types (var x = list[i]), by (class, child): their component.
 KIDS = {('UI_CntAttriExtraItem', 'item'): 'UI_Public.UI_ItemPublicFrame',  # FamilyPetsRaiseView's attribute icons
         ('UI_WatchPlayerItem', 'PetAvatar'): 'UI_Public.UI_BtnHead'}  # BattleMatchListWindow's heads (HeadButton)

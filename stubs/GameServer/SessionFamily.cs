@@ -440,7 +440,7 @@ namespace GameServer
                     // Refused with an empty or taken name, in a family already, or without the cost (SetFamilyCost: item, count).
                     string name = (req.FamilyName ?? "").Trim();
                     if (name.Length == 0 || m_role.Family != null || Families.Any(f => f.Name == name)) return;
-                    if (!ChangeItem(ConfigAllControlVO.SetFamilyCost[0], -ConfigAllControlVO.SetFamilyCost[1])) return;
+                    if (!ChangeItem(ConfigAllControlVO.SetFamilyCost[0], -ConfigAllControlVO.SetFamilyCost[1])) { Tip(ErrMoney); return; }
                     NewFamily(m_role, name, req.Purpose, req.Guard);
                     SendMyFamily(m_role);
                 }
