@@ -258,6 +258,7 @@ namespace GameServer
                 foreach (var r in vo.reward) ChangeItem(r[0], r[1]);
                 SendNovice();
             });
+            RegisterBeginner();
             RegisterRecall();
             // The ancient blessing (6303): a draw a day once the day's paid payments reach its price, among the rows not drawn yet;
             // its record (6301) lists the role's draws.
@@ -961,6 +962,70 @@ namespace GameServer
                 ack.DayInfos.Add(info);
             }
             m_send(2781, ack);
+        }
+
+        /// <summary>ActivityType.SevenDayBeginnerActivity, the beginners' seven days (ConfigNewNovice, its point rewards ConfigNewIntegral,
+        /// its day gifts ConfigNewPreferential), open like the novice's from the day the role was made; the config id that the stand-in gives it.</summary>
+        const int BeginnerType = 36, BeginnerId = 3600;
+        static readonly Dictionary<int, ConfigNewNoviceVO> BeginnerTasks = Read<ConfigNewNoviceVO>("ConfigNewNovice", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        static readonly Dictionary<int, ConfigNewIntegralVO> BeginnerPoints = Read<ConfigNewIntegralVO>("ConfigNewIntegral", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        static readonly Dictionary<int, ConfigNewPreferentialVO> BeginnerGifts = Read<ConfigNewPreferentialVO>("ConfigNewPreferential", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        /// <summary>The role's beginner tasks (ConfigNewNovice ids) and point rewards (ConfigNewIntegral ids) claimed.</summary>
+        public class BeginnerClaims { public readonly HashSet<int> Tasks = new HashSet<int>(), Points = new HashSet<int>(); }
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Role, BeginnerClaims> s_beginner = new System.Runtime.CompilerServices.ConditionalWeakTable<Role, BeginnerClaims>();
+        public BeginnerClaims Beginner => s_beginner.GetOrCreateValue(m_role);
+        int BeginnerDays() => BeginnerTasks.Values.Select(v => v.days).DefaultIfEmpty(0).Max();
+        int BeginnerValue(ConfigNewNoviceVO vo) => vo.assignment[0] == NoviceLevel ? m_role.Level : vo.assignment[0] == NoviceSign ? m_role.SignDays.Count : 0;
+        int BeginnerIntegral() => Beginner.Tasks.Sum(id => BeginnerTasks[id].integral);
+
+        /// <summary>The activity while the role's day is within the rows' days; the page (6101), a task's reward (6103: reached,
+        /// of a day come, once) and a point reward (6104: the points of the claimed tasks reached, once).</summary>
+        void RegisterBeginner()
+        {
+            m_onEnter.Add(() =>
+            {
+                if (NoviceDay() > BeginnerDays()) return;
+                long start = m_role.Created / 86400 * 86400000L;
+                var ack = new AckActivityInfo();
+                ack.Infos.Add(new PBActivityInfo { ConfigId = BeginnerId, ActivityType = BeginnerType, StartTime = start, EndTime = start + BeginnerDays() * 86400000L });
+                m_send(3501, ack);
+            });
+            On<ReqNewNoviceSevenDay>(6101, req => SendBeginner());
+            On<ReqNewNoviceGetTaskReward>(6103, req =>
+            {
+                if (!BeginnerTasks.TryGetValue(req.TaskConfigId, out var vo)) return;
+                if (Beginner.Tasks.Contains(vo.id)) { Tip(TipClaimed); return; }
+                if (vo.days > NoviceDay() || BeginnerValue(vo) < vo.assignment[1]) { Tip(TipNotReached); return; }
+                Beginner.Tasks.Add(vo.id);
+                foreach (var r in vo.reward) ChangeItem(r[0], r[1]);
+                SendBeginner();
+            });
+            On<ReqNewNoviceGetIntegralReward>(6104, req =>
+            {
+                if (!BeginnerPoints.TryGetValue(req.IntegralConfigId, out var vo)) return;
+                if (Beginner.Points.Contains(vo.id)) { Tip(TipClaimed); return; }
+                if (BeginnerIntegral() < vo.points) { Tip(TipNotReached); return; }
+                Beginner.Points.Add(vo.id);
+                foreach (var r in vo.reward) ChangeItem(r[0], r[1]);
+                SendBeginner();
+            });
+        }
+
+        /// <summary>The page: the role's day, the points, the seconds left, the point rewards claimed, each day's tasks in row order.</summary>
+        void SendBeginner()
+        {
+            int days = BeginnerDays();
+            var ack = new AckNewNoviceSevenDay { CurDay = NoviceDay(), Integral = BeginnerIntegral(), LastTime = Math.Max(0, (m_role.Created / 86400 + days) * 86400 - Accounts.NowSeconds()) };
+            ack.GotRewardConfigId.AddRange(Beginner.Points);
+            for (int day = 1; day <= Math.Max(days, 7); day++)
+            {
+                var gift = BeginnerGifts.Values.FirstOrDefault(g => g.days == day);
+                var info = new PBNoviceDayInfo { DayConfigId = day, LastBuyTimes = gift?.buytimes ?? 0 };
+                foreach (var vo in BeginnerTasks.Values.Where(v => v.days == day).OrderBy(v => v.id))
+                    info.TaskInfos.Add(new PBNoviceTaskInfo { TaskConfigId = vo.id, Value = BeginnerValue(vo), IsGet = Beginner.Tasks.Contains(vo.id) });
+                ack.DayInfos.Add(info);
+            }
+            m_send(6102, ack);
         }
 
         /// <summary>The recall (ActivityType.Recall; the config id that AnniversaryReacllWindow reads), its days, the refreshes and the type of
