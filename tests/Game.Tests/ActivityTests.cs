@@ -215,6 +215,15 @@ namespace Game.Tests
             // The 20 points reach the first point reward (ConfigIntegral 1).
             host.Send("click pointBtn0/ItemBtn\nwait 2\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170014) == tonics + 2, 30), host.Output);
+            // The beginners' seven days (type 36, ConfigNewNovice): a task tapped twice is given once, the second refused; its 25 points take ConfigNewIntegral 1.
+            long potions = LocalServer.Items(s, 170024);
+            string beginner = "SevenDayBeginnerActivityView/";
+            host.Send("click list_btns/SevenDayBeginnerActivity\nwait 2\nclick " + beginner + "taskList/#0/getRewardBtn\nclick " + beginner + "taskList/#0/getRewardBtn\n" +
+                      "wait 0.5\ntree HUD\nwait 0.5\ntree HUD\nclick " + beginner + "pointBtn0/ItemBtn\nwait 2\ntree " + beginner + "progressValue\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170014) == tonics + 3, 30), host.Output);
+            Assert.True(host.WaitFor("\"Already claimed\""), host.Output);
+            Assert.True(host.WaitFor("progressValue (GTextField) \"25\""), host.Output);
+            Assert.Equal(potions + 1, LocalServer.Items(s, 170024));
             // The weekly card tab (NewWeeklyCardWindow): the card unbought, and buying it answered unpaid.
             long diamonds = LocalServer.Money(s, 400001);
             host.Send("click list_btns/weeklyCardButton\nwait 2\ntree WeeklyCardWindow\nclick WeeklyCardWindow/monthlyCardList/#0/MonthlyCardItem/priceButton\nwait 1\ntree HUD\n");
