@@ -970,10 +970,22 @@ namespace GameServer
         static readonly Dictionary<int, ConfigNewNoviceVO> BeginnerTasks = Read<ConfigNewNoviceVO>("ConfigNewNovice", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         static readonly Dictionary<int, ConfigNewIntegralVO> BeginnerPoints = Read<ConfigNewIntegralVO>("ConfigNewIntegral", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         static readonly Dictionary<int, ConfigNewPreferentialVO> BeginnerGifts = Read<ConfigNewPreferentialVO>("ConfigNewPreferential", (vo, br) => vo.readFromBytes(br), vo => vo.id);
-        /// <summary>The role's beginner tasks (ConfigNewNovice ids) and point rewards (ConfigNewIntegral ids) claimed.</summary>
-        public class BeginnerClaims { public readonly HashSet<int> Tasks = new HashSet<int>(), Points = new HashSet<int>(); }
+        /// <summary>The role's beginner tasks (ConfigNewNovice ids), point rewards (ConfigNewIntegral ids) and login rewards (ConfigLoginReward ids) claimed.</summary>
+        public class BeginnerClaims { public readonly HashSet<int> Tasks = new HashSet<int>(), Points = new HashSet<int>(), Logins = new HashSet<int>(); }
         static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Role, BeginnerClaims> s_beginner = new System.Runtime.CompilerServices.ConditionalWeakTable<Role, BeginnerClaims>();
         public BeginnerClaims Beginner => s_beginner.GetOrCreateValue(m_role);
+        const int LoginsType = 15;
+        static readonly Dictionary<int, ConfigLoginRewardVO> LoginRewards = Read<ConfigLoginRewardVO>("ConfigLoginReward", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        void SendLogins()
+        {
+            int days = LoginRewards.Values.Where(v => v.type == 1).Select(v => v.day).DefaultIfEmpty(0).Max();
+            if (NoviceDay() > days) return;
+            long start = m_role.Created / 86400 * 86400000L;
+            var ack = new AckActivityInfo();
+            ack.Infos.Add(new PBActivityInfo { ConfigId = LoginsType, ActivityType = LoginsType, StartTime = start, EndTime = start + days * 86400000L,
+                Process = NoviceDay(), Extend1 = string.Join(",", Beginner.Logins), IsShow = true });
+            m_send(3501, ack);
+        }
         int BeginnerDays() => BeginnerTasks.Values.Select(v => v.days).DefaultIfEmpty(0).Max();
         int BeginnerValue(ConfigNewNoviceVO vo) => vo.assignment[0] == NoviceLevel ? m_role.Level : vo.assignment[0] == NoviceSign ? m_role.SignDays.Count : 0;
         int BeginnerIntegral() => Beginner.Tasks.Sum(id => BeginnerTasks[id].integral);
@@ -989,6 +1001,19 @@ namespace GameServer
                 var ack = new AckActivityInfo();
                 ack.Infos.Add(new PBActivityInfo { ConfigId = BeginnerId, ActivityType = BeginnerType, StartTime = start, EndTime = start + BeginnerDays() * 86400000L });
                 m_send(3501, ack);
+            });
+            // The limited activities' seven logins (LimitRegister, config id Global.LimitActivityID.SignInWeek): the same week, Process its day,
+            // Extend1 the ConfigLoginReward (type 1) ids taken; the take (3502) gives the day's row once.
+            m_onEnter.Add(SendLogins);
+            Before(3502, body =>
+            {
+                if (Parse<ReqActivityTakeReward>(body).ConfigId != LoginsType) return false;
+                var vo = LoginRewards.Values.FirstOrDefault(v => v.type == 1 && v.day == NoviceDay());
+                if (vo == null || Beginner.Logins.Contains(vo.id)) { Tip(vo == null ? TipNotOpen : TipClaimed); return true; }
+                Beginner.Logins.Add(vo.id);
+                foreach (var r in vo.award) ChangeItem(r[0], r[1]);
+                SendLogins();
+                return true;
             });
             On<ReqNewNoviceSevenDay>(6101, req => SendBeginner());
             On<ReqNewNoviceGetTaskReward>(6103, req =>

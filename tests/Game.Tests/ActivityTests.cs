@@ -232,8 +232,13 @@ namespace Game.Tests
             Assert.Equal(diamonds, LocalServer.Money(s, 400001));
             // The recall, open the week from the role's making (anniversaryButton): a gift bought for 60 diamonds gives the
             // chest 30 exp (level 1); a refresh draws its reward among the level's rows (ConfigRecall).
+            // The limited activities' seven logins (sevenLogin, ConfigLoginReward type 1): the day's reward, a double tap given once.
+            string logins = "LimitWelfareLimitRegisterView/getButton";
+            host.Send("click Bg/closeButton\nwait 1\nclick list_activityBtns/timerActivity\nwait 2\nclick tagButton/sevenLogin\nwait 1\nclick " + logins + "\nclick " + logins + "\nwait 2\ntree " + logins + "\n");
+            Assert.True(host.WaitFor(logins.Split('/')[1] + " (GButton) \"Received\""), host.Output);
+            Assert.Equal(tonics + 4, LocalServer.Items(s, 170014));
             LocalServer.Call(s, "ChangeAttr", 400001, 60L);
-            host.Send("click Bg/closeButton\nwait 1\nclick list_activityBtns/anniversaryButton\nwait 2\nclick taskList/#1/buyBtn\nwait 1\nclick sureButton\nwait 2\nclick refreshBtn\nwait 2\ntree lvText\n");
+            host.Send("click bg/closeButton\nwait 1\nclick list_activityBtns/anniversaryButton\nwait 2\nclick taskList/#1/buyBtn\nwait 1\nclick sureButton\nwait 2\nclick refreshBtn\nwait 2\ntree lvText\n");
             Assert.True(host.WaitFor("lvText (GTextField) \"1 2\""), host.Output);
             Assert.Equal(diamonds, LocalServer.Money(s, 400001));
             var reward = (int[])LocalServer.Field(s, "RecallChoose");
