@@ -215,6 +215,15 @@ namespace Game.Tests
             // The 20 points reach the first point reward (ConfigIntegral 1).
             host.Send("click pointBtn0/ItemBtn\nwait 2\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170014) == tonics + 2, 30), host.Output);
+            // The beginners' seven days (type 36, ConfigNewNovice): a task tapped twice is given once, the second refused; its 25 points take ConfigNewIntegral 1.
+            long potions = LocalServer.Items(s, 170024);
+            string beginner = "SevenDayBeginnerActivityView/";
+            host.Send("click list_btns/SevenDayBeginnerActivity\nwait 2\nclick " + beginner + "taskList/#0/getRewardBtn\nclick " + beginner + "taskList/#0/getRewardBtn\n" +
+                      "wait 0.5\ntree HUD\nwait 0.5\ntree HUD\nclick " + beginner + "pointBtn0/ItemBtn\nwait 2\ntree " + beginner + "progressValue\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170014) == tonics + 3, 30), host.Output);
+            Assert.True(host.WaitFor("\"Already claimed\""), host.Output);
+            Assert.True(host.WaitFor("progressValue (GTextField) \"25\""), host.Output);
+            Assert.Equal(potions + 1, LocalServer.Items(s, 170024));
             // The weekly card tab (NewWeeklyCardWindow): the card unbought, and buying it answered unpaid.
             long diamonds = LocalServer.Money(s, 400001);
             host.Send("click list_btns/weeklyCardButton\nwait 2\ntree WeeklyCardWindow\nclick WeeklyCardWindow/monthlyCardList/#0/MonthlyCardItem/priceButton\nwait 1\ntree HUD\n");
@@ -223,8 +232,13 @@ namespace Game.Tests
             Assert.Equal(diamonds, LocalServer.Money(s, 400001));
             // The recall, open the week from the role's making (anniversaryButton): a gift bought for 60 diamonds gives the
             // chest 30 exp (level 1); a refresh draws its reward among the level's rows (ConfigRecall).
+            // The limited activities' seven logins (sevenLogin, ConfigLoginReward type 1): the day's reward, a double tap given once.
+            string logins = "LimitWelfareLimitRegisterView/getButton";
+            host.Send("click Bg/closeButton\nwait 1\nclick list_activityBtns/timerActivity\nwait 2\nclick tagButton/sevenLogin\nwait 1\nclick " + logins + "\nclick " + logins + "\nwait 2\ntree " + logins + "\n");
+            Assert.True(host.WaitFor(logins.Split('/')[1] + " (GButton) \"Received\""), host.Output);
+            Assert.Equal(tonics + 4, LocalServer.Items(s, 170014));
             LocalServer.Call(s, "ChangeAttr", 400001, 60L);
-            host.Send("click Bg/closeButton\nwait 1\nclick list_activityBtns/anniversaryButton\nwait 2\nclick taskList/#1/buyBtn\nwait 1\nclick sureButton\nwait 2\nclick refreshBtn\nwait 2\ntree lvText\n");
+            host.Send("click bg/closeButton\nwait 1\nclick list_activityBtns/anniversaryButton\nwait 2\nclick taskList/#1/buyBtn\nwait 1\nclick sureButton\nwait 2\nclick refreshBtn\nwait 2\ntree lvText\n");
             Assert.True(host.WaitFor("lvText (GTextField) \"1 2\""), host.Output);
             Assert.Equal(diamonds, LocalServer.Money(s, 400001));
             var reward = (int[])LocalServer.Field(s, "RecallChoose");
