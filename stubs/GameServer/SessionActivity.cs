@@ -66,6 +66,10 @@ namespace GameServer
         public int GuoQingDraws;
         public readonly List<int> GuoQingOpened = new List<int>();
         public readonly HashSet<int> GuoQingClaims = new HashSet<int>();
+        /// <summary>The gem mine: the gems drawn (the activity's Process), the milestones (ConfigStoneGuarantee ids) claimed, the shop's rows (ConfigGemstoneExchange shopIds) bought and how many.</summary>
+        public int GemDraws;
+        public readonly HashSet<int> GemClaims = new HashSet<int>();
+        public readonly Dictionary<int, int> GemBought = new Dictionary<int, int>();
     }
 
     /// <summary>
@@ -211,6 +215,7 @@ namespace GameServer
             m_onEnter.Add(SendQiXiBox);
             RegisterParade();
             RegisterGuoQingLottery();
+            RegisterGemDraw();
             // The QiXi mystery box (2893): one or ten boxes for their keys (ConfigAllControlVO.ConfigQixiDraw1/10),
             // each a ConfigQixiDraw row drawn by its probability; the prizes a row together (2891).
             On<ReqLoverMysteryBox>(2893, req =>
@@ -776,6 +781,93 @@ namespace GameServer
                     ack.PetId = GivePet(PickByWeight(vo.result, r => r[1])[0]).Id;
                 }
                 m_send(7032, ack);
+            });
+        }
+
+        /// <summary>ActivityType.GemActivity, also its config id: the limited activities' gem mine.</summary>
+        const int GemActivityType = 49;
+
+        /// <summary>The mine's pool (ConfigPlayGemstone: a reward, its weight), its milestones (ConfigStoneGuarantee) and its shop (ConfigGemstoneExchange).</summary>
+        static readonly Dictionary<int, ConfigPlayGemstoneVO> s_gemPool = Read<ConfigPlayGemstoneVO>("ConfigPlayGemstone", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+        static readonly Dictionary<int, ConfigStoneGuaranteeVO> s_gemMilestones = Read<ConfigStoneGuaranteeVO>("ConfigStoneGuarantee", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+        static readonly Dictionary<int, ConfigGemstoneExchangeVO> s_gemShop = Read<ConfigGemstoneExchangeVO>("ConfigGemstoneExchange", (vo, br) => vo.readFromBytes(br), vo => vo.shopId);
+
+        /// <summary>The mine opens as the other festival activities: from FestivalLevel, for the week from today, while its pool has rows:
+        /// the gems drawn (Process), the milestones claimed (Ext1).</summary>
+        void SendGemActivityOpen()
+        {
+            if (m_role.Level < FestivalLevel || s_gemPool.Count == 0) return;
+            long start = new DateTimeOffset(Today()).ToUnixTimeMilliseconds();
+            var ack = new AckActivityInfo();
+            ack.Infos.Add(new PBActivityInfo
+            {
+                ConfigId = GemActivityType, ActivityType = GemActivityType, StartTime = start, EndTime = start + 7 * 86400000L,
+                Process = m_role.GemDraws, Extend1 = string.Join(",", m_role.GemClaims.OrderBy(id => id)),
+            });
+            m_send(3501, ack);
+        }
+
+        /// <summary>The shop's rows with a limit and what is left of it (2882).</summary>
+        void SendGemShop()
+        {
+            var ack = new AckGemMinerShopInfo();
+            foreach (var vo in s_gemShop.Values.Where(v => v.ChangeItemMax != -1))
+                ack.ShopInfo.Add(new KeyValueMap { AttrKey = vo.shopId, AttrValue = vo.ChangeItemMax - m_role.GemBought.GetValueOrDefault(vo.shopId) });
+            m_send(2882, ack);
+        }
+
+        /// <summary>
+        /// The gem mine (type 49): ten draws (2880 -> 2881) for ConfigAllControlVO.Gemstone10's keys (one for a single draw), each a
+        /// ConfigPlayGemstone row drawn by its probability and given, refused without the keys with ErrMaterials; its milestones
+        /// (3502, once each); its shop (2884 -> 2882) and buying (2883: the row's cost times the count, within its limit, else
+        /// TipNoSuch / ErrMaterials and nothing taken).
+        /// </summary>
+        void RegisterGemDraw()
+        {
+            m_onEnter.Add(SendGemActivityOpen);
+            On<ReqGemLottery>(2880, req =>
+            {
+                var ack = new AckGemLottery();
+                int times = req.IsTen ? 10 : 1, keys = req.IsTen ? ConfigAllControlVO.Gemstone10[1] : 1;
+                if (m_role.Level < FestivalLevel || s_gemPool.Count == 0) ack.Code = TipNotOpen;
+                else if (!ChangeItem(ConfigAllControlVO.Gemstone10[0], -keys)) ack.Code = ErrMaterials;
+                for (int i = 0; i < times && ack.Code == 0; i++)
+                {
+                    var vo = PickByWeight(s_gemPool.Values.ToList(), v => v.probability);
+                    foreach (var g in vo.randomReward) ChangeItem(g[0], g[1]);
+                    ack.RewardIds.Add(vo.ID);
+                }
+                if (ack.Code == 0) m_role.GemDraws += times;
+                m_send(2881, ack);
+                if (ack.Code == 0) SendGemActivityOpen();
+            });
+            Before(3502, body =>
+            {
+                var req = Parse<ReqActivityTakeReward>(body);
+                if (req.ConfigId != GemActivityType) return false;
+                if (!s_gemMilestones.TryGetValue(req.Extend1, out var m)) return true;
+                if (m_role.GemClaims.Contains(m.ID)) Tip(TipClaimed);
+                else if (m_role.GemDraws < m.number) Tip(TipNotReached);
+                else
+                {
+                    m_role.GemClaims.Add(m.ID);
+                    foreach (var g in m.reward) ChangeItem(g[0], g[1]);
+                    SendGemActivityOpen();
+                }
+                return true;
+            });
+            On<ReqGemMinerShopInfo>(2884, req => SendGemShop());
+            On<ReqExchangeGemMiner>(2883, req =>
+            {
+                int bought = m_role.GemBought.GetValueOrDefault(req.ConfigId);
+                if (!s_gemShop.TryGetValue(req.ConfigId, out var vo) || req.Num < 1 || (vo.ChangeItemMax != -1 && bought + req.Num > vo.ChangeItemMax)) Tip(TipNoSuch);
+                else if (!PayItems(vo.ChangeItemCost, req.Num)) Tip(ErrMaterials);
+                else
+                {
+                    m_role.GemBought[vo.shopId] = bought + req.Num;
+                    foreach (var g in vo.ItemId) ChangeItem(g[0], (long)g[1] * req.Num);
+                }
+                SendGemShop();
             });
         }
 
