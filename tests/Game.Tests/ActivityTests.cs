@@ -379,6 +379,54 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void GemMineDrawsTenForItsKeysByWeightGivesItsMilestoneOnceAndSellsWithinTheLimit()
+        {
+            var dll = System.IO.Directory.GetFiles(System.IO.Path.Combine(Repo.Root, "stubs", "GameServer", "bin"), "GameServer.dll", System.IO.SearchOption.AllDirectories)
+                .OrderByDescending(System.IO.File.GetLastWriteTimeUtc).First();
+            var asm = System.Reflection.Assembly.LoadFrom(dll);
+            var sent = new System.Collections.Generic.List<(int id, IMessage msg)>();
+            object s = System.Activator.CreateInstance(asm.GetType("GameServer.GameSession"), new System.Action<int, IMessage>((id, m) => sent.Add((id, m))));
+            object role = System.Activator.CreateInstance(asm.GetType("GameServer.Role"));
+            role.GetType().GetField("Level").SetValue(role, 10);
+            s.GetType().GetField("m_role", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(s, role);
+            T Ask<T>(int type, IMessage req, int ack) where T : class
+            {
+                sent.Clear();
+                LocalServer.Call(s, "Handle", type, req.ToByteArray());
+                return sent.LastOrDefault(m => m.id == ack).msg as T;
+            }
+            LocalServer.Call(s, "ChangeItem", 401026, 15L);
+            // Ten draws for ten keys: ten pool rows (ConfigPlayGemstone ids 1..4), each given; the process counts them.
+            var draw = Ask<ProtoVO.AckGemLottery>(2880, new ProtoVO.ReqGemLottery { IsTen = true }, 2881);
+            Assert.Equal(0, draw.Code);
+            Assert.Equal(10, draw.RewardIds.Count);
+            Assert.All(draw.RewardIds, id => Assert.InRange(id, 1, 4));
+            Assert.Equal(draw.RewardIds.Count(id => id == 1) * 2 + draw.RewardIds.Count(id => id == 2), LocalServer.Items(s, 401024));
+            Assert.Equal(draw.RewardIds.Count(id => id == 4), LocalServer.Items(s, 170014));
+            Assert.Equal(5L, LocalServer.Items(s, 401026));
+            Assert.Equal(10, (int)LocalServer.Field(s, "GemDraws"));
+            // Without ten keys: refused with its code, nothing taken or drawn.
+            Assert.Equal(30003, Ask<ProtoVO.AckGemLottery>(2880, new ProtoVO.ReqGemLottery { IsTen = true }, 2881).Code);
+            Assert.Equal(5L, LocalServer.Items(s, 401026));
+            Assert.Equal(10, (int)LocalServer.Field(s, "GemDraws"));
+            // The 10 draws' milestone once (1 tonic), the second claim refused; the 30 draws' one not reached.
+            long tonics = LocalServer.Items(s, 170014);
+            Assert.NotNull(Ask<ProtoVO.AckActivityInfo>(3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 49, Extend1 = 1 }, 3501));
+            Assert.Equal(tonics + 1, LocalServer.Items(s, 170014));
+            Assert.Equal(31001, Ask<ProtoVO.AckTips>(3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 49, Extend1 = 1 }, 182).TipsId);
+            Assert.Equal(31002, Ask<ProtoVO.AckTips>(3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 49, Extend1 = 2 }, 182).TipsId);
+            Assert.Equal(tonics + 1, LocalServer.Items(s, 170014));
+            // The shop: row 1 (a charm for 3 gems) at most twice; beyond its limit or without the gems refused.
+            LocalServer.Call(s, "ChangeItem", 401024, 7L - LocalServer.Items(s, 401024));
+            long charms = LocalServer.Items(s, 170024);
+            Assert.Equal(2, Ask<ProtoVO.AckGemMinerShopInfo>(2884, new ProtoVO.ReqGemMinerShopInfo(), 2882).ShopInfo.Single(k => k.AttrKey == 1).AttrValue);
+            Assert.Equal(17004, Ask<ProtoVO.AckTips>(2883, new ProtoVO.ReqExchangeGemMiner { ConfigId = 1, Num = 3 }, 182).TipsId);
+            Assert.Equal(1, Ask<ProtoVO.AckGemMinerShopInfo>(2883, new ProtoVO.ReqExchangeGemMiner { ConfigId = 1, Num = 1 }, 2882).ShopInfo.Single(k => k.AttrKey == 1).AttrValue);
+            Assert.Equal(30003, Ask<ProtoVO.AckTips>(2883, new ProtoVO.ReqExchangeGemMiner { ConfigId = 2, Num = 5 }, 182).TipsId);
+            Assert.Equal((4L, charms + 1), (LocalServer.Items(s, 401024), LocalServer.Items(s, 170024)));
+        }
+
+        [Fact]
         public void CollectorsCountADayOnlyForAPaidPaymentAndGiveItsRewardOnce()
         {
             using var server = new LocalServer();
