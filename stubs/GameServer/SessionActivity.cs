@@ -49,6 +49,9 @@ namespace GameServer
         /// <summary>The QiXi mystery boxes opened (the activity's Process) and the milestones (ConfigQixiShopGuarantee ids) claimed.</summary>
         public int QiXiBoxes;
         public readonly HashSet<int> QiXiClaims = new HashSet<int>();
+        /// <summary>The QiXi tasks claimed, and each QiXi exchange good's number bought.</summary>
+        public readonly HashSet<int> QiXiTasksClaimed = new HashSet<int>();
+        public readonly Dictionary<int, int> QiXiBought = new Dictionary<int, int>();
         /// <summary>In the national day parade (entered, not quit yet), and the balloons released there.</summary>
         public bool InParade;
         public int Balloons;
@@ -209,6 +212,7 @@ namespace GameServer
             });
             m_onEnter.Add(SendLuckyBagOpen);
             m_onEnter.Add(SendQiXiBox);
+            RegisterQiXiTasks();
             RegisterParade();
             RegisterGuoQingLottery();
             // The QiXi mystery box (2893): one or ten boxes for their keys (ConfigAllControlVO.ConfigQixiDraw1/10),
@@ -565,6 +569,86 @@ namespace GameServer
                 Process = m_role.QiXiBoxes, Extend1 = string.Join(",", m_role.QiXiClaims.OrderBy(id => id)),
             });
             m_send(3501, ack);
+        }
+
+        /// <summary>ActivityType.QiXiTask and QiXiShop, also their config ids.</summary>
+        const int QiXiTaskType = 50, QiXiShopType = 51;
+        static readonly Dictionary<int, ConfigQixiNoviceVO> s_qixiTasks = Read<ConfigQixiNoviceVO>("ConfigQixiNovice", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        static readonly Dictionary<int, ConfigQixiShopVO> s_qixiGoods = Read<ConfigQixiShopVO>("ConfigQixiShop", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+
+        /// <summary>A QiXi task's progress (assignment [kind, target]): kind NoviceLevel the role's level, QiXiBoxType the boxes opened.</summary>
+        int QiXiTaskValue(ConfigQixiNoviceVO vo) => vo.assignment[0] == NoviceLevel ? m_role.Level : vo.assignment[0] == QiXiBoxType ? m_role.QiXiBoxes : 0;
+
+        /// <summary>The QiXi challenge and exchange open as the QiXi box: from FestivalLevel, for the week from today, while they have rows.</summary>
+        void SendQiXiTasksOpen()
+        {
+            if (m_role.Level < FestivalLevel) return;
+            long start = new DateTimeOffset(Today()).ToUnixTimeMilliseconds();
+            var ack = new AckActivityInfo();
+            if (s_qixiTasks.Count > 0) ack.Infos.Add(new PBActivityInfo { ConfigId = QiXiTaskType, ActivityType = QiXiTaskType, StartTime = start, EndTime = start + 7 * 86400000L });
+            if (s_qixiGoods.Count > 0) ack.Infos.Add(new PBActivityInfo { ConfigId = QiXiShopType, ActivityType = QiXiShopType, StartTime = start, EndTime = start + 7 * 86400000L });
+            m_send(3501, ack);
+        }
+
+        /// <summary>The tasks, each with its progress and whether it is claimed (2886); the paid unlock stays unbought.</summary>
+        void SendQiXiTasks()
+        {
+            var ack = new AckLoverRiverTask();
+            foreach (var vo in s_qixiTasks.Values)
+                ack.TaskInfo.Add(new PBLoverRiverTaskInfo { ConfigId = vo.id, Value = QiXiTaskValue(vo), IsGet = m_role.QiXiTasksClaimed.Contains(vo.id) });
+            m_send(2886, ack);
+        }
+
+        /// <summary>The goods that a limit holds, each with what is left of it (2889).</summary>
+        void SendQiXiGoods()
+        {
+            var ack = new AckLoverExchangeShopInfo();
+            foreach (var vo in s_qixiGoods.Values.Where(v => v.limitType != 0))
+            {
+                m_role.QiXiBought.TryGetValue(vo.ID, out int n);
+                ack.ShopInfo.Add(new KeyValueMap { AttrKey = vo.ID, AttrValue = vo.limitTotal - n });
+            }
+            m_send(2889, ack);
+        }
+
+        /// <summary>
+        /// The QiXi challenge: its list (2885), a task's reward (3502, ConfigId QiXiTaskType, Extend1 the task: reached, once);
+        /// the exchange: its goods (2888) and an exchange (2890: the row's cost times the number, within what its limit leaves).
+        /// </summary>
+        void RegisterQiXiTasks()
+        {
+            m_onEnter.Add(SendQiXiTasksOpen);
+            On<ReqLoverRiverTask>(2885, req => SendQiXiTasks());
+            Before(3502, body =>
+            {
+                var req = Parse<ReqActivityTakeReward>(body);
+                if (req.ConfigId != QiXiTaskType) return false;
+                if (!s_qixiTasks.TryGetValue(req.Extend1, out var vo) || m_role.Level < FestivalLevel) Tip(TipNotOpen);
+                else if (m_role.QiXiTasksClaimed.Contains(vo.id)) Tip(TipClaimed);
+                else if (QiXiTaskValue(vo) < vo.assignment[1]) Tip(TipNotReached);
+                else
+                {
+                    m_role.QiXiTasksClaimed.Add(vo.id);
+                    foreach (var g in vo.reward) ChangeItem(g[0], g[1]);
+                }
+                SendQiXiTasks();
+                return true;
+            });
+            On<ReqLoverExchangeShopInfo>(2888, req => SendQiXiGoods());
+            On<ReqExchangeLoverShop>(2890, req =>
+            {
+                m_role.QiXiBought.TryGetValue(req.ConfigId, out int bought);
+                if (!s_qixiGoods.TryGetValue(req.ConfigId, out var vo) || m_role.Level < FestivalLevel) Tip(TipNotOpen);
+                else if (req.Num < 1) Tip(ErrBadCount);
+                else if (vo.limitType != 0 && bought + req.Num > vo.limitTotal) Tip(ErrSoldOut);
+                else if (!ChangeItem(vo.cost[0][0], -(long)vo.cost[0][1] * req.Num)) Tip(ErrMaterials);
+                else
+                {
+                    m_role.QiXiBought[vo.ID] = bought + req.Num;
+                    ChangeItem(vo.itemId[0][0], (long)vo.itemId[0][1] * req.Num);
+                }
+                SendQiXiGoods();
+            });
         }
 
         /// <summary>ActivityType.GuoQingReviewTroops, also its config id.</summary>

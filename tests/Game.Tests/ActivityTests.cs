@@ -298,6 +298,26 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170024) == charms + 3), host.Output);
             Click("LimitActivityQiXiMysteryBoxView/boxList/#0", "OpenWinClass:GiftBagItemListWindow");  // claimed: its preview
             Assert.Equal(charms + 3, LocalServer.Items(s, 170024));
+            // The QiXi challenge (type 50) and exchange (51) open with the box: 10 boxes opened reach task 2 (4 charms), once; the
+            // exchange's first good (a key, 4 charms, 5 at most) is bought with them and refused without them.
+            LocalServer.Call(s, "SendQiXiTasksOpen");
+            charms = LocalServer.Items(s, 170024);
+            host.Send("wait 1\nclick tagButton/qixiChallenge\nwait 1\n");
+            Click("LimitActivityQiXiChallengeView/taskList/#1/getButton", "HUD (");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170024) == charms + 4), host.Output);
+            Click("LimitActivityQiXiChallengeView/taskList/#1/getButton", "\"Not reached yet\"");  // re-sorted: task 3 (50 boxes)
+            int claimed = host.Count("\"Already claimed\"");
+            LocalServer.Call(s, "Handle", 3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 50, Extend1 = 2 }.ToByteArray());
+            host.Send("wait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
+            Assert.True(LocalServer.Until(() => host.Count("\"Already claimed\"") > claimed, 30), host.Output);
+            Assert.Equal(charms + 4, LocalServer.Items(s, 170024));
+            LocalServer.Call(s, "ChangeItem", 170024, 4 - LocalServer.Items(s, 170024));
+            long keys = LocalServer.Items(s, 401039);
+            host.Send("click tagButton/qixiExchange\nwait 1\n");
+            Click("LimitActivityQiXiExchangeView/buyButton", "HUD (");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 401039) == keys + 1 && LocalServer.Items(s, 170024) == 0), host.Output);
+            Click("LimitActivityQiXiExchangeView/buyButton", "\"Materials are missing.\"");
+            Assert.Equal(keys + 1, LocalServer.Items(s, 401039));
             // The national day parade (type 58, also from level 10): goButton enters it, a balloon gives a drawn reward, a formation marches, back leaves it.
             LocalServer.Call(s, "SendParadeOpen");
             host.Send("wait 1\nclick tagButton/guoqingReviewTroops\nwait 1\nclick LimitActivityGuoQingReviewTroopsView/goButton\n");
