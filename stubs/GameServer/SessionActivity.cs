@@ -49,9 +49,9 @@ namespace GameServer
         /// <summary>The QiXi mystery boxes opened (the activity's Process) and the milestones (ConfigQixiShopGuarantee ids) claimed.</summary>
         public int QiXiBoxes;
         public readonly HashSet<int> QiXiClaims = new HashSet<int>();
-        /// <summary>The QiXi tasks claimed, and each QiXi exchange good's number bought.</summary>
-        public readonly HashSet<int> QiXiTasksClaimed = new HashSet<int>();
-        public readonly Dictionary<int, int> QiXiBought = new Dictionary<int, int>();
+        /// <summary>The QiXi and national day tasks claimed, and each of their exchange goods' number bought.</summary>
+        public readonly HashSet<int> QiXiTasksClaimed = new HashSet<int>(), GuoQingTasksClaimed = new HashSet<int>();
+        public readonly Dictionary<int, int> QiXiBought = new Dictionary<int, int>(), GuoQingBought = new Dictionary<int, int>();
         /// <summary>In the national day parade (entered, not quit yet), and the balloons released there.</summary>
         public bool InParade;
         public int Balloons;
@@ -212,7 +212,7 @@ namespace GameServer
             });
             m_onEnter.Add(SendLuckyBagOpen);
             m_onEnter.Add(SendQiXiBox);
-            RegisterQiXiTasks();
+            RegisterFestivalTasks();
             RegisterParade();
             RegisterGuoQingLottery();
             // The QiXi mystery box (2893): one or ten boxes for their keys (ConfigAllControlVO.ConfigQixiDraw1/10),
@@ -571,83 +571,128 @@ namespace GameServer
             m_send(3501, ack);
         }
 
-        /// <summary>ActivityType.QiXiTask and QiXiShop, also their config ids.</summary>
-        const int QiXiTaskType = 50, QiXiShopType = 51;
+        /// <summary>ActivityType.QiXiTask, QiXiShop, GuoQingTask and GuoQingShop, also their config ids.</summary>
+        const int QiXiTaskType = 50, QiXiShopType = 51, GuoQingTaskType = 55, GuoQingShopType = 56;
         static readonly Dictionary<int, ConfigQixiNoviceVO> s_qixiTasks = Read<ConfigQixiNoviceVO>("ConfigQixiNovice", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         static readonly Dictionary<int, ConfigQixiShopVO> s_qixiGoods = Read<ConfigQixiShopVO>("ConfigQixiShop", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+        static readonly Dictionary<int, ConfigNationalDayTaskVO> s_guoQingTasks = Read<ConfigNationalDayTaskVO>("ConfigNationalDayTask", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        static readonly Dictionary<int, ConfigNationalDayShopVO> s_guoQingGoods = Read<ConfigNationalDayShopVO>("ConfigNationalDayShop", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
 
-        /// <summary>A QiXi task's progress (assignment [kind, target]): kind NoviceLevel the role's level, QiXiBoxType the boxes opened.</summary>
-        int QiXiTaskValue(ConfigQixiNoviceVO vo) => vo.assignment[0] == NoviceLevel ? m_role.Level : vo.assignment[0] == QiXiBoxType ? m_role.QiXiBoxes : 0;
+        /// <summary>A festival task's progress by its kind (assignment[0]): NoviceLevel the role's level, QiXiBoxType the QiXi boxes
+        /// opened, GuoQingLotteryType the national day boxes drawn.</summary>
+        int FestivalTaskValue(List<int> assignment) => assignment[0] == NoviceLevel ? m_role.Level : assignment[0] == QiXiBoxType ? m_role.QiXiBoxes
+            : assignment[0] == GuoQingLotteryType ? m_role.GuoQingDraws : 0;
 
-        /// <summary>The QiXi challenge and exchange open as the QiXi box: from FestivalLevel, for the week from today, while they have rows.</summary>
-        void SendQiXiTasksOpen()
+        /// <summary>The festivals' challenges and exchanges open as the QiXi box: from FestivalLevel, for the week from today, while they have rows.</summary>
+        void SendFestivalTasksOpen()
         {
             if (m_role.Level < FestivalLevel) return;
             long start = new DateTimeOffset(Today()).ToUnixTimeMilliseconds();
             var ack = new AckActivityInfo();
-            if (s_qixiTasks.Count > 0) ack.Infos.Add(new PBActivityInfo { ConfigId = QiXiTaskType, ActivityType = QiXiTaskType, StartTime = start, EndTime = start + 7 * 86400000L });
-            if (s_qixiGoods.Count > 0) ack.Infos.Add(new PBActivityInfo { ConfigId = QiXiShopType, ActivityType = QiXiShopType, StartTime = start, EndTime = start + 7 * 86400000L });
+            foreach (var (type, rows) in new[] { (QiXiTaskType, s_qixiTasks.Count), (QiXiShopType, s_qixiGoods.Count), (GuoQingTaskType, s_guoQingTasks.Count), (GuoQingShopType, s_guoQingGoods.Count) })
+                if (rows > 0) ack.Infos.Add(new PBActivityInfo { ConfigId = type, ActivityType = type, StartTime = start, EndTime = start + 7 * 86400000L });
             m_send(3501, ack);
         }
 
-        /// <summary>The tasks, each with its progress and whether it is claimed (2886); the paid unlock stays unbought.</summary>
+        /// <summary>A task's reward: reached, once.</summary>
+        void ClaimFestivalTask(int id, List<int> assignment, List<List<int>> reward, HashSet<int> claimed)
+        {
+            if (assignment == null || m_role.Level < FestivalLevel) Tip(TipNotOpen);
+            else if (claimed.Contains(id)) Tip(TipClaimed);
+            else if (FestivalTaskValue(assignment) < assignment[1]) Tip(TipNotReached);
+            else
+            {
+                claimed.Add(id);
+                foreach (var g in reward) ChangeItem(g[0], g[1]);
+            }
+        }
+
+        /// <summary>An exchange: the row's cost times the number, within what its limit leaves.</summary>
+        void ExchangeFestivalGood(int id, int num, List<int> item, List<int> cost, bool limited, int limitTotal, Dictionary<int, int> bought)
+        {
+            bought.TryGetValue(id, out int n);
+            if (item == null || m_role.Level < FestivalLevel) Tip(TipNotOpen);
+            else if (num < 1) Tip(ErrBadCount);
+            else if (limited && n + num > limitTotal) Tip(ErrSoldOut);
+            else if (!ChangeItem(cost[0], -(long)cost[1] * num)) Tip(ErrMaterials);
+            else
+            {
+                bought[id] = n + num;
+                ChangeItem(item[0], (long)item[1] * num);
+            }
+        }
+
+        /// <summary>What is left of each limited good.</summary>
+        static IEnumerable<KeyValueMap> FestivalGoodsLeft(IEnumerable<(int id, int limitType, int limitTotal)> goods, Dictionary<int, int> bought) =>
+            goods.Where(g => g.limitType != 0).Select(g => new KeyValueMap { AttrKey = g.id, AttrValue = g.limitTotal - bought.GetValueOrDefault(g.id) });
+
         void SendQiXiTasks()
         {
-            var ack = new AckLoverRiverTask();
+            var ack = new AckLoverRiverTask();  // the paid unlock stays unbought (BuyState 0)
             foreach (var vo in s_qixiTasks.Values)
-                ack.TaskInfo.Add(new PBLoverRiverTaskInfo { ConfigId = vo.id, Value = QiXiTaskValue(vo), IsGet = m_role.QiXiTasksClaimed.Contains(vo.id) });
+                ack.TaskInfo.Add(new PBLoverRiverTaskInfo { ConfigId = vo.id, Value = FestivalTaskValue(vo.assignment), IsGet = m_role.QiXiTasksClaimed.Contains(vo.id) });
             m_send(2886, ack);
         }
 
-        /// <summary>The goods that a limit holds, each with what is left of it (2889).</summary>
         void SendQiXiGoods()
         {
             var ack = new AckLoverExchangeShopInfo();
-            foreach (var vo in s_qixiGoods.Values.Where(v => v.limitType != 0))
-            {
-                m_role.QiXiBought.TryGetValue(vo.ID, out int n);
-                ack.ShopInfo.Add(new KeyValueMap { AttrKey = vo.ID, AttrValue = vo.limitTotal - n });
-            }
+            ack.ShopInfo.AddRange(FestivalGoodsLeft(s_qixiGoods.Values.Select(v => (v.ID, v.limitType, v.limitTotal)), m_role.QiXiBought));
             m_send(2889, ack);
         }
 
-        /// <summary>
-        /// The QiXi challenge: its list (2885), a task's reward (3502, ConfigId QiXiTaskType, Extend1 the task: reached, once);
-        /// the exchange: its goods (2888) and an exchange (2890: the row's cost times the number, within what its limit leaves).
-        /// </summary>
-        void RegisterQiXiTasks()
+        void SendGuoQingTasks()
         {
-            m_onEnter.Add(SendQiXiTasksOpen);
+            var ack = new AckNationalDayTask();
+            foreach (var vo in s_guoQingTasks.Values)
+                ack.TaskInfo.Add(new PBNationalDayTaskInfo { ConfigId = vo.id, Value = FestivalTaskValue(vo.assignment), IsGet = m_role.GuoQingTasksClaimed.Contains(vo.id) });
+            m_send(7002, ack);
+        }
+
+        void SendGuoQingGoods()
+        {
+            var ack = new AckNationalDayShopInfo();
+            ack.ShopInfo.AddRange(FestivalGoodsLeft(s_guoQingGoods.Values.Select(v => (v.ID, v.limitType, v.limitTotal)), m_role.GuoQingBought));
+            m_send(7012, ack);
+        }
+
+        /// <summary>
+        /// The QiXi challenge: its list (2885), a task's reward (3502, ConfigId QiXiTaskType, Extend1 the task); its exchange: the goods (2888),
+        /// an exchange (2890). The national day's the same: its list (7001), a task's reward (7003), the goods (7011), an exchange (7013).
+        /// </summary>
+        void RegisterFestivalTasks()
+        {
+            m_onEnter.Add(SendFestivalTasksOpen);
             On<ReqLoverRiverTask>(2885, req => SendQiXiTasks());
             Before(3502, body =>
             {
                 var req = Parse<ReqActivityTakeReward>(body);
                 if (req.ConfigId != QiXiTaskType) return false;
-                if (!s_qixiTasks.TryGetValue(req.Extend1, out var vo) || m_role.Level < FestivalLevel) Tip(TipNotOpen);
-                else if (m_role.QiXiTasksClaimed.Contains(vo.id)) Tip(TipClaimed);
-                else if (QiXiTaskValue(vo) < vo.assignment[1]) Tip(TipNotReached);
-                else
-                {
-                    m_role.QiXiTasksClaimed.Add(vo.id);
-                    foreach (var g in vo.reward) ChangeItem(g[0], g[1]);
-                }
+                s_qixiTasks.TryGetValue(req.Extend1, out var vo);
+                ClaimFestivalTask(req.Extend1, vo?.assignment, vo?.reward, m_role.QiXiTasksClaimed);
                 SendQiXiTasks();
                 return true;
             });
             On<ReqLoverExchangeShopInfo>(2888, req => SendQiXiGoods());
             On<ReqExchangeLoverShop>(2890, req =>
             {
-                m_role.QiXiBought.TryGetValue(req.ConfigId, out int bought);
-                if (!s_qixiGoods.TryGetValue(req.ConfigId, out var vo) || m_role.Level < FestivalLevel) Tip(TipNotOpen);
-                else if (req.Num < 1) Tip(ErrBadCount);
-                else if (vo.limitType != 0 && bought + req.Num > vo.limitTotal) Tip(ErrSoldOut);
-                else if (!ChangeItem(vo.cost[0][0], -(long)vo.cost[0][1] * req.Num)) Tip(ErrMaterials);
-                else
-                {
-                    m_role.QiXiBought[vo.ID] = bought + req.Num;
-                    ChangeItem(vo.itemId[0][0], (long)vo.itemId[0][1] * req.Num);
-                }
+                s_qixiGoods.TryGetValue(req.ConfigId, out var vo);
+                ExchangeFestivalGood(req.ConfigId, req.Num, vo?.itemId[0], vo?.cost[0], vo?.limitType != 0, vo?.limitTotal ?? 0, m_role.QiXiBought);
                 SendQiXiGoods();
+            });
+            On<ReqNationalDayTask>(7001, req => SendGuoQingTasks());
+            On<ReqNationalDayGetReward>(7003, req =>
+            {
+                s_guoQingTasks.TryGetValue(req.ConfigId, out var vo);
+                ClaimFestivalTask(req.ConfigId, vo?.assignment, vo?.reward, m_role.GuoQingTasksClaimed);
+                SendGuoQingTasks();
+            });
+            On<ReqNationalDayShopInfo>(7011, req => SendGuoQingGoods());
+            On<ReqNationalDayShop>(7013, req =>
+            {
+                s_guoQingGoods.TryGetValue(req.ConfigId, out var vo);
+                ExchangeFestivalGood(req.ConfigId, req.Num, vo?.itemId[0], vo?.cost[0], vo?.limitType != 0, vo?.limitTotal ?? 0, m_role.GuoQingBought);
+                SendGuoQingGoods();
             });
         }
 

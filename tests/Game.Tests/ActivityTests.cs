@@ -300,7 +300,7 @@ namespace Game.Tests
             Assert.Equal(charms + 3, LocalServer.Items(s, 170024));
             // The QiXi challenge (type 50) and exchange (51) open with the box: 10 boxes opened reach task 2 (4 charms), once; the
             // exchange's first good (a key, 4 charms, 5 at most) is bought with them and refused without them.
-            LocalServer.Call(s, "SendQiXiTasksOpen");
+            LocalServer.Call(s, "SendFestivalTasksOpen");
             charms = LocalServer.Items(s, 170024);
             host.Send("wait 1\nclick tagButton/qixiChallenge\nwait 1\n");
             Click("LimitActivityQiXiChallengeView/taskList/#1/getButton", "HUD (");
@@ -318,6 +318,21 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 401039) == keys + 1 && LocalServer.Items(s, 170024) == 0), host.Output);
             Click("LimitActivityQiXiExchangeView/buyButton", "\"Materials are missing.\"");
             Assert.Equal(keys + 1, LocalServer.Items(s, 401039));
+            // The national day's pair (55, 56) the same: level 10 reaches task 1 (2 badges), once; a tonic for a badge, refused without one.
+            long badges = LocalServer.Items(s, 5020024), tonicsNow = LocalServer.Items(s, 170014);
+            host.Send("click tagButton/guoqingChallenge\nwait 1\n");
+            Click("LimitActivityGuoQingChallengeView/taskList/#0/getButton", "HUD (");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 5020024) == badges + 2), host.Output);
+            claimed = host.Count("\"Already claimed\"");
+            LocalServer.Call(s, "Handle", 7003, new ProtoVO.ReqNationalDayGetReward { ConfigId = 1 }.ToByteArray());
+            host.Send("wait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
+            Assert.True(LocalServer.Until(() => host.Count("\"Already claimed\"") > claimed, 30), host.Output);
+            LocalServer.Call(s, "ChangeItem", 5020024, 1 - LocalServer.Items(s, 5020024));
+            host.Send("click tagButton/guoqingExchange\nwait 1\n");
+            Click("LimitActivityGuoQingExchangeView/buyButton", "HUD (");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170014) == tonicsNow + 1 && LocalServer.Items(s, 5020024) == 0), host.Output);
+            Click("LimitActivityGuoQingExchangeView/buyButton", "\"Materials are missing.\"");
+            Assert.Equal(tonicsNow + 1, LocalServer.Items(s, 170014));
             // The national day parade (type 58, also from level 10): goButton enters it, a balloon gives a drawn reward, a formation marches, back leaves it.
             LocalServer.Call(s, "SendParadeOpen");
             host.Send("wait 1\nclick tagButton/guoqingReviewTroops\nwait 1\nclick LimitActivityGuoQingReviewTroopsView/goButton\n");
