@@ -357,7 +357,8 @@ namespace Game.Tests
             LocalServer.Call(s, "Handle", 7061, new ProtoVO.ReqParadeInfo { SerialNumber = 2 }.ToByteArray());
             LocalServer.Call(s, "Handle", 7061, new ProtoVO.ReqParadeInfo { SerialNumber = 3 }.ToByteArray());
             Assert.True(host.WaitFor("创建阵型组groupId=3") && host.WaitFor("转化家族信息count="), host.Output);
-            host.Send("tree n10/#0/txt_name\ntree n11/#0/txt_name\ntree n12/#0/txt_name\n");
+            // The roles' formation lists every role from level 10 (the tests' other roles too), so Bagger is looked for in all of it.
+            host.Send("tree n10\ntree n11\ntree n12\n");
             Assert.True(host.WaitFor("txt_name (GTextField) \"Bagger\""), host.Output);
             host.Send("click btn_back\n");
             Assert.True(LocalServer.Until(() => !(bool)LocalServer.Field(s, "InParade")), host.Output);
