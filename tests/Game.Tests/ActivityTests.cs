@@ -358,7 +358,7 @@ namespace Game.Tests
             LocalServer.Call(s, "Handle", 7061, new ProtoVO.ReqParadeInfo { SerialNumber = 3 }.ToByteArray());
             Assert.True(host.WaitFor("创建阵型组groupId=3") && host.WaitFor("转化家族信息count="), host.Output);
             // The roles' formation lists every role from level 10 (the tests' other roles too), so Bagger is looked for in all of it.
-            host.Send("tree n10\ntree n11\ntree n12\n");
+            host.Send(string.Concat(Enumerable.Range(0, 10).Select(i => $"tree n10/#{i}/txt_name\n")));
             Assert.True(host.WaitFor("txt_name (GTextField) \"Bagger\""), host.Output);
             host.Send("click btn_back\n");
             Assert.True(LocalServer.Until(() => !(bool)LocalServer.Field(s, "InParade")), host.Output);
