@@ -353,12 +353,15 @@ namespace Game.Tests
             Assert.True(host.WaitFor("OpenWinClass:GuoQingActivityWindow") && LocalServer.Until(() => (bool)LocalServer.Field(s, "InParade")), host.Output);
             host.Send("wait 1\nclick btn_boll\n");
             Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "Balloons") == 1 && LocalServer.Items(s, 5020024) > 0), host.Output);
-            // Formation 2 (the roles from level 10) and 3 (the family signed up for a manor, with its members) march in the window's slots.
+            // Formation 2 (the ten highest roles from level 10; Bagger is raised above the tests' other roles for it) and 3 (the family
+            // signed up for a manor, with its members) march in the window's slots.
+            int level = (int)LocalServer.Field(s, "Level");
+            LocalServer.Set(s, "Level", 1000);
             LocalServer.Call(s, "Handle", 7061, new ProtoVO.ReqParadeInfo { SerialNumber = 2 }.ToByteArray());
+            LocalServer.Set(s, "Level", level);
             LocalServer.Call(s, "Handle", 7061, new ProtoVO.ReqParadeInfo { SerialNumber = 3 }.ToByteArray());
             Assert.True(host.WaitFor("创建阵型组groupId=3") && host.WaitFor("转化家族信息count="), host.Output);
-            // The roles' formation lists every role from level 10 (the tests' other roles too), so Bagger is looked for in all of it.
-            host.Send(string.Concat(Enumerable.Range(0, 10).Select(i => $"tree n10/#{i}/txt_name\n")));
+            host.Send("tree n10/#0/txt_name\n");
             Assert.True(host.WaitFor("txt_name (GTextField) \"Bagger\""), host.Output);
             host.Send("click btn_back\n");
             Assert.True(LocalServer.Until(() => !(bool)LocalServer.Field(s, "InParade")), host.Output);
