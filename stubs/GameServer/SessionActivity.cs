@@ -549,9 +549,8 @@ namespace GameServer
         /// <summary>The lucky bag opens for the week from today (the server's clock).</summary>
         void SendLuckyBagOpen()
         {
-            long start = new DateTimeOffset(Today()).ToUnixTimeMilliseconds();
             var ack = new AckActivityInfo();
-            ack.Infos.Add(new PBActivityInfo { ConfigId = LuckBagId, ActivityType = LuckBagType, StartTime = start, EndTime = start + 7 * 86400000L });
+            ack.Infos.Add(WeekActivity(LuckBagId, LuckBagType));
             m_send(3501, ack);
         }
 
@@ -567,13 +566,11 @@ namespace GameServer
         void SendQiXiBox()
         {
             if (ActivityTables.QiXiDraws.Count == 0 || m_role.Level < FestivalLevel) return;
-            long start = new DateTimeOffset(Today()).ToUnixTimeMilliseconds();
             var ack = new AckActivityInfo();
-            ack.Infos.Add(new PBActivityInfo
-            {
-                ConfigId = QiXiBoxType, ActivityType = QiXiBoxType, StartTime = start, EndTime = start + 7 * 86400000L,
-                Process = m_role.QiXiBoxes, Extend1 = string.Join(",", m_role.QiXiClaims.OrderBy(id => id)),
-            });
+            PBActivityInfo info = WeekActivity(QiXiBoxType, QiXiBoxType);
+            info.Process = m_role.QiXiBoxes;
+            info.Extend1 = string.Join(",", m_role.QiXiClaims.OrderBy(id => id));
+            ack.Infos.Add(info);
             m_send(3501, ack);
         }
 
@@ -593,10 +590,9 @@ namespace GameServer
         void SendFestivalTasksOpen()
         {
             if (m_role.Level < FestivalLevel) return;
-            long start = new DateTimeOffset(Today()).ToUnixTimeMilliseconds();
             var ack = new AckActivityInfo();
             foreach (var (type, rows) in new[] { (QiXiTaskType, s_qixiTasks.Count), (QiXiShopType, s_qixiGoods.Count), (GuoQingTaskType, s_guoQingTasks.Count), (GuoQingShopType, s_guoQingGoods.Count) })
-                if (rows > 0) ack.Infos.Add(new PBActivityInfo { ConfigId = type, ActivityType = type, StartTime = start, EndTime = start + 7 * 86400000L });
+                if (rows > 0) ack.Infos.Add(WeekActivity(type, type));
             m_send(3501, ack);
         }
 
@@ -718,7 +714,7 @@ namespace GameServer
         {
             if (m_role.Level < FestivalLevel) return;
             var ack = new AckActivityInfo();
-            ack.Infos.Add(new PBActivityInfo { ConfigId = ParadeType, ActivityType = ParadeType, StartTime = ParadeStart(), EndTime = ParadeStart() + 7 * 86400000L });
+            ack.Infos.Add(WeekActivity(ParadeType, ParadeType));
             m_send(3501, ack);
         }
 
@@ -834,13 +830,12 @@ namespace GameServer
         void SendGuoQingLotteryOpen()
         {
             if (m_role.Level < FestivalLevel || s_synthesis.Count == 0) return;
-            long start = new DateTimeOffset(Today()).ToUnixTimeMilliseconds();
             var ack = new AckActivityInfo();
-            ack.Infos.Add(new PBActivityInfo
-            {
-                ConfigId = GuoQingLotteryType, ActivityType = GuoQingLotteryType, StartTime = start, EndTime = start + 7 * 86400000L, Process = m_role.GuoQingDraws,
-                Extend1 = string.Join(",", m_role.GuoQingClaims.OrderBy(id => id)), Extend4 = string.Join(",", m_role.GuoQingOpened),
-            });
+            PBActivityInfo info = WeekActivity(GuoQingLotteryType, GuoQingLotteryType);
+            info.Process = m_role.GuoQingDraws;
+            info.Extend1 = string.Join(",", m_role.GuoQingClaims.OrderBy(id => id));
+            info.Extend4 = string.Join(",", m_role.GuoQingOpened);
+            ack.Infos.Add(info);
             m_send(3501, ack);
         }
 
@@ -927,13 +922,11 @@ namespace GameServer
         void SendGemActivityOpen()
         {
             if (m_role.Level < FestivalLevel || s_gemPool.Count == 0) return;
-            long start = new DateTimeOffset(Today()).ToUnixTimeMilliseconds();
             var ack = new AckActivityInfo();
-            ack.Infos.Add(new PBActivityInfo
-            {
-                ConfigId = GemActivityType, ActivityType = GemActivityType, StartTime = start, EndTime = start + 7 * 86400000L,
-                Process = m_role.GemDraws, Extend1 = string.Join(",", m_role.GemClaims.OrderBy(id => id)),
-            });
+            PBActivityInfo info = WeekActivity(GemActivityType, GemActivityType);
+            info.Process = m_role.GemDraws;
+            info.Extend1 = string.Join(",", m_role.GemClaims.OrderBy(id => id));
+            ack.Infos.Add(info);
             m_send(3501, ack);
         }
 
@@ -1011,6 +1004,13 @@ namespace GameServer
         static DateTime Today()
         {
             return DateTimeOffset.FromUnixTimeSeconds(Accounts.NowSeconds()).UtcDateTime.Date;
+        }
+
+        /// <summary>An activity open for the week from today (the server's clock).</summary>
+        static PBActivityInfo WeekActivity(int configId, int type)
+        {
+            long start = new DateTimeOffset(Today()).ToUnixTimeMilliseconds();
+            return new PBActivityInfo { ConfigId = configId, ActivityType = type, StartTime = start, EndTime = start + 7 * 86400000L };
         }
 
         /// <summary>A new day clears the day's counts, claims, quiz and lottery draw.</summary>

@@ -119,9 +119,10 @@ namespace GameServer
             // The gold cup runs this week (server clock): its button on the main city.
             m_onEnter.Add(() =>
             {
-                long start = new DateTimeOffset(Today()).ToUnixTimeMilliseconds();
                 var act = new AckActivityInfo();
-                act.Infos.Add(new PBActivityInfo { ConfigId = GoldBattleType, ActivityType = GoldBattleType, StartTime = start, EndTime = start + 7 * 86400000L, Extend3 = GoldStage(m_role).ToString() });
+                PBActivityInfo info = WeekActivity(GoldBattleType, GoldBattleType);
+                info.Extend3 = GoldStage(m_role).ToString();
+                act.Infos.Add(info);
                 m_send(3501, act);
             });
             On<ReqGoldCupVoteInfo>(6401, req => SendGoldVotes());

@@ -930,10 +930,9 @@ namespace GameServer
             // row a whole hour, up to PetDispatchEar hours, in the PetDispatchReward item.
             m_onEnter.Add(() =>
             {
-                long start = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
                 var ack = new AckActivityInfo();
-                ack.Infos.Add(new PBActivityInfo { ConfigId = 25, ActivityType = 21, StartTime = start, EndTime = start + 7 * 86400000L });
-                ack.Infos.Add(new PBActivityInfo { ConfigId = 23, ActivityType = 19, StartTime = start, EndTime = start + 7 * 86400000L });
+                ack.Infos.Add(WeekActivity(25, 21));
+                ack.Infos.Add(WeekActivity(23, 19));
                 m_send(3501, ack);
             });
             // The pet practice (ActivityType.PetCultivate, the activity 23 that its view reads): a pet of the open practice kind is offered up,

@@ -172,9 +172,8 @@ namespace GameServer
         void SendSelectShop()
         {
             if (m_role.Level < SelectLevel || !Shops.ContainsKey(CarefullySelectShop)) return;
-            long start = new DateTimeOffset(Today()).ToUnixTimeMilliseconds();
             var ack = new AckActivityInfo();
-            ack.Infos.Add(new PBActivityInfo { ConfigId = CarefullySelectActivity, ActivityType = CarefullySelectActivity, StartTime = start, EndTime = start + 7 * 86400000L });
+            ack.Infos.Add(WeekActivity(CarefullySelectActivity, CarefullySelectActivity));
             m_send(3501, ack);
         }
 
