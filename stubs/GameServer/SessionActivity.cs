@@ -220,6 +220,7 @@ namespace GameServer
             RegisterParade();
             RegisterGuoQingLottery();
             RegisterGemDraw();
+            RegisterDiscountShops();
             // The QiXi mystery box (2893): one or ten boxes for their keys (ConfigAllControlVO.ConfigQixiDraw1/10),
             // each a ConfigQixiDraw row drawn by its probability; the prizes a row together (2891).
             On<ReqLoverMysteryBox>(2893, req =>
@@ -1431,5 +1432,81 @@ namespace GameServer
             });
             m_send(3501, ack);
         }
+        /// <summary>A discount shop's goods (ConfigDiscountShops, ConfigNaturalDayShop, ConfigCreationStore): a payment (ConfigPay id), its reward, its limit.</summary>
+        class DiscountGoods
+        {
+            public int Id, PayId, Limit;
+            public List<List<int>> Reward;
+        }
+
+        /// <summary>ShopType -> (the activity's config id and ActivityType that open it, its goods by id): the limited activities'
+        /// quota gifts (12, activity 20 of type LimitDiscountShop), new quota gifts (21, QuotaNewGift) and new discount shop (22, NewDiscountShop).</summary>
+        static readonly Dictionary<int, (int configId, int type, Dictionary<int, DiscountGoods> goods)> s_discountShops = new Dictionary<int, (int, int, Dictionary<int, DiscountGoods>)>
+        {
+            [12] = (20, 16, Read<ConfigDiscountShopsVO>("ConfigDiscountShops", (vo, br) => vo.readFromBytes(br), vo => vo.id).Values.Where(v => v.isShow == 1)
+                .ToDictionary(v => v.id, v => new DiscountGoods { Id = v.id, PayId = v.payID, Limit = v.limitTotal, Reward = v.reward })),
+            [21] = (37, 37, Read<ConfigNaturalDayShopVO>("ConfigNaturalDayShop", (vo, br) => vo.readFromBytes(br), vo => vo.id).Values
+                .ToDictionary(v => v.id, v => new DiscountGoods { Id = v.id, PayId = v.payID, Limit = v.limitTotal, Reward = v.reward })),
+            [22] = (40, 40, Read<ConfigCreationStoreVO>("ConfigCreationStore", (vo, br) => vo.readFromBytes(br), vo => vo.id).Values
+                .ToDictionary(v => v.id, v => new DiscountGoods { Id = v.id, PayId = v.payID, Limit = v.limitTotal, Reward = v.reward })),
+        };
+
+        /// <summary>
+        /// The discount shops of the limited activities, open for the week from today while they have goods: their lists (750, the
+        /// counts bought kept in Role.Bought as the other shops'), and buying (763): within the limit it is an order that waits for
+        /// its payment (the client then pays through the billing stand-in, which answers unpaid), past it refused with ErrSoldOut,
+        /// goods not on sale with ErrNoGoods; a paid order (DiscountPaid) gives the reward and counts.
+        /// </summary>
+        void RegisterDiscountShops()
+        {
+            m_onEnter.Add(() =>
+            {
+                var ack = new AckActivityInfo();
+                foreach (var shop in s_discountShops.Values.Where(v => v.goods.Count > 0)) ack.Infos.Add(WeekActivity(shop.configId, shop.type));
+                m_send(3501, ack);
+            });
+            Before(750, body =>
+            {
+                int type = Parse<ReqShopItemList>(body).ShopType;
+                if (!s_discountShops.ContainsKey(type)) return false;
+                SendDiscountShop(type);
+                return true;
+            });
+            On<ReqBuyLimitDiscount>(763, req =>
+            {
+                var ack = new AckBuyLimitDiscount();
+                if (!s_discountShops.TryGetValue(req.ShopType, out var shop) || !shop.goods.TryGetValue(req.ConfigId, out DiscountGoods g)) ack.Code = ErrNoGoods;
+                else if (m_role.Bought.GetValueOrDefault(req.ShopType)?.GetValueOrDefault(g.Id) >= g.Limit) ack.Code = ErrSoldOut;
+                else m_role.DiscountOrders[g.PayId] = (req.ShopType, g.Id);
+                m_send(764, ack);
+            });
+        }
+
+        /// <summary>A payment made for a discount order: its reward given, counted against its limit, the shop's list sent again.</summary>
+        void DiscountPaid(int payId)
+        {
+            if (!m_role.DiscountOrders.Remove(payId, out var order)) return;
+            DiscountGoods g = s_discountShops[order.shopType].goods[order.id];
+            if (!m_role.Bought.TryGetValue(order.shopType, out var bought)) m_role.Bought[order.shopType] = bought = new Dictionary<int, int>();
+            bought[g.Id] = bought.GetValueOrDefault(g.Id) + 1;
+            foreach (List<int> r in g.Reward) ChangeItem(r[0], r[1]);
+            SendDiscountShop(order.shopType);
+        }
+
+        /// <summary>A discount shop's goods with the counts that the role bought.</summary>
+        void SendDiscountShop(int type)
+        {
+            var ack = new AckShopItemList { ShopType = type };
+            m_role.Bought.TryGetValue(type, out var bought);
+            foreach (DiscountGoods g in s_discountShops[type].goods.Values)
+                ack.ShopItemList.Add(new PBShopItem { ConfigId = g.Id, BoughtCount = bought?.GetValueOrDefault(g.Id) ?? 0, PropId = g.Reward[0][0], PropCount = g.Reward[0][1] });
+            m_send(751, ack);
+        }
 }
+
+    public partial class Role
+    {
+        /// <summary>The discount shops' orders that wait for their payment: ConfigPay id -> (shop type, goods id).</summary>
+        public readonly Dictionary<int, (int shopType, int id)> DiscountOrders = new Dictionary<int, (int, int)>();
+    }
 }

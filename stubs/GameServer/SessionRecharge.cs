@@ -311,6 +311,7 @@ namespace GameServer
             var tiers = GiftTiers.Where(t => t.chargeId == payId && TierState(t) == 3).ToList();
             foreach (var t in tiers) m_role.GiftPaid.Add(t.id);
             if (tiers.Count > 0) SendLimitGifts(false);
+            DiscountPaid(payId);
             foreach (var card in Cards.Where(c => c.buy == payId))
             {
                 m_role.CardEnds.TryGetValue(card.id, out long end);
