@@ -1432,6 +1432,7 @@ namespace GameServer
             });
             m_send(3501, ack);
         }
+
         /// <summary>A discount shop's goods (ConfigDiscountShops, ConfigNaturalDayShop, ConfigCreationStore): a payment (ConfigPay id), its reward, its limit.</summary>
         class DiscountGoods
         {

@@ -519,5 +519,38 @@ namespace Game.Tests
             Assert.Equal(1, draws.Count);
             MainCity.NoError(host.Finish());
         }
+
+        [Fact]
+        public void DiscountShopsOrderWithinTheLimitAndGiveOnlyWhatAPaymentPaid()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("act_quota", "Discounter") + "wait 3\nclick list_activityBtns/timerActivity\nwait 2\nclick tagButton/quotaGift\nwait 2\ntree LimitActivityQuotaGiftView\n");
+            Assert.True(host.WaitFor("getButton (GButton) \"Today: 1/1\""), host.Output);
+            object s = server.Session("Discounter");
+            var orders = (System.Collections.IDictionary)LocalServer.Field(s, "DiscountOrders");
+            long keys = LocalServer.Items(s, 401026);
+            // The quota gift (ConfigDiscountShops 1401, 5 mine keys, limit 1) is ordered; its payment is never made: nothing given.
+            host.Send("click LimitActivityQuotaGiftView/quotaGiftList/#0/getButton\nwait 1\n");
+            Assert.True(LocalServer.Until(() => orders.Contains(3441)), host.Output);
+            Assert.Equal(keys, LocalServer.Items(s, 401026));
+            // The test's own payment gives it once; the limit reached, a further order is refused with its tip.
+            LocalServer.Call(s, "Paid", 3441);
+            Assert.Equal(keys + 5, LocalServer.Items(s, 401026));
+            host.Send("wait 1\ntree LimitActivityQuotaGiftView/quotaGiftList/#0\nclick LimitActivityQuotaGiftView/quotaGiftList/#0/getButton\nwait 1\ntree HUD\n");
+            Assert.True(host.WaitFor("\"Today: 0/1\""), host.Output);
+            Assert.True(host.WaitFor("\"Sold out: the purchase limit is reached\""), host.Output);
+            Assert.Empty(orders);
+            // The new quota gifts (ConfigNaturalDayShop) and the new discount shop (ConfigCreationStore, 2202: a tonic, twice).
+            host.Send("click tagButton/quotaNewGift\nwait 1\ntree LimitActivityQuotaGiftNewView/quotaGiftList/#1/getButton\nclick tagButton/newDiscountShop\nwait 1\n" +
+                      "click LimitActivityNewDiscountShop/quotaGiftList/#1/getButton\nwait 1\n");
+            Assert.True(host.WaitFor("getButton (GButton) \"This week: 3/3\""), host.Output);
+            Assert.True(LocalServer.Until(() => orders.Contains(3446)), host.Output);
+            long tonics = LocalServer.Items(s, 170014);
+            LocalServer.Call(s, "Paid", 3446);
+            Assert.Equal(tonics + 1, LocalServer.Items(s, 170014));
+            host.Send("wait 1\ntree LimitActivityNewDiscountShop/quotaGiftList/#1/getButton\n");
+            Assert.True(host.WaitFor("getButton (GButton) \"Left: 1/2\""), host.Output);
+            MainCity.NoError(host.Finish());
+        }
     }
 }
