@@ -552,5 +552,30 @@ namespace Game.Tests
             Assert.True(host.WaitFor("getButton (GButton) \"Left: 1/2\""), host.Output);
             MainCity.NoError(host.Finish());
         }
+
+        [Fact]
+        public void DiscountShopOrdersAreRefusedForGoodsNotOnSaleAndAPaymentWithoutAnOrderGivesNothing()
+        {
+            var dll = System.IO.Directory.GetFiles(System.IO.Path.Combine(Repo.Root, "stubs", "GameServer", "bin"), "GameServer.dll", System.IO.SearchOption.AllDirectories)
+                .OrderByDescending(System.IO.File.GetLastWriteTimeUtc).First();
+            var asm = System.Reflection.Assembly.LoadFrom(dll);
+            var sent = new System.Collections.Generic.List<(int id, IMessage msg)>();
+            object s = System.Activator.CreateInstance(asm.GetType("GameServer.GameSession"), new System.Action<int, IMessage>((id, m) => sent.Add((id, m))));
+            s.GetType().GetField("m_role", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(s, System.Activator.CreateInstance(asm.GetType("GameServer.Role")));
+            int Order(int shopType, int id)
+            {
+                sent.Clear();
+                LocalServer.Call(s, "Handle", 763, new ProtoVO.ReqBuyLimitDiscount { ShopType = shopType, ConfigId = id }.ToByteArray());
+                return ((ProtoVO.AckBuyLimitDiscount)sent.Single(m => m.id == 764).msg).Code;
+            }
+            // A row of another discount shop, and a shop type that has none: not sold here, no order.
+            Assert.Equal(7501, Order(12, 2101));
+            Assert.Equal(7501, Order(19, 1401));
+            Assert.Empty((System.Collections.IDictionary)LocalServer.Field(s, "DiscountOrders"));
+            // A payment of a goods' price with no order for it gives nothing and counts nothing.
+            LocalServer.Call(s, "Paid", 3445);
+            Assert.Equal(0L, LocalServer.Items(s, 401026));
+            Assert.Equal(0, Order(22, 2201));
+        }
     }
 }
