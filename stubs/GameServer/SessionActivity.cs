@@ -220,6 +220,7 @@ namespace GameServer
             RegisterParade();
             RegisterGuoQingLottery();
             RegisterGemDraw();
+            RegisterWorldLottery();
             // The QiXi mystery box (2893): one or ten boxes for their keys (ConfigAllControlVO.ConfigQixiDraw1/10),
             // each a ConfigQixiDraw row drawn by its probability; the prizes a row together (2891).
             On<ReqLoverMysteryBox>(2893, req =>
@@ -1431,5 +1432,98 @@ namespace GameServer
             });
             m_send(3501, ack);
         }
+
+        /// <summary>ActivityType.JuneLotteryWorldBoss and JuneLotteryWorldBossLimit, also their config ids: the world boss wheels.
+        /// The limit draw names no activity, so of the three limit ones only the first opens.</summary>
+        const int WorldLotteryType = 63, WorldLimitType = 64, WorldLotteryPet = 999999;
+
+        /// <summary>The wheels' pools and milestones (ConfigPetHuntReward / ConfigPetHuntMilestoneReward, by the views' pet id).</summary>
+        static readonly Dictionary<int, ConfigPetHuntRewardVO> s_huntPool = Read<ConfigPetHuntRewardVO>("ConfigPetHuntReward", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+        static readonly Dictionary<int, ConfigPetHuntMilestoneRewardVO> s_huntMilestones = Read<ConfigPetHuntMilestoneRewardVO>("ConfigPetHuntMilestoneReward", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+
+        /// <summary>The world's shared progress: all roles' draws a wheel (its type -> count).</summary>
+        static readonly Dictionary<int, int> s_worldDraws = new Dictionary<int, int>();
+
+        /// <summary>The wheels open from FestivalLevel for the week from today: the world's draws (Process), the role's milestones claimed (Ext1);
+        /// Ext3 names no world boss, so the views show the pet id 999999's rows.</summary>
+        void SendWorldLotteryOpen()
+        {
+            if (m_role.Level < FestivalLevel || s_huntPool.Count == 0) return;
+            var ack = new AckActivityInfo();
+            foreach (int type in new[] { WorldLotteryType, WorldLimitType })
+            {
+                PBActivityInfo info = WeekActivity(type, type);
+                lock (s_worldDraws) info.Process = s_worldDraws.GetValueOrDefault(type);
+                info.Extend1 = string.Join(",", m_role.WorldLotteryClaims.Where(c => c.type == type).Select(c => c.id).OrderBy(id => id));
+                ack.Infos.Add(info);
+            }
+            m_send(3501, ack);
+        }
+
+        /// <summary>One or ten draws of a wheel (pet id's pool) for ConfigAllControlVO.activityPetCostOne/Ten: rows by their probability, each given;
+        /// without the tickets refused with ErrMaterials and nothing drawn.</summary>
+        AckWorldProgressLottery WorldLotteryDraw(int type, int petId, bool isTen)
+        {
+            var ack = new AckWorldProgressLottery();
+            int[] cost = isTen ? ConfigAllControlVO.activityPetCostTen : ConfigAllControlVO.activityPetCostOne;
+            var pool = s_huntPool.Values.Where(v => v.petID == petId).ToList();
+            if (m_role.Level < FestivalLevel || pool.Count == 0) ack.Code = TipNotOpen;
+            else if (!ChangeItem(cost[0], -cost[1])) ack.Code = ErrMaterials;
+            for (int i = 0; i < cost[1] && ack.Code == 0; i++)
+            {
+                var vo = PickByWeight(pool, v => v.probability);
+                foreach (var r in vo.randomReward) ChangeItem(r[0], r[1]);
+                ack.RewardIds.Add(vo.ID);
+            }
+            if (ack.Code == 0) lock (s_worldDraws) s_worldDraws[type] = s_worldDraws.GetValueOrDefault(type) + cost[1];
+            return ack;
+        }
+
+        /// <summary>
+        /// The world boss wheel (2827 -> 2828) and its limit wheel (2823 -> 2824, the pool of the named world boss's limitedPetID, else of the
+        /// pet id sent); their milestones (3502, once each for the role, reached by the world's draws, else TipClaimed / TipNotReached).
+        /// </summary>
+        void RegisterWorldLottery()
+        {
+            m_onEnter.Add(SendWorldLotteryOpen);
+            On<ReqWorldProgressLottery>(2827, req =>
+            {
+                var ack = WorldLotteryDraw(WorldLotteryType, WorldLotteryPet, req.IsTen);
+                m_send(2828, ack);
+                if (ack.Code == 0) SendWorldLotteryOpen();
+            });
+            On<ReqWorldProgressLotteryLimit>(2823, req =>
+            {
+                int pet = EventTables.WorldBosses.TryGetValue(req.BossId, out var boss) ? boss.limitedPetID : req.BossId;
+                var a = WorldLotteryDraw(WorldLimitType, pet, req.IsTen);
+                var ack = new AckWorldProgressLotteryLimit { Code = a.Code };
+                ack.RewardIds.AddRange(a.RewardIds);
+                m_send(2824, ack);
+                if (ack.Code == 0) SendWorldLotteryOpen();
+            });
+            Before(3502, body =>
+            {
+                var req = Parse<ReqActivityTakeReward>(body);
+                if (req.ConfigId != WorldLotteryType && req.ConfigId != WorldLimitType) return false;
+                if (!s_huntMilestones.TryGetValue(req.Extend1, out var m)) return true;
+                int draws;
+                lock (s_worldDraws) draws = s_worldDraws.GetValueOrDefault(req.ConfigId);
+                if (m_role.WorldLotteryClaims.Contains((req.ConfigId, m.ID))) Tip(TipClaimed);
+                else if (draws < m.number) Tip(TipNotReached);
+                else
+                {
+                    m_role.WorldLotteryClaims.Add((req.ConfigId, m.ID));
+                    foreach (var g in m.reward) ChangeItem(g[0], g[1]);
+                    SendWorldLotteryOpen();
+                }
+                return true;
+            });
+        }
 }
+
+    public partial class Role
+    {
+        /// <summary>The world boss wheels' milestones claimed: (the wheel's type, ConfigPetHuntMilestoneReward id).</summary>
+        public readonly HashSet<(int type, int id)> WorldLotteryClaims = new HashSet<(int, int)>();
+    }
 }
