@@ -519,5 +519,43 @@ namespace Game.Tests
             Assert.Equal(1, draws.Count);
             MainCity.NoError(host.Finish());
         }
+
+        [Fact]
+        public void WorldBossWheelsDrawByWeightForTheirTicketsAndGiveAMilestoneOnce()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("act_wboss", "Bossroller") + "wait 3\nclick list_activityBtns/timerActivity\nwait 3\n");
+            Assert.True(host.WaitFor("OpenWinClass:LimitActivityWindow"), host.Output);
+            object s = server.Session("Bossroller");
+            // From level 10 the wheels open (the stand-in's push, as on entering at that level).
+            LocalServer.Set(s, "Level", 10);
+            LocalServer.Call(s, "SendWorldLotteryOpen");
+            LocalServer.Call(s, "ChangeItem", 401019, 11L);
+            int[] prizes = { 170014, 170024, 170034, 160014 };
+            long Prizes() => prizes.Sum(id => LocalServer.Items(s, id));
+            long before = Prizes();
+            const string V = "LimitActivityJuneLotteryWorldBossView/";
+            // Ten draws for ten tickets, without the spin: ten pool rows (1 to 4 of a prize each) given.
+            int tips = host.Count("OpenWinClass:TipsWindow");
+            host.Send("wait 1\nclick tagButton/juneLotteryWorldBoss\nwait 1\nclick " + V + "toggleAni\nclick " + V + "lotteryTenBtn\n");
+            Assert.True(LocalServer.Until(() => host.Count("OpenWinClass:TipsWindow") >= tips + 10, 30), host.Output);
+            Assert.Equal(1, LocalServer.Items(s, 401019));
+            Assert.InRange(Prizes() - before, 10, 40);
+            // The world's 10 draws reach the first milestone (1 charm): taken once, a second claim refused with its tip.
+            long charms = LocalServer.Items(s, 170024);
+            host.Send("wait 1\nclick " + V + "boxList/#0\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170024) == charms + 1), host.Output);
+            LocalServer.Call(s, "Handle", 3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 63, Extend1 = 1 }.ToByteArray());
+            Assert.True(host.WaitFor("ConfigTipVO id =31001 ", 30), host.Output);
+            // Ten draws with one ticket: refused with its tip, nothing taken or given.
+            before = Prizes();
+            LocalServer.Call(s, "Handle", 2827, new ProtoVO.ReqWorldProgressLottery { IsTen = true }.ToByteArray());
+            Assert.True(host.WaitFor("ConfigTipVO id =30003 ", 30), host.Output);
+            Assert.Equal((1L, before, charms + 1), (LocalServer.Items(s, 401019), Prizes(), LocalServer.Items(s, 170024)));
+            // The limit wheel's tab: one draw for the last ticket.
+            host.Send("click tagButton/juneLotteryWorldBossLimit\nwait 1\nclick LimitActivityJuneLotteryWorldBossLimitView/lotteryBtn\nwait 1\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 401019) == 0 && Prizes() > before, 30), host.Output);
+            MainCity.NoError(host.Finish());
+        }
     }
 }
