@@ -220,6 +220,7 @@ namespace GameServer
             RegisterParade();
             RegisterGuoQingLottery();
             RegisterGemDraw();
+            RegisterJuneLottery();
             // The QiXi mystery box (2893): one or ten boxes for their keys (ConfigAllControlVO.ConfigQixiDraw1/10),
             // each a ConfigQixiDraw row drawn by its probability; the prizes a row together (2891).
             On<ReqLoverMysteryBox>(2893, req =>
@@ -1431,5 +1432,130 @@ namespace GameServer
             });
             m_send(3501, ack);
         }
+
+        /// <summary>ActivityType.JuneLottery and ActivityType.Jinjia, also their config ids (the ones that their views name).</summary>
+        const int JuneLotteryType = 42, JinjiaType = 54;
+
+        /// <summary>The dragon boat wheel's pool (ConfigDragonFest: a reward, its weight) and its milestones (ConfigDragonFestContinuou);
+        /// the panic-buying shelves (ConfigPanicBuyingItem: a library a weekday) and their libraries' goods (ConfigPanicBuyingLibrary).</summary>
+        static readonly Dictionary<int, ConfigDragonFestVO> s_junePool = Read<ConfigDragonFestVO>("ConfigDragonFest", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+        static readonly Dictionary<int, ConfigDragonFestContinuouVO> s_juneMilestones = Read<ConfigDragonFestContinuouVO>("ConfigDragonFestContinuou", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+        static readonly Dictionary<int, ConfigPanicBuyingItemVO> s_panicShelves = Read<ConfigPanicBuyingItemVO>("ConfigPanicBuyingItem", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        static readonly Dictionary<int, ConfigPanicBuyingLibraryVO> s_panicGoods = Read<ConfigPanicBuyingLibraryVO>("ConfigPanicBuyingLibrary", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+
+        /// <summary>The wheel opens for the week from today while its pool has rows: the spins (Process), the milestones claimed (Ext1).</summary>
+        void SendJuneLotteryOpen()
+        {
+            if (s_junePool.Count == 0) return;
+            var ack = new AckActivityInfo();
+            PBActivityInfo info = WeekActivity(JuneLotteryType, JuneLotteryType);
+            info.Process = m_role.JuneDraws;
+            info.Extend1 = string.Join(",", m_role.JuneClaims.OrderBy(id => id));
+            ack.Infos.Add(info);
+            m_send(3501, ack);
+        }
+
+        /// <summary>The shop opens for the week from today while it has shelves.</summary>
+        void SendJinjiaOpen()
+        {
+            if (s_panicShelves.Count == 0) return;
+            var ack = new AckActivityInfo();
+            ack.Infos.Add(WeekActivity(JinjiaType, JinjiaType));
+            m_send(3501, ack);
+        }
+
+        /// <summary>Today's goods a shelf: drawn by weight from the library that the shelf names for the weekday, once a day; a new day clears the buys.</summary>
+        void PanicNewDay()
+        {
+            if (m_role.PanicDay == Today()) return;
+            m_role.PanicDay = Today();
+            m_role.PanicGoods.Clear();
+            m_role.PanicBought.Clear();
+            int day = Today().DayOfWeek == DayOfWeek.Sunday ? 7 : (int)Today().DayOfWeek;
+            foreach (var shelf in s_panicShelves.Values)
+            {
+                int library = new[] { shelf.rewardlibrary1, shelf.rewardlibrary2, shelf.rewardlibrary3, shelf.rewardlibrary4, shelf.rewardlibrary5, shelf.rewardlibrary6, shelf.rewardlibrary7 }[day - 1];
+                var goods = s_panicGoods.Values.Where(g => g.LibraryId == library).ToList();
+                if (goods.Count > 0) m_role.PanicGoods[shelf.id] = PickByWeight(goods, g => g.weight).id;
+            }
+        }
+
+        /// <summary>The shop (2895): today's shelves, each bought out once its Quantity is bought; it ends with the day.</summary>
+        void SendPanicShop()
+        {
+            PanicNewDay();
+            var ack = new AckPanicBuyingShop { EndTime = new DateTimeOffset(Today()).ToUnixTimeMilliseconds() + 86400000L };
+            foreach (var g in m_role.PanicGoods)
+                ack.ShopInfo.Add(new PBPanicBuyingShopInfo { ShelfId = g.Key, GoodsId = g.Value, IsBuy = m_role.PanicBought.GetValueOrDefault(g.Key) >= s_panicGoods[g.Value].Quantity });
+            m_send(2895, ack);
+        }
+
+        /// <summary>
+        /// The dragon boat wheel (type 42): one or ten spins (2825 -> 2826) for ConfigAllControlVO.DragonBoatFestivalOne/Ten's keys,
+        /// each a ConfigDragonFest row drawn by its probability and given, refused without the keys with ErrMaterials; its
+        /// milestones (3502, once each). The panic-buying shop (type 54): its shelves (2894 -> 2895) and a buy (2896: today's
+        /// goods of a shelf for its price, up to its Quantity, else TipClaimed / ErrNoMoney and nothing taken).
+        /// </summary>
+        void RegisterJuneLottery()
+        {
+            m_onEnter.Add(SendJuneLotteryOpen);
+            m_onEnter.Add(SendJinjiaOpen);
+            On<ReqDragonFest>(2825, req =>
+            {
+                int[] cost = req.IsTen ? ConfigAllControlVO.DragonBoatFestivalTen : ConfigAllControlVO.DragonBoatFestivalOne;
+                var ack = new AckDragonFest();
+                if (s_junePool.Count == 0) ack.Code = TipNotOpen;
+                else if (!ChangeItem(cost[0], -cost[1])) ack.Code = ErrMaterials;
+                for (int i = 0; i < (req.IsTen ? 10 : 1) && ack.Code == 0; i++)
+                {
+                    var vo = PickByWeight(s_junePool.Values.ToList(), v => v.probability);
+                    foreach (var r in vo.randomReward) ChangeItem(r[0], r[1]);
+                    ack.RewardIds.Add(vo.ID);
+                }
+                m_role.JuneDraws += ack.RewardIds.Count;
+                m_send(2826, ack);
+                if (ack.Code == 0) SendJuneLotteryOpen();
+            });
+            Before(3502, body =>
+            {
+                var req = Parse<ReqActivityTakeReward>(body);
+                if (req.ConfigId != JuneLotteryType) return false;
+                if (!s_juneMilestones.TryGetValue(req.Extend1, out var m)) return true;
+                if (m_role.JuneClaims.Contains(m.ID)) Tip(TipClaimed);
+                else if (m_role.JuneDraws < m.number) Tip(TipNotReached);
+                else
+                {
+                    m_role.JuneClaims.Add(m.ID);
+                    foreach (var r in m.reward) ChangeItem(r[0], r[1]);
+                    SendJuneLotteryOpen();
+                }
+                return true;
+            });
+            On<ReqPanicBuyingShop>(2894, req => SendPanicShop());
+            On<ReqPanicBuying>(2896, req =>
+            {
+                PanicNewDay();
+                if (!m_role.PanicGoods.TryGetValue(req.ShelfId, out int id)) return;
+                var vo = s_panicGoods[id];
+                int bought = m_role.PanicBought.GetValueOrDefault(req.ShelfId);
+                if (bought >= vo.Quantity) Tip(TipClaimed);
+                else if (!ChangeItem(vo.currency, -vo.price)) Tip(ErrNoMoney);
+                else
+                {
+                    m_role.PanicBought[req.ShelfId] = bought + 1;
+                    foreach (var r in vo.reward) ChangeItem(r[0], r[1]);
+                }
+                SendPanicShop();
+            });
+        }
 }
+    public partial class Role
+    {
+        /// <summary>The dragon boat wheel's spins (the activity's Process) and its milestones (ConfigDragonFestContinuou ids) claimed.</summary>
+        public int JuneDraws;
+        public readonly HashSet<int> JuneClaims = new HashSet<int>();
+        /// <summary>The panic-buying shop's day, its goods a shelf (ConfigPanicBuyingItem id -> ConfigPanicBuyingLibrary id) and how many of each bought.</summary>
+        public DateTime PanicDay;
+        public readonly Dictionary<int, int> PanicGoods = new Dictionary<int, int>(), PanicBought = new Dictionary<int, int>();
+    }
 }
