@@ -519,5 +519,50 @@ namespace Game.Tests
             Assert.Equal(1, draws.Count);
             MainCity.NoError(host.Finish());
         }
+
+        [Fact]
+        public void DragonBoatWheelSpinsForItsKeysAndPanicBuyingSellsWithinTheLimit()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("act_june", "Dragonboat") + "wait 3\nclick list_activityBtns/timerActivity\nwait 3\n");
+            Assert.True(host.WaitFor("OpenWinClass:LimitActivityWindow"), host.Output);
+            object s = server.Session("Dragonboat");
+            long prizes() => LocalServer.Items(s, 170014) + LocalServer.Items(s, 170024) + LocalServer.Items(s, 170034);
+            void Refused(string send, string tip)
+            {
+                int before = host.Count(tip);
+                host.Send(send + "wait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
+                Assert.True(LocalServer.Until(() => host.Count(tip) > before, 30), host.Output);
+            }
+            // Ten spins of the wheel (type 42) for ten dragon boat keys: ten ConfigDragonFest rows drawn, each an item given.
+            LocalServer.Call(s, "ChangeItem", 401038, 11L);
+            long before = prizes();
+            host.Send("click tagButton/juneLottery\nwait 1\nclick LimitActivityJuneLotteryView/lotteryTenBtn\nwait 1\n");
+            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "JuneDraws") == 10 && prizes() == before + 10), host.Output);
+            Assert.Equal(1, LocalServer.Items(s, 401038));
+            // Ten spins reach the first milestone (a tonic), once; without ten keys the spins are refused and nothing is taken.
+            long tonics = LocalServer.Items(s, 170014);
+            host.Send("wait 1\nclick LimitActivityJuneLotteryView/boxList/#0\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170014) == tonics + 1), host.Output);
+            Refused("click LimitActivityJuneLotteryView/boxList/#0\n", "OpenWinClass:GiftBagItemListWindow");  // claimed: its preview
+            LocalServer.Call(s, "Handle", 3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 42, Extend1 = 1 }.ToByteArray());
+            Refused("", "\"Already claimed\"");
+            LocalServer.Call(s, "Handle", 2825, new ProtoVO.ReqDragonFest { IsTen = true }.ToByteArray());
+            Refused("", "\"Materials are missing.\"");
+            Assert.Equal((1L, tonics + 1, 10), (LocalServer.Items(s, 401038), LocalServer.Items(s, 170014), (int)LocalServer.Field(s, "JuneDraws")));
+            // The panic-buying shop (type 54): the first shelf's goods (one a day) bought for its price once, then refused; the
+            // second shelf's refused without the diamonds.
+            LocalServer.Call(s, "ChangeItem", 400001, 30L - LocalServer.Money(s, 400001));
+            host.Send("click PopUp/#0/closeButton\nclick tagButton/jinjialocal\nwait 1\nclick LimitActivityJijiaLocalView/quotaGiftList/#0/getButton\nwait 1\nclick sureButton\n");
+            var bought = (System.Collections.IDictionary)LocalServer.Field(s, "PanicBought");
+            Assert.True(LocalServer.Until(() => bought.Contains(1)), host.Output);
+            long left = LocalServer.Money(s, 400001);
+            Assert.True(left == 20 || left == 0, host.Output);
+            Refused("click LimitActivityJijiaLocalView/quotaGiftList/#0/getButton\nwait 1\nclick sureButton\n", "\"Already claimed\"");
+            LocalServer.Call(s, "ChangeItem", 400001, -left);
+            Refused("click LimitActivityJijiaLocalView/quotaGiftList/#1/getButton\nwait 1\nclick sureButton\n", "\"Not enough money\"");
+            Assert.False(bought.Contains(2));
+            MainCity.NoError(host.Finish());
+        }
     }
 }
