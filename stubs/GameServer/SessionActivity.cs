@@ -220,6 +220,7 @@ namespace GameServer
             RegisterParade();
             RegisterGuoQingLottery();
             RegisterGemDraw();
+            RegisterWheels();
             // The QiXi mystery box (2893): one or ten boxes for their keys (ConfigAllControlVO.ConfigQixiDraw1/10),
             // each a ConfigQixiDraw row drawn by its probability; the prizes a row together (2891).
             On<ReqLoverMysteryBox>(2893, req =>
@@ -1431,5 +1432,117 @@ namespace GameServer
             });
             m_send(3501, ack);
         }
+
+        /// <summary>
+        /// The limited activities' two wheels: index 0 the wheel (ActivityType.TurnLottery; 28 the config id that its view
+        /// claims under), 1 the anniversary wheel (TurnLotteryNew, 73 both). Each has its keys (one and ten spins), the
+        /// points a key spent gives (an attribute) and the bottle's [points, item], its pool (ConfigPlayAround /
+        /// ConfigEquipAround: the wheel's positions 1.., a reward and its weight) and its milestones (ConfigGuarantee /
+        /// ConfigEquipGuarantee: the spins they need and their reward).
+        /// </summary>
+        sealed class Wheel
+        {
+            public int Type, Id, Point;
+            public int[] One, Ten, Prize;
+            public List<(int id, List<List<int>> reward, int weight)> Pool;
+            public Dictionary<int, (int number, List<List<int>> reward)> Milestones;
+        }
+
+        static readonly Wheel[] s_wheels =
+        {
+            new Wheel { Type = 24, Id = 28, Point = ConfigDefinitionVO.RotatePrizePoint, One = ConfigAllControlVO.PlayAroundKeyOne, Ten = ConfigAllControlVO.PlayAroundKeyTen, Prize = ConfigAllControlVO.RotatePrize,
+                Pool = Read<ConfigPlayAroundVO>("ConfigPlayAround", (vo, br) => vo.readFromBytes(br), vo => vo.ID).Values.Select(v => (v.ID, v.randomReward, v.probability)).ToList(),
+                Milestones = Read<ConfigGuaranteeVO>("ConfigGuarantee", (vo, br) => vo.readFromBytes(br), vo => vo.ID).Values.ToDictionary(v => v.ID, v => (v.number, v.reward)) },
+            new Wheel { Type = 73, Id = 73, Point = ConfigDefinitionVO.EquipPrizePoint, One = ConfigAllControlVO.EquipPlayAroundKeyOne, Ten = ConfigAllControlVO.EquipPlayAroundKeyTen, Prize = ConfigAllControlVO.EquipRotatePrize,
+                Pool = Read<ConfigEquipAroundVO>("ConfigEquipAround", (vo, br) => vo.readFromBytes(br), vo => vo.ID).Values.Select(v => (v.ID, v.randomReward, v.probability)).ToList(),
+                Milestones = Read<ConfigEquipGuaranteeVO>("ConfigEquipGuarantee", (vo, br) => vo.readFromBytes(br), vo => vo.ID).Values.ToDictionary(v => v.ID, v => (v.number, v.reward)) },
+        };
+
+        /// <summary>A wheel open for the week from today while its pool has rows: its spins (Process), the milestones claimed (Ext1).</summary>
+        void SendWheelOpen(int i)
+        {
+            Wheel w = s_wheels[i];
+            if (w.Pool.Count == 0) return;
+            var ack = new AckActivityInfo();
+            PBActivityInfo info = WeekActivity(w.Id, w.Type);
+            info.Process = m_role.WheelSpins[i];
+            info.Extend1 = string.Join(",", m_role.WheelClaims[i].OrderBy(id => id));
+            ack.Infos.Add(info);
+            m_send(3501, ack);
+        }
+
+        /// <summary>One or ten spins for their keys, each a pool row drawn by its weight and given, a point a spin; refused
+        /// without the keys with ErrMaterials (nothing taken or drawn). The positions drawn, or the refusal's code.</summary>
+        (int code, List<int> ids) Spin(int i, bool isTen)
+        {
+            Wheel w = s_wheels[i];
+            int[] cost = isTen ? w.Ten : w.One;
+            int spins = isTen ? 10 : 1;
+            var ids = new List<int>();
+            if (w.Pool.Count == 0) return (TipNotOpen, ids);
+            if (!ChangeItem(cost[0], -cost[1])) return (ErrMaterials, ids);
+            for (int n = 0; n < spins; n++)
+            {
+                var row = PickByWeight(w.Pool, p => p.weight);
+                foreach (var g in row.reward) ChangeItem(g[0], g[1]);
+                ids.Add(row.id);
+            }
+            m_role.WheelSpins[i] += spins;
+            ChangeItem(w.Point, spins);
+            SendWheelOpen(i);
+            return (0, ids);
+        }
+
+        /// <summary>The bottle: its points taken for its item; short of them, refused with TipNotReached and nothing given.</summary>
+        void WheelBottle(int i)
+        {
+            Wheel w = s_wheels[i];
+            if (!ChangeItem(w.Point, -w.Prize[0])) Tip(TipNotReached);
+            else ChangeItem(w.Prize[1], 1);
+        }
+
+        void RegisterWheels()
+        {
+            m_onEnter.Add(() => { SendWheelOpen(0); SendWheelOpen(1); });
+            On<ReqRotate>(2820, req =>
+            {
+                var (code, ids) = Spin(0, req.IsTen);
+                var ack = new AckRotate { Code = code };
+                ack.RewardIds.AddRange(ids);
+                m_send(2821, ack);
+            });
+            On<ReqNewRotate>(2829, req =>
+            {
+                var (code, ids) = Spin(1, req.IsTen);
+                var ack = new AckNewRotate { Code = code };
+                ack.RewardIds.AddRange(ids);
+                m_send(2856, ack);
+            });
+            On<ReqRotatePointAward>(2822, req => WheelBottle(0));
+            On<ReqNewRotatePointAward>(2857, req => WheelBottle(1));
+            // A milestone (its number of spins reached), once.
+            Before(3502, body =>
+            {
+                var req = Parse<ReqActivityTakeReward>(body);
+                int i = Array.FindIndex(s_wheels, w => w.Id == req.ConfigId);
+                if (i < 0) return false;
+                if (!s_wheels[i].Milestones.TryGetValue(req.Extend1, out var m)) return true;
+                if (m_role.WheelClaims[i].Contains(req.Extend1)) Tip(TipClaimed);
+                else if (m_role.WheelSpins[i] < m.number) Tip(TipNotReached);
+                else
+                {
+                    m_role.WheelClaims[i].Add(req.Extend1);
+                    foreach (var g in m.reward) ChangeItem(g[0], g[1]);
+                    SendWheelOpen(i);
+                }
+                return true;
+            });
+        }
 }
+    public partial class Role
+    {
+        /// <summary>The wheels' spins (their activities' Process) and milestones claimed (Ext1): 0 the wheel, 1 the anniversary wheel.</summary>
+        public readonly int[] WheelSpins = new int[2];
+        public readonly HashSet<int>[] WheelClaims = { new HashSet<int>(), new HashSet<int>() };
+    }
 }
