@@ -519,5 +519,76 @@ namespace Game.Tests
             Assert.Equal(1, draws.Count);
             MainCity.NoError(host.Finish());
         }
+
+        [Fact]
+        public void WheelSpinsForItsKeysByWeightGivesAMilestoneOnceAndTheBottleForItsPoints()
+        {
+            var dll = System.IO.Directory.GetFiles(System.IO.Path.Combine(Repo.Root, "stubs", "GameServer", "bin"), "GameServer.dll", System.IO.SearchOption.AllDirectories)
+                .OrderByDescending(System.IO.File.GetLastWriteTimeUtc).First();
+            var asm = System.Reflection.Assembly.LoadFrom(dll);
+            var sent = new System.Collections.Generic.List<(int id, IMessage msg)>();
+            object s = System.Activator.CreateInstance(asm.GetType("GameServer.GameSession"), new System.Action<int, IMessage>((id, m) => sent.Add((id, m))));
+            object role = System.Activator.CreateInstance(asm.GetType("GameServer.Role"));
+            s.GetType().GetField("m_role", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(s, role);
+            T Ask<T>(int type, IMessage req, int ack) where T : class
+            {
+                sent.Clear();
+                LocalServer.Call(s, "Handle", type, req.ToByteArray());
+                return sent.LastOrDefault(m => m.id == ack).msg as T;
+            }
+            long Has(int id) => LocalServer.Items(s, id) + LocalServer.Money(s, id);
+            LocalServer.Call(s, "ChangeItem", 401036, 15L);
+            // Ten spins for ten keys: ten ConfigPlayAround positions (1..8) drawn, each row's reward given; a point a spin.
+            var spin = Ask<ProtoVO.AckRotate>(2820, new ProtoVO.ReqRotate { IsTen = true }, 2821);
+            Assert.Equal(0, spin.Code);
+            Assert.Equal(10, spin.RewardIds.Count);
+            Assert.All(spin.RewardIds, id => Assert.InRange(id, 1, 8));
+            int Drawn(int id) => spin.RewardIds.Count(r => r == id);
+            Assert.Equal(Drawn(1) + 3 * Drawn(6), Has(170014));
+            Assert.Equal(Drawn(2) + 2 * Drawn(7), Has(170024));
+            Assert.Equal((5L, 10L), (Has(401036), Has(400901)));
+            // Without ten keys: refused with its code, nothing taken or drawn.
+            Assert.Equal(30003, Ask<ProtoVO.AckRotate>(2820, new ProtoVO.ReqRotate { IsTen = true }, 2821).Code);
+            Assert.Equal((5L, 10L), (Has(401036), Has(400901)));
+            // The 10 spins' milestone (config id 28, ConfigGuarantee 1: a tonic) once; the 30 spins' not reached.
+            long tonics = Has(170014);
+            Assert.Equal("1", Ask<ProtoVO.AckActivityInfo>(3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 28, Extend1 = 1 }, 3501).Infos[0].Extend1);
+            Assert.Equal(31001, Ask<ProtoVO.AckTips>(3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 28, Extend1 = 1 }, 182).TipsId);
+            Assert.Equal(31002, Ask<ProtoVO.AckTips>(3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 28, Extend1 = 2 }, 182).TipsId);
+            Assert.Equal(tonics + 1, Has(170014));
+            // The bottle: refused short of its 100 points; at 100 they are taken for its prize.
+            long books = Has(401037);
+            Assert.Equal(31002, Ask<ProtoVO.AckTips>(2822, new ProtoVO.ReqRotatePointAward(), 182).TipsId);
+            LocalServer.Call(s, "ChangeItem", 400901, 90L);
+            Ask<ProtoVO.AckTips>(2822, new ProtoVO.ReqRotatePointAward(), 182);
+            Assert.Equal((books + 1, 0L), (Has(401037), Has(400901)));
+        }
+
+        [Fact]
+        public void BothWheelTabsShowSpinForTheirKeysAndRefuseTheBottleShortOfItsPoints()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("act_wheel", "Spinner") + "wait 3\nclick list_activityBtns/timerActivity\nwait 3\n");
+            Assert.True(host.WaitFor("OpenWinClass:LimitActivityWindow"), host.Output);
+            object s = server.Session("Spinner");
+            var spins = (int[])LocalServer.Field(s, "WheelSpins");
+            var claims = (System.Collections.Generic.HashSet<int>[])LocalServer.Field(s, "WheelClaims");
+            foreach (var (tab, i, key) in new[] { ("lottery", 0, 401036), ("lotteryTwo", 1, 401021) })
+            {
+                string view = i == 0 ? "LimitActivityLotteryView/" : "LimitActivityLotteryTwoView/";
+                LocalServer.Call(s, "ChangeItem", key, 10L);
+                host.Send("click tagButton/" + tab + "\nwait 1\nclick " + view + "toggleAni\nclick " + view + "lotteryTenBtn\n");
+                Assert.True(LocalServer.Until(() => spins[i] == 10, 30), host.Output);
+                Assert.Equal(0L, LocalServer.Items(s, key) + LocalServer.Money(s, key));
+                int trees = host.Count("boxList (");
+                host.Send("wait 1\ntree " + view + "bar\nclick " + view + "boxList/#0\nwait 1\ntree " + view + "boxList\n");
+                Assert.True(LocalServer.Until(() => claims[i].Contains(1) && host.Count("boxList (") > trees, 30), host.Output);
+                Assert.Contains("num (GTextField) \"10\"", host.Output);
+                int refused = host.Count("\"Not reached yet\"");
+                host.Send("click " + view + "lotteryBottleButton\nwait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
+                Assert.True(LocalServer.Until(() => host.Count("\"Not reached yet\"") > refused, 30), host.Output);
+            }
+            MainCity.NoError(host.Finish());
+        }
     }
 }
