@@ -173,6 +173,7 @@ SELECT[('UI_CollectorsActivityWindow', 'tagButtonList')] = 'tabTypeCon'
 ITEMS.update({(c, 'itemList'): 'UI_Public.UI_ItemPublicFrame' for c in ('UI_tskillAwardItem', 'UI_tskillAwardItem1')})  # setItemData
 SELECT[('UI_WarMakesWindow', 'list_btns')] = 'tageCon'  # its five pass tabs, by the selected child's name
 PAGES[('UI_WarMakesWindow', 'tageCon')] = 5
+ITEMS[('UI_LimitActivityPrepareBattleView', 'pointList')], FILLED[('UI_LimitActivityPrepareBattleView', 'pointList')] = 'UI_rewardBtns', 4  # the full war's point tiers (ConfigFullWar rows) by child index
 # ChatWindow's six tabs (emoji, history, prop, pet, task, horn): the selected index is ctrl_chat's page, read as ChatBtnType
 FILLED[('UI_ChatWindow', 'list_btns')] = 6
 # ChatSystemWindow's send channel box: Team, Family, Local, Nearby, World, its values the ChatSelectType ids that the All tab reads

@@ -137,9 +137,9 @@ namespace ILGame
 		public static readonly int FortOneKeyDamping = 10;
 		public static readonly int FortRecover = 10;
 		public static readonly int FortResurgence = 10;
-		public static readonly int[] FullWarItem = { 401041 };
-		public static readonly Dictionary<int, int> FullWarUpLimit = new Dictionary<int, int> { { 401041, -1 } };
-		public static readonly Dictionary<int, int> FullWarintegral = new Dictionary<int, int> { { 401041, 10 } };
+		public static readonly int[] FullWarItem = { 401054 };
+		public static readonly Dictionary<int, int> FullWarUpLimit = new Dictionary<int, int> { { 401054, -1 } };
+		public static readonly Dictionary<int, int> FullWarintegral = new Dictionary<int, int> { { 401054, 10 } };
 		public static readonly int[] HomeWar = { };
 		public static readonly int[] RandomWar1 = { };
 		public static readonly int GoldWarSetUpTime = 20;

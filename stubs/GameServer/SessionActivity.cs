@@ -220,6 +220,7 @@ namespace GameServer
             RegisterParade();
             RegisterGuoQingLottery();
             RegisterGemDraw();
+            RegisterFullWar();
             // The QiXi mystery box (2893): one or ten boxes for their keys (ConfigAllControlVO.ConfigQixiDraw1/10),
             // each a ConfigQixiDraw row drawn by its probability; the prizes a row together (2891).
             On<ReqLoverMysteryBox>(2893, req =>
@@ -1431,5 +1432,72 @@ namespace GameServer
             });
             m_send(3501, ack);
         }
+
+        /// <summary>ActivityType.FullWar, and the config id that its view (LimitActivityPrepareBattleView) reads.</summary>
+        const int FullWarType = 22, FullWarId = 26;
+        static readonly Dictionary<int, ConfigFullWarVO> s_fullWarTiers = Read<ConfigFullWarVO>("ConfigFullWar", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+
+        /// <summary>
+        /// The full war opens for the week from today while ConfigFullWar has tiers. Its page (2809 -> 2810); a hand-in (2811) of
+        /// ConfigAllControlVO.FullWarItem items, each within the bag and its lifetime limit (FullWarUpLimit, -1 none), gives their
+        /// points (FullWarintegral) to the role and to the whole server's total, else refused with ErrMaterials and nothing taken;
+        /// a tier's reward (2813) once its points are reached, once.
+        /// </summary>
+        void RegisterFullWar()
+        {
+            m_onEnter.Add(() =>
+            {
+                if (s_fullWarTiers.Count == 0) return;
+                var ack = new AckActivityInfo();
+                ack.Infos.Add(WeekActivity(FullWarId, FullWarType));
+                m_send(3501, ack);
+            });
+            On<ReqFullWarInfo>(2809, req => SendFullWar());
+            On<ReqFullWarSubmit>(2811, req =>
+            {
+                bool Fits(KeyValueMap kv) => ConfigAllControlVO.FullWarintegral.ContainsKey(kv.AttrKey) && kv.AttrValue > 0 && m_role.ItemCount(kv.AttrKey) >= kv.AttrValue
+                    && (ConfigAllControlVO.FullWarUpLimit[kv.AttrKey] == -1 || m_role.FullWarHanded.GetValueOrDefault(kv.AttrKey) + kv.AttrValue <= ConfigAllControlVO.FullWarUpLimit[kv.AttrKey]);
+                if (s_fullWarTiers.Count == 0 || req.Str.Count == 0 || req.Str.Select(kv => kv.AttrKey).Distinct().Count() < req.Str.Count || !req.Str.All(Fits))
+                {
+                    Tip(ErrMaterials);
+                    m_send(2812, new AckFullWarSubmit { Code = ErrMaterials });
+                    return;
+                }
+                foreach (var kv in req.Str)
+                {
+                    ChangeItem(kv.AttrKey, -kv.AttrValue);
+                    m_role.FullWarHanded[kv.AttrKey] = m_role.FullWarHanded.GetValueOrDefault(kv.AttrKey) + kv.AttrValue;
+                    m_role.FullWarScore += kv.AttrValue * ConfigAllControlVO.FullWarintegral[kv.AttrKey];
+                }
+                m_send(2812, new AckFullWarSubmit { Code = 0 });
+                SendFullWar();
+            });
+            On<ReqFullWarTakeReward>(2813, req =>
+            {
+                if (!s_fullWarTiers.TryGetValue(req.ConfigId, out var vo)) return;
+                int code = m_role.FullWarTakes.Contains(vo.ID) ? TipClaimed : m_role.FullWarScore < vo.integral ? TipNotReached : 0;
+                m_send(2814, new AckFullWarTakeReward { Code = code });
+                if (code != 0) { Tip(code); return; }
+                m_role.FullWarTakes.Add(vo.ID);
+                foreach (var r in vo.reward) ChangeItem(r[0], r[1]);
+                SendFullWar();
+            });
+        }
+
+        /// <summary>The page: the role's points, its hand-ins by item, the tiers taken, and the points of every role of the server.</summary>
+        void SendFullWar()
+        {
+            var ack = new AckFullWarInfo { Score = m_role.FullWarScore, TotalScore = Accounts.Roles.Values.Sum(r => r.FullWarScore) };
+            foreach (var kv in m_role.FullWarHanded) ack.Limit.Add(new KeyValueMap { AttrKey = kv.Key, AttrValue = kv.Value });
+            ack.Takes.AddRange(m_role.FullWarTakes);
+            m_send(2810, ack);
+        }
 }
+    public partial class Role
+    {
+        /// <summary>The full war: the items handed in (item -> count), the points they gave, the tiers (ConfigFullWar ids) taken.</summary>
+        public readonly Dictionary<int, int> FullWarHanded = new Dictionary<int, int>();
+        public int FullWarScore;
+        public readonly HashSet<int> FullWarTakes = new HashSet<int>();
+    }
 }
