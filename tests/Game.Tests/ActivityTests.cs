@@ -519,5 +519,46 @@ namespace Game.Tests
             Assert.Equal(1, draws.Count);
             MainCity.NoError(host.Finish());
         }
+
+        [Fact]
+        public void FullWarTakesHandedInSuppliesForPointsAndGivesAReachedTierOnce()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("act_prep", "Preparer") + "wait 2\n");
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
+            object s = server.Session("Preparer");
+            LocalServer.Call(s, "ChangeItem", 401054, 8L);
+            long tonics = LocalServer.Items(s, 170014);
+            const string V = "LimitActivityPrepareBattleView/";
+            // Six supplies picked on the tab (the typed 100 capped to the 8 held, less two) and handed in: 10 points each, for the role and the server.
+            host.Send($"wait 1\nclick list_activityBtns/timerActivity\nwait 2\nclick tagButton/prepareBattle\nwait 2\ntype {V}handUpLIst/#0/InputNum 100\n" +
+                      $"tree {V}handUpLIst/#0/InputNum\nclick {V}handUpLIst/#0/delBtn\nclick {V}handUpLIst/#0/delBtn\nclick {V}handUpBtn\n");
+            Assert.True(host.WaitFor("InputNum (GTextInput) \"8\"") && LocalServer.Until(() => (int)LocalServer.Field(s, "FullWarScore") == 60), host.Output);
+            Assert.Equal(2, LocalServer.Items(s, 401054));
+            var roles = (System.Collections.IDictionary)s.GetType().Assembly.GetType("GameServer.Accounts").GetField("Roles").GetValue(null);
+            int total = roles.Values.Cast<object>().Sum(r => (int)r.GetType().GetField("FullWarScore").GetValue(r));
+            host.Send($"wait 1\ntree {V}allPoint\n");
+            Assert.True(host.WaitFor($"allPoint (GTextField) \"{total}\""), host.Output);
+            // The 50 points' tier (2 tonics) once; clicked again it only previews; asked again it is refused, as is the 100 points' one.
+            host.Send($"click {V}pointList/#0\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170014) == tonics + 2), host.Output);
+            host.Send($"wait 1\nclick {V}pointList/#0\n");
+            Assert.True(host.WaitFor("OpenWinClass:GiftBagItemListWindow"), host.Output);
+            void Refused(int type, IMessage req, string tip)
+            {
+                int before = host.Count(tip);
+                LocalServer.Call(s, "Handle", type, req.ToByteArray());
+                host.Send("wait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
+                Assert.True(LocalServer.Until(() => host.Count(tip) > before, 30), host.Output);
+            }
+            Refused(2813, new ProtoVO.ReqFullWarTakeReward { ConfigId = 1 }, "\"Already claimed\"");
+            Refused(2813, new ProtoVO.ReqFullWarTakeReward { ConfigId = 2 }, "\"Not reached yet\"");
+            // Handing in more than the bag holds is refused with its tip; nothing is taken or counted.
+            var over = new ProtoVO.ReqFullWarSubmit();
+            over.Str.Add(new ProtoVO.KeyValueMap { AttrKey = 401054, AttrValue = 3 });
+            Refused(2811, over, "\"Materials are missing.\"");
+            Assert.Equal((2L, 60, tonics + 2), (LocalServer.Items(s, 401054), (int)LocalServer.Field(s, "FullWarScore"), LocalServer.Items(s, 170014)));
+            MainCity.NoError(host.Finish());
+        }
     }
 }
