@@ -1453,6 +1453,17 @@ namespace GameServer
                 m_send(3501, ack);
             });
             On<ReqFullWarInfo>(2809, req => SendFullWar());
+            // While it runs, a degree reward of the day's activities also gives its supplies (the ConfigActivityDrops rows of its config
+            // id, type 2, whose condition is the reward's id, as the client shows them); the daily activities then take the claim.
+            Before(2731, body =>
+            {
+                NewDay();
+                var box = ActivityTables.Degrees.GetValueOrDefault(Parse<ReqActivitiesDailyReward>(body).BoxId);
+                if (box != null && s_fullWarTiers.Count > 0 && !m_role.DailyBoxes.Contains(box.id) && TotalDegree() >= box.degree)
+                    foreach (var d in ActivityTables.Drops.Values.Where(d => d.actId == FullWarId && d.type == 2 && d.condition.Count > 0 && d.condition[0] == box.id))
+                        foreach (var r in d.rewardWeight.Where(r => r[2] > 0)) ChangeItem(r[0], r[1]);
+                return false;
+            });
             On<ReqFullWarSubmit>(2811, req =>
             {
                 bool Fits(KeyValueMap kv) => ConfigAllControlVO.FullWarintegral.ContainsKey(kv.AttrKey) && kv.AttrValue > 0 && m_role.ItemCount(kv.AttrKey) >= kv.AttrValue

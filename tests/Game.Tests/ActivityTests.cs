@@ -527,7 +527,11 @@ namespace Game.Tests
             using var host = new HostRun(MainCity.Enter("act_prep", "Preparer") + "wait 2\n");
             Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
             object s = server.Session("Preparer");
-            LocalServer.Call(s, "ChangeItem", 401054, 8L);
+            // While the war runs, the day's first degree reward (10 points: the check-in done) also drops 3 supplies.
+            ((System.Collections.IDictionary)LocalServer.Field(s, "DailyCounts"))[210] = 1;
+            LocalServer.Call(s, "Handle", 2731, new ProtoVO.ReqActivitiesDailyReward { BoxId = 1 }.ToByteArray());
+            Assert.Equal(3, LocalServer.Items(s, 401054));
+            LocalServer.Call(s, "ChangeItem", 401054, 5L);
             long tonics = LocalServer.Items(s, 170014);
             const string V = "LimitActivityPrepareBattleView/";
             // Six supplies picked on the tab (the typed 100 capped to the 8 held, less two) and handed in: 10 points each, for the role and the server.
