@@ -220,6 +220,7 @@ namespace GameServer
             RegisterParade();
             RegisterGuoQingLottery();
             RegisterGemDraw();
+            RegisterCollection();
             // The QiXi mystery box (2893): one or ten boxes for their keys (ConfigAllControlVO.ConfigQixiDraw1/10),
             // each a ConfigQixiDraw row drawn by its probability; the prizes a row together (2891).
             On<ReqLoverMysteryBox>(2893, req =>
@@ -1431,5 +1432,130 @@ namespace GameServer
             });
             m_send(3501, ack);
         }
+
+        /// <summary>ActivityType.CollectionWord and TiredToCharge with the config ids that their views read (13; 11), the word set
+        /// (ConfigSetsWord SpecialID) that the collection runs, the drops' actId while it runs (ActivityModel.getIsDropOutActivityTime: 16),
+        /// the ConfigCumulative type of the recharge's tiers (2, as the view asks).</summary>
+        const int CollectionType = 13, CollectionId = 13, WordSet = 1, WordDrops = 16, ChargeType = 10, ChargeId = 11, ChargeRows = 2;
+        static readonly Dictionary<int, ConfigSetsWordVO> s_words = Read<ConfigSetsWordVO>("ConfigSetsWord", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+        static readonly Dictionary<int, ConfigCumulativeVO> s_chargeTiers = Read<ConfigCumulativeVO>("ConfigCumulative", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+
+        /// <summary>
+        /// The word collection (type 13, open for the week from today while its set has rows): a degree reward (2731) claimed while it
+        /// runs also drops a word, an entry drawn by weight of each ConfigActivityDrops row of actId 16, type 2 and the reward's id;
+        /// an exchange (3502, Extend1 the ConfigSetsWord row) takes the row's words for its reward, up to its ForCeiling.
+        /// The cumulative recharge (type 10, the role's week): a tier (3502, Extend1 its id, 0 all reached) once the week's paid
+        /// payments reach its grademoney, once.
+        /// </summary>
+        void RegisterCollection()
+        {
+            m_onEnter.Add(SendCollection);
+            m_onEnter.Add(SendTiredToCharge);
+            Before(2731, body =>
+            {
+                NewDay();
+                int box = Parse<ReqActivitiesDailyReward>(body).BoxId;
+                if (s_words.Count > 0 && ActivityTables.Degrees.TryGetValue(box, out var vo) && !m_role.DailyBoxes.Contains(box) && TotalDegree() >= vo.degree)
+                    foreach (var d in ActivityTables.Drops.Values.Where(d => d.actId == WordDrops && d.type == 2 && d.condition.FirstOrDefault() == box && d.rewardWeight.Count > 0))
+                    {
+                        var r = PickByWeight(d.rewardWeight, w => w[2]);
+                        ChangeItem(r[0], r[1]);
+                    }
+                return false;
+            });
+            Before(3502, body =>
+            {
+                var req = Parse<ReqActivityTakeReward>(body);
+                if (req.ConfigId == CollectionId) ExchangeWords(req.Extend1);
+                else if (req.ConfigId == ChargeId) ClaimCharge(req.Extend1);
+                else return false;
+                return true;
+            });
+        }
+
+        /// <summary>The collection: its set (Ext1), the exchanges made ("id_times", Ext2), its drops running (Ext3 "1").</summary>
+        void SendCollection()
+        {
+            if (!s_words.Values.Any(v => v.SpecialID == WordSet)) return;
+            PBActivityInfo info = WeekActivity(CollectionId, CollectionType);
+            info.Extend1 = WordSet.ToString();
+            info.Extend2 = string.Join(",", m_role.WordsExchanged.OrderBy(kv => kv.Key).Select(kv => kv.Key + "_" + kv.Value));
+            info.Extend3 = "1";
+            var ack = new AckActivityInfo();
+            ack.Infos.Add(info);
+            m_send(3501, ack);
+        }
+
+        void ExchangeWords(int id)
+        {
+            m_role.WordsExchanged.TryGetValue(id, out int n);
+            if (!s_words.TryGetValue(id, out var vo) || vo.SpecialID != WordSet) Tip(TipNotOpen);
+            else if (n >= vo.ForCeiling) Tip(TipClaimed);
+            else if (!PayItems(vo.materials)) Tip(ErrMaterials);
+            else
+            {
+                m_role.WordsExchanged[id] = n + 1;
+                foreach (var r in vo.reward) ChangeItem(r[0], r[1]);
+            }
+            SendCollection();
+        }
+
+        /// <summary>The role's recharge week: from the day the activity was first sent, again a week later with no tier claimed.</summary>
+        DateTime ChargeWeek()
+        {
+            if (m_role.ChargeWeek == default || Today() >= m_role.ChargeWeek.AddDays(7))
+            {
+                m_role.ChargeWeek = Today();
+                m_role.ChargeClaims.Clear();
+            }
+            return m_role.ChargeWeek;
+        }
+
+        /// <summary>What the week's paid payments added up to (ConfigPay rmb).</summary>
+        int Charged()
+        {
+            DateTime start = ChargeWeek();
+            return m_role.DayPaid.Where(d => d.Key >= start).Sum(d => d.Value) / 100;
+        }
+
+        List<ConfigCumulativeVO> ChargeTiers() => s_chargeTiers.Values.Where(v => v.type == ChargeRows).OrderBy(v => v.id).ToList();
+
+        /// <summary>The recharge: the week's sum (Process, and Ext3, the sum that the view's tiers show up to), the tiers claimed (Ext2).</summary>
+        public void SendTiredToCharge()
+        {
+            if (ChargeTiers().Count == 0) return;
+            long start = new DateTimeOffset(ChargeWeek()).ToUnixTimeMilliseconds();
+            int paid = Charged();
+            var ack = new AckActivityInfo();
+            ack.Infos.Add(new PBActivityInfo
+            {
+                ConfigId = ChargeId, ActivityType = ChargeType, StartTime = start, EndTime = start + 7 * 86400000L, Process = paid,
+                Extend2 = string.Join(",", m_role.ChargeClaims.OrderBy(id => id)), Extend3 = paid.ToString(),
+                RewardState = ChargeTiers().Any(v => v.grademoney <= paid && !m_role.ChargeClaims.Contains(v.id)) ? 1 : 0,
+            });
+            m_send(3501, ack);
+        }
+
+        void ClaimCharge(int id)
+        {
+            int paid = Charged();
+            var tiers = ChargeTiers().Where(v => id == 0 || v.id == id).ToList();
+            var ready = tiers.Where(v => v.grademoney <= paid && !m_role.ChargeClaims.Contains(v.id)).ToList();
+            if (tiers.Count == 0) Tip(TipNotOpen);
+            else if (ready.Count == 0) Tip(id != 0 && m_role.ChargeClaims.Contains(id) ? TipClaimed : TipNotReached);
+            foreach (var v in ready)
+            {
+                m_role.ChargeClaims.Add(v.id);
+                foreach (var r in v.cumulativereward) ChangeItem(r[0], r[1]);
+            }
+            SendTiredToCharge();
+        }
 }
+    public partial class Role
+    {
+        /// <summary>The word collection's exchanges (ConfigSetsWord id -> times); the recharge week's first day and its tiers (ConfigCumulative ids) claimed.</summary>
+        public readonly Dictionary<int, int> WordsExchanged = new Dictionary<int, int>();
+        public DateTime ChargeWeek;
+        public readonly HashSet<int> ChargeClaims = new HashSet<int>();
+    }
 }
