@@ -171,6 +171,7 @@ FILLED.update({('UI_ComItemList', 'item_list_%d' % i): n for i, n in zip(range(1
 FILLED[('UI_CollectorsActivityWindow', 'tagButtonList')] = 3
 SELECT[('UI_CollectorsActivityWindow', 'tagButtonList')] = 'tabTypeCon'
 ITEMS.update({(c, 'itemList'): 'UI_Public.UI_ItemPublicFrame' for c in ('UI_tskillAwardItem', 'UI_tskillAwardItem1')})  # setItemData
+ITEMS[('UI_collectionButton', 'convertList')] = 'UI_Public.UI_ItemPublicFrame'  # the collection's words (setItemData in a lambda that reads an outer index)
 SELECT[('UI_WarMakesWindow', 'list_btns')] = 'tageCon'  # its five pass tabs, by the selected child's name
 PAGES[('UI_WarMakesWindow', 'tageCon')] = 5
 # ChatWindow's six tabs (emoji, history, prop, pet, task, horn): the selected index is ctrl_chat's page, read as ChatBtnType

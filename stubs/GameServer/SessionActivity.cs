@@ -1445,7 +1445,7 @@ namespace GameServer
         /// runs also drops a word, an entry drawn by weight of each ConfigActivityDrops row of actId 16, type 2 and the reward's id;
         /// an exchange (3502, Extend1 the ConfigSetsWord row) takes the row's words for its reward, up to its ForCeiling.
         /// The cumulative recharge (type 10, the role's week): a tier (3502, Extend1 its id, 0 all reached) once the week's paid
-        /// payments reach its grademoney, once.
+        /// payments reach its gradeCent, once.
         /// </summary>
         void RegisterCollection()
         {
@@ -1511,11 +1511,11 @@ namespace GameServer
             return m_role.ChargeWeek;
         }
 
-        /// <summary>What the week's paid payments added up to (ConfigPay rmb).</summary>
+        /// <summary>What the week's paid payments added up to, in hundredths (ConfigPay rmb * 100; the view's build compares it with gradeCent).</summary>
         int Charged()
         {
             DateTime start = ChargeWeek();
-            return m_role.DayPaid.Where(d => d.Key >= start).Sum(d => d.Value) / 100;
+            return m_role.DayPaid.Where(d => d.Key >= start).Sum(d => d.Value);
         }
 
         List<ConfigCumulativeVO> ChargeTiers() => s_chargeTiers.Values.Where(v => v.type == ChargeRows).OrderBy(v => v.id).ToList();
@@ -1531,7 +1531,7 @@ namespace GameServer
             {
                 ConfigId = ChargeId, ActivityType = ChargeType, StartTime = start, EndTime = start + 7 * 86400000L, Process = paid,
                 Extend2 = string.Join(",", m_role.ChargeClaims.OrderBy(id => id)), Extend3 = paid.ToString(),
-                RewardState = ChargeTiers().Any(v => v.grademoney <= paid && !m_role.ChargeClaims.Contains(v.id)) ? 1 : 0,
+                RewardState = ChargeTiers().Any(v => v.gradeCent <= paid && !m_role.ChargeClaims.Contains(v.id)) ? 1 : 0,
             });
             m_send(3501, ack);
         }
@@ -1540,7 +1540,7 @@ namespace GameServer
         {
             int paid = Charged();
             var tiers = ChargeTiers().Where(v => id == 0 || v.id == id).ToList();
-            var ready = tiers.Where(v => v.grademoney <= paid && !m_role.ChargeClaims.Contains(v.id)).ToList();
+            var ready = tiers.Where(v => v.gradeCent <= paid && !m_role.ChargeClaims.Contains(v.id)).ToList();
             if (tiers.Count == 0) Tip(TipNotOpen);
             else if (ready.Count == 0) Tip(id != 0 && m_role.ChargeClaims.Contains(id) ? TipClaimed : TipNotReached);
             foreach (var v in ready)
