@@ -519,5 +519,54 @@ namespace Game.Tests
             Assert.Equal(1, draws.Count);
             MainCity.NoError(host.Finish());
         }
+
+        [Fact]
+        public void CollectionExchangesTheDroppedWordsWithinItsCeilingAndTheRechargeTierNeedsAPaidPayment()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("act_words", "Wordsmith") + "wait 3\nclick list_activityBtns/timerActivity\nwait 3\n");
+            Assert.True(host.WaitFor("OpenWinClass:LimitActivityWindow"), host.Output);
+            object s = server.Session("Wordsmith");
+            void Refused(int type, IMessage req, string tip)
+            {
+                int before = host.Count(tip);
+                LocalServer.Call(s, "Handle", type, req.ToByteArray());
+                host.Send("wait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
+                Assert.True(LocalServer.Until(() => host.Count(tip) > before, 30), host.Output);
+            }
+            // The check-in's 10 points reach degree reward 1, which while the collection runs also drops its word (ConfigActivityDrops 1601).
+            LocalServer.Call(s, "Handle", 2742, new ProtoVO.ReqSign().ToByteArray());
+            LocalServer.Call(s, "Handle", 2731, new ProtoVO.ReqActivitiesDailyReward { BoxId = 1 }.ToByteArray());
+            Assert.Equal(1, LocalServer.Items(s, 460134));
+            // The tab (titled by its word set) exchanges the word for row 1301's two tonics, counted against its ceiling of 3.
+            long tonics = LocalServer.Items(s, 170014);
+            host.Send("click tagButton/collection\nwait 1\ntree tagButton/collection\nclick LimitActivityCollectionView/collectionViewList/#0/generalButton\nwait 1\n" +
+                      "tree LimitActivityCollectionView/collectionViewList/#0/numText\n");
+            Assert.True(host.WaitFor("numText (GTextField) \"1 3\"") && host.WaitFor("collection (UI_TreeNewItem1) \"Spring Words\""), host.Output);
+            Assert.Equal((0L, tonics + 2), (LocalServer.Items(s, 460134), LocalServer.Items(s, 170014)));
+            // Without its word refused; row 1303 (both words, once) a second time refused as claimed; nothing given.
+            Refused(3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 13, Extend1 = 1301 }, "\"Materials are missing.\"");
+            LocalServer.Call(s, "ChangeItem", 460134, 2L);
+            LocalServer.Call(s, "ChangeItem", 460144, 2L);
+            long shards = LocalServer.Items(s, 170034);
+            LocalServer.Call(s, "Handle", 3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 13, Extend1 = 1303 }.ToByteArray());
+            Refused(3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 13, Extend1 = 1303 }, "\"Already claimed\"");
+            Assert.Equal((tonics + 2, shards + 2, 1L, 1L), (LocalServer.Items(s, 170014), LocalServer.Items(s, 170034), LocalServer.Items(s, 460134), LocalServer.Items(s, 460144)));
+            // The cumulative recharge: its first tier (6) not reached is refused; its recharge button opens RechargeWindow, whose payments answer unpaid.
+            int notReached = host.Count("\"Not reached yet\"");
+            host.Send("click tagButton/tiredToCharge\nwait 1\nclick LimitActivityTiredToChargeView/awardList/#0/getButton\nwait 0.5\ntree HUD\nwait 0.5\ntree HUD\n" +
+                      "click LimitActivityTiredToChargeView/rechargeButton\n");
+            Assert.True(LocalServer.Until(() => host.Count("\"Not reached yet\"") > notReached, 30) && host.WaitFor("OpenWinClass:RechargeWindow"), host.Output);
+            // A test's own paid payment (ConfigPay 3001, 6): every reached tier at once (tier 1's three tonics), then once only.
+            LocalServer.Call(s, "Paid", 3001);
+            LocalServer.Call(s, "SendTiredToCharge");
+            LocalServer.Call(s, "Handle", 3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 11 }.ToByteArray());
+            Assert.Equal(tonics + 5, LocalServer.Items(s, 170014));
+            Refused(3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 11, Extend1 = 1101 }, "\"Already claimed\"");
+            host.Send("tree LimitActivityTiredToChargeView/awardList/#0/scheduleText\n");
+            Assert.True(host.WaitFor("scheduleText (GTextField) \"$6.00/$6.00\""), host.Output);
+            Assert.Equal(tonics + 5, LocalServer.Items(s, 170014));
+            MainCity.NoError(host.Finish());
+        }
     }
 }
