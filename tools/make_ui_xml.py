@@ -172,6 +172,7 @@ FILLED.update({('UI_ComItemList', 'item_list_%d' % i): n for i, n in zip(range(1
 FILLED[('UI_CollectorsActivityWindow', 'tagButtonList')] = 3
 SELECT[('UI_CollectorsActivityWindow', 'tagButtonList')] = 'tabTypeCon'
 ITEMS.update({(c, 'itemList'): 'UI_Public.UI_ItemPublicFrame' for c in ('UI_tskillAwardItem', 'UI_tskillAwardItem1')})  # setItemData
+ITEMS[('UI_collectionButton', 'convertList')] = 'UI_Public.UI_ItemPublicFrame'  # the collection's words (setItemData in a lambda that reads an outer index)
 SELECT[('UI_WarMakesWindow', 'list_btns')] = 'tageCon'  # its five pass tabs, by the selected child's name
 PAGES[('UI_WarMakesWindow', 'tageCon')] = 5
 ITEMS[('UI_LimitActivityPrepareBattleView', 'pointList')], FILLED[('UI_LimitActivityPrepareBattleView', 'pointList')] = 'UI_rewardBtns', 4  # the full war's point tiers (ConfigFullWar rows) by child index
