@@ -220,6 +220,7 @@ namespace GameServer
             RegisterParade();
             RegisterGuoQingLottery();
             RegisterGemDraw();
+            RegisterCarnival();
             // The QiXi mystery box (2893): one or ten boxes for their keys (ConfigAllControlVO.ConfigQixiDraw1/10),
             // each a ConfigQixiDraw row drawn by its probability; the prizes a row together (2891).
             On<ReqLoverMysteryBox>(2893, req =>
@@ -1431,5 +1432,122 @@ namespace GameServer
             });
             m_send(3501, ack);
         }
+        /// <summary>ActivityType.CarnivalLottery, also its config id (the one that its milestone claims name), and ActivityType.LuckBagTwo,
+        /// also the config id that its view asks for (belong 2 of ConfigLuckyBag).</summary>
+        const int CarnivalType = 67, LuckBagTwoType = 47;
+        /// <summary>The carnival wheel's pool (ConfigCarnivalLottery: a reward, its weight) and its milestones (ConfigCarnivalGuarantee).</summary>
+        static readonly Dictionary<int, ConfigCarnivalLotteryVO> s_carnivalPool = Read<ConfigCarnivalLotteryVO>("ConfigCarnivalLottery", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+        static readonly Dictionary<int, ConfigCarnivalGuaranteeVO> s_carnivalMilestones = Read<ConfigCarnivalGuaranteeVO>("ConfigCarnivalGuarantee", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+
+        /// <summary>The carnival wheel opens for the week from today while its pool has rows: the draws (Process), the milestones claimed (Ext1);
+        /// the second lucky bag for the week from today.</summary>
+        void SendCarnivalOpen()
+        {
+            var ack = new AckActivityInfo();
+            ack.Infos.Add(WeekActivity(LuckBagTwoType, LuckBagTwoType));
+            if (s_carnivalPool.Count > 0)
+            {
+                PBActivityInfo info = WeekActivity(CarnivalType, CarnivalType);
+                info.Process = m_role.CarnivalDraws;
+                info.Extend1 = string.Join(",", m_role.CarnivalClaims.OrderBy(id => id));
+                ack.Infos.Add(info);
+            }
+            m_send(3501, ack);
+        }
+
+        /// <summary>
+        /// The carnival wheel (type 67): one or ten draws (2873 -> 2874) for CarnivalPlayAroundKeyOne/Ten's keys, each a ConfigCarnivalLottery
+        /// row drawn by its probability and given, and a carnival point (CarnivalLotteryPoint) each, refused without the keys with ErrMaterials;
+        /// the points' prize (2875: CarnivalRotatePrize's item for its points, once); its milestones (3502, once each). The second lucky bag
+        /// (2850/2852/2854 for activity 47 and belong 2's rows) as the first, with its own score.
+        /// </summary>
+        void RegisterCarnival()
+        {
+            m_onEnter.Add(SendCarnivalOpen);
+            On<ReqCarnivalRotate>(2873, req =>
+            {
+                var ack = new AckReqCarnivalRotate();
+                int times = req.IsTen ? 10 : 1;
+                int[] cost = req.IsTen ? ConfigCarnivalConstantVO.CarnivalPlayAroundKeyTen : ConfigCarnivalConstantVO.CarnivalPlayAroundKeyOne;
+                if (s_carnivalPool.Count == 0) ack.Code = TipNotOpen;
+                else if (!ChangeItem(cost[0], -cost[1])) ack.Code = ErrMaterials;
+                for (int i = 0; i < times && ack.Code == 0; i++)
+                {
+                    var vo = PickByWeight(s_carnivalPool.Values.ToList(), v => v.probability);
+                    foreach (var g in vo.randomReward) ChangeItem(g[0], g[1]);
+                    ack.RewardIds.Add(vo.ID);
+                }
+                if (ack.Code == 0)
+                {
+                    m_role.CarnivalDraws += times;
+                    ChangeItem(ConfigDefinitionVO.CarnivalLotteryPoint, times);
+                }
+                m_send(2874, ack);
+                if (ack.Code == 0) SendCarnivalOpen();
+            });
+            On<ReqCarnivalPointAward>(2875, req =>
+            {
+                int[] prize = ConfigCarnivalConstantVO.CarnivalRotatePrize;
+                if (m_role.CarnivalPrize) Tip(TipClaimed);
+                else if (!ChangeItem(ConfigDefinitionVO.CarnivalLotteryPoint, -prize[0])) Tip(TipNotReached);
+                else
+                {
+                    m_role.CarnivalPrize = true;
+                    ChangeItem(prize[1], 1);
+                }
+            });
+            Before(3502, body =>
+            {
+                var req = Parse<ReqActivityTakeReward>(body);
+                if (req.ConfigId != CarnivalType) return false;
+                if (!s_carnivalMilestones.TryGetValue(req.Extend1, out var m)) return true;
+                if (m_role.CarnivalClaims.Contains(m.ID)) Tip(TipClaimed);
+                else if (m_role.CarnivalDraws < m.number) Tip(TipNotReached);
+                else
+                {
+                    m_role.CarnivalClaims.Add(m.ID);
+                    foreach (var g in m.reward) ChangeItem(g[0], g[1]);
+                    SendCarnivalOpen();
+                }
+                return true;
+            });
+            Before(2850, body => Parse<ReqLuckyBagInfo>(body).ActId == LuckBagTwoType && SendLuckyBagTwo());
+            Before(2852, body => LuckyBagTwo(Parse<ReqLuckyBagBuy>(body).ConfigId, true));
+            Before(2854, body => LuckyBagTwo(Parse<ReqLuckyBagTake>(body).ConfigId, false));
+        }
+
+        /// <summary>A bag of the second lucky bag (belong 2) taken (free, or the grand prize once the score reaches its condition) or bought
+        /// (for its price, adding its premiums to the score), once; false for the first bag's rows.</summary>
+        bool LuckyBagTwo(int id, bool buy)
+        {
+            if (!ActivityTables.LuckyBags.TryGetValue(id, out var vo) || vo.belong != 2) return false;
+            if ((vo.type == 2) != buy) return true;
+            if (m_role.LuckyBags.Contains(vo.id)) Tip(TipClaimed);
+            else if (m_role.LuckyBagTwoScore < vo.condition) Tip(TipNotReached);
+            else if (buy && !ChangeItem(vo.needCurrency[0][0], -vo.needCurrency[0][1])) Tip(ErrNoMoney);
+            else
+            {
+                m_role.LuckyBags.Add(vo.id);
+                if (buy) m_role.LuckyBagTwoScore += vo.premiums;
+                foreach (var r in vo.reward) ChangeItem(r[0], r[1]);
+                SendLuckyBagTwo();
+            }
+            return true;
+        }
+
+        bool SendLuckyBagTwo()
+        {
+            var ack = new AckLuckyBagInfo { ActId = LuckBagTwoType, Score = m_role.LuckyBagTwoScore };
+            ack.Boxs.AddRange(m_role.LuckyBags.Where(id => ActivityTables.LuckyBags[id].belong == 2));
+            m_send(2851, ack);
+            return true;
+        }
 }
+    public partial class Role
+    {
+        /// <summary>The carnival wheel's draws, its milestones (ConfigCarnivalGuarantee ids) claimed, its points' prize taken; the second lucky bag's score.</summary>
+        public int CarnivalDraws, LuckyBagTwoScore;
+        public readonly HashSet<int> CarnivalClaims = new HashSet<int>();
+        public bool CarnivalPrize;
+    }
 }
