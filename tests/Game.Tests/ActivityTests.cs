@@ -519,5 +519,62 @@ namespace Game.Tests
             Assert.Equal(1, draws.Count);
             MainCity.NoError(host.Finish());
         }
+
+        [Fact]
+        public void CarnivalWheelDrawsTenForItsKeysAndTheSecondLuckyBagKeepsItsOwnScore()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("act_carni", "Carnivaler") + "wait 3\nclick list_activityBtns/timerActivity\nwait 3\nclick tagButton/lotteryCarnival\nwait 2\n");
+            Assert.True(host.WaitFor("OpenWinClass:LimitActivityWindow"), host.Output);
+            object s = server.Session("Carnivaler");
+            void Click(string path, string tip)
+            {
+                int before = host.Count(tip);
+                host.Send("click " + path + "\nwait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
+                Assert.True(LocalServer.Until(() => host.Count(tip) > before, 30), host.Output);
+            }
+            // Ten draws for nine keys: ten ConfigCarnivalLottery rows drawn and given (1 tonic, 2 charms, 1 shard or 1 leaf), a point each.
+            LocalServer.Call(s, "ChangeItem", 661014, 10L);
+            LocalServer.Call(s, "ChangeItem", 400931, 490L);
+            long tonics = LocalServer.Items(s, 170014), charms = LocalServer.Items(s, 170024), shards = LocalServer.Items(s, 170034);
+            long prizes() => LocalServer.Items(s, 170014) - tonics + (LocalServer.Items(s, 170024) - charms) / 2 + LocalServer.Items(s, 170034) - shards + LocalServer.Items(s, 401038);
+            host.Send("click LimitActivityLotteryCarnivalView/lotteryTenBtn\nwait 1\n");
+            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "CarnivalDraws") == 10 && prizes() == 10), host.Output);
+            Assert.Equal((1L, 500L), (LocalServer.Items(s, 661014), LocalServer.Money(s, 400931)));
+            // Without nine keys the draw is refused with its code and nothing is drawn.
+            LocalServer.Call(s, "Handle", 2873, new ProtoVO.ReqCarnivalRotate { IsTen = true }.ToByteArray());
+            host.Send("wait 0.5\ntree HUD\n");
+            Assert.True(LocalServer.Until(() => host.Count("\"Materials are missing.\"") > 0, 30), host.Output);
+            Assert.Equal(10, (int)LocalServer.Field(s, "CarnivalDraws"));
+            // The 10 draws' milestone (a tonic) once; the points' prize (660884 for 500 points) once.
+            tonics = LocalServer.Items(s, 170014);
+            host.Send("wait 4\n");
+            Click("LimitActivityLotteryCarnivalView/boxList/#0", "HUD (");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170014) == tonics + 1), host.Output);
+            int claimed = host.Count("\"Already claimed\"");
+            LocalServer.Call(s, "Handle", 3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 67, Extend1 = 1 }.ToByteArray());
+            host.Send("wait 0.5\ntree HUD\n");
+            Assert.True(LocalServer.Until(() => host.Count("\"Already claimed\"") > claimed, 30), host.Output);
+            Click("LimitActivityLotteryCarnivalView/lotteryBottleButton", "HUD (");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 660884) == 1 && LocalServer.Money(s, 400931) == 0), host.Output);
+            LocalServer.Call(s, "ChangeItem", 400931, 500L);
+            Click("LimitActivityLotteryCarnivalView/lotteryBottleButton", "\"Already claimed\"");
+            Assert.Equal((1L, tonics + 1), (LocalServer.Items(s, 660884), LocalServer.Items(s, 170014)));
+            // The second lucky bag: its free bag once, its bag for 50 diamonds, whose 10 points are its own score's, reach its grand prize.
+            host.Send("click tagButton/luckBagTwo\nwait 2\n");
+            tonics = LocalServer.Items(s, 170014); charms = LocalServer.Items(s, 170024); shards = LocalServer.Items(s, 170034);
+            Click("LimitActivityLuckyBagTwoView/rewardList/#0/buyBtn", "HUD (");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170014) == tonics + 1), host.Output);
+            Click("LimitActivityLuckyBagTwoView/rewardList/#0/buyBtn", "\"Already claimed\"");
+            Click("LimitActivityLuckyBagTwoView/rewardList/#1/buyBtn", "\"Not enough money\"");
+            LocalServer.Call(s, "ChangeItem", 400001, 50L - LocalServer.Money(s, 400001));
+            Click("LimitActivityLuckyBagTwoView/rewardList/#1/buyBtn", "HUD (");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170024) == charms + 2), host.Output);
+            Assert.Equal((10, 0), ((int)LocalServer.Field(s, "LuckyBagTwoScore"), (int)LocalServer.Field(s, "LuckyBagScore")));
+            Click("LimitActivityLuckyBagTwoView/hugRewardBtn", "HUD (");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170034) == shards + 5), host.Output);
+            Assert.Equal(tonics + 1, LocalServer.Items(s, 170014));
+            MainCity.NoError(host.Finish());
+        }
     }
 }
