@@ -220,6 +220,7 @@ namespace GameServer
             RegisterParade();
             RegisterGuoQingLottery();
             RegisterGemDraw();
+            RegisterStreaks();
             // The QiXi mystery box (2893): one or ten boxes for their keys (ConfigAllControlVO.ConfigQixiDraw1/10),
             // each a ConfigQixiDraw row drawn by its probability; the prizes a row together (2891).
             On<ReqLoverMysteryBox>(2893, req =>
@@ -1431,5 +1432,103 @@ namespace GameServer
             });
             m_send(3501, ack);
         }
+        /// <summary>The continuous logins (ActivityType.LimitRegisterTwo, config id Global.LimitActivityID.ContinueLogin) and their ConfigLoginReward rows' type.</summary>
+        const int LoginsTwoType = 45, LoginsTwoRows = 3;
+        /// <summary>The continuous recharge (ActivityType.ContinuousRecharge, also its config id).</summary>
+        const int StreakRechargeType = 41;
+        static readonly Dictionary<int, ConfigContinuousRechargeVO> StreakRecharges = Read<ConfigContinuousRechargeVO>("ConfigContinuousRecharge", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+
+        /// <summary>The continuous logins open for the week from today, Process the days the role entered the game, Extend1 the type 3
+        /// rows taken; the take (3502) gives the row of that day once, as the seven logins' take. The continuous recharge opens with them;
+        /// its take (3502, Extend1 0) gives every day reached and not taken, a box (Extend1 its day) once its days are reached.</summary>
+        void RegisterStreaks()
+        {
+            m_onEnter.Add(() =>
+            {
+                m_role.LoginDays.Add(Today());
+                SendLoginsTwo();
+                SendStreakRecharge();
+            });
+            Before(3502, body =>
+            {
+                var req = Parse<ReqActivityTakeReward>(body);
+                if (req.ConfigId == LoginsTwoType)
+                {
+                    var vo = LoginRewards.Values.FirstOrDefault(v => v.type == LoginsTwoRows && v.day == m_role.LoginDays.Count);
+                    if (vo == null || !m_role.LoginsTwo.Add(vo.id)) { Tip(vo == null ? TipNotOpen : TipClaimed); return true; }
+                    foreach (var r in vo.award) ChangeItem(r[0], r[1]);
+                    SendLoginsTwo();
+                    return true;
+                }
+                if (req.ConfigId != StreakRechargeType) return false;
+                int days = RechargeStreak();
+                if (req.Extend1 == 0)
+                {
+                    var rows = StreakRecharges.Values.Where(v => v.ID <= days && !m_role.StreakDaysTaken.Contains(v.ID)).ToList();
+                    if (rows.Count == 0) { Tip(days > 0 ? TipClaimed : TipNotReached); return true; }
+                    foreach (var vo in rows) { m_role.StreakDaysTaken.Add(vo.ID); foreach (var r in vo.rechargeReward) ChangeItem(r[0], r[1]); }
+                }
+                else
+                {
+                    if (!StreakRecharges.TryGetValue(req.Extend1, out var box) || box.daysReward.Count == 0) return true;
+                    if (m_role.StreakBoxesTaken.Contains(box.ID)) { Tip(TipClaimed); return true; }
+                    if (days < box.ID) { Tip(TipNotReached); return true; }
+                    m_role.StreakBoxesTaken.Add(box.ID);
+                    foreach (var r in box.daysReward) ChangeItem(r[0], r[1]);
+                }
+                SendStreakRecharge();
+                return true;
+            });
+        }
+
+        void SendLoginsTwo()
+        {
+            if (!LoginRewards.Values.Any(v => v.type == LoginsTwoRows)) return;
+            PBActivityInfo info = WeekActivity(LoginsTwoType, LoginsTwoType);
+            info.Process = m_role.LoginDays.Count;
+            info.Extend1 = string.Join(",", m_role.LoginsTwo);
+            var ack = new AckActivityInfo();
+            ack.Infos.Add(info);
+            m_send(3501, ack);
+        }
+
+        /// <summary>The days in a row, up to today (or yesterday while today is not paid yet), whose paid payments reached the first row's charge.</summary>
+        int RechargeStreak()
+        {
+            int cents = StreakRecharges.Values.Select(v => v.chargedCent).DefaultIfEmpty(0).First(), days = 0;
+            DateTime day = Today();
+            if (!(m_role.DayPaid.TryGetValue(day, out int today) && today >= cents)) day = day.AddDays(-1);
+            while (m_role.DayPaid.TryGetValue(day.AddDays(-days), out int paid) && paid >= cents) days++;
+            return days;
+        }
+
+        /// <summary>The continuous recharge: Process the days in a row; a day's state (0 not reached, 1 to take, 2 taken) and its
+        /// Process today's payments (cents), the boxes' states alike.</summary>
+        public void SendStreakRecharge()
+        {
+            if (StreakRecharges.Count == 0) return;
+            int days = RechargeStreak();
+            m_role.DayPaid.TryGetValue(Today(), out int today);
+            int State(int id, HashSet<int> taken) => taken.Contains(id) ? 2 : id <= days ? 1 : 0;
+            PBActivityInfo info = WeekActivity(StreakRechargeType, StreakRechargeType);
+            info.Process = days;
+            info.DaysRechargeActivityInfo = new PBDaysRechargeActivityInfo();
+            foreach (var vo in StreakRecharges.Values.OrderBy(v => v.ID))
+            {
+                info.DaysRechargeActivityInfo.DayRechargeInfo.Add(new PBDayRechargeInfo { Day = vo.ID, RewardState = State(vo.ID, m_role.StreakDaysTaken), Process = today });
+                if (vo.daysReward.Count > 0) info.DaysRechargeActivityInfo.AccumulativeRewardState.Add(new KeyValueMap { AttrKey = vo.ID, AttrValue = State(vo.ID, m_role.StreakBoxesTaken) });
+            }
+            var ack = new AckActivityInfo();
+            ack.Infos.Add(info);
+            m_send(3501, ack);
+        }
 }
+    public partial class Role
+    {
+        /// <summary>The days the role entered the game and the continuous logins' rows (ConfigLoginReward type 3 ids) taken.</summary>
+        public readonly HashSet<DateTime> LoginDays = new HashSet<DateTime>();
+        public readonly HashSet<int> LoginsTwo = new HashSet<int>();
+        /// <summary>The continuous recharge's days and boxes (ConfigContinuousRecharge ids) taken.</summary>
+        public readonly HashSet<int> StreakDaysTaken = new HashSet<int>(), StreakBoxesTaken = new HashSet<int>();
+    }
 }

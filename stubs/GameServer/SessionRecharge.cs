@@ -321,6 +321,7 @@ namespace GameServer
             SendFirstCharge();
             SendExclusiveVip();
             SendCollectors();
+            SendStreakRecharge();
         }
     }
 }
