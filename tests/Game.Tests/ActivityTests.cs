@@ -519,5 +519,47 @@ namespace Game.Tests
             Assert.Equal(1, draws.Count);
             MainCity.NoError(host.Finish());
         }
+
+        [Fact]
+        public void ContinuousLoginsGiveTheDaysRowOnceAndTheContinuousRechargeCountsPaidDaysInARow()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("act_streak", "Streaker") + "wait 3\nclick list_activityBtns/timerActivity\nwait 3\n");
+            Assert.True(host.WaitFor("OpenWinClass:LimitActivityWindow"), host.Output);
+            object s = server.Session("Streaker");
+            void Take(int configId, int day, string tip)
+            {
+                int before = host.Count(tip);
+                LocalServer.Call(s, "Handle", 3502, new ProtoVO.ReqActivityTakeReward { ConfigId = configId, Extend1 = day }.ToByteArray());
+                host.Send("wait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
+                Assert.True(LocalServer.Until(() => host.Count(tip) > before, 30), host.Output);
+            }
+            // The continuous logins (45): the first day entered takes its type 3 row (a tonic) once; a day more takes the next (a charm).
+            long tonics = LocalServer.Items(s, 170014), charms = LocalServer.Items(s, 170024);
+            host.Send("click tagButton/limitRegisterTwo\nwait 1\nclick LimitWelfareLimitRegisterTwoView/getButton\nwait 1\ntree LimitWelfareLimitRegisterTwoView/getButton\n");
+            Assert.True(host.WaitFor("getButton (GButton) \"Received\"") && LocalServer.Until(() => LocalServer.Items(s, 170014) == tonics + 1), host.Output);
+            Take(45, 0, "\"Already claimed\"");
+            Assert.Equal(tonics + 1, LocalServer.Items(s, 170014));
+            ((System.Collections.Generic.HashSet<System.DateTime>)LocalServer.Field(s, "LoginDays")).Add(System.DateTime.UtcNow.Date.AddDays(-1));
+            Take(45, 0, "HUD (");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170024) == charms + 1), host.Output);
+            // The continuous recharge (41): unpaid, nothing is reached; the test's own payment of 6 reaches day 1 (a tonic).
+            host.Send("click tagButton/continuousRecharge\nwait 1\nclick ContinuousRechargeView/receive\nwait 0.5\ntree HUD\n");
+            Assert.True(host.WaitFor("\"Not reached yet\""), host.Output);
+            tonics = LocalServer.Items(s, 170014);
+            LocalServer.Call(s, "Paid", 3001);
+            host.Send("wait 1\nclick ContinuousRechargeView/receive\nwait 1\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170014) == tonics + 1), host.Output);
+            // Paid yesterday too: two days in a row reach day 2 and its box (a charm) once; a day paid before a gap does not count.
+            var paid = (System.Collections.Generic.Dictionary<System.DateTime, int>)LocalServer.Field(s, "DayPaid");
+            paid[System.DateTime.UtcNow.Date.AddDays(-1)] = paid[System.DateTime.UtcNow.Date.AddDays(-3)] = 600;
+            charms = LocalServer.Items(s, 170024);
+            Take(41, 2, "HUD (");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170024) == charms + 1), host.Output);
+            Take(41, 2, "\"Already claimed\"");
+            Take(41, 3, "\"Not reached yet\"");
+            Assert.Equal(charms + 1, LocalServer.Items(s, 170024));
+            MainCity.NoError(host.Finish());
+        }
     }
 }
