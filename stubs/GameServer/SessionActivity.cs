@@ -1267,7 +1267,7 @@ namespace GameServer
             for (int day = 1; day <= Math.Max(days, 7); day++)
             {
                 var gift = BeginnerGifts.Values.FirstOrDefault(g => g.days == day);
-                var info = new PBNoviceDayInfo { DayConfigId = day, LastBuyTimes = gift?.buytimes ?? 0 };
+                var info = new PBNoviceDayInfo { DayConfigId = day, LastBuyTimes = gift == null ? 0 : gift.buytimes - BeginnerBought(gift.id), IsBuy = gift != null && BeginnerBought(gift.id) > 0 };
                 foreach (var vo in BeginnerTasks.Values.Where(v => v.days == day).OrderBy(v => v.id))
                     info.TaskInfos.Add(new PBNoviceTaskInfo { TaskConfigId = vo.id, Value = BeginnerValue(vo), IsGet = Beginner.Tasks.Contains(vo.id) });
                 ack.DayInfos.Add(info);
@@ -1479,6 +1479,27 @@ namespace GameServer
                 SendStreakRecharge();
                 return true;
             });
+            // The beginner seven days' gift (6105, the ConfigNewPreferential row of the role's day at that price) is a payment:
+            // billing is not rebuilt, so it stays an order answered unpaid; only a test's own Paid pays it.
+            On<ReqBuyNewNoviceDay>(6105, req =>
+            {
+                var gift = BeginnerGifts.Values.FirstOrDefault(g => g.days == NoviceDay() && g.price == req.PayId);
+                if (gift == null || BeginnerBought(gift.id) >= gift.buytimes) { Tip(gift == null ? TipNotOpen : TipClaimed); return; }
+                m_role.BeginnerOrder = gift.id;
+                Tip(TipUnpaid);
+            });
+        }
+
+        int BeginnerBought(int gift) => m_role.BeginnerGiftsBought.TryGetValue(gift, out int n) ? n : 0;
+
+        /// <summary>A payment made (Paid): the beginner gift ordered at its price is given, once a time its row allows.</summary>
+        void BeginnerGiftPaid(int payId)
+        {
+            if (!BeginnerGifts.TryGetValue(m_role.BeginnerOrder, out var gift) || gift.price != payId) return;
+            m_role.BeginnerOrder = 0;
+            m_role.BeginnerGiftsBought[gift.id] = BeginnerBought(gift.id) + 1;
+            foreach (var r in gift.reward) ChangeItem(r[0], r[1]);
+            SendBeginner();
         }
 
         void SendLoginsTwo()
@@ -1530,5 +1551,8 @@ namespace GameServer
         public readonly HashSet<int> LoginsTwo = new HashSet<int>();
         /// <summary>The continuous recharge's days and boxes (ConfigContinuousRecharge ids) taken.</summary>
         public readonly HashSet<int> StreakDaysTaken = new HashSet<int>(), StreakBoxesTaken = new HashSet<int>();
+        /// <summary>The beginner gift (ConfigNewPreferential id) ordered and not paid yet, and each gift's times bought.</summary>
+        public int BeginnerOrder;
+        public readonly Dictionary<int, int> BeginnerGiftsBought = new Dictionary<int, int>();
     }
 }

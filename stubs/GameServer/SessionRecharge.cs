@@ -322,6 +322,7 @@ namespace GameServer
             SendExclusiveVip();
             SendCollectors();
             SendStreakRecharge();
+            BeginnerGiftPaid(payId);
         }
     }
 }

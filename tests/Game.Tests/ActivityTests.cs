@@ -527,10 +527,10 @@ namespace Game.Tests
             using var host = new HostRun(MainCity.Enter("act_streak", "Streaker") + "wait 3\nclick list_activityBtns/timerActivity\nwait 3\n");
             Assert.True(host.WaitFor("OpenWinClass:LimitActivityWindow"), host.Output);
             object s = server.Session("Streaker");
-            void Take(int configId, int day, string tip)
+            void Ask(int type, IMessage req, string tip)
             {
                 int before = host.Count(tip);
-                LocalServer.Call(s, "Handle", 3502, new ProtoVO.ReqActivityTakeReward { ConfigId = configId, Extend1 = day }.ToByteArray());
+                LocalServer.Call(s, "Handle", type, req.ToByteArray());
                 host.Send("wait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
                 Assert.True(LocalServer.Until(() => host.Count(tip) > before, 30), host.Output);
             }
@@ -538,10 +538,10 @@ namespace Game.Tests
             long tonics = LocalServer.Items(s, 170014), charms = LocalServer.Items(s, 170024);
             host.Send("click tagButton/limitRegisterTwo\nwait 1\nclick LimitWelfareLimitRegisterTwoView/getButton\nwait 1\ntree LimitWelfareLimitRegisterTwoView/getButton\n");
             Assert.True(host.WaitFor("getButton (GButton) \"Received\"") && LocalServer.Until(() => LocalServer.Items(s, 170014) == tonics + 1), host.Output);
-            Take(45, 0, "\"Already claimed\"");
+            Ask(3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 45, Extend1 = 0 }, "\"Already claimed\"");
             Assert.Equal(tonics + 1, LocalServer.Items(s, 170014));
             ((System.Collections.Generic.HashSet<System.DateTime>)LocalServer.Field(s, "LoginDays")).Add(System.DateTime.UtcNow.Date.AddDays(-1));
-            Take(45, 0, "HUD (");
+            Ask(3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 45, Extend1 = 0 }, "HUD (");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170024) == charms + 1), host.Output);
             // The continuous recharge (41): unpaid, nothing is reached; the test's own payment of 6 reaches day 1 (a tonic).
             host.Send("click tagButton/continuousRecharge\nwait 1\nclick ContinuousRechargeView/receive\nwait 0.5\ntree HUD\n");
@@ -554,11 +554,18 @@ namespace Game.Tests
             var paid = (System.Collections.Generic.Dictionary<System.DateTime, int>)LocalServer.Field(s, "DayPaid");
             paid[System.DateTime.UtcNow.Date.AddDays(-1)] = paid[System.DateTime.UtcNow.Date.AddDays(-3)] = 600;
             charms = LocalServer.Items(s, 170024);
-            Take(41, 2, "HUD (");
+            Ask(3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 41, Extend1 = 2 }, "HUD (");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170024) == charms + 1), host.Output);
-            Take(41, 2, "\"Already claimed\"");
-            Take(41, 3, "\"Not reached yet\"");
+            Ask(3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 41, Extend1 = 2 }, "\"Already claimed\"");
+            Ask(3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 41, Extend1 = 3 }, "\"Not reached yet\"");
             Assert.Equal(charms + 1, LocalServer.Items(s, 170024));
+            // The beginner seven days' gift of day 1 (pay 1001): the order is answered unpaid and gives nothing; the test's own payment gives it once.
+            Ask(6105, new ProtoVO.ReqBuyNewNoviceDay { PayId = 1001 }, "\"The payment was not made\"");
+            Assert.Equal(charms + 1, LocalServer.Items(s, 170024));
+            LocalServer.Call(s, "Paid", 1001);
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170024) == charms + 2), host.Output);
+            Ask(6105, new ProtoVO.ReqBuyNewNoviceDay { PayId = 1001 }, "\"Already claimed\"");
+            Assert.Equal(charms + 2, LocalServer.Items(s, 170024));
             MainCity.NoError(host.Finish());
         }
     }
