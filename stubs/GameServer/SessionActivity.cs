@@ -1210,7 +1210,7 @@ namespace GameServer
         }
         int BeginnerDays() => BeginnerTasks.Values.Select(v => v.days).DefaultIfEmpty(0).Max();
         int BeginnerValue(ConfigNewNoviceVO vo) => vo.assignment[0] == NoviceLevel ? m_role.Level : vo.assignment[0] == NoviceSign ? m_role.SignDays.Count : 0;
-        int BeginnerIntegral() => Beginner.Tasks.Sum(id => BeginnerTasks[id].integral);
+        int BeginnerIntegral() => Beginner.Tasks.Sum(id => BeginnerTasks[id].integral) + m_role.BeginnerGiftsBought.Sum(g => BeginnerGifts[g.Key].giftintegral * g.Value);
 
         /// <summary>The activity while the role's day is within the rows' days; the page (6101), a task's reward (6103: reached,
         /// of a day come, once) and a point reward (6104: the points of the claimed tasks reached, once).</summary>
@@ -1492,7 +1492,7 @@ namespace GameServer
 
         int BeginnerBought(int gift) => m_role.BeginnerGiftsBought.TryGetValue(gift, out int n) ? n : 0;
 
-        /// <summary>A payment made (Paid): the beginner gift ordered at its price is given, once a time its row allows.</summary>
+        /// <summary>A payment made (Paid): the beginner gift ordered at its price is given (its items and its points), as often as its row allows.</summary>
         void BeginnerGiftPaid(int payId)
         {
             if (!BeginnerGifts.TryGetValue(m_role.BeginnerOrder, out var gift) || gift.price != payId) return;

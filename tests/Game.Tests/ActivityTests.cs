@@ -559,11 +559,12 @@ namespace Game.Tests
             Ask(3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 41, Extend1 = 2 }, "\"Already claimed\"");
             Ask(3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 41, Extend1 = 3 }, "\"Not reached yet\"");
             Assert.Equal(charms + 1, LocalServer.Items(s, 170024));
-            // The beginner seven days' gift of day 1 (pay 1001): the order is answered unpaid and gives nothing; the test's own payment gives it once.
+            // The beginner seven days' gift of day 1 (pay 1001): the order is answered unpaid and gives nothing; the test's own payment gives it (a charm, 10 points) once.
             Ask(6105, new ProtoVO.ReqBuyNewNoviceDay { PayId = 1001 }, "\"The payment was not made\"");
             Assert.Equal(charms + 1, LocalServer.Items(s, 170024));
             LocalServer.Call(s, "Paid", 1001);
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170024) == charms + 2), host.Output);
+            Assert.Equal(10, (int)LocalServer.Call(s, "BeginnerIntegral"));
             Ask(6105, new ProtoVO.ReqBuyNewNoviceDay { PayId = 1001 }, "\"Already claimed\"");
             Assert.Equal(charms + 2, LocalServer.Items(s, 170024));
             MainCity.NoError(host.Finish());
