@@ -1432,6 +1432,7 @@ namespace GameServer
             });
             m_send(3501, ack);
         }
+
         /// <summary>The continuous logins (ActivityType.LimitRegisterTwo, config id Global.LimitActivityID.ContinueLogin) and their ConfigLoginReward rows' type.</summary>
         const int LoginsTwoType = 45, LoginsTwoRows = 3;
         /// <summary>The continuous recharge (ActivityType.ContinuousRecharge, also its config id).</summary>
