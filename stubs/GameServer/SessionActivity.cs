@@ -227,6 +227,7 @@ namespace GameServer
             RegisterFullWar();
             RegisterCollection();
             RegisterCarnival();
+            RegisterStreaks();
             // The QiXi mystery box (2893): one or ten boxes for their keys (ConfigAllControlVO.ConfigQixiDraw1/10),
             // each a ConfigQixiDraw row drawn by its probability; the prizes a row together (2891).
             On<ReqLoverMysteryBox>(2893, req =>
@@ -1216,7 +1217,7 @@ namespace GameServer
         }
         int BeginnerDays() => BeginnerTasks.Values.Select(v => v.days).DefaultIfEmpty(0).Max();
         int BeginnerValue(ConfigNewNoviceVO vo) => vo.assignment[0] == NoviceLevel ? m_role.Level : vo.assignment[0] == NoviceSign ? m_role.SignDays.Count : 0;
-        int BeginnerIntegral() => Beginner.Tasks.Sum(id => BeginnerTasks[id].integral);
+        int BeginnerIntegral() => Beginner.Tasks.Sum(id => BeginnerTasks[id].integral) + m_role.BeginnerGiftsBought.Sum(g => BeginnerGifts[g.Key].giftintegral * g.Value);
 
         /// <summary>The activity while the role's day is within the rows' days; the page (6101), a task's reward (6103: reached,
         /// of a day come, once) and a point reward (6104: the points of the claimed tasks reached, once).</summary>
@@ -1273,7 +1274,7 @@ namespace GameServer
             for (int day = 1; day <= Math.Max(days, 7); day++)
             {
                 var gift = BeginnerGifts.Values.FirstOrDefault(g => g.days == day);
-                var info = new PBNoviceDayInfo { DayConfigId = day, LastBuyTimes = gift?.buytimes ?? 0 };
+                var info = new PBNoviceDayInfo { DayConfigId = day, LastBuyTimes = gift == null ? 0 : gift.buytimes - BeginnerBought(gift.id), IsBuy = gift != null && BeginnerBought(gift.id) > 0 };
                 foreach (var vo in BeginnerTasks.Values.Where(v => v.days == day).OrderBy(v => v.id))
                     info.TaskInfos.Add(new PBNoviceTaskInfo { TaskConfigId = vo.id, Value = BeginnerValue(vo), IsGet = Beginner.Tasks.Contains(vo.id) });
                 ack.DayInfos.Add(info);
@@ -1674,6 +1675,22 @@ namespace GameServer
                         ChangeItem(r[0], r[1]);
                     }
                 return false;
+        /// <summary>The continuous logins (ActivityType.LimitRegisterTwo, config id Global.LimitActivityID.ContinueLogin) and their ConfigLoginReward rows' type.</summary>
+        const int LoginsTwoType = 45, LoginsTwoRows = 3;
+        /// <summary>The continuous recharge (ActivityType.ContinuousRecharge, also its config id).</summary>
+        const int StreakRechargeType = 41;
+        static readonly Dictionary<int, ConfigContinuousRechargeVO> StreakRecharges = Read<ConfigContinuousRechargeVO>("ConfigContinuousRecharge", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+
+        /// <summary>The continuous logins open for the week from today, Process the days the role entered the game, Extend1 the type 3
+        /// rows taken; the take (3502) gives the row of that day once, as the seven logins' take. The continuous recharge opens with them;
+        /// its take (3502, Extend1 0) gives every day reached and not taken, a box (Extend1 its day) once its days are reached.</summary>
+        void RegisterStreaks()
+        {
+            m_onEnter.Add(() =>
+            {
+                m_role.LoginDays.Add(Today());
+                SendLoginsTwo();
+                SendStreakRecharge();
             });
             Before(3502, body =>
             {
@@ -1693,6 +1710,62 @@ namespace GameServer
             info.Extend1 = WordSet.ToString();
             info.Extend2 = string.Join(",", m_role.WordsExchanged.OrderBy(kv => kv.Key).Select(kv => kv.Key + "_" + kv.Value));
             info.Extend3 = "1";
+                if (req.ConfigId == LoginsTwoType)
+                {
+                    var vo = LoginRewards.Values.FirstOrDefault(v => v.type == LoginsTwoRows && v.day == m_role.LoginDays.Count);
+                    if (vo == null || !m_role.LoginsTwo.Add(vo.id)) { Tip(vo == null ? TipNotOpen : TipClaimed); return true; }
+                    foreach (var r in vo.award) ChangeItem(r[0], r[1]);
+                    SendLoginsTwo();
+                    return true;
+                }
+                if (req.ConfigId != StreakRechargeType) return false;
+                int days = RechargeStreak();
+                if (req.Extend1 == 0)
+                {
+                    var rows = StreakRecharges.Values.Where(v => v.ID <= days && !m_role.StreakDaysTaken.Contains(v.ID)).ToList();
+                    if (rows.Count == 0) { Tip(days > 0 ? TipClaimed : TipNotReached); return true; }
+                    foreach (var vo in rows) { m_role.StreakDaysTaken.Add(vo.ID); foreach (var r in vo.rechargeReward) ChangeItem(r[0], r[1]); }
+                }
+                else
+                {
+                    if (!StreakRecharges.TryGetValue(req.Extend1, out var box) || box.daysReward.Count == 0) return true;
+                    if (m_role.StreakBoxesTaken.Contains(box.ID)) { Tip(TipClaimed); return true; }
+                    if (days < box.ID) { Tip(TipNotReached); return true; }
+                    m_role.StreakBoxesTaken.Add(box.ID);
+                    foreach (var r in box.daysReward) ChangeItem(r[0], r[1]);
+                }
+                SendStreakRecharge();
+                return true;
+            });
+            // The beginner seven days' gift (6105, the ConfigNewPreferential row of the role's day at that price) is a payment:
+            // billing is not rebuilt, so it stays an order answered unpaid; only a test's own Paid pays it.
+            On<ReqBuyNewNoviceDay>(6105, req =>
+            {
+                var gift = BeginnerGifts.Values.FirstOrDefault(g => g.days == NoviceDay() && g.price == req.PayId);
+                if (gift == null || BeginnerBought(gift.id) >= gift.buytimes) { Tip(gift == null ? TipNotOpen : TipClaimed); return; }
+                m_role.BeginnerOrder = gift.id;
+                Tip(TipUnpaid);
+            });
+        }
+
+        int BeginnerBought(int gift) => m_role.BeginnerGiftsBought.TryGetValue(gift, out int n) ? n : 0;
+
+        /// <summary>A payment made (Paid): the beginner gift ordered at its price is given (its items and its points), as often as its row allows.</summary>
+        void BeginnerGiftPaid(int payId)
+        {
+            if (!BeginnerGifts.TryGetValue(m_role.BeginnerOrder, out var gift) || gift.price != payId) return;
+            m_role.BeginnerOrder = 0;
+            m_role.BeginnerGiftsBought[gift.id] = BeginnerBought(gift.id) + 1;
+            foreach (var r in gift.reward) ChangeItem(r[0], r[1]);
+            SendBeginner();
+        }
+
+        void SendLoginsTwo()
+        {
+            if (!LoginRewards.Values.Any(v => v.type == LoginsTwoRows)) return;
+            PBActivityInfo info = WeekActivity(LoginsTwoType, LoginsTwoType);
+            info.Process = m_role.LoginDays.Count;
+            info.Extend1 = string.Join(",", m_role.LoginsTwo);
             var ack = new AckActivityInfo();
             ack.Infos.Add(info);
             m_send(3501, ack);
@@ -2134,5 +2207,46 @@ namespace GameServer
         public int CarnivalDraws, LuckyBagTwoScore;
         public readonly HashSet<int> CarnivalClaims = new HashSet<int>();
         public bool CarnivalPrize;
+        /// <summary>The days in a row, up to today (or yesterday while today is not paid yet), whose paid payments reached the first row's charge.</summary>
+        int RechargeStreak()
+        {
+            int cents = StreakRecharges.Values.Select(v => v.chargedCent).DefaultIfEmpty(0).First(), days = 0;
+            DateTime day = Today();
+            if (!(m_role.DayPaid.TryGetValue(day, out int today) && today >= cents)) day = day.AddDays(-1);
+            while (m_role.DayPaid.TryGetValue(day.AddDays(-days), out int paid) && paid >= cents) days++;
+            return days;
+        }
+
+        /// <summary>The continuous recharge: Process the days in a row; a day's state (0 not reached, 1 to take, 2 taken) and its
+        /// Process today's payments (cents), the boxes' states alike.</summary>
+        public void SendStreakRecharge()
+        {
+            if (StreakRecharges.Count == 0) return;
+            int days = RechargeStreak();
+            m_role.DayPaid.TryGetValue(Today(), out int today);
+            int State(int id, HashSet<int> taken) => taken.Contains(id) ? 2 : id <= days ? 1 : 0;
+            PBActivityInfo info = WeekActivity(StreakRechargeType, StreakRechargeType);
+            info.Process = days;
+            info.DaysRechargeActivityInfo = new PBDaysRechargeActivityInfo();
+            foreach (var vo in StreakRecharges.Values.OrderBy(v => v.ID))
+            {
+                info.DaysRechargeActivityInfo.DayRechargeInfo.Add(new PBDayRechargeInfo { Day = vo.ID, RewardState = State(vo.ID, m_role.StreakDaysTaken), Process = today });
+                if (vo.daysReward.Count > 0) info.DaysRechargeActivityInfo.AccumulativeRewardState.Add(new KeyValueMap { AttrKey = vo.ID, AttrValue = State(vo.ID, m_role.StreakBoxesTaken) });
+            }
+            var ack = new AckActivityInfo();
+            ack.Infos.Add(info);
+            m_send(3501, ack);
+        }
+}
+    public partial class Role
+    {
+        /// <summary>The days the role entered the game and the continuous logins' rows (ConfigLoginReward type 3 ids) taken.</summary>
+        public readonly HashSet<DateTime> LoginDays = new HashSet<DateTime>();
+        public readonly HashSet<int> LoginsTwo = new HashSet<int>();
+        /// <summary>The continuous recharge's days and boxes (ConfigContinuousRecharge ids) taken.</summary>
+        public readonly HashSet<int> StreakDaysTaken = new HashSet<int>(), StreakBoxesTaken = new HashSet<int>();
+        /// <summary>The beginner gift (ConfigNewPreferential id) ordered and not paid yet, and each gift's times bought.</summary>
+        public int BeginnerOrder;
+        public readonly Dictionary<int, int> BeginnerGiftsBought = new Dictionary<int, int>();
     }
 }

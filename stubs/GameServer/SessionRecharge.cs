@@ -322,6 +322,8 @@ namespace GameServer
             SendFirstCharge();
             SendExclusiveVip();
             SendCollectors();
+            SendStreakRecharge();
+            BeginnerGiftPaid(payId);
         }
     }
 }
