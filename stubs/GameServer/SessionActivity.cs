@@ -1509,6 +1509,8 @@ namespace GameServer
             foreach (DiscountGoods g in s_discountShops[type].goods.Values)
                 ack.ShopItemList.Add(new PBShopItem { ConfigId = g.Id, BoughtCount = bought?.GetValueOrDefault(g.Id) ?? 0, PropId = g.Reward[0][0], PropCount = g.Reward[0][1] });
             m_send(751, ack);
+        }
+
         /// <summary>ActivityType.JuneLotteryWorldBoss and JuneLotteryWorldBossLimit, also their config ids: the world boss wheels.
         /// The limit draw names no activity, so of the three limit ones only the first opens.</summary>
         const int WorldLotteryType = 63, WorldLimitType = 64, WorldLotteryPet = 999999;
@@ -1531,24 +1533,6 @@ namespace GameServer
                 PBActivityInfo info = WeekActivity(type, type);
                 lock (s_worldDraws) info.Process = s_worldDraws.GetValueOrDefault(type);
                 info.Extend1 = string.Join(",", m_role.WorldLotteryClaims.Where(c => c.type == type).Select(c => c.id).OrderBy(id => id));
-        /// <summary>ActivityType.CarnivalLottery, also its config id (the one that its milestone claims name), and ActivityType.LuckBagTwo,
-        /// also the config id that its view asks for (belong 2 of ConfigLuckyBag).</summary>
-        const int CarnivalType = 67, LuckBagTwoType = 47;
-        /// <summary>The carnival wheel's pool (ConfigCarnivalLottery: a reward, its weight) and its milestones (ConfigCarnivalGuarantee).</summary>
-        static readonly Dictionary<int, ConfigCarnivalLotteryVO> s_carnivalPool = Read<ConfigCarnivalLotteryVO>("ConfigCarnivalLottery", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
-        static readonly Dictionary<int, ConfigCarnivalGuaranteeVO> s_carnivalMilestones = Read<ConfigCarnivalGuaranteeVO>("ConfigCarnivalGuarantee", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
-
-        /// <summary>The carnival wheel opens for the week from today while its pool has rows: the draws (Process), the milestones claimed (Ext1);
-        /// the second lucky bag for the week from today.</summary>
-        void SendCarnivalOpen()
-        {
-            var ack = new AckActivityInfo();
-            ack.Infos.Add(WeekActivity(LuckBagTwoType, LuckBagTwoType));
-            if (s_carnivalPool.Count > 0)
-            {
-                PBActivityInfo info = WeekActivity(CarnivalType, CarnivalType);
-                info.Process = m_role.CarnivalDraws;
-                info.Extend1 = string.Join(",", m_role.CarnivalClaims.OrderBy(id => id));
                 ack.Infos.Add(info);
             }
             m_send(3501, ack);
@@ -1594,6 +1578,26 @@ namespace GameServer
                 ack.RewardIds.AddRange(a.RewardIds);
                 m_send(2824, ack);
                 if (ack.Code == 0) SendWorldLotteryOpen();
+            });
+            Before(3502, body =>
+            {
+                var req = Parse<ReqActivityTakeReward>(body);
+                if (req.ConfigId != WorldLotteryType && req.ConfigId != WorldLimitType) return false;
+                if (!s_huntMilestones.TryGetValue(req.Extend1, out var m)) return true;
+                int draws;
+                lock (s_worldDraws) draws = s_worldDraws.GetValueOrDefault(req.ConfigId);
+                if (m_role.WorldLotteryClaims.Contains((req.ConfigId, m.ID))) Tip(TipClaimed);
+                else if (draws < m.number) Tip(TipNotReached);
+                else
+                {
+                    m_role.WorldLotteryClaims.Add((req.ConfigId, m.ID));
+                    foreach (var g in m.reward) ChangeItem(g[0], g[1]);
+                    SendWorldLotteryOpen();
+                }
+                return true;
+            });
+        }
+
         /// <summary>ActivityType.JuneLottery and ActivityType.Jinjia, also their config ids (the ones that their views name).</summary>
         const int JuneLotteryType = 42, JinjiaType = 54;
 
@@ -1612,161 +1616,6 @@ namespace GameServer
             PBActivityInfo info = WeekActivity(JuneLotteryType, JuneLotteryType);
             info.Process = m_role.JuneDraws;
             info.Extend1 = string.Join(",", m_role.JuneClaims.OrderBy(id => id));
-        /// <summary>
-        /// The limited activities' two wheels: index 0 the wheel (ActivityType.TurnLottery; 28 the config id that its view
-        /// claims under), 1 the anniversary wheel (TurnLotteryNew, 73 both). Each has its keys (one and ten spins), the
-        /// points a key spent gives (an attribute) and the bottle's [points, item], its pool (ConfigPlayAround /
-        /// ConfigEquipAround: the wheel's positions 1.., a reward and its weight) and its milestones (ConfigGuarantee /
-        /// ConfigEquipGuarantee: the spins they need and their reward).
-        /// </summary>
-        sealed class Wheel
-        {
-            public int Type, Id, Point;
-            public int[] One, Ten, Prize;
-            public List<(int id, List<List<int>> reward, int weight)> Pool;
-            public Dictionary<int, (int number, List<List<int>> reward)> Milestones;
-        }
-
-        static readonly Wheel[] s_wheels =
-        {
-            new Wheel { Type = 24, Id = 28, Point = ConfigDefinitionVO.RotatePrizePoint, One = ConfigAllControlVO.PlayAroundKeyOne, Ten = ConfigAllControlVO.PlayAroundKeyTen, Prize = ConfigAllControlVO.RotatePrize,
-                Pool = Read<ConfigPlayAroundVO>("ConfigPlayAround", (vo, br) => vo.readFromBytes(br), vo => vo.ID).Values.Select(v => (v.ID, v.randomReward, v.probability)).ToList(),
-                Milestones = Read<ConfigGuaranteeVO>("ConfigGuarantee", (vo, br) => vo.readFromBytes(br), vo => vo.ID).Values.ToDictionary(v => v.ID, v => (v.number, v.reward)) },
-            new Wheel { Type = 73, Id = 73, Point = ConfigDefinitionVO.EquipPrizePoint, One = ConfigAllControlVO.EquipPlayAroundKeyOne, Ten = ConfigAllControlVO.EquipPlayAroundKeyTen, Prize = ConfigAllControlVO.EquipRotatePrize,
-                Pool = Read<ConfigEquipAroundVO>("ConfigEquipAround", (vo, br) => vo.readFromBytes(br), vo => vo.ID).Values.Select(v => (v.ID, v.randomReward, v.probability)).ToList(),
-                Milestones = Read<ConfigEquipGuaranteeVO>("ConfigEquipGuarantee", (vo, br) => vo.readFromBytes(br), vo => vo.ID).Values.ToDictionary(v => v.ID, v => (v.number, v.reward)) },
-        };
-
-        /// <summary>A wheel open for the week from today while its pool has rows: its spins (Process), the milestones claimed (Ext1).</summary>
-        void SendWheelOpen(int i)
-        {
-            Wheel w = s_wheels[i];
-            if (w.Pool.Count == 0) return;
-            var ack = new AckActivityInfo();
-            PBActivityInfo info = WeekActivity(w.Id, w.Type);
-            info.Process = m_role.WheelSpins[i];
-            info.Extend1 = string.Join(",", m_role.WheelClaims[i].OrderBy(id => id));
-        /// <summary>ActivityType.CollectionWord and TiredToCharge with the config ids that their views read (13; 11), the word set
-        /// (ConfigSetsWord SpecialID) that the collection runs, the drops' actId while it runs (ActivityModel.getIsDropOutActivityTime: 16),
-        /// the ConfigCumulative type of the recharge's tiers (2, as the view asks).</summary>
-        const int CollectionType = 13, CollectionId = 13, WordSet = 1, WordDrops = 16, ChargeType = 10, ChargeId = 11, ChargeRows = 2;
-        static readonly Dictionary<int, ConfigSetsWordVO> s_words = Read<ConfigSetsWordVO>("ConfigSetsWord", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
-        static readonly Dictionary<int, ConfigCumulativeVO> s_chargeTiers = Read<ConfigCumulativeVO>("ConfigCumulative", (vo, br) => vo.readFromBytes(br), vo => vo.id);
-
-        /// <summary>
-        /// The word collection (type 13, open for the week from today while its set has rows): a degree reward (2731) claimed while it
-        /// runs also drops a word, an entry drawn by weight of each ConfigActivityDrops row of actId 16, type 2 and the reward's id;
-        /// an exchange (3502, Extend1 the ConfigSetsWord row) takes the row's words for its reward, up to its ForCeiling.
-        /// The cumulative recharge (type 10, the role's week): a tier (3502, Extend1 its id, 0 all reached) once the week's paid
-        /// payments reach its gradeCent, once.
-        /// </summary>
-        void RegisterCollection()
-        {
-            m_onEnter.Add(SendCollection);
-            m_onEnter.Add(SendTiredToCharge);
-            Before(2731, body =>
-            {
-                NewDay();
-                int box = Parse<ReqActivitiesDailyReward>(body).BoxId;
-                if (s_words.Count > 0 && ActivityTables.Degrees.TryGetValue(box, out var vo) && !m_role.DailyBoxes.Contains(box) && TotalDegree() >= vo.degree)
-                    foreach (var d in ActivityTables.Drops.Values.Where(d => d.actId == WordDrops && d.type == 2 && d.condition.FirstOrDefault() == box && d.rewardWeight.Count > 0))
-                    {
-                        var r = PickByWeight(d.rewardWeight, w => w[2]);
-                        ChangeItem(r[0], r[1]);
-                    }
-                return false;
-        /// <summary>The continuous logins (ActivityType.LimitRegisterTwo, config id Global.LimitActivityID.ContinueLogin) and their ConfigLoginReward rows' type.</summary>
-        const int LoginsTwoType = 45, LoginsTwoRows = 3;
-        /// <summary>The continuous recharge (ActivityType.ContinuousRecharge, also its config id).</summary>
-        const int StreakRechargeType = 41;
-        static readonly Dictionary<int, ConfigContinuousRechargeVO> StreakRecharges = Read<ConfigContinuousRechargeVO>("ConfigContinuousRecharge", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
-
-        /// <summary>The continuous logins open for the week from today, Process the days the role entered the game, Extend1 the type 3
-        /// rows taken; the take (3502) gives the row of that day once, as the seven logins' take. The continuous recharge opens with them;
-        /// its take (3502, Extend1 0) gives every day reached and not taken, a box (Extend1 its day) once its days are reached.</summary>
-        void RegisterStreaks()
-        {
-            m_onEnter.Add(() =>
-            {
-                m_role.LoginDays.Add(Today());
-                SendLoginsTwo();
-                SendStreakRecharge();
-            });
-            Before(3502, body =>
-            {
-                var req = Parse<ReqActivityTakeReward>(body);
-                if (req.ConfigId == CollectionId) ExchangeWords(req.Extend1);
-                else if (req.ConfigId == ChargeId) ClaimCharge(req.Extend1);
-                else return false;
-                return true;
-            });
-        }
-
-        /// <summary>The collection: its set (Ext1), the exchanges made ("id_times", Ext2), its drops running (Ext3 "1").</summary>
-        void SendCollection()
-        {
-            if (!s_words.Values.Any(v => v.SpecialID == WordSet)) return;
-            PBActivityInfo info = WeekActivity(CollectionId, CollectionType);
-            info.Extend1 = WordSet.ToString();
-            info.Extend2 = string.Join(",", m_role.WordsExchanged.OrderBy(kv => kv.Key).Select(kv => kv.Key + "_" + kv.Value));
-            info.Extend3 = "1";
-                if (req.ConfigId == LoginsTwoType)
-                {
-                    var vo = LoginRewards.Values.FirstOrDefault(v => v.type == LoginsTwoRows && v.day == m_role.LoginDays.Count);
-                    if (vo == null || !m_role.LoginsTwo.Add(vo.id)) { Tip(vo == null ? TipNotOpen : TipClaimed); return true; }
-                    foreach (var r in vo.award) ChangeItem(r[0], r[1]);
-                    SendLoginsTwo();
-                    return true;
-                }
-                if (req.ConfigId != StreakRechargeType) return false;
-                int days = RechargeStreak();
-                if (req.Extend1 == 0)
-                {
-                    var rows = StreakRecharges.Values.Where(v => v.ID <= days && !m_role.StreakDaysTaken.Contains(v.ID)).ToList();
-                    if (rows.Count == 0) { Tip(days > 0 ? TipClaimed : TipNotReached); return true; }
-                    foreach (var vo in rows) { m_role.StreakDaysTaken.Add(vo.ID); foreach (var r in vo.rechargeReward) ChangeItem(r[0], r[1]); }
-                }
-                else
-                {
-                    if (!StreakRecharges.TryGetValue(req.Extend1, out var box) || box.daysReward.Count == 0) return true;
-                    if (m_role.StreakBoxesTaken.Contains(box.ID)) { Tip(TipClaimed); return true; }
-                    if (days < box.ID) { Tip(TipNotReached); return true; }
-                    m_role.StreakBoxesTaken.Add(box.ID);
-                    foreach (var r in box.daysReward) ChangeItem(r[0], r[1]);
-                }
-                SendStreakRecharge();
-                return true;
-            });
-            // The beginner seven days' gift (6105, the ConfigNewPreferential row of the role's day at that price) is a payment:
-            // billing is not rebuilt, so it stays an order answered unpaid; only a test's own Paid pays it.
-            On<ReqBuyNewNoviceDay>(6105, req =>
-            {
-                var gift = BeginnerGifts.Values.FirstOrDefault(g => g.days == NoviceDay() && g.price == req.PayId);
-                if (gift == null || BeginnerBought(gift.id) >= gift.buytimes) { Tip(gift == null ? TipNotOpen : TipClaimed); return; }
-                m_role.BeginnerOrder = gift.id;
-                Tip(TipUnpaid);
-            });
-        }
-
-        int BeginnerBought(int gift) => m_role.BeginnerGiftsBought.TryGetValue(gift, out int n) ? n : 0;
-
-        /// <summary>A payment made (Paid): the beginner gift ordered at its price is given (its items and its points), as often as its row allows.</summary>
-        void BeginnerGiftPaid(int payId)
-        {
-            if (!BeginnerGifts.TryGetValue(m_role.BeginnerOrder, out var gift) || gift.price != payId) return;
-            m_role.BeginnerOrder = 0;
-            m_role.BeginnerGiftsBought[gift.id] = BeginnerBought(gift.id) + 1;
-            foreach (var r in gift.reward) ChangeItem(r[0], r[1]);
-            SendBeginner();
-        }
-
-        void SendLoginsTwo()
-        {
-            if (!LoginRewards.Values.Any(v => v.type == LoginsTwoRows)) return;
-            PBActivityInfo info = WeekActivity(LoginsTwoType, LoginsTwoType);
-            info.Process = m_role.LoginDays.Count;
-            info.Extend1 = string.Join(",", m_role.LoginsTwo);
-            var ack = new AckActivityInfo();
             ack.Infos.Add(info);
             m_send(3501, ack);
         }
@@ -1831,61 +1680,78 @@ namespace GameServer
                 m_role.JuneDraws += ack.RewardIds.Count;
                 m_send(2826, ack);
                 if (ack.Code == 0) SendJuneLotteryOpen();
-        /// <summary>
-        /// The carnival wheel (type 67): one or ten draws (2873 -> 2874) for CarnivalPlayAroundKeyOne/Ten's keys, each a ConfigCarnivalLottery
-        /// row drawn by its probability and given, and a carnival point (CarnivalLotteryPoint) each, refused without the keys with ErrMaterials;
-        /// the points' prize (2875: CarnivalRotatePrize's item for its points, once); its milestones (3502, once each). The second lucky bag
-        /// (2850/2852/2854 for activity 47 and belong 2's rows) as the first, with its own score.
-        /// </summary>
-        void RegisterCarnival()
-        {
-            m_onEnter.Add(SendCarnivalOpen);
-            On<ReqCarnivalRotate>(2873, req =>
-            {
-                var ack = new AckReqCarnivalRotate();
-                int times = req.IsTen ? 10 : 1;
-                int[] cost = req.IsTen ? ConfigCarnivalConstantVO.CarnivalPlayAroundKeyTen : ConfigCarnivalConstantVO.CarnivalPlayAroundKeyOne;
-                if (s_carnivalPool.Count == 0) ack.Code = TipNotOpen;
-                else if (!ChangeItem(cost[0], -cost[1])) ack.Code = ErrMaterials;
-                for (int i = 0; i < times && ack.Code == 0; i++)
-                {
-                    var vo = PickByWeight(s_carnivalPool.Values.ToList(), v => v.probability);
-                    foreach (var g in vo.randomReward) ChangeItem(g[0], g[1]);
-                    ack.RewardIds.Add(vo.ID);
-                }
-                if (ack.Code == 0)
-                {
-                    m_role.CarnivalDraws += times;
-                    ChangeItem(ConfigDefinitionVO.CarnivalLotteryPoint, times);
-                }
-                m_send(2874, ack);
-                if (ack.Code == 0) SendCarnivalOpen();
-            });
-            On<ReqCarnivalPointAward>(2875, req =>
-            {
-                int[] prize = ConfigCarnivalConstantVO.CarnivalRotatePrize;
-                if (m_role.CarnivalPrize) Tip(TipClaimed);
-                else if (!ChangeItem(ConfigDefinitionVO.CarnivalLotteryPoint, -prize[0])) Tip(TipNotReached);
-                else
-                {
-                    m_role.CarnivalPrize = true;
-                    ChangeItem(prize[1], 1);
-                }
             });
             Before(3502, body =>
             {
                 var req = Parse<ReqActivityTakeReward>(body);
-                if (req.ConfigId != WorldLotteryType && req.ConfigId != WorldLimitType) return false;
-                if (!s_huntMilestones.TryGetValue(req.Extend1, out var m)) return true;
-                int draws;
-                lock (s_worldDraws) draws = s_worldDraws.GetValueOrDefault(req.ConfigId);
-                if (m_role.WorldLotteryClaims.Contains((req.ConfigId, m.ID))) Tip(TipClaimed);
-                else if (draws < m.number) Tip(TipNotReached);
+                if (req.ConfigId != JuneLotteryType) return false;
+                if (!s_juneMilestones.TryGetValue(req.Extend1, out var m)) return true;
+                if (m_role.JuneClaims.Contains(m.ID)) Tip(TipClaimed);
+                else if (m_role.JuneDraws < m.number) Tip(TipNotReached);
                 else
                 {
-                    m_role.WorldLotteryClaims.Add((req.ConfigId, m.ID));
-                    foreach (var g in m.reward) ChangeItem(g[0], g[1]);
-                    SendWorldLotteryOpen();
+                    m_role.JuneClaims.Add(m.ID);
+                    foreach (var r in m.reward) ChangeItem(r[0], r[1]);
+                    SendJuneLotteryOpen();
+                }
+                return true;
+            });
+            On<ReqPanicBuyingShop>(2894, req => SendPanicShop());
+            On<ReqPanicBuying>(2896, req =>
+            {
+                PanicNewDay();
+                if (!m_role.PanicGoods.TryGetValue(req.ShelfId, out int id)) return;
+                var vo = s_panicGoods[id];
+                int bought = m_role.PanicBought.GetValueOrDefault(req.ShelfId);
+                if (bought >= vo.Quantity) Tip(TipClaimed);
+                else if (!ChangeItem(vo.currency, -vo.price)) Tip(ErrNoMoney);
+                else
+                {
+                    m_role.PanicBought[req.ShelfId] = bought + 1;
+                    foreach (var r in vo.reward) ChangeItem(r[0], r[1]);
+                }
+                SendPanicShop();
+            });
+        }
+
+        /// <summary>
+        /// The limited activities' two wheels: index 0 the wheel (ActivityType.TurnLottery; 28 the config id that its view
+        /// claims under), 1 the anniversary wheel (TurnLotteryNew, 73 both). Each has its keys (one and ten spins), the
+        /// points a key spent gives (an attribute) and the bottle's [points, item], its pool (ConfigPlayAround /
+        /// ConfigEquipAround: the wheel's positions 1.., a reward and its weight) and its milestones (ConfigGuarantee /
+        /// ConfigEquipGuarantee: the spins they need and their reward).
+        /// </summary>
+        sealed class Wheel
+        {
+            public int Type, Id, Point;
+            public int[] One, Ten, Prize;
+            public List<(int id, List<List<int>> reward, int weight)> Pool;
+            public Dictionary<int, (int number, List<List<int>> reward)> Milestones;
+        }
+
+        static readonly Wheel[] s_wheels =
+        {
+            new Wheel { Type = 24, Id = 28, Point = ConfigDefinitionVO.RotatePrizePoint, One = ConfigAllControlVO.PlayAroundKeyOne, Ten = ConfigAllControlVO.PlayAroundKeyTen, Prize = ConfigAllControlVO.RotatePrize,
+                Pool = Read<ConfigPlayAroundVO>("ConfigPlayAround", (vo, br) => vo.readFromBytes(br), vo => vo.ID).Values.Select(v => (v.ID, v.randomReward, v.probability)).ToList(),
+                Milestones = Read<ConfigGuaranteeVO>("ConfigGuarantee", (vo, br) => vo.readFromBytes(br), vo => vo.ID).Values.ToDictionary(v => v.ID, v => (v.number, v.reward)) },
+            new Wheel { Type = 73, Id = 73, Point = ConfigDefinitionVO.EquipPrizePoint, One = ConfigAllControlVO.EquipPlayAroundKeyOne, Ten = ConfigAllControlVO.EquipPlayAroundKeyTen, Prize = ConfigAllControlVO.EquipRotatePrize,
+                Pool = Read<ConfigEquipAroundVO>("ConfigEquipAround", (vo, br) => vo.readFromBytes(br), vo => vo.ID).Values.Select(v => (v.ID, v.randomReward, v.probability)).ToList(),
+                Milestones = Read<ConfigEquipGuaranteeVO>("ConfigEquipGuarantee", (vo, br) => vo.readFromBytes(br), vo => vo.ID).Values.ToDictionary(v => v.ID, v => (v.number, v.reward)) },
+        };
+
+        /// <summary>A wheel open for the week from today while its pool has rows: its spins (Process), the milestones claimed (Ext1).</summary>
+        void SendWheelOpen(int i)
+        {
+            Wheel w = s_wheels[i];
+            if (w.Pool.Count == 0) return;
+            var ack = new AckActivityInfo();
+            PBActivityInfo info = WeekActivity(w.Id, w.Type);
+            info.Process = m_role.WheelSpins[i];
+            info.Extend1 = string.Join(",", m_role.WheelClaims[i].OrderBy(id => id));
+            ack.Infos.Add(info);
+            m_send(3501, ack);
+        }
+
         /// <summary>One or ten spins for their keys, each a pool row drawn by its weight and given, a point a spin; refused
         /// without the keys with ErrMaterials (nothing taken or drawn). The positions drawn, or the refusal's code.</summary>
         (int code, List<int> ids) Spin(int i, bool isTen)
@@ -1953,62 +1819,7 @@ namespace GameServer
                 return true;
             });
         }
-}
 
-    public partial class Role
-    {
-        /// <summary>The discount shops' orders that wait for their payment: ConfigPay id -> (shop type, goods id).</summary>
-        public readonly Dictionary<int, (int shopType, int id)> DiscountOrders = new Dictionary<int, (int, int)>();
-        /// <summary>The world boss wheels' milestones claimed: (the wheel's type, ConfigPetHuntMilestoneReward id).</summary>
-        public readonly HashSet<(int type, int id)> WorldLotteryClaims = new HashSet<(int, int)>();
-    }
-}
-                if (req.ConfigId != JuneLotteryType) return false;
-                if (!s_juneMilestones.TryGetValue(req.Extend1, out var m)) return true;
-                if (m_role.JuneClaims.Contains(m.ID)) Tip(TipClaimed);
-                else if (m_role.JuneDraws < m.number) Tip(TipNotReached);
-                else
-                {
-                    m_role.JuneClaims.Add(m.ID);
-                    foreach (var r in m.reward) ChangeItem(r[0], r[1]);
-                    SendJuneLotteryOpen();
-                }
-                return true;
-            });
-            On<ReqPanicBuyingShop>(2894, req => SendPanicShop());
-            On<ReqPanicBuying>(2896, req =>
-            {
-                PanicNewDay();
-                if (!m_role.PanicGoods.TryGetValue(req.ShelfId, out int id)) return;
-                var vo = s_panicGoods[id];
-                int bought = m_role.PanicBought.GetValueOrDefault(req.ShelfId);
-                if (bought >= vo.Quantity) Tip(TipClaimed);
-                else if (!ChangeItem(vo.currency, -vo.price)) Tip(ErrNoMoney);
-                else
-                {
-                    m_role.PanicBought[req.ShelfId] = bought + 1;
-                    foreach (var r in vo.reward) ChangeItem(r[0], r[1]);
-                }
-                SendPanicShop();
-            });
-        }
-}
-    public partial class Role
-    {
-        /// <summary>The dragon boat wheel's spins (the activity's Process) and its milestones (ConfigDragonFestContinuou ids) claimed.</summary>
-        public int JuneDraws;
-        public readonly HashSet<int> JuneClaims = new HashSet<int>();
-        /// <summary>The panic-buying shop's day, its goods a shelf (ConfigPanicBuyingItem id -> ConfigPanicBuyingLibrary id) and how many of each bought.</summary>
-        public DateTime PanicDay;
-        public readonly Dictionary<int, int> PanicGoods = new Dictionary<int, int>(), PanicBought = new Dictionary<int, int>();
-    }
-}
-}
-    public partial class Role
-    {
-        /// <summary>The wheels' spins (their activities' Process) and milestones claimed (Ext1): 0 the wheel, 1 the anniversary wheel.</summary>
-        public readonly int[] WheelSpins = new int[2];
-        public readonly HashSet<int>[] WheelClaims = { new HashSet<int>(), new HashSet<int>() };
         /// <summary>ActivityType.FullWar, and the config id that its view (LimitActivityPrepareBattleView) reads.</summary>
         const int FullWarType = 22, FullWarId = 26;
         static readonly Dictionary<int, ConfigFullWarVO> s_fullWarTiers = Read<ConfigFullWarVO>("ConfigFullWar", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
@@ -2079,13 +1890,60 @@ namespace GameServer
             ack.Takes.AddRange(m_role.FullWarTakes);
             m_send(2810, ack);
         }
-}
-    public partial class Role
-    {
-        /// <summary>The full war: the items handed in (item -> count), the points they gave, the tiers (ConfigFullWar ids) taken.</summary>
-        public readonly Dictionary<int, int> FullWarHanded = new Dictionary<int, int>();
-        public int FullWarScore;
-        public readonly HashSet<int> FullWarTakes = new HashSet<int>();
+
+        /// <summary>ActivityType.CollectionWord and TiredToCharge with the config ids that their views read (13; 11), the word set
+        /// (ConfigSetsWord SpecialID) that the collection runs, the drops' actId while it runs (ActivityModel.getIsDropOutActivityTime: 16),
+        /// the ConfigCumulative type of the recharge's tiers (2, as the view asks).</summary>
+        const int CollectionType = 13, CollectionId = 13, WordSet = 1, WordDrops = 16, ChargeType = 10, ChargeId = 11, ChargeRows = 2;
+        static readonly Dictionary<int, ConfigSetsWordVO> s_words = Read<ConfigSetsWordVO>("ConfigSetsWord", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+        static readonly Dictionary<int, ConfigCumulativeVO> s_chargeTiers = Read<ConfigCumulativeVO>("ConfigCumulative", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+
+        /// <summary>
+        /// The word collection (type 13, open for the week from today while its set has rows): a degree reward (2731) claimed while it
+        /// runs also drops a word, an entry drawn by weight of each ConfigActivityDrops row of actId 16, type 2 and the reward's id;
+        /// an exchange (3502, Extend1 the ConfigSetsWord row) takes the row's words for its reward, up to its ForCeiling.
+        /// The cumulative recharge (type 10, the role's week): a tier (3502, Extend1 its id, 0 all reached) once the week's paid
+        /// payments reach its gradeCent, once.
+        /// </summary>
+        void RegisterCollection()
+        {
+            m_onEnter.Add(SendCollection);
+            m_onEnter.Add(SendTiredToCharge);
+            Before(2731, body =>
+            {
+                NewDay();
+                int box = Parse<ReqActivitiesDailyReward>(body).BoxId;
+                if (s_words.Count > 0 && ActivityTables.Degrees.TryGetValue(box, out var vo) && !m_role.DailyBoxes.Contains(box) && TotalDegree() >= vo.degree)
+                    foreach (var d in ActivityTables.Drops.Values.Where(d => d.actId == WordDrops && d.type == 2 && d.condition.FirstOrDefault() == box && d.rewardWeight.Count > 0))
+                    {
+                        var r = PickByWeight(d.rewardWeight, w => w[2]);
+                        ChangeItem(r[0], r[1]);
+                    }
+                return false;
+            });
+            Before(3502, body =>
+            {
+                var req = Parse<ReqActivityTakeReward>(body);
+                if (req.ConfigId == CollectionId) ExchangeWords(req.Extend1);
+                else if (req.ConfigId == ChargeId) ClaimCharge(req.Extend1);
+                else return false;
+                return true;
+            });
+        }
+
+        /// <summary>The collection: its set (Ext1), the exchanges made ("id_times", Ext2), its drops running (Ext3 "1").</summary>
+        void SendCollection()
+        {
+            if (!s_words.Values.Any(v => v.SpecialID == WordSet)) return;
+            PBActivityInfo info = WeekActivity(CollectionId, CollectionType);
+            info.Extend1 = WordSet.ToString();
+            info.Extend2 = string.Join(",", m_role.WordsExchanged.OrderBy(kv => kv.Key).Select(kv => kv.Key + "_" + kv.Value));
+            info.Extend3 = "1";
+            var ack = new AckActivityInfo();
+            ack.Infos.Add(info);
+            m_send(3501, ack);
+        }
+
         void ExchangeWords(int id)
         {
             m_role.WordsExchanged.TryGetValue(id, out int n);
@@ -2121,7 +1979,7 @@ namespace GameServer
         List<ConfigCumulativeVO> ChargeTiers() => s_chargeTiers.Values.Where(v => v.type == ChargeRows).OrderBy(v => v.id).ToList();
 
         /// <summary>The recharge: the week's sum (Process, and Ext3, the sum that the view's tiers show up to), the tiers claimed (Ext2).</summary>
-        public void SendTiredToCharge()
+        void SendTiredToCharge()
         {
             if (ChargeTiers().Count == 0) return;
             long start = new DateTimeOffset(ChargeWeek()).ToUnixTimeMilliseconds();
@@ -2150,13 +2008,73 @@ namespace GameServer
             }
             SendTiredToCharge();
         }
-}
-    public partial class Role
-    {
-        /// <summary>The word collection's exchanges (ConfigSetsWord id -> times); the recharge week's first day and its tiers (ConfigCumulative ids) claimed.</summary>
-        public readonly Dictionary<int, int> WordsExchanged = new Dictionary<int, int>();
-        public DateTime ChargeWeek;
-        public readonly HashSet<int> ChargeClaims = new HashSet<int>();
+        /// <summary>ActivityType.CarnivalLottery, also its config id (the one that its milestone claims name), and ActivityType.LuckBagTwo,
+        /// also the config id that its view asks for (belong 2 of ConfigLuckyBag).</summary>
+        const int CarnivalType = 67, LuckBagTwoType = 47;
+        /// <summary>The carnival wheel's pool (ConfigCarnivalLottery: a reward, its weight) and its milestones (ConfigCarnivalGuarantee).</summary>
+        static readonly Dictionary<int, ConfigCarnivalLotteryVO> s_carnivalPool = Read<ConfigCarnivalLotteryVO>("ConfigCarnivalLottery", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+        static readonly Dictionary<int, ConfigCarnivalGuaranteeVO> s_carnivalMilestones = Read<ConfigCarnivalGuaranteeVO>("ConfigCarnivalGuarantee", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+
+        /// <summary>The carnival wheel opens for the week from today while its pool has rows: the draws (Process), the milestones claimed (Ext1);
+        /// the second lucky bag for the week from today.</summary>
+        void SendCarnivalOpen()
+        {
+            var ack = new AckActivityInfo();
+            ack.Infos.Add(WeekActivity(LuckBagTwoType, LuckBagTwoType));
+            if (s_carnivalPool.Count > 0)
+            {
+                PBActivityInfo info = WeekActivity(CarnivalType, CarnivalType);
+                info.Process = m_role.CarnivalDraws;
+                info.Extend1 = string.Join(",", m_role.CarnivalClaims.OrderBy(id => id));
+                ack.Infos.Add(info);
+            }
+            m_send(3501, ack);
+        }
+
+        /// <summary>
+        /// The carnival wheel (type 67): one or ten draws (2873 -> 2874) for CarnivalPlayAroundKeyOne/Ten's keys, each a ConfigCarnivalLottery
+        /// row drawn by its probability and given, and a carnival point (CarnivalLotteryPoint) each, refused without the keys with ErrMaterials;
+        /// the points' prize (2875: CarnivalRotatePrize's item for its points, once); its milestones (3502, once each). The second lucky bag
+        /// (2850/2852/2854 for activity 47 and belong 2's rows) as the first, with its own score.
+        /// </summary>
+        void RegisterCarnival()
+        {
+            m_onEnter.Add(SendCarnivalOpen);
+            On<ReqCarnivalRotate>(2873, req =>
+            {
+                var ack = new AckReqCarnivalRotate();
+                int times = req.IsTen ? 10 : 1;
+                int[] cost = req.IsTen ? ConfigCarnivalConstantVO.CarnivalPlayAroundKeyTen : ConfigCarnivalConstantVO.CarnivalPlayAroundKeyOne;
+                if (s_carnivalPool.Count == 0) ack.Code = TipNotOpen;
+                else if (!ChangeItem(cost[0], -cost[1])) ack.Code = ErrMaterials;
+                for (int i = 0; i < times && ack.Code == 0; i++)
+                {
+                    var vo = PickByWeight(s_carnivalPool.Values.ToList(), v => v.probability);
+                    foreach (var g in vo.randomReward) ChangeItem(g[0], g[1]);
+                    ack.RewardIds.Add(vo.ID);
+                }
+                if (ack.Code == 0)
+                {
+                    m_role.CarnivalDraws += times;
+                    ChangeItem(ConfigDefinitionVO.CarnivalLotteryPoint, times);
+                }
+                m_send(2874, ack);
+                if (ack.Code == 0) SendCarnivalOpen();
+            });
+            On<ReqCarnivalPointAward>(2875, req =>
+            {
+                int[] prize = ConfigCarnivalConstantVO.CarnivalRotatePrize;
+                if (m_role.CarnivalPrize) Tip(TipClaimed);
+                else if (!ChangeItem(ConfigDefinitionVO.CarnivalLotteryPoint, -prize[0])) Tip(TipNotReached);
+                else
+                {
+                    m_role.CarnivalPrize = true;
+                    ChangeItem(prize[1], 1);
+                }
+            });
+            Before(3502, body =>
+            {
+                var req = Parse<ReqActivityTakeReward>(body);
                 if (req.ConfigId != CarnivalType) return false;
                 if (!s_carnivalMilestones.TryGetValue(req.Extend1, out var m)) return true;
                 if (m_role.CarnivalClaims.Contains(m.ID)) Tip(TipClaimed);
@@ -2200,13 +2118,88 @@ namespace GameServer
             m_send(2851, ack);
             return true;
         }
-}
-    public partial class Role
-    {
-        /// <summary>The carnival wheel's draws, its milestones (ConfigCarnivalGuarantee ids) claimed, its points' prize taken; the second lucky bag's score.</summary>
-        public int CarnivalDraws, LuckyBagTwoScore;
-        public readonly HashSet<int> CarnivalClaims = new HashSet<int>();
-        public bool CarnivalPrize;
+
+        /// <summary>The continuous logins (ActivityType.LimitRegisterTwo, config id Global.LimitActivityID.ContinueLogin) and their ConfigLoginReward rows' type.</summary>
+        const int LoginsTwoType = 45, LoginsTwoRows = 3;
+        /// <summary>The continuous recharge (ActivityType.ContinuousRecharge, also its config id).</summary>
+        const int StreakRechargeType = 41;
+        static readonly Dictionary<int, ConfigContinuousRechargeVO> StreakRecharges = Read<ConfigContinuousRechargeVO>("ConfigContinuousRecharge", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
+
+        /// <summary>The continuous logins open for the week from today, Process the days the role entered the game, Extend1 the type 3
+        /// rows taken; the take (3502) gives the row of that day once, as the seven logins' take. The continuous recharge opens with them;
+        /// its take (3502, Extend1 0) gives every day reached and not taken, a box (Extend1 its day) once its days are reached.</summary>
+        void RegisterStreaks()
+        {
+            m_onEnter.Add(() =>
+            {
+                m_role.LoginDays.Add(Today());
+                SendLoginsTwo();
+                SendStreakRecharge();
+            });
+            Before(3502, body =>
+            {
+                var req = Parse<ReqActivityTakeReward>(body);
+                if (req.ConfigId == LoginsTwoType)
+                {
+                    var vo = LoginRewards.Values.FirstOrDefault(v => v.type == LoginsTwoRows && v.day == m_role.LoginDays.Count);
+                    if (vo == null || !m_role.LoginsTwo.Add(vo.id)) { Tip(vo == null ? TipNotOpen : TipClaimed); return true; }
+                    foreach (var r in vo.award) ChangeItem(r[0], r[1]);
+                    SendLoginsTwo();
+                    return true;
+                }
+                if (req.ConfigId != StreakRechargeType) return false;
+                int days = RechargeStreak();
+                if (req.Extend1 == 0)
+                {
+                    var rows = StreakRecharges.Values.Where(v => v.ID <= days && !m_role.StreakDaysTaken.Contains(v.ID)).ToList();
+                    if (rows.Count == 0) { Tip(days > 0 ? TipClaimed : TipNotReached); return true; }
+                    foreach (var vo in rows) { m_role.StreakDaysTaken.Add(vo.ID); foreach (var r in vo.rechargeReward) ChangeItem(r[0], r[1]); }
+                }
+                else
+                {
+                    if (!StreakRecharges.TryGetValue(req.Extend1, out var box) || box.daysReward.Count == 0) return true;
+                    if (m_role.StreakBoxesTaken.Contains(box.ID)) { Tip(TipClaimed); return true; }
+                    if (days < box.ID) { Tip(TipNotReached); return true; }
+                    m_role.StreakBoxesTaken.Add(box.ID);
+                    foreach (var r in box.daysReward) ChangeItem(r[0], r[1]);
+                }
+                SendStreakRecharge();
+                return true;
+            });
+            // The beginner seven days' gift (6105, the ConfigNewPreferential row of the role's day at that price) is a payment:
+            // billing is not rebuilt, so it stays an order answered unpaid; only a test's own Paid pays it.
+            On<ReqBuyNewNoviceDay>(6105, req =>
+            {
+                var gift = BeginnerGifts.Values.FirstOrDefault(g => g.days == NoviceDay() && g.price == req.PayId);
+                if (gift == null || BeginnerBought(gift.id) >= gift.buytimes) { Tip(gift == null ? TipNotOpen : TipClaimed); return; }
+                m_role.BeginnerOrder = gift.id;
+                Tip(TipUnpaid);
+            });
+        }
+
+        int BeginnerBought(int gift) => m_role.BeginnerGiftsBought.TryGetValue(gift, out int n) ? n : 0;
+
+        /// <summary>A payment made (Paid): the beginner gift ordered at its price is given (its items and its points), as often as its row allows.</summary>
+        void BeginnerGiftPaid(int payId)
+        {
+            if (!BeginnerGifts.TryGetValue(m_role.BeginnerOrder, out var gift) || gift.price != payId) return;
+            m_role.BeginnerOrder = 0;
+            m_role.BeginnerGiftsBought[gift.id] = BeginnerBought(gift.id) + 1;
+            foreach (var r in gift.reward) ChangeItem(r[0], r[1]);
+            SendBeginner();
+        }
+
+        void SendLoginsTwo()
+        {
+            if (!LoginRewards.Values.Any(v => v.type == LoginsTwoRows)) return;
+            PBActivityInfo info = WeekActivity(LoginsTwoType, LoginsTwoType);
+            info.Process = m_role.LoginDays.Count;
+            info.Extend1 = string.Join(",", m_role.LoginsTwo);
+            var ack = new AckActivityInfo();
+            ack.Infos.Add(info);
+            m_send(3501, ack);
+        }
+
         /// <summary>The days in a row, up to today (or yesterday while today is not paid yet), whose paid payments reached the first row's charge.</summary>
         int RechargeStreak()
         {
@@ -2219,7 +2212,7 @@ namespace GameServer
 
         /// <summary>The continuous recharge: Process the days in a row; a day's state (0 not reached, 1 to take, 2 taken) and its
         /// Process today's payments (cents), the boxes' states alike.</summary>
-        public void SendStreakRecharge()
+        void SendStreakRecharge()
         {
             if (StreakRecharges.Count == 0) return;
             int days = RechargeStreak();
@@ -2238,6 +2231,54 @@ namespace GameServer
             m_send(3501, ack);
         }
 }
+
+    public partial class Role
+    {
+        /// <summary>The discount shops' orders that wait for their payment: ConfigPay id -> (shop type, goods id).</summary>
+        public readonly Dictionary<int, (int shopType, int id)> DiscountOrders = new Dictionary<int, (int, int)>();
+    }
+
+    public partial class Role
+    {
+        /// <summary>The world boss wheels' milestones claimed: (the wheel's type, ConfigPetHuntMilestoneReward id).</summary>
+        public readonly HashSet<(int type, int id)> WorldLotteryClaims = new HashSet<(int, int)>();
+    }
+    public partial class Role
+    {
+        /// <summary>The dragon boat wheel's spins (the activity's Process) and its milestones (ConfigDragonFestContinuou ids) claimed.</summary>
+        public int JuneDraws;
+        public readonly HashSet<int> JuneClaims = new HashSet<int>();
+        /// <summary>The panic-buying shop's day, its goods a shelf (ConfigPanicBuyingItem id -> ConfigPanicBuyingLibrary id) and how many of each bought.</summary>
+        public DateTime PanicDay;
+        public readonly Dictionary<int, int> PanicGoods = new Dictionary<int, int>(), PanicBought = new Dictionary<int, int>();
+    }
+    public partial class Role
+    {
+        /// <summary>The wheels' spins (their activities' Process) and milestones claimed (Ext1): 0 the wheel, 1 the anniversary wheel.</summary>
+        public readonly int[] WheelSpins = new int[2];
+        public readonly HashSet<int>[] WheelClaims = { new HashSet<int>(), new HashSet<int>() };
+    }
+    public partial class Role
+    {
+        /// <summary>The full war: the items handed in (item -> count), the points they gave, the tiers (ConfigFullWar ids) taken.</summary>
+        public readonly Dictionary<int, int> FullWarHanded = new Dictionary<int, int>();
+        public int FullWarScore;
+        public readonly HashSet<int> FullWarTakes = new HashSet<int>();
+    }
+    public partial class Role
+    {
+        /// <summary>The word collection's exchanges (ConfigSetsWord id -> times); the recharge week's first day and its tiers (ConfigCumulative ids) claimed.</summary>
+        public readonly Dictionary<int, int> WordsExchanged = new Dictionary<int, int>();
+        public DateTime ChargeWeek;
+        public readonly HashSet<int> ChargeClaims = new HashSet<int>();
+    }
+    public partial class Role
+    {
+        /// <summary>The carnival wheel's draws, its milestones (ConfigCarnivalGuarantee ids) claimed, its points' prize taken; the second lucky bag's score.</summary>
+        public int CarnivalDraws, LuckyBagTwoScore;
+        public readonly HashSet<int> CarnivalClaims = new HashSet<int>();
+        public bool CarnivalPrize;
+    }
     public partial class Role
     {
         /// <summary>The days the role entered the game and the continuous logins' rows (ConfigLoginReward type 3 ids) taken.</summary>

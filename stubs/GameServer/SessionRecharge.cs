@@ -323,6 +323,7 @@ namespace GameServer
             SendExclusiveVip();
             SendCollectors();
             SendStreakRecharge();
+            SendTiredToCharge();
             BeginnerGiftPaid(payId);
         }
     }

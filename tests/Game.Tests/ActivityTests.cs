@@ -555,7 +555,6 @@ namespace Game.Tests
 
         [Fact]
         public void DiscountShopOrdersAreRefusedForGoodsNotOnSaleAndAPaymentWithoutAnOrderGivesNothing()
-        public void WheelSpinsForItsKeysByWeightGivesAMilestoneOnceAndTheBottleForItsPoints()
         {
             var dll = System.IO.Directory.GetFiles(System.IO.Path.Combine(Repo.Root, "stubs", "GameServer", "bin"), "GameServer.dll", System.IO.SearchOption.AllDirectories)
                 .OrderByDescending(System.IO.File.GetLastWriteTimeUtc).First();
@@ -578,6 +577,8 @@ namespace Game.Tests
             Assert.Equal(0L, LocalServer.Items(s, 401026));
             Assert.Equal(0, Order(22, 2201));
         }
+
+        [Fact]
         public void WorldBossWheelsDrawByWeightForTheirTicketsAndGiveAMilestoneOnce()
         {
             using var server = new LocalServer();
@@ -612,6 +613,10 @@ namespace Game.Tests
             // The limit wheel's tab: one draw for the last ticket.
             host.Send("click tagButton/juneLotteryWorldBossLimit\nwait 1\nclick LimitActivityJuneLotteryWorldBossLimitView/lotteryBtn\nwait 1\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 401019) == 0 && Prizes() > before, 30), host.Output);
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
         public void DragonBoatWheelSpinsForItsKeysAndPanicBuyingSellsWithinTheLimit()
         {
             using var server = new LocalServer();
@@ -653,6 +658,17 @@ namespace Game.Tests
             LocalServer.Call(s, "ChangeItem", 400001, -left);
             Refused("click LimitActivityJijiaLocalView/quotaGiftList/#1/getButton\nwait 1\nclick sureButton\n", "\"Not enough money\"");
             Assert.False(bought.Contains(2));
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
+        public void WheelSpinsForItsKeysByWeightGivesAMilestoneOnceAndTheBottleForItsPoints()
+        {
+            var dll = System.IO.Directory.GetFiles(System.IO.Path.Combine(Repo.Root, "stubs", "GameServer", "bin"), "GameServer.dll", System.IO.SearchOption.AllDirectories)
+                .OrderByDescending(System.IO.File.GetLastWriteTimeUtc).First();
+            var asm = System.Reflection.Assembly.LoadFrom(dll);
+            var sent = new System.Collections.Generic.List<(int id, IMessage msg)>();
+            object s = System.Activator.CreateInstance(asm.GetType("GameServer.GameSession"), new System.Action<int, IMessage>((id, m) => sent.Add((id, m))));
             object role = System.Activator.CreateInstance(asm.GetType("GameServer.Role"));
             s.GetType().GetField("m_role", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(s, role);
             T Ask<T>(int type, IMessage req, int ack) where T : class
@@ -713,6 +729,10 @@ namespace Game.Tests
                 host.Send("click " + view + "lotteryBottleButton\nwait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
                 Assert.True(LocalServer.Until(() => host.Count("\"Not reached yet\"") > refused, 30), host.Output);
             }
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
         public void FullWarTakesHandedInSuppliesForPointsAndGivesAReachedTierOnce()
         {
             using var server = new LocalServer();
@@ -740,20 +760,7 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170014) == tonics + 2), host.Output);
             host.Send($"wait 1\nclick {V}pointList/#0\n");
             Assert.True(host.WaitFor("OpenWinClass:GiftBagItemListWindow"), host.Output);
-        public void CollectionExchangesTheDroppedWordsWithinItsCeilingAndTheRechargeTierNeedsAPaidPayment()
-        {
-            using var server = new LocalServer();
-            using var host = new HostRun(MainCity.Enter("act_words", "Wordsmith") + "wait 3\nclick list_activityBtns/timerActivity\nwait 3\n");
-            Assert.True(host.WaitFor("OpenWinClass:LimitActivityWindow"), host.Output);
-            object s = server.Session("Wordsmith");
             void Refused(int type, IMessage req, string tip)
-        public void ContinuousLoginsGiveTheDaysRowOnceAndTheContinuousRechargeCountsPaidDaysInARow()
-        {
-            using var server = new LocalServer();
-            using var host = new HostRun(MainCity.Enter("act_streak", "Streaker") + "wait 3\nclick list_activityBtns/timerActivity\nwait 3\n");
-            Assert.True(host.WaitFor("OpenWinClass:LimitActivityWindow"), host.Output);
-            object s = server.Session("Streaker");
-            void Ask(int type, IMessage req, string tip)
             {
                 int before = host.Count(tip);
                 LocalServer.Call(s, "Handle", type, req.ToByteArray());
@@ -767,6 +774,23 @@ namespace Game.Tests
             over.Str.Add(new ProtoVO.KeyValueMap { AttrKey = 401054, AttrValue = 3 });
             Refused(2811, over, "\"Materials are missing.\"");
             Assert.Equal((2L, 60, tonics + 2), (LocalServer.Items(s, 401054), (int)LocalServer.Field(s, "FullWarScore"), LocalServer.Items(s, 170014)));
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
+        public void CollectionExchangesTheDroppedWordsWithinItsCeilingAndTheRechargeTierNeedsAPaidPayment()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("act_words", "Wordsmith") + "wait 3\nclick list_activityBtns/timerActivity\nwait 3\n");
+            Assert.True(host.WaitFor("OpenWinClass:LimitActivityWindow"), host.Output);
+            object s = server.Session("Wordsmith");
+            void Refused(int type, IMessage req, string tip)
+            {
+                int before = host.Count(tip);
+                LocalServer.Call(s, "Handle", type, req.ToByteArray());
+                host.Send("wait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
+                Assert.True(LocalServer.Until(() => host.Count(tip) > before, 30), host.Output);
+            }
             // The check-in's 10 points reach degree reward 1, which while the collection runs also drops its word (ConfigActivityDrops 1601).
             LocalServer.Call(s, "Handle", 2742, new ProtoVO.ReqSign().ToByteArray());
             LocalServer.Call(s, "Handle", 2731, new ProtoVO.ReqActivitiesDailyReward { BoxId = 1 }.ToByteArray());
@@ -792,13 +816,16 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => host.Count("\"Not reached yet\"") > notReached, 30) && host.WaitFor("OpenWinClass:RechargeWindow"), host.Output);
             // A test's own paid payment (ConfigPay 3001, 6): every reached tier at once (tier 1's three tonics), then once only.
             LocalServer.Call(s, "Paid", 3001);
-            LocalServer.Call(s, "SendTiredToCharge");
             LocalServer.Call(s, "Handle", 3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 11 }.ToByteArray());
             Assert.Equal(tonics + 5, LocalServer.Items(s, 170014));
             Refused(3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 11, Extend1 = 1101 }, "\"Already claimed\"");
             host.Send("tree LimitActivityTiredToChargeView/awardList/#0/scheduleText\n");
             Assert.True(host.WaitFor("scheduleText (GTextField) \"$6.00/$6.00\""), host.Output);
             Assert.Equal(tonics + 5, LocalServer.Items(s, 170014));
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
         public void CarnivalWheelDrawsTenForItsKeysAndTheSecondLuckyBagKeepsItsOwnScore()
         {
             using var server = new LocalServer();
@@ -852,6 +879,23 @@ namespace Game.Tests
             Click("LimitActivityLuckyBagTwoView/hugRewardBtn", "HUD (");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170034) == shards + 5), host.Output);
             Assert.Equal(tonics + 1, LocalServer.Items(s, 170014));
+            MainCity.NoError(host.Finish());
+        }
+
+        [Fact]
+        public void ContinuousLoginsGiveTheDaysRowOnceAndTheContinuousRechargeCountsPaidDaysInARow()
+        {
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("act_streak", "Streaker") + "wait 3\nclick list_activityBtns/timerActivity\nwait 3\n");
+            Assert.True(host.WaitFor("OpenWinClass:LimitActivityWindow"), host.Output);
+            object s = server.Session("Streaker");
+            void Ask(int type, IMessage req, string tip)
+            {
+                int before = host.Count(tip);
+                LocalServer.Call(s, "Handle", type, req.ToByteArray());
+                host.Send("wait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
+                Assert.True(LocalServer.Until(() => host.Count(tip) > before, 30), host.Output);
+            }
             // The continuous logins (45): the first day entered takes its type 3 row (a tonic) once; a day more takes the next (a charm).
             long tonics = LocalServer.Items(s, 170014), charms = LocalServer.Items(s, 170024);
             host.Send("click tagButton/limitRegisterTwo\nwait 1\nclick LimitWelfareLimitRegisterTwoView/getButton\nwait 1\ntree LimitWelfareLimitRegisterTwoView/getButton\n");
