@@ -640,7 +640,7 @@ namespace Game.Tests
             long tonics = LocalServer.Items(s, 170014);
             host.Send("wait 1\nclick LimitActivityJuneLotteryView/boxList/#0\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170014) == tonics + 1), host.Output);
-            Refused("click LimitActivityJuneLotteryView/boxList/#0\n", "OpenWinClass:GiftBagItemListWindow");  // claimed: its preview
+            Refused("wait 1\nclick LimitActivityJuneLotteryView/boxList/#0\n", "OpenWinClass:GiftBagItemListWindow");  // claimed (once the client has the claim): its preview
             LocalServer.Call(s, "Handle", 3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 42, Extend1 = 1 }.ToByteArray());
             Refused("", "\"Already claimed\"");
             LocalServer.Call(s, "Handle", 2825, new ProtoVO.ReqDragonFest { IsTen = true }.ToByteArray());
