@@ -11,6 +11,34 @@ namespace Game.Tests
         const string Daily = "click list_leftBtns/#0\nwait 2\n";
         const string Welfare = "click list_activityBtns/welfare\nwait 2\n";
 
+        /// <summary>A session of the server stand-in with a new role of a level and no connection: Ask hands it a request and
+        /// gives the last answer of the id asked for.</summary>
+        sealed class Offline
+        {
+            readonly System.Collections.Generic.List<(int id, IMessage msg)> m_sent = new System.Collections.Generic.List<(int, IMessage)>();
+            public readonly object Session;
+
+            public static System.Reflection.Assembly Server() => System.Reflection.Assembly.LoadFrom(System.IO.Directory.GetFiles(
+                System.IO.Path.Combine(Repo.Root, "stubs", "GameServer", "bin"), "GameServer.dll", System.IO.SearchOption.AllDirectories)
+                .OrderByDescending(System.IO.File.GetLastWriteTimeUtc).First());
+
+            public Offline(int level)
+            {
+                var asm = Server();
+                Session = System.Activator.CreateInstance(asm.GetType("GameServer.GameSession"), new System.Action<int, IMessage>((id, m) => m_sent.Add((id, m))));
+                object role = System.Activator.CreateInstance(asm.GetType("GameServer.Role"));
+                role.GetType().GetField("Level").SetValue(role, level);
+                Session.GetType().GetField("m_role", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(Session, role);
+            }
+
+            public T Ask<T>(int type, IMessage req, int ack) where T : class
+            {
+                m_sent.Clear();
+                LocalServer.Call(Session, "Handle", type, req.ToByteArray());
+                return m_sent.LastOrDefault(m => m.id == ack).msg as T;
+            }
+        }
+
         static int Count(ServerProcess server, string text)
         {
             return server.Log.Split('\n').Count(l => l.Contains(text));
@@ -45,9 +73,7 @@ namespace Game.Tests
         [Fact]
         public void DragonTideStageFollowsItsTimeAgainstTheClock()
         {
-            var dll = System.IO.Directory.GetFiles(System.IO.Path.Combine(Repo.Root, "stubs", "GameServer", "bin"), "GameServer.dll", System.IO.SearchOption.AllDirectories)
-                .OrderByDescending(System.IO.File.GetLastWriteTimeUtc).First();
-            var tide = System.Reflection.Assembly.LoadFrom(dll).GetType("GameServer.GameSession").GetMethod("DragonTide");
+            var tide = Offline.Server().GetType("GameServer.GameSession").GetMethod("DragonTide");
             (int, int) At(string time, long now) => ((int, int))tide.Invoke(null, new object[] { time, now });
             long day = 20 * 86400;
             Assert.Equal((1, 3600), At("20:00-20:30", day + 19 * 3600));
@@ -434,20 +460,9 @@ namespace Game.Tests
         [Fact]
         public void GemMineDrawsTenForItsKeysByWeightGivesItsMilestoneOnceAndSellsWithinTheLimit()
         {
-            var dll = System.IO.Directory.GetFiles(System.IO.Path.Combine(Repo.Root, "stubs", "GameServer", "bin"), "GameServer.dll", System.IO.SearchOption.AllDirectories)
-                .OrderByDescending(System.IO.File.GetLastWriteTimeUtc).First();
-            var asm = System.Reflection.Assembly.LoadFrom(dll);
-            var sent = new System.Collections.Generic.List<(int id, IMessage msg)>();
-            object s = System.Activator.CreateInstance(asm.GetType("GameServer.GameSession"), new System.Action<int, IMessage>((id, m) => sent.Add((id, m))));
-            object role = System.Activator.CreateInstance(asm.GetType("GameServer.Role"));
-            role.GetType().GetField("Level").SetValue(role, 10);
-            s.GetType().GetField("m_role", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(s, role);
-            T Ask<T>(int type, IMessage req, int ack) where T : class
-            {
-                sent.Clear();
-                LocalServer.Call(s, "Handle", type, req.ToByteArray());
-                return sent.LastOrDefault(m => m.id == ack).msg as T;
-            }
+            var offline = new Offline(10);
+            object s = offline.Session;
+            T Ask<T>(int type, IMessage req, int ack) where T : class => offline.Ask<T>(type, req, ack);
             LocalServer.Call(s, "ChangeItem", 401026, 15L);
             // Ten draws for ten keys: ten pool rows (ConfigPlayGemstone ids 1..4), each given; the process counts them.
             var draw = Ask<ProtoVO.AckGemLottery>(2880, new ProtoVO.ReqGemLottery { IsTen = true }, 2881);
@@ -556,18 +571,9 @@ namespace Game.Tests
         [Fact]
         public void DiscountShopOrdersAreRefusedForGoodsNotOnSaleAndAPaymentWithoutAnOrderGivesNothing()
         {
-            var dll = System.IO.Directory.GetFiles(System.IO.Path.Combine(Repo.Root, "stubs", "GameServer", "bin"), "GameServer.dll", System.IO.SearchOption.AllDirectories)
-                .OrderByDescending(System.IO.File.GetLastWriteTimeUtc).First();
-            var asm = System.Reflection.Assembly.LoadFrom(dll);
-            var sent = new System.Collections.Generic.List<(int id, IMessage msg)>();
-            object s = System.Activator.CreateInstance(asm.GetType("GameServer.GameSession"), new System.Action<int, IMessage>((id, m) => sent.Add((id, m))));
-            s.GetType().GetField("m_role", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(s, System.Activator.CreateInstance(asm.GetType("GameServer.Role")));
-            int Order(int shopType, int id)
-            {
-                sent.Clear();
-                LocalServer.Call(s, "Handle", 763, new ProtoVO.ReqBuyLimitDiscount { ShopType = shopType, ConfigId = id }.ToByteArray());
-                return ((ProtoVO.AckBuyLimitDiscount)sent.Single(m => m.id == 764).msg).Code;
-            }
+            var offline = new Offline(1);
+            object s = offline.Session;
+            int Order(int shopType, int id) => offline.Ask<ProtoVO.AckBuyLimitDiscount>(763, new ProtoVO.ReqBuyLimitDiscount { ShopType = shopType, ConfigId = id }, 764).Code;
             // A row of another discount shop, and a shop type that has none: not sold here, no order.
             Assert.Equal(7501, Order(12, 2101));
             Assert.Equal(7501, Order(19, 1401));
@@ -664,19 +670,9 @@ namespace Game.Tests
         [Fact]
         public void WheelSpinsForItsKeysByWeightGivesAMilestoneOnceAndTheBottleForItsPoints()
         {
-            var dll = System.IO.Directory.GetFiles(System.IO.Path.Combine(Repo.Root, "stubs", "GameServer", "bin"), "GameServer.dll", System.IO.SearchOption.AllDirectories)
-                .OrderByDescending(System.IO.File.GetLastWriteTimeUtc).First();
-            var asm = System.Reflection.Assembly.LoadFrom(dll);
-            var sent = new System.Collections.Generic.List<(int id, IMessage msg)>();
-            object s = System.Activator.CreateInstance(asm.GetType("GameServer.GameSession"), new System.Action<int, IMessage>((id, m) => sent.Add((id, m))));
-            object role = System.Activator.CreateInstance(asm.GetType("GameServer.Role"));
-            s.GetType().GetField("m_role", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(s, role);
-            T Ask<T>(int type, IMessage req, int ack) where T : class
-            {
-                sent.Clear();
-                LocalServer.Call(s, "Handle", type, req.ToByteArray());
-                return sent.LastOrDefault(m => m.id == ack).msg as T;
-            }
+            var offline = new Offline(1);
+            object s = offline.Session;
+            T Ask<T>(int type, IMessage req, int ack) where T : class => offline.Ask<T>(type, req, ack);
             long Has(int id) => LocalServer.Items(s, id) + LocalServer.Money(s, id);
             LocalServer.Call(s, "ChangeItem", 401036, 15L);
             // Ten spins for ten keys: ten ConfigPlayAround positions (1..8) drawn, each row's reward given; a point a spin.
