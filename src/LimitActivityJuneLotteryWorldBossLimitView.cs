@@ -119,7 +119,8 @@ public class LimitActivityJuneLotteryWorldBossLimitView : UIViewBase
 
         if (data != null && data.Length > 0)
             activityType = (int)data[0];
-
+        // The three tabs share this view: each starts from the fallback pet's lists, not the last tab's world boss (Ext3).
+        m_petId = 999999;
         initView();
         updateView(null);
     }

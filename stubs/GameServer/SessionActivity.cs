@@ -1512,7 +1512,7 @@ namespace GameServer
         }
 
         /// <summary>ActivityType.JuneLotteryWorldBoss and JuneLotteryWorldBossLimit, also their config ids: the world boss wheels.
-        /// The limit draw names no activity, so of the three limit ones only the first opens.</summary>
+        /// The limit wheels 65 and 66 are the world bosses' whose limitedPetConfigActivityID names them.</summary>
         const int WorldLotteryType = 63, WorldLimitType = 64, WorldLotteryPet = 999999;
 
         /// <summary>The wheels' pools and milestones (ConfigPetHuntReward / ConfigPetHuntMilestoneReward, by the views' pet id).</summary>
@@ -1523,14 +1523,17 @@ namespace GameServer
         static readonly Dictionary<int, int> s_worldDraws = new Dictionary<int, int>();
 
         /// <summary>The wheels open from FestivalLevel for the week from today: the world's draws (Process), the role's milestones claimed (Ext1);
-        /// Ext3 names no world boss, so the views show the pet id 999999's rows.</summary>
+        /// Ext3 names the limit wheel's world boss (none for 63 and 64, so their views show the pet id 999999's rows).</summary>
         void SendWorldLotteryOpen()
         {
             if (m_role.Level < FestivalLevel || s_huntPool.Count == 0) return;
             var ack = new AckActivityInfo();
-            foreach (int type in new[] { WorldLotteryType, WorldLimitType })
+            for (int type = WorldLotteryType; type <= WorldLimitType + 2; type++)
             {
+                var boss = EventTables.WorldBosses.Values.FirstOrDefault(b => b.limitedPetConfigActivityID == type);
+                if (type > WorldLimitType && boss == null) continue;
                 PBActivityInfo info = WeekActivity(type, type);
+                info.Extend3 = boss?.id.ToString() ?? "";
                 lock (s_worldDraws) info.Process = s_worldDraws.GetValueOrDefault(type);
                 info.Extend1 = string.Join(",", m_role.WorldLotteryClaims.Where(c => c.type == type).Select(c => c.id).OrderBy(id => id));
                 ack.Infos.Add(info);
@@ -1558,8 +1561,8 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The world boss wheel (2827 -> 2828) and its limit wheel (2823 -> 2824, the pool of the named world boss's limitedPetID, else of the
-        /// pet id sent); their milestones (3502, once each for the role, reached by the world's draws, else TipClaimed / TipNotReached).
+        /// The world boss wheel (2827 -> 2828) and its limit wheels (2823 -> 2824, the pool of the named world boss's limitedPetID and the wheel
+        /// of its limitedPetConfigActivityID, else of the pet id sent and 64); their milestones (3502, once each for the role, reached by the world's draws, else TipClaimed / TipNotReached).
         /// </summary>
         void RegisterWorldLottery()
         {
@@ -1573,7 +1576,7 @@ namespace GameServer
             On<ReqWorldProgressLotteryLimit>(2823, req =>
             {
                 int pet = EventTables.WorldBosses.TryGetValue(req.BossId, out var boss) ? boss.limitedPetID : req.BossId;
-                var a = WorldLotteryDraw(WorldLimitType, pet, req.IsTen);
+                var a = WorldLotteryDraw(boss?.limitedPetConfigActivityID > 0 ? boss.limitedPetConfigActivityID : WorldLimitType, pet, req.IsTen);
                 var ack = new AckWorldProgressLotteryLimit { Code = a.Code };
                 ack.RewardIds.AddRange(a.RewardIds);
                 m_send(2824, ack);
@@ -1582,7 +1585,7 @@ namespace GameServer
             Before(3502, body =>
             {
                 var req = Parse<ReqActivityTakeReward>(body);
-                if (req.ConfigId != WorldLotteryType && req.ConfigId != WorldLimitType) return false;
+                if (req.ConfigId < WorldLotteryType || req.ConfigId > WorldLimitType + 2) return false;
                 if (!s_huntMilestones.TryGetValue(req.Extend1, out var m)) return true;
                 int draws;
                 lock (s_worldDraws) draws = s_worldDraws.GetValueOrDefault(req.ConfigId);

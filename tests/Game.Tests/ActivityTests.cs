@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Google.Protobuf;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -610,9 +612,18 @@ namespace Game.Tests
             LocalServer.Call(s, "Handle", 2827, new ProtoVO.ReqWorldProgressLottery { IsTen = true }.ToByteArray());
             Assert.True(host.WaitFor("ConfigTipVO id =30003 ", 30), host.Output);
             Assert.Equal((1L, before, charms + 1), (LocalServer.Items(s, 401019), Prizes(), LocalServer.Items(s, 170024)));
-            // The limit wheel's tab: one draw for the last ticket.
-            host.Send("click tagButton/juneLotteryWorldBossLimit\nwait 1\nclick LimitActivityJuneLotteryWorldBossLimitView/lotteryBtn\nwait 1\n");
-            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 401019) == 0 && Prizes() > before, 30), host.Output);
+            // The limit wheels: Limit2's draw (its world boss 1 in Ext3) moves its own progress, then 64's tab draws on 64's.
+            var draws = (Dictionary<int, int>)s.GetType().GetField("s_worldDraws", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            int[] Draws() { lock (draws) return new[] { draws.GetValueOrDefault(64), draws.GetValueOrDefault(65) }; }
+            int[] was = Draws();
+            LocalServer.Call(s, "ChangeItem", 401019, 1L);
+            const string L = "LimitActivityJuneLotteryWorldBossLimitView/";
+            host.Send("click tagButton/juneLotteryWorldBossLimit2\nwait 1\nclick " + L + "toggleAni\nclick " + L + "lotteryBtn\nwait 1\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 401019) == 1 && Prizes() > before, 30), host.Output);
+            Assert.Equal(new[] { was[0], was[1] + 1 }, Draws());
+            host.Send("click tagButton/juneLotteryWorldBossLimit\nwait 1\nclick " + L + "lotteryBtn\nwait 1\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 401019) == 0, 30), host.Output);
+            Assert.Equal(new[] { was[0] + 1, was[1] + 1 }, Draws());
             MainCity.NoError(host.Finish());
         }
 
