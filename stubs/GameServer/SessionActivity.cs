@@ -604,6 +604,20 @@ namespace GameServer
             m_send(3501, ack);
         }
 
+        /// <summary>A draw activity's milestone: refused once taken (TipClaimed) or while the draws fall short of its number
+        /// (TipNotReached); else taken once, its reward given and the activity sent again.</summary>
+        void Milestone<T>(ISet<T> claimed, T key, int draws, int number, IEnumerable<IList<int>> reward, Action resend)
+        {
+            if (claimed.Contains(key)) Tip(TipClaimed);
+            else if (draws < number) Tip(TipNotReached);
+            else
+            {
+                claimed.Add(key);
+                foreach (var r in reward) ChangeItem(r[0], r[1]);
+                resend();
+            }
+        }
+
         /// <summary>A task's reward: reached, once.</summary>
         void ClaimFestivalTask(int id, List<int> assignment, List<List<int>> reward, HashSet<int> claimed)
         {
@@ -883,14 +897,7 @@ namespace GameServer
                 var req = Parse<ReqActivityTakeReward>(body);
                 if (req.ConfigId != GuoQingLotteryType) return false;
                 if (!s_guoQingMilestones.TryGetValue(req.Extend1, out var m)) return true;
-                if (m_role.GuoQingClaims.Contains(m.ID)) Tip(TipClaimed);
-                else if (m_role.GuoQingDraws < m.number) Tip(TipNotReached);
-                else
-                {
-                    m_role.GuoQingClaims.Add(m.ID);
-                    foreach (var g in m.reward) ChangeItem(g[0], g[1]);
-                    SendGuoQingLotteryOpen();
-                }
+                Milestone(m_role.GuoQingClaims, m.ID, m_role.GuoQingDraws, m.number, m.reward, () => SendGuoQingLotteryOpen());
                 return true;
             });
             On<ReqNationalDayCompound>(7031, req =>
@@ -977,14 +984,7 @@ namespace GameServer
                 var req = Parse<ReqActivityTakeReward>(body);
                 if (req.ConfigId != GemActivityType) return false;
                 if (!s_gemMilestones.TryGetValue(req.Extend1, out var m)) return true;
-                if (m_role.GemClaims.Contains(m.ID)) Tip(TipClaimed);
-                else if (m_role.GemDraws < m.number) Tip(TipNotReached);
-                else
-                {
-                    m_role.GemClaims.Add(m.ID);
-                    foreach (var g in m.reward) ChangeItem(g[0], g[1]);
-                    SendGemActivityOpen();
-                }
+                Milestone(m_role.GemClaims, m.ID, m_role.GemDraws, m.number, m.reward, () => SendGemActivityOpen());
                 return true;
             });
             On<ReqGemMinerShopInfo>(2884, req => SendGemShop());
@@ -1589,14 +1589,7 @@ namespace GameServer
                 if (!s_huntMilestones.TryGetValue(req.Extend1, out var m)) return true;
                 int draws;
                 lock (s_worldDraws) draws = s_worldDraws.GetValueOrDefault(req.ConfigId);
-                if (m_role.WorldLotteryClaims.Contains((req.ConfigId, m.ID))) Tip(TipClaimed);
-                else if (draws < m.number) Tip(TipNotReached);
-                else
-                {
-                    m_role.WorldLotteryClaims.Add((req.ConfigId, m.ID));
-                    foreach (var g in m.reward) ChangeItem(g[0], g[1]);
-                    SendWorldLotteryOpen();
-                }
+                Milestone(m_role.WorldLotteryClaims, (req.ConfigId, m.ID), draws, m.number, m.reward, () => SendWorldLotteryOpen());
                 return true;
             });
         }
@@ -1689,14 +1682,7 @@ namespace GameServer
                 var req = Parse<ReqActivityTakeReward>(body);
                 if (req.ConfigId != JuneLotteryType) return false;
                 if (!s_juneMilestones.TryGetValue(req.Extend1, out var m)) return true;
-                if (m_role.JuneClaims.Contains(m.ID)) Tip(TipClaimed);
-                else if (m_role.JuneDraws < m.number) Tip(TipNotReached);
-                else
-                {
-                    m_role.JuneClaims.Add(m.ID);
-                    foreach (var r in m.reward) ChangeItem(r[0], r[1]);
-                    SendJuneLotteryOpen();
-                }
+                Milestone(m_role.JuneClaims, m.ID, m_role.JuneDraws, m.number, m.reward, () => SendJuneLotteryOpen());
                 return true;
             });
             On<ReqPanicBuyingShop>(2894, req => SendPanicShop());
@@ -1811,14 +1797,7 @@ namespace GameServer
                 int i = Array.FindIndex(s_wheels, w => w.Id == req.ConfigId);
                 if (i < 0) return false;
                 if (!s_wheels[i].Milestones.TryGetValue(req.Extend1, out var m)) return true;
-                if (m_role.WheelClaims[i].Contains(req.Extend1)) Tip(TipClaimed);
-                else if (m_role.WheelSpins[i] < m.number) Tip(TipNotReached);
-                else
-                {
-                    m_role.WheelClaims[i].Add(req.Extend1);
-                    foreach (var g in m.reward) ChangeItem(g[0], g[1]);
-                    SendWheelOpen(i);
-                }
+                Milestone(m_role.WheelClaims[i], req.Extend1, m_role.WheelSpins[i], m.number, m.reward, () => SendWheelOpen(i));
                 return true;
             });
         }
@@ -2080,14 +2059,7 @@ namespace GameServer
                 var req = Parse<ReqActivityTakeReward>(body);
                 if (req.ConfigId != CarnivalType) return false;
                 if (!s_carnivalMilestones.TryGetValue(req.Extend1, out var m)) return true;
-                if (m_role.CarnivalClaims.Contains(m.ID)) Tip(TipClaimed);
-                else if (m_role.CarnivalDraws < m.number) Tip(TipNotReached);
-                else
-                {
-                    m_role.CarnivalClaims.Add(m.ID);
-                    foreach (var g in m.reward) ChangeItem(g[0], g[1]);
-                    SendCarnivalOpen();
-                }
+                Milestone(m_role.CarnivalClaims, m.ID, m_role.CarnivalDraws, m.number, m.reward, () => SendCarnivalOpen());
                 return true;
             });
             Before(2850, body => Parse<ReqLuckyBagInfo>(body).ActId == LuckBagTwoType && SendLuckyBagTwo());

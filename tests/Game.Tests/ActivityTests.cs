@@ -41,6 +41,17 @@ namespace Game.Tests
             }
         }
 
+        /// <summary>Sends the commands (after doing what is given), then trees the HUD until the host shows the text once more.</summary>
+        static void Shown(HostRun host, string send, string text, System.Action first = null)
+        {
+            int before = host.Count(text);
+            first?.Invoke();
+            host.Send(send + "wait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
+            Assert.True(LocalServer.Until(() => host.Count(text) > before, 30), host.Output);
+        }
+
+        static void Shown(HostRun host, string text, System.Action first) => Shown(host, "", text, first);
+
         static int Count(ServerProcess server, string text)
         {
             return server.Log.Split('\n').Count(l => l.Contains(text));
@@ -641,12 +652,7 @@ namespace Game.Tests
             Assert.True(host.WaitFor("OpenWinClass:LimitActivityWindow"), host.Output);
             object s = server.Session("Dragonboat");
             long prizes() => LocalServer.Items(s, 170014) + LocalServer.Items(s, 170024) + LocalServer.Items(s, 170034);
-            void Refused(string send, string tip)
-            {
-                int before = host.Count(tip);
-                host.Send(send + "wait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
-                Assert.True(LocalServer.Until(() => host.Count(tip) > before, 30), host.Output);
-            }
+            void Refused(string send, string tip) => Shown(host, send, tip);
             // Ten spins of the wheel (type 42) for ten dragon boat keys: ten ConfigDragonFest rows drawn, each an item given.
             LocalServer.Call(s, "ChangeItem", 401038, 11L);
             long before = prizes();
@@ -767,13 +773,7 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170014) == tonics + 2), host.Output);
             host.Send($"wait 1\nclick {V}pointList/#0\n");
             Assert.True(host.WaitFor("OpenWinClass:GiftBagItemListWindow"), host.Output);
-            void Refused(int type, IMessage req, string tip)
-            {
-                int before = host.Count(tip);
-                LocalServer.Call(s, "Handle", type, req.ToByteArray());
-                host.Send("wait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
-                Assert.True(LocalServer.Until(() => host.Count(tip) > before, 30), host.Output);
-            }
+            void Refused(int type, IMessage req, string tip) => Shown(host, tip, () => LocalServer.Call(s, "Handle", type, req.ToByteArray()));
             Refused(2813, new ProtoVO.ReqFullWarTakeReward { ConfigId = 1 }, "\"Already claimed\"");
             Refused(2813, new ProtoVO.ReqFullWarTakeReward { ConfigId = 2 }, "\"Not reached yet\"");
             // Handing in more than the bag holds is refused with its tip; nothing is taken or counted.
@@ -791,13 +791,7 @@ namespace Game.Tests
             using var host = new HostRun(MainCity.Enter("act_words", "Wordsmith") + "wait 3\nclick list_activityBtns/timerActivity\nwait 3\n");
             Assert.True(host.WaitFor("OpenWinClass:LimitActivityWindow"), host.Output);
             object s = server.Session("Wordsmith");
-            void Refused(int type, IMessage req, string tip)
-            {
-                int before = host.Count(tip);
-                LocalServer.Call(s, "Handle", type, req.ToByteArray());
-                host.Send("wait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
-                Assert.True(LocalServer.Until(() => host.Count(tip) > before, 30), host.Output);
-            }
+            void Refused(int type, IMessage req, string tip) => Shown(host, tip, () => LocalServer.Call(s, "Handle", type, req.ToByteArray()));
             // The check-in's 10 points reach degree reward 1, which while the collection runs also drops its word (ConfigActivityDrops 1601).
             LocalServer.Call(s, "Handle", 2742, new ProtoVO.ReqSign().ToByteArray());
             LocalServer.Call(s, "Handle", 2731, new ProtoVO.ReqActivitiesDailyReward { BoxId = 1 }.ToByteArray());
@@ -839,12 +833,7 @@ namespace Game.Tests
             using var host = new HostRun(MainCity.Enter("act_carni", "Carnivaler") + "wait 3\nclick list_activityBtns/timerActivity\nwait 3\nclick tagButton/lotteryCarnival\nwait 2\n");
             Assert.True(host.WaitFor("OpenWinClass:LimitActivityWindow"), host.Output);
             object s = server.Session("Carnivaler");
-            void Click(string path, string tip)
-            {
-                int before = host.Count(tip);
-                host.Send("click " + path + "\nwait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
-                Assert.True(LocalServer.Until(() => host.Count(tip) > before, 30), host.Output);
-            }
+            void Click(string path, string tip) => Shown(host, "click " + path + "\n", tip);
             // Ten draws for nine keys: ten ConfigCarnivalLottery rows drawn and given (1 tonic, 2 charms, 1 shard or 1 leaf), a point each.
             LocalServer.Call(s, "ChangeItem", 661014, 10L);
             LocalServer.Call(s, "ChangeItem", 400931, 490L);
@@ -896,13 +885,7 @@ namespace Game.Tests
             using var host = new HostRun(MainCity.Enter("act_streak", "Streaker") + "wait 3\nclick list_activityBtns/timerActivity\nwait 3\n");
             Assert.True(host.WaitFor("OpenWinClass:LimitActivityWindow"), host.Output);
             object s = server.Session("Streaker");
-            void Ask(int type, IMessage req, string tip)
-            {
-                int before = host.Count(tip);
-                LocalServer.Call(s, "Handle", type, req.ToByteArray());
-                host.Send("wait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
-                Assert.True(LocalServer.Until(() => host.Count(tip) > before, 30), host.Output);
-            }
+            void Ask(int type, IMessage req, string tip) => Shown(host, tip, () => LocalServer.Call(s, "Handle", type, req.ToByteArray()));
             // The continuous logins (45): the first day entered takes its type 3 row (a tonic) once; a day more takes the next (a charm).
             long tonics = LocalServer.Items(s, 170014), charms = LocalServer.Items(s, 170024);
             host.Send("click tagButton/limitRegisterTwo\nwait 1\nclick LimitWelfareLimitRegisterTwoView/getButton\nwait 1\ntree LimitWelfareLimitRegisterTwoView/getButton\n");
