@@ -636,11 +636,12 @@ namespace Game.Tests
             LocalServer.Call(s, "ChangeItem", 401019, 1L);
             const string L = "LimitActivityJuneLotteryWorldBossLimitView/";
             host.Send("click tagButton/juneLotteryWorldBossLimit2\nwait 1\nclick " + L + "toggleAni\nclick " + L + "lotteryBtn\nwait 1\n");
-            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 401019) == 1 && Prizes() > before, 30), host.Output);
-            Assert.Equal(new[] { was[0], was[1] + 1 }, Draws());
+            Assert.True(LocalServer.Until(() => Draws()[1] == was[1] + 1, 30), host.Output);
+            Assert.Equal((1L, was[0]), (LocalServer.Items(s, 401019), Draws()[0]));
+            Assert.True(Prizes() > before);
             host.Send("click tagButton/juneLotteryWorldBossLimit\nwait 1\nclick " + L + "lotteryBtn\nwait 1\n");
-            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 401019) == 0, 30), host.Output);
-            Assert.Equal(new[] { was[0] + 1, was[1] + 1 }, Draws());
+            Assert.True(LocalServer.Until(() => Draws()[0] == was[0] + 1, 30), host.Output);
+            Assert.Equal((0L, was[1] + 1), (LocalServer.Items(s, 401019), Draws()[1]));
             MainCity.NoError(host.Finish());
         }
 
@@ -840,8 +841,8 @@ namespace Game.Tests
             long tonics = LocalServer.Items(s, 170014), charms = LocalServer.Items(s, 170024), shards = LocalServer.Items(s, 170034);
             long prizes() => LocalServer.Items(s, 170014) - tonics + (LocalServer.Items(s, 170024) - charms) / 2 + LocalServer.Items(s, 170034) - shards + LocalServer.Items(s, 401038);
             host.Send("click LimitActivityLotteryCarnivalView/lotteryTenBtn\nwait 1\n");
-            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "CarnivalDraws") == 10 && prizes() == 10), host.Output);
-            Assert.Equal((1L, 500L), (LocalServer.Items(s, 661014), LocalServer.Money(s, 400931)));
+            Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400931) == 500 && prizes() == 10), host.Output);
+            Assert.Equal((1L, 10), (LocalServer.Items(s, 661014), (int)LocalServer.Field(s, "CarnivalDraws")));
             // Without nine keys the draw is refused with its code and nothing is drawn.
             LocalServer.Call(s, "Handle", 2873, new ProtoVO.ReqCarnivalRotate { IsTen = true }.ToByteArray());
             host.Send("wait 0.5\ntree HUD\n");
