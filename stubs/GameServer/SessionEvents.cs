@@ -107,6 +107,8 @@ namespace GameServer
 
         /// <summary>The gold cup's activity (ActivityType.GoldBattle), whose button shows the role's stage (Extend3); the seconds to agree; its points ranking (RankingType.GlodCup).</summary>
         const int GoldBattleType = 18, GoldAgreeSeconds = 30, GoldRank = 23;
+        /// <summary>The tower's ranking (RankingType.Tower) and the brawl's (BrawIPK1V1, the brawl's type 1).</summary>
+        const int TowerRank = 4, BrawlRank = 28;
         /// <summary>The gold cup's votes for its four formats (1v1, 2v2, 5v5, 3v3), kept for the whole server.</summary>
         static readonly int[] s_goldVotes = new int[4];
         /// <summary>The vote closes at GoldCupVoteOverTime o'clock of the server's first day (the vote window's time); signing up in its format opens then.</summary>
@@ -279,15 +281,20 @@ namespace GameServer
                 for (int i = 0; stage >= 6 && i < 2; i++) ack.TopTwo.Add(new PBQuarterTop { Index = i + 1, Player = all[i] });
                 m_send(3603, ack);
             });
-            // The event's points rankings (local 9, cross 16; one server, so the same field): the roles and made-up players by points.
+            // The event's points rankings (local 9, cross 16; one server, so the same field): the roles and made-up players by points;
+            // the tower's by the hard mode's best damage, as its result ranks the try; the brawl's by points, then its wins (a made-up player's: its points' worth).
             Before(600, body =>
             {
                 var req = Parse<ReqRank>(body);
-                if (req.Type != 9 && req.Type != 16 && req.Type != GoldRank) return false;
+                if (req.Type != 9 && req.Type != 16 && req.Type != GoldRank && req.Type != TowerRank && req.Type != BrawlRank) return false;
                 var ack = new AckRank { Type = req.Type };
-                foreach (var (p, point) in req.Type == GoldRank ? GoldField() : QuarterField())
+                var field = req.Type == GoldRank ? GoldField() : req.Type == BrawlRank ? Field(Accounts.Roles.Values.Where(r => r.BrawlFights > 0), r => r.BrawlPoint)
+                    : req.Type == TowerRank ? TowerRanks().Select(kv => (new PBSimplePlayerInfo { RoleId = Accounts.Roles.Values.FirstOrDefault(r => r.Name == kv.Key)?.Id ?? 0, RoleName = kv.Key }, kv.Value)).ToList()
+                    : QuarterField();
+                foreach (var (p, point) in field)
                 {
-                    var row = RankRow(p.RoleId, p.RoleName, point, 0, p.Level);
+                    int wins = req.Type != BrawlRank ? 0 : Accounts.Roles.Values.FirstOrDefault(r => r.Id == p.RoleId)?.BrawlWins ?? point / BrawlWinPoint;
+                    var row = RankRow(p.RoleId, p.RoleName, point, wins, p.Level);
                     row.Rank = ack.Items.Count + 1;
                     ack.Items.Add(row);
                     if (m_role != null && p.RoleId == m_role.Id) ack.MyRank = row;
@@ -657,21 +664,19 @@ namespace GameServer
             return r.GoldSignedUp ? Math.Min(7, 2 + r.GoldWins / QuarterStageWins) : 1;
         }
 
-        /// <summary>The gold cup's field: the signed-up roles and the made-up players, by points.</summary>
-        static List<(PBSimplePlayerInfo, int)> GoldField()
+        /// <summary>An event's field: the roles given, by their points, and the made-up players, best first.</summary>
+        static List<(PBSimplePlayerInfo, int)> Field(IEnumerable<Role> roles, Func<Role, int> points)
         {
-            return Accounts.Roles.Values.Where(r => r.GoldSignedUp).Select(r => (new PBSimplePlayerInfo { RoleId = r.Id, RoleName = r.Name, Level = r.Level, ServerName = Accounts.ServerName }, r.GoldPoint))
+            return roles.Select(r => (new PBSimplePlayerInfo { RoleId = r.Id, RoleName = r.Name, Level = r.Level, ServerName = Accounts.ServerName }, points(r)))
                 .Concat(s_names.Select((n, i) => (new PBSimplePlayerInfo { RoleName = n, ServerName = Accounts.ServerName }, 60 - i * 10)))
                 .OrderByDescending(p => p.Item2).ToList();
         }
 
+        /// <summary>The gold cup's field: the signed-up roles and the made-up players, by points.</summary>
+        static List<(PBSimplePlayerInfo, int)> GoldField() => Field(Accounts.Roles.Values.Where(r => r.GoldSignedUp), r => r.GoldPoint);
+
         /// <summary>The quarterly event's field: the roles and the made-up players, by points.</summary>
-        static List<(PBSimplePlayerInfo, int)> QuarterField()
-        {
-            return Accounts.Roles.Values.Select(r => (new PBSimplePlayerInfo { RoleId = r.Id, RoleName = r.Name, Level = r.Level, ServerName = Accounts.ServerName }, r.QuarterPoint))
-                .Concat(s_names.Select((n, i) => (new PBSimplePlayerInfo { RoleName = n, ServerName = Accounts.ServerName }, 60 - i * 10)))
-                .OrderByDescending(p => p.Item2).ToList();
-        }
+        static List<(PBSimplePlayerInfo, int)> QuarterField() => Field(Accounts.Roles.Values, r => r.QuarterPoint);
 
         /// <summary>The passes: activity id (ActivityType WarMakes 7, MeltedWar 38; the config id too) -> ConfigWarMakes type.</summary>
         static readonly Dictionary<int, int> s_passes = new Dictionary<int, int> { { 7, 1 }, { 38, 6 } };

@@ -33,7 +33,9 @@ namespace Game.Tests
             string output = MainCity.Run(MainCity.Enter("tower_win", "Victor") +
                 "click GmBtn\nwait 1\nclick GmBtnList/#3\ntype paramList/#0/ParamInput 29\nclick SendBtn\nwait 1\nclick GmBtn\nwait 1\n" +
                 "click list_stars/#3\nclick btn_submit\nwait 1\nclick list_leftBtns/#0\nwait 2\n" +
-                "click activitiesList/#1/particiButton\nwait 2\nclick challengeBtn\nwait 3\ntree Middle\n");
+                "click activitiesList/#1/particiButton\nwait 2\nclick page1/difficultyList/#1\nwait 1\nclick challengeBtn\nwait 3\ntree Middle\n" +
+                "click #5/closeBtn\nwait 2\nclick list_leftBtns/#0\nwait 2\nclick activitiesList/#1/particiButton\nwait 2\nclick page1/difficultyList/#1\nwait 1\n" +
+                "click page1/rankBtn\nwait 2\ntree myRanking\n");
             MainCity.NoError(output);
             Assert.Contains("OpenWinClass:EvaluateWindow", output);
             Assert.True(server.Saw("<- 8103 AckGetSocialReward"), server.Log);
@@ -42,6 +44,9 @@ namespace Game.Tests
             Assert.Contains("OpenWinClass:BattleDungeonInfoWindow", output);
             Assert.Contains("OpenWinClass:BattleDungeonResultWindow", output);
             Assert.Matches("maxHurt \\(GTextField\\) \"[1-9][0-9]*\"", output);
+            // The hard mode's ranking ranks the role where its result did.
+            string rank = System.Text.RegularExpressions.Regex.Match(output, "myRank \\(GTextField\\) \"([1-9][0-9]*)\"").Groups[1].Value;
+            Assert.Contains($"myRank (GTextField) \"{rank}\"", output.Substring(output.LastIndexOf("OpenWinClass:TowerRankWindow")));
         }
 
         [Fact]
@@ -151,7 +156,8 @@ namespace Game.Tests
             string output = MainCity.Run(MainCity.Enter("brawl_test", "Brawler") + "click list_leftBtns/#0\nwait 2\n" +
                 "click activitiesList/#4/particiButton\nwait 2\nclick enterBattle\nwait 1\ntree Buttom\ntree mapName\n" +
                 "click unit20\nwait 1\nclick BtnS3List2/AutoBtn\nwait 10\nclick dragFrame/tipsButton\nwait 1\ntree dragFrame/integralText\ntree dragFrame/personNum\n" +
-                "tapnpc 200312\nwait 1\nclick list_btns/#0\nwait 1\nclick PopUp/#0/sureButton\nwait 2\ntree mapName\ntree num1\ntree num2\n");
+                "tapnpc 200312\nwait 1\nclick list_btns/#0\nwait 1\nclick PopUp/#0/sureButton\nwait 2\ntree mapName\ntree num1\ntree num2\n" +
+                "click list_leftBtns/#0\nwait 2\nclick activitiesList/#4/particiButton\nwait 2\nclick rankBtn\nwait 2\ntree myIntegralItem1\n");
             MainCity.NoError(output);
             Assert.Contains("OpenWinClass:BrawIPKWindow", output);
             Assert.Contains("matchTime (GRichTextField) \"3s\"", output);
@@ -168,6 +174,9 @@ namespace Game.Tests
             Assert.True(server.Saw("<- 4164 AckBrawlPKEnd"), server.Log);
             Assert.Matches("num1 \\(GTextField\\) \"1\"[\\s\\S]*?num2 \\(GTextField\\) \"10\"|num1 \\(GTextField\\) \"0\"[\\s\\S]*?num2 \\(GTextField\\) \"2\"", output);
             Assert.Contains("mapName (GTextField) \"River Town\"", output.Substring(output.LastIndexOf("OpenWinClass:BrawlPKOverWindow")));
+            // The brawl's ranking has the role's row with that fight's wins and points.
+            Assert.Matches("defeatNum \\(GTextField\\) \"1\"\\s+rankText.*\\s+pointTxt \\(GTextField\\) \"10\"|defeatNum \\(GTextField\\) \"0\"\\s+rankText.*\\s+pointTxt \\(GTextField\\) \"2\"",
+                output.Substring(output.LastIndexOf("OpenWinClass:BrawIPKRankWindow")));
         }
 
         [Fact]
