@@ -579,9 +579,9 @@ namespace GameServer
                     ConfigFamilyShopVO row = s_shop.Find(x => x.id == req.ConfigId && x.isShow == 1);
                     if (f == null || row == null || req.Count < 1 || m_role.Level < row.limitLevel) return;
                     int stock = f.Stock.TryGetValue(row.id, out int left) ? left : row.limitTotal;
-                    if (stock != -1 && stock < req.Count) return;
+                    if (stock != -1 && stock < req.Count) { Tip(ErrSoldOut); return; }
                     long cost = (long)row.cost * req.Count;
-                    if (!ChangeItem(row.type, -cost)) return;
+                    if (!ChangeItem(row.type, -cost)) { Tip(ErrMoney); return; }
                     ChangeItem(row.itemId, req.Count);
                     if (stock != -1) f.Stock[row.id] = stock - req.Count;
                     SendFamilyShop(f);
@@ -682,7 +682,8 @@ namespace GameServer
                     ConfigFamilyGuardianAttributeVO row = GuardRow(req.ConfigId, g.Level, req.AttrId);
                     if (row == null || row.consume.Count < 2) return;
                     PBFamilyGuardianMysteryStage st = g.Stages[req.AttrId][g.Level - 1];
-                    if (st.MysteryCount >= row.Cultures || !PayAll(new[] { row.consume[req.Perfect ? 1 : 0] })) return;
+                    if (st.MysteryCount >= row.Cultures) return;
+                    if (!PayAll(new[] { row.consume[req.Perfect ? 1 : 0] })) { Tip(ErrMaterials); return; }
                     if (s_guardRandom.Next(10000) < row.successRate)
                     {
                         int add = req.Perfect ? row.AttrMax / row.Cultures : s_guardRandom.Next(row.RandomDropRank[0][0], row.RandomDropRank[0][1] + 1);
@@ -731,7 +732,7 @@ namespace GameServer
                     ConfigHamletVO h = s_hamlets.Find(x => x.id == req.ConfigId && x.isUse == 1);
                     if (f == null || h == null || req.Price <= 0) return;
                     int bid = (f.Bids.TryGetValue(h.id, out int old) ? old : 0) + req.Price;
-                    if (bid < h.applyReputation || f.Funds[ConfigDefinitionVO.clanMoney] < req.Price) return;
+                    if (bid < h.applyReputation || f.Funds[ConfigDefinitionVO.clanMoney] < req.Price) { Tip(bid < h.applyReputation ? TipNotReached : ErrMoney); return; }
                     f.Funds[ConfigDefinitionVO.clanMoney] -= req.Price;
                     f.Bids[h.id] = bid;
                     SendWarSignUp();
