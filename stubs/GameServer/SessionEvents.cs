@@ -247,13 +247,7 @@ namespace GameServer
                 EnterScene(from[0], from[1], from[2]);
             });
             // The quarterly event: the role's record and stage (QuarterStage); entering matches it against a made-up player, a win scores more in a row.
-            On<ReqQuarterPlayerReport>(3607, req =>
-            {
-                // FightStatus: 0 once the role is in the event's search (its fights gave it points, so the points ranking holds it), 1 before.
-                var ack = new AckQuarterPlayerReport { Point = m_role.QuarterPoint, Status = 1, FightType = QuarterStage(m_role), FightStatus = m_role.QuarterPoint > 0 ? 0 : 1 };
-                ack.Infos.AddRange(m_role.QuarterReports);
-                m_send(3601, ack);
-            });
+            On<ReqQuarterPlayerReport>(3607, req => SendQuarterReport());
             On<ReqQuarterEnter>(3606, req =>
             {
                 SendQuarterPoints();
@@ -268,6 +262,7 @@ namespace GameServer
                     m_role.QuarterReports.Insert(0, new PBQuarterReport { Enemy = rival, IsWin = won, Time = Accounts.NowSeconds() * 1000, Point = got + streak });
                     m_send(3609, new AckQuarterBattleResult { Win = won, PointReward = got, ContinueWinReward = streak, ContinueWin = m_role.QuarterStreak, Point = m_role.QuarterPoint });
                     SendQuarterPoints();
+                    SendQuarterReport();
                 });
             });
             // The bracket of the later stages (3602): the roles and made-up players by points, the top eight, then those still in at the role's stage.
@@ -668,8 +663,17 @@ namespace GameServer
         static List<(PBSimplePlayerInfo, int)> Field(IEnumerable<Role> roles, Func<Role, int> points)
         {
             return roles.Select(r => (new PBSimplePlayerInfo { RoleId = r.Id, RoleName = r.Name, Level = r.Level, ServerName = Accounts.ServerName }, points(r)))
-                .Concat(s_names.Select((n, i) => (new PBSimplePlayerInfo { RoleName = n, ServerName = Accounts.ServerName }, 60 - i * 10)))
+                .Concat(s_names.Select((n, i) => (new PBSimplePlayerInfo { RoleName = n, ServerName = Accounts.ServerName }, Math.Max(0, 60 - i * 10))))
                 .OrderByDescending(p => p.Item2).ToList();
+        }
+
+        /// <summary>The role's quarterly record (3601), asked for by the event's window and sent again after each fight.
+        /// FightStatus: 0 once the role is in the event's search (its fights gave it points, so the points ranking holds it), 1 before.</summary>
+        void SendQuarterReport()
+        {
+            var ack = new AckQuarterPlayerReport { Point = m_role.QuarterPoint, Status = 1, FightType = QuarterStage(m_role), FightStatus = m_role.QuarterPoint > 0 ? 0 : 1 };
+            ack.Infos.AddRange(m_role.QuarterReports);
+            m_send(3601, ack);
         }
 
         /// <summary>The gold cup's field: the signed-up roles and the made-up players, by points.</summary>

@@ -290,7 +290,7 @@ namespace Game.Tests
             using var server = ServerProcess.Start();
             string output = MainCity.Run(MainCity.Enter("quarter_test", "Cupbearer") + "click list_leftBtns/#0\nwait 2\n" +
                 "click activitiesList/#6/particiButton\nwait 2\nclick enterGameButton\nwait 1\ntree Buttom\n" +
-                "click unit20\nwait 1\nclick BtnS3List2/AutoBtn\nwait 10\n");
+                "click unit20\nwait 1\nclick BtnS3List2/AutoBtn\nwait 10\ntree MyScorecard/myInte\n");
             MainCity.NoError(output);
             Assert.Contains("OpenWinClass:QuarterlyGameEventsWindow", output);
             // Entering opens the points and the match with the rival found; the fight won opens the result with its points.
@@ -298,6 +298,8 @@ namespace Game.Tests
             Assert.Matches("rivalName \\(GTextField\\) \"(Aruna|Bodo|Cyra|Dorin|Elka|Faro|Gilda|Hako)\"", output);
             Assert.Contains("OpenWinClass:QuarterlyGameBattleCloseWindow", output);
             Assert.True(server.Saw("<- 3609 AckQuarterBattleResult"), server.Log);
+            // The event's window, still open, shows the fight's points (a win's or a loss's).
+            Assert.Matches("myInte \\(GTextField\\) \"(10|2)\"", output);
         }
 
         [Fact]
