@@ -76,12 +76,24 @@ namespace GameServer
                     if (v.isShow == 1) add(CarefullySelectShop, new Goods { Id = v.id, ItemId = v.reward[0][0], Cost = v.cost[0][1], CostType = v.cost[0][0], Limit = v.limitTotal > 0 ? v.limitTotal : -1 });
                 foreach (var v in Platform.Rows("ConfigVIPStore", br => { var vo = new ConfigVIPStoreVO(); vo.readFromBytes(br); return vo; }))
                     if (v.isShow == 1) add(14, new Goods { Id = v.id, ItemId = v.itemId, Cost = v.cost, CostType = v.type, Limit = v.limitTotal, VipLevel = v.limitVIPLevel });
+                foreach (var v in Platform.Rows("ConfigSeashellShop", br => { var vo = new ConfigSeashellShopVO(); vo.readFromBytes(br); return vo; }))
+                    if (v.isShow == 1) add(20, new Goods { Id = v.id, ItemId = v.itemId, Cost = v.cost, CostType = v.type, Limit = v.limitTotal });
+                foreach (var v in Platform.Rows("ConfigReputationShop", br => { var vo = new ConfigReputationShopVO(); vo.readFromBytes(br); return vo; }))
+                    if (v.isShow == 1) add(3, new Goods { Id = v.id, ItemId = v.itemId, Cost = v.cost, CostType = v.type, Limit = v.limitTotal });
+                // The honor shop: the client shows the item that the answer names (PropId), the row's first commodity.
+                foreach (var v in Platform.Rows("ConfigHonorShop", br => { var vo = new ConfigHonorShopVO(); vo.readFromBytes(br); return vo; }))
+                    if (v.isShow == 1) add(16, new Goods { Id = v.id, ItemId = v.commodity[0][0], Cost = v.number, CostType = v.money, Limit = v.limitTotal });
+                // The role skin shop sells a look (ConfigSkin id) once, for price [money, count].
+                foreach (var v in Platform.Rows("ConfigSkllShop", br => { var vo = new ConfigSkllShopVO(); vo.readFromBytes(br); return vo; }))
+                    if (v.open == 1) add(RoleSkinShop, new Goods { Id = v.id, ItemId = v.skllid, Cost = v.price[1], CostType = v.price[0], Limit = 1 });
                 return s_shops = shops;
             }
         }
 
         /// <summary>ShopType.CarefullySelectShop and its activity (ActivityType.CarefullySelectShop), open to roles from SelectLevel.</summary>
         const int CarefullySelectShop = 25, CarefullySelectActivity = 70, SelectLevel = 100;
+        /// <summary>ShopType.RoleSkinShop: its goods are looks, not items.</summary>
+        const int RoleSkinShop = 15;
 
         partial void RegisterTrade()
         {
@@ -364,9 +376,14 @@ namespace GameServer
             if (VipLevel() < g.VipLevel) return ErrVipLow;
             if (!m_role.Bought.TryGetValue(type, out var bought)) m_role.Bought[type] = bought = new Dictionary<int, int>();
             bought.TryGetValue(id, out int before);
-            if (g.Limit != -1 && before + count > g.Limit) return ErrSoldOut;
+            if (g.Limit != -1 && before + count > g.Limit || type == RoleSkinShop && m_role.Skins.Contains(g.ItemId)) return ErrSoldOut;
             if (!ChangeAttr(g.CostType, -(long)g.Cost * count)) return ErrNoMoney;
-            ChangeItem(g.ItemId, count);
+            if (type == RoleSkinShop)
+            {
+                m_role.Skins.Add(g.ItemId);
+                SendSkins();
+            }
+            else ChangeItem(g.ItemId, count);
             bought[id] = before + count;
             SendShop(type);
             return 0;

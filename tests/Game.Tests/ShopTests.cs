@@ -25,12 +25,23 @@ namespace Game.Tests
             long herbs = LocalServer.Items(s, 160014);
             // The diamond tab lists the shop rows with the first (160014 for 10) selected: buy 2 of it.
             host.Send("tree shopItemList2\nclick counter/addBtn\nclick buyBtn\nwait 1\n");
-            Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400001) == 10), host.Output);
-            Assert.Equal(herbs + 2, LocalServer.Items(s, 160014));
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == herbs + 2), host.Output);
+            Assert.Equal(10L, LocalServer.Money(s, 400001));
             // Two more cost 20: refused with the code's tip, nothing taken.
             host.Send("click buyBtn\nwait 1\ntree HUD\n");
+            // The honor tab lists ConfigHonorShop rows (their item named by the server) and sells them for honor; the role skin shop a look, once.
+            long ore = LocalServer.Items(s, 160054);
+            LocalServer.Call(s, "ChangeAttr", 404001, 40L);
+            host.Send("click pageBtnList/#5\nwait 1\ntree shopItemList2\nclick buyBtn\nwait 1\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160054) == ore + 1), host.Output);
+            Assert.Equal(0L, LocalServer.Money(s, 404001));
+            LocalServer.Call(s, "ChangeAttr", 400001, 60L);
+            Assert.Equal(0, (int)LocalServer.Call(s, "BuyGoods", 15, 1501, 1));
+            Assert.Equal(7504, (int)LocalServer.Call(s, "BuyGoods", 15, 1501, 1));
+            Assert.Contains(301, (System.Collections.Generic.List<int>)LocalServer.Field(s, "Skins"));
             string output = host.Finish();
             MainCity.NoError(output);
+            Assert.Contains("name (GTextField) \"Sapphire\"", output);
             Assert.Contains("count (GTextField) \"10\"", output);
             Assert.Contains("\"Not enough money\"", output);
             Assert.Equal(10L, LocalServer.Money(s, 400001));
