@@ -55,9 +55,10 @@ ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_ItemPageView', 'pageList'): 'UI_Public.UI_SmallPageButton',
          ('UI_RoleDetailsView', 'list_btns'): 'UI_ComItemChatButton',  # the card's action buttons (GButton)
          ('UI_ComBtnList', 'list_btns'): 'UI_Public.UI_generalButton'}  # the team member menu (AddItemFromPool().asButton)
-ITEMS.update({(c, l): 'UI_Public.UI_littleTagButton' for c, l in [('UI_ShopWindow', 'pageBtnList'), ('UI_ShopWindow', 'roleShopGradeSelectListBtn'),
+ITEMS.update({(c, l): 'UI_Public.UI_littleTagButton' for c, l in [('UI_ShopWindow', 'pageBtnList'),
               ('UI_ShopWindow', 'roleShopAuraSelectListBtn'), ('UI_RankingView', 'rankingType')]})
 ITEMS[('UI_AuctionNewWindow', 'pageBtnList')] = 'UI_BtnTag'
+ITEMS[('UI_ShopWindow', 'roleShopGradeSelectListBtn')] = 'UI_Public.UI_littleTagButton_03'
 ITEMS.update({('UI_bossHistoryItem', 'awardList'): 'UI_LotteryBox', ('UI_FamilyBossNowBattleNewView', 'bossBoxList'): 'UI_LotteryBox',
               **{('UI_FamilyBossAwardWindow', l): 'UI_BossAwardItem' for l in ['list_rewards', 'list_auction', 'list_prices']}})  # the elite monster's boxes
 ITEMS[('UI_TitleView', 'tagList')] = 'UI_Public.UI_littleTagButton'  # the owned / all titles tabs
