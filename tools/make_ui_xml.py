@@ -165,6 +165,10 @@ FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_BagPetSkillLearningWindow',
 ITEMS[('UI_PetExchangeWindow', 'pageList')] = 'UI_tagButton_01'  # the pet exchange's two pages, the second (timed) with its time
 FILLED[('UI_PetExchangeWindow', 'pageList')] = 2
 FILLED[('UI_BagSpecialPetChoiceWindow', 'list')] = 4  # the special pet's four element sliders, read by child index
+KIDS[('UI_petDataCom', 'comNatureInfo')] = 'UI_Public.UI_ComNatureInfo'  # the ranking's pet elements (UINatureInfo)
+ITEMS.update({('UI_cnt_bar_' + b, 'list_cell'): 'UI_Public.UI_gemHoleButton' for b in ('earth', 'water', 'fire')})  # its other bars' pips, as wind's
+FILLED.update({('UI_cnt_bar_' + b, 'list_cell'): 10 for b in ('earth', 'water', 'fire')})
+FILLED[('UI_petDataCom', 'attriList')] = 5  # the ranking's pet: level, hp, attack, defence, speed by index
 # DigWindow's wheel: its 20 frames in four lists (top, right, bottom, left), read as UI_ItemPublicFrame
 ITEMS.update({('UI_ComItemList', 'item_list_%d' % i): 'UI_Public.UI_ItemPublicFrame' for i in range(1, 5)})
 FILLED.update({('UI_ComItemList', 'item_list_%d' % i): n for i, n in zip(range(1, 5), (6, 4, 6, 4))})
