@@ -91,6 +91,8 @@ namespace GameServer
             On<ReqBuyShopItem>(752, req => m_send(753, new AckBuyShopItem { Code = BuyGoods(req.ShopType, req.ConfigId, req.Count) }));
             On<ReqRefreshShop>(754, req => SendShop(req.ShopType));
             On<ReqRank>(600, req => m_send(601, Ranking(req.Type)));
+            On<ReqPetRank>(602, req => m_send(603, PetRanking(req.ConfigId)));
+            On<ReqFamilyRank>(604, req => m_send(605, FamilyRanking(req.Type)));
             // The trade house: goods that roles (and made-up sellers) put up, seen and bought by every role.
             On<ReqTradeHouseInfo>(5401, req => SendTradeHouse());
             On<ReqTradeHouseOnshelf>(5405, req => TradeOnshelf(req));
@@ -588,6 +590,54 @@ namespace GameServer
                 ack.Items.Add(rows[i]);
                 if (m_role != null && rows[i].Player.PlayerId == m_role.Id) ack.MyRank = rows[i];
             }
+            return ack;
+        }
+
+        /// <summary>
+        /// One kind's pet ranking (a ConfigEnemyBase id): the roles' pets of that kind and made-up players' ones,
+        /// the best three by power, max hp, attack, defence and speed, each with its master.
+        /// </summary>
+        AckPetRank PetRanking(int configId)
+        {
+            var pets = new List<(RolePet Pet, int MasterId, string Master)>();
+            foreach (Role r in Accounts.Roles.Values)
+                foreach (RolePet p in r.Pets.Concat(r.HousePets).Where(p => p.ConfigId == configId)) pets.Add((p, r.Id, r.Name));
+            var rnd = new Random(configId);
+            PetTables.Bases.TryGetValue(configId, out var kind);
+            for (int i = 0; i < 2 && kind != null; i++)
+            {
+                var pet = new RolePet { Id = i + 1, ConfigId = configId, Level = rnd.Next(1, 40), Name = LangName(kind.name) };
+                foreach (var kv in s_initial) pet.Initial[kv.Key] = kv.Value + rnd.Next(5);
+                Recount(pet);
+                pets.Add((pet, 2000000 + i, s_rankNames[i]));
+            }
+            var ack = new AckPetRank { ConfigId = configId };
+            void Best(Google.Protobuf.Collections.RepeatedField<PBPetRankInfo> ranks, Func<RolePet, int> score)
+            {
+                foreach (var e in pets.OrderByDescending(e => score(e.Pet)).Take(3))
+                {
+                    PBPet pb = ToPB(e.Pet);
+                    pb.MasterName = pb.CreatePlayerName = e.Master;
+                    pb.CreatePlayerId = e.MasterId;
+                    ranks.Add(new PBPetRankInfo { Rank = ranks.Count + 1, PetInfo = pb });
+                }
+            }
+            Best(ack.FigthRanks, Power);
+            Best(ack.HpRanks, p => p.MaxHp);
+            Best(ack.AttackRanks, p => p.Attack);
+            Best(ack.DefRanks, p => p.Def);
+            Best(ack.QuickRanks, p => p.Quick);
+            return ack;
+        }
+
+        /// <summary>A manor's family ranking (a ConfigHamlet id): the families signed up for its war, by their points there (Param1).</summary>
+        AckFamilyRank FamilyRanking(int hamletId)
+        {
+            var ack = new AckFamilyRank { Type = hamletId };
+            lock (s_social)
+                foreach (Family f in Families.Where(f => f.Bids.ContainsKey(hamletId)).OrderByDescending(f => f.WarPoints.GetValueOrDefault(hamletId)))
+                    ack.Ranks.Add(new PBFamilyRankInfo { Rank = ack.Ranks.Count + 1, FamilyName = f.Name, Param1 = f.WarPoints.GetValueOrDefault(hamletId),
+                        ServerId = Accounts.ServerId, ServerName = Accounts.ServerName });
             return ack;
         }
 

@@ -392,7 +392,8 @@ namespace Game.Tests
         {
             using var server = ServerProcess.Start();
             string output = MainCity.Run(MainCity.Enter("rank_test", "Ranked") +
-                "click sysRankButton\nwait 2\nclick rankingType/#3\nwait 2\ntree theBraveCopyRankingView\n");
+                "click sysRankButton\nwait 2\nclick rankingType/#3\nwait 2\ntree theBraveCopyRankingView\n" +
+                "click rankingType/#5\nwait 1\nclick petMapList/#2\nwait 2\ntree playerNameList\nclick familyRankingView/manorList/#1\nwait 2\ntree familyRankingList\n");
             MainCity.NoError(output);
             Assert.True(server.Saw("<- 601 AckRank"), server.Log);
             // The list, then the role's own row below it.
@@ -401,6 +402,9 @@ namespace Game.Tests
             Assert.True(list.Length >= 9, output);
             Assert.Equal(list.OrderByDescending(x => x), list);
             Assert.Contains("name (GTextField) \"Ranked\"", output);
+            // The pets of the role's pet's kind: two made-up players' first, its own third; the desert manor's families (Cyra's signed up).
+            Assert.Matches("name \\(GTextField\\) \"Torvin\"\\s+#3 \\(UI_RankingPlayerName\\)\\s+n0 \\(GGraph\\)\\s+name \\(GTextField\\) \"Ranked\"", output);
+            Assert.Contains("familyName (GTextField) \"Cyra's Hall\"", output);
         }
     }
 
