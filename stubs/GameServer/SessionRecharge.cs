@@ -22,6 +22,17 @@ namespace GameServer
         public readonly Dictionary<int, long> CardClaimDays = new Dictionary<int, long>();
         /// <summary>The prayer cards' saved picks: card id, then the slot's ConfigPray* id, then the item ids picked (0 none).</summary>
         public readonly Dictionary<int, SortedDictionary<int, List<int>>> Prayers = new Dictionary<int, SortedDictionary<int, List<int>>>();
+        /// <summary>The privilege shops by shop type (1-4).</summary>
+        public readonly Dictionary<int, PrivilegeStall> PrivilegeShops = new Dictionary<int, PrivilegeStall>();
+    }
+
+    /// <summary>A privilege shop: the period (day or week) its goods were drawn for, the refreshes used in it, and by grid
+    /// the goods (ConfigPrivilegedStoreGroup ids) and the count bought.</summary>
+    public class PrivilegeStall
+    {
+        public long Period;
+        public int Refreshes;
+        public readonly SortedDictionary<int, int> Goods = new SortedDictionary<int, int>(), Bought = new SortedDictionary<int, int>();
     }
 
     public partial class GameSession
@@ -102,6 +113,77 @@ namespace GameServer
                 foreach (List<int> r in tier.reward) ChangeItem(r[0], r[2]);
                 m_send(2933, new AckGetLimitGiftReward { GiftInfo = GiftInfo(Gifts.First(g => g.id == tier.gitfId)) });
             });
+            On<ReqPrivilegeShopItemList>(770, req => SendPrivilegeShop(req.Type));
+            // A grid's goods (772): up to its purchase limit, for its discount price; the shop is sent again.
+            On<ReqBuyPrivilegeShopItem>(772, req =>
+            {
+                var shop = PrivilegeShop(req.ShopType);
+                var vo = PrivilegeGoods.FirstOrDefault(g => g.id == req.ConfigId && shop.Goods.GetValueOrDefault(req.Gird) == g.id);
+                if (vo == null) { Tip(ErrNoGoods); return; }
+                int bought = shop.Bought.GetValueOrDefault(req.Gird);
+                if (bought >= vo.purchaseLimit) { Tip(ErrSoldOut); return; }
+                if (!ChangeItem(vo.currency, -vo.discountPrice)) { Tip(ErrNoMoney); return; }
+                shop.Bought[req.Gird] = bought + 1;
+                foreach (List<int> r in vo.Item) ChangeItem(r[0], r[1]);
+                SendPrivilegeShop(req.ShopType);
+            });
+            // A refresh (773): the shop's goods drawn again, for the cost of the refreshes used, while its period allows one more.
+            On<ReqRefreshPrivilegeShop>(773, req =>
+            {
+                var shop = PrivilegeShop(req.ShopType);
+                var (times, cost) = PrivilegeRefreshes(req.ShopType);
+                if (shop.Refreshes >= times) { SendPrivilegeShop(req.ShopType); return; }
+                int row = System.Math.Min(shop.Refreshes, cost.GetLength(0) - 1);
+                if (!ChangeItem(cost[row, 0], -cost[row, 1])) { Tip(ErrNoMoney); return; }
+                shop.Refreshes++;
+                DrawPrivilegeGoods(req.ShopType, shop);
+                SendPrivilegeShop(req.ShopType);
+            });
+            // The welfare window's recommend tab: the stand-in keeps no referral record, so no users and no code.
+            On<ReqReferralUsersInfo>(3946, req => m_send(3947, new AckReferralUsersInfo()));
+        }
+
+        static List<ConfigPrivilegedStoreVO> s_privilegeGrids;
+        static List<ConfigPrivilegedStoreGroupVO> s_privilegeGoods;
+        static List<ConfigPrivilegedStoreVO> PrivilegeGrids => s_privilegeGrids ??= Platform.Rows<ConfigPrivilegedStoreVO>("ConfigPrivilegedStore", (vo, br) => vo.readFromBytes(br));
+        static List<ConfigPrivilegedStoreGroupVO> PrivilegeGoods => s_privilegeGoods ??= Platform.Rows<ConfigPrivilegedStoreGroupVO>("ConfigPrivilegedStoreGroup", (vo, br) => vo.readFromBytes(br));
+
+        /// <summary>A shop's refreshes a period and their costs (ConfigPrivilegedStoreTableVO): shop 1 daily, 2 weekly, the gem shops (3, 4) the players'.</summary>
+        static (int, int[,]) PrivilegeRefreshes(int type) => type == 1 ? (ConfigPrivilegedStoreTableVO.DailyRefresh, ConfigPrivilegedStoreTableVO.RefreshConsumptionDiamond)
+            : type == 2 ? (ConfigPrivilegedStoreTableVO.DailyWeekRefresh, ConfigPrivilegedStoreTableVO.RefreshWeekConsumptionDiamond)
+            : (ConfigPrivilegedStoreTableVO.gemShopPlayerRefreshTime, ConfigPrivilegedStoreTableVO.gemShopPlayerRefreshCost);
+
+        /// <summary>The role's shop of a type; its goods are drawn anew when its period (the day for shop 1, else the week from Monday) turns.</summary>
+        PrivilegeStall PrivilegeShop(int type)
+        {
+            long day = Accounts.NowSeconds() / 86400, period = type == 1 ? day : (day + 3) / 7;
+            if (!m_role.PrivilegeShops.TryGetValue(type, out var shop) || shop.Period != period)
+            {
+                m_role.PrivilegeShops[type] = shop = new PrivilegeStall { Period = period };
+                DrawPrivilegeGoods(type, shop);
+            }
+            return shop;
+        }
+
+        /// <summary>Each grid (ConfigPrivilegedStore row) of the shop gets goods by weight from its group: GroupId for shops 1 and 2, gemShopGroupId for the gem shops.</summary>
+        static void DrawPrivilegeGoods(int type, PrivilegeStall shop)
+        {
+            shop.Goods.Clear();
+            shop.Bought.Clear();
+            foreach (ConfigPrivilegedStoreVO grid in PrivilegeGrids.Where(g => g.type == type))
+            {
+                var pool = PrivilegeGoods.Where(g => (type < 3 ? g.GroupId : g.gemShopGroupId) == grid.groupId).ToList();
+                if (pool.Count > 0) shop.Goods[grid.field] = PickByWeight(pool, g => g.weight).id;
+            }
+        }
+
+        void SendPrivilegeShop(int type)
+        {
+            var shop = PrivilegeShop(type);
+            var ack = new AckPrivilegeShopItemList { ShopType = type, ResetTimes = PrivilegeRefreshes(type).Item1 - shop.Refreshes };
+            foreach (var g in shop.Goods)
+                ack.ShopItemList.Add(new PBPrivilegeShopItem { ConfigId = g.Value, Gird = g.Key, BoughtCount = shop.Bought.GetValueOrDefault(g.Key) });
+            m_send(771, ack);
         }
 
         static List<ConfigPrayBraveVO> s_prayBrave;

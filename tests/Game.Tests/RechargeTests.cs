@@ -183,6 +183,12 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => prayers[6].ContainsKey(2)), run.Host.Output);
             Assert.Equal(new[] { 170024, 0, 0 }, prayers[6][2]);
             Assert.Equal(new[] { 170014, 160014, 0 }, prayers[6][1]);
+            // The privilege shop's tab (770) shows its grids' goods; buying the first (772) takes its discount price and counts against its limit.
+            long left = LocalServer.Money(s, 400001), charms = LocalServer.Items(s, 170024);
+            Assert.Contains("limitationText (GTextField) \"2\"", run.Tree("click list_tag/#7\nwait 2\n", "PrivilegeShopView"));
+            run.Tree("click PrivilegeShopView/privilegeShopItemList/#0/buyButton\n", "HUD");
+            Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400001) == left - 40 && LocalServer.Items(s, 170024) == charms + 2), run.Host.Output);
+            Assert.Contains("limitationText (GTextField) \"1\"", run.Tree("wait 1\n", "PrivilegeShopView/privilegeShopItemList"));
         }
 
         [Fact]
