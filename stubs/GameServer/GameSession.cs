@@ -227,7 +227,7 @@ namespace GameServer
             {
                 RoleId = r.Id, RoleName = r.Name, SceneId = r.MapId, Pox = r.X, Poy = r.Y, Direction = 0,
                 MainServerId = Accounts.ServerId, MainServer = Accounts.ServerName, Ani = r.Model,
-                Eye = r.Eye, Nose = r.Nose, Mouth = r.Mouth, Level = 1, Exp = 0, MaxExp = 100,
+                Eye = r.Eye, Nose = r.Nose, Mouth = r.Mouth, Level = 1, Exp = 0, MaxExp = 100, Transmigration = r.Transmigration,
                 Hp = 100, MaxHp = 100, Mp = 100, MaxMp = 100,
             };
             for (int key = 1; key <= 8; key++)

@@ -473,7 +473,7 @@ namespace GameServer
         }
 
         /// <summary>
-        /// GM commands come as chat text (ReqChat 1295): "@bag id,count", "@player key,delta", "@exp,n", "@level,n", "@title,id", "@skin,id".
+        /// GM commands come as chat text (ReqChat 1295): "@bag id,count", "@player key,delta", "@exp,n", "@level,n", "@title,id", "@skin,id", "@rebirth,n".
         /// Hooked once the role is in, around whatever chat handler the other features registered.
         /// </summary>
         void HookGm()
@@ -503,6 +503,11 @@ namespace GameServer
                 case "@bag": if (args.Count == 2) ChangeItem((int)args[0], args[1]); break;
                 case "@player": if (args.Count == 2) ChangeAttr((int)args[0], args[1]); break;
                 case "@exp": if (args.Count == 1) AddExp(args[0]); break;
+                case "@rebirth":
+                    if (args.Count != 1 || m_role == null) break;
+                    m_role.Transmigration = (int)args[0];
+                    m_send(151, new AckUpdatePlayerInfo { Playinfo = new PBPlayerInfo { Transmigration = m_role.Transmigration } });
+                    break;
                 case "@title":
                     if (args.Count == 1 && m_role != null && Row<ConfigTitleVO>("ConfigTitle", (int)args[0], v => v.id) != null && !m_role.Titles.Contains((int)args[0]))
                     {
