@@ -80,15 +80,17 @@ namespace Host
                             break;
                         case "click":
                             if (p.Length < 2) { Console.WriteLine(Help); break; }
-                            GObject btn = Find(string.Join(" ", p, 1, p.Length - 1));
+                            GObject btn = Reachable(Find(string.Join(" ", p, 1, p.Length - 1)), string.Join(" ", p, 1, p.Length - 1));
                             var link = btn is GRichTextField ? System.Text.RegularExpressions.Regex.Match(btn.text ?? "", "<a href=\"?([^\">]*)") : null;
                             if (link != null && link.Success) Guard(() => btn.onClickLink.Call(link.Groups[1].Value));  // a tap on a text's link
                             else if (btn != null) Guard(() => btn.onClick.BubbleCall());
+                            waitUntil = now + FrameTime * 1.5;  // a hand's next tap comes a frame later, once the screen has answered
                             break;
                         case "type":
                             if (p.Length < 2) { Console.WriteLine(Help); break; }
-                            GObject input = Find(p[1]);
+                            GObject input = Reachable(Find(p[1]), p[1]);
                             if (input != null) Guard(() => Type(input, p.Length > 2 ? p[2] : ""));
+                            waitUntil = now + FrameTime * 1.5;
                             break;
                         // The engine's part of a tap on the map: a walk, or a tap on a thing standing there.
                         case "walk":
@@ -132,6 +134,43 @@ namespace Host
             }
             if (found == null) Console.WriteLine("not found: " + path);
             return found;
+        }
+
+        /// <summary>
+        /// The object when a player's tap could reach it; else null, printing why: hidden (itself or a parent),
+        /// disabled (not touchable, itself or a parent), or covered (drawn under a shown modal's black view).
+        /// Grayed alone is a look: FairyGUI still delivers the tap, and the code answers it (RoleWindow.OnClickPractice).
+        /// </summary>
+        static GObject Reachable(GObject obj, string path)
+        {
+            if (obj == null) return null;
+            string why = null;
+            for (GObject o = obj; o != null && why == null; o = o.parent)
+                why = !o.visible ? "hidden" : !o.touchable ? "disabled" : null;
+            if (why == null)
+            {
+                var drawn = new List<GObject>();
+                Drawn(GRoot.inst, drawn);
+                int black = drawn.FindLastIndex(o => o.packageItem?.name == "BlackWindow");
+                GObject modal = black >= 0 ? drawn[black].parent : null;
+                bool inModal = false;
+                for (GObject o = obj; o != null && !inModal; o = o.parent) inModal = o == modal;
+                if (modal != null && !inModal && drawn.IndexOf(obj) < black) why = "covered";
+            }
+            if (why == null) return obj;
+            Console.WriteLine(why + ": " + path);
+            return null;
+        }
+
+        /// <summary>The shown objects in the order they are drawn: children by sorting order, then index.</summary>
+        static void Drawn(GObject obj, List<GObject> all)
+        {
+            if (!obj.visible) return;
+            all.Add(obj);
+            if (!(obj is GComponent com)) return;
+            var children = new List<GObject>();
+            for (int i = 0; i < com.numChildren; i++) children.Add(com.GetChildAt(i));
+            foreach (GObject child in System.Linq.Enumerable.OrderBy(children, c => c.sortingOrder)) Drawn(child, all);
         }
 
         static bool Shown(GObject obj)

@@ -96,6 +96,7 @@ RELATED = {('UI_AutoPointWindow', 'btn%d' % i): ('ctrl_selected', i - 1) for i i
 CHECK = {('UI_ComMyPlane', 'btn_selected')}  # the trade's confirm toggle
 CHECK |= {('UI_ChatSettingWindow', 'btn_t_' + n) for n in ('check', 'reject', 'world', 'nearly', 'clan', 'team')}  # the chat settings' toggles
 CHECK.add(('UI_ApplicationListView', 'toggle1'))  # the family's auto-join toggle
+CHECK |= {('UI_MainCityNewWindow', 'btn_swicth1'), ('UI_MainCityNewWindow', 'btn_swicth2')}  # the main city's menu and activity switches
 CHECK |= {(v, 'toggleAni') for v in ('UI_LimitActivityLotteryView', 'UI_LimitActivityLotteryTwoView', 'UI_LimitActivityJuneLotteryWorldBossView', 'UI_LimitActivityJuneLotteryWorldBossLimitView')}  # the wheels' skip-the-spin toggles
 # Children cast through a variable that no declaration types (var x = list[i]), by (class, child): their component.
 KIDS = {('UI_CntAttriExtraItem', 'item'): 'UI_Public.UI_ItemPublicFrame',  # FamilyPetsRaiseView's attribute icons

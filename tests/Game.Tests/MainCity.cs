@@ -15,7 +15,8 @@ namespace Game.Tests
         /// <summary>The commands from the start to the main city for account (a new account makes its role, named name).</summary>
         public static string Enter(string account, string name)
         {
-            return "wait 8\nclick Middle/#1/closeButton\ntype pl_login/input_account " + account + "\nclick pl_login/btn_enterGame\nwait 1\n" +
+            // The enter button rests 5 seconds after a tap (LoginWindow.OnClickGo) before it takes the next.
+            return "wait 4\nclick Middle/#1/closeButton\ntype pl_login/input_account " + account + "\nclick pl_login/btn_enterGame\nwait 5.2\n" +
                    "click pl_login/btn_enterGame\nwait 3\n" +
                    (name == null ? "" : "click player3\nwait 1\nclick goButton\nwait 2\ntype txt_name " + name +
                                         "\nclick goButton\nwait 2\nclick btn_village2\nclick btn_ok\nwait 4\n");
