@@ -17,7 +17,7 @@ namespace ILGame
 		public static readonly int FreeReset = 0;
 		public static readonly int FreeResetLevel = 40;
 		public static readonly Dictionary<int, int> ResetNpc = new Dictionary<int, int>();
-		public static readonly Dictionary<int, int> EquipPathfinding = new Dictionary<int, int>();
+		public static readonly Dictionary<int, int> EquipPathfinding = new Dictionary<int, int> { { 1006, 200107 }, { 2006, 200107 }, { 3006, 200107 }, { 4006, 200107 } };
 		public static readonly int OpenAutoAddPoint = 30;
 		public static readonly int[] addCharm = { 401002, 1 };
 		public static readonly int[] characterprop = { 401003, 1 };

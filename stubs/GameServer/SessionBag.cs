@@ -26,6 +26,9 @@ namespace GameServer
         public SortedDictionary<int, int> Myth = new SortedDictionary<int, int>();
         /// <summary>An artifact box's (item type 48) absorbed artifacts: their level and how many.</summary>
         public int AbsorbLevel, Absorbed;
+        /// <summary>A piece's base attributes (key -> value, rolled in ConfigEquip.foundation [key, low, high]) and a reset's
+        /// staged new values (null when none waits).</summary>
+        public SortedDictionary<int, int> Attrs = new SortedDictionary<int, int>(), ResetAttrs;
     }
 
     public partial class Role
@@ -34,9 +37,16 @@ namespace GameServer
         public readonly SortedDictionary<int, BagEntry> Bag = new SortedDictionary<int, BagEntry>();
         public readonly SortedDictionary<int, BagEntry> Store = new SortedDictionary<int, BagEntry>();
         public readonly SortedDictionary<int, BagEntry> Worn = new SortedDictionary<int, BagEntry>();
+        /// <summary>The world storehouse (the bag's fourth tab): slot -> stack, for items of ConfigItem.place 1.</summary>
+        public readonly SortedDictionary<int, BagEntry> WorldStore = new SortedDictionary<int, BagEntry>();
         /// <summary>The reward storehouse: what lotteries won, kept until taken into the bag.</summary>
         public readonly List<BagEntry> RewardStore = new List<BagEntry>();
-        public int BagCells = 30, StoreCells = 15, NextUid = 1;
+        public int BagCells = 30, StoreCells = 15, WorldCells = 15, NextUid = 1;
+        /// <summary>The map that the role was made on (its birth village), kept at its first entry.</summary>
+        public int BirthMap;
+        /// <summary>The artifact identify page's draws: since the last high prize (group 1), and on the day MythDay.</summary>
+        public int MythDraws, MythDayDraws;
+        public DateTime MythDay;
 
         /// <summary>How many of one config id the bag holds.</summary>
         public long ItemCount(int configId)
@@ -63,6 +73,9 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigMythologyThesaurusVO> MythAttrs = Platform.Read<ConfigMythologyThesaurusVO>("ConfigMythologyThesaurus", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigMythologyGrowVO> MythGrows = Platform.Read<ConfigMythologyGrowVO>("ConfigMythologyGrow", (vo, br) => vo.readFromBytes(br), vo => vo.rank);
         public static readonly Dictionary<int, ConfigMythologyExpVO> MythExps = Platform.Read<ConfigMythologyExpVO>("ConfigMythologyExp", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigEquipUpgradeVO> Upgrades = Platform.Read<ConfigEquipUpgradeVO>("ConfigEquipUpgrade", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigEquipRefiningConsumptionVO> ResetCosts = Platform.Read<ConfigEquipRefiningConsumptionVO>("ConfigEquipRefiningConsumption", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigMythologyEquipDrawVO> MythDraws = Platform.Read<ConfigMythologyEquipDrawVO>("ConfigMythologyEquipDraw", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
         public static readonly Dictionary<int, ConfigSelectGiftVO> Gifts = Platform.Read<ConfigSelectGiftVO>("ConfigSelectGift", (vo, br) => vo.readFromBytes(br), vo => vo.id);
 
         /// <summary>Equipment config ids end in 3 (the client's ConfigCategoryVO.equip).</summary>
@@ -158,6 +171,7 @@ namespace GameServer
                     e.Character = eq.characterType;
                     e.FeatureArg = Random.Shared.Next(eq.characterInterval[0][0], eq.characterInterval[0][1] + 1);
                 }
+                if (eq != null) RollBasics(e.Attrs, eq);
                 if (BagTables.MythEquips.TryGetValue(itemId, out var myth) && eq != null)
                 {
                     e.Progress = Enumerable.Repeat(0, eq.level).ToList();
@@ -171,6 +185,13 @@ namespace GameServer
                 changed.Add(new KeyValuePair<int, BagEntry>(slot, e));
             }
             return true;
+        }
+
+        /// <summary>Rolls a piece's base attributes anew from its ConfigEquip.foundation rows [key, low, high].</summary>
+        static void RollBasics(SortedDictionary<int, int> attrs, ConfigEquipVO eq)
+        {
+            attrs.Clear();
+            foreach (List<int> f in eq.foundation.Where(f => f.Count > 2)) attrs[f[0]] = Random.Shared.Next(f[1], f[2] + 1);
         }
 
         /// <summary>Tells the client of the removed uids, then of the touched slots that still hold their stack.</summary>
@@ -206,12 +227,21 @@ namespace GameServer
                     info.MythologyTrainProgress.AddRange(e.Progress);
                     foreach (var a in e.Myth) info.MythologyFixedAttrs.Add(new KeyValueMap { AttrKey = a.Key, AttrValue = a.Value });
                     for (int i = 0; i < e.Jewels.Count; i++) info.Jewels.Add(new PropItemInfo { Index = i, Id = e.Uid * 100 + i, ConfigId = e.Jewels[i], Count = 1 });
+                    foreach (var a in e.Attrs) info.BasicAttrs.Add(new KeyValueMap { AttrKey = a.Key, AttrValue = a.Value });
+                    if (e.ResetAttrs != null)
+                    {
+                        info.ResetInfoStaging = new EquipResetInfo();
+                        foreach (var a in e.ResetAttrs) info.ResetInfoStaging.BasicAttrs.Add(new KeyValueMap { AttrKey = a.Key, AttrValue = a.Value });
+                    }
                     equips.Add(info);
                 }
                 else
                 {
                     var info = new PropItemInfo { Index = kv.Key, Id = e.Uid, ConfigId = e.ConfigId, Count = e.Count, Bind = e.Bind, MapId = e.MapId, MapX = e.MapX, MapY = e.MapY };
                     if (e.Absorbed > 0) info.UpgradeMaterials.Add(new KeyValueMap { AttrKey = e.AbsorbLevel, AttrValue = e.Absorbed });
+                    // A gem's attribute (ConfigJewel.attribute [key, value]), which the gem compound window names.
+                    if (BagTables.Jewels.TryGetValue(e.ConfigId, out var gem))
+                        foreach (List<int> a in gem.attribute.Where(a => a.Count > 1)) info.Attrs.Add(new KeyValueMap { AttrKey = a[0], AttrValue = a[1] });
                     props.Add(info);
                 }
             }
@@ -254,6 +284,13 @@ namespace GameServer
             m_send(304, up);
         }
 
+        void SendWorldStore(bool all, IEnumerable<KeyValuePair<int, BagEntry>> entries)
+        {
+            var up = new AckUpdateWorldStoreHouse { AllRefresh = all };
+            Fill(entries, up.Props, up.Equips);
+            m_send(343, up);
+        }
+
         void SendWorn(IEnumerable<KeyValuePair<int, BagEntry>> entries)
         {
             var up = new AckUpdateUsed();
@@ -273,6 +310,12 @@ namespace GameServer
                 m_send(300, bag);
                 SendStore(true, r.Store);
                 SendWorn(r.Worn);
+                m_send(348, new AckAddWorldStoreHouseCapacity { Capacity = r.WorldCells, MaxCapacity = 40, AddCount = (r.WorldCells - 15) / 5 });
+                SendWorldStore(true, r.WorldStore);
+                // The birth village, whose smith the bag's bagFunctionBtn walks to (ConfigAllControl.EquipPathfinding): the map
+                // of the role's first entry, right after its making.
+                if (r.BirthMap == 0) r.BirthMap = r.MapId;
+                m_send(151, new AckUpdatePlayerInfo { Playinfo = new PBPlayerInfo { BirthVillage = r.BirthMap } });
             });
 
             // Sell (306): the stack's whole count or part of it, for ConfigItem.cost / 10 stone coins each.
@@ -316,6 +359,23 @@ namespace GameServer
                 int code = Check(slot, req.Count);
                 ConfigItemVO vo = null;
                 if (code == 0 && !(BagTables.Items.TryGetValue(m_role.Bag[slot].ConfigId, out vo) && vo.factionName != "0" && vo.factionName != "")) code = ErrCannot;
+                // The special unbinding (OpenWindow 1035, SpecialItemUnBoundWindow) frees the trade-bound (Bind 2) stack at bag slot
+                // Param.SkillIndex; the stand-in's pets keep no binding, so none is trade-bound and a PetId target is refused.
+                if (code == 0 && vo.OpenWindow == (int)OpenWindowTypeCommand.UseSpecialItemUnbindView)
+                {
+                    int target = req.PetId == 0 && req.Param != null && req.Param.SkillIndex != slot ? req.Param.SkillIndex : -1;
+                    if (req.Count != 1 || !m_role.Bag.TryGetValue(target, out BagEntry bound) || bound.Bind != 2) code = ErrCannot;
+                    else
+                    {
+                        var freed = new List<KeyValuePair<int, BagEntry>> { new KeyValuePair<int, BagEntry>(target, bound) };
+                        var spent = new List<int>();
+                        bound.Bind = 0;
+                        TakeFromSlot(slot, 1, freed, spent);
+                        SendBagChange(freed, spent);
+                    }
+                    m_send(309, new AckUseItem { Code = code });
+                    return;
+                }
                 var gives = new List<int[]>();
                 if (code == 0) gives = UseGives(vo, req, out code);
                 // An item used on a chosen target (the role or one of its pets) whose argument is one number restores that much
@@ -341,11 +401,11 @@ namespace GameServer
                 m_send(309, new AckUseItem { Code = code });
             });
 
-            // Sort (314): type 1 the bag, 2 the storehouse: stacks merged by config id and bind, laid out from slot 0.
+            // Sort (314): type 1 the bag, 2 the storehouse, 3 the world storehouse: stacks merged by config id and bind, laid out from slot 0.
             On<ReqSortOutItem>(314, req =>
             {
                 Role r = m_role;
-                var place = req.SortType == 2 ? r.Store : r.Bag;
+                var place = req.SortType == 2 ? r.Store : req.SortType == 3 ? r.WorldStore : r.Bag;
                 var sorted = new List<BagEntry>();
                 foreach (var g in place.Values.GroupBy(e => (e.ConfigId, e.Bind)).OrderBy(g => g.Key.ConfigId))
                 {
@@ -362,6 +422,7 @@ namespace GameServer
                 place.Clear();
                 for (int i = 0; i < sorted.Count; i++) place[i] = sorted[i];
                 if (req.SortType == 2) SendStore(true, place);
+                else if (req.SortType == 3) SendWorldStore(true, place);
                 else
                 {
                     var bag = new AckUpdateBag { AllRefresh = true };
@@ -405,7 +466,43 @@ namespace GameServer
                 m_send(317, new AckShiftItem { Code = code });
             });
 
-            // Capacity (310, 312): five cells more, paid with the extender item (packgaeHouseItemId) as ConfigAllControl's cost
+            // World shift (345): 1 puts the bag slots' stacks (ConfigItem.place 1) into the world storehouse, 2 (and 0) takes the
+            // world storehouse slots' back; each to the first free slot, up to the first that finds no room.
+            On<ReqShiftWorldItem>(345, req =>
+            {
+                Role r = m_role;
+                bool toStore = req.ShiftType == 1;
+                var from = toStore ? r.Bag : r.WorldStore;
+                var to = toStore ? r.WorldStore : r.Bag;
+                int cells = toStore ? r.WorldCells : r.BagCells, code = 0;
+                var moved = new List<KeyValuePair<int, BagEntry>>();
+                foreach (int index in req.Index.Distinct())
+                {
+                    if (!from.TryGetValue(index, out BagEntry e) || toStore && !(BagTables.Items.TryGetValue(e.ConfigId, out var vo) && vo.place == 1)) { code = ErrCannot; continue; }
+                    int slot = Enumerable.Range(0, cells).FirstOrDefault(i => !to.ContainsKey(i), -1);
+                    if (slot < 0) { code = ErrNoRoom; break; }
+                    from.Remove(index);
+                    to[slot] = e;
+                    moved.Add(new KeyValuePair<int, BagEntry>(slot, e));
+                }
+                if (req.Index.Count == 0) code = ErrCount;
+                var uids = moved.Select(kv => kv.Value.Uid).ToList();
+                if (toStore && moved.Count > 0)
+                {
+                    SendBagChange(new List<KeyValuePair<int, BagEntry>>(), uids);
+                    SendWorldStore(false, moved);
+                }
+                else if (moved.Count > 0)
+                {
+                    var sd = new AckDelWorldStoreHouseItem();
+                    sd.ItemIds.AddRange(uids);
+                    m_send(344, sd);
+                    SendBagChange(moved, new List<int>());
+                }
+                m_send(346, new AckShiftWorldItem { Code = code });
+            });
+
+            // Capacity (310, 312, 347 the world storehouse's): five cells more, paid with the extender item (packgaeHouseItemId) as ConfigAllControl's cost
             // row of the extensions made so far asks.
             On<ReqAddBagCapacity>(310, req =>
             {
@@ -422,6 +519,15 @@ namespace GameServer
                 if (r.StoreCells < 40 && made < ConfigAllControlVO.capacityexpandWarehouse.GetLength(0)
                     && ChangeItem(ConfigAllControlVO.packgaeHouseItemId, -ConfigAllControlVO.capacityexpandWarehouse[made, 1])) r.StoreCells += 5;
                 m_send(313, new AckAddStoreHouseCapacity { Capacity = r.StoreCells, MaxCapacity = 40, AddCount = (r.StoreCells - 15) / 5 });
+            });
+
+            On<ReqAddWorldStoreHouseCapacity>(347, req =>
+            {
+                Role r = m_role;
+                int made = (r.WorldCells - 15) / 5;
+                if (r.WorldCells < 40 && made < ConfigAllControlVO.capacityexpandWarehouse.GetLength(0)
+                    && ChangeItem(ConfigAllControlVO.packgaeHouseItemId, -ConfigAllControlVO.capacityexpandWarehouse[made, 1])) r.WorldCells += 5;
+                m_send(348, new AckAddWorldStoreHouseCapacity { Capacity = r.WorldCells, MaxCapacity = 40, AddCount = (r.WorldCells - 15) / 5 });
             });
 
             // Compose (322): one chosen config id for each row of the ConfigItemCompound recipe, its count taken,
@@ -584,15 +690,19 @@ namespace GameServer
                 SendRewardStore();
             });
 
-            // Gem compound (336): ConfigJewel row ConfigId made from jewel gems of the level below (the stacks named),
-            // its material [key, amount] paid.
+            // Gem compound (336, answered by the bag, a refusal by its tip): ConfigJewel row ConfigId made from jewel gems of the
+            // level below (the stacks named), its material [key, amount] paid.
             On<ReqJewelCompound>(336, req =>
             {
                 Role r = m_role;
-                if (!BagTables.Jewels.TryGetValue(req.ConfigId, out var vo)) return;
-                var lower = BagTables.Jewels.Values.FirstOrDefault(j => j.place == vo.place && j.level == vo.level - 1);
-                if (lower == null || vo.material.Any(c => c.Count > 1 && AttrValue(c[0]) < c[1])) return;
-                if (!TakeNamed(req.Goods, lower.id, vo.jewel, null, null)) return;
+                var lower = BagTables.Jewels.TryGetValue(req.ConfigId, out var vo) ? BagTables.Jewels.Values.FirstOrDefault(j => j.place == vo.place && j.level == vo.level - 1) : null;
+                int code = lower == null ? ErrCannot : !TakeNamed(req.Goods, lower.id, vo.jewel, null, null) ? ErrMaterials
+                    : vo.material.Any(c => c.Count > 1 && AttrValue(c[0]) < c[1]) ? ErrMoney : 0;
+                if (code != 0)
+                {
+                    Tip(code);
+                    return;
+                }
                 var changed = new List<KeyValuePair<int, BagEntry>>();
                 var removed = new List<int>();
                 TakeNamed(req.Goods, lower.id, vo.jewel, changed, removed);
@@ -653,13 +763,13 @@ namespace GameServer
                 m_send(339, new AckEquipFeatureInheritance { Code = code });
             });
 
-            // Artifact refine (1111): op 0 takes ConfigConciseEntries' (equipType 2, tier 1, the locked count) material from the
+            // Refine (1111): op 0 takes ConfigConciseEntries' (the piece's equipType, tier 1, the locked count) material from the
             // stacks named and pays its money, then stages ConfigEquip.entry[1] entries drawn from ConfigThesaurus (the locked
             // indexes kept); op 1 keeps the staged entries, op 2 drops them.
             On<ReqEquipRefine>(1111, req =>
             {
                 BagEntry equip = EquipOf(req.EquipGoodId, req.Location, out int slot);
-                if (equip == null || !BagTables.Equips.TryGetValue(equip.ConfigId, out var eq) || eq.equipType != 2 || eq.entry.Count < 2) return;
+                if (equip == null || !BagTables.Equips.TryGetValue(equip.ConfigId, out var eq) || eq.entry.Count < 2) return;
                 var changed = new List<KeyValuePair<int, BagEntry>>();
                 var removed = new List<int>();
                 if (req.Op == 1 && equip.Staging.Count > 0) equip.Entries = equip.Staging;
@@ -667,7 +777,7 @@ namespace GameServer
                 else
                 {
                     var locked = req.LockedIndex.Where(i => i >= 0 && i < equip.Entries.Count).Distinct().ToList();
-                    var vo = BagTables.Concise.Values.FirstOrDefault(c => c.equipType == 2 && c.type == 1 && c.number == locked.Count);
+                    var vo = BagTables.Concise.Values.FirstOrDefault(c => c.equipType == eq.equipType && c.type == 1 && c.number == locked.Count);
                     if (vo == null || vo.weight.Any(w => !TakeNamed(req.Materials, w[0], w[1], null, null)) || !Pay(vo.weight1)) return;
                     foreach (List<int> w in vo.weight) TakeNamed(req.Materials, w[0], w[1], changed, removed);
                     var rows = BagTables.Thesaurus.Values.Where(t => t.type == 1 && t.effect.Count > 0 && t.effect[0].Count > 1).ToList();
@@ -730,6 +840,44 @@ namespace GameServer
                 SendBagChange(changed, removed);
             });
 
+            // Artifact identify (7701, answered 7702): IsTen 0 only asks the state; 1 draws once, 2 ten times, each for one
+            // mythologyEquipCost, up to mythologyEquipDrawDayNum draws a day. A draw gives its ConfigMythologyEquipDraw row's
+            // randomReward [id, count, bind] and mythologyEquipOne's [id, count]; the rows of group 1 come by probability, and for
+            // sure once the draws since the last one reach the numMax of a row.
+            On<ReqMythologyLottery>(7701, req =>
+            {
+                Role r = m_role;
+                DateTime today = DateTimeOffset.FromUnixTimeSeconds(Accounts.NowSeconds()).UtcDateTime.Date;
+                if (r.MythDay != today) (r.MythDay, r.MythDayDraws) = (today, 0);
+                int n = req.IsTen == 1 ? 1 : req.IsTen == 2 ? 10 : 0;
+                var ack = new AckMythologyLottery();
+                var rows = BagTables.MythDraws.Values.ToList();
+                int sure = rows.Select(d => d.numMax).DefaultIfEmpty(0).Max();
+                ack.Code = n == 0 ? 0 : rows.Count == 0 || r.MythDayDraws + n > ConfigAllControlVO.mythologyEquipDrawDayNum ? ErrCannot
+                    : r.ItemCount(ConfigAllControlVO.mythologyEquipCost) < n ? ErrMaterials : r.Bag.Count + n + 1 > r.BagCells ? ErrNoRoom : 0;
+                if (ack.Code == 0 && n > 0)
+                {
+                    var changed = new List<KeyValuePair<int, BagEntry>>();
+                    var removed = new List<int>();
+                    ChangeItem(r, ConfigAllControlVO.mythologyEquipCost, -n, 0, changed, removed);
+                    ChangeItem(r, ConfigAllControlVO.mythologyEquipOne[0], (long)ConfigAllControlVO.mythologyEquipOne[1] * n, 0, changed, removed);
+                    for (int i = 0; i < n; i++)
+                    {
+                        r.MythDraws++;
+                        var d = PickByWeight(sure > 0 && r.MythDraws >= sure ? rows.Where(x => x.group == 1).ToList() : rows, x => x.probability);
+                        if (d.group == 1) r.MythDraws = 0;
+                        List<int> give = d.randomReward[0];
+                        ChangeItem(r, give[0], give[1], give.Count > 2 ? give[2] : 0, changed, removed);
+                        ack.RewardIds.Add(d.ID);
+                    }
+                    r.MythDayDraws += n;
+                    SendBagChange(changed, removed);
+                }
+                ack.CurrentCount = r.MythDraws;
+                ack.CurrentDayCount = r.MythDayDraws;
+                m_send(7702, ack);
+            });
+
             // Artifact rank-up (7704, answered 7705): the artifact (worn at location 1, else in the bag) whose ConfigMythologyEquip row
             // has a fetch spends one of its rankUpItem boxes full at its level and becomes the fetch row: a rank more of progress,
             // the new rank's fixed attributes at their start (as the client's getAttriInit).
@@ -765,11 +913,14 @@ namespace GameServer
 
             // Smithing (1101): ConfigEquipBuild row configId; the stacks that the request names ([uid, count]) give its
             // necesMaterials [id, count], its currency [key, amount] is paid, the equipment successfullyObtained given.
+            // Op 1 upgrades, 2 appraises and 3 hones a piece. A refusal (an error code) also shows its tip.
             On<ReqStrengthen>(1101, req =>
             {
-                if (req.Op == 2 || req.Op == 3)
+                if (req.Op >= 1 && req.Op <= 3)
                 {
-                    m_send(1102, new AckStrengthen { ConfigId = req.ConfigId, Result = req.Op == 2 ? Appraise(req) : Hone(req), GoodId = req.EquipCompound });
+                    int code = req.Op == 1 ? Upgrade(req) : req.Op == 2 ? Appraise(req) : Hone(req);
+                    if (code >= ErrCount) Tip(code);
+                    m_send(1102, new AckStrengthen { ConfigId = req.ConfigId, Result = code, GoodId = req.EquipCompound });
                     return;
                 }
                 Role r = m_role;
@@ -788,8 +939,61 @@ namespace GameServer
                     goodId = r.Bag.Values.Last(e => e.ConfigId == vo.successfullyObtained).Uid;
                 }
                 SendBagChange(changed, removed);
+                if (result != 0) Tip(result);
                 m_send(1102, new AckStrengthen { ConfigId = req.ConfigId, Result = result, GoodId = goodId });
             });
+
+            // Reset (1105, answered by the bag): op 0 takes the ConfigEquipRefiningConsumption row's (ConfigEquip.refinement) weight
+            // [id, count] from the stacks named and pays its currency, then stages the piece's base attributes rolled anew from
+            // foundation: the type chosen must be 2 (the base values) and flagged in genieRefinement; the stand-in keeps no magic
+            // (0) or element (1) of a piece to reroll. Op 1 keeps the staged values, op 2 drops them.
+            On<ReqEquipReset>(1105, req =>
+            {
+                BagEntry equip = EquipOf(req.GoodId, req.Location, out int slot);
+                if (equip == null || !BagTables.Equips.TryGetValue(equip.ConfigId, out var eq)) return;
+                var changed = new List<KeyValuePair<int, BagEntry>>();
+                var removed = new List<int>();
+                if (req.Op == 1 && equip.ResetAttrs != null) equip.Attrs = equip.ResetAttrs;
+                if (req.Op != 0) equip.ResetAttrs = null;
+                else
+                {
+                    int code = !BagTables.ResetCosts.TryGetValue(eq.refinement, out var vo) || req.Type.Distinct().Count() != 1 || req.Type[0] != 2
+                        || eq.genieRefinement.Count < 3 || eq.genieRefinement[2] != 1 ? ErrCannot
+                        : vo.weight.Any(w => !TakeNamed(req.Materials, w[0], w[1], null, null)) ? ErrMaterials : !Pay(vo.currency) ? ErrMoney : 0;
+                    if (code != 0)
+                    {
+                        Tip(code);
+                        return;
+                    }
+                    foreach (List<int> w in vo.weight) TakeNamed(req.Materials, w[0], w[1], changed, removed);
+                    RollBasics(equip.ResetAttrs = new SortedDictionary<int, int>(), eq);
+                }
+                SendBagChange(changed, removed);
+                SendEquip(equip, slot, req.Location);
+            });
+        }
+
+        /// <summary>
+        /// Upgrading a piece (ReqStrengthen op 1): the piece EquipCompound (worn at location 1, else in the bag) of ConfigEquipUpgrade
+        /// row ConfigId takes its necesMaterials [id, count] from the stacks named and pays its currency; with success in 100
+        /// it becomes the row's fetch (its base attributes rolled for it), else the costs are lost. 0 or 1 (failed), or the error code.
+        /// </summary>
+        int Upgrade(ReqStrengthen req)
+        {
+            BagEntry target = EquipOf(req.EquipCompound, req.Location, out int slot);
+            if (target == null || !BagTables.Upgrades.TryGetValue(req.ConfigId, out var vo) || target.ConfigId != vo.id || !BagTables.Equips.TryGetValue(vo.fetch, out var next))
+                return ErrCannot;
+            if (vo.necesMaterials.Any(m => m.Count < 2 || !TakeNamed(req.Stone, m[0], m[1], null, null))) return ErrMaterials;
+            if (!Pay(vo.currency)) return ErrMoney;
+            var changed = new List<KeyValuePair<int, BagEntry>>();
+            var removed = new List<int>();
+            foreach (List<int> m in vo.necesMaterials) TakeNamed(req.Stone, m[0], m[1], changed, removed);
+            SendBagChange(changed, removed);
+            if (Random.Shared.Next(100) >= vo.success) return 1;
+            target.ConfigId = next.id;
+            RollBasics(target.Attrs, next);
+            SendEquip(target, slot, req.Location);
+            return 0;
         }
 
         /// <summary>

@@ -48,7 +48,7 @@ namespace Game.Tests
             Assert.True(host.WaitFor("num (GTextField) \"9\""), host.Output);
             // Herbs won in a lottery wait in the reward storehouse (the luck cards' storehouse button); the stack picked is taken.
             LocalServer.Call(s, "PutInRewardStore", 160014, 3, 0);
-            host.Send("click list_activityBtns/lottery\nwait 2\nclick bagHouseBtn\nwait 2\nclick itemList/#0\nclick getBtn\nwait 1\n");
+            host.Send("click mainPanel/closeButton\nwait 1\nclick btn_swicth2\nwait 1\nclick list_activityBtns/lottery\nwait 2\nclick bagHouseBtn\nwait 2\nclick itemList/#0\nclick getBtn\nwait 1\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == 12 && Held(s, "RewardStore") == 0), host.Output);
             MainCity.NoError(host.Finish());
         }
@@ -68,6 +68,9 @@ namespace Game.Tests
             host.Send("click bagPanel/bagList/#1\nwait 1\nclick ItemTipsView/btnList/#5\nwait 1\nclick useBtn\nwait 1\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160023) == 0), host.Output);
             Assert.Equal(15L, LocalServer.Money(s, 400101));
+            // The equipment button walks to the smith of the role's birth village (Smith Hadrin, River Town 16,14).
+            host.Send("click bagPanel/bagFunctionBtn\nwait 1\n");
+            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "X") == 16 && (int)LocalServer.Field(s, "Y") == 14), host.Output);
             MainCity.NoError(host.Finish());
         }
 
@@ -101,39 +104,62 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160024) == 1), host.Output);
             Assert.Equal(2L, LocalServer.Items(s, 160014));
             Assert.Equal(90L, LocalServer.Money(s, 400101));
-            // Into the storehouse and back out.
-            host.Send("click bagPanel/storeHouseBtn\nwait 2\nclick itemPage/bagList/#0\nwait 1\nclick ItemTipsView/btnList/#7\nwait 1\n");
-            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == 0 && Held(s, "Store") == 1), host.Output);
+            // Herbs (ConfigItem.place 1) go to the world storehouse (the bag's fourth tab): the herbs deposited, the bundle by the
+            // one-key button, sorted, and the herbs taken back out.
+            host.Send("click pageBtnList/#3\nwait 1\nclick ItemPageWorldView/bagList/#0\nwait 1\nclick ItemTipsView/btnList/#7\nwait 1\n" +
+                      "click ItemPageWorldView/oneKeysortItemBtn\nwait 1\nclick ItemPageWorldView/sortStoreHouseBtn\nwait 1\n" +
+                      "click ItemPageWorldView/storeHouseList/#0\nwait 1\nclick ItemTipsView/btnList/#7\nwait 1\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == 2 && LocalServer.Items(s, 160024) == 0 && Held(s, "WorldStore") == 1), host.Output);
+            // Other items (place 0) go to the storehouse and back out.
+            Give(s, 401029, 1);  // bag slot 1
+            host.Send("click bagPanel/storeHouseBtn\nwait 2\nclick itemPage/bagList/#1\nwait 1\nclick ItemTipsView/btnList/#7\nwait 1\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 401029) == 0 && Held(s, "Store") == 1), host.Output);
             host.Send("click itemPage/storeHouseList/#0\nwait 1\nclick ItemTipsView/btnList/#7\nwait 1\n");
-            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == 2 && Held(s, "Store") == 0), host.Output);
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 401029) == 1 && Held(s, "Store") == 0), host.Output);
             MainCity.NoError(host.Finish());
         }
 
         [Fact]
-        public void SmithingMakesTheSwordFromOreAndRefusesWithoutEnough()
+        public void SmithingMakesTheSwordFromOreAndRefusesWithoutEnoughThenUpgradesRefinesAndResetsIt()
         {
             using var server = new LocalServer();
             using HostRun host = Enter(server, "Smith", out object s);
             Give(s, 160054, 4);  // iron ore, slot 0
-            Give(s, 160013, 1);  // a sword, slot 1: its tips open smithing
-            LocalServer.Call(s, "ChangeAttr", 400101, 100L);
-            // The build page: three ore and 20 stone coins for a sword.
-            host.Send(Bag + "click bagPanel/bagList/#1\nwait 1\nclick ItemTipsView/btnList/#3\nwait 2\n" +
-                      "click Middle/#5/pageBtnList/#0\nwait 2\nclick AutoButton\nwait 1\n");
+            Give(s, 160013, 1);  // a sword, slot 1
+            LocalServer.Call(s, "ChangeAttr", 400101, 200L);
+            // Forgewright Oda's smithing opens on the build page: three ore and 20 stone coins for a sword.
+            host.Send("tapnpc 200113\nwait 2\nclick list_btns/#0\nwait 2\nclick AutoButton\nwait 1\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160013) == 2), host.Output);
             Assert.Equal(1L, LocalServer.Items(s, 160054));
-            Assert.Equal(80L, LocalServer.Money(s, 400101));
-            // One ore left: refused, nothing taken or given.
-            host.Send("click AutoButton\nwait 2\n");
-            Assert.True(LocalServer.Until(() => host.Count("请求强化") == 2), host.Output);
-            LocalServer.Until(() => false, 3);  // the answer's time
+            Assert.Equal(180L, LocalServer.Money(s, 400101));
+            // One ore left: refused with its tip, nothing taken or given.
+            host.Send("click AutoButton\nwait 1\ntree HUD\n");
+            Assert.True(host.WaitFor("tips (GRichTextField) \"Materials are missing.\""), host.Output);
             Assert.Equal(1L, LocalServer.Items(s, 160054));
             Assert.Equal(2L, LocalServer.Items(s, 160013));
-            Assert.Equal(80L, LocalServer.Money(s, 400101));
-            // The build page's materials button lists the ways to get them; the compose way opens the bag again.
-            host.Send("click EquipCompoundView/bagFunctionBtn\nwait 1\ntree accessList/#0/name\nclick accessList/#0/goButton\nwait 1\n");
+            Assert.Equal(180L, LocalServer.Money(s, 400101));
+            // The build page's materials button lists the ways to get them; the compose way opens the bag, closed again.
+            host.Send("click EquipCompoundView/bagFunctionBtn\nwait 1\ntree accessList/#0/name\nclick accessList/#0/goButton\nwait 1\n" +
+                      "click mainPanel/closeButton\nwait 1\n");
             Assert.True(host.WaitFor("name (GTextField) \"Compose in the bag\""), host.Output);
-            Assert.True(LocalServer.Until(() => host.Count("OpenWinClass:BagWindow") == 2), host.Output);
+            Assert.True(LocalServer.Until(() => host.Count("OpenWinClass:BagWindow") == 1), host.Output);
+            // The upgrade tab: two ore and 30 coins make a Bronze Sword an Iron Sword (ConfigEquipUpgrade).
+            Give(s, 160054, 3);
+            host.Send("click pageBtnList/#1\nwait 2\ntree equipList/#0/level\nclick EquipUpgradeView/upgradeButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160153) == 1), host.Output);
+            Assert.True(host.WaitFor("level (GTextField) \"1 Weapon \""), host.Output);
+            Assert.Equal(2L, LocalServer.Items(s, 160054));
+            Assert.Equal(150L, LocalServer.Money(s, 400101));
+            object iron = ((IDictionary)LocalServer.Field(s, "Bag")).Values.Cast<object>().Single(e => (int)e.GetType().GetField("ConfigId").GetValue(e) == 160153);
+            // The refine tab stages the Iron Sword's two entries for one ore and 10 coins, kept; the reset tab stages its
+            // base values rolled anew for one ore and 10 coins, shown beside the old and kept.
+            host.Send("click pageBtnList/#2\nwait 2\nclick EquipRefineView/upgradeButton\nwait 2\nclick EquipRefineView/retainButton\nwait 2\n" +
+                      "click pageBtnList/#4\nwait 2\nclick EquipResetView/skillList/#2\nclick EquipResetView/upgradeButton\nwait 2\n" +
+                      "tree equipResetOperateView/attriList2\nclick equipResetOperateView/reserveButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => ((ICollection)iron.GetType().GetField("Entries").GetValue(iron)).Count == 2), host.Output);
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160054) == 0 && iron.GetType().GetField("ResetAttrs").GetValue(iron) == null), host.Output);
+            Assert.True(host.WaitFor("#0 (UI_equipAttriItem) \"Attack\""), host.Output);
+            Assert.Equal(130L, LocalServer.Money(s, 400101));
             MainCity.NoError(host.Finish());
         }
 
@@ -153,9 +179,9 @@ namespace Game.Tests
             Give(s, 160013, 1);  // a sword (two holes for rubies), slot 0
             Give(s, 160064, 2);  // rubies, slot 1
             LocalServer.Call(s, "ChangeAttr", 400801, 1L);
-            // The gem page of smithing, the pick slot's picker (the ruby chosen), then setting.
-            host.Send(Bag + "click bagPanel/bagList/#0\nwait 1\nclick ItemTipsView/btnList/#3\nwait 2\n" +
-                      "click Middle/#5/pageBtnList/#3\nwait 2\nclick EquipGemInlayView/materialsList/#1\nwait 2\n" +
+            // The gem page of smithing (Forgewright Oda's), the pick slot's picker (the ruby chosen), then setting.
+            host.Send("tapnpc 200113\nwait 2\nclick list_btns/#0\nwait 2\n" +
+                      "click pageBtnList/#3\nwait 2\nclick EquipGemInlayView/materialsList/#1\nwait 2\n" +
                       "tree composeSelectShowItemDescView/targetName\nclick selectBtn\nwait 1\nclick EquipGemInlayView/retainButton\nwait 1\n");
             Assert.True(LocalServer.Until(() => Gems(s) == 1 && LocalServer.Items(s, 160064) == 1), host.Output);
             Assert.Contains("targetName (GTextField) \"Ruby\"", host.Output);
@@ -163,6 +189,13 @@ namespace Game.Tests
             host.Send("click EquipGemInlayView/cancelButton\nwait 1\n");
             Assert.True(LocalServer.Until(() => Gems(s) == 0 && LocalServer.Items(s, 160064) == 2), host.Output);
             Assert.Equal(0L, LocalServer.Money(s, 400801));
+            // A ruby's Inlay opens the gem compound, which names its attribute; two rubies of the three a Fine Ruby needs are
+            // refused with the tip and kept.
+            host.Send("click Bg/closeButton\nwait 1\n" + Bag + "click bagPanel/bagList/#1\nwait 1\nclick ItemTipsView/btnList/#2\nwait 2\n" +
+                      "tree attri\nclick compoundButton\nwait 1\ntree HUD\n");
+            Assert.True(host.WaitFor("tips (GRichTextField) \"Materials are missing.\""), host.Output);
+            Assert.Contains("attri (GTextField) \"Attack\"", host.Output);
+            Assert.Equal(2L, LocalServer.Items(s, 160064));
             MainCity.NoError(host.Finish());
         }
 
@@ -231,14 +264,14 @@ namespace Game.Tests
             Give(s, 160054, 3);  // the ore that the appraisal and ConfigSharpCost ask
             Give(s, 160103, 1);  // Old Relic Blade, an artifact, slot 3
             int edge = Uid(s, 0);
-            // Without its 20 stone coins the appraisal is refused and takes nothing.
-            var appraise = new ProtoVO.ReqStrengthen { ConfigId = 160093, EquipCompound = edge, Op = 2, Location = 2 };
-            LocalServer.Call(s, "Handle", 1101, appraise.ToByteArray());
+            // Smith Hadrin's third choice opens the edge window on its appraise page; the sword's spirit is confirmed spent.
+            // Without its 20 stone coins the appraisal is refused with the tip and takes nothing.
+            const string appraise = "click EquipEdgeIdentifyView/smithingButton\nwait 1\nclick sureButton\nwait 1\n";
+            host.Send("tapnpc 200107\nwait 2\nclick list_btns/#2\nwait 2\ntree EquipEdgeIdentifyView/item2\n" + appraise + "tree HUD\n");
+            Assert.True(host.WaitFor("tips (GRichTextField) \"Not enough money.\""), host.Output);
             Assert.Equal(4L, LocalServer.Items(s, 160054) + LocalServer.Items(s, 160013));
             LocalServer.Call(s, "ChangeAttr", 400101, 20L);
-            // Smith Hadrin's third choice opens the edge window on its appraise page; the sword's spirit is confirmed spent.
-            host.Send("tapnpc 200107\nwait 2\nclick list_btns/#2\nwait 2\ntree EquipEdgeIdentifyView/item2\n" +
-                      "click EquipEdgeIdentifyView/smithingButton\nwait 1\nclick PopUp/#0/sureButton\nwait 2\nclick Bg/closeButton\nwait 1\n");
+            host.Send(appraise + "wait 1\nclick Bg/closeButton\nwait 1\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160093) == 1), host.Output);
             Assert.Contains("item2 (UI_haceaccessButton) \"Keen Edge\"", host.Output);
             Assert.Equal(2L, LocalServer.Items(s, 160054));
@@ -282,6 +315,12 @@ namespace Game.Tests
             Assert.Equal(40, ((System.Collections.Generic.List<int>)dawn.GetType().GetField("Progress").GetValue(dawn))[0]);
             Assert.Equal(0L, LocalServer.Items(s, 160013) + LocalServer.Items(s, 401029) + LocalServer.Items(s, 160064));
             Assert.True(host.WaitFor("title (GTextField) \"2.60\""), host.Output);
+            // Its identify page draws one ConfigMythologyEquipDraw row for an Identify Seal (401027), with a Relic Shard (401028).
+            Give(s, 401027, 1);
+            host.Send("click identifyPage\nwait 1\nclick EquipArtifactIdentifyView/identifyOneButton\nwait 2\ntree EquipArtifactIdentifyView/identifyNum\n");
+            Assert.True(host.WaitFor("identifyNum (GTextField) \"1 10\""), host.Output);
+            Assert.Equal(0L, LocalServer.Items(s, 401027));
+            Assert.Equal(1L, LocalServer.Items(s, 401028));
             MainCity.NoError(host.Finish());
         }
 
@@ -296,8 +335,8 @@ namespace Game.Tests
             int max = (int)pet.GetType().GetField("MaxHp").GetValue(pet);
             hp.SetValue(pet, max - 60);
             // Use opens the target window (ConfigItem.OpenWindow 1030); the pet is chosen.
-            host.Send(Bag + "click bagPanel/bagList/#0\nwait 1\nclick ItemTipsView/btnList/#0\nwait 2\ntree Middle/#5/itemName\n" +
-                      "click Middle/#5/petList/#0\nwait 2\n");
+            host.Send(Bag + "click bagPanel/bagList/#0\nwait 1\nclick ItemTipsView/btnList/#0\nwait 2\ntree itemName\n" +
+                      "click Middle/#4/petList/#0\nwait 2\n");  // the bag's pet panel holds a petList too
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160124) == 1), host.Output);
             Assert.Equal(max - 10, (int)hp.GetValue(pet));
             Assert.Contains("itemName (GTextField) \"Vital Draught\"", host.Output);
@@ -316,6 +355,14 @@ namespace Game.Tests
                       "click PopUp/#0/sureButton\nwait 1\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160134) == 0), host.Output);
             Assert.Equal(0, (int)bind.GetValue(sword));
+            // The Binding Breaker (OpenWindow 1035) lists the trade-bound (Bind 2) items; the draught picked is freed for it.
+            Give(s, 160164, 1);  // slot 2
+            object draught = ((IDictionary)LocalServer.Field(s, "Bag"))[1];
+            bind.SetValue(draught, 2);
+            LocalServer.Call(s, "Handle", 314, new ProtoVO.ReqSortOutItem { SortType = 1 }.ToByteArray());  // sword, draught, breaker
+            host.Send("wait 1\nclick bagPanel/bagList/#2\nwait 1\nclick ItemTipsView/btnList/#0\nwait 2\nclick Top/#0/bagList/#0\nclick sureBtn\nwait 1\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160164) == 0), host.Output);
+            Assert.Equal(0, (int)bind.GetValue(draught));
             // The Relic Casket (type 48) opens the select window of its artifacts: ten Dawn Relics picked and confirmed fill
             // it; a full casket of level 1 raises the eleventh to the Risen Dawn Relic, which an empty one can't.
             Give(s, 160123, 11);  // slots 2 to 12
