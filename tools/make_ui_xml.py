@@ -230,6 +230,8 @@ SELECT[('UI_GameLoginWindow', 'MultilingualButton')] = 'MultilingualCon'
 # The practice's role and pet tabs (tagCon 0 role, 1 pet).
 ITEMS[('UI_PracticeWindow', 'tagList')], FILLED[('UI_PracticeWindow', 'tagList')], SELECT[('UI_PracticeWindow', 'tagList')] = 'GButton', 2, 'tagCon'
 PAGES[('UI_PetTalentSkillLiftQualityWindow', 'liftTyoeCon')] = 3  # lift, top grade, removal
+RELATED[('UI_PetNewWindow', 'fightCutButton')] = ('fightTypeCon', 1)  # the pet screen's fight type switch (a check button)
+CHECK.add(('UI_PetNewWindow', 'fightCutButton'))
 # The treasure court's five tabs (TreasureCourt's pages; the window opens on the fifth, the third hidden).
 ITEMS[('UI_TreasureCourtWindow', 'tagButton')], FILLED[('UI_TreasureCourtWindow', 'tagButton')], SELECT[('UI_TreasureCourtWindow', 'tagButton')] = 'GButton', 5, 'TreasureCourt'
 PAGES[('UI_TreasureCourtWindow', 'TreasureCourt')] = 5

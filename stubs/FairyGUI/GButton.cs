@@ -96,7 +96,8 @@ namespace FairyGUI
             {
                 if (changeStateOnClick)
                 {
-                    selected = !m_selected;
+                    // Tied to a controller, it is selected while the controller shows its page, as FairyGUI keeps them in step.
+                    selected = relatedController != null ? relatedController.selectedPage != relatedPageId : !m_selected;
                     onChanged.Call();
                 }
             }
@@ -108,7 +109,10 @@ namespace FairyGUI
                     onChanged.Call();
                 }
             }
-            if (relatedController != null)
+            // A check button unselected shows the controller's other page (FairyGUI's oppositePageId).
+            if (relatedController != null && mode == ButtonMode.Check && !m_selected)
+                relatedController.selectedIndex = relatedController.GetPageName(0) == relatedPageId ? 1 : 0;
+            else if (relatedController != null)
                 relatedController.selectedPage = relatedPageId;
         }
     }

@@ -519,14 +519,14 @@ namespace GameServer
         void PlayRound(Battle b)
         {
             var msg = new AckBattleRoundCmd { Round = b.Round };
-            foreach (Fighter f in b.Units.Values) f.Defending = b.Orders.TryGetValue(f.Index, out var o) && o.Command == (int)SelectCommand.Defense;
+            foreach (Fighter f in b.Units.Values) f.Defending = (b.Orders.GetValueOrDefault(f.Index) ?? PartnerOrder(b, f))?.Command == (int)SelectCommand.Defense;
             bool escaped = false;
             foreach (Fighter me in b.Units.Values.OrderByDescending(f => f.Dex).ToList())
             {
                 if (!me.Alive || escaped || b.Units.GetValueOrDefault(me.Index) != me || !Side(b, true).Any() || !Side(b, false).Any()) continue;
                 bool mine = me.Index < EnemyIndex;
-                ReqBattleRoundCmd order = me.Ordered ? b.Orders[me.Index]
-                    : new ReqBattleRoundCmd { Command = (int)SelectCommand.Attack, TarIndex = Side(b, !mine).OrderBy(f => s_rnd.Next()).First().Index };
+                ReqBattleRoundCmd order = me.Ordered ? b.Orders[me.Index] : PartnerOrder(b, me)
+                    ?? new ReqBattleRoundCmd { Command = (int)SelectCommand.Attack, TarIndex = Side(b, !mine).OrderBy(f => s_rnd.Next()).First().Index };
                 var atk = new ProtoVO.AtkInfo { AtkIndex = me.Index, Command = order.Command, Hp = me.Hp, Mp = me.Mp };
                 var hurt = new ProtoVO.HurtInfo();
                 hurt.ExtMap1.Add(KV(BattleAttributeType.sourceIndex, me.Index));

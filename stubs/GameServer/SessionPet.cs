@@ -90,13 +90,14 @@ namespace GameServer
         public static readonly Dictionary<int, ConfigPetExchangeVO> EquipExchanges = Platform.Read<ConfigPetExchangeVO>("ConfigPetExchange", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigPetEquipVO> Equips = Platform.Read<ConfigPetEquipVO>("ConfigPetEquip", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         public static readonly Dictionary<int, ConfigPetTypeVO> Types = Platform.Read<ConfigPetTypeVO>("ConfigPetType", (vo, br) => vo.readFromBytes(br), vo => vo.id);
+        public static readonly Dictionary<int, ConfigPetSkillVO> Skills = Platform.Read<ConfigPetSkillVO>("ConfigPetSkill", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
         public static readonly Dictionary<int, ConfigLanguageVO> Names = Platform.Read<ConfigLanguageVO>("ConfigLanguage", (vo, br) => vo.readFromBytes(br), vo => vo.id);
     }
 
     public partial class GameSession
     {
         // ConfigTip rows of the refusals.
-        public const int TipReleaseFighting = 17001, TipEmptyName = 17002, TipLacking = 17003, TipNoSuch = 17004, TipBagFull = 17005, TipLocked = 17006, TipNoRide = 17007, TipRest = 17008, TipTopQuality = 17009, TipPearlsFull = 17010;
+        public const int TipReleaseFighting = 17001, TipEmptyName = 17002, TipLacking = 17003, TipNoSuch = 17004, TipBagFull = 17005, TipLocked = 17006, TipNoRide = 17007, TipRest = 17008, TipTopQuality = 17009, TipPearlsFull = 17010, TipKnown = 17011;
         const int TeamSeats = 4, GiftedPearl = 39;
         static readonly Random s_petRandom = new Random();
 
@@ -159,7 +160,8 @@ namespace GameServer
             {
                 { ConfigDefinitionVO.hp, p.Hp }, { ConfigDefinitionVO.maxHp, p.MaxHp }, { ConfigDefinitionVO.mp, p.Mp },
                 { ConfigDefinitionVO.maxMp, p.MaxMp }, { ConfigDefinitionVO.attack, p.Attack }, { ConfigDefinitionVO.def, p.Def },
-                { ConfigDefinitionVO.quick, p.Quick }, { ConfigDefinitionVO.loyal, p.Loyal }, { ConfigDefinitionVO.CombatPower3, Power(p) },
+                { ConfigDefinitionVO.quick, p.Quick }, { ConfigDefinitionVO.loyal, p.Loyal }, { ConfigDefinitionVO.CombatPower1, Power(p) },
+                { ConfigDefinitionVO.CombatPower2, Power(p) }, { ConfigDefinitionVO.CombatPower3, Power(p) },
             };
             for (int i = 0; i < attrs.GetLength(0); i++) pb.Attributes.Add(new KeyValueMap { AttrKey = attrs[i, 0], AttrValue = attrs[i, 1] });
             // The four elements of its kind (ConfigEnemyBase), which the battle's pet panel sums.
@@ -175,7 +177,7 @@ namespace GameServer
             return pb;
         }
 
-        /// <summary>The pet's fight power (CombatPower3, the pet lists' and the pet practice's score): its attack, defence, speed and a tenth of its max hp.</summary>
+        /// <summary>The pet's fight power (CombatPower1..3, which the screens read by their fight type; the pet practice's score): its attack, defence, speed and a tenth of its max hp.</summary>
         public static int Power(RolePet p)
         {
             return p.Attack + p.Def + p.Quick + p.MaxHp / 10;
@@ -386,10 +388,22 @@ namespace GameServer
             {
                 // A skill book: its skill (the argument) into the slot picked (Param.SkillIndex), else the next free one.
                 int slot = req.Param?.SkillIndex ?? pet.Skills.Count;
-                if (each == 0 || pet.Skills.Contains(each) || slot < 0 || slot >= ConfigAllControlVO.petSkillList
-                    || !ChangeItem(e.ConfigId, -1)) return TipLacking;
+                if (pet.Skills.Contains(each)) return TipKnown;
+                if (each == 0 || slot < 0 || slot >= ConfigAllControlVO.petSkillList || !ChangeItem(e.ConfigId, -1)) return TipLacking;
                 if (slot < pet.Skills.Count) pet.Skills[slot] = each;
                 else pet.Skills.Add(each);
+                SendPets(pet);
+            }
+            else if (use.Contains("ITEM_usePetLevelUpForPet") && pet != null)
+            {
+                // A level-up pill (its argument "enemy base,level", as the target window reads it): a pet of that kind below that level reaches it.
+                string[] arg = (vo.argument ?? "").Split(',');
+                if (arg.Length < 2 || !int.TryParse(arg[0], out int kind) || !int.TryParse(arg[1], out int level) || pet.ConfigId != kind
+                    || pet.Level >= level || !PetTables.Levels.ContainsKey(level)) return TipNoSuch;
+                if (!ChangeItem(e.ConfigId, -1)) return TipLacking;
+                pet.Level = level;
+                pet.Exp = 0;
+                Recount(pet);
                 SendPets(pet);
             }
             else if (vo.type == GiftedPearl && pet != null)
@@ -424,9 +438,8 @@ namespace GameServer
             }
             else if (use.Contains("ITEM_useRePartner") && partner != null)
             {
-                // At the top level of its rebirth, with that level's exp, a partner starts the next rebirth.
-                var at = PartnerLevel(partner.ReLv, partner.Level);
-                if (at == null || PartnerLevel(partner.ReLv, partner.Level + 1) != null || partner.Exp < at.experience
+                // At the top level of its rebirth (ConfigPartnerLevelMgr.CouldReincarnation: the level alone), a partner starts the next rebirth.
+                if (PartnerLevel(partner.ReLv, partner.Level) == null || PartnerLevel(partner.ReLv, partner.Level + 1) != null
                     || PartnerLevel(partner.ReLv + 1, 1) == null || !ChangeItem(e.ConfigId, -req.Count)) return TipLacking;
                 partner.ReLv++;
                 partner.Level = 1;
@@ -488,6 +501,16 @@ namespace GameServer
             return 0;
         }
 
+        /// <summary>
+        /// A placed partner's order in a round (the battle seats them after the role, in seat order) when its command is to defend
+        /// (5, SelectCommand.Defense, as PartnerWindow sends it); null otherwise: it attacks, as the units that act by themselves do.
+        /// </summary>
+        ReqBattleRoundCmd PartnerOrder(Battle b, Fighter f)
+        {
+            RolePartner p = f.Kind == (int)BattleKind.Monster2 && f.Index > RoleIndex && f.Index < PetIndex ? b.Role?.PlacedPartners.ElementAtOrDefault(f.Index - RoleIndex - 1) : null;
+            return p?.Command == (int)SelectCommand.Defense ? new ReqBattleRoundCmd { FighterIndex = f.Index, Command = p.Command, Round = b.Round } : null;
+        }
+
         static ConfigPartnerLevelVO PartnerLevel(int reLv, int level)
         {
             return PetTables.PartnerLevels.Values.FirstOrDefault(v => v.reincarnation == reLv && v.level == level);
@@ -519,11 +542,7 @@ namespace GameServer
                 if (code < 0) code = HatchSpecialPet(use);
                 if (code < 0) code = UseOnPetOrPartner(use);
                 if (code < 0) bagUse?.Invoke(body);
-                else
-                {
-                    if (code != 0) Tip(code);
-                    m_send(309, new AckUseItem { Code = code });
-                }
+                else m_send(309, new AckUseItem { Code = code });  // a refusal's tip: BagProxy.onAckUseItem shows the code
             };
 
             m_onEnter.Add(() =>
@@ -629,6 +648,20 @@ namespace GameServer
                     pet.Name = name;
                     SendPets(pet);
                 }
+            });
+
+            // The skill shop: a skill that it lists (ConfigPetSkillMgr: isShow, petSkillClass 0, no limitTag) into an open slot, for its price_1.
+            On<ReqPetLearnSkill>(1007, req =>
+            {
+                RolePet pet = PetOf(req.PetId);
+                ConfigPetSkillVO vo = PetTables.Skills.GetValueOrDefault(req.SkillId);
+                if (pet == null || vo == null || !vo.isShow || vo.petSkillClass != 0 || vo.limitTag.Count > 0 || vo.price_1.Count < 2
+                    || req.Index < 0 || req.Index >= ConfigAllControlVO.petSkillList) { Tip(TipNoSuch); return; }
+                if (pet.Skills.Contains(vo.ID)) { Tip(TipKnown); return; }
+                if (!ChangeItem(vo.price_1[0], -vo.price_1[1])) { Tip(TipLacking); return; }
+                if (req.Index < pet.Skills.Count) pet.Skills[req.Index] = vo.ID;
+                else pet.Skills.Add(vo.ID);
+                SendPets(pet);
             });
 
             // Melt: op 0 shows the pending roll, 1 rolls once (resetConsume paid), 3 saves the roll.

@@ -21,8 +21,8 @@ namespace Game.Tests
                 "click sysPetButton\nwait 2\ntree petList/#0/petName\n" +
                 "click alterName\nwait 1\ntype nowName\nclick sureButton\nwait 1\ntree HUD\n" +
                 "click alterName\nwait 1\ntype nowName Fluffy\nclick sureButton\nwait 1\ntree petList/#0/petName\n" +
-                "click delete\nwait 1\nclick PopUp/#0/sureButton\nwait 1\ntree HUD\n" +
-                "click outBoundBtn\nwait 1\nclick delete\nwait 1\nclick PopUp/#0/sureButton\nwait 1\ntree noName\n");
+                "click delete\nwait 1\nclick sureButton\nwait 1\ntree HUD\n" +
+                "click outBoundBtn\nwait 1\nclick delete\nwait 1\nclick sureButton\nwait 1\ntree noName\n");
             MainCity.NoError(output);
             // The birth place's pet (River Town: enemy 2002, base 3002), renamed; an empty name is refused.
             Assert.Contains("petName (GTextField) \"Ripple\"", output);
@@ -41,8 +41,11 @@ namespace Game.Tests
             string output = MainCity.Run(MainCity.Enter("partner_test", "Partnered") +
                 "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 400101,100\nclick btn_send\nwait 2\nclick btn_back\n" +
                 "click sysPartherButton\nwait 2\nclick unlockBtn\nwait 1\nclick goBattleBtn\nwait 1\ntree partnerList/#0\n" +
+                "click partnerOP/btnCommand\nwait 1\nclick partnerOP/def\nwait 1\ntree partnerOP/btnCommand\n" +
                 "click partnerList/#1\nwait 1\nclick unlockBtn\nwait 1\nclick partnerList/#2\nwait 1\nclick unlockBtn\nwait 1\ntree HUD\ntree partnerList\n" +
-                "click btnPos\nwait 1\nclick partnerModel_1/btnSelect\nclick partnerModel_3/btnPosChange\nwait 1\ntree partnerModel_3\n");
+                "click btnPos\nwait 1\nclick partnerModel_1/btnSelect\nclick partnerModel_3/btnPosChange\nwait 1\ntree partnerModel_3\n" +
+                // Both windows closed, a battle met in the wild and fought by auto: Mira defends by her command.
+                "click bgFrame/closeButton\nwait 1\nclick closeButton\nwait 1\nclick sysHandupButton\nwait 1\nclick autoMeetEnemyBtm\nwait 6\nclick BtnS3List2/AutoBtn\nwait 3\n");
             MainCity.NoError(output);
             // Mira is free, Tovan costs 50 of the role's 100 stone coins (given by GM chat), Selka more than it holds.
             Assert.Matches(@"name \(GTextField\) ""Mira""\r?\n *lv \(GTextField\) ""Rebirth 0 Lv.1""", output);
@@ -52,6 +55,10 @@ namespace Game.Tests
             // Mira fights in seat 1 and moves to seat 3.
             Assert.Matches(@"partnerModel_3 \(UI_partnerPosComp\)\r?\n(  .*\n)*?  partnerModel \(UI_ComModel\)\r?\n", output);
             Assert.True(server.Saw("-> 406"), server.Log);
+            // Set to Defend (407), she defends in the battle's rounds instead of attacking.
+            Assert.Contains("btnCommand (UI_arraySelectBtn) \"Defend\"", output);
+            Assert.Matches(@"battle \d+ round 1: Mira Defense", server.Log);
+            Assert.DoesNotMatch(@"Mira Attack", server.Log);
         }
 
         [Fact]
@@ -68,6 +75,8 @@ namespace Game.Tests
             Assert.Contains("bagNum (GTextField) \"1/5\"", Last(output, "bagNum"));
             Assert.Contains("OpenWinClass:PetDetailsPopUpNewWindow", output);
             Assert.Contains("petName (GTextField) \"Ripple\"", Last(output, "petName"));
+            // Its fight power (CombatPower2): attack 20, defence 15, speed 10 and a tenth of its 100 hp.
+            Assert.Equal("fighting (GRichTextField) \"55\"", Last(output, "fighting").Trim());
         }
 
         [Fact]
@@ -99,8 +108,19 @@ namespace Game.Tests
             host.Send("wait 1\nclick reheatButton\nwait 1\ntree HUD\n");
             Assert.True(host.WaitFor("\"Not enough materials\""), host.Output);
             Assert.Null(get("PendingInitial"));
+            // At ten gifted pearls the pearl's window asks first (ConfigPopTips 170025); confirmed, the stand-in refuses, its tip shown once.
+            pet.GetType().GetField("UseItemCount").SetValue(pet, 10);
+            ((System.Collections.IDictionary)get("UseItems"))[13] = 10;
+            ((System.Collections.IDictionary)get("ItemAttrs"))[13] = 20;
+            LocalServer.Call(s, "ChangeItem", 401017, 1L);
+            LocalServer.Call(s, "SendPets", new object[] { Array.CreateInstance(pet.GetType(), 0) });
+            host.Send("click petReheatNewView/closeButton\nwait 1\nclick itemAddLoyal\nwait 2\nclick selectBtn\nwait 1\ntree PopUp\nclick sureButton\nwait 1\ntree HUD\n");
+            Assert.True(host.WaitFor("\"This pet has used all its gifted pearls. Use one anyway?\""), host.Output);
+            Assert.True(host.WaitFor("\"This pet takes no more gifted pearls\""), host.Output);
+            Assert.Equal(1, host.Count("\"This pet takes no more gifted pearls\""));
+            Assert.Equal(1L, LocalServer.Items(s, 401017));
             // The atlas, opened from the pet screen, lists the pets of the config rows.
-            host.Send("click petReheatNewView/closeButton\nclick petAtlasButton\nwait 2\ntree petList/#1/name\n");
+            host.Send("click petAtlasButton\nwait 2\ntree petList/#1/name\n");
             Assert.True(host.WaitFor("name (GTextField) \"Sprout\""), host.Output);
             MainCity.NoError(host.Finish());
         }
@@ -110,38 +130,66 @@ namespace Game.Tests
         {
             using var server = ServerProcess.Start();
             string output = MainCity.Run(MainCity.Enter("level_test", "Leveller") +
-                "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 401014,2\nclick btn_send\nwait 1\n" +
-                "type cnt_input/input_content @bag 401036,2\nclick btn_send\nwait 1\ntype cnt_input/input_content @bag 401017,1\nclick btn_send\nwait 2\nclick btn_back\n" +
+                "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 401014,2\nclick btn_send\nwait 2\n" +
+                "type cnt_input/input_content @bag 401036,3\nclick btn_send\nwait 2\ntype cnt_input/input_content @bag 401017,1\nclick btn_send\nwait 2\n" +
+                "type cnt_input/input_content @bag 401020,1\nclick btn_send\nwait 2\nclick btn_back\n" +
                 "click sysPetButton\nwait 2\nclick expAddLoyal\nwait 2\nclick useButton\nwait 1\nclick useButton\nwait 1\n" +
-                "click itemAddLoyal\nwait 2\nclick selectBtn\nwait 2\ntree lingShiText\ntree basicsAttriList/#0\ntree basicsAttriList/#1\n" +
-                "click sysPartherButton\nwait 2\nclick unlockBtn\nwait 1\nclick btnAdd\nwait 2\nclick btnUse\nwait 1\nclick btnUse\nwait 1\n" +
-                "tree txtLevel\ntree txtExp\n");
+                "click itemAddLoyal\nwait 2\nclick selectBtn\nwait 2\ntree lingShiText\ntree basicsAttriList/#0\ntree basicsAttriList/#1\ntree fighting\n" +
+                "click fightCutButton\nwait 1\ntree basicsAttriList/#1\ntree fighting\n" +
+                "click sysPartherButton\nwait 2\nclick unlockBtn\nwait 1\nclick btnAdd\nwait 2\nclick btnUse\nwait 1\nclick btnUse\nwait 1\nclick btnUse\nwait 1\n" +
+                "tree txtLevel\ntree txtExp\nclick btnReincarnation\nwait 2\nclick btnUse\nwait 2\ntree txtLevel\n");
             MainCity.NoError(output);
             // 2 x 150 exp: level 1 (100) to 3, max hp 100 + 2 x 20.
             Assert.Contains("attriText (GTextField) \"140\"", output);
-            // 2 x 100 exp: level 1 (100) to 2, with 100 of the 200 of level 2.
-            Assert.Contains("txtLevel (GTextField) \"Rebirth 0 Lv.2\"", output);
-            Assert.Contains("txtExp (GTextField) \"100/200\"", output);
+            // 3 x 100 exp: level 1 (100) and 2 (200) to 3, the top of rebirth 0, where the rebirth item (401020) starts rebirth 1.
+            Assert.Contains("txtLevel (GTextField) \"Rebirth 0 Lv.3\"", output);
+            Assert.Contains("txtExp (GTextField) \"0/200\"", output);
+            Assert.Equal("txtLevel (GTextField) \"Rebirth 1 Lv.1\"", Last(output, "txtLevel").Trim());
             // A gifted pearl (argument attack): one of the ten, attack 20 + 2 x 5 with GiftedPearlAdd's 2 shown apart.
             Assert.Contains("lingShiText (GTextField) \"1 10\"", output);
             Assert.Contains("attriText (GTextField) \"30[color=#137200](+2)[/color]\"", output);
-            Assert.Equal(5, server.Log.Split('\n').Count(l => l.Contains("<- 309 AckUseItem")));
+            // The fight power: attack 32, defence 23, speed 16 and 14 for 140 hp; the fight type switch shows the attack without the pearl.
+            Assert.Equal(2, output.Split('\n').Count(l => l.Trim() == "fighting (GRichTextField) \"85\""));
+            Assert.Equal("attriText (GTextField) \"30\"", Last(output, "attriText").Trim());
+            Assert.Equal(7, server.Log.Split('\n').Count(l => l.Contains("<- 309 AckUseItem")));
+        }
+
+        /// <summary>The path of the shown window of this binding class in the Middle layer, from the last tree of it in the output.</summary>
+        static string Window(string output, string cls)
+        {
+            return "Middle/" + System.Text.RegularExpressions.Regex.Matches(output, @"(#\d+) \(" + cls + @"\)").Last().Groups[1].Value;
         }
 
         [Fact]
-        public void SkillBookTeachesThePetItsSkill()
+        public void SkillBookTeachesThePetItsSkillAndTheShopSellsAnother()
         {
             using var server = ServerProcess.Start();
-            string output = MainCity.Run(MainCity.Enter("skill_test", "Teacher") +
-                "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 401037,1\nclick btn_send\nwait 2\nclick btn_back\n" +
-                // The book from the bag: its tips' use button, the pet, a skill slot, learn.
-                "click sysBackpackButton\nwait 2\nclick bagPanel/bagList/#0\nwait 1\nclick ItemTipsView/btnList/#0\nwait 2\n" +
-                "click Middle/#4/petList/#0\nwait 2\nclick Top/#0/skillList/#1\nclick learnBtn\nwait 2\n" +
-                "click sysPetButton\nwait 2\nclick pageBtnList/skillBtn\nwait 1\ntree petSkillNewView/skillList/#0\n");
+            using var host = new HostRun(MainCity.Enter("skill_test", "Teacher") +
+                "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 401037,2\nclick btn_send\nwait 2\n" +
+                "type cnt_input/input_content @bag 400101,30\nclick btn_send\nwait 2\nclick btn_back\n" +
+                // The book from the bag: its tips' use button opens the target window over the bag (whose pet panel has a petList too).
+                "click sysBackpackButton\nwait 2\nclick bagPanel/bagList/#0\nwait 1\nclick ItemTipsView/btnList/#0\nwait 2\ntree Middle\n");
+            Assert.True(host.WaitFor("(UI_UseItemTargetSelectWindow)"), host.Output);
+            string target = Window(host.Output, "UI_UseItemTargetSelectWindow");
+            // The pet, a skill slot, learn; the second book, the skill known: refused, its tip shown once.
+            host.Send("click " + target + "/petList/#0\nwait 2\ntree skillList/#1/name\nclick skillList/#1\nclick learnBtn\nwait 2\n" +
+                      "click " + target + "/petList/#0\nwait 2\nclick skillList/#1\nclick learnBtn\nwait 1\ntree HUD\n");
+            Assert.True(host.WaitFor("\"The pet already knows this skill\""), host.Output);
+            Assert.Equal(1, host.Count("\"The pet already knows this skill\""));
+            // The pet screen's skills; an open slot opens the shop, which sells Claw (ConfigPetSkill 5003) for 30 stone coins.
+            host.Send("click sysPetButton\nwait 2\nclick pageBtnList/skillBtn\nwait 1\ntree petSkillNewView/skillList/#0/skillName\n" +
+                      "click petSkillNewView/skillList/#1\nwait 1\ntree petSkillShopNewView/skillList/#0\nclick petSkillShopNewView/skillList/#0/buyButton\nwait 2\n" +
+                      "tree petSkillNewView/skillList/#1/skillName\n");
+            Assert.True(host.WaitFor("\nskillName (GTextField) \"Claw\""), host.Output);
+            string output = host.Finish();
             MainCity.NoError(output);
             Assert.Contains("OpenWinClass:BagPetSkillLearningWindow", output);
+            Assert.Contains("name (GTextField) \"Empty slot\"", output);
             Assert.Contains("skillName (GTextField) \"Bite\"", output);
-            Assert.True(server.Saw("<- 301 AckDelBagItem"), server.Log);  // the book is spent
+            Assert.Contains("resourceText (GTextField) \"30\"", output);
+            // The first book spent (one of two) teaches the pet; the second is refused by AckUseItem's code alone (no AckTips beside it).
+            Assert.Matches(@"-> 308\r?\ntcp: <- 300 AckUpdateBag\r?\ntcp: <- 1001 AckUpdatePet\r?\ntcp: <- 309 AckUseItem\r?\ntcp: -> 308\r?\ntcp: <- 309 AckUseItem\r?\n", server.Log);
+            Assert.Matches(@"-> 1007\r?\ntcp: <- 151 \w+\r?\ntcp: <- 1001 AckUpdatePet", server.Log);  // the coins paid, the pet sent
         }
 
         [Fact]
@@ -150,8 +198,8 @@ namespace Game.Tests
             using var server = ServerProcess.Start();
             const string ok = "click petTalentSkillCultivateView/okBtn\nwait 1\n";
             string output = MainCity.Run(MainCity.Enter("talent_test", "Talented") +
-                "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 401044,2\nclick btn_send\nwait 1\n" +
-                "type cnt_input/input_content @bag 401048,1\nclick btn_send\nwait 1\n" +
+                "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 401044,2\nclick btn_send\nwait 2\n" +
+                "type cnt_input/input_content @bag 401048,1\nclick btn_send\nwait 2\n" +
                 "type cnt_input/input_content @player 400001,1500\nclick btn_send\nwait 2\nclick btn_back\n" +
                 "click sysPetButton\nwait 2\nclick cultivateButton\nwait 2\ntree petTalentSkillCultivateView/skillList/#0/desc\n" +
                 ok + ok + "tree petTalentSkillCultivateView/skillList/#0/desc\n" + ok + "tree HUD\n" +
@@ -164,7 +212,7 @@ namespace Game.Tests
                 "click petTalentSkillCultivateView/addSkillItem\nwait 1\nclick bagList/#0\nwait 1\ntree targetDes\nclick selectBtn\nwait 1\nclick petTalentSkillCultivateView/realizeBtn\nwait 1\n" +
                 // Its replace button: the window's removal page, confirmed.
                 "click petTalentSkillCultivateView/skillList/#1/delButton\nwait 2\ntree petTalentSkillExtractView/name\nclick petTalentSkillExtractView/delButton\nwait 1\n" +
-                "click PopUp/#0/sureButton\nwait 2\n");
+                "click sureButton\nwait 2\n");
             MainCity.NoError(output);
             // Ripple's innate Thick Hide: level 1 (10% x 0.65 x 0.5), then 2 x 60 of its 100 exp make level 2; a third try lacks the fruit.
             Assert.Contains("Defence +[color=#BF5500]3.25%", output);
@@ -257,24 +305,43 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void RebirthUsesUpAMaleficiaAndItsStonesAndIsRefusedWithoutThem()
+        public void RebirthUsesUpAMaleficiaHatchedAndRaisedTo79AndItsStones()
         {
             using var server = new LocalServer();
-            using var host = new HostRun(MainCity.Enter("rebirth_test", "Reborn") + "click sysPetButton\nwait 2\nclick outBoundBtn\nwait 1\n" +
-                "click petAptitudeNewView/rebirthBtn\nwait 2\nclick reheatButton\nwait 1\ntree HUD\n");
-            Assert.True(host.WaitFor("OpenWinClass:PetRebirthOperateNewWindow"), host.Output);
+            const string use = "wait 1\nclick ItemTipsView/btnList/#0\nwait 2\n";
+            // The bag: the Fate Pill (401177), the Maleficia Egg (401174), the Bite book (401037), the stones of Ripple's backConsume.
+            using var host = new HostRun(MainCity.Enter("rebirth_test", "Reborn") + "click chatInfo/list_chat\nwait 2\n" +
+                string.Concat(new[] { "401177,1", "401174,1", "401037,1", "401031,2", "401032,1" }.Select(i => "type cnt_input/input_content @bag " + i + "\nclick btn_send\nwait 2\n")) +
+                // The egg hatches a Maleficia (level 1) with the element points of its window.
+                "click btn_back\nclick sysBackpackButton\nwait 2\nclick bagPanel/bagList/#1\n" + use + "click sureBtn\nwait 2\n" +
+                // The Bite book: its target window lists both pets; a Maleficia is no kind of the skill's limitTag.
+                "click sysBackpackButton\nwait 2\nclick bagPanel/bagList/#2\n" + use + "tree Middle\n");
+            Assert.True(host.WaitFor("(UI_UseItemTargetSelectWindow)"), host.Output);
+            string book = Window(host.Output, "UI_UseItemTargetSelectWindow");
             object s = server.Session("Reborn");
             var pets = (System.Collections.IList)LocalServer.Field(s, "Pets");
-            object pet = pets[0];
-            Assert.True(host.WaitFor("\"Not enough materials\""), host.Output);  // no Maleficia to use up
-            LocalServer.Call(s, "GivePet", 4012, 79);
-            LocalServer.Call(s, "ChangeItem", 401031, 2L);
-            LocalServer.Call(s, "ChangeItem", 401032, 1L);
-            host.Send("click Bg/closeButton\nwait 1\nclick sysPetButton\nwait 2\nclick petAptitudeNewView/rebirthBtn\nwait 2\ntree Middle\nclick reheatButton\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n");
-            Assert.True(LocalServer.Until(() => (int)pet.GetType().GetField("Rebirth").GetValue(pet) == 1), host.Output);
+            Func<object, string, int> get = (pet, name) => (int)pet.GetType().GetField(name).GetValue(pet);
+            object ripple = pets[0];
+            object mm = pets.Cast<object>().Single(p => get(p, "ConfigId") == 4012);
+            host.Send("click " + book + "/petList/#1\nwait 2\nclick skillList/#1\nclick learnBtn\nwait 1\ntree HUD\nclick " + book + "/closeButton\nwait 1\n");
+            Assert.True(host.WaitFor("\"This pet cannot learn this skill\""), host.Output);
+            // The pill's target window lists only the Maleficia below level 79 (no second pet), and raises it to 79.
+            int trees = host.Count("(UI_UseItemTargetSelectWindow)");
+            host.Send("click bagPanel/bagList/#0\n" + use + "tree Middle\n");
+            Assert.True(LocalServer.Until(() => host.Count("(UI_UseItemTargetSelectWindow)") > trees), host.Output);
+            string pill = Window(host.Output, "UI_UseItemTargetSelectWindow");
+            host.Send("tree " + pill + "/petList/#1\nclick " + pill + "/petList/#0\nwait 2\n");
+            Assert.True(LocalServer.Until(() => get(mm, "Level") == 79), host.Output);
+            Assert.True(host.WaitFor("not found: " + pill + "/petList/#1"), host.Output);
+            // Ripple rested: its rebirth uses up the Maleficia (the window picks it) and the stones, once confirmed.
+            host.Send("click sysPetButton\nwait 2\nclick outBoundBtn\nwait 1\nclick petAptitudeNewView/rebirthBtn\nwait 2\nclick reheatButton\nwait 1\nclick sureButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => get(ripple, "Rebirth") == 1), host.Output);
             Assert.Equal(1, pets.Count);
-            Assert.Equal(0L, LocalServer.Items(s, 401031) + LocalServer.Items(s, 401032));
-            MainCity.NoError(host.Finish());
+            Assert.Equal(0L, LocalServer.Items(s, 401031) + LocalServer.Items(s, 401032) + LocalServer.Items(s, 401177) + LocalServer.Items(s, 401174));
+            string output = host.Finish();
+            MainCity.NoError(output);
+            Assert.Contains("OpenWinClass:BagSpecialPetChoiceWindow", output);
+            Assert.Contains("OpenWinClass:PetRebirthOperateNewWindow", output);
         }
 
         [Fact]
@@ -285,7 +352,7 @@ namespace Game.Tests
             string output = MainCity.Run(MainCity.Enter("rune_test", "Runed") +
                 "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 401047,1\nclick btn_send\nwait 2\nclick btn_back\n" +
                 "click sysPetButton\nwait 2\nclick pageBtnList/runeBtn\nwait 1\ntree " + crit + "\nclick " + crit + "\nwait 1\n" +
-                "click petRuneDetail/list_consumes/#0\nclick petRuneDetail/btn_insert\nwait 1\nclick PopUp/#0/sureButton\nwait 2\ntree " + crit + "\n");
+                "click petRuneDetail/list_consumes/#0\nclick petRuneDetail/btn_insert\nwait 1\nclick sureButton\nwait 2\ntree " + crit + "\n");
             MainCity.NoError(output);
             // Crit 5%, then the rune's 2 (4 on a strike) added; the result window shows it.
             Assert.Contains("txt_value (GRichTextField) \"+5%\"", output);
@@ -307,7 +374,7 @@ namespace Game.Tests
             LocalServer.Call(s, "GivePet", 3003, 1);
             LocalServer.Call(s, "ChangeItem", 401031, 1L);
             // The main city's exchange button; slot 1 takes Sprout, slot 2 refuses the fighting Ripple and takes the third pet.
-            host.Send("click list_activityBtns/btn15\nwait 2\nclick composePetMatList/#0\nwait 1\nclick petList/#0\nwait 1\n" +
+            host.Send("click btn_swicth2\nclick list_activityBtns/btn15\nwait 2\nclick composePetMatList/#0\nwait 1\nclick petList/#0\nwait 1\n" +
                       "click composePetMatList/#1\nwait 1\nclick petList/#1\nwait 1\ntree HUD\nclick petList/#2\nwait 1\ntree composePetMatList\nclick exchangeBtn\nwait 2\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 401046) == 1), host.Output);
             Assert.Equal(1, pets.Count);
@@ -336,7 +403,7 @@ namespace Game.Tests
             Assert.Equal(1, (int)elements()[5]);
             Assert.Equal(3L, LocalServer.Items(s, 401049));  // water moved 2: two crystals
             // Its third button: the fighting pet is not exchanged for pet equipment; once resting it is, for the Tide Collar.
-            const string exchange = "click exchangeButton\nwait 1\nclick PopUp/#0/sureButton\nwait 1\n";
+            const string exchange = "click exchangeButton\nwait 1\nclick sureButton\nwait 1\n";
             host.Send("tapnpc 200110\nwait 2\nclick list_btns/#2\nwait 2\n" + exchange + "tree HUD\n");
             Assert.True(host.WaitFor("\"Rest the pet first\""), host.Output);
             pet.GetType().GetField("Status").SetValue(pet, 0);
@@ -358,7 +425,7 @@ namespace Game.Tests
             var seats = (System.Collections.IDictionary)LocalServer.Field(s, "DispatchSeats");
             Assert.True(LocalServer.Until(() => (int)pet.GetType().GetField("Status").GetValue(pet) == 0), host.Output);
             // The limited activities' dispatch tab: seat 1, the resting Ripple, confirm; then the pets sent out, and a claim at once is early.
-            host.Send("wait 1\nclick list_activityBtns/timerActivity\nwait 3\nclick tagButton/petDisPatch\nwait 2\nclick petListCom/petList/#0\nwait 2\n" +
+            host.Send("wait 1\nclick btn_swicth2\nclick list_activityBtns/timerActivity\nwait 3\nclick tagButton/petDisPatch\nwait 2\nclick petListCom/petList/#0\nwait 2\n" +
                       "click Middle/#5/petList/#0\nclick confirmBtn\n");
             Assert.True(LocalServer.Until(() => seats.Count == 1), host.Output);
             host.Send("wait 1\nclick petDispatchBtn\nwait 1\nclick getRewardBtn\nwait 1\ntree HUD\n");
@@ -372,7 +439,7 @@ namespace Game.Tests
             host.Send("click tagButton/petCultivate\nwait 2\nclick LimitActivityPetCultivateView/handUpBtn\nwait 2\ntree Middle\n");
             Assert.True(host.WaitFor("(UI_PetHandUpWindow)"), host.Output);
             string window = System.Text.RegularExpressions.Regex.Match(host.Output, @"(#\d+) \(UI_PetHandUpWindow\)").Groups[1].Value;
-            host.Send("click selectPetList/#0\nclick Middle/" + window + "/handUpBtn\nwait 1\nclick PopUp/#0/sureButton\nwait 2\ntree handUpPetList\n");
+            host.Send("click selectPetList/#0\nclick Middle/" + window + "/handUpBtn\nwait 1\nclick sureButton\nwait 2\ntree handUpPetList\n");
             Assert.True(LocalServer.Until(() => ((ProtoVO.AckPracticePetInfo)LocalServer.Field(s, "PetPractice")).Id == 3002), host.Output);
             Assert.True(host.WaitFor("handUpPetList (GList)\n  #0 (UI_petHandUpBtn)"), host.Output);
             // The practice's ranking, asked again on the tab's show, ranks the role by the offered pet's score.
@@ -391,10 +458,10 @@ namespace Game.Tests
         public void PetKeeperAbsorbsARestingPetForItsRewardAndRefusesTheFightingOne()
         {
             using var server = ServerProcess.Start();
-            const string absorb = "tapnpc 200110\nwait 2\nclick list_btns/#0\nwait 2\nclick petList/#0\nwait 1\nclick okButton\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n";
+            const string absorb = "tapnpc 200110\nwait 2\nclick list_btns/#0\nwait 2\nclick petList/#0\nwait 1\nclick okButton\nwait 1\nclick sureButton\nwait 1\n";
             string output = MainCity.Run(MainCity.Enter("absorb_test", "Absorber") +
                 "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 400101,20\nclick btn_send\nwait 2\nclick btn_back\n" +
-                absorb + "tree itemName\ntree HUD\nclick Bg/closeButton\nwait 1\n" +
+                absorb + "tree HUD\ntree itemName\nclick Bg/closeButton\nwait 1\n" +
                 "click sysPetButton\nwait 2\nclick outBoundBtn\nwait 1\nclick Bg/closeButton\nwait 1\n" + absorb);
             MainCity.NoError(output);
             Assert.Contains("OpenWinClass:PetAbsorbWindow", output);
