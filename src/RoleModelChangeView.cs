@@ -32,9 +32,8 @@ public class RoleModelChangeView
 
         root.m_list_model.itemRenderer = ItemRender;
         root.m_list_model.onClickItem.Add(OnClickItem);
-        // Twelve list slots are always created. Slots beyond listModelData are left unrendered by
-        // ItemRender.
-        root.m_list_model.numItems = 12;
+        // One list slot a model.
+        root.m_list_model.numItems = listModelData.Count;
         // Clicking the first item in code selects a default model and sets curAniId before the
         // config lookup below.
         root.m_list_model.GetChildAt(0).onClick.Call();

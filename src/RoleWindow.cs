@@ -119,6 +119,7 @@ public class RoleWindow : UIBaseViewMode
         initRedDots();
         initNaturePages();
         initTalentPages();
+        InitAttrisStrategy();
     }
 
     private void initRedDots()

@@ -264,6 +264,12 @@ LABELS.update({('UI_SevenDayDigView', m): LABELS[('UI_partnerPosComp', 'partnerM
 LABELS[('UI_FirstRechargeView', 'cnt_model')] = LABELS[('UI_partnerPosComp', 'partnerModel')]
 # the three camps' buttons, looked up as "camp" + i (SelectEmiratesSupremacyWindow.InitBtnList)
 LABELS[('UI_SelectEmiratesSupremacyWindow', 'campCom')] = {'camp%d' % i: ('button', 'ui://5wa6r3o7nl7i1') for i in range(3)}
+# the hp and mp pools' rows (HpMpPoolWindow.UpdateView, by index) and the plan page's three nature and three point plans (RoleWindow.RefreshAttrisStrategy)
+FILLED.update({('UI_HpMpPoolWindow', 'list_attris'): 2, ('UI_ComAddAttris', 'list_btns1'): 3, ('UI_ComAddAttris', 'list_btns2'): 3})
+LABELS[('UI_CntHpMpItem', 'bar')] = {'title': ('text', None)}  # a pool's bar shows the pool in its title (FGUIUtils.UpdateBar)
+# Lists whose items the editor placed one of each kind, cast by index: (class, list) -> the items' classes in child order.
+PLACED = {('UI_BattleSettingView', 'baseSettingList'): ['UI_PlayerActionSettingItem', 'UI_PetActionSettingItem', 'UI_BloodSettingItem',
+                                                        'UI_ReviveSettingItem', 'UI_EnergySettingItem']}  # battleSettingInit: settings 10-18
 
 
 class Comp:
@@ -667,6 +673,14 @@ def main():
         for k in kids:  # InitListBtns takes every child for a button
             k[1:3] = ['button', common] if k[1] != 'button' or k[2] is None else k[1:3]
         sub.kids = dict(enumerate(kids))
+    for (cls, fld), items in PLACED.items():
+        c = next(x for x in comps.values() if x.cls == cls)
+        sub = Comp(c.ns, c.cls + '_' + fld, 'GList', c.pkg, c.name + '_' + fld)
+        sub.url = kid(c, 'm_' + fld)[2] = c.url[:13] + 'x' + hashlib.md5(sub.name.encode()).hexdigest()[:5]
+        comps[(c.ns, sub.cls)] = byurl[sub.url] = sub
+        for i, t in enumerate(items):
+            item = resolve(comps, c.ns, t)
+            sub.kids[i] = ['n%d' % i, KIND.get(item.base, 'component'), item.url, None]
     pkgs = {}
     for c in comps.values():
         pkgs.setdefault(c.pkg, []).append(c)

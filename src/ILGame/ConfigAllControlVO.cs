@@ -32,7 +32,7 @@ namespace ILGame
 		public static readonly int[,] capacityexpandWarehouse = { { 400801, 10 }, { 400801, 20 }, { 400801, 30 } };
 		public static readonly int packgaeHouseItemId = 401008;
 		public static readonly int[] canNotPutWare = { 401009 };
-		public static readonly int[,] bloodPools = { { 1, 401010, 401011 }, { 2, 401012, 401043 } };  // type (1 hp, 2 mp), then its items
+		public static readonly int[,] bloodPools = { { 1, 401010, 401034 }, { 2, 401064, 401074 } };  // type (1 hp, 2 mp), then its items
 		public static readonly int quick_fight_cost_item = 401013;
 		public static readonly int getPet = 5;
 		public static readonly int getPetMax = 10;
@@ -91,9 +91,9 @@ namespace ILGame
 		public static readonly int[,] mythologyEquipInheritCost = { { 0, 10, 100 }, { 11, 20, 200 } };
 
 		// Cultivation
-		public static readonly Dictionary<int, int> Cultivationexe = new Dictionary<int, int> { { 401030, 100 }, { 401031, 500 }, { 401033, 1000 } };
+		public static readonly Dictionary<int, int> Cultivationexe = new Dictionary<int, int> { { 401030, 100 }, { 401031, 500 }, { 401094, 1000 } };
 		public static readonly int CultivationLevelupEXE = 100;
-		public static readonly int[,] CultivationexeDaoju = { { 401030, 1, 0 }, { 401031, 1, 0 }, { 401033, 1, 0 } };
+		public static readonly int[,] CultivationexeDaoju = { { 401030, 1, 0 }, { 401031, 1, 0 }, { 401094, 1, 0 } };
 
 		// Lotteries and draws
 		public static readonly int[,] lotteryOne = { { 170034, 5, 0 } };
@@ -129,7 +129,7 @@ namespace ILGame
 
 		// Families, forts and wars
 		public static readonly int[] SetFamilyCost = { 400401, 100 };
-		public static readonly int[,] assignment = { { 400801, 1 } };
+		public static readonly int[,] assignment = { { 401084, 1 } };
 		public static readonly int[,] FamilyBOSSParticipationAward = { { 401040, 1, 0 } };
 		public static readonly int[,] ShuiGuoBOSSReward = { { 401040, 1, 0 } };
 		public static readonly int FortLevelopen = 30;

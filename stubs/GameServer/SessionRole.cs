@@ -35,6 +35,8 @@ namespace GameServer
         public readonly Dictionary<int, int[]> Practice = new Dictionary<int, int[]>();
         /// <summary>Answers to the surveys (ConfigFeatureTeasers id -> the options chosen and the edits left).</summary>
         public readonly Dictionary<int, PBVoteInfo> Votes = new Dictionary<int, PBVoteInfo>();
+        /// <summary>The battle settings (SettingFightingType key -> the item as the client last saved it).</summary>
+        public readonly Dictionary<int, SettingItemInfo> FightSettings = new Dictionary<int, SettingItemInfo>();
     }
 
     public class Plan
@@ -48,7 +50,7 @@ namespace GameServer
         /// <summary>Free attribute points that each level gained gives (the stand-in's own rule; no table holds it).</summary>
         const int PointsPerLevel = 4;
         /// <summary>Codes of the refusals, shown by the client through ConfigTip.</summary>
-        const int CodeNoPoints = 1102, CodeNoItem = 1103, CodeWrongPassword = 1104, CodePracticeShort = 1105;
+        const int CodeNoPoints = 1102, CodeNoItem = 1103, CodeWrongPassword = 1104, CodePracticeShort = 1105, CodeNoTitle = 1106;
 
         static readonly Dictionary<string, object> s_rows = new Dictionary<string, object>();
         bool m_gmHooked;
@@ -160,12 +162,85 @@ namespace GameServer
             });
             On<ReqWearTitle>(170, req =>
             {
-                if (m_role == null || (req.TitleId != 0 && !m_role.Titles.Contains(req.TitleId))) return;
+                if (m_role == null) return;
+                if (req.TitleId != 0 && !m_role.Titles.Contains(req.TitleId))
+                {
+                    Tip(CodeNoTitle);
+                    return;
+                }
                 if (req.WearType == 0) m_role.WearLook = req.TitleId;
                 else m_role.WearAttr = req.TitleId;
                 SendTitles();
             });
             On<ReqPointInfo>(171, req => SendPointInfo());
+            // The hp/mp pools: the items sent, of the type's row in ConfigAllControlVO.bloodPools, fill it by their ConfigItem argument.
+            On<ReqBloodPoolUseItems>(194, req =>
+            {
+                bool used = false;
+                foreach (KeyValueMap kv in req.Items)
+                    if (PoolOf(kv.AttrKey) == req.Type) used |= FillPool(kv.AttrKey, Math.Min(kv.AttrValue, m_role.ItemCount(kv.AttrKey)), true);
+                if (!used) Tip(CodeNoItem);
+            });
+            // The bag's use (308) of a pool item fills its pool; of the nature re-set item (ConfigAllControlVO.assignment),
+            // sets the elements sent with it on the nature plan in use, when they share out the birth points.
+            Before(308, body =>
+            {
+                var req = Parse<ReqUseItem>(body);
+                int slot = m_role == null ? -1 : SlotOf(m_role.Bag, req.Index, req.Id);
+                int id = slot < 0 ? 0 : m_role.Bag[slot].ConfigId;
+                ItemUseParam p = req.Param;
+                bool nature = id == ConfigAllControlVO.assignment[0, 0];
+                if (!nature && PoolOf(id) == 0) return false;
+                if (nature && (p == null || p.Earth < 0 || p.Water < 0 || p.Fire < 0 || p.Wind < 0 || p.Earth + p.Water + p.Fire + p.Wind != ConfigAllControlVO.birth_natural))
+                {
+                    m_send(309, new AckUseItem { Code = CodeNoItem });
+                    return true;
+                }
+                long before = m_role.ItemCount(id);
+                m_handlers[308](body);
+                int spent = (int)(before - m_role.ItemCount(id));
+                if (spent > 0 && !nature) FillPool(id, spent, false);
+                if (spent > 0 && nature)
+                {
+                    int[] v = { p.Earth, p.Water, p.Fire, p.Wind };
+                    m_role.Plans[m_role.NaturePlan].Values = v;
+                    for (int i = 0; i < 4; i++) m_role.Attrs[5 + i] = v[i];
+                    Console.WriteLine("tcp: nature plan {0} = {1}", m_role.NaturePlan, string.Join(",", v));
+                    SendPlans();
+                }
+                return true;
+            });
+            // A new look (a ConfigRoleModel row) for one change-role item (ConfigAllControlVO.changeRoleId).
+            On<ReqModifyLooks>(154, req =>
+            {
+                bool ok = m_role != null && Row<ConfigRoleModelVO>("ConfigRoleModel", req.Model, v => v.id) != null
+                    && Array.IndexOf(ConfigAllControlVO.changeRoleId, req.ItemConfigId) >= 0 && ChangeItem(req.ItemConfigId, -1);
+                if (ok)
+                {
+                    m_role.Model = req.Model;
+                    m_role.Eye = req.Eye ?? "";
+                    m_role.Nose = req.Nose ?? "";
+                    m_role.Mouth = req.Mouth ?? "";
+                    Console.WriteLine("tcp: look {0}", req.Model);
+                    m_send(151, new AckUpdatePlayerInfo { Playinfo = new PBPlayerInfo { Ani = m_role.Model, Eye = m_role.Eye, Nose = m_role.Nose, Mouth = m_role.Mouth } });
+                }
+                m_send(155, new AckModifyLooks { Code = ok ? 0 : CodeNoItem });
+            });
+            // A red dot seen (the decorate window's skin and aura tabs, the bag's): it goes off.
+            On<ReqOpReddot>(181, req =>
+            {
+                var ack = new AckReddot();
+                ack.Reddots.Add(new PBReddot { UiId = req.Id, State = 0 });
+                m_send(184, ack);
+            });
+            // The battle settings: the items sent are kept, each by its key.
+            On<ReqFightingSettingItem>(711, req =>
+            {
+                if (m_role == null) return;
+                foreach (SettingItemInfo item in req.Item) m_role.FightSettings[item.Key] = item;
+                Console.WriteLine("tcp: battle settings {0}", string.Join(" ", req.Item.Select(i => i.Key + "=" + (i.State ? 1 : 0) + "," + i.Value1)));
+                m_send(712, new AckFightingSettingItem { Code = 0 });
+            });
             On<ReqVoteNotice>(7502, Vote);
             On<ReqPracticePage>(3920, req => SendPractice(false));
             On<ReqPracticeLvUp>(3921, PracticeLvUp);
@@ -233,6 +308,7 @@ namespace GameServer
             m_onEnter.Add(() =>
             {
                 SendSettings();
+                SendFightSettings();
                 SendPassword();
                 SendTitles();
                 SendSkins();
@@ -428,6 +504,38 @@ namespace GameServer
             var ack = new AckSystemSetting();
             foreach (var kv in m_role.Settings) ack.Items.Add(new KeyValueMap { AttrKey = kv.Key, AttrValue = kv.Value });
             m_send(701, ack);
+        }
+
+        /// <summary>
+        /// The battle settings (AckFightingSetting 710): every SettingFightingType key; a new role's are the client's own defaults
+        /// (SettingModel.GetRoleAutoFightData, GetPetAutoFightData): the role attacks (11), the pet uses its attack (1), all off.
+        /// </summary>
+        void SendFightSettings()
+        {
+            var fs = m_role.FightSettings;
+            if (fs.Count == 0)
+                foreach (int key in new[] { 1, 2, 3, 4, 5, 10, 11, 12, 13, 14, 15, 16, 17, 18 })
+                    fs[key] = new SettingItemInfo { Key = key, Value1 = key == 10 || key == 11 ? 11 : key == 12 || key == 13 ? 1 : 0 };
+            var ack = new AckFightingSetting();
+            ack.Items.AddRange(fs.Values);
+            m_send(710, ack);
+        }
+
+        /// <summary>The pool type (1 hp, 2 mp) whose row of ConfigAllControlVO.bloodPools holds the item, or 0.</summary>
+        static int PoolOf(int itemId)
+        {
+            for (int i = 0; i < ConfigAllControlVO.bloodPools.GetLength(0); i++)
+                for (int j = 1; j < ConfigAllControlVO.bloodPools.GetLength(1); j++)
+                    if (itemId != 0 && ConfigAllControlVO.bloodPools[i, j] == itemId) return ConfigAllControlVO.bloodPools[i, 0];
+            return 0;
+        }
+
+        /// <summary>Fills the pool of count pool items by their ConfigItem argument each, taking them from the bag when take; false when nothing is filled.</summary>
+        bool FillPool(int itemId, long count, bool take)
+        {
+            ConfigItemVO vo = Row<ConfigItemVO>("ConfigItem", itemId, v => v.id);
+            if (vo == null || !int.TryParse(vo.argument, out int each) || count <= 0 || take && !ChangeItem(itemId, -count)) return false;
+            return ChangeAttr(PoolOf(itemId) == 1 ? ConfigDefinitionVO.hpPool : ConfigDefinitionVO.mpPool, each * count);
         }
 
         void SendSkins()

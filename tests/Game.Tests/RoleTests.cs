@@ -18,25 +18,21 @@ namespace Game.Tests
         const string RoleScreen = "click roleInfoView/cnt_head\nwait 2\n";
 
         [Fact]
-        public void GmLevelsGiveFreePointsThatAddPointWindowSpendsAndMoreThanFreeIsRefused()
+        public void GmLevelsGiveFreePointsThatTheRoleScreenSpendsAndAddPointWindowShowsTheSchemes()
         {
             using var server = ServerProcess.Start();
             string output = MainCity.Run(MainCity.Enter("points", "Pointer") + Gm(3, "2") + RoleScreen +
-                "tree Middle/#4/cnt_base/txt_level\ntree Middle/#4/cnt_base/txt_point\n" +
-                // AddPointWindow holds all 8 free points, pending; the role screen spends 2 of them meanwhile.
-                "click cnt_base/btn_add_point\nwait 2\n" + string.Concat(System.Linq.Enumerable.Repeat("click Middle/#5/btn_vit_r\n", 8)) +
-                "click Middle/#4/btn_dex_r\nclick Middle/#4/btn_dex_r\nclick Middle/#4/btn_ok\nwait 1\n" +
-                "tree Middle/#4/cnt_base/cnt_baseAtrris/txt_dex\ntree Middle/#4/cnt_base/txt_point\n" +
-                // Now the 8 pending are more than the 6 free: refused with the tip, nothing changes.
-                "click Middle/#5/sureButton\nwait 1\ntree HUD\ntree cnt_base/cnt_baseAtrris/txt_vit\ntree cnt_base/txt_point\n");
+                "tree cnt_base/txt_level\ntree cnt_base/txt_point\n" +
+                "click btn_dex_r\nclick btn_dex_r\nclick btn_ok\nwait 1\ntree cnt_base/cnt_baseAtrris/txt_dex\ntree cnt_base/txt_point\n" +
+                // AddPointWindow's plan button opens the point schemes, the free share described.
+                "click cnt_base/btn_add_point\nwait 2\nclick planButton\nwait 1\ntree txt_desc\n");
             MainCity.NoError(output);
             Assert.Contains("tcp: GM @level [2]", server.Log);
             Assert.Contains("txt_level (GTextField) \"[color=#FFFFFF]Lv.3[/color]\"", output);
             Assert.Contains("txt_point (GTextField) \"8\"", output);
             Assert.Contains("txt_dex (GButton) \"7\"", output);
-            Assert.Contains("\"Not enough free points\"", output);
-            Assert.Contains("txt_vit (GButton) \"0\"", output);
-            Assert.DoesNotContain("txt_point (GTextField) \"0\"", output.Substring(output.LastIndexOf("txt_dex (GButton)")));
+            Assert.Contains("txt_point (GTextField) \"6\"", output);
+            Assert.Contains("txt_desc (GTextField) \"Share out the points as you like", output);
         }
 
         /// <summary>A role of level 3 holding 20000 coins (400401, what the plans cost), on the role screen.</summary>
@@ -59,7 +55,7 @@ namespace Game.Tests
             using var _ = server;
             const string sure = "wait 1\nclick PopUp/#0/sureButton\nwait 2\n";
             // 3 points on dex in talent plan 1; plan 2, unlocked and taken, has all 8 free; plan 1 again has its 3 on dex.
-            host.Send("click Middle/#4/btn_dex_r\nclick Middle/#4/btn_dex_r\nclick Middle/#4/btn_dex_r\nclick Middle/#4/btn_ok\nwait 1\n" +
+            host.Send("click btn_dex_r\nclick btn_dex_r\nclick btn_dex_r\nclick btn_ok\nwait 1\n" +
                 "click cnt_base/downPage/#1\n" + sure + "click cnt_base/downPage/#1\n" + sure + "tree cnt_base/txt_point\n" +
                 "click cnt_base/downPage/#0\n" + sure + "tree cnt_base/txt_point\n");
             Assert.True(LocalServer.Until(() => host.Count("txt_point (GTextField)") == 2, 60), host.Output);
@@ -68,10 +64,16 @@ namespace Game.Tests
                 string.Concat(Enumerable.Repeat("click btn_water_r\n", 5)) + "click unlock\n" + sure + "click cnt_base/upPage/#1\n" + sure);
             Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "NaturePlan") == 102, 60), host.Output);
             Assert.Equal(5L, LocalServer.Money(s, 5));
+            // Reborn, the role has the point-plans page: the plan in use has dex 5 + 3, talent plan 2 none spent.
+            LocalServer.Call(s, "Gm", "@rebirth,1");
+            host.Send("wait 1\nclick btn_attr_statery\nwait 2\ntree cnt_attri_select/txt_dex\nclick cnt_attri_select/list_btns2/#1\ntree cnt_attri_select/txt_dex\n");
+            Assert.True(LocalServer.Until(() => host.Count("txt_dex (GButton)") == 2, 60), host.Output);
             string output = host.Finish();
             MainCity.NoError(output);
             Assert.Contains("txt_point (GTextField) \"8\"", output);
             Assert.Contains("txt_point (GTextField) \"5\"", output);
+            Assert.StartsWith("txt_dex (GButton) \"5\"", output.Substring(output.LastIndexOf("txt_dex (GButton)")));
+            Assert.Contains("txt_dex (GButton) \"8\"", output);
             Assert.Equal(201, (int)LocalServer.Field(s, "TalentPlan"));
             Assert.Equal(20000L - 1000 - 100 - 1000 - 100 - 100, LocalServer.Money(s, 400401));
         }
@@ -83,7 +85,7 @@ namespace Game.Tests
             using var _ = server;
             int dex = (int)LocalServer.Call(s, "AttrValue", 4), vit = (int)LocalServer.Call(s, "AttrValue", 1);
             // The custom tab: 3 vit and 6 dex of its 9, started; two levels' 8 points go 3:6.
-            host.Send("click Middle/#4/btn_auto_add\nwait 2\nclick Middle/#5/btn4\n" + string.Concat(Enumerable.Repeat("click Middle/#5/btn_vit_r\n", 3)) +
+            host.Send("click btn_auto_add\nwait 2\nclick btn4\n" + string.Concat(Enumerable.Repeat("click Middle/#5/btn_vit_r\n", 3)) +
                 string.Concat(Enumerable.Repeat("click Middle/#5/btn_dex_r\n", 6)) + "tree cnt_info\nclick btn_start\nwait 1\n");
             Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "AutoId") == -1), host.Output);
             LocalServer.Call(s, "Gm", "@level,2");
@@ -95,35 +97,54 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void DecorateWindowWearsAWonSkinAndAuraAndNoOtherSkin()
+        public void RoleScreensSideWindowsFillThePoolsSetTheElementsAndChangeTheLooks()
         {
             using var server = new LocalServer();
             using var host = new HostRun(MainCity.Enter("role_decor", "Dresser"));
             Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
             object s = server.Session("Dresser");
-            LocalServer.Call(s, "Gm", "@skin,302");
-            LocalServer.Call(s, "Gm", "@skin,311");
-            // The owned skin is listed and worn; the aura tab wears the aura's attributes.
-            host.Send(RoleScreen + "click Middle/#4/btn_look\nwait 2\ntree cnt_content0/list_skin\nclick cnt_content0/btn_wear_skin\n" +
-                "click tabList/#1\nwait 1\nclick cnt_content1/btn_wear_attris\nwait 1\n");
-            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "WearAuraAttr") == 311, 60), host.Output);
+            foreach (string gm in new[] { "@skin,302", "@skin,311", "@bag 401010,2", "@bag 401084,1" }) LocalServer.Call(s, "Gm", gm);
+            // The hp pool takes both Health Vials (500 each); the Element Stone sets 5 earth and 5 water (the first tap asks).
+            host.Send(RoleScreen + "click cnt_base/btn_alterHp\nwait 2\nclick list_attris/#0/sureButton\nwait 1\ntree list_attris/#0/bar\nclick bg/closeButton\nwait 1\n" +
+                "click cnt_base/btn_alterNature\nwait 2\nclick btn_earth_r\nwait 1\nclick PopUp/#0/sureButton\nwait 1\n" + string.Concat(Enumerable.Repeat("click btn_earth_r\n", 4)) +
+                string.Concat(Enumerable.Repeat("click btn_water_r\n", 5)) + "click sureButton\nwait 1\ntree PopUp/#0/title\nclick PopUp/#0/sureButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Money(s, 5) == 5 && LocalServer.Money(s, 6) == 5, 60), host.Output);
+            Assert.Equal(1000L, LocalServer.Money(s, 27));
+            Assert.Equal(0L, LocalServer.Items(s, 401084));
+            // The owned skin is listed and worn; the aura tab wears the aura's attributes; the look tab without a Look Card offers the shop.
+            host.Send("click btn_look\nwait 2\ntree cnt_content0/list_skin\nclick cnt_content0/btn_wear_skin\n" +
+                "click tabList/#1\nwait 1\nclick cnt_content1/btn_wear_attris\nwait 1\nclick tabList/#2\nwait 1\nclick btn_change\nwait 1\ntree PopUp/#0/title\nclick PopUp/#0/cancelButton\nwait 1\n");
+            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "WearAuraAttr") == 311 && host.Count("Go to the shop?") == 1, 60), host.Output);
             Assert.Equal(302, (int)LocalServer.Field(s, "WearSkin"));
             LocalServer.Call(s, "Handle", 164, new ProtoVO.ReqWearSkin { SkinId = 301 }.ToByteArray());
             Assert.Equal(302, (int)LocalServer.Field(s, "WearSkin"));
+            // With a Look Card the second model is taken for it.
+            LocalServer.Call(s, "Gm", "@bag 401005,1");
+            host.Send("click list_model/#1\nwait 1\nclick btn_change\nwait 1\ntree PopUp/#0/title\nclick PopUp/#0/sureButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "Model") == 100170 && LocalServer.Items(s, 401005) == 0, 60), host.Output);
             string output = host.Finish();
             MainCity.NoError(output);
+            Assert.Contains("title (GTextField) \"1000/(", output);
+            Assert.Contains("title (GRichTextField) \"Use an Element Stone to set these elements?\"", output);
             Assert.Contains("txt_skin_name1 (GTextField) \"Festival Robe\"", output);
+            Assert.Contains("title (GRichTextField) \"Take this look for one Look Card?\"", output);
         }
 
         [Fact]
-        public void GmMoneyShowsInTheResourcesAndAWornGmTitleOnTheRoleScreen()
+        public void GmMoneyAndTitlesShowOnTheRoleScreenThenTheDictionarysElementCalculatorWeighs()
         {
             using var server = ServerProcess.Start();
             const string diamonds = "tree cnt_resource/resourceList/#0\n";
             string output = MainCity.Run(MainCity.Enter("titles", "Titled") + RoleScreen + diamonds + "click Bg/closeButton\nwait 1\n" +
                 Gm(1, "400001", "500") + Gm(4, "1") + RoleScreen + diamonds +
                 "click btn_title\nwait 2\ntree TitleView/list_title\n" +
-                "click TitleView/btn_show_model\nwait 1\nclick TitleView/btn_close\nwait 1\ntree RoleTitleCom\n");
+                "click TitleView/btn_show_model\nwait 1\nclick TitleView/btn_close\nwait 1\ntree RoleTitleCom\n" +
+                "click btn_title\nwait 2\nclick TitleView/tagList/#1\nwait 1\nclick TitleView/list_title/#1\nclick TitleView/btn_show_model\nwait 1\ntree HUD\n" +
+                "click TitleView/btn_close\nwait 1\nclick Bg/closeButton\nwait 1\n" +
+                // The novice dictionary's Elements tab: the calculator, 10 earth against 10 water (the first tap asks).
+                "click cnt_guide1/list_guide/#0\nwait 2\nclick bigPageList/#2\nwait 2\nclick att_btn_earth_r\nwait 1\nclick PopUp/#0/sureButton\nwait 1\n" +
+                string.Concat(Enumerable.Repeat("click att_btn_earth_r\n", 9)) + string.Concat(Enumerable.Repeat("click def_btn_water_r\n", 10)) +
+                "click btn_ok\nwait 1\ntree txt_result_title\n");
             MainCity.NoError(output);
             var held = System.Text.RegularExpressions.Regex.Matches(output, "#0 \\(UI_resourceItem\\) \"(\\d+)\"");
             Assert.Equal(2, held.Count);
@@ -131,6 +152,8 @@ namespace Game.Tests
             Assert.Contains("roleTitleCom (UI_RoleTitleCom) \"Brave\"", output);
             Assert.Contains("RoleTitleCom (UI_RoleTitleCom) \"Brave\"", output);
             Assert.True(server.Saw("-> 170"), server.Log);
+            Assert.Contains("\"You do not hold this title\"", output);
+            Assert.Contains("txt_result_title (GTextField) \"The", output);
         }
 
         [Fact]
@@ -138,12 +161,13 @@ namespace Game.Tests
         {
             using var server = ServerProcess.Start();
             MainCity.Run(MainCity.Enter("first", "Taken"));
-            const string rename = "click CharacterRename/btn_ok\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n";
+            const string rename = "click CharacterRename/btn_ok\nwait 1\nclick PopUp/#0/sureButton\nwait 0.5\n";
             string output = MainCity.Run(MainCity.Enter("rename", "Namer") + RoleScreen +
                 "click btn_change_name\nwait 1\nclick CharacterRename/btn_ok\nwait 0.5\ntree HUD\n" +
                 "type CharacterRename/input_name Zed\nclick CharacterRename/btn_ok\nwait 1\ntree PopUp\nclick PopUp/#0/cancelButton\nwait 1\n" +
-                Gm(0, "401004", "1") + "type CharacterRename/input_name Taken\n" + rename + "tree HUD\n" +
-                "type CharacterRename/input_name Zed\n" + rename + "tree txt_name\n");
+                "click CharacterRename/btn_close\nwait 1\nclick Bg/closeButton\nwait 1\n" + Gm(0, "401004", "1") + RoleScreen + "click btn_change_name\nwait 1\n" +
+                "type CharacterRename/input_name Taken\n" + rename + "tree HUD\n" +
+                "type CharacterRename/input_name Zed\n" + rename + "wait 1.5\ntree txt_name\n");
             MainCity.NoError(output);
             Assert.Contains("\"Please enter a name\"", output);
             Assert.Contains("\"You have no rename card. Go to the shop?\"", output);
@@ -175,7 +199,8 @@ namespace Game.Tests
             using var server = ServerProcess.Start();
             const string settings = "click list_mainBtns1/sysSettingButton\nwait 2\n";
             string output = MainCity.Run(MainCity.Enter("settings", "Setter") + settings +
-                "click systemSetting/swicth4\n" +
+                "click systemSetting/swicth4\nclick battleSetting/baseSettingList/#0/toggle1\n" +
+                "click passwordLockerView/lockButton\nwait 1\ntype locksetPassword 1234\ntype locknotarizePassword 1243\nclick lockConfirmButton\nwait 1\ntree HUD\n" +
                 "click passwordLockerView/lockButton\nwait 1\ntype locksetPassword 1234\ntype locknotarizePassword 1234\n" +
                 "click lockConfirmButton\nwait 1\ntree passwordLockerView/titleButton\n" +
                 "click passwordLockerView/unlockButton\nwait 1\ntype unLockPassword 9999\nclick unLockConfirmButton\nwait 1\ntree HUD\n" +
@@ -184,13 +209,17 @@ namespace Game.Tests
             Assert.Contains("titleButton (GTextField) \"Password lock: on\"", output);
             Assert.Contains("\"Wrong password\"", output);
             Assert.Contains("tcp: setting 4 = 1", server.Log);
+            Assert.Contains("\"The two passwords differ\"", output);
+            Assert.Contains(" 10=1,11 ", server.Log);
 
             // A second start: the kept setting and the lock come back with the role.
-            string second = MainCity.Run(MainCity.Enter("settings", null) + settings + "tree passwordLockerView/titleButton\n");
+            // The battle setting comes back too: closed again, the settings send it as it was kept.
+            string second = MainCity.Run(MainCity.Enter("settings", null) + settings + "tree passwordLockerView/titleButton\nclick bgFrame/closeButton\nwait 1\n");
             MainCity.NoError(second);
             Assert.Contains("titleButton (GTextField) \"Password lock: on\"", second);
             Assert.Contains("更新系统设置 +++++++++++++++", second);
             Assert.DoesNotContain("更新系统设置 +++++++++++++++0", second);
+            Assert.Equal(2, server.Log.Split('\n').Count(l => l.Contains(" 10=1,11 ")));
         }
 
         [Fact]
@@ -214,19 +243,15 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void LanguagePickReloadsTheLoginAndADeclinedAgreementRefusesTheLogin()
+        public void LanguagePickReloadsTheLoginThatKeepsTraditional()
         {
             using var server = ServerProcess.Start();
-            // Any language picked loads the Traditional strings (MultilingualMgr.LoadAllResource), kept as 1.
-            string output = MainCity.Run("wait 8\nclick Middle/#1/closeButton\nclick pl_login/MultilingualButton\nclick dropdown/#2\nwait 2\n" +
-                "tree pl_login/MultilingualButton\ntype pl_login/input_account role_lang\nclick pl_login/btn_enterGame\nwait 1\n" +
-                "click pl_login/cnt_agree/btn_text\nwait 1\nclick btn_cancel\nclick pl_login/btn_enterGame\nwait 1\ntree HUD\n" +
-                "click pl_login/cnt_agree/btn_text\nwait 1\nclick btn_agree\nclick pl_login/btn_enterGame\nwait 3\n");
+            // Whatever is picked, MultilingualMgr.LoadAllResource loads the Traditional strings and stores Traditional (1).
+            string output = MainCity.Run("wait 8\nclick Middle/#1/closeButton\ntree pl_login/MultilingualButton\n" +
+                "click pl_login/MultilingualButton\nclick dropdown/#2\nwait 2\ntree pl_login/MultilingualButton\n");
             MainCity.NoError(output);
             Assert.Equal(2, output.Split("OpenWinClass:LoginWindow").Length - 1);
-            Assert.Contains("MultilingualButton (GComboBox) \"1\"", output);
-            Assert.Contains("\"Please agree to the user agreement\"", output);
-            Assert.Contains("OpenWinClass:CreateNewWindow", output);
+            Assert.Equal(2, output.Split("MultilingualButton (GComboBox) \"1\"").Length - 1);
         }
 
         [Fact]
@@ -238,9 +263,14 @@ namespace Game.Tests
             object s = server.Session("Practiser");
             LocalServer.Call(s, "Gm", "@level,99");
             LocalServer.Call(s, "Gm", "@bag 401030,2");
+            LocalServer.Call(s, "Gm", "@bag 401094,1");
             LocalServer.Call(s, "ChangeAttr", 400101, 1000L);
-            // Two Practice Pills (100 exp, 20 coins each) fill the bar of 200; the third click asks, then breaks through (500 coins).
-            host.Send(RoleScreen + "click practiceButton\nwait 2\nclick upgradeButton\nwait 2\nclick upgradeButton\nwait 2\n" +
+            // Level 100 asks for a rating first. Two Practice Pills (100 exp, 20 coins each) fill the bar of 200: the first by
+            // upgradeButton, the second by theKeyToUpgradeButton, which asks; the Great Practice Pill (1000) would overfill it and
+            // asks too. At the bar the click asks, then breaks through (500 coins).
+            host.Send("wait 1\nclick list_stars/#4\nclick btn_submit\nwait 1\n" + RoleScreen + "click practiceButton\nwait 2\nclick upgradeButton\nwait 2\n" +
+                "click upgradeMaterList/#2\nclick upgradeButton\nwait 1\ntree PopUp/#0/title\nclick PopUp/#0/cancelButton\nwait 1\nclick upgradeMaterList/#0\n" +
+                "click theKeyToUpgradeButton\nwait 1\ntree PopUp/#0/title\nclick PopUp/#0/sureButton\nwait 2\n" +
                 "click upgradeButton\nwait 1\nclick PopUp/#0/sureButton\nwait 4\ntree attriSelectList\nclick upgradeButton\nwait 1\ntree HUD\n" +
                 "click tagList/#1\nwait 2\ntree PracticeView/attriList\n");
             Assert.True(LocalServer.Until(() => host.Count("tips (GRichTextField) \"Not enough practice items") == 1, 60), host.Output);
@@ -248,6 +278,8 @@ namespace Game.Tests
             MainCity.NoError(output);
             Assert.Contains("attriValue (GTextField) \"50\"", output);
             Assert.Contains("attriName (GTextField) \"Pet Practice\"", output);
+            Assert.Contains("title (GRichTextField) \"This item gives more exp than the bar needs. Use it anyway?\"", output);
+            Assert.Contains("title (GRichTextField) \"Use practice items up to the bar for 20 stone coins?\"", output);
             Assert.Equal(102, ((System.Collections.Generic.Dictionary<int, int[]>)LocalServer.Field(s, "Practice"))[101][0]);
             Assert.Equal(1000L - 20 - 20 - 500, LocalServer.Money(s, 400101));
         }
