@@ -239,6 +239,7 @@ PAGES[('UI_LimitActivityWindow', 'tagCon')] = 36
 PAGES[('UI_MonthCardActivityPreviewWindow', 'monthCon')] = 12  # the server month's artwork (Month - 1)
 FILLED[('UI_LimitActivityQiXiMysteryBoxView', 'shopList')] = 10  # the QiXi box's ten boxes, placed in the editor
 ITEMS[('UI_EntertainmentWindow', 'bigPageList')], FILLED[('UI_EntertainmentWindow', 'bigPageList')] = 'GButton', 3  # PK entertainment's 1V1, 2V2, 5V5 tabs (the PK type - 1)
+ITEMS[('UI_EntertainmentWindow', 'list_report')] = 'GLabel'  # PK entertainment's fight reports (a label's text)
 # LimitActivitiesWindow's tabs, the selected one activityCtr's page, whose child's name tagButtonClick takes (the weekly card's last)
 L = ('UI_LimitActivitiesWindow', 'list_btns')
 ORDER[L] = ['SevenDayActivity', 'SevenDayDig', 'firstDeal', 'SevenDayBeginnerActivity', 'beginnerTask', 'beginnerTask1', 'sevenRecharge',

@@ -37,8 +37,8 @@ namespace GameServer
         public readonly List<int> WarMakesTaken = new List<int>();
         /// <summary>The chief fight: the role's points, and where it stood before it entered the tribes' map.</summary>
         public int ChiefPoint, ChiefBackMap, ChiefBackX, ChiefBackY;
-        /// <summary>Emirates supremacy's camp that the role chose (ConfigcampName id), 0 while it keeps the one its id gives.</summary>
-        public int Camp;
+        /// <summary>Emirates supremacy's camp that the role chose (ConfigcampName id), 0 while it keeps the one its id gives; its duels matched (the last one's number).</summary>
+        public int Camp, ChiefMatch;
         /// <summary>The chief fight's donations: diamonds given and the points that they gave.</summary>
         public int ChiefDonated, ChiefDonatePoint;
         /// <summary>The chief fight's flags taken, guards (NPCs) beaten, fights with other tribes won and lost, and the time (s) until which a lost fight keeps it from fighting.</summary>
@@ -59,8 +59,6 @@ namespace GameServer
     {
         /// <summary>The tower's bosses a mode (ConfigElfIntroduce id = mode): level, name, and in model the ConfigEnemy id fought.</summary>
         public static readonly Dictionary<int, ConfigElfIntroduceVO> TowerBosses = Platform.Read<ConfigElfIntroduceVO>("ConfigElfIntroduce", (vo, br) => vo.readFromBytes(br), vo => vo.id);
-        /// <summary>The tower's rules a mode (ConfigElfTowerRuler id = mode): turn is the rounds that the boss lasts.</summary>
-        public static readonly Dictionary<int, ConfigElfTowerRulerVO> TowerRules = Platform.Read<ConfigElfTowerRulerVO>("ConfigElfTowerRuler", (vo, br) => vo.readFromBytes(br), vo => vo.id);
         /// <summary>The arena's tiers: UpgradeTerm is the score that reaches it.</summary>
         /// <summary>The arena's rewards: those with win or participation given for the role's wins and fights (the others by rank and tier, shown).</summary>
         public static readonly Dictionary<int, ConfigRankAwardVO> ArenaRewards = Platform.Read<ConfigRankAwardVO>("ConfigRankAward", (vo, br) => vo.readFromBytes(br), vo => vo.ID);
@@ -438,17 +436,27 @@ namespace GameServer
                 Role other = Accounts.Roles.Values.FirstOrDefault(r => r != m_role && r.MapId == m_role.MapId && ChiefTribe(r) != ChiefTribe(m_role));
                 var rival = new PBSimplePlayerInfo { RoleId = other?.Id ?? 0, RoleName = other?.Name ?? s_names[s_rnd.Next(s_names.Length)], Level = other?.Level ?? m_role.Level, ServerName = Accounts.ServerName };
                 m_send(4014, new AckChiefMatch { Status = 2, Second = BrawlCountDown, Opponents = rival });
-                EventFight(new[] { ArenaRivalEnemy }, won =>
+                // The fight starts when the match window's count-down has run out (unless the match was cancelled meanwhile).
+                int match = ++m_role.ChiefMatch;
+                System.Threading.Tasks.Task.Delay(BrawlCountDown * 1000).ContinueWith(_ =>
                 {
-                    ChiefDuelEnd(m_role, won);
-                    if (other != null) { ChiefDuelEnd(other, !won); SessionOf(other)?.SendCampRank(); }
-                    m_send(4014, new AckChiefMatch { Status = 0 });
-                    SendChiefMyInfo();
-                    SendCampRank();
+                    if (m_role.ChiefMatch != match || !Online.ContainsKey(this)) return;
+                    EventFight(new[] { ArenaRivalEnemy }, won =>
+                    {
+                        ChiefDuelEnd(m_role, won);
+                        if (other != null) { ChiefDuelEnd(other, !won); SessionOf(other)?.SendCampRank(); }
+                        m_send(4014, new AckChiefMatch { Status = 0 });
+                        SendChiefMyInfo();
+                        SendCampRank();
+                    });
                 });
             });
-            // Cancelling the match (4013): the stand-in matches at once, so nothing waits; the match window closes.
-            On<ReqChiefMatchCancel>(4013, req => m_send(4014, new AckChiefMatch { Status = 0 }));
+            // Cancelling the match (4013) in its count-down: no fight; the match window closes.
+            On<ReqChiefMatchCancel>(4013, req =>
+            {
+                m_role.ChiefMatch++;
+                m_send(4014, new AckChiefMatch { Status = 0 });
+            });
             On<ReqTribePlayerPointRank>(4049, req => SendChiefRank());
             On<ReqTribePlayerRecord>(4053, req => SendChiefRecord());
             On<ReqBraveRealmPage>(3230, req => SendBravePage());
@@ -470,7 +478,7 @@ namespace GameServer
                 foreach (var a in EventTables.ArenaRewards[req.ConfigId].Award) ChangeItem(a[0], a[1]);
                 SendArenaPage(req.Type);
             });
-            // Matching (3305): in the season with a fight left today; the rival is a made-up player near the role's score,
+            // Matching (3305): in the season with a fight left today; the rival is a made-up player,
             // the fight starts on the battle's stand-in and its result moves the score.
             On<ReqArenaMatch>(3305, req =>
             {
@@ -480,18 +488,20 @@ namespace GameServer
                 m_send(3306, new AckArenaMatch { Code = 0 });
                 // Match states as the screens read them: 2 matching (the match window opens), 0 found (it closes), 1 cancelled.
                 m_send(3309, new AckArenaMatchState { State = 2 });
-                int type = m_role.ArenaType, score = m_role.ArenaScore.GetValueOrDefault(type);
+                int type = m_role.ArenaType;
                 string rival = s_names[s_rnd.Next(s_names.Length)];
-                int rivalScore = Math.Max(0, score + s_rnd.Next(-40, 41));
                 m_send(3309, new AckArenaMatchState { State = 0 });
-                // The fight itself runs on the battle's stand-in; the score follows the stand-in's rule below.
-                StartBattle(new[] { ArenaRivalEnemy }, null);
+                // The fight runs on the battle's stand-in; its end moves the score, records the fight and ends the match (state 1: matching again).
+                if (!EventFight(new[] { ArenaRivalEnemy }, win =>
+                {
+                    int score = m_role.ArenaScore.GetValueOrDefault(type);
+                    m_role.ArenaScore[type] = Math.Max(0, score + (win ? ArenaWinScore : -ArenaWinScore / 2));
+                    m_role.ArenaFights.Insert(0, win ? new KeyValuePair<string, string>(m_role.Name, rival) : new KeyValuePair<string, string>(rival, m_role.Name));
+                    if (m_role.ArenaFights.Count > 10) m_role.ArenaFights.RemoveAt(10);
+                    m_send(3309, new AckArenaMatchState { State = 1 });
+                    SendArenaPage(0);
+                })) return;
                 m_role.ArenaTries++;
-                // The stand-in's rule: the higher score wins more often (50% at the same score, 1% a point apart).
-                bool win = s_rnd.Next(100) < Math.Clamp(50 + score - rivalScore, 10, 90);
-                m_role.ArenaScore[type] = Math.Max(0, score + (win ? ArenaWinScore : -ArenaWinScore / 2));
-                m_role.ArenaFights.Insert(0, win ? new KeyValuePair<string, string>(m_role.Name, rival) : new KeyValuePair<string, string>(rival, m_role.Name));
-                if (m_role.ArenaFights.Count > 10) m_role.ArenaFights.RemoveAt(10);
                 SendArenaPage(0);
             });
             On<ReqArenaCancelMatch>(3307, req =>
@@ -507,11 +517,18 @@ namespace GameServer
                 TowerNewDay();
                 if (m_role.Level < ConfigAllControlVO.ElfBattleLevel) { Tip(TipLevelLow); return; }
                 if (m_role.TowerTries >= TowerTriesADay || !EventTables.TowerBosses.TryGetValue(mode, out var boss)) { Tip(TipNotOpen); return; }
+                // The boss fight runs on the battle's stand-in (the info window shows its damage, none yet); the try is settled at its end
+                // with the damage that the boss took.
+                Battle b = null;
+                if (!EventFight(new[] { boss.model }, won =>
+                {
+                    TowerResult(mode, b.Units.Values.Where(u => u.Index >= EnemyIndex).Sum(u => u.MaxHp - u.Hp));
+                    SendTowerPage();
+                })) return;
+                b = m_role.Battle;
                 m_role.TowerTries++;
                 DailyDone(DailyTower);
-                // The boss fight runs on the battle's stand-in; the try's damage is settled at once.
-                StartBattle(new[] { boss.model }, null);
-                TowerResult(mode, TowerDamage(mode));
+                m_send(3204, new AckElfTowerHurt());
                 SendTowerPage();
             });
         }
@@ -1038,18 +1055,6 @@ namespace GameServer
                 ChallengeTimes = TowerTriesADay - m_role.TowerTries, DayTotalTimes = TowerTriesADay,
             };
             m_send(3202, ack);
-        }
-
-        /// <summary>
-        /// The damage of a try: the role's attack (the battle stand-in's rule: 15 + 2 str + 2 level) each round that the
-        /// mode's boss lasts, each hit 80..120%; the hard boss takes half.
-        /// </summary>
-        int TowerDamage(int mode)
-        {
-            int rounds = EventTables.TowerRules.TryGetValue(mode, out var rule) ? Math.Max(1, rule.turn) : 1;
-            int atk = 15 + AttrValue(2) * 2 + m_role.Level * 2, hurt = 0;
-            for (int i = 0; i < rounds; i++) hurt += atk * s_rnd.Next(80, 121) / 100;
-            return mode == 2 ? hurt / 2 : hurt;
         }
 
         /// <summary>The rank of the hard mode: the made-up players and the roles that have tried, by damage.</summary>

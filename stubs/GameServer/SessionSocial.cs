@@ -179,6 +179,15 @@ namespace GameServer
                     side.Concat(others).ToList().ForEach(r => r.PkMatching = 0);
                     SendMatchState(side, 2, others);
                     SendMatchState(others, 2, side);
+                    // The battle between the two sides: this leader fights on the battle's stand-in (the events' rival enemy standing for the
+                    // other side), the others watch it; its end writes each side's report.
+                    if (!EventFight(new[] { ArenaRivalEnemy }, won =>
+                    {
+                        lock (s_social)
+                            foreach (Role r in side.Concat(others))
+                                r.PkReports.Insert(0, new PBPKBattleMsg { Win = (won ? m_role : other).Name, Lose = (won ? other : m_role).Name, IsWin = side.Contains(r) == won });
+                    })) return;
+                    foreach (Role r in side.Concat(others).Where(r => r != m_role)) SessionOf(r)?.Watch(m_role.Battle);
                 }
             });
             On<ReqPKCancelMatch>(3706, req =>

@@ -8,65 +8,91 @@ namespace Game.Tests
     /// <summary>The dungeons' tower, the arena and the world bosses, through the host from the main city.</summary>
     public class EventsTests
     {
-        [Fact]
-        public void TowerOpensFromTheDayListAndRefusesARoleBelowItsLevel()
+        /// <summary>No exception, and no tap that a player could not make (the host's hidden:, disabled:, covered: lines).</summary>
+        static void Reached(string output)
         {
-            using var server = ServerProcess.Start();
-            string output = MainCity.Run(MainCity.Enter("tower_test", "Climber") + "click list_leftBtns/#0\nwait 2\n" +
-                "click activitiesList/#1/particiButton\nwait 2\ntree Middle/#5/page1\nclick challengeBtn\nwait 2\n" +
-                "tree Middle/#5/page1/count\ntree HUD\n");
             MainCity.NoError(output);
-            // The tower's page from the stand-in: the easy boss of ConfigElfIntroduce, 3 tries of 3 left.
-            Assert.Contains("bossName (GTextField) \"Spirit of Dawn\"", output);
-            Assert.Contains("challengeLv (GTextField) \"30\"", output);
-            // A level-1 role is refused with its tip: no fight, no try used, no result.
-            Assert.Contains("\"Your level is too low\"", output);
-            Assert.DoesNotContain("count (GTextField) \"2 / 3\"", output);
-            Assert.False(server.Saw("<- 3205"), server.Log);
+            Assert.DoesNotMatch("(?m)^(hidden|disabled|covered): ", output);
         }
 
         [Fact]
-        public void TowerTryAtItsLevelFightsTheBossAndShowsTheDamage()
+        public void TowerRefusesARoleBelowItsLevelAndATryAtItsLevelIsSettledAtTheFightsEnd()
         {
             using var server = ServerProcess.Start();
-            // The GM window's "add levels" (ConfigGM row 4) brings the role to level 30; the rating window opens on it.
-            string output = MainCity.Run(MainCity.Enter("tower_win", "Victor") +
-                "click GmBtn\nwait 1\nclick GmBtnList/#3\ntype paramList/#0/ParamInput 29\nclick SendBtn\nwait 1\nclick GmBtn\nwait 1\n" +
-                "click list_stars/#3\nclick btn_submit\nwait 1\nclick list_leftBtns/#0\nwait 2\n" +
-                "click activitiesList/#1/particiButton\nwait 2\nclick page1/difficultyList/#1\nwait 1\nclick challengeBtn\nwait 3\ntree Middle\n" +
-                "click #5/closeBtn\nwait 2\nclick list_leftBtns/#0\nwait 2\nclick activitiesList/#1/particiButton\nwait 2\nclick page1/difficultyList/#1\nwait 1\n" +
-                "click page1/rankBtn\nwait 2\ntree myRanking\n");
-            MainCity.NoError(output);
+            const string Tower = "click activitiesList/#1/particiButton\nwait 2\n";
+            // A level-1 role's try; then the chat's @level,30 (the rating window opens on it, rated) and a try of the hard mode, fought out.
+            string output = MainCity.Run(MainCity.Enter("tower_win", "Victor") + "click list_leftBtns/#0\nwait 2\n" + Tower + "tree page1\nclick page1/challengeBtn\nwait 1\n" +
+                "tree HUD\ntree page1/count\nclick closeBtn\nwait 1\nclick chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @level,30\nclick btn_send\nwait 2\n" +
+                "click list_stars/#3\nclick btn_submit\nwait 1\nclick btn_back\nwait 1\n" + Tower + "click page1/difficultyList/#1\nwait 1\ntree page1/bossName\n" +
+                "click page1/challengeBtn\nwait 2\nclick BtnS3List2/AutoBtn\nwait 15\ntree Middle\n" +
+                "click closeBtn\nwait 1\n" + Tower + "click page1/difficultyList/#1\nwait 1\nclick page1/rankBtn\nwait 2\ntree myRanking\n");
+            Reached(output);
+            // The tower's page from the stand-in: the easy boss of ConfigElfIntroduce, 3 tries of 3 left.
+            Assert.Contains("bossName (GTextField) \"Spirit of Dawn\"", output);
+            Assert.Contains("challengeLv (GTextField) \"30\"", output);
+            // A level-1 role is refused with its tip: no fight, no try used.
+            Assert.Contains("\"Your level is too low\"", output);
+            Assert.Contains("count (GTextField) \"3 / 3\"", output);
             Assert.Contains("OpenWinClass:EvaluateWindow", output);
             Assert.True(server.Saw("<- 8103 AckGetSocialReward"), server.Log);
-            // The try starts the boss fight on the battle stand-in; the damage and its result come back.
-            Assert.True(server.Saw("<- 801 AckBattleEnter"), server.Log);
+            // At level 30 the hard mode's try fights its boss (ConfigElfIntroduce model: ConfigEnemy 2106) on the battle stand-in; the info
+            // window shows its damage, and only the fight's end gives the result: the damage that the boss took.
+            Assert.Contains("bossName (GTextField) \"Spirit of Dusk\"", output);
+            string log = server.Log;
+            Assert.Matches("battle 1: 10 Victor .*, 20 Spirit of Dusk hp", log);
             Assert.Contains("OpenWinClass:BattleDungeonInfoWindow", output);
+            int end = System.Text.RegularExpressions.Regex.Match(log, "battle 1: (won|lost)").Index;
+            Assert.True(end > 0 && log.IndexOf("<- 3205 AckEvaluation") > end, log);
+            var boss = System.Text.RegularExpressions.Regex.Matches(log, "\\(Spirit of Dusk hp ([0-9]+)/([0-9]+)\\)").Last().Groups;
+            int hurt = int.Parse(boss[2].Value) - int.Parse(boss[1].Value);
+            Assert.True(hurt > 0, log);
             Assert.Contains("OpenWinClass:BattleDungeonResultWindow", output);
-            Assert.Matches("maxHurt \\(GTextField\\) \"[1-9][0-9]*\"", output);
+            Assert.Contains($"maxHurt (GTextField) \"{hurt}\"", output);
             // The hard mode's ranking ranks the role where its result did.
             string rank = System.Text.RegularExpressions.Regex.Match(output, "myRank \\(GTextField\\) \"([1-9][0-9]*)\"").Groups[1].Value;
             Assert.Contains($"myRank (GTextField) \"{rank}\"", output.Substring(output.LastIndexOf("OpenWinClass:TowerRankWindow")));
         }
 
         [Fact]
-        public void ArenaMatchesAgainstARivalAndCountsTheFight()
+        public void ArenaAndPkForFunFightTheirRivalsAndRecordTheFightsEnds()
         {
             using var server = ServerProcess.Start();
-            const string Open = "tapnpc 200106\nwait 1\nclick list_btns/#0\nwait 2\n";
-            string output = MainCity.Run(MainCity.Enter("arena_test", "Gladius") + Open + "tree infoView\n" +
-                "click infoView/goRankBtn\nwait 3\n" + Open + "tree infoView/challngeNum\nclick rewardBtnList/#2\nwait 1\ntree rankRewardList\n");
-            MainCity.NoError(output);
-            // The week's season is open: the role's tier (ConfigRanking row 1) and its 10 fights a day.
+            const string Open = "tapnpc 200106\nwait 1\nclick list_btns/#0\nwait 2\n", Pk = "tapnpc 200106\nwait 1\nclick list_btns/#1\nwait 2\n";
+            // PK for fun: another player waits in its match first; the role's start matches them, and the battle between them is fought out.
+            using var rival = new HostRun(MainCity.Enter("pk_rival", "Pkbb") + Pk + "click btn_start\nwait 1\n");
+            using var host = new HostRun(MainCity.Enter("arena_test", "Gladius"));
+            Assert.True(rival.WaitFor("OpenWinClass:MatchWindow", 90) && host.WaitFor("OpenWinClass:MainCityNewWindow", 90), rival.Output + host.Output);
+            host.Send(Pk + "click btn_start\nwait 2\nclick BtnS3List2/AutoBtn\nwait 8\n" + Pk + "tree list_report\n");
+            Assert.True(LocalServer.Until(() => server.Saw("battle 1: won") || server.Saw("battle 1: lost"), 40), server.Log);
+            rival.Send(Pk + "tree list_report\n");
+            // The arena (auto battle still on): the rank rewards, a match fought out, the page again, and a second match.
+            host.Send(Open + "tree infoView\nclick rewardBtnList/#2\nwait 1\ntree rankRewardList\nclick closeBtn\nwait 1\n" +
+                "click infoView/goRankBtn\nwait 10\n" + Open + "tree infoView\nclick infoView/goRankBtn\nwait 2\n");
+            Assert.True(LocalServer.Until(() => server.Saw("battle 3: "), 60), server.Log);
+            string output = host.Finish(), watched = rival.Finish(), log = server.Log;
+            Reached(output);
+            Reached(watched);
+            // Both sides get the battle (the rival watches it), and its end writes each side's report.
+            Assert.Contains("OpenWinClass:MatchWindow", watched);
+            Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(log.Substring(0, System.Text.RegularExpressions.Regex.Match(log, "battle 1: (won|lost)").Index), "<- 801 AckBattleEnter").Count);
+            bool won = log.Contains("battle 1: won");
+            string report = $"#0 (GLabel) \"[color=#1f7915]{(won ? "Gladius" : "Pkbb")}[/color] beat [color=#e03021]{(won ? "Pkbb" : "Gladius")}[/color]: ";
+            Assert.Contains(report + (won ? "you won" : "you lost"), output);
+            Assert.Contains(report + (won ? "you lost" : "you won"), watched);
+            // The arena's season is open: the role's tier (ConfigRanking row 1) and its 10 fights a day; its rank rewards (ConfigRankAward, the 1v1 ranks).
             Assert.Contains("rankTitleText (GTextField) \"Local 1v1 ranking\"", output);
             Assert.Contains("rankText (TextureGLoader) \"Bronze\"", output);
             Assert.Contains("challngeNum (GTextField) \"10\"", output);
-            // Matching opens the match window, finds a rival and starts the fight on the battle stand-in; one fight is used.
-            Assert.Contains("OpenWinClass:ArenaMatchWindow", output);
-            Assert.True(server.Saw("<- 801 AckBattleEnter"), server.Log);
-            Assert.Contains("challngeNum (GTextField) \"9\"", output);
-            // Its rank rewards (ConfigRankAward, the 1v1 ranks): places and ranges with their awards.
             Assert.Matches("rank \\(GTextField\\) \"2~3\"\\s+itemList \\(GList\\)\\s+#0 \\(UI_PublicItem\\)", output);
+            // Matching opens the match window and starts the fight with a made-up rival; its end records who beat whom, and the page
+            // counts the fight; the next tap matches again.
+            Assert.Contains("OpenWinClass:ArenaMatchWindow", output);
+            Assert.Contains("challngeNum (GTextField) \"9\"", output);
+            var rivalName = System.Text.RegularExpressions.Regex.Match(output, "report \\(GTextField\\) \"(Gladius beat (\\w+)|(\\w+) beat Gladius)");
+            Assert.True(rivalName.Success, output);
+            Assert.Equal(rivalName.Groups[2].Success, log.Contains("battle 2: won"));
+            Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(log, "-> 3305").Count);
+            Assert.False(server.Saw("-> 3307"), log);
         }
 
         [Fact]
@@ -77,12 +103,15 @@ namespace Game.Tests
             string output = MainCity.Run(MainCity.Enter("boss_test", "Titanslayer") + "click list_leftBtns/#0\nwait 2\n" +
                 "click activitiesList/#3/particiButton\nwait 2\ntree list_items\nclick list_items/list_items/#0\nwait 2\nclick btn_go\nwait 8\ntree mapName\n" +
                 "tapnpc 200108\nwait 1\nclick list_btns/#0\nwait 1\ntree HUD\n" +
-                "tapnpc 200112\nwait 1\nclick list_btns/#0\nwait 2\nclick unit20\nwait 1\nclick BtnS3List2/AutoBtn\nwait 8\ntree Middle\n");
-            MainCity.NoError(output);
+                "tapnpc 200112\nwait 1\nclick list_btns/#0\nwait 2\nclick BtnS3List2/AutoBtn\nwait 8\ntree Middle\n" +
+                "click btn_close\nwait 1\ntapnpc 200108\nwait 1\nclick list_btns/#0\nwait 2\n");
+            Reached(output);
             Assert.Contains("txt_name (GTextField) \"Stone Titan\"", output);
             Assert.Contains("mapName (GTextField) \"River Town\"", output);
-            // The second boss sleeps until the first is cleared: its tip, no fight.
-            Assert.Single(System.Text.RegularExpressions.Regex.Matches(server.Log, "<- 801 AckBattleEnter"));
+            // The second boss sleeps until the first is cleared: its tip, no fight; once it is, the Frost Wyrm (its NPC's ConfigNpc enemy) is fought.
+            Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(server.Log, "<- 801 AckBattleEnter").Count);
+            Assert.Matches("battle 1: 10 Titanslayer .*, 20 Stone Titan hp [^,]*\\n", server.Log);
+            Assert.Matches("battle 2: 10 Titanslayer .*, 20 Frost Wyrm hp [^,]*\\n", server.Log);
             // The titan beaten, its first clear pops up with the role as the clearing team.
             Assert.Contains("OpenWinClass:WorldBossPopupWindow", output);
             Assert.Contains("txt_roleName (GTextField) \"Titanslayer\"", output);
@@ -92,15 +121,16 @@ namespace Game.Tests
         public void BraveLandRefusesARoleBelowItsLevelAndRewardsAWin()
         {
             using var server = ServerProcess.Start();
-            // The dungeons (the day's tower entry) show the brave land's stage; its enter button walks to the stage's NPC.
+            // The dungeons (the day's tower entry) show the brave land's stage; its enter button walks to the stage's NPC. The GM window's
+            // "add levels" (ConfigGM row 4) brings the role to level 30; the rating window opens on it.
             string output = MainCity.Run(MainCity.Enter("brave_test", "Ridgerunner") + "click list_leftBtns/#0\nwait 2\n" +
                 "click activitiesList/#1/particiButton\nwait 2\nclick copyBtnList/#1\nwait 2\ntree page2\nclick enterBtn\nwait 8\n" +
                 "tapnpc 200109\nwait 1\nclick list_btns/#0\nwait 1\ntree HUD\n" +
-                "click GmBtn\nwait 1\nclick GmBtnList/#3\ntype paramList/#0/ParamInput 29\nclick SendBtn\nwait 1\nclick GmBtn\nwait 1\n" +
-                "click list_stars/#3\nclick btn_submit\nwait 1\n" +
+                "click GmBtn\nwait 1\nclick GmBtnList/#3\ntype paramList/#0/ParamInput 29\nclick SendBtn\nwait 1\n" +
+                "click list_stars/#3\nclick btn_submit\nwait 1\nclick GmBtn\nwait 1\n" +
                 "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 170024,1\nclick btn_send\nwait 2\nclick btn_back\n" +
-                "tapnpc 200109\nwait 1\nclick list_btns/#0\nwait 2\nclick unit20\nwait 1\nclick BtnS3List2/AutoBtn\nwait 10\n");
-            MainCity.NoError(output);
+                "tapnpc 200109\nwait 1\nclick list_btns/#0\nwait 2\nclick BtnS3List2/AutoBtn\nwait 10\n");
+            Reached(output);
             Assert.Contains("#0 (GButton) \"Bandit Ridge\"", output);
             Assert.Contains("challengeLv (GTextField) \"30\"", output);
             // Level 1: the code's tip, no fight; level 30 with its Lucky Charm: the stage's fight, and its sure reward on the win.
@@ -155,10 +185,10 @@ namespace Game.Tests
             // The brawl from the day's list (toUI 3010): entering shows the matched rival and its countdown, then the fight.
             string output = MainCity.Run(MainCity.Enter("brawl_test", "Brawler") + "click list_leftBtns/#0\nwait 2\n" +
                 "click activitiesList/#4/particiButton\nwait 2\nclick enterBattle\nwait 1\ntree Buttom\ntree mapName\n" +
-                "click unit20\nwait 1\nclick BtnS3List2/AutoBtn\nwait 10\nclick dragFrame/tipsButton\nwait 1\ntree dragFrame/integralText\ntree dragFrame/personNum\n" +
-                "tapnpc 200312\nwait 1\nclick list_btns/#0\nwait 1\nclick PopUp/#0/sureButton\nwait 2\ntree mapName\ntree num1\ntree num2\n" +
+                "click BtnS3List2/AutoBtn\nwait 10\nclick dragFrame/tipsButton\nwait 1\ntree dragFrame/integralText\ntree dragFrame/personNum\n" +
+                "tapnpc 200312\nwait 1\nclick list_btns/#0\nwait 1\nclick sureButton\nwait 2\ntree mapName\ntree num1\ntree num2\n" +
                 "click list_leftBtns/#0\nwait 2\nclick activitiesList/#4/particiButton\nwait 2\nclick rankBtn\nwait 2\ntree myIntegralItem1\n");
-            MainCity.NoError(output);
+            Reached(output);
             Assert.Contains("OpenWinClass:BrawIPKWindow", output);
             Assert.Contains("matchTime (GRichTextField) \"3s\"", output);
             Assert.Matches("playerName \\(GTextField\\) \"\\[color=#FFFFFF\\](Aruna|Bodo|Cyra|Dorin|Elka|Faro|Gilda|Hako)\\[", output);
@@ -187,13 +217,14 @@ namespace Game.Tests
             string output = MainCity.Run(MainCity.Enter("chief_test", "Chieftain") +
                 "click GmBtn\nwait 1\nclick GmBtnList/#1\ntype paramList/#0/ParamInput 400001\ntype paramList/#1/ParamInput 100\nclick SendBtn\nwait 1\nclick GmBtn\nwait 1\n" +
                 "click list_leftBtns/#0\nwait 2\nclick activitiesList/#5/particiButton\nwait 2\ntree chiefMainView\nclick joinBtn\nwait 4\ntree mapName\n" +
-                "click buyBuffButton\nwait 2\nclick donationBtn\nwait 2\ntype inputCount 30\nclick confirmBtn\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n" +
-                "click buffList1/#0\nclick buyBtn\nwait 2\ntree shareCount\nclick btn_back\nwait 1\nclick info/BUFFDescList/#0\nwait 1\ntree list_buff\ntree haveResCount\nclick closeClick\nwait 1\ntree myPointCom/list/doa\ntapnpc 450101\nwait 1\ntree list_btns\nclick list_btns/#1\n" +
-                "click OutActivityButton\nwait 1\nclick PopUp/#0/sureButton\nwait 4\ntree mapName\n" +
-                "click roleInfoView/cnt_head\nwait 1\nclick campBtn\nwait 1\nclick campCom/camp2\nclick confirmBtn\nwait 1\nclick PopUp/#0/sureButton\nwait 1\ntree campCom\ntree tipsText\n" +
-                "click list_leftBtns/#0\nwait 2\nclick activitiesList/#6/particiButton\nwait 2\ntree occupationView\nclick mainView/joinBtn\nwait 3\ntree mapName\n" +
-                "tree emiratesSupremacyView/myRankInfo\nclick emiratesSupremacyView/matchBtn\nwait 2\nclick unit20\nwait 1\nclick BtnS3List2/AutoBtn\nwait 8\ntree emiratesSupremacyView/myRankInfo\n");
-            MainCity.NoError(output);
+                "click buyBuffButton\nwait 2\nclick donationBtn\nwait 2\ntype inputCount 30\nclick confirmBtn\nwait 1\nclick sureButton\nwait 2\n" +
+                "click buffList1/#0\nclick buyBtn\nwait 2\ntree shareCount\ntree tips1Content\ntree tips2Content\nclick btn_back\nwait 1\nclick info/BUFFDescList/#0\nwait 1\ntree list_buff\ntree haveResCount\nclick closeClick\nwait 1\ntree myPointCom/list/doa\ntapnpc 450101\nwait 1\ntree list_btns\nclick list_btns/#1\n" +
+                "click OutActivityButton\nwait 1\nclick sureButton\nwait 4\ntree mapName\n" +
+                "click roleInfoView/cnt_head\nwait 1\nclick campBtn\nwait 1\nclick campCom/camp2\nclick confirmBtn\nwait 1\nclick sureButton\nwait 1\ntree campCom\ntree tipsText\n" +
+                "click cancelBtn\nwait 1\nclick Bg/closeButton\nwait 1\n" +
+                "click list_leftBtns/#0\nwait 2\nclick activitiesList/#6/particiButton\nwait 2\ntree occupationView\nclick mainView/joinBtn\nwait 3\nclick sureButton\nwait 1\ntree mapName\n" +
+                "tree emiratesSupremacyView/myRankInfo\nclick emiratesSupremacyView/matchBtn\nwait 5\nclick BtnS3List2/AutoBtn\nwait 8\ntree emiratesSupremacyView/myRankInfo\n");
+            Reached(output);
             Assert.Contains("mypointText (GTextField) \"0\"", output);
             // Joining enters the tribes' map, where its info window opens; leaving (confirmed) goes back to the town.
             Assert.Contains("mapName (GTextField) \"Tribe Battlefield\"", output);
@@ -206,13 +237,16 @@ namespace Game.Tests
             Assert.Contains("OpenWinClass:ChiefBuffDetailInfoWindow", output);
             Assert.Matches("txt_content \\(GRichTextField\\) \"Attack up 5%\"(\\r?\\n.*){2}\\s+txt_title \\(GTextField\\) \"Tribe's Might\"", output);
             Assert.Contains("haveResCount (GTextField) \"10\"", output);
+            // The buff shop's two tips (ConfigLanguage 752151, 752148).
+            Assert.Contains("tips1Content (GRichTextField) \"Tribe buffs are bought with the tribe's material and help all its members.\"", output);
+            Assert.Contains("tips2Content (GRichTextField) \"Item buffs are bought with diamonds and last until the chief fight ends.\"", output);
             // The map's flag: its NPC (with its tribe bar) offers the fight for it.
             Assert.Contains("#0 (GButton) \"Take the flag\"", output);
             Assert.True(output.IndexOf("mapName (GTextField) \"River Town\"") > output.IndexOf("Tribe Battlefield"), output);
             // Emirates supremacy (its daily activity): the role, alone in its camp, holds the chief's position.
             Assert.Matches("nick \\(GButton\\) \"Chieftain\"", output);
             Assert.Contains("\"1、Leads the camp in the chief fight.\"", output);
-            // The role window's camp button changes its camp (confirmed): the third camp (ConfigcampName 3) alone is left, with its text.
+            // The role window's camp button (shown once the chief fight told the role its camp) changes its camp (confirmed): the third camp (ConfigcampName 3) alone is left, with its text.
             Assert.Matches("camp1 \\(UI_SelectCampBtn\\) \\[hidden\\]\\s+camp2 \\(UI_SelectCampBtn\\)", output);
             Assert.Contains("tipsText (GRichTextField) \"The Star Camp: a new camp that grows from its members' points.\"", output);
             // Joining enters the camps' arena (ConfigcampName campmap), where the duel panel ranks the camp by chief points (100 from the
@@ -290,8 +324,8 @@ namespace Game.Tests
             using var server = ServerProcess.Start();
             string output = MainCity.Run(MainCity.Enter("quarter_test", "Cupbearer") + "click list_leftBtns/#0\nwait 2\n" +
                 "click activitiesList/#6/particiButton\nwait 2\nclick enterGameButton\nwait 1\ntree Buttom\n" +
-                "click unit20\nwait 1\nclick BtnS3List2/AutoBtn\nwait 10\ntree MyScorecard/myInte\n");
-            MainCity.NoError(output);
+                "click BtnS3List2/AutoBtn\nwait 10\ntree MyScorecard/myInte\n");
+            Reached(output);
             Assert.Contains("OpenWinClass:QuarterlyGameEventsWindow", output);
             // Entering opens the points and the match with the rival found; the fight won opens the result with its points.
             Assert.Contains("OpenWinClass:QuarterlyGameIntegralWindow", output);
@@ -317,7 +351,8 @@ namespace Game.Tests
             long herbs = LocalServer.Items(s, 160014);
             host.Send("click btn_swicth2\nwait 1\nclick list_activityBtns/warMakesButton\nwait 2\ntree warMakesView/awardList/#1\nclick warMakesView/oneKeyGetBtn\nwait 2\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == herbs + 1), host.Output);
-            host.Send("click warMakesView/oneKeyGetBtn\nwait 2\ntree HUD\n");
+            host.Send("click warMakesView/oneKeyGetBtn\nwait 1\ntree HUD\n");
+            Assert.True(host.WaitFor("\"Not reached yet\""), host.Output);
             // The gold cup's vote closed with 2v2 ahead: the role, leading a team with a made-up player, signs it up; once both agreed,
             // with 9 wins it is in the round of 16 (stage 5), where it leads the field by its 65 points.
             System.Type gs = s.GetType();
@@ -333,6 +368,8 @@ namespace Game.Tests
             LocalServer.Set(s, "GoldPoint", 65);
             host.Send("click closeButton\nwait 1\nclick list_activityBtns/#0\nwait 2\ntree GlodCupForecastView\nclick GlodCupApplyView/applyButton\nwait 1\ntree spendDescText\n" +
                 "click agreeVote\nwait 1\ntree GlodCupApplyView/applyMemberText\nclick tagList/#2\nwait 2\ntree thirtyTwoList/#0\ntree sixteenList/#0\n");
+            // The flag's ask below opens a window over these: it waits for them.
+            Assert.True(host.WaitFor("rightTitle (GRichTextField) \"Aruna\""), host.Output);
             // The chief fight's flag 1 guarded by the role: a tribe mate's ask (its tap of the flag's NPC) opens ChiefChangeOccTipsWindow; refused,
             // the role keeps the guard; asked again and agreed, the mate guards it.
             var guards = (System.Collections.Generic.Dictionary<int, int>)gs.GetField("s_chiefGuards", Static).GetValue(null);
@@ -375,7 +412,7 @@ namespace Game.Tests
             gs.GetField("s_goldVoteEnd", Static).SetValue(null, voteEnd);
             votes[1] -= 2;
             gs.GetMethod("Leave", Static).Invoke(null, new[] { other });
-            MainCity.NoError(output);
+            Reached(output);
             Assert.Contains("\"Level 20\"", output);
             Assert.Contains("\"Not reached yet\"", output);
             Assert.Equal(herbs + 1, LocalServer.Items(s, 160014));
@@ -402,8 +439,8 @@ namespace Game.Tests
             // The gold cup's button (the week's GoldBattle activity) in the main city's activity list.
             string output = MainCity.Run(MainCity.Enter("gold_test", "Goldie") + "click btn_swicth2\nwait 1\ntree list_activityBtns/#0\n" +
                 "click list_activityBtns/#0\nwait 2\nclick GlodCupApplyView/applyButton\nwait 1\nclick agreeVote\nwait 1\ntree GlodCupApplyView/applyMemberText\n" +
-                "click GlodCupApplyView/applyButton\nwait 2\ntree Buttom\nclick unit20\nwait 1\nclick BtnS3List2/AutoBtn\nwait 10\n");
-            MainCity.NoError(output);
+                "click GlodCupApplyView/applyButton\nwait 2\ntree Buttom\nclick BtnS3List2/AutoBtn\nwait 10\n");
+            Reached(output);
             Assert.Contains("timeText (GTextField) \"Signing up\"", output);
             // Signing up asks the role to agree; agreed, the apply button enters: a made-up rival, the fight and its result.
             Assert.Contains("OpenWinClass:GlodCupTeamAgreetipsWindow", output);
