@@ -150,9 +150,9 @@ public class BigWorldMap : UIViewBase
         screenShot.ReadPixels(new Rect(cam.pixelRect.x, 0, screenShot.width, screenShot.height), 0, 0);
         screenShot.Apply();
 
-        // The previous backdrop texture is disposed before it is replaced, so each Show does not
-        // leave the last snapshot in memory.
-        bigMapView.m_mapBackground.texture.Dispose();
+        // The previous backdrop texture (none before the first Show) is disposed before it is
+        // replaced, so each Show does not leave the last snapshot in memory.
+        bigMapView.m_mapBackground.texture?.Dispose();
         bigMapView.m_mapBackground.texture = new NTexture(screenShot);
 
         BlurFilter blurFilter = new BlurFilter();

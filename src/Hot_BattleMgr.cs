@@ -21,6 +21,8 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
     private CommonCommandProcessor m_commonProcessor;
     private EscapeCommandProcessor m_escapeProcessor;
     private PetSkillCommandProcessor m_petSkillProcessor;
+    private PetEnterCommandProcessor m_petEnterProcessor;
+    private PetOutCommandProcessor m_petOutProcessor;
 
     // The command waiting for a target tap: command, magic type, skill or item id, and its position.
     private int m_selectCommand = -1;
@@ -76,6 +78,8 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
         m_commonProcessor = new CommonCommandProcessor(this);
         m_escapeProcessor = new EscapeCommandProcessor(this);
         m_petSkillProcessor = new PetSkillCommandProcessor(this);
+        m_petEnterProcessor = new PetEnterCommandProcessor(this);
+        m_petOutProcessor = new PetOutCommandProcessor(this);
         XSingleton<BattleMgr>.Singleton.onPressSelect = OnPressSelect;
         EventDispatcher.AddEventListener(EventID.BattleMgrCallBack, OnBattleViewLoaded);
     }
@@ -224,7 +228,35 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
             case SelectCommand.PetSkill:
                 m_petSkillProcessor.Process(data, comand);
                 break;
+            case SelectCommand.CallPetInOut:
+                // A pet called in comes with its data; without it the fighting pet (five places after its owner) goes back.
+                if (data.HurtInfos.Count > 0 && data.HurtInfos[0].PetInfo.Count > 0)
+                {
+                    m_petEnterProcessor.Process(data, comand);
+                    AddBattleReport(NowBoud, (int)BattleReportCommand.PetIn, UnitName(data.AtkIndex), data.HurtInfos[0].PetInfo[0].Name, "");
+                }
+                else
+                {
+                    m_petOutProcessor.Process(data, comand);
+                    AddBattleReport(NowBoud, (int)BattleReportCommand.PetOut, UnitName(data.AtkIndex), UnitName(data.AtkIndex + 5), "");
+                    if (data.AtkIndex == Srcindex)
+                    {
+                        setBattlePetIndex(0);
+                    }
+                }
+                break;
+            case SelectCommand.UseItem:
+                // An item heals as a spell does.
+                m_spellProcessor.Process(data, comand);
+                AddBattleReport(NowBoud, (int)BattleReportCommand.UseItemForOne, UnitName(data.AtkIndex), UnitName(data.DefIndex), "");
+                break;
         }
+    }
+
+    private string UnitName(int index)
+    {
+        BattleRoundUnitData unit;
+        return m_hptab.TryGetValue(index, out unit) ? unit.name : "";
     }
 
     public void battleTimeCallBack(AckBattleCountDown msg)
@@ -307,6 +339,8 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
         HotSingleton<SettingModel>.Ins.SetBattleMatchState(false);
         HotSingleton<SettingModel>.Ins.SetBattleSaveState(false);
         EventID.BattleExit.gameEventNotifyAll();
+        // The client has left the battle scene (the server may meet the next enemies in place).
+        Singleton<BattleProxy>.Instance.ReqBattleExit();
         if (msg != null)
         {
             showBattleGetAward(msg);
@@ -315,7 +349,11 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
 
     public void escapeCallBack()
     {
-        exitBattle(null);
+        // The escape's quit (807) may have left this battle already, and a new one begun.
+        if (IsExit)
+        {
+            exitBattle(null);
+        }
     }
 
     public void teammateEscapeCallBack(int index, bool isOffline)

@@ -13,7 +13,7 @@ public class PetEnterCommandProcessor : BaseCommandProcessor
     /// Handles pets entering the field. A successful entry with pet data rebuilds the pet's hptab
     /// entry from the server snapshot.
     /// </summary>
-    private void Process(ProtoVO.AtkInfo data, Dictionary<int, int> comand)
+    public void Process(ProtoVO.AtkInfo data, Dictionary<int, int> comand)
     {
         if (data.HurtInfos.Count <= 0) return;
 

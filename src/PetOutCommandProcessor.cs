@@ -13,7 +13,7 @@ public class PetOutCommandProcessor : BaseCommandProcessor
     /// Handles pets leaving or being swapped out. It shares the inPet sub command with pet entry,
     /// so both play back the same way.
     /// </summary>
-    private void Process(ProtoVO.AtkInfo data, Dictionary<int, int> comand)
+    public void Process(ProtoVO.AtkInfo data, Dictionary<int, int> comand)
     {
         if (data.HurtInfos.Count <= 0) return;
 

@@ -133,6 +133,7 @@ for cls, tabs in (('UI_EquipArtifactWindow', ['identifyPage', 'refinePage', 'dev
 CALLS = {'PetUtil': 'UI_Public.UI_petNewPropertyItem'}  # lists handed to these classes' methods: their item
 # Controllers that the code looks up by name on a component held as a plain GComponent: (class, controller).
 CTRLS = {('UI_BattleBtn', 'ctrl_state'), ('UI_BattleSkill', 'ctrl_state')}  # BattleWindow.RefreshRoleBtnState
+CTRLS.add(('UI_TreeSubNewItem', 'button'))  # a tree entry's pressed look, which BigWorldMap.OnTreeSubClick sets
 # The fighters' head bars that the battle scene builds (GameStone.BattleMgr) and BattleWindow reads by name:
 # (package, component) -> (controllers, 'child:kind[:component]', transitions).
 BUILT = {('UI_BattleHUD', 'BattleUnitSelect'): ('FightSelectShow orderCtrl', 'n4:text text_StandNumber:text image_FightSelect:graph', ''),
@@ -184,6 +185,9 @@ PAGES[('UI_WarMakesWindow', 'tageCon')] = 5
 ITEMS[('UI_LimitActivityPrepareBattleView', 'pointList')], FILLED[('UI_LimitActivityPrepareBattleView', 'pointList')] = 'UI_rewardBtns', 4  # the full war's point tiers (ConfigFullWar rows) by child index
 # ChatWindow's six tabs (emoji, history, prop, pet, task, horn): the selected index is ctrl_chat's page, read as ChatBtnType
 FILLED[('UI_ChatWindow', 'list_btns')] = 6
+# the watch list's slots placed in the editor, read by child index (WatchBattleListWindow.RefreshList): 4 detailed, 6 compact
+ITEMS[('UI_WatchBattleListWindow', 'normalTypeList')], FILLED[('UI_WatchBattleListWindow', 'normalTypeList')] = 'UI_NormalFigthInfoItem', 4
+ITEMS[('UI_WatchBattleListWindow', 'easyTypeList')], FILLED[('UI_WatchBattleListWindow', 'easyTypeList')] = 'UI_EasyFightInfoItem', 6
 # ChatSystemWindow's send channel box: Team, Family, Local, Nearby, World, its values the ChatSelectType ids that the All tab reads
 FILLED[('UI_TeamSpeak', 'cb_chat')] = 5
 VALUES = {('UI_TeamSpeak', 'cb_chat'): '2,3,4,5,6'}

@@ -17,6 +17,8 @@ namespace GameStone
         public void AddHeadLayer(string package, string component)
         {
             m_headLayer = AddLayer(package, component);
+            // The head bars only show; a tap goes through them to the scene.
+            if (m_headLayer != null) m_headLayer.touchable = false;
         }
 
         public void AddFightSelectLayer(string package, string component)
@@ -28,7 +30,6 @@ namespace GameStone
         {
             var layer = UIPackage.CreateObject(package, component) as GComponent;
             if (layer == null) return null;
-            layer.touchable = false;
             GRoot.inst.AddChildAt(layer, 0);
             return layer;
         }

@@ -52,7 +52,9 @@ namespace GameServer
                 lock (package)  // other roles' sessions send to this one from their own threads
                 {
                     byte[] frame = package.Pack(new ByteBuf(type, ++sentNo, msg.ToByteArray()));
-                    stream.Write(frame, 0, frame.Length);
+                    // A client gone away takes nothing more; the sender (another role's request too) goes on.
+                    try { stream.Write(frame, 0, frame.Length); }
+                    catch (Exception e) when (e is IOException || e is ObjectDisposedException) { return; }
                 }
                 if (type != 112) Console.WriteLine("tcp: <- {0} {1}", type, msg.GetType().Name);
             });

@@ -14,7 +14,7 @@ namespace GameServer
         /// <summary>The battle that the role fights now, or null.</summary>
         public Battle Battle;
         public bool AutoBattle;
-        /// <summary>Meeting enemies in place (the hang-up view's switch): a battle at once, and again after each one.</summary>
+        /// <summary>Meeting enemies in place (the hang-up view's switch): a battle at once, and again each time the client leaves one.</summary>
         public bool AutoEnemy;
         /// <summary>The battles the role saved (880), to list, rename, delete and play again (876-882).</summary>
         public readonly List<BattleRecord> Records = new List<BattleRecord>();
@@ -134,7 +134,8 @@ namespace GameServer
                 m_send(859, new AckAutoEnemy { AutoEnemy = req.AutoEnemy });
                 if (req.AutoEnemy) Meet(m_role.MapId, m_role.X, m_role.Y, true);
             });
-            On<ReqBattleExit>(809, req => { });
+            // The client has left a battle's scene: meeting enemies in place meets the next ones.
+            On<ReqBattleExit>(809, req => { if (m_role != null && m_role.AutoEnemy) Meet(m_role.MapId, m_role.X, m_role.Y, true); });
             // Watching another role's battle: its units, then its rounds as they are played.
             On<ReqWatchBattle>(863, req =>
             {
@@ -157,9 +158,12 @@ namespace GameServer
             On<ReqRemotelyWatchBattle>(869, req => Watch(Battles().FirstOrDefault(x => x.Id == req.BattleId)));
             On<ReqExitWatchBattle>(865, req =>
             {
+                int left = 0;
                 foreach (Battle b in Battles())
-                    lock (b.Watchers) if (b.Watchers.Remove(this)) SendWatchers(b);
+                    lock (b.Watchers) if (b.Watchers.Remove(this)) { left = b.Id; SendWatchers(b); }
                 if (m_role != null) m_role.Replay++;
+                // The leaver's client leaves the battle's view by its end.
+                m_send(806, new AckBattleQuit { BattleId = left });
             });
             RegisterRecords();
         }
@@ -373,7 +377,8 @@ namespace GameServer
         void SendPetCtrl(Battle b)
         {
             var ctrl = new AckBattlePetCtrl { RemainCall = b.Calls };
-            ctrl.NoCallPet.AddRange(m_role.Pets.Where(p => !b.Called.Contains(p.Id)).Select(p => p.Id));
+            // The pets that can't be called (in) any more: those called before that fight no longer.
+            ctrl.NoCallPet.AddRange(b.Called.Where(id => id != b.PetId));
             ctrl.CalledPet.AddRange(b.Called);
             m_send(808, ctrl);
         }
@@ -408,14 +413,18 @@ namespace GameServer
         {
             // No running away from a boss.
             var msg = new AckBattleEnter { BattleId = b.Id, SelfSide = 1, Round = b.Round, WatchState = watch, OpenCommand = true, IsLimitEscape = b.Units.Values.Any(f => f.Boss) };
-            foreach (Fighter f in b.Units.Values)
-                msg.Fighters.Add(new ProtoVO.FighterInfo
-                {
-                    Uid = f.Index, Index = f.Index, Name = f.Name, Kind = f.Kind, Level = f.Level, Ani = f.Ani, RoleId = (int)f.RoleId,
-                    Hp = f.Hp, MaxHp = f.MaxHp, Mp = f.Mp, MaxMp = f.MaxMp, PetHp = -1,
-                    Earth = f.Elements[0], Water = f.Elements[1], Fire = f.Elements[2], Wind = f.Elements[3],
-                });
+            foreach (Fighter f in b.Units.Values) msg.Fighters.Add(Info(f));
             return msg;
+        }
+
+        static ProtoVO.FighterInfo Info(Fighter f)
+        {
+            return new ProtoVO.FighterInfo
+            {
+                Uid = f.Index, Index = f.Index, Name = f.Name, Kind = f.Kind, Level = f.Level, Ani = f.Ani, RoleId = (int)f.RoleId,
+                Hp = f.Hp, MaxHp = f.MaxHp, Mp = f.Mp, MaxMp = f.MaxMp, PetHp = -1,
+                Earth = f.Elements[0], Water = f.Elements[1], Fire = f.Elements[2], Wind = f.Elements[3],
+            };
         }
 
         /// <summary>The client is ready for a round: its count-down, then the orders (auto battle gives them).</summary>
@@ -580,6 +589,7 @@ namespace GameServer
                         // The item leaves the bag; it restores the hp of its argument's first number to a unit of the role's side.
                         BagEntry item = m_role.Bag.Values.FirstOrDefault(e => e.Uid == order.SkillId);
                         if (item == null || target == null || !target.Alive) { atk.Nono = true; break; }
+                        atk.DefIndex = target.Index;
                         BagTables.Items.TryGetValue(item.ConfigId, out ConfigItemVO iv);
                         int.TryParse((iv?.argument ?? "").Split(',')[0], out int heal);
                         ChangeItem(item.ConfigId, -1);
@@ -589,8 +599,9 @@ namespace GameServer
                         hurt.ExtMap1.Add(KV(BattleAttributeType.peopleAddBlood, heal));
                         break;
                     case SelectCommand.CallPetInOut:
-                        // The fighting pet goes back, or the called one takes place 15.
+                        // The fighting pet goes back, or the called one takes place 15 (its numbers go along).
                         hurt.ExtMap1.Add(KV(BattleAttributeType.destinationIndex, PetIndex));
+                        hurt.ExtMap1.Add(KV(BattleAttributeType.petEnterResult, order.PetId == 0 ? 0 : 1));
                         b.Units.Remove(PetIndex);
                         if (order.PetId == 0) b.PetId = 0;
                         else
@@ -599,6 +610,7 @@ namespace GameServer
                             Fighter pf = b.Units[PetIndex] = PetFighter(called);
                             pf.Hp = pf.MaxHp; pf.Mp = pf.MaxMp;
                             b.PetId = called.Id; b.Called.Add(called.Id); b.Calls--;
+                            hurt.PetInfo.Add(Info(pf));
                         }
                         SendPetCtrl(b);
                         break;
@@ -646,7 +658,6 @@ namespace GameServer
             if (escaped)
             {
                 SendAll(b, 807, new AckBattleScape());
-                MeetAgain();
                 return;
             }
             var award = new ProtoVO.FighterAwardInfo { Name = m_role.Name };
@@ -661,17 +672,15 @@ namespace GameServer
                     award.ItemInfoList.Add(d[1]);
                 }
             }
-            if (win) Console.WriteLine("battle {0}: exp {1}, items {2}", b.Id, award.Exp, string.Join(",", award.ItemInfoList));
+            if (win)
+            {
+                Console.WriteLine("battle {0}: exp {1}, items {2}", b.Id, award.Exp, string.Join(",", award.ItemInfoList));
+                DailyWon();
+            }
             var quit = new AckBattleQuit { BattleId = b.Id, Win = win };
             quit.AwardInfos.Add(award);
             m_send(806, quit);
             lock (b.Watchers) foreach (GameSession w in b.Watchers) w.Send(806, new AckBattleQuit { BattleId = b.Id, Win = win });
-            MeetAgain();
-        }
-
-        void MeetAgain()
-        {
-            if (m_role.AutoEnemy) Meet(m_role.MapId, m_role.X, m_role.Y, true);
         }
     }
 }

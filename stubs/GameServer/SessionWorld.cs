@@ -19,6 +19,8 @@ namespace GameServer
         /// <summary>Guide groups finished, and the sprite guide's counts by type.</summary>
         public readonly List<int> GuidesDone = new List<int>();
         public readonly Dictionary<int, int> GuideElfCounts = new Dictionary<int, int>();
+        /// <summary>The daily tasks taken, by ConfigDailyTask id: where they lead, how far they are.</summary>
+        public readonly Dictionary<int, PBPerciousTA> Dailies = new Dictionary<int, PBPerciousTA>();
     }
 
     public partial class GameSession
@@ -26,6 +28,7 @@ namespace GameServer
         static readonly Lazy<List<ConfigSceneVO>> s_scenes = new Lazy<List<ConfigSceneVO>>(() => Rows<ConfigSceneVO>("ConfigScene", (v, br) => v.readFromBytes(br)));
         static readonly Lazy<List<ConfigNpcVO>> s_npcs = new Lazy<List<ConfigNpcVO>>(() => Rows<ConfigNpcVO>("ConfigNpc", (v, br) => v.readFromBytes(br)));
         static readonly Lazy<List<ConfigNpcEventVO>> s_npcEvents = new Lazy<List<ConfigNpcEventVO>>(() => Rows<ConfigNpcEventVO>("ConfigNpcEvent", (v, br) => v.readFromBytes(br)));
+        static readonly Lazy<List<ConfigDailyTaskVO>> s_dailies = new Lazy<List<ConfigDailyTaskVO>>(() => Rows<ConfigDailyTaskVO>("ConfigDailyTask", (v, br) => v.readFromBytes(br)));
         static readonly Lazy<List<ConfigDialogQuestionVO>> s_questions = new Lazy<List<ConfigDialogQuestionVO>>(() => Rows<ConfigDialogQuestionVO>("ConfigDialogQuestion", (v, br) => v.readFromBytes(br)));
         static readonly Lazy<List<ConfigTaskVO>> s_steps = new Lazy<List<ConfigTaskVO>>(() =>
         {
@@ -65,7 +68,9 @@ namespace GameServer
                 // An event names the chat menu that follows it (eventValue1) or a place it takes the role to (eventValue2: map, x, y).
                 ConfigNpcEventVO ev = s_npcEvents.Value.Find(e => e.id == req.EventId);
                 if (ev == null) return;
-                if (int.TryParse(ev.eventValue1, out int chat) && chat > 0)
+                if (ev.eventType == "TASK" && int.TryParse(ev.eventValue1, out int daily))
+                    TakeDaily(daily);
+                else if (int.TryParse(ev.eventValue1, out int chat) && chat > 0)
                     m_send(2024, new AckNpcTaskEvent { Id = chat });
                 else if (ev.eventValue2.Count >= 3)
                     EnterScene(ev.eventValue2[0], ev.eventValue2[1], ev.eventValue2[2]);
@@ -76,6 +81,7 @@ namespace GameServer
             {
                 if (m_role.TaskStep == 0) m_role.TaskStep = s_steps.Value.Count > 0 ? s_steps.Value[0].ID : -1;
                 SendTaskState();
+                SendDailies(m_role.Dailies.Values);
             });
             On<ReqNpcTaskStart>(2001, req =>
             {
@@ -198,6 +204,40 @@ namespace GameServer
             m_role.TaskStep = next != null ? next.ID : -1;
             m_role.QuestionsRight.Clear();
             SendTaskState();
+        }
+
+        /// <summary>
+        /// Takes a daily task (an NPC's TASK event): it leads to its guide NPC's place, and counts the battles won on that map
+        /// (DailyWon) up to its loop. One not done yet is not taken again.
+        /// </summary>
+        void TakeDaily(int id)
+        {
+            ConfigDailyTaskVO row = s_dailies.Value.Find(d => d.id == id);
+            ConfigNpcVO npc = s_npcs.Value.Find(n => row != null && n.id == row.guideNpc);
+            if (npc == null || npc.borncenter.Count < 2 || m_role.Dailies.TryGetValue(id, out PBPerciousTA taken) && !taken.Over) return;
+            var daily = m_role.Dailies[id] = new PBPerciousTA { TaskLibId = id, TaskType = row.taskType, MapId = npc.floorid, X = npc.borncenter[0], Y = npc.borncenter[1] };
+            SendDailies(new[] { daily });
+        }
+
+        /// <summary>A battle won: each daily task in progress on the role's map counts it; at its loop it is done.</summary>
+        void DailyWon()
+        {
+            var changed = new List<PBPerciousTA>();
+            foreach (PBPerciousTA d in m_role.Dailies.Values)
+            {
+                if (d.Over || d.MapId != m_role.MapId) continue;
+                d.CurrentCount++;
+                if (d.CurrentCount >= s_dailies.Value.Find(r => r.id == d.TaskLibId).loop) { d.Over = true; d.ChallengeNum = 1; }
+                changed.Add(d);
+            }
+            if (changed.Count > 0) SendDailies(changed);
+        }
+
+        void SendDailies(IEnumerable<PBPerciousTA> dailies)
+        {
+            var ack = new AckDayTasks();
+            ack.PerciousTAs.AddRange(dailies);
+            m_send(2023, ack);
         }
 
         void SendGuideElf()

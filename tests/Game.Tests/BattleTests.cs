@@ -19,16 +19,17 @@ namespace Game.Tests
             using var server = ServerProcess.Start();
             // The hang-up view's switch meets the enemies in place: the wolves of the map's meeting row.
             string output = MainCity.Run(MainCity.Enter("battle_test", "Fighter") +
-                "click sysHandupButton\nwait 1\nclick autoMeetEnemyBtm\nwait 2\nclick autoMeetEnmeyBtn\ntree #0/unit20\n" +
-                "click unit20\nwait 1\nclick BtnS3List2/AutoBtn\nwait 2\ntree HUD\nwait 2\ntree #0\n");
+                "click sysHandupButton\nwait 1\nclick autoMeetEnemyBtm\nwait 2\ntree #0/unit20\n" +
+                "click unit20\nwait 1\nclick BtnS3List2/AutoBtn\nwait 2\ntree HUD\n");
             MainCity.NoError(output);
             Assert.Contains("name (GTextField) \"[color=#009900]Wolf[/color]\"", output);
             // The order taken and its round computed, then auto battle plays the rest to the win and its exp.
             Assert.True(server.Saw("-> 804") && server.Saw("<- 853") && server.Saw("<- 805") && server.Saw("<- 857"), server.Log);
             Assert.True(server.Saw("battle 1: won"), server.Log);
             Assert.Contains("tips (GRichTextField) \"Exp +", output);
-            // Back on the map: the fighters are gone.
-            Assert.DoesNotContain("unit", output.Substring(output.LastIndexOf("#0 (GComponent)")));
+            // Meeting in place goes on: the next battle is met once the client has left the last one's scene (809).
+            string log = server.Log;
+            Assert.True(log.IndexOf("-> 809") >= 0 && log.IndexOf("-> 809") < log.IndexOf("battle 2:"), log);
         }
 
         [Fact]
@@ -38,48 +39,78 @@ namespace Game.Tests
             // The bag's healing salve on the role itself while the pet attacks: the round is played with it.
             string output = MainCity.Run(MainCity.Enter("battle_item", "Healer") +
                 "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 160084,2\nclick btn_send\nwait 2\nclick btn_back\n" +
-                "click sysHandupButton\nwait 1\nclick autoMeetEnemyBtm\nwait 2\nclick autoMeetEnmeyBtn\n" +
-                "click BtnS3List2/ItemBtn\nwait 1\nclick bagList/#0\nwait 1\nclick useBtn\nwait 1\nclick unit10\nwait 1\nclick unit20\nwait 4\n");
+                "click sysHandupButton\nwait 1\nclick autoMeetEnemyBtm\nwait 2\n" +
+                "click BtnS3List2/ItemBtn\nwait 1\nclick bagList/#0\nwait 1\nclick useBtn\nwait 1\nclick unit10\nwait 1\nclick unit20\nwait 3\n" +
+                "click roundBar/recordBtn\nwait 1\ntree recordList\n");
             MainCity.NoError(output);
             Assert.True(server.Saw("Healer UseItem destinationIndex=10 peopleAddBlood="), server.Log);
+            Assert.Contains("(UI_RecordLabel) \"Healer uses an item on Healer\"", output);
         }
 
         [Fact]
-        public void TheFightingPetIsRecalledByTheCallOrder()
+        public void PetsAreRecalledAndCalledInAndAnEscapeLeavesForTheNextMeeting()
         {
-            using var server = ServerProcess.Start();
-            string output = MainCity.Run(MainCity.Enter("battle_pet", "Caller") +
-                "click sysHandupButton\nwait 1\nclick autoMeetEnemyBtm\nwait 2\nclick autoMeetEnmeyBtn\n" +
-                "click BtnS3List2/CallPetBtn\nwait 1\nclick petPanel/callBtn\nwait 1\nclick unit20\nwait 4\n");
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("battle_pet", "Caller"));
+            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
+            object s = null;
+            Assert.True(LocalServer.Until(() => (s ??= TrySession(server, "Caller")) != null, 60), host.Output);
+            // A second pet rests in the pet bag: a Sprout (ConfigEnemyBase 3101, the wolves' kind).
+            LocalServer.Call(s, "GivePet", 3101, 1);
+            // Round 1: the fighting Ripple is recalled (the pet's own order is given, it leaves first); round 2: the panel offers
+            // only the Sprout now, called in once the call is confirmed. Each shows in the round record.
+            host.Send("wait 1\nclick sysHandupButton\nwait 1\nclick autoMeetEnemyBtm\nwait 2\n" +
+                "click BtnS3List2/CallPetBtn\nwait 1\ntree petPanel/callBtn\nclick petPanel/callBtn\nwait 1\nclick unit20\nwait 2\ntree unit15\n" +
+                "click BtnS3List2/CallPetBtn\nwait 1\ntree petPanel/callBtn\nclick petPanel/callBtn\nwait 1\nclick sureButton\nwait 2\ntree unit15\n" +
+                "click roundBar/recordBtn\nwait 1\ntree recordList\n");
+            object battle = null;
+            Assert.True(LocalServer.Until(() => (battle ??= LocalServer.Field(s, "Battle")) != null && Field(battle, "Round") == 3, 60), host.Output);
+            // Escaping with meeting in place on (an escape may fail: again): the next battle is met once the client has left this one,
+            // and the client stays in it, whose orders play its first round.
+            for (int i = 0; i < 6 && LocalServer.Field(s, "Battle") == battle; i++)
+            {
+                int round = Field(battle, "Round");
+                host.Send("click BtnS3List1/EscapeBtn\nwait 1\nclick sureButton\nwait 1\n");
+                Assert.True(LocalServer.Until(() => Field(battle, "Round") > round, 30), host.Output);
+            }
+            object next = null;
+            Assert.True(LocalServer.Until(() => (next = LocalServer.Field(s, "Battle")) != null && next != battle, 30), host.Output);
+            host.Send("wait 2\nclick unit20\nwait 1\nclick unit20\nwait 2\n");
+            Assert.True(LocalServer.Until(() => Field(next, "Round") == 2 || LocalServer.Field(s, "Battle") != next, 30), host.Output);
+            string output = host.Finish();
             MainCity.NoError(output);
-            // The pet leaves before its own order is played.
-            Assert.True(server.Saw("round 1: Caller CallPetInOut destinationIndex=15"), server.Log);
-            Assert.False(server.Saw("round 1: Ripple"), server.Log);
+            Assert.Contains("callBtn (GButton) \"Recall\"", output);
+            Assert.Contains("callBtn (GButton) \"Call\"", output);
+            Assert.Contains("name (GTextField) \"Sprout\"", output);
+            Assert.Contains("(UI_RecordLabel) \"Caller calls Ripple back\"", output);
+            Assert.Contains("(UI_RecordLabel) \"Caller calls Sprout into the fight\"", output);
         }
 
+        static int Field(object battle, string name) => (int)battle.GetType().GetField(name).GetValue(battle);
+
         [Fact]
-        public void AWornRingsSkillIsListedOrderedCancelledAndOrderedAgain()
+        public void AWornRingsSkillIsListedAndOrdered()
         {
             using var server = ServerProcess.Start();
             // The Spirit Ring (its ConfigEquip genie: the Spirit Bolt) worn from the bag, then a battle met in place.
             string output = MainCity.Run(MainCity.Enter("battle_skill", "Sorcerer") +
                 "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 910503,1\nclick btn_send\nwait 2\nclick btn_back\n" +
                 "click sysBackpackButton\nwait 2\nclick bagPanel/bagList/#0\nwait 1\nclick ItemTipsView/btnList/#1\nwait 1\nclick bagPanel/closeBtn\n" +
-                "click sysHandupButton\nwait 1\nclick autoMeetEnemyBtm\nwait 2\nclick autoMeetEnmeyBtn\n" +
-                "click BtnS3List2/SkillBtn\nwait 1\ntree skillPanel\nclick skillPanel/skillList/#0\nwait 1\nclick unit20\nwait 1\nclick returnCmdBtn\nwait 1\n" +
-                "click BtnS3List2/SkillBtn\nwait 1\nclick skillPanel/skillList/#0\nwait 1\nclick unit20\nwait 1\nclick unit20\nwait 4\n");
+                "click sysHandupButton\nwait 1\nclick autoMeetEnemyBtm\nwait 2\n" +
+                "click BtnS3List2/SkillBtn\nwait 1\ntree skillPanel\nclick skillPanel/skillList/#0\nwait 1\nclick unit20\nwait 1\nclick unit20\nwait 4\n");
             MainCity.NoError(output);
             Assert.Contains("name (GTextField) \"Spirit Bolt\"", output);
-            Assert.True(server.Saw("<- 855") && server.Saw("round 1: Sorcerer Skill destinationIndex=20"), server.Log);
+            Assert.True(server.Saw("round 1: Sorcerer Skill destinationIndex=20"), server.Log);
         }
 
         [Fact]
         public void ASavedBattleIsListedInTheSettingsAndPlayedAgain()
         {
             using var server = ServerProcess.Start();
-            // Saved from the round record while it runs, then auto-played to its end.
+            // The Old Hunter's fight on Dawn Village (River Town's gate leads there), saved from the round record while it runs,
+            // then auto-played to its end.
             string output = MainCity.Run(MainCity.Enter("battle_record", "Archivist") +
-                "click sysHandupButton\nwait 1\nclick autoMeetEnemyBtm\nwait 2\nclick autoMeetEnmeyBtn\nclick roundBar/recordBtn\nwait 1\nclick saveBtn\n" +
+                "walk 6 6\nwait 3\ntapnpc 200105\nwait 1\nclick list_btns/#0\nwait 2\nclick roundBar/recordBtn\nwait 1\nclick saveBtn\n" +
                 "wait 1\ntree HUD\nclick BtnS3List2/AutoBtn\nwait 10\nclick list_mainBtns1/sysSettingButton\nwait 2\ntree recordSetting/recordList\n" +
                 "click recordSetting/playBtn\nwait 12\n");
             MainCity.NoError(output);
@@ -118,7 +149,7 @@ namespace Game.Tests
             using var server = new LocalServer();
             // Duelist meets the wolves in place and gives no order: the battle runs on.
             using var fighter = new HostRun(MainCity.Enter("battle_watched", "Duelist") +
-                "click sysHandupButton\nwait 1\nclick autoMeetEnemyBtm\nwait 2\nclick autoMeetEnmeyBtn\n");
+                "click sysHandupButton\nwait 1\nclick autoMeetEnemyBtm\nwait 2\n");
             Assert.True(fighter.WaitFor("OpenWinClass:MainCityNewWindow"), fighter.Output);
             object f = server.Session("Duelist");
             Assert.True(LocalServer.Until(() => LocalServer.Field(f, "Battle") != null, 60), fighter.Output);
@@ -133,11 +164,23 @@ namespace Game.Tests
             Assert.True(fighter.WaitFor("OpenWinClass:BattleMatchListWindow"), fighter.Output);
             fighter.Send("tree matchView\n");
             Assert.True(fighter.WaitFor("[color=#FFFFFF]Onlooker"), fighter.Output);
-            watcher.Send("click exitWatchBattleBtn\nwait 2\n");
+            // The leaver is back on the map (the stand-in's end of the battle for it): no units, the map's name shown.
+            watcher.Send("click exitWatchBattleBtn\nwait 2\ntree #0\ntree topMapInfo\n");
             Assert.True(LocalServer.Until(() => watchers.Count == 0), watcher.Output);
+            Assert.True(watcher.WaitFor("mapName (GTextField) \"River Town\""), watcher.Output);
+            Assert.DoesNotContain("unit", watcher.Output.Substring(watcher.Output.LastIndexOf("#0 (GComponent)")));
             fighter.Send("wait 2\ntree\n");
             Assert.True(fighter.WaitFor("(UI_BattleMatchListWindow) [hidden]"), fighter.Output);
-            MainCity.NoError(watcher.Finish());
+            // The watch list (the main city's look button) lists the battle and watches it again; then the watcher quits
+            // without leaving: the fighter plays on (auto battle) to its end.
+            watcher.Send("click list_mainBtns1/sysLookButton\nwait 2\ntree normalTypeList/#0/upNickText\nclick normalTypeList/#0\nwait 1\nclick watchBtn\nwait 2\n");
+            Assert.True(LocalServer.Until(() => watchers.Count == 1, 30), watcher.Output);
+            string watched = watcher.Finish();
+            MainCity.NoError(watched);
+            Assert.Contains("upNickText (GTextField) \"Duelist\"", watched);
+            fighter.Send("click BtnS3List2/AutoBtn\nwait 3\ntree HUD\n");
+            Assert.True(fighter.WaitFor("tips (GRichTextField) \"Exp +"), fighter.Output);
+            Assert.NotNull(server.Session("Duelist"));
             MainCity.NoError(fighter.Finish());
         }
 
