@@ -377,7 +377,7 @@ namespace GameServer
         void SendPetCtrl(Battle b)
         {
             var ctrl = new AckBattlePetCtrl { RemainCall = b.Calls };
-            // The pets that can't be called (in) any more: those called before that fight no longer.
+            // The pets that can't be called in any more: those called in before that no longer fight.
             ctrl.NoCallPet.AddRange(b.Called.Where(id => id != b.PetId));
             ctrl.CalledPet.AddRange(b.Called);
             m_send(808, ctrl);

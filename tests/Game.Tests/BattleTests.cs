@@ -70,7 +70,7 @@ namespace Game.Tests
             for (int i = 0; i < 6 && LocalServer.Field(s, "Battle") == battle; i++)
             {
                 int round = Field(battle, "Round");
-                host.Send("click BtnS3List1/EscapeBtn\nwait 1\nclick sureButton\nwait 1\n");
+                host.Send("click BtnS3List1/EscapeBtn\nwait 1\nclick sureButton\n");
                 Assert.True(LocalServer.Until(() => Field(battle, "Round") > round, 30), host.Output);
             }
             object next = null;
@@ -95,7 +95,7 @@ namespace Game.Tests
             // The Spirit Ring (its ConfigEquip genie: the Spirit Bolt) worn from the bag, then a battle met in place.
             string output = MainCity.Run(MainCity.Enter("battle_skill", "Sorcerer") +
                 "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 910503,1\nclick btn_send\nwait 2\nclick btn_back\n" +
-                "click sysBackpackButton\nwait 2\nclick bagPanel/bagList/#0\nwait 1\nclick ItemTipsView/btnList/#1\nwait 1\nclick bagPanel/closeBtn\n" +
+                "click sysBackpackButton\nwait 2\nclick bagPanel/bagList/#0\nwait 1\nclick ItemTipsView/btnList/#1\nwait 1\nclick mainPanel/closeButton\n" +
                 "click sysHandupButton\nwait 1\nclick autoMeetEnemyBtm\nwait 2\n" +
                 "click BtnS3List2/SkillBtn\nwait 1\ntree skillPanel\nclick skillPanel/skillList/#0\nwait 1\nclick unit20\nwait 1\nclick unit20\nwait 4\n");
             MainCity.NoError(output);
@@ -173,7 +173,7 @@ namespace Game.Tests
             Assert.True(fighter.WaitFor("(UI_BattleMatchListWindow) [hidden]"), fighter.Output);
             // The watch list (the main city's look button) lists the battle and watches it again; then the watcher quits
             // without leaving: the fighter plays on (auto battle) to its end.
-            watcher.Send("click list_mainBtns1/sysLookButton\nwait 2\ntree normalTypeList/#0/upNickText\nclick normalTypeList/#0\nwait 1\nclick watchBtn\nwait 2\n");
+            watcher.Send("click list_mainBtns1/sysLookButton\nwait 1\ntree normalTypeList/#0/upNickText\nclick normalTypeList/#0\nclick watchBtn\n");
             Assert.True(LocalServer.Until(() => watchers.Count == 1, 30), watcher.Output);
             string watched = watcher.Finish();
             MainCity.NoError(watched);
