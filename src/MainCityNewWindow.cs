@@ -2861,8 +2861,8 @@ public class MainCityNewWindow : UIBaseViewMode
     }
 
     /// <summary>
-    /// Stops the status timer so Show can start a new one, and removes the stage touch handlers
-    /// added in Show.
+    /// Stops the status timer so Show can start a new one, and the family boss's countdown, and
+    /// removes the stage touch handlers added in Show.
     /// </summary>
     public override void Close()
     {
@@ -2871,6 +2871,7 @@ public class MainCityNewWindow : UIBaseViewMode
             m_systemInfoTimer.Stop();
             m_systemInfoTimer = null;
         }
+        clearTimer();
 
         Stage.inst.onTouchBegin.Remove(onTouchBegin);
         Stage.inst.onTouchMove.Remove(onTouchMove);

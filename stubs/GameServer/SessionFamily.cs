@@ -46,7 +46,9 @@ namespace GameServer
         /// <summary>Funds by the attribute keys that the client reads (ConfigDefinitionVO.clanMoney, clanPower, clanSnack).</summary>
         public readonly Dictionary<int, int> Funds = new Dictionary<int, int>();
         public readonly List<PBFamilyEvent> Events = new List<PBFamilyEvent>();
+        /// <summary>The roles checked in on CheckInDay (FeedToday's day).</summary>
         public readonly HashSet<int> CheckedIn = new HashSet<int>();
+        public int CheckInDay;
         /// <summary>ConfigFamilyShop id -> what is left of its limitTotal (-1: no limit).</summary>
         public readonly Dictionary<int, int> Stock = new Dictionary<int, int>();
         /// <summary>ConfigHamlet id -> the family's bid for the manor, paid from its funds.</summary>
@@ -116,6 +118,8 @@ namespace GameServer
         const int PostLeader = 1, PostVice = 2, PostMember = 100;
         // Family events (language ids that FamilyWindow formats with the event's params).
         const int EventCreated = 19001, EventJoined = 19002, EventLeft = 19003;
+        // Tips (ConfigTip): a name that is taken (as NameRefused's), a guardian stage meditated its Cultures times.
+        const int TipNameTaken = 1001, TipMeditated = 45031;
         static readonly List<Family> s_families = new List<Family>();
         static readonly List<ConfigClanJobVO> s_posts = Platform.Rows<ConfigClanJobVO>("ConfigClanJob", (vo, br) => vo.readFromBytes(br));
         static readonly List<ConfigFamilyShopVO> s_shop = Platform.Rows<ConfigFamilyShopVO>("ConfigFamilyShop", (vo, br) => vo.readFromBytes(br));
@@ -230,8 +234,15 @@ namespace GameServer
                 FamilyEvent(f, EventLeft, r.Name);
             }
             SendFamilyId(r);
-            SendTo(r, 3106, new AckMyFamilyInfo());
-            foreach (Role m in f.Members) SendMyFamily(m);
+            // The code closes FamilyWindow and opens JoinTheFamilyWindow on the family list (FamilyProxy.ResAckAllFamilyList).
+            SendFamilyList(r);
+        }
+
+        static void SendFamilyList(Role r)
+        {
+            var ack = new AckAllFamilyList();
+            foreach (Family f in Families) ack.Infos.Add(FamilySimple(f));
+            SendTo(r, 3102, ack);
         }
 
         /// <summary>The role's family id and name in its player data (AckUpdatePlayerInfo).</summary>
@@ -262,15 +273,17 @@ namespace GameServer
 
         static readonly Lazy<List<ConfigRaceVO>> s_races = new Lazy<List<ConfigRaceVO>>(() => Platform.Rows<ConfigRaceVO>("ConfigRace", (vo, br) => vo.readFromBytes(br)));
 
-        /// <summary>The family's seats (occupationQuantity's last row): those beyond the count for the manors it holds (none on the stand-in) wait for manors.</summary>
+        /// <summary>The family's seats (occupationQuantity's last row): those beyond the count for the manors it holds wait for manors.</summary>
         static AckFamilyPetRaceList PetSeats(Family f)
         {
             var q = ConfigFamilyPetAllocateVO.occupationQuantity;
+            int open = q[Math.Min(s_holders.Values.Count(x => x.Family == f), q.GetLength(0) - 1), 1];
             var ack = new AckFamilyPetRaceList();
             for (int grid = 1; grid <= q[q.GetLength(0) - 1, 1]; grid++)
             {
                 if (!f.PetSeats.TryGetValue(grid, out PBFamilyPetRace seat)) f.PetSeats[grid] = seat = new PBFamilyPetRace { GridId = grid };
-                seat.HamletGrid = seat.Unavailable = grid > q[0, 1];
+                seat.HamletGrid = grid > q[0, 1];
+                seat.Unavailable = grid > open;
                 ack.FamilyPetSeats.Add(seat);
             }
             return ack;
@@ -362,9 +375,32 @@ namespace GameServer
             m_send(3130, ack);
         }
 
+        /// <summary>The manors' holders (ConfigHamlet id -> the family that won its last war, and the day it took the manor); the day of the wars signed up for.</summary>
+        static readonly Dictionary<int, (Family Family, DateTime Since)> s_holders = new Dictionary<int, (Family, DateTime)>();
+        static DateTime s_warDay = DateTime.Now.Date;
+
+        /// <summary>Once the wars' day is over, each manor's war settles: the families signed up, ranked by their points (then their bids), get its
+        /// awards to each member (FamilyWarAward1 the first, 2 the second, 4 every one), the first holds the manor, and the sign-ups start afresh.</summary>
+        static void WarSettle()
+        {
+            if (DateTime.Now.Date <= s_warDay) return;
+            s_warDay = DateTime.Now.Date;
+            foreach (ConfigHamletVO h in s_hamlets.Where(x => x.isUse == 1))
+            {
+                var ranked = s_families.Where(f => f.Bids.ContainsKey(h.id)).OrderByDescending(f => f.WarPoints.TryGetValue(h.id, out int p) ? p : 0).ThenByDescending(f => f.Bids[h.id]).ToList();
+                for (int i = 0; i < ranked.Count; i++)
+                    foreach (List<int> a in (i == 0 ? h.FamilyWarAward1 : i == 1 ? h.FamilyWarAward2 : new List<List<int>>()).Concat(h.FamilyWarAward4).Where(x => x.Count > 1))
+                        foreach (Role m in ranked[i].Members) Pay(m, a[0], a[1]);
+                if (ranked.Count > 0 && (!s_holders.TryGetValue(h.id, out var held) || held.Family != ranked[0])) s_holders[h.id] = (ranked[0], s_warDay);
+                foreach (Family f in ranked) { f.Bids.Remove(h.id); f.WarPoints.Remove(h.id); }
+                foreach (Role r in Accounts.Roles.Values.Concat(Others)) r.WarOut.Remove(h.id);
+            }
+        }
+
         /// <summary>The manors in use with the bids on them; the sign-up ends at the row's hour (signUpEndTime) today or tomorrow.</summary>
         void SendWarSignUp()
         {
+            WarSettle();
             var ack = new AckFamilyWarSignUpInfo();
             foreach (ConfigHamletVO h in s_hamlets.Where(x => x.isUse == 1))
             {
@@ -389,8 +425,12 @@ namespace GameServer
                     ack.Info.Members.Add(new PBFamilyMember { FamilyMemberId = m.Id, Position = m.FamilyPost, JoinTime = m.FamilyJoinTime, Devote = m.FamilyDevote, PlayerInfo = Simple(m, r) });
             }
             SendTo(r, 3106, ack);
-            if (f == null) return;
-            // The family's boss and auction states (nothing asks for them: they come with the family).
+        }
+
+        /// <summary>The family's boss and auction states (nothing asks for them: they answer FamilyWindow's request of its pet seats as it shows, when it listens).</summary>
+        static void SendFamilyStates(Role r)
+        {
+            Family f = r.Family;
             SendTo(r, 4102, new AckFamilyBossStatus { Status = f.BossBlood > 0 ? 1 : 2 });
             SendTo(r, 4108, new AckFamilyAuctionStatus { Status = f.Lots.Any(l => l.Item.State == 1) ? 1 : 2, Countdown = 2 });
         }
@@ -426,20 +466,16 @@ namespace GameServer
 
         partial void RegisterFamily()
         {
-            On<ReqAllFamilyList>(3101, req =>
-            {
-                var ack = new AckAllFamilyList();
-                lock (s_social) foreach (Family f in Families) ack.Infos.Add(FamilySimple(f));
-                m_send(3102, ack);
-            });
+            On<ReqAllFamilyList>(3101, req => { lock (s_social) SendFamilyList(m_role); });
             On<ReqMyFamilyInfo>(3105, req => { lock (s_social) SendMyFamily(m_role); });
             On<ReqCreateFamily>(3104, req =>
             {
                 lock (s_social)
                 {
-                    // Refused with an empty or taken name, in a family already, or without the cost (SetFamilyCost: item, count).
+                    // Refused with an empty or taken name (the name tip), in a family already, or without the cost (SetFamilyCost: item, count).
                     string name = (req.FamilyName ?? "").Trim();
-                    if (name.Length == 0 || m_role.Family != null || Families.Any(f => f.Name == name)) return;
+                    if (name.Length == 0 || m_role.Family != null) return;
+                    if (Families.Any(f => f.Name == name)) { Tip(TipNameTaken); return; }
                     if (!ChangeItem(ConfigAllControlVO.SetFamilyCost[0], -ConfigAllControlVO.SetFamilyCost[1])) { Tip(ErrMoney); return; }
                     NewFamily(m_role, name, req.Purpose, req.Guard);
                     SendMyFamily(m_role);
@@ -455,7 +491,7 @@ namespace GameServer
                     if (f.AutoJoin == 1 || f.Members.All(m => m.IsOther))
                     {
                         FamilyJoin(f, m_role);
-                        foreach (Role m in f.Members) SendMyFamily(m);
+                        SendMyFamily(m_role);
                         return;
                     }
                     f.Applies[m_role.Id] = req.Reason ?? "";
@@ -473,7 +509,7 @@ namespace GameServer
                     if (r.Family == null) FamilyJoin(f, r);
                     else f.Applies.Remove(r.Id);
                     SendFamilyApplies(f);
-                    foreach (Role m in f.Members) SendMyFamily(m);
+                    SendMyFamily(m_role);
                 }
             });
             On<ReqClearApplyJoinList>(3110, req => { lock (s_social) if (MyFamily(PostVice) is Family f) { f.Applies.Clear(); SendFamilyApplies(f); } });
@@ -484,7 +520,7 @@ namespace GameServer
                 lock (s_social)
                 {
                     Role r = FindRole(req.PlayerId);
-                    if (MyFamily(PostVice) is Family f && r?.Family == f && r.FamilyPost > m_role.FamilyPost) FamilyLeave(r);
+                    if (MyFamily(PostVice) is Family f && r?.Family == f && r.FamilyPost > m_role.FamilyPost) { FamilyLeave(r); SendMyFamily(m_role); }
                 }
             });
             On<ReqAppointFamilyPosition>(3116, req =>
@@ -499,7 +535,7 @@ namespace GameServer
                     if (req.ConfigId != PostLeader && f.Members.Count(m => m.FamilyPost == req.ConfigId) >= post.amount) return;
                     if (req.ConfigId == PostLeader) m_role.FamilyPost = PostMember;
                     r.FamilyPost = req.ConfigId;
-                    foreach (Role m in f.Members) SendMyFamily(m);
+                    SendMyFamily(m_role);
                 }
             });
             On<ReqModifyFamilyString>(3113, req =>
@@ -507,13 +543,17 @@ namespace GameServer
                 lock (s_social)
                 {
                     if (!(MyFamily(PostVice) is Family f) || string.IsNullOrWhiteSpace(req.Value)) return;
+                    // A new name is one no family has, and takes a rename card (changefamilyNameId), which the code requires.
+                    if (req.Type == 1 && Families.Any(x => x.Name == req.Value)) { Tip(TipNameTaken); return; }
+                    if (req.Type == 1 && !ChangeItem(ConfigAllControlVO.changefamilyNameId[0], -1)) { Tip(ErrMaterials); return; }
                     if (req.Type == 1) f.Name = req.Value;
                     else f.Purpose = req.Value;
-                    foreach (Role m in f.Members) { SendMyFamily(m); if (req.Type == 1) SendFamilyId(m); }
+                    SendMyFamily(m_role);
+                    if (req.Type == 1) foreach (Role m in f.Members) SendFamilyId(m);
                 }
             });
             // The family's pet race seats: the patriarch or vice sets a race in an open seat out of its cooldown (petCategoriesCountdown).
-            On<ReqFamilyPetRaceList>(3183, req => { lock (s_social) if (m_role.Family is Family f) SendTo(m_role, 3184, PetSeats(f)); });
+            On<ReqFamilyPetRaceList>(3183, req => { lock (s_social) if (m_role.Family is Family f) { SendTo(m_role, 3184, PetSeats(f)); SendFamilyStates(m_role); } });
             On<ReqFamilyPetRace>(3181, req =>
             {
                 lock (s_social)
@@ -543,7 +583,7 @@ namespace GameServer
                     if (fund ? f.Funds[row.changeCostType] < row.changeCostValue : !ChangeItem(row.changeCostType, -row.changeCostValue)) { Tip(ErrMaterials); return; }
                     if (fund) f.Funds[row.changeCostType] -= row.changeCostValue;
                     f.Spirit = row.ID;
-                    foreach (Role m in f.Members) SendMyFamily(m);
+                    SendMyFamily(m_role);
                 }
             });
             On<ReqFamilyEvent>(3124, req =>
@@ -558,7 +598,8 @@ namespace GameServer
                 {
                     Family f = m_role.Family;
                     if (f == null) return;
-                    // One check-in a role: funds, the role's devotion and its contribution (the shop's money) grow.
+                    // One check-in a role a day: funds, the role's devotion and its contribution (the shop's money) grow.
+                    if (f.CheckInDay != FeedToday) { f.CheckInDay = FeedToday; f.CheckedIn.Clear(); }
                     if (f.CheckedIn.Add(m_role.Id))
                     {
                         f.Funds[ConfigDefinitionVO.clanMoney] += 10;
@@ -682,7 +723,7 @@ namespace GameServer
                     ConfigFamilyGuardianAttributeVO row = GuardRow(req.ConfigId, g.Level, req.AttrId);
                     if (row == null || row.consume.Count < 2) return;
                     PBFamilyGuardianMysteryStage st = g.Stages[req.AttrId][g.Level - 1];
-                    if (st.MysteryCount >= row.Cultures) return;
+                    if (st.MysteryCount >= row.Cultures) { Tip(TipMeditated); return; }
                     if (!PayAll(new[] { row.consume[req.Perfect ? 1 : 0] })) { Tip(ErrMaterials); return; }
                     if (s_guardRandom.Next(10000) < row.successRate)
                     {
@@ -736,7 +777,6 @@ namespace GameServer
                     f.Funds[ConfigDefinitionVO.clanMoney] -= req.Price;
                     f.Bids[h.id] = bid;
                     SendWarSignUp();
-                    foreach (Role m in f.Members) SendMyFamily(m);
                 }
             });
             // The manors: a family that bid for one may enter its map; it may fight there once another family bid for it too.
@@ -744,18 +784,22 @@ namespace GameServer
             {
                 var ack = new AckFamilyWarHamletList();
                 lock (s_social)
+                {
+                    WarSettle();
                     foreach (ConfigHamletVO h in s_hamlets.Where(x => x.isUse == 1))
                         ack.Infos.Add(new PBFamilyWarHamlet
                         {
                             ConfigId = h.id, PvpType = h.pvpType, CanEnter = m_role.Family?.Bids.ContainsKey(h.id) == true ? 1 : 0,
                             CanFight = s_families.Count(f => f.Bids.ContainsKey(h.id)) > 1 ? 1 : 0,
                         });
+                }
                 m_send(3131, ack);
             });
             On<ReqEnterFamilyWarHamlet>(3133, req =>
             {
                 lock (s_social)
                 {
+                    WarSettle();
                     ConfigHamletVO h = s_hamlets.Find(x => x.id == req.ConfigId && x.isUse == 1);
                     ConfigSceneVO scene = h == null ? null : s_scenes.Value.Find(x => x.id == h.mapId);
                     if (scene == null || m_role.Family?.Bids.ContainsKey(h.id) != true) return;
@@ -770,6 +814,7 @@ namespace GameServer
             {
                 lock (s_social)
                 {
+                    WarSettle();
                     ConfigHamletVO h = s_hamlets.Find(x => x.id == req.ConfigId && x.mapId == m_role.MapId && IsWarMap(x.mapId));
                     Role target = FindRole(req.TargetId);
                     Family mine = m_role.Family, theirs = target?.Family;
@@ -798,12 +843,25 @@ namespace GameServer
                 // Off the fight map the client closes the war's window.
                 if (IsWarMap(h.mapId)) lock (s_social) SendWarFight(h);
             });
-            // The manors on the world map (VillagePageView): the stand-in's families fight no family war, so no family holds one yet.
+            // The manors on the world map (VillagePageView): the family that won each one's last war, and the days it has held it.
             On<ReqFamilyHamletOccupy>(3138, req =>
             {
                 var ack = new AckFamilyHamletOccupy();
-                foreach (ConfigHamletVO h in s_hamlets.Where(x => x.isUse == 1))
-                    ack.Infos.Add(new PBHamletOccupyInfo { MapId = h.mapId, FamilyName = "", ServerId = Accounts.ServerId, ServerName = Accounts.ServerName });
+                lock (s_social)
+                {
+                    WarSettle();
+                    foreach (ConfigHamletVO h in s_hamlets.Where(x => x.isUse == 1))
+                    {
+                        var info = new PBHamletOccupyInfo { MapId = h.mapId, FamilyName = "", ServerId = Accounts.ServerId, ServerName = Accounts.ServerName };
+                        if (s_holders.TryGetValue(h.id, out var held))
+                        {
+                            info.FamilyId = held.Family.Id;
+                            info.FamilyName = held.Family.Name;
+                            info.Day = (DateTime.Now.Date - held.Since).Days + 1;
+                        }
+                        ack.Infos.Add(info);
+                    }
+                }
                 m_send(3139, ack);
             });
             // The patriarch sets one of its pets as the family's guardian (FamilyInforMationView), or clears it with 0.
@@ -819,7 +877,7 @@ namespace GameServer
                     f.Guard = pet?.ConfigId ?? 0;
                     RolePet[] changed = new[] { old, pet }.Where(x => x != null && m_role.Pets.Contains(x)).ToArray();
                     if (changed.Length > 0) SendPets(changed);
-                    foreach (Role m in f.Members) SendMyFamily(m);
+                    SendMyFamily(m_role);
                 }
             });
             // A member invites a role in no family (RoleDetailsWindow); the invited one agrees in the code's confirm and joins.
@@ -841,7 +899,7 @@ namespace GameServer
                     Family f = s_families.Find(x => x.Id == req.FamilyId);
                     if (f == null || m_role.Family != null || !f.Invited.Remove(m_role.Id)) { Tip(ErrCannot); return; }
                     FamilyJoin(f, m_role);
-                    foreach (Role m in f.Members) SendMyFamily(m);
+                    SendMyFamily(m_role);
                 }
             });
             m_onEnter.Add(() => { lock (s_social) if (m_role.Family != null) SendFamilyId(m_role); });
@@ -894,7 +952,7 @@ namespace GameServer
             });
             On<ReqFamilyBossAuctionInfo>(4109, req => { lock (s_social) if (m_role.Family is Family f) { Settle(f); SendLots(m_role, false); } });
             On<ReqFamilyBossMyAuction>(4111, req => { lock (s_social) if (m_role.Family is Family f) { Settle(f); SendLots(m_role, true); } });
-            On<ReqFamilyBossEndTime>(4115, req => { lock (s_social) if (m_role.Family is Family f && Settle(f)) foreach (Role m in f.Members) { SendLots(m, false); SendLots(m, true); SendMyFamily(m); } });
+            On<ReqFamilyBossEndTime>(4115, req => { lock (s_social) if (m_role.Family is Family f && Settle(f)) foreach (Role m in f.Members) { SendLots(m, false); SendLots(m, true); SendFamilyStates(m); } });
             // A bid above the lot's price (the first at least its floor), paid at once in the lot's money; the bid it beats is paid back.
             On<ReqFamilyBossBidding>(4113, req =>
             {
@@ -1004,8 +1062,8 @@ namespace GameServer
                                     Item = new PBFamilyBossAuctionItme { Id = f.Lots.Count + 1, ItemId = a[0], ItemNum = a[1], Bidding = c.floorPrice * a[1], State = 1 },
                                 });
                 }
+                foreach (Role m in f.Members) SendFamilyStates(m);
                 m_send(4121, new AckFamilyBossBattleEnd());
-                foreach (Role m in f.Members) SendMyFamily(m);
             }
         }
 

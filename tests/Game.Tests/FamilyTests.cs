@@ -13,39 +13,50 @@ namespace Game.Tests
         public void FamilyIsMadeOnlyWithANameAndItsCost()
         {
             using var server = new LocalServer();
-            // An empty name: the code's tip, nothing sent. A name without the cost (SetFamilyCost: 100 gold): no family.
+            // An empty name: the code's tip, nothing sent. A name without the cost (SetFamilyCost: 100 gold): no family; a taken name: the name tip.
             using var host = new HostRun(MainCity.Enter("family_make", "Founder") + Family);
             Assert.True(host.WaitFor("OpenWinClass:JoinTheFamilyWindow", 90), host.Output);
             object s = server.Session("Founder");
             LocalServer.Call(s, "ChangeAttr", 400401, -LocalServer.Money(s, 400401));
-            host.Send("click studyButton\nclick CreateAFamilyView/studyButton\nwait 1\ntree HUD\n" + string.Format(Create, "Stone Hall") + "tree Middle\n");
-            Assert.True(host.WaitFor("Middle (GComponent)"), host.Output);
+            host.Send("click studyButton\nclick CreateAFamilyView/studyButton\nwait 1\ntree HUD\n" + string.Format(Create, "Stone Hall") + Family +
+                "click studyButton\ntype createFamilyName Cyra's Hall\nclick CreateAFamilyView/studyButton\nwait 1\ntree HUD\n");
+            Assert.True(host.WaitFor("\"This name is taken or not allowed\""), host.Output);
             Assert.Contains("\"Please enter a family name\"", host.Output);
             Assert.Null(LocalServer.Field(s, "Family"));
             // With the welcome mail's gold taken, the same request makes it, and the family window shows the role as patriarch.
             LocalServer.Call(s, "ChangeAttr", 400401, 100L - LocalServer.Money(s, 400401));
-            host.Send(Family + string.Format(Create, "Stone Hall") + "wait 2\ntree FamilyInforMation/memberList\n");
+            host.Send(Family + string.Format(Create, "Stone Hall") + "wait 2\ntree FamilyInforMation/memberList\ntree FamilyInforMation/stateButton\n");
             Assert.True(host.WaitFor("post (GTextField) \"Patriarch\""), host.Output);
+            Assert.True(host.WaitFor("stateButton (UI_tagButton) \"1 online\""), host.Output);
             Assert.Equal(0L, LocalServer.Money(s, 400401));
             object family = LocalServer.Field(s, "Family");
             Assert.Equal("Stone Hall", family.GetType().GetField("Name").GetValue(family));
             // The patriarch changes the family spirit (ConfigFamilyMagic 2: 200 of the funds) and sets the Beasts race in the first pet seat.
             host.Send("click FamilyInforMation/changeSpriteButton\nwait 2\nclick elvesList/#1\ntree Middle\n");
             Assert.True(host.WaitFor("(UI_FamilyElvesWindow)"), host.Output);
-            host.Send("click Middle/" + Index(host.Output, "UI_FamilyElvesWindow") + "/openButton\nwait 2\nclick PopUp/#0/sureButton\nwait 2\n" +
+            host.Send("click Middle/" + Index(host.Output, "UI_FamilyElvesWindow") + "/openButton\nwait 2\nclick sureButton\nwait 2\n" +
                 "click GuardianshipAndPurpose/generalButton1\nwait 2\nclick list_petTypes/#0/btn_add\ntree Middle\n");
             Assert.True(host.WaitFor("(UI_FamilyPetsTypeSelectWindow)"), host.Output);
-            host.Send("click Middle/" + Index(host.Output, "UI_FamilyPetsTypeSelectWindow") + "/btn_submit\nwait 2\nclick PopUp/#0/sureButton\nwait 1\n");
+            host.Send("click Middle/" + Index(host.Output, "UI_FamilyPetsTypeSelectWindow") + "/btn_submit\nwait 2\nclick sureButton\nwait 1\ntree Middle\n");
             Assert.True(LocalServer.Until(() => family.GetType().GetField("Spirit").GetValue(family).Equals(2)), host.Output);
             Assert.Equal(800, ((System.Collections.IDictionary)family.GetType().GetField("Funds").GetValue(family))[400501]);
             object seat = ((System.Collections.IDictionary)family.GetType().GetField("PetSeats").GetValue(family))[1];
             Assert.True(LocalServer.Until(() => seat.GetType().GetProperty("ConfigId").GetValue(seat).Equals(1)), host.Output);
-            // The patriarch makes the first of its pets the family's guardian.
+            // The seats' window and the spirit's closed, the patriarch makes the first of its pets the family's guardian.
             LocalServer.Call(s, "GivePet", 3001, 1);
-            host.Send("wait 1\nclick GuardianshipAndPurpose/generalButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => host.Count("(UI_FamilyPetsTypeSelectWindow)") >= 2), host.Output);
+            host.Send("click Middle/" + Index(host.Output, "UI_FamilyPetsTypeSelectWindow") + "/bg/closeButton\nclick Middle/" + Index(host.Output, "UI_FamilyElvesWindow") +
+                "/closeButton\nwait 1\nclick GuardianshipAndPurpose/generalButton\nwait 2\n");
             Assert.True(LocalServer.Until(() => family.GetType().GetField("GuardPet").GetValue(family) != null), host.Output);
             object guard = family.GetType().GetField("GuardPet").GetValue(family);
             Assert.Equal(guard.GetType().GetField("ConfigId").GetValue(guard), family.GetType().GetField("Guard").GetValue(family));
+            // A rename asks for a rename card (401006): without one the code offers the shop; with one the family is renamed and the card is taken.
+            host.Send("click FamilyInforMation/familyRenameButton\nwait 1\ntype FamilyRename/input_name Granite Hall\nclick FamilyRename/btn_ok\nwait 1\ntree PopUp\nclick cancelButton\n");
+            Assert.True(host.WaitFor("\"You have no family rename card. Go to the shop for one?\""), host.Output);
+            LocalServer.Call(s, "ChangeItem", 401006, 1L);
+            host.Send("wait 1\nclick FamilyRename/btn_ok\nwait 1\nclick sureButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => "Granite Hall".Equals(family.GetType().GetField("Name").GetValue(family))), host.Output);
+            Assert.Equal(0L, LocalServer.Items(s, 401006));
             MainCity.NoError(host.Finish());
         }
 
@@ -53,15 +64,17 @@ namespace Game.Tests
         public void StandInFamilyIsJoinedAndLeft()
         {
             using var server = ServerProcess.Start();
-            // Cyra's family (the stand-in's) takes the applicant at once; leaving asks the code's confirm.
+            // Cyra's family (the stand-in's) takes the applicant at once; leaving asks the code's confirm, and the family list takes the family window's place.
             string output = MainCity.Run(MainCity.Enter("family_join", "Joiner") + Family + "click familyList/#0\nclick applyFoJoinButton\nwait 1\n" +
                 "type excuseText Let me in\nclick sponsorImpeachButton\nwait 2\ntree FamilyInforMation/memberList\n" +
-                "click familyDeed\nwait 1\ntree familyEventList\nclick ExitFamilyButton\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n" + Family + "tree familyList\n");
+                "click familyDeed\nwait 1\ntree familyEventList\nclick ExitFamilyButton\nwait 1\nclick sureButton\nwait 2\ntree familyList\ntree Middle\n");
             MainCity.NoError(output);
             Assert.Contains("name (GTextField) \"Joiner\"", output);
             Assert.Contains("Joiner joined the family\"", output);
             Assert.Contains("OpenWinClass:FamilyWindow", output);
+            Assert.Contains("OpenWinClass:JoinTheFamilyWindow", output.Substring(output.LastIndexOf("familyEventList (GList)")));
             Assert.Contains("number (GTextField) \"2\"", output.Substring(output.LastIndexOf("familyList (GList)")));
+            Assert.All(output.Substring(output.LastIndexOf("Middle (GComponent)")).Split('\n').Where(l => l.Contains("(UI_FamilyWindow)")), l => Assert.Contains("[hidden]", l));
             Assert.True(server.Saw("-> 3103") && server.Saw("-> 3107"), server.Log);
         }
 
@@ -89,6 +102,15 @@ namespace Game.Tests
             Assert.True(leader.WaitFor("post (GTextField) \"Vice Patriarch\""), leader.Output);
             Assert.Equal(2, LocalServer.Field(a, "FamilyPost"));
             Assert.Same(LocalServer.Field(s, "Family"), LocalServer.Field(a, "Family"));
+            // Nothing opened the family window on the new member's screen; its own button does. Expelled (the code's confirm names it),
+            // the member's family window gives way to the family list.
+            Assert.Equal(0, asker.Count("OpenWinClass:FamilyWindow"));
+            asker.Send(Family);
+            Assert.True(asker.WaitFor("OpenWinClass:FamilyWindow"), asker.Output);
+            leader.Send("click FamilyInforMation/memberList/#1\nwait 1\nclick expelButton\nwait 1\ntree PopUp\nclick sureButton\nwait 2\n");
+            Assert.True(leader.WaitFor("\"Expel Squire from the family?\""), leader.Output);
+            Assert.True(LocalServer.Until(() => asker.Count("OpenWinClass:JoinTheFamilyWindow") == 2), asker.Output);
+            Assert.Null(LocalServer.Field(a, "Family"));
             MainCity.NoError(asker.Finish());
             MainCity.NoError(leader.Finish());
         }
@@ -110,6 +132,15 @@ namespace Game.Tests
             Assert.True(host.WaitFor("studyButton (GButton) \"Checked in\""), host.Output);
             host.Send(string.Format(buy, Index(host.Output, "UI_FamilyMallWindow")));
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 100001) == 1 && LocalServer.Money(s, 400511) == 5), host.Output);
+            // The patriarch summons the elite monster (the main city counts its time down each second) and logs in again from the settings:
+            // the count stops with the main city. A new day, the check-in pays again.
+            object family = LocalServer.Field(s, "Family");
+            host.Send("click Button/#1\nwait 2\nclick summonButton\nwait 2\nclick cancelButton\nwait 1\n");
+            Assert.True(LocalServer.Until(() => family.GetType().GetField("EliteNow").GetValue(family) != null), host.Output);
+            family.GetType().GetField("CheckInDay").SetValue(family, (int)family.GetType().GetField("CheckInDay").GetValue(family) - 1);
+            host.Send("click bg/closeButton\nwait 1\nclick sureButton\nclick list_mainBtns1/sysSettingButton\nwait 2\nclick reLoginBtn\nwait 1\nclick sureButton\nwait 3\n" +
+                "click pl_login/btn_enterGame\nwait 5.2\nclick pl_login/btn_enterGame\nwait 3\n" + Family + "click welfareList/#0/studyButton\nwait 1\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400511) == 15, 60), host.Output);
             MainCity.NoError(host.Finish());
             Assert.Equal(1L, LocalServer.Items(s, 100001));
         }
@@ -125,9 +156,10 @@ namespace Game.Tests
             // In a family of its own (100 gold): the guardian tab (the fourth), the hall's guardian (ConfigFamilyGuardianPart 1, attack 13).
             host.Send(Family + string.Format(Create, "Ash Hall") + "click Button/#3\nwait 2\nclick FamilyGuardView/button1\nwait 2\ntree partName\n");
             Assert.True(host.WaitFor("partName (GTextField) \"Lv.1 Guardian of the hall\""), host.Output);
-            // Three meditations (Cultures) at 10 gold each; a fourth is refused; then the break window's button, for 50 gold.
-            host.Send(string.Concat(Enumerable.Repeat("click comprehendButton\nwait 1\n", 4)) + "click breakButton\nwait 2\ntree Middle\n");
+            // Three meditations (Cultures) at 10 gold each; a fourth is refused with a tip; then the break window's button, for 50 gold.
+            host.Send(string.Concat(Enumerable.Repeat("click comprehendButton\nwait 1\n", 4)) + "tree HUD\nclick breakButton\nwait 2\ntree Middle\n");
             Assert.True(host.WaitFor("(UI_FamilyGuardBreakWindow)"), host.Output);
+            Assert.Contains("\"No meditations left at this level: break through first.\"", host.Output);
             host.Send("click Middle/" + Index(host.Output, "UI_FamilyGuardBreakWindow") + "/breakButton\nwait 2\ntree partName\n");
             Assert.True(host.WaitFor("partName (GTextField) \"Lv.2 Guardian of the hall\""), host.Output);
             Assert.Equal(1000L - 3 * 10 - 50, LocalServer.Money(s, 400401));
@@ -157,23 +189,23 @@ namespace Game.Tests
             Assert.True(host.WaitFor("(UI_FamilyEntryManorWindow)"), host.Output);
             host.Send("click Middle/" + Index(host.Output, "UI_FamilyEntryManorWindow") + "/bindButton\nwait 2\n");
             Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "MapId") == 3006), host.Output);
-            // The manor's herald lets it leave, back to River Town; the world map asks who holds the manors.
-            host.Send("tapnpc 200131\nwait 2\nclick list_btns/#0\nwait 1\nclick PopUp/#0/sureButton\nwait 3\nclick transmiBtn\nwait 2\n");
+            // The manor's herald lets it leave, back to River Town.
+            host.Send("tapnpc 200131\nwait 2\nclick list_btns/#0\nwait 1\nclick sureButton\nwait 3\n");
             Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "MapId") == 2006), host.Output);
             // The desert manor, which Cyra's family signed up for, is a family war fight map (116000): entering it opens the points match
             // with the family's points, the families ranked and the rivals to challenge; its herald leaves it and the window closes.
             var points = (System.Collections.IDictionary)family.GetType().GetField("WarPoints").GetValue(family);
             points[2] = 30;
-            host.Send("tapnpc 200111\nwait 2\nclick list_btns/#0\nwait 2\nclick familyList/#1\ntype addPrice 200\nclick Middle/" +
-                Index(host.Output, "UI_FamilyQualificationBiddingWindow") + "/bindButton\nwait 2\ntapnpc 200111\nwait 2\nclick list_btns/#1\nwait 2\n" +
-                "click manorList/#1\nclick Middle/" + Index(host.Output, "UI_FamilyEntryManorWindow") + "/bindButton\nwait 2\ntree dragFrame\n");
+            // Both windows have a bindButton: each is pressed in its own window.
+            host.Send(Tap(host, "tapnpc 200111\nwait 2\nclick list_btns/#0\nwait 2\nclick familyList/#1\ntype addPrice 200\n", "UI_FamilyQualificationBiddingWindow", "bindButton") + "wait 2\n");
+            host.Send(Tap(host, "tapnpc 200111\nwait 2\nclick list_btns/#1\nwait 2\nclick manorList/#1\n", "UI_FamilyEntryManorWindow", "bindButton") + "wait 2\ntree dragFrame\n");
             Assert.True(host.WaitFor("nowIntegral (GTextField) \"30\""), host.Output);
             Assert.Contains("familyName (GTextField) \"Cyra's Hall\"", host.Output[host.Output.IndexOf("nowIntegral")..]);
             // Challenging the rival Cyra before the fight opens (the manor's signUpEndTime hour, set to the day's end) is refused with the code's tip;
             // once it is open (hour 0) the fight runs on the battle's stand-in: the won fight gives the family 10 points and Cyra is out.
             object desert = ((System.Collections.IList)s.GetType().GetField("s_hamlets", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null))[1];
             desert.GetType().GetField("signUpEndTime").SetValue(desert, 24);
-            host.Send("click playerList/#0/challengeButton\nwait 2\ntree HUD\n");
+            host.Send("click playerList/#0/challengeButton\nwait 1\ntree HUD\n");
             Assert.True(host.WaitFor("\"Not open now\""), host.Output);
             desert.GetType().GetField("signUpEndTime").SetValue(desert, 0);
             host.Send("click playerList/#0/challengeButton\nwait 3\nclick BtnS3List2/AutoBtn\n");
@@ -183,9 +215,18 @@ namespace Game.Tests
             host.Send("wait 3\ntree dragFrame\n");
             Assert.True(host.WaitFor("nowIntegral (GTextField) \"40\""), host.Output);
             Assert.DoesNotContain("Cyra[/color]", host.Output[host.Output.LastIndexOf("playerList (GList)")..]);
-            host.Send("tapnpc 200132\nwait 2\nclick list_btns/#0\nwait 1\nclick PopUp/#0/sureButton\nwait 3\ntree Middle\n");
+            host.Send("tapnpc 200132\nwait 2\nclick list_btns/#0\nwait 1\nclick sureButton\nwait 3\ntree Middle\n");
             Assert.True(host.WaitFor("(UI_FamilyPointsMatchWindow) [hidden]"), host.Output);
             Assert.Equal(2006, (int)LocalServer.Field(s, "MapId"));
+            // The day over, the wars settle at the next ask about the manors: Elm Hall, first in both, holds them (the world map's manors name it)
+            // and its member gets both winner's awards (FamilyWarAward1: 500 gold; FamilyWarAward4: 5 of 100001). No bid opened the family window.
+            long gold = LocalServer.Money(s, 400401);
+            s.GetType().GetField("s_warDay", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, System.DateTime.Now.Date.AddDays(-1));
+            host.Send("click topMapInfo/transmiBtn\nwait 2\ntree n104\n");
+            Assert.True(LocalServer.Until(() => host.Output.Split("n104 (UI_VillageName)").Skip(1).LastOrDefault()?.Contains("familyName (GTextField) \"Elm Hall\"") == true), host.Output);
+            Assert.Equal(gold + 1000, LocalServer.Money(s, 400401));
+            Assert.Equal(10L, LocalServer.Items(s, 100001));
+            Assert.Equal(1, host.Count("OpenWinClass:FamilyWindow"));
             MainCity.NoError(host.Finish());
         }
 
@@ -203,7 +244,7 @@ namespace Game.Tests
             host.Send(Family + string.Format(Create, "Fir Hall") + "click Button/#4\nwait 2\ntree attri_1\n");
             Assert.True(host.WaitFor("txt_value (GRichTextField) \"0\""), host.Output);
             // One cookie (its cost, lb_food "1") raises attack by 50..100 (shown 0.5..1); a second feed, without a cookie, is refused.
-            host.Send("tree lb_food\nclick btn_feed\nwait 2\nclick btn_feed\nwait 2\ntree attri_1\ntree HUD\n");
+            host.Send("tree lb_food\nclick btn_feed\nwait 2\nclick btn_feed\nwait 1\ntree HUD\ntree attri_1\n");
             Assert.True(host.WaitFor("\"Materials are missing.\""), host.Output);
             Assert.Contains("lb_food (UI_guardResourceButton) \"1\"", host.Output);
             Assert.Matches("txt_value \\(GRichTextField\\) \"\\+(0\\.[5-9]\\d*|1)\"", host.Output);
@@ -229,7 +270,7 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => (int)family.GetType().GetField("BossBlood").GetValue(family) == 0, 90), host.Output);
             LocalServer.Call(s, "ChangeAttr", 400401, 50L - LocalServer.Money(s, 400401));
             host.Send("wait 3\n" + Family + "click activityList/#1/studyButton\nwait 2\nclick auctionList/#0/auctionBtn\nwait 1\ntype InputNum 30\nclick buyBtn\nwait 1\n" +
-                "click PopUp/#0/sureButton\nwait 2\ntree myAuctionList\n");
+                "click sureButton\nwait 2\ntree myAuctionList\n");
             Assert.True(host.WaitFor("nick (GTextField) \"Hallhunter\""), host.Output);
             Assert.Equal(20L, LocalServer.Money(s, 400401));
             // Its time up, the lot is sold to the highest bid when the auction is next asked for.
@@ -237,32 +278,37 @@ namespace Game.Tests
             host.Send("click activityList/#1/studyButton\nwait 2\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 100001) == 2), host.Output);
             // The boss window's rank rewards (ConfigFamilyBossFirst, the family tab's rank 1 and 2..10 rows) and the server's damage ranking: the family that beat its boss.
-            host.Send("click activityList/#0/studyButton\nwait 2\nclick rankRewardBtn\nwait 2\ntree familyRankList\nclick serverRankBtn\nwait 2\ntree rankList\n");
+            // Each is closed from its own back button, and then the boss window from its own.
+            host.Send(Tap(host, "click activityList/#0/studyButton\nwait 2\nclick rankRewardBtn\nwait 2\ntree familyRankList\n", "UI_FamilyBossRankRewardWindow", "btn_back") + "wait 1\n");
+            host.Send(Tap(host, "click serverRankBtn\nwait 2\ntree rankList\n", "UI_FamilyBossServerDamRankWindow", "btn_back") + "wait 1\nclick Middle/" +
+                Index(host.Output, "UI_FamilyBossWindow") + "/btn_back\nwait 1\n");
             Assert.True(host.WaitFor("nick (GTextField) \"Yew Hall\""), host.Output);
             Assert.Contains("rankNum (GTextField) \"Others\"", host.Output);
-            // The elite monster tab: the patriarch summons ConfigFamilyEliteMonster 1 (the code's prompt to go to it follows).
-            host.Send(Family + "click Button/#1\nwait 2\nclick summonButton\nwait 2\ntree FamilyBossNowBattleNewView/bossName\ntree PopUp\n");
+            // The elite monster tab: the patriarch summons ConfigFamilyEliteMonster 1 (the code's prompt to go to it follows); no one holds its title yet.
+            host.Send(Family + "click Button/#1\nwait 2\nclick summonButton\nwait 2\ntree FamilyBossNowBattleNewView\ntree PopUp\n");
             Assert.True(host.WaitFor("The family's elite monster has appeared. Go to it now?"), host.Output);
             Assert.Contains("bossName (GTextField) \"Stone Titan\"", host.Output);
+            Assert.Contains("name (GTextField) \"[color=#868686]No one yet[/color]\"", host.Output);
+            Assert.Contains("myData (GTextField) \"Your family has fought no family war\"", host.Output);
             // Beaten down as a fight at its NPC would (its blood, its boxes), the allocation window lists the three drops; confirming draws them for the fighters.
             object elite = family.GetType().GetField("EliteNow").GetValue(family);
             elite.GetType().GetField("Hp").SetValue(elite, 0);
             ((System.Collections.IDictionary)elite.GetType().GetField("Damage").GetValue(elite))[LocalServer.Field(s, "Id")] = 10;
             Elite(s, "EliteDrops", elite);
             Elite(s, "EliteOver", family, elite);
-            host.Send("click PopUp/#0/cancelButton\nclick Button/#1\nwait 2\nclick awardAllot\nwait 2\ntree list_rewards\n");
+            host.Send("click cancelButton\nclick Button/#1\nwait 2\nclick awardAllot\nwait 2\ntree list_rewards\n");
             Assert.True(host.WaitFor("#2 (UI_BossAwardItem)"), host.Output);
             // One drop goes to the auction pool (3), one to the bidding pool (2); the one left in pool 1 is drawn for the fighter.
             var loot = ((System.Collections.IEnumerable)elite.GetType().GetField("Loot").GetValue(elite)).Cast<object>().ToList();
             int Drop(object d, string field) => (int)d.GetType().GetProperty(field).GetValue(d);
             long items = LocalServer.Items(s, 100031) + LocalServer.Items(s, 100001), won = loot.Sum(d => Drop(d, "DropId") == 11 ? 2 : 1);
             host.Send("click list_rewards/#0\nwait 1\nclick ItemTipsView/btnList/#9\nwait 1\nclick list_rewards/#0\nwait 1\nclick ItemTipsView/btnList/#10\nwait 1\n" +
-                "click btn_allocation\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n");
+                "click btn_allocation\nwait 1\nclick sureButton\nwait 2\n");
             Assert.True(LocalServer.Until(() => loot.Count(d => Drop(d, "Pool") == 1 && Drop(d, "State") == 2) == 1 && loot.All(d => Drop(d, "Pool") > 1 || Drop(d, "State") == 2)), host.Output);
             Assert.Same(elite, family.GetType().GetField("EliteNow").GetValue(family));
             // The patriarch launches the auction; in its window a bid for the lot under the hammer and one for the bidding pool's drop.
             LocalServer.Call(s, "ChangeAttr", 400401, 100L - LocalServer.Money(s, 400401));
-            host.Send("click Button/#1\nwait 2\nclick startAllot\nwait 1\nclick PopUp/#0/sureButton\nwait 3\nclick btn_autionMin\nwait 1\n" +
+            host.Send("click Button/#1\nwait 2\nclick startAllot\nwait 1\nclick sureButton\nwait 3\nclick btn_autionMin\nwait 1\n" +
                 "click list_awards/#0\nwait 1\nclick btn_aution\nwait 1\nclick useBtn\nwait 2\n");
             Assert.True(LocalServer.Until(() => loot.All(d => Drop(d, "Pool") == 1 || Drop(d, "CurrBid") > 0)), host.Output);
             // Their times up, both are sold to the role, the takings shared among those who fought, and the monster is over.
@@ -293,7 +339,7 @@ namespace Game.Tests
             Assert.True(owner.WaitFor("\"Invite to family\""), owner.Output);
             owner.Send("click RoleDetailsView/list_btns/#4\nwait 1\n");
             Assert.True(feeder.WaitFor("OpenWinClass:NoticeConfirmWindow"), feeder.Output);
-            feeder.Send("tree PopUp\nclick PopUp/#0/sureButton\nwait 1\n");
+            feeder.Send("tree PopUp\nclick sureButton\nwait 1\n");
             Assert.True(feeder.WaitFor("\"Petowner invites you to join the family Oak Den.\""), feeder.Output);
             Assert.True(LocalServer.Until(() => LocalServer.Field(b, "Family") == family), owner.Output + feeder.Output);
             foreach (object s in new[] { a, b })
@@ -311,9 +357,10 @@ namespace Game.Tests
             }
             feeder.Send("tree HUD\ntree list_feeds\n");
             Assert.True(feeder.WaitFor("state (GTextField) \"3/3\"") && feeder.WaitFor("\"That item can't be used that way.\""), feeder.Output);
-            // The owner's record shows the feeds of its pet, each with the button that feeds back.
-            owner.Send("click Button/#4\nwait 2\nclick btn_detail\nwait 2\ntree list_record_sell\n");
+            // The owner's record shows the feeds of its pet, each with the button that feeds back; its placed pet (its second) fed its fill, the owner's share is refused.
+            owner.Send("click Button/#4\nwait 2\nclick petList/#1\nwait 1\nclick btn_shared\nwait 1\ntree HUD\nclick btn_detail\nwait 2\ntree list_record_sell\n");
             Assert.True(owner.WaitFor("\"Feedgiver fed your "), owner.Output);
+            Assert.True(owner.Output.Contains("\"Your pet has had all its feeds today.\""), owner.Output);
             Assert.Equal(3, owner.Output.Split("Feedgiver fed your ").Length - 1);
             MainCity.NoError(owner.Finish());
             MainCity.NoError(feeder.Finish());
@@ -373,5 +420,15 @@ namespace Game.Tests
 
         /// <summary>The "#n" of the last tree line that shows a window of this class.</summary>
         static string Index(string output, string cls) => output.Split('\n').Last(l => l.Contains("(" + cls + ")")).Trim().Split(' ')[0];
+
+        /// <summary>Sends the commands and a tree of Middle; returns the tap on the named button of that window as the new tree shows it
+        /// (a name that other shown windows have too; the window manager's sweep of hidden windows moves the indexes).</summary>
+        static string Tap(HostRun host, string commands, string cls, string button)
+        {
+            int trees = host.Count("(" + cls + ")");
+            host.Send(commands + "tree Middle\n");
+            Assert.True(LocalServer.Until(() => host.Count("(" + cls + ")") > trees), host.Output);
+            return "click Middle/" + Index(host.Output, cls) + "/" + button + "\n";
+        }
     }
 }

@@ -13,16 +13,19 @@ namespace Game.Tests
         public void FriendApplicationIsAcceptedAndAPrivateLineComesBack()
         {
             using var server = ServerProcess.Start();
-            // The stand-in's first player (Aruna) has asked to be the new role's friend: accepted, then a private line.
+            // The stand-in's first player (Aruna) has asked to be the new role's friend: accepted, then a private line; back in the list (btn_contact), deleted from her card, confirmed.
             string output = MainCity.Run(MainCity.Enter("friend_test", "Friendly") + Friends + "tree list_friend\n" +
                 "click list_friend/#0/btn_apply\nwait 1\nclick list_friend/#0/btn_touch\nwait 1\n" +
-                "type cnt_input/input_content hello there\nclick btn_send\nwait 2\ntree list_friend_chat\n");
+                "type cnt_input/input_content hello there\nclick btn_send\nwait 2\ntree list_friend_chat\n" +
+                "click btn_contact\nwait 1\nclick list_friend/#0/cnt_head\nwait 1\nclick RoleDetailsView/list_btns/#3\nwait 1\ntree PopUp\nclick sureButton\nwait 2\ntree list_friend\n");
             MainCity.NoError(output);
             Assert.Contains("txt_name (GTextField) \"Aruna\"", output);
             string chat = output.Substring(output.LastIndexOf("list_friend_chat (GList)"));
             Assert.Contains("(UI_ComChatRight)", chat);  // the own line, back through the stand-in
             Assert.Contains("(UI_ComChatLeft)", chat);  // Aruna's answer
             Assert.Equal(2, chat.Split('\n').Count(l => l.Contains("\"hello there\"")));
+            Assert.Contains("\"Delete your friend Aruna?\"", output);
+            Assert.DoesNotContain("\"Aruna\"", output.Substring(output.LastIndexOf("list_friend (GList)")));
             Assert.True(server.Saw("-> 2407") && server.Saw("-> 1295"), server.Log);
         }
 
@@ -46,11 +49,11 @@ namespace Game.Tests
             sender.Send("wait 1\ntree HUD\ntype cnt_input/input_content hi all\nclick btn_send\nwait 2\ntree list_common_chat\n");
             Assert.True(sender.WaitFor("txt_content (GRichTextField) \"hi all\""), sender.Output);
             // A world line costs a stone (400801) that a new role lacks: refused with a tip.
-            sender.Send("click list_btns/btn6\nwait 1\ntype cnt_input/input_content paid\nclick btn_send\nwait 1\nclick PopUp/#0/sureButton\nwait 1\ntree tipsView\n");
+            sender.Send("click list_btns/btn6\nwait 1\ntype cnt_input/input_content paid\nclick btn_send\nwait 1\nclick sureButton\nwait 1\ntree tipsView\n");
             Assert.True(sender.WaitFor("\"Not enough to pay for this\""), sender.Output);
-            // The horn, confirmed: the item is taken and the line runs on the marquee.
-            sender.Send("click btn_emoticon\nwait 1\nclick Top/#0/list_btns/#5\nwait 1\nclick cnt_horn/list_horn/#0\n" +
-                        "type cnt_horn/input_content hear ye\nclick cnt_horn/btn_ok\nwait 1\nclick PopUp/#0/sureButton\nwait 1\ntree cnt_notice_marquee\n");
+            // The world channel's 3 seconds between lines over (ConfigChat talk_gap), the horn, confirmed: the item is taken and the line runs on the marquee.
+            sender.Send("wait 2\nclick btn_emoticon\nwait 1\nclick Top/#0/list_btns/#5\nwait 1\nclick cnt_horn/list_horn/#0\n" +
+                        "type cnt_horn/input_content hear ye\nclick cnt_horn/btn_ok\nwait 1\nclick sureButton\nwait 1\ntree cnt_notice_marquee\n");
             Assert.True(sender.WaitFor("Chatter:[/color]hear ye"), sender.Output);
             Assert.Equal(0L, LocalServer.Items(s, 1014024));
             string output = sender.Finish();
@@ -95,7 +98,7 @@ namespace Game.Tests
             object s = server.Session("Teamer");
             Assert.Contains("txt_num (GTextField) \"2/5\"", host.Output);
             Assert.Equal(3, Members(s));
-            host.Send("click Middle/" + Index(host.Output, "UI_TeamMemberListWindow") + "/btn_exit_team\nwait 1\nclick PopUp/#0/sureButton\nwait 1\n");
+            host.Send("click Middle/" + Index(host.Output, "UI_TeamMemberListWindow") + "/btn_exit_team\nwait 1\nclick sureButton\nwait 1\n");
             Assert.True(LocalServer.Until(() => LocalServer.Field(s, "Team") == null), host.Output);
             MainCity.NoError(host.Finish());
         }
@@ -111,14 +114,22 @@ namespace Game.Tests
             Assert.True(host.WaitFor("(UI_TeamMemberListWindow)", 90), host.Output);
             object s = server.Session("Leader");
             Assert.Equal(3, Members(s));
-            // The member menu of the third slot (Dorin): kick (its fourth entry); then the second (Cyra): hand the lead.
-            string list = "click Middle/" + Index(host.Output, "UI_TeamMemberListWindow") + "/list_team/";
+            // The member menu of the third slot (Dorin): kick (its fourth entry); then the second (Cyra): hand the lead. The window's list
+            // (the main city has a list_team too) is found by a tree taken just before each tap: the sweep of hidden windows moves its index.
+            string List()
+            {
+                int trees = host.Count("(UI_TeamMemberListWindow)");
+                host.Send("tree Middle\n");
+                Assert.True(LocalServer.Until(() => host.Count("(UI_TeamMemberListWindow)") > trees), host.Output);
+                return "click Middle/" + Index(host.Output, "UI_TeamMemberListWindow") + "/list_team/";
+            }
             // Cyra's "Add friend" (her second entry) makes her a friend at once; asked again, the stand-in refuses with its tip.
-            host.Send(list + "#1\nwait 1\nclick cnt_btns/list_btns/#1\nwait 1\n" + list + "#1\nwait 1\nclick cnt_btns/list_btns/#1\nwait 1\ntree tipsView\n");
+            host.Send(List() + "#1\nwait 1\nclick cnt_btns/list_btns/#1\nwait 1\n");
+            host.Send(List() + "#1\nwait 1\nclick cnt_btns/list_btns/#1\nwait 1\ntree tipsView\n");
             Assert.True(host.WaitFor("\"You are friends already\""), host.Output);
-            host.Send(list + "#2\nwait 1\nclick cnt_btns/list_btns/#3\nwait 1\n");
+            host.Send(List() + "#2\nwait 1\nclick cnt_btns/list_btns/#3\nwait 1\n");
             Assert.True(LocalServer.Until(() => Members(s) == 2), host.Output);
-            host.Send(list + "#1\nwait 1\nclick cnt_btns/list_btns/#2\nwait 1\n");
+            host.Send(List() + "#1\nwait 1\nclick cnt_btns/list_btns/#2\nwait 1\n");
             object team = LocalServer.Field(s, "Team");
             Assert.True(LocalServer.Until(() => (string)Name(team.GetType().GetProperty("Leader").GetValue(team)) == "Cyra"), host.Output);
             MainCity.NoError(host.Finish());
