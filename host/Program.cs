@@ -162,15 +162,16 @@ namespace Host
             return null;
         }
 
-        /// <summary>The shown objects in the order they are drawn: children by sorting order, then index.</summary>
+        /// <summary>
+        /// The shown objects in the order they are drawn: children by index (the window manager puts each window it shows on its
+        /// layer's top, WindowManager.OpenWindow; the layers stand in GRoot in their order, popups after them).
+        /// </summary>
         static void Drawn(GObject obj, List<GObject> all)
         {
             if (!obj.visible) return;
             all.Add(obj);
-            if (!(obj is GComponent com)) return;
-            var children = new List<GObject>();
-            for (int i = 0; i < com.numChildren; i++) children.Add(com.GetChildAt(i));
-            foreach (GObject child in System.Linq.Enumerable.OrderBy(children, c => c.sortingOrder)) Drawn(child, all);
+            if (obj is GComponent com)
+                for (int i = 0; i < com.numChildren; i++) Drawn(com.GetChildAt(i), all);
         }
 
         static bool Shown(GObject obj)

@@ -109,6 +109,7 @@ namespace GameServer
             var pet = new RolePet { Id = r.NewPetId(), ConfigId = configId, Level = level, Name = LangName(vo.name) };
             foreach (var kv in s_initial) pet.Initial[kv.Key] = kv.Value;
             foreach (int k in Elements) pet.Elements[k] = vo.attribute.FirstOrDefault(a => a.Count > 1 && a[0] == k)?[1] ?? 0;
+            pet.Skills.AddRange(vo.acquiescentSkill);  // its kind's own skills: the attack and defend orders (1, 2)
             foreach (var s in vo.skill.Where(s => s.Count > 0 && PetTables.Talents.ContainsKey(s[0])))
                 pet.Talents.Add(new PBPetTalentSkill { SkillId = s[0], Level = 1, Quality = 1, Exp = 0, PetBornSkill = true, GridId = 0 });
             Recount(pet);

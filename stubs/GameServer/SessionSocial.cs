@@ -56,7 +56,7 @@ namespace GameServer
 
     public partial class GameSession
     {
-        const int ChFriend = 0, ChTeam = 1, ChClan = 2, ChWorld = 3, FriendAlreadyTip = 24071;
+        const int ChFriend = 0, ChTeam = 1, ChClan = 2, ChWorld = 3, FriendAlreadyTip = 24071, PkMatchRefusedTip = 8002;
         static readonly object s_social = new object();
         static int s_nextChat, s_nextMail, s_nextTeam;
         static List<Role> s_others;
@@ -170,7 +170,7 @@ namespace GameServer
                     var side = Side(m_role);
                     bool ok = req.Type > 0 && req.Type <= s_pkSizes.Length && side.Count <= s_pkSizes[req.Type - 1] && side[0] == m_role
                               && side.All(r => r.PkMatching == 0 && r.Battle == null);
-                    m_send(3704, new AckPKMatch { Code = ok ? 0 : RefusedTip });
+                    m_send(3704, new AckPKMatch { Code = ok ? 0 : PkMatchRefusedTip });
                     if (!ok) return;
                     side.ForEach(r => r.PkMatching = req.Type);
                     Role other = Online.Keys.Select(x => x.m_role).FirstOrDefault(r => r != null && !side.Contains(r) && r.PkMatching == req.Type && Side(r)[0] == r);

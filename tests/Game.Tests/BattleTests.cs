@@ -36,14 +36,14 @@ namespace Game.Tests
         public void AnItemTheRoleHoldsIsUsedInAnOrderedRound()
         {
             using var server = ServerProcess.Start();
-            // The bag's healing salve on the role itself while the pet attacks: the round is played with it.
+            // The bag's healing salve on the role itself while the pet defends (its defend button): the round is played with both.
             string output = MainCity.Run(MainCity.Enter("battle_item", "Healer") +
                 "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 160084,2\nclick btn_send\nwait 2\nclick btn_back\n" +
                 "click sysHandupButton\nwait 1\nclick autoMeetEnemyBtm\nwait 2\n" +
-                "click BtnS3List2/ItemBtn\nwait 1\nclick bagList/#0\nwait 1\nclick useBtn\nwait 1\nclick unit10\nwait 1\nclick unit20\nwait 3\n" +
+                "click BtnS3List2/ItemBtn\nwait 1\nclick bagList/#0\nwait 1\nclick useBtn\nwait 1\nclick unit10\nwait 1\nclick BtnPetS3List1/DefenseBtn\nwait 3\n" +
                 "click roundBar/recordBtn\nwait 1\ntree recordList\n");
             MainCity.NoError(output);
-            Assert.True(server.Saw("Healer UseItem destinationIndex=10 peopleAddBlood="), server.Log);
+            Assert.True(server.Saw("Healer UseItem destinationIndex=10 peopleAddBlood=") && server.Saw("round 1: Ripple Defense"), server.Log);
             Assert.Contains("(UI_RecordLabel) \"Healer uses an item on Healer\"", output);
         }
 

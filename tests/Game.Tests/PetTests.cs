@@ -171,15 +171,16 @@ namespace Game.Tests
                 "click sysBackpackButton\nwait 2\nclick bagPanel/bagList/#0\nwait 1\nclick ItemTipsView/btnList/#0\nwait 2\ntree Middle\n");
             Assert.True(host.WaitFor("(UI_UseItemTargetSelectWindow)"), host.Output);
             string target = Window(host.Output, "UI_UseItemTargetSelectWindow");
-            // The pet, a skill slot, learn; the second book, the skill known: refused, its tip shown once.
-            host.Send("click " + target + "/petList/#0\nwait 2\ntree skillList/#1/name\nclick skillList/#1\nclick learnBtn\nwait 2\n" +
-                      "click " + target + "/petList/#0\nwait 2\nclick skillList/#1\nclick learnBtn\nwait 1\ntree HUD\n");
+            // The pet, a skill slot after its attack and defend (its kind's own skills 1, 2), learn; the second book, the skill known:
+            // refused, its tip shown once.
+            host.Send("click " + target + "/petList/#0\nwait 2\ntree skillList/#2/name\nclick skillList/#2\nclick learnBtn\nwait 2\n" +
+                      "click " + target + "/petList/#0\nwait 2\nclick skillList/#2\nclick learnBtn\nwait 1\ntree HUD\n");
             Assert.True(host.WaitFor("\"The pet already knows this skill\""), host.Output);
             Assert.Equal(1, host.Count("\"The pet already knows this skill\""));
             // The pet screen's skills; an open slot opens the shop, which sells Claw (ConfigPetSkill 5003) for 30 stone coins.
-            host.Send("click sysPetButton\nwait 2\nclick pageBtnList/skillBtn\nwait 1\ntree petSkillNewView/skillList/#0/skillName\n" +
-                      "click petSkillNewView/skillList/#1\nwait 1\ntree petSkillShopNewView/skillList/#0\nclick petSkillShopNewView/skillList/#0/buyButton\nwait 2\n" +
-                      "tree petSkillNewView/skillList/#1/skillName\n");
+            host.Send("click sysPetButton\nwait 2\nclick pageBtnList/skillBtn\nwait 1\ntree petSkillNewView/skillList/#2/skillName\n" +
+                      "click petSkillNewView/skillList/#3\nwait 1\ntree petSkillShopNewView/skillList/#0\nclick petSkillShopNewView/skillList/#0/buyButton\nwait 2\n" +
+                      "tree petSkillNewView/skillList/#3/skillName\n");
             Assert.True(host.WaitFor("\nskillName (GTextField) \"Claw\""), host.Output);
             string output = host.Finish();
             MainCity.NoError(output);

@@ -161,16 +161,17 @@ namespace Game.Tests
             leader.Send("wait 1\nclick cnt_list_apply/list_member/#0\nclick btn_accept\nwait 2\n");
             object a = server.Session("Recruit");
             Assert.True(LocalServer.Until(() => LocalServer.Field(a, "Team") == team), leader.Output);
-            // Team matching (PK 2V2): only the leader starts it, for the whole team, both waiting in MatchWindow; the leader's cancel stops both.
-            LocalServer.Call(a, "Handle", 3703, new ProtoVO.ReqPKMatch { Type = 2 }.ToByteArray());
-            LocalServer.Call(l, "Handle", 3703, new ProtoVO.ReqPKMatch { Type = 1 }.ToByteArray());  // two don't fit 1V1
+            // Team matching at the PK NPC: the two don't fit its first type (1V1) and are refused with its tip; in 2V2 the leader's start
+            // puts both in MatchWindow, and the leader's cancel stops both.
+            leader.Send("tapnpc 200106\nwait 1\nclick list_btns/#1\nwait 2\nclick btn_start\nwait 1\ntree tipsView\n");
+            Assert.True(leader.WaitFor("\"Only a team's leader matches, in a type that fits the team\""), leader.Output);
             Assert.Equal(0, (int)LocalServer.Field(a, "PkMatching") + (int)LocalServer.Field(l, "PkMatching"));
-            LocalServer.Call(l, "Handle", 3703, new ProtoVO.ReqPKMatch { Type = 2 }.ToByteArray());
+            leader.Send("click bigPageList/#1\nwait 1\nclick btn_start\nwait 2\n");
             Assert.True(asker.WaitFor("OpenWinClass:MatchWindow"), asker.Output);
             Assert.True(leader.WaitFor("OpenWinClass:MatchWindow"), leader.Output);
             Assert.Equal(2, (int)LocalServer.Field(a, "PkMatching"));
-            LocalServer.Call(l, "Handle", 3706, new ProtoVO.ReqPKCancelMatch().ToByteArray());
-            Assert.Equal(0, (int)LocalServer.Field(a, "PkMatching"));
+            leader.Send("click btn_cancel\nwait 1\n");
+            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(a, "PkMatching") == 0), leader.Output);
             int trees = asker.Count("(UI_MatchWindow)");
             asker.Send("wait 1\ntree Middle\n");
             Assert.True(LocalServer.Until(() => asker.Count("(UI_MatchWindow)") > trees), asker.Output);
