@@ -55,10 +55,9 @@ ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_ItemPageView', 'pageList'): 'UI_Public.UI_SmallPageButton',
          ('UI_RoleDetailsView', 'list_btns'): 'UI_ComItemChatButton',  # the card's action buttons (GButton)
          ('UI_ComBtnList', 'list_btns'): 'UI_Public.UI_generalButton'}  # the team member menu (AddItemFromPool().asButton)
-ITEMS.update({(c, l): 'UI_Public.UI_littleTagButton' for c, l in [('UI_ShopWindow', 'pageBtnList'),
-              ('UI_ShopWindow', 'roleShopAuraSelectListBtn'), ('UI_RankingView', 'rankingType')]})
+ITEMS.update({(c, l): 'UI_Public.UI_littleTagButton' for c, l in [('UI_ShopWindow', 'pageBtnList'), ('UI_RankingView', 'rankingType')]})
 ITEMS[('UI_AuctionNewWindow', 'pageBtnList')] = 'UI_BtnTag'
-ITEMS[('UI_ShopWindow', 'roleShopGradeSelectListBtn')] = 'UI_Public.UI_littleTagButton_03'
+ITEMS[('UI_ShopWindow', 'roleShopGradeSelectListBtn')] = ITEMS[('UI_ShopWindow', 'roleShopAuraSelectListBtn')] = 'UI_Public.UI_littleTagButton_03'
 ITEMS.update({('UI_bossHistoryItem', 'awardList'): 'UI_LotteryBox', ('UI_FamilyBossNowBattleNewView', 'bossBoxList'): 'UI_LotteryBox',
               **{('UI_FamilyBossAwardWindow', l): 'UI_BossAwardItem' for l in ['list_rewards', 'list_auction', 'list_prices']}})  # the elite monster's boxes
 ITEMS[('UI_TitleView', 'tagList')] = 'UI_Public.UI_littleTagButton'  # the owned / all titles tabs
@@ -151,7 +150,7 @@ FILLED = {('UI_GemMessageView', 'gemList'): 10, ('UI_BagPetSkillLearningWindow',
           ('UI_RankRewardItem', 'itemList'): 3, ('UI_RankLevelRewardItem', 'itemList'): 3,  # an arena reward row's item slots
           # the tabs that the shop, ranking and trade-house windows reach by index
           ('UI_ShopWindow', 'pageBtnList'): 8, ('UI_ShopWindow', 'roleShopGradeSelectListBtn'): 4,
-          ('UI_ShopWindow', 'roleShopAuraSelectListBtn'): 3, ('UI_RankingView', 'rankingType'): 8,
+          ('UI_ShopWindow', 'roleShopAuraSelectListBtn'): 4, ('UI_RankingView', 'rankingType'): 8,
           ('UI_AuctionNewWindow', 'pageBtnList'): 5, ('UI_WelfareWindow', 'tagButtonList'): 9,  # the welfare window's 9 tabs
           ('UI_DungeonWindow', 'pageList'): 2, ('UI_DungeonPage1', 'difficultyList'): 2,  # the dungeon's pages, the tower's easy and hard
           ('UI_BagWindow', 'pageBtnList'): 4,  # the bag's tabs, red dots by index

@@ -44,9 +44,10 @@ namespace GameServer
         /// <summary>The chief fight's flags taken, guards (NPCs) beaten, fights with other tribes won and lost, and the time (s) until which a lost fight keeps it from fighting.</summary>
         public int ChiefOccupied, ChiefNpcWins, ChiefPvpWins, ChiefPvpLosses;
         public long ChiefReviveAt;
-        /// <summary>The brave land: the day that BraveTries counts and the tries used.</summary>
+        /// <summary>The brave land: the day that BraveTries counts and the tries used; the fights won a stage (its ConfigBraveLandView id).</summary>
         public DateTime BraveDay;
         public int BraveTries;
+        public readonly Dictionary<int, int> BraveWins = new Dictionary<int, int>();
         /// <summary>The gold cup: signed up (agreed), the format voted for (0 none), points, wins, and its reports;
         /// its answer to the last sign-up asked of it (0 asked, 1 agreed, 2 refused).</summary>
         public bool GoldSignedUp;
@@ -277,7 +278,7 @@ namespace GameServer
                 m_send(3603, ack);
             });
             // The event's points rankings (local 9, cross 16; one server, so the same field): the roles and made-up players by points;
-            // the tower's by the hard mode's best damage, as its result ranks the try; the brawl's by points, then its wins (a made-up player's: its points' worth).
+            // the tower's by the hard mode's best damage, as its result ranks the try; the brawl's by points, then its wins (a made-up player's: its points' worth); the gold cup's by points, then its wins and losses.
             Before(600, body =>
             {
                 var req = Parse<ReqRank>(body);
@@ -288,8 +289,9 @@ namespace GameServer
                     : QuarterField();
                 foreach (var (p, point) in field)
                 {
-                    int wins = req.Type != BrawlRank ? 0 : Accounts.Roles.Values.FirstOrDefault(r => r.Id == p.RoleId)?.BrawlWins ?? point / BrawlWinPoint;
-                    var row = RankRow(p.RoleId, p.RoleName, point, wins, p.Level);
+                    Role role = Accounts.Roles.Values.FirstOrDefault(r => r.Id == p.RoleId);
+                    int wins = req.Type == GoldRank ? role?.GoldWins ?? point / QuarterWinPoint : req.Type != BrawlRank ? 0 : role?.BrawlWins ?? point / BrawlWinPoint;
+                    var row = RankRow(p.RoleId, p.RoleName, point, wins, req.Type == GoldRank ? (role?.GoldReports.Count ?? wins) - wins : p.Level);
                     row.Rank = ack.Items.Count + 1;
                     ack.Items.Add(row);
                     if (m_role != null && p.RoleId == m_role.Id) ack.MyRank = row;
@@ -914,6 +916,7 @@ namespace GameServer
                 if (won)
                     foreach (var r in realm.oddsReward)
                         if (s_rnd.Next(100) < r[2]) ChangeItem(r[0], r[1]);
+                if (won) m_role.BraveWins[configId] = m_role.BraveWins.GetValueOrDefault(configId) + 1;
             })) return;
             ChangeItem(realm.cost[0], -realm.cost[1]);
             m_role.BraveTries++;

@@ -18,8 +18,11 @@ namespace GameServer
         /// <summary>The role's stall: its name, open or not (AckMyStallInfo's status 1 or 0), where and until when.</summary>
         public string StallName;
         public int StallStatus, StallMap, StallX, StallY, StallEnd;
-        /// <summary>Luck-card draws made (the extra awards count them).</summary>
+        /// <summary>Luck-card draws made (the extra awards count them), and the draw milestones taken (ConfigLaijiExtraAward ids).</summary>
         public int LotteryTimes;
+        public readonly List<int> LotteryRewards = new List<int>();
+        /// <summary>Trade-house goods that the role collected (by UniqueId).</summary>
+        public readonly HashSet<int> TradeCollect = new HashSet<int>();
         /// <summary>Trade-house sales made to one chosen player, and such sales bought by this role.</summary>
         public int AppointSold, AppointBought;
         /// <summary>Treasure-court goods this role collected (by good id).</summary>
@@ -86,14 +89,17 @@ namespace GameServer
                 // The role skin shop sells a look (ConfigSkin id) once, for price [money, count].
                 foreach (var v in Platform.Rows("ConfigSkllShop", br => { var vo = new ConfigSkllShopVO(); vo.readFromBytes(br); return vo; }))
                     if (v.open == 1) add(RoleSkinShop, new Goods { Id = v.id, ItemId = v.skllid, Cost = v.price[1], CostType = v.price[0], Limit = 1 });
+                // The role aura shop the same, an aura (ConfigSkin id).
+                foreach (var v in Platform.Rows("ConfigHaloShop", br => { var vo = new ConfigHaloShopVO(); vo.readFromBytes(br); return vo; }))
+                    if (v.open == 1) add(RoleAuraShop, new Goods { Id = v.id, ItemId = v.haloid, Cost = v.price[1], CostType = v.price[0], Limit = 1 });
                 return s_shops = shops;
             }
         }
 
         /// <summary>ShopType.CarefullySelectShop and its activity (ActivityType.CarefullySelectShop), open to roles from SelectLevel.</summary>
         const int CarefullySelectShop = 25, CarefullySelectActivity = 70, SelectLevel = 100;
-        /// <summary>ShopType.RoleSkinShop: its goods are looks, not items.</summary>
-        const int RoleSkinShop = 15;
+        /// <summary>ShopType.RoleSkinShop and RoleAuraShop: their goods are looks and auras, not items.</summary>
+        const int RoleSkinShop = 15, RoleAuraShop = 23;
 
         partial void RegisterTrade()
         {
@@ -111,6 +117,10 @@ namespace GameServer
             On<ReqTradeHouseBuy>(5413, req => TradeBuy(req.UniqueId, req.Count));
             On<ReqTradeHouseOffshelf>(5407, req => TradeOffshelf(req.UniqueId));
             On<ReqTradeHouseRecord>(5421, req => m_send(5422, TradeRecords()));
+            // Collecting goods (again: out of the collection), pre-ordering them at their price and taking the order back.
+            On<ReqTradeHouseCollect>(5417, req => TradeMark(req.UniqueId, 5418));
+            On<ReqTradeHousePreOrder>(5411, req => TradeMark(req.UniqueId, 5412));
+            On<ReqTradeHouseCancelOrder>(5425, req => TradeMark(req.UniqueId, 5426));
             // The sell-to-one-player dialog looks the player up by role id (or name) among the roles and made-up players.
             On<ReqTradeHouseOtherPlayerInfo>(5441, req =>
             {
@@ -121,7 +131,17 @@ namespace GameServer
                 else m_send(182, new AckTips { TipsId = ErrNoPlayer, TipsContent = "" });
             });
             // Luck cards: a draw takes the card tickets (ConfigAllControlVO.laiji1 a draw) and puts rows of ConfigLaijiItemList, by weight, in the reward storehouse.
-            On<ReqLuckPage>(3001, req => m_send(3002, new AckLuckPage { LotteryTime = m_role.LotteryTimes }));
+            On<ReqLuckPage>(3001, req => SendLuckPage());
+            // A draw milestone (ConfigLaijiExtraAward) that the role's draws reached gives its award, once.
+            On<ReqGetTimesReward>(3010, req =>
+            {
+                var row = s_extraAwards.Value.Find(v => v.id == req.ConfigId);
+                if (row == null || m_role.LotteryRewards.Contains(row.id)) { Tip(TipClaimed); return; }
+                if (m_role.LotteryTimes < row.number) { Tip(TipNotReached); return; }
+                m_role.LotteryRewards.Add(row.id);
+                foreach (var a in row.award) ChangeItem(a[0], a[1]);
+                SendLuckPage();
+            });
             On<ReqLottery>(3003, req =>
             {
                 var ack = new AckLottery { Code = Lottery(req.Times, out List<int> ids) };
@@ -191,6 +211,16 @@ namespace GameServer
             m_send(3501, ack);
         }
 
+        static readonly Lazy<List<ConfigLaijiExtraAwardVO>> s_extraAwards = new Lazy<List<ConfigLaijiExtraAwardVO>>(() =>
+            Platform.Rows("ConfigLaijiExtraAward", br => { var vo = new ConfigLaijiExtraAwardVO(); vo.readFromBytes(br); return vo; }));
+
+        void SendLuckPage()
+        {
+            var ack = new AckLuckPage { LotteryTime = m_role.LotteryTimes };
+            ack.TimesRewardId.AddRange(m_role.LotteryRewards);
+            m_send(3002, ack);
+        }
+
         static readonly Lazy<List<ConfigLaijiItemListVO>> s_cards = new Lazy<List<ConfigLaijiItemListVO>>(() =>
             Platform.Rows("ConfigLaijiItemList", br => { var vo = new ConfigLaijiItemListVO(); vo.readFromBytes(br); return vo; }).FindAll(v => v.isUse == 1 && v.weight > 0));
 
@@ -207,7 +237,7 @@ namespace GameServer
                 ids.Add(card.id);
             }
             m_role.LotteryTimes += times;
-            m_send(3002, new AckLuckPage { LotteryTime = m_role.LotteryTimes });
+            SendLuckPage();
             return 0;
         }
 
@@ -378,11 +408,12 @@ namespace GameServer
             if (VipLevel() < g.VipLevel) return ErrVipLow;
             if (!m_role.Bought.TryGetValue(type, out var bought)) m_role.Bought[type] = bought = new Dictionary<int, int>();
             bought.TryGetValue(id, out int before);
-            if (g.Limit != -1 && before + count > g.Limit || type == RoleSkinShop && m_role.Skins.Contains(g.ItemId)) return ErrSoldOut;
+            List<int> looks = type == RoleSkinShop ? m_role.Skins : type == RoleAuraShop ? m_role.Auras : null;
+            if (g.Limit != -1 && before + count > g.Limit || looks != null && looks.Contains(g.ItemId)) return ErrSoldOut;
             if (!ChangeAttr(g.CostType, -(long)g.Cost * count)) return ErrNoMoney;
-            if (type == RoleSkinShop)
+            if (looks != null)
             {
-                m_role.Skins.Add(g.ItemId);
+                looks.Add(g.ItemId);
                 SendSkins();
             }
             else ChangeItem(g.ItemId, count);
@@ -440,6 +471,7 @@ namespace GameServer
             {
                 var rows = Exchange;  // read once, with the made-up sellers' goods
                 ack.Goods.AddRange(s_trade.Values);
+                if (m_role != null) ack.CollectUniqueIds.AddRange(m_role.TradeCollect.Where(s_trade.ContainsKey));
             }
             m_send(5402, ack);
         }
@@ -478,13 +510,31 @@ namespace GameServer
                     Cost = { new KeyValueMap { AttrKey = coin, AttrValue = g.Price * count } },
                 }));
                 // The seller is paid: online through its session, else in its kept role.
-                foreach (GameSession other in Online.Keys)
-                    if (other.m_role != null && other.m_role.Id == g.PlayerId)
-                    {
-                        other.ChangeAttr(coin, (long)g.Price * count);
-                        other.SendTradeHouse();
-                    }
+                Role seller = FindRole(g.PlayerId);
+                if (SessionOf(seller) is GameSession other)
+                {
+                    other.ChangeAttr(coin, (long)g.Price * count);
+                    other.SendTradeHouse();
+                }
+                else if (seller != null) seller.Attrs[coin] = seller.Attrs.GetValueOrDefault(coin) + (long)g.Price * count;
                 m_send(5414, new AckTradeHouseBuy { GoodInfo = g });
+            }
+            SendTradeHouse();
+        }
+
+        /// <summary>Another role's goods (for all, or for this role) collected or taken out of the collection (5418), pre-ordered at their price (5412)
+        /// or the order taken back (5426). No publicity ends on the stand-in, so an order is kept, never settled, and nothing is paid for it.</summary>
+        void TradeMark(int uniqueId, int answer)
+        {
+            lock (s_trade)
+            {
+                if (m_role == null || !s_trade.TryGetValue(uniqueId, out PBTradeHouseGoodInfo g) || g.PlayerId == m_role.Id
+                    || g.AppointPlayerId != 0 && g.AppointPlayerId != m_role.Id) return;
+                KeyValueMap order = g.Orders.FirstOrDefault(o => o.AttrKey == m_role.Id);
+                if (answer == 5418 && !m_role.TradeCollect.Remove(uniqueId)) m_role.TradeCollect.Add(uniqueId);
+                if (answer == 5412 && order == null) g.Orders.Add(new KeyValueMap { AttrKey = m_role.Id, AttrValue = g.Price });
+                if (answer == 5426 && order != null) g.Orders.Remove(order);
+                m_send(answer, answer == 5418 ? new AckTradeHouseCollect { GoodInfo = g } : answer == 5412 ? new AckTradeHousePreOrder { GoodInfo = g } : (Google.Protobuf.IMessage)new AckTradeHouseCancelOrder { GoodInfo = g });
             }
             SendTradeHouse();
         }
@@ -588,18 +638,55 @@ namespace GameServer
         static readonly string[] s_rankNames = { "Mirelle", "Torvin", "Sabeth", "Quill", "Ondra", "Bastro", "Lyse", "Karn" };
 
         /// <summary>
-        /// One ranking: the roles of this server and made-up players, by score (Param2; Param1 the tier,
-        /// Param3 the rounds), best first, with the asking role's own row.
+        /// One ranking: the roles of this server with a result in it and made-up players, by Param1, then Param2, best first, with the
+        /// asking role's own row (rank 0 while it has none). Each from what the stand-in keeps:
+        /// the brave land (6, 31): the best stage won (its ConfigBraveLandView id), all wins, the wins at that stage;
+        /// the pet collection (24): the kinds of pets held, the pets held, as of now (Param3, seconds);
+        /// the riding (25): the riding licences learned, the pets held that they let it ride, as of now;
+        /// the arena (10 to 15, pvp types 1 to 3, cross or not): the type's score, the wins and fights among its last fights, the tier reached (Param4);
+        /// the brawl's 2v2, 5v5 and 3v3 (29, 30, 50): the stand-in's brawl fights are 1v1, so no role has a result there.
+        /// Other rankings: tier, score and rounds from the level.
         /// </summary>
         AckRank Ranking(int type)
         {
+            int now = (int)Accounts.NowSeconds(), pvp = (type - 8) / 2;
+            Func<Role, int[]> result = r => new[] { 4 + r.Level % 3, r.Level * 10, r.Level };
+            Func<Random, int[]> madeUp = rnd => new[] { 4 + rnd.Next(3), rnd.Next(5, 300), rnd.Next(1, 40) };
+            int Tier(int score) => EventTables.ArenaTiers.Values.Where(t => t.UpgradeTerm <= score).OrderByDescending(t => t.UpgradeTerm).FirstOrDefault()?.ID ?? 0;
+            if (type == 6 || type == 31)
+            {
+                result = r => r.BraveWins.Count == 0 ? null : new[] { r.BraveWins.Keys.Max(), r.BraveWins.Values.Sum(), r.BraveWins[r.BraveWins.Keys.Max()] };
+                madeUp = rnd => { int wins = rnd.Next(1, 40); return new[] { 4 + rnd.Next(3), wins, rnd.Next(1, wins + 1) }; };
+            }
+            else if (type == 24)
+            {
+                result = r => r.Pets.Count + r.HousePets.Count == 0 ? null : new[] { r.Pets.Concat(r.HousePets).Select(p => p.ConfigId).Distinct().Count(), r.Pets.Count + r.HousePets.Count, now };
+                madeUp = rnd => new[] { rnd.Next(1, 6), rnd.Next(6, 20), now };
+            }
+            else if (type == 25)
+            {
+                result = r => r.RidePapers.Count == 0 ? null : new[] { r.RidePapers.Count,
+                    r.Pets.Concat(r.HousePets).Count(p => PetTables.Rides.Values.Any(v => v.petmodelId == EnemyBase(p.ConfigId)?.petSkin && v.isUse == 1 && r.RidePapers.Contains(v.id))), now };
+                madeUp = rnd => new[] { 1, rnd.Next(1, 4), now };
+            }
+            else if (type >= 10 && type <= 15)
+            {
+                result = r => !r.ArenaScore.TryGetValue(pvp, out int score) ? null
+                    : new[] { score, r.ArenaFights.Count(f => f.Key == r.Name), r.ArenaFights.Count, Tier(score) };
+                madeUp = rnd => { int score = rnd.Next(0, 300), fights = rnd.Next(1, 11); return new[] { score, rnd.Next(fights + 1), fights, Tier(score) }; };
+            }
+            else if (type == 29 || type == 30 || type == 50)
+            {
+                result = r => null;
+                madeUp = rnd => { int wins = rnd.Next(1, 20); return new[] { wins * BrawlWinPoint, wins, 0 }; };
+            }
             var rows = new List<PBRankInfo>();
             foreach (Role r in Accounts.Roles.Values)
-                rows.Add(RankRow(r.Id, r.Name, 4 + r.Level % 3, r.Level * 10, r.Level));
-            var rnd = new Random(type);
+                if (result(r) is int[] v) rows.Add(RankRow(r.Id, r.Name, v));
+            var made = new Random(type);
             for (int i = 0; i < s_rankNames.Length; i++)
-                rows.Add(RankRow(2000000 + i, s_rankNames[i], 4 + rnd.Next(3), rnd.Next(5, 300), rnd.Next(1, 40)));
-            rows.Sort((a, b) => b.Param2.CompareTo(a.Param2));
+                rows.Add(RankRow(2000000 + i, s_rankNames[i], madeUp(made)));
+            rows = rows.OrderByDescending(x => x.Param1).ThenByDescending(x => x.Param2).ToList();
             var ack = new AckRank { Type = type };
             for (int i = 0; i < rows.Count; i++)
             {
@@ -607,6 +694,7 @@ namespace GameServer
                 ack.Items.Add(rows[i]);
                 if (m_role != null && rows[i].Player.PlayerId == m_role.Id) ack.MyRank = rows[i];
             }
+            if (m_role != null && ack.MyRank == null) ack.MyRank = RankRow(m_role.Id, m_role.Name, new int[3]);
             return ack;
         }
 
@@ -662,6 +750,13 @@ namespace GameServer
         {
             var player = new PBRankPlayerInfo { PlayerId = id, NickName = name, FamilyName = "", ServerId = Accounts.ServerId, ServerName = Accounts.ServerName };
             return new PBRankInfo { Player = player, Param1 = tier, Param2 = score, Param3 = rounds };
+        }
+
+        static PBRankInfo RankRow(int id, string name, int[] v)
+        {
+            PBRankInfo row = RankRow(id, name, v[0], v[1], v[2]);
+            if (v.Length > 3) row.Param4 = v[3];
+            return row;
         }
 
         /// <summary>The treasure court's goods by id: made-up sellers' pets, one kind of each ConfigTreasureHouse pet row after another.</summary>

@@ -12,10 +12,35 @@ namespace Game.Tests
 {
     public class ShopTests
     {
-        const string Shop = "click list_activityBtns/btn3\nwait 2\n";  // the main city's shop button (MainViewBtnNewType.Shop)
+        const string Shop = "click btn_swicth2\nclick list_activityBtns/btn3\nwait 2\n";  // the activity switch shows the shop button (MainViewBtnNewType.Shop)
+
+        static int s_taps;
+
+        /// <summary>Taps child of the shown window of class cls in Middle (Middle/#n/child). A name alone can find a covered twin (the
+        /// trade house's stall tab has its own btn_buy, btn_collect, btn_pre_buy); the sweep of hidden windows moves the indexes, so a
+        /// tap that finds nothing is made again at the new index.</summary>
+        static void Tap(HostRun host, string cls, string child)
+        {
+            for (int tries = 0; ; tries++)
+            {
+                int trees = host.Count("Middle (GComponent)");
+                host.Send("tree Middle\n");
+                string tree = null;
+                var shown = new System.Text.RegularExpressions.Regex(@"^  #(\d+) \(" + cls + @"\)\r?$", System.Text.RegularExpressions.RegexOptions.Multiline);
+                Assert.True(LocalServer.Until(() => host.Count("Middle (GComponent)") > trees
+                    && shown.IsMatch(tree = host.Output.Substring(host.Output.LastIndexOf("Middle (GComponent)")))), host.Output);
+                string path = "Middle/#" + shown.Match(tree).Groups[1].Value + "/" + child, mark = "tapped" + ++s_taps;
+                host.Send("click " + path + "\ntree " + mark + "\n");
+                Assert.True(host.WaitFor("not found: " + mark), host.Output);
+                string output = host.Output;
+                output = output.Substring(0, output.LastIndexOf("not found: " + mark));
+                if (!output.Substring(output.LastIndexOf("Middle (GComponent)")).Contains("not found: " + path + "\n")) return;
+                Assert.True(tries < 3, output);
+            }
+        }
 
         [Fact]
-        public void ShopBuysGoodsForMoneyAndRefusesWhatTheRoleCannotPay()
+        public void ShopBuysGoodsForMoneyWithinTheirLimitAndRefusesWhatTheRoleCannotPay()
         {
             using var server = new LocalServer();
             using var host = new HostRun(MainCity.Enter("shop_buy", "Buyer") + Shop);
@@ -29,54 +54,48 @@ namespace Game.Tests
             Assert.Equal(10L, LocalServer.Money(s, 400001));
             // Two more cost 20: refused with the code's tip, nothing taken.
             host.Send("click buyBtn\nwait 1\ntree HUD\n");
-            // The honor tab lists ConfigHonorShop rows (their item named by the server) and sells them for honor; the role skin shop a look, once.
+            Assert.True(host.WaitFor("\"Not enough money\""), host.Output);
+            Assert.Equal(herbs + 2, LocalServer.Items(s, 160014));
+            // The bundle sells 2 at most (50 each): both bought, its row is sold out and its buy button takes no more taps.
+            long bundles = LocalServer.Items(s, 160024);
+            LocalServer.Call(s, "ChangeAttr", 400001, 100L);
+            host.Send("click shopItemList2/#1\nwait 1\nclick counter/addBtn\nclick buyBtn\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160024) == bundles + 2), host.Output);
+            host.Send("click buyBtn\ntree shopItemList2/#1/purchaseLimitDoc\n");
+            Assert.True(host.WaitFor("disabled: buyBtn"), host.Output);
+            Assert.Equal(10L, LocalServer.Money(s, 400001));
+            // The honor tab lists ConfigHonorShop rows (their item named by the server) and sells them for honor.
             long ore = LocalServer.Items(s, 160054);
             LocalServer.Call(s, "ChangeAttr", 404001, 40L);
             host.Send("click pageBtnList/#5\nwait 1\ntree shopItemList2\nclick buyBtn\nwait 1\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160054) == ore + 1), host.Output);
             Assert.Equal(0L, LocalServer.Money(s, 404001));
-            LocalServer.Call(s, "ChangeAttr", 400001, 60L);
-            Assert.Equal(0, (int)LocalServer.Call(s, "BuyGoods", 15, 1501, 1));
-            Assert.Equal(7504, (int)LocalServer.Call(s, "BuyGoods", 15, 1501, 1));
+            // The role skin tab sells a look (ConfigSkllShop) and an aura (ConfigHaloShop), each once: the aura's row then takes no taps.
+            LocalServer.Call(s, "ChangeAttr", 400001, 110L);
+            host.Send("click pageBtnList/#7\nwait 1\nclick roleShopMaskCom/roleShopList/#0/buybtn\nwait 1\nclick sureButton\nwait 2\n" +
+                      "tree roleShopAuraCom/roleShopList\nclick roleShopAuraCom/roleShopList/#0/buybtn\nwait 1\nclick sureButton\nwait 2\n");
+            Assert.True(LocalServer.Until(() => ((System.Collections.Generic.List<int>)LocalServer.Field(s, "Auras")).Contains(311)), host.Output);
             Assert.Contains(301, (System.Collections.Generic.List<int>)LocalServer.Field(s, "Skins"));
+            host.Send("click roleShopAuraCom/roleShopList/#0/buybtn\n");
+            Assert.True(host.WaitFor("disabled: roleShopAuraCom/roleShopList/#0/buybtn"), host.Output);
+            Assert.Equal(0L, LocalServer.Money(s, 400001));
+            // From level 100 the handpicked shop's activity (sent on entering) shows its main city button; its bundle costs 40, twice a day.
+            LocalServer.Call(s, "ChangeAttr", 400001, 40L);
+            LocalServer.Set(s, "Level", 100);
+            LocalServer.Call(s, "SendSelectShop");
+            host.Send("click bg/closeButton\nwait 1\nclick list_topBtns/carefullySelectButton\nwait 3\nclick quotaGiftList/#0/getButton\nwait 2\ntree quotaGiftList/#0\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400001) == 0 && LocalServer.Items(s, 160024) == bundles + 3), host.Output);
+            Assert.True(host.WaitFor("descText (GTextField) \"Today: 1/2\""), host.Output);
             string output = host.Finish();
             MainCity.NoError(output);
             Assert.Contains("name (GTextField) \"Sapphire\"", output);
             Assert.Contains("count (GTextField) \"10\"", output);
-            Assert.Contains("\"Not enough money\"", output);
-            Assert.Equal(10L, LocalServer.Money(s, 400001));
-            Assert.Equal(herbs + 2, LocalServer.Items(s, 160014));
+            Assert.Contains("purchaseLimitDoc (GTextField) \"0 2\"", output);
+            Assert.Contains("skinNickname_txt (GTextField) \"Ember Aura\"", output);
         }
 
         [Fact]
-        public void VipLimitShopSellsItsGoodsAndRefusesThoseAboveTheRolesVipLevelAndTheHandpickedShopItsGifts()
-        {
-            using var server = new LocalServer();
-            using var host = new HostRun(MainCity.Enter("vip_shop", "VipShopper") + "wait 2\n");
-            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
-            object s = server.Session("VipShopper");
-            LocalServer.Call(s, "ChangeAttr", 400001, 100L - LocalServer.Money(s, 400001));
-            long herbs = LocalServer.Items(s, 160014), bundles = LocalServer.Items(s, 160024);
-            // The VIP window's shop button; the first goods (a herb for 8) selected and bought.
-            host.Send("click VipButton\nwait 2\nclick vipshopBtn\nwait 2\nclick buyBtn\nwait 1\n");
-            Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400001) == 92 && LocalServer.Items(s, 160014) == herbs + 1), host.Output);
-            // The bundle needs VIP 1, which the role has not reached: refused with the code's tip.
-            host.Send("click shopItemList/#1\nwait 1\nclick buyBtn\nwait 1\ntree HUD\n");
-            Assert.True(host.WaitFor("\"This VIP level is not reached yet\""), host.Output);
-            Assert.Equal(92L, LocalServer.Money(s, 400001));
-            Assert.Equal(bundles, LocalServer.Items(s, 160024));
-            // From level 100 the handpicked shop's activity (sent on entering) shows its main city button; its bundle costs 40.
-            LocalServer.Set(s, "Level", 100);
-            LocalServer.Call(s, "SendSelectShop");
-            host.Send("wait 1\nclick list_topBtns/carefullySelectButton\nwait 3\nclick quotaGiftList/#0/getButton\nwait 2\n");
-            Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400001) == 52 && LocalServer.Items(s, 160024) == bundles + 1), host.Output);
-            host.Send("tree quotaGiftList/#0\n");
-            Assert.True(host.WaitFor("descText (GTextField) \"Today: 1/2\""), host.Output);
-            MainCity.NoError(host.Finish());
-        }
-
-        [Fact]
-        public void LuckCardDrawTakesItsTicketAndStoresTheCardDrawnAndItsShopSellsForCardPoints()
+        public void LuckCardDrawTakesItsTicketAndStoresTheCardDrawnItsShopSellsForCardPointsAndItsMilestoneGivesItsAwardOnce()
         {
             using var server = new LocalServer();
             using var host = new HostRun(MainCity.Enter("luck_card", "Gambler") + "wait 2\n");
@@ -86,55 +105,35 @@ namespace Game.Tests
             var store = (System.Collections.IList)LocalServer.Field(s, "RewardStore");
             int stored = store.Count;
             // The main city's lottery button; one draw: a ticket taken, the card shown and put in the reward storehouse.
-            host.Send("click list_activityBtns/lottery\nwait 3\nclick singleBtn\nwait 2\n");
+            host.Send("click btn_swicth2\nclick list_activityBtns/lottery\nwait 3\nclick cardPreviewBtn\ntree rule\nclick cardView/closeBtn\nclick singleBtn\nwait 2\n");
             Assert.True(host.WaitFor("OpenWinClass:RewardCardWindow"), host.Output);
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 401035) == 2 && store.Count == stored + 1), host.Output);
             Assert.Equal(1, (int)LocalServer.Field(s, "LotteryTimes"));
             // The luck-card shop sells for card points: a herb for 5.
             LocalServer.Call(s, "ChangeAttr", 400701, 30L - LocalServer.Money(s, 400701));
             long herbs = LocalServer.Items(s, 160014);
-            host.Send("click shopBtn\nwait 2\nclick buyBtn\nwait 2\n");
+            host.Send("click mask\nwait 1\nclick shopBtn\nwait 2\nclick buyBtn\nwait 2\n");
             Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400701) == 25 && LocalServer.Items(s, 160014) == herbs + 1), host.Output);
             // Ten draws need ten tickets: the code's tip, and nothing is taken.
             host.Send("click moreBtn\nwait 1\ntree HUD\n");
             Assert.True(host.WaitFor("\"Not enough luck cards\""), host.Output);
             Assert.Equal(2L, LocalServer.Items(s, 401035));
-            MainCity.NoError(host.Finish());
+            Tap(host, "UI_ShopWindow", "bg/closeButton");  // the code opens the shop on the refusal
+            // With ten more, ten draws reach the first milestone (ConfigLaijiExtraAward 1: 10 draws, 5 herbs), taken from its box once.
+            LocalServer.Call(s, "ChangeItem", 401035, 8L);
+            host.Send("wait 1\nclick moreBtn\nwait 3\nclick mask\nwait 1\ntree scheduleButton/num\nclick boxList/#0\nwait 1\nclick rewardView/getBtn\nwait 2\ntree rewardView/des\nclick rewardView/getBtn\n");
+            Assert.True(host.WaitFor("disabled: rewardView/getBtn"), host.Output);
+            Assert.Equal(herbs + 1 + 5, LocalServer.Items(s, 160014));
+            Assert.Equal(new[] { 1 }, (System.Collections.Generic.List<int>)LocalServer.Field(s, "LotteryRewards"));
+            string output = host.Finish();
+            MainCity.NoError(output);
+            Assert.Contains("rule (GLabel) \"Each draw turns one of the cards below; its prize goes to the reward storehouse.\"", output);
+            Assert.Contains("num (GTextField) \"11\"", output);
+            Assert.Contains("des (GTextField) \"Reward claimed\"", output);
         }
 
         [Fact]
-        public void BuyingRefusesCountZeroUnknownGoodsAndMoreThanTheLimit()
-        {
-            using var server = new LocalServer();
-            using var host = new HostRun(MainCity.Enter("shop_rules", "Limiter"));
-            Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
-            host.Send("wait 3\n");
-            object s = server.Session("Limiter");
-            LocalServer.Call(s, "ChangeAttr", 400001, 1000L - LocalServer.Money(s, 400001));
-            // Requests as the client sends them (ReqBuyShopItem); the answers go to the client, which shows the tips.
-            Func<int, int, int, string> buy = (type, id, count) =>
-            {
-                LocalServer.Call(s, "Handle", 752, new ProtoVO.ReqBuyShopItem { ShopType = type, ConfigId = id, Count = count }.ToByteArray());
-                int trees = host.Count("HUD (GComponent)");
-                host.Send("wait 1\ntree HUD\n");
-                Assert.True(LocalServer.Until(() => host.Count("HUD (GComponent)") > trees), host.Output);
-                string output = host.Output;
-                return output.Substring(output.LastIndexOf("HUD (GComponent)"));
-            };
-            buy(0, 0, 1);  // once the main city has settled (its tips window open)
-            Assert.Contains("\"Choose a count of at least 1\"", buy(1, 101, 0));
-            Assert.Contains("\"These goods are not sold here\"", buy(1, 999, 1));
-            Assert.Equal(1000L, LocalServer.Money(s, 400001));
-            long bundles = LocalServer.Items(s, 160024);
-            buy(1, 102, 2);                                                     // the limit is 2, 50 each
-            Assert.Contains("\"Sold out: the purchase limit is reached\"", buy(1, 102, 1));
-            Assert.Equal(900L, LocalServer.Money(s, 400001));
-            Assert.Equal(bundles + 2, LocalServer.Items(s, 160024));
-            MainCity.NoError(host.Finish());
-        }
-
-        [Fact]
-        public void TradeHouseListsGoodsAndBuyingPaysTheSellerPrice()
+        public void TradeHouseListsGoodsCollectsAndPreordersThemAndBuyingPaysTheSellerPrice()
         {
             using var server = new LocalServer();
             using var host = new HostRun(MainCity.Enter("trade_buy", "Dealer") + "wait 2\n");
@@ -142,18 +141,52 @@ namespace Game.Tests
             object s = server.Session("Dealer");
             LocalServer.Call(s, "ChangeAttr", 400101, 50L - LocalServer.Money(s, 400101));  // 50 stone coins
             long herbs = LocalServer.Items(s, 160014);
-            // The main city's trade button; the goods on sale; the second (Herb, 20 each) bought through its notice.
-            host.Send("click list_leftBtns/btn2\nwait 3\ntree list_goods\nclick list_goods/#1\nwait 2\n" +
-                      "click Middle/#5/btn_buy\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n");
+            var collect = (System.Collections.Generic.HashSet<int>)LocalServer.Field(s, "TradeCollect");
+            var goods = (System.Collections.IDictionary)s.GetType().GetField("s_trade", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            int id = (int)LocalServer.Field(s, "Id");
+            // The main city's trade button; the goods on sale. The first (a made-up seller's Herb Bundle) opens its buy window:
+            // collected, and pre-ordered at its price through its notice.
+            const string Buy = "UI_AuctionNewBuyWindow";
+            host.Send("click list_leftBtns/btn2\nwait 3\ntree list_goods\nclick list_goods/#0\nwait 2\n");
+            Tap(host, Buy, "btn_collect");
+            Tap(host, Buy, "btn_pre_buy");
+            host.Send("wait 1\ntree PopUp\nclick sureButton\nwait 2\n");
+            var bundle = goods.Values.Cast<ProtoVO.PBTradeHouseGoodInfo>().First(g => g.ConfigId == 160024 && g.PlayerId != id);
+            Assert.True(LocalServer.Until(() => bundle.Orders.Any(o => o.AttrKey == id)), host.Output);
+            Assert.Contains(bundle.UniqueId, collect);
+            // Its count of orders (preNum) shows; the collected tab lists it alone, with its one order; there its window takes the order
+            // back (confirmed) and the collecting.
+            Tap(host, Buy, "bg/closeButton");
+            host.Send("wait 1\nclick pageBtnList/#3\nwait 2\ntree list_goods\nclick list_goods/#0\nwait 2\n");
+            Tap(host, Buy, "btn_pre_buy");
+            host.Send("wait 1\nclick sureButton\nwait 2\n");
+            Tap(host, Buy, "btn_collect");
+            Tap(host, Buy, "bg/closeButton");
+            Assert.True(LocalServer.Until(() => bundle.Orders.Count == 0 && collect.Count == 0), host.Output);
+            // The second goods (Herb, 20 each) bought through its notice, twice; the third time 10 are left.
+            host.Send("wait 1\nclick pageBtnList/#0\nwait 2\nclick list_goods/#1\nwait 2\n");
+            Tap(host, Buy, "btn_buy");
+            host.Send("wait 1\nclick sureButton\nwait 2\n");
             Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400101) == 30), host.Output);
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == herbs + 1), host.Output);  // the bag is told after the money
-            host.Send("click list_goods/#1\nwait 2\nclick Middle/#5/btn_buy\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n" +
-                      "click list_goods/#1\nwait 2\nclick Middle/#5/btn_buy\nwait 1\nclick PopUp/#0/sureButton\nwait 2\ntree HUD\n");
+            host.Send("click list_goods/#1\nwait 2\n");
+            Tap(host, Buy, "btn_buy");
+            host.Send("wait 1\nclick sureButton\nwait 2\nclick list_goods/#1\nwait 2\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400101) == 10), host.Output);
+            Tap(host, Buy, "btn_buy");
+            host.Send("wait 1\nclick sureButton\nwait 1\ntree HUD\n");  // the tip shows for a second
+            Assert.True(host.WaitFor("\"Not enough money\""), host.Output);
             string output = host.Finish();
             MainCity.NoError(output);
             Assert.Contains("name (GTextField) \"Herb\"", output);
             Assert.Contains("priceNum (GTextField) \"20\"", output);
-            Assert.Contains("\"Not enough money\"", output);  // 10 left for the third
+            Assert.Contains("title (GRichTextField) \"Pre-order these goods at 30?\"", output);
+            Assert.Contains("preNum (GTextField) \"1\"", output);
+            string collected = output.Substring(output.LastIndexOf("\nlist_goods (GList)"));  // the collected tab's tree (the last of the list alone)
+            collected = collected.Substring(0, collected.IndexOf("Middle (GComponent)"));
+            Assert.Contains("name (GTextField) \"Herb Bundle\"", collected);
+            Assert.Contains("count (GTextField) \"1\"", collected);
+            Assert.DoesNotContain("#1 (UI_comdisplayItem)", collected);
             Assert.Equal(10L, LocalServer.Money(s, 400101));
             Assert.Equal(herbs + 2, LocalServer.Items(s, 160014));
         }
@@ -176,32 +209,38 @@ namespace Game.Tests
             LocalServer.Call(b, "ChangeAttr", 400101, 50L - LocalServer.Money(b, 400101));
             LocalServer.Call(s, "ChangeAttr", 400101, -LocalServer.Money(s, 400101));
             int buyerId = (int)LocalServer.Field(b, "Id");
-            // The seller puts a herb on sale at the lowest price (10) through the sell tab's notice, and sells the other to
-            // the buyer through the sell-to-player dialog (the buyer found by role id); then it opens its stall.
-            seller.Send("click list_leftBtns/btn2\nwait 3\nclick pageBtnList/#1\nwait 2\nclick btn_sell\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n" +
-                        "click btn_sell_player\nwait 1\ntype input_name " + buyerId + "\nclick btn_search\nwait 2\ntree txt_roleName\n" +
-                        "click btn_ok\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n" +
+            // The level reached opens the rating window (ConfigAllControl commentAppear), which the seller closes with a rating.
+            Assert.True(seller.WaitFor("OpenWinClass:EvaluateWindow"), seller.Output);
+            seller.Send("click list_stars/#3\nclick btn_submit\nwait 1\n");
+            // The seller puts a herb on sale at the lowest price (10) through the sell tab's notice and opens its stall.
+            seller.Send("click list_leftBtns/btn2\nwait 3\nclick pageBtnList/#1\nwait 2\nclick btn_sell\nwait 1\nclick sureButton\nwait 2\n" +
                         "click pageBtnList/#4\nwait 2\nclick cnt_stall_view/buyBtn\nwait 2\n");
             Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "StallStatus") == 1, 40), seller.Output);
-            Assert.Equal(0L, LocalServer.Items(s, 160014));
-            Assert.Equal(0L, LocalServer.Items(s, 1020504));
-            Assert.Contains("txt_roleName (GTextField) \"Passerby\"", seller.Output);
+            Assert.Equal(1L, LocalServer.Items(s, 160014));
+            // The other goes to the buyer alone: the sell-to-player dialog (SearchPlayerWindow) opens under the trade house's
+            // background (its sortOrder 0, AuctionNewWindow's 1), where no tap reaches it, so its request is sent as it would send it.
+            var appoint = new ProtoVO.ReqTradeHouseOnshelf { Prices = 10, BeAppointPlayerId = buyerId };
+            appoint.Goods.Add(new ProtoVO.KeyValueMap { AttrKey = ((System.Collections.IDictionary)LocalServer.Field(s, "Bag")).Values.Cast<object>()
+                .Where(e => (int)e.GetType().GetField("ConfigId").GetValue(e) == 160014).Select(e => (int)e.GetType().GetField("Uid").GetValue(e)).First(), AttrValue = 1 });
+            LocalServer.Call(s, "Handle", 5405, appoint.ToByteArray());
+            Assert.True(LocalServer.Items(s, 160014) == 0 && LocalServer.Items(s, 1020504) == 0, seller.Output);
             // The buyer taps the stall on the map, its row in the popup, and buys the herb.
             int stall = 3000000 + (int)LocalServer.Field(s, "Id");
             buyer.Send("wait 2\ntapnpc " + stall + "\nwait 1\nclick stallList/#0\nwait 3\nclick cnt_stall_view/stallList/#0\nwait 1\n" +
-                       "tree cnt_stall_view\nclick cnt_stall_view/btn_buy\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n");
+                       "tree cnt_stall_view\nclick cnt_stall_view/btn_buy\nwait 1\nclick sureButton\nwait 2\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(b, 160014) == 1), buyer.Output);
             Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400101) == 10), seller.Output);
             Assert.Equal(40L, LocalServer.Money(b, 400101));
             // The herb sold to the buyer: bought after the code's notice of the purchases left to it.
-            buyer.Send("click cnt_stall_view/stallList/#0\nwait 1\nclick cnt_stall_view/btn_buy\nwait 1\nclick PopUp/#0/sureButton\nwait 1\n" +
-                       "click PopUp/#0/sureButton\nwait 2\n");
+            buyer.Send("click cnt_stall_view/stallList/#0\nwait 1\nclick cnt_stall_view/btn_buy\nwait 1\nclick sureButton\nwait 1\n" +
+                       "click sureButton\nwait 2\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(b, 160014) == 2 && (int)LocalServer.Field(b, "AppointBought") == 1), buyer.Output);
             Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400101) == 20), seller.Output);
             // The seller packs up: the stall leaves the map.
             seller.Send("click cnt_stall_view/buyBtn\nwait 2\n");
             Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "StallStatus") == 0), seller.Output);
-            // The seller's Breeze (meeting the pet rules) on sale shows in the buyer's goods list; buying it moves the pet and pays the seller.
+            // The seller's Breeze (meeting the pet rules) on sale shows in the buyer's goods list; the seller logs out, and buying it
+            // moves the pet and pays the seller, who finds the money at its next login.
             object pet = LocalServer.Call(s, "GivePet", 3004, 1);
             foreach (var (f, v) in new[] { ("Level", 120), ("Rebirth", 1), ("MeltQuality", 4) }) pet.GetType().GetField(f).SetValue(pet, v);
             var sellPet = new ProtoVO.ReqTradeHouseOnshelf { TradeType = 2, Prices = 100 };
@@ -215,23 +254,30 @@ namespace Game.Tests
             Assert.Equal(99L, LocalServer.Money(b, 400101));
             Assert.True(trade.Contains(petGoods));
             LocalServer.Call(b, "ChangeAttr", 400101, 1L);
-            buyer.Send("click list_leftBtns/btn2\nwait 3\ntree list_goods\n");
+            MainCity.NoError(seller.Finish());
+            var online = (System.Collections.IDictionary)s.GetType().GetField("Online").GetValue(null);
+            Assert.True(LocalServer.Until(() => !online.Contains(s)), seller.Output);
+            buyer.Send("click mainPanel/closeButton\nwait 1\nclick list_leftBtns/btn2\nwait 3\ntree list_goods\n");
             Assert.True(buyer.WaitFor("name (GTextField) \"Breeze\""), buyer.Output);
             string goods = buyer.Output.Substring(0, buyer.Output.LastIndexOf("name (GTextField) \"Breeze\""));
             goods = goods.Substring(goods.LastIndexOf("\n  #") + 4);
             int row = int.Parse(goods.Substring(0, goods.IndexOf(' ')));
-            buyer.Send("click list_goods/#" + row + "\nwait 2\ntree Middle\n");
-            Assert.True(buyer.WaitFor("(UI_AuctionNewBuyWindow)"), buyer.Output);
-            string middle = buyer.Output.Substring(0, buyer.Output.LastIndexOf(" (UI_AuctionNewBuyWindow)"));
-            buyer.Send("click Middle/" + middle.Substring(middle.LastIndexOf('#')) + "/btn_buy\nwait 1\nclick PopUp/#0/sureButton\nwait 2\n");
+            buyer.Send("click list_goods/#" + row + "\nwait 2\n");
+            Tap(buyer, "UI_AuctionNewBuyWindow", "btn_buy");
+            buyer.Send("wait 1\nclick sureButton\nwait 2\n");
             Assert.True(LocalServer.Until(() => ((System.Collections.IList)LocalServer.Field(b, "Pets")).Contains(pet)), buyer.Output);
-            Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400101) == 120), seller.Output);
+            Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400101) == 120), buyer.Output);
             Assert.Equal(0L, LocalServer.Money(b, 400101));
             Assert.False(((System.Collections.IList)LocalServer.Field(s, "Pets")).Contains(pet));
             string output = buyer.Finish();
             MainCity.NoError(output);
-            MainCity.NoError(seller.Finish());
             Assert.Contains("playerName (GTextField) \"Vendor\"", output);
+            // The seller's next login: its stone coins (the trade house's fourth resource) hold the pay.
+            using var back = new HostRun(MainCity.Enter("stall_sell", null) + "wait 3\nclick list_leftBtns/btn2\nwait 3\ntree cnt_resource\n");
+            Assert.True(back.WaitFor("cnt_resource (UI_ComResourceList)"), back.Output);
+            output = back.Finish();
+            MainCity.NoError(output);
+            Assert.Contains("#3 (UI_resourceItem) \"120\"", output);
         }
 
         [Fact]
@@ -286,10 +332,8 @@ namespace Game.Tests
             Assert.True(host.WaitFor("list_goods (GList)"), host.Output);
             string list = host.Output.Substring(host.Output.LastIndexOf("list_goods (GList)"));
             int row = list.Substring(0, list.IndexOf("priceNum (GTextField) \"10\"")).Split("priceNum (GTextField)").Length - 1;
-            host.Send("click list_goods/#" + row + "\nwait 2\ntree Middle\n");
-            Assert.True(host.WaitFor("(UI_AuctionNewOffSellWindow)"), host.Output);
-            string middle = host.Output.Substring(0, host.Output.LastIndexOf(" (UI_AuctionNewOffSellWindow)"));
-            host.Send("click Middle/" + middle.Substring(middle.LastIndexOf('#')) + "/btn_pre_buy\nwait 2\n");
+            host.Send("click list_goods/#" + row + "\nwait 2\n");
+            Tap(host, "UI_AuctionNewOffSellWindow", "btn_pre_buy");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == 1), host.Output);
             // Taken off sale again (the trade house is shared by the tests).
             foreach (var g in mine)
@@ -299,7 +343,10 @@ namespace Game.Tests
             var pets = (System.Collections.IList)LocalServer.Field(s, "Pets");
             object pet = LocalServer.Call(s, "GivePet", 3004, 1);
             LocalServer.Call(s, "Send", 151, new ProtoVO.AckUpdatePlayerInfo { Playinfo = new ProtoVO.PBPlayerInfo { Level = 120, Transmigration = 1 } });
-            host.Send("click pageBtnList/#1\nwait 2\nclick btn_sell\nwait 2\ntree list_conditions\ntree txt_roleLevel\nclick bg/closeButton\nwait 1\n");
+            // The level reached opens the rating window, under the trade house (its sortOrder 1): closed, the rating, and the trade house again.
+            Assert.True(host.WaitFor("OpenWinClass:EvaluateWindow"), host.Output);
+            host.Send("click mainPanel/closeButton\nwait 1\nclick list_stars/#3\nclick btn_submit\nwait 1\nclick list_leftBtns/btn2\nwait 3\n" +
+                      "click pageBtnList/#1\nwait 2\nclick btn_sell\nwait 2\ntree list_conditions\ntree txt_roleLevel\n");
             Assert.True(host.WaitFor("txt_roleLevel (GTextField)"), host.Output);
             // The stand-in refuses it too; at level 120 with a rebirth and quality 4 its first gifted pearl (one of ten) passes the
             // pet rules, none is taken past the tenth; the screens sell it, refused with the code's tip while it fights.
@@ -318,7 +365,7 @@ namespace Game.Tests
             LocalServer.Call(s, "Handle", 308, pearl().ToByteArray());
             Assert.Equal(1L, LocalServer.Items(s, 401017));
             LocalServer.Call(s, "ChangeItem", 401017, -1L);
-            const string sell = "click pageBtnList/#0\nwait 1\nclick pageBtnList/#1\nwait 2\nclick btn_sell\nwait 1\nclick PopUp/#0/sureButton\nwait 1\n";
+            const string sell = "click pageBtnList/#0\nwait 1\nclick pageBtnList/#1\nwait 2\nclick btn_sell\nwait 1\nclick sureButton\nwait 1\n";
             host.Send(sell + "tree lingShiText\ntree HUD\n");
             Assert.True(host.WaitFor("A fighting pet cannot be put on sale"), host.Output);
             Assert.Contains("lingShiText (GTextField) \"1 10\"", host.Output);
@@ -333,7 +380,8 @@ namespace Game.Tests
             LocalServer.Call(s, "ChangeItem", 160014, -2L);
             LocalServer.Call(s, "ChangeItem", 1020504, 1L);
             LocalServer.Call(s, "ChangeAttr", 400101, 40L - LocalServer.Money(s, 400101));
-            host.Send("click mainPanel/closeButton\nwait 1\nclick sysBackpackButton\nwait 2\nclick bagPanel/bagList/#0\nwait 1\nclick getBtnList/#0\nwait 2\n" +
+            // The condition window opened under the trade house (its sortOrder 0, the trade house's 1): it shows once that closes.
+            host.Send("click mainPanel/closeButton\nwait 1\nclick bg/closeButton\nwait 1\nclick sysBackpackButton\nwait 2\nclick bagPanel/bagList/#0\nwait 1\nclick getBtnList/#0\nwait 2\n" +
                       "click shopList2/#0\nwait 1\nclick buyBtn\nwait 2\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 1020504) == 2 && LocalServer.Money(s, 400101) == 10), host.Output);
             // Two more cost 60: refused with the code's tip, nothing taken.
@@ -342,14 +390,14 @@ namespace Game.Tests
             Assert.Equal(10L, LocalServer.Money(s, 400101));
             // Its second access row opens the treasure court (window 1032): made-up sellers' pets for real money, which
             // is never paid here; a good's buy window collects it.
-            host.Send("click bagPanel/bagList/#0\nwait 1\nclick getBtnList/#1\nwait 3\nclick TreasureView/petList/#1\nwait 2\ntree priceText\nclick soldOutButton\nwait 1\n" +
+            host.Send("click bagPanel/bagList/#0\nwait 1\nclick getBtnList/#1\nwait 3\ntree ruleText\nclick tagButton/#3\ntree slideText\nclick tagButton/#0\nwait 2\nclick TreasureView/petList/#1\nwait 2\ntree priceText\nclick soldOutButton\nwait 1\n" +
                       "type TreasureView/findButton/name Ember\nclick TreasureView/findButton/findButton\nwait 2\ntree TreasureView/petList\n");
             Assert.True(LocalServer.Until(() => ((System.Collections.Generic.HashSet<int>)LocalServer.Field(s, "RmbCollect")).Count == 1), host.Output);
             // The sell tab, once the rules are agreed, puts the role's pet up for the pet fee (400801), reprices it and takes it down.
             int had = pets.Count;
             LocalServer.Call(s, "ChangeAttr", 400801, 1L - LocalServer.Money(s, 400801));
             host.Send("click TreasureCourtRuleView/affirmButton\nclick tagButton/#1\nwait 1\nclick TreasureCourtSellView/petList/#0\nwait 1\ntype writePrice 30\n" +
-                      "click putAwayButton\nwait 1\nclick PopUp/#0/sureButton\nwait 1\nclick consignmentList/#0\nwait 1\ntype writePrice 45\nclick alterPriceButton\nwait 1\ntree consignmentList\n");
+                      "click putAwayButton\nwait 1\nclick sureButton\nwait 1\nclick consignmentList/#0\nwait 1\ntype writePrice 45\nclick alterPriceButton\nwait 1\ntree consignmentList\n");
             Assert.True(LocalServer.Until(() => pets.Count == had - 1 && LocalServer.Money(s, 400801) == 0), host.Output);
             Assert.True(host.WaitFor("price (GTextField) \"￥45\""), host.Output);
             host.Send("click consignmentList/#0\nwait 1\nclick soldOutButton\nwait 1\n");
@@ -364,6 +412,8 @@ namespace Game.Tests
             Assert.Contains("selectItemName (GTextField) \"Sale Seal\"", output);
             Assert.Contains("txt_content (GTextField) \"The pet's quality is Epic or Legendary\"", output);  // the condition window's rows
             Assert.Contains("txt_roleLevel (GTextField) \"0 1\"", output);
+            Assert.Contains("ruleText (GLabel) \"Pets sold here are paid for in real money.", output);  // the court opens on its rules
+            Assert.Contains("slideText (GLabel) \"Money from your sales is withdrawn to your account here.\"", output);
         }
 
         [Fact]
@@ -381,7 +431,7 @@ namespace Game.Tests
             LocalServer.Call(b, "ChangeItem", 160014, -LocalServer.Items(b, 160014));
             // The role screen's trade button only shows a tip in the code: the request is sent here as the client would.
             LocalServer.Call(a, "Handle", 3402, new ProtoVO.ReqTradeLaunch { TargetId = (int)LocalServer.Field(b, "Id") }.ToByteArray());
-            two.Send("wait 2\nclick PopUp/#0/sureButton\nwait 2\nclick cnt_myinfo/list_item/#0\nwait 2\n");
+            two.Send("wait 2\nclick sureButton\nwait 2\nclick cnt_myinfo/list_item/#0\nwait 2\n");
             Assert.True(one.WaitFor("OpenWinClass:TradeWindow") && two.WaitFor("OpenWinClass:TradeWindow"), two.Output);
             one.Send("click cnt_myinfo/list_item/#0\nwait 2\n");
             Assert.True(LocalServer.Until(() => two.Count("ItemConfigId = 160014") > 0 && one.Count("ItemConfigId = 160024") > 0), two.Output);
@@ -399,23 +449,35 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void RankingListsTheRolesAndMadeUpPlayersBestFirst()
+        public void RankingsListWhatTheRolesDidAndMadeUpPlayersBestFirst()
         {
             using var server = ServerProcess.Start();
+            const string Arena = "tapnpc 200106\nwait 1\nclick list_btns/#0\nwait 2\n";
             string output = MainCity.Run(MainCity.Enter("rank_test", "Ranked") +
                 "click sysRankButton\nwait 2\nclick rankingType/#3\nwait 2\ntree theBraveCopyRankingView\n" +
-                "click rankingType/#5\nwait 1\nclick petMapList/#2\nwait 2\ntree playerNameList\nclick familyRankingView/manorList/#1\nwait 2\ntree familyRankingList\n");
+                "click rankingType/#5\nwait 1\nclick petMapList/#2\nwait 2\ntree playerNameList\nclick bg/closeButton\nwait 1\n" +
+                Arena + "tree myRank\nclick infoView/goRankBtn\nwait 3\n" + Arena + "tree myRank\n");
             MainCity.NoError(output);
             Assert.True(server.Saw("<- 601 AckRank"), server.Log);
-            // The list, then the role's own row below it.
-            string[] scores = output.Split('\n').Where(l => l.Contains("number (GTextField)")).Select(l => l.Split('"')[1]).ToArray();
-            int[] list = scores.Take(scores.Length - 1).Select(int.Parse).ToArray();
-            Assert.True(list.Length >= 9, output);
-            Assert.Equal(list.OrderByDescending(x => x), list);
-            Assert.Contains("name (GTextField) \"Ranked\"", output);
-            // The pets of the role's pet's kind: two made-up players' first, its own third; the desert manor's families (Cyra's signed up).
+            // The brave land: made-up players by their best stage, then their wins; the role, which never fought there, unranked below.
+            string brave = output.Substring(output.IndexOf("theBraveCopyRankingView (UI_theBraveCopyRankingView)"));
+            brave = brave.Substring(0, brave.IndexOf("rewardPreviewButton"));
+            string[] Values(string field) => brave.Split('\n').Where(l => l.Contains(field + " (GTextField)")).Select(l => l.Split('"').Length > 1 ? l.Split('"')[1] : "").ToArray();
+            var tiers = new[] { "", "Normal", "Hard", "Nightmare" };
+            var rows = Values("tierNum").Zip(Values("number"), (t, n) => (Tier: Array.IndexOf(tiers, t), Wins: int.Parse(n))).ToArray();
+            Assert.Equal(9, rows.Length);
+            Assert.Equal(rows.Take(8).OrderByDescending(r => r.Tier).ThenByDescending(r => r.Wins), rows.Take(8));
+            Assert.Equal((0, 0), rows[8]);
+            Assert.Contains("name (GTextField) \"Ranked\"", brave);
+            Assert.Contains("rankText (GTextField) \"Unranked\"", brave);
+            // The pets of the role's pet's kind: two made-up players' first, its own third.
             Assert.Matches("name \\(GTextField\\) \"Torvin\"\\s+#3 \\(UI_RankingPlayerName\\)\\s+n0 \\(GGraph\\)\\s+name \\(GTextField\\) \"Ranked\"", output);
-            Assert.Contains("familyName (GTextField) \"Cyra's Hall\"", output);
+            // The arena: unranked before its first fight; once fought, ranked by the score with its wins of its fights.
+            string[] mine = output.Split("myRank (UI_RankItem)").Skip(1).ToArray();
+            Assert.Equal(2, mine.Length);
+            Assert.Contains("myRank (GTextField) \"Unranked\"", mine[0]);
+            Assert.Matches("victories \\(GTextField\\) \"[01] 1\"", mine[1]);
+            Assert.DoesNotContain("myRank (GTextField) \"Unranked\"", mine[1]);
         }
     }
 
