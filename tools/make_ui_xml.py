@@ -87,6 +87,9 @@ SELECT = {('UI_ShopWindow', 'pageBtnList'): 'pageCtrl', ('UI_RankingView', 'rank
           ('UI_PetNewWindow', 'pageBtnList'): 'pageCon', ('UI_BagWindow', 'pageBtnList'): 'pageCtrl',
           ('UI_EquipSmithingWindow', 'pageBtnList'): 'pageCon', ('UI_FamilyWindow', 'Button'): 'Family',
           ('UI_QuarterlyGameEventsWindow', 'tagList'): 'tagCon', ('UI_BattleMainRecordWindow', 'pageBtnList'): 'viewCtrl'}
+SELECT[('UI_WelfareWindow', 'tagButtonList')], PAGES[('UI_WelfareWindow', 'Welfare')] = 'Welfare', 9  # the welfare tabs, tagButtonClick's cases
+PAGES[('UI_OutOfPrintFirstRechargeWindow', 'ctrl_page')] = 5  # OutOfPrintFirstRechargePageType's pages
+ITEMS.update({('UI_OutOfPrintFirstRechargeWindow', l): 'UI_FirstRechargeFrame' for l in ('pageList', 'RewardList')})  # rewards (SetReward)
 # Buttons whose click selects a page of a controller of their component (set in the editor): (class, button) -> (controller, page).
 ITEMS[('UI_MyAuctionuItem', 'expandRecordList')] = 'UI_MyAuctionRecordCom'  # a lot's bids (AddItemFromPool without a url)
 ITEMS[('UI_Decorate', 'tabList')] = 'UI_Public.UI_TreeNewItem1'  # the decorate window's skin, aura and model tabs

@@ -208,8 +208,9 @@ namespace ILGame
                     url = string.Format("{0}/{2}/createOrder?{1}",platformVO.loginUrl, rechargecontent,platformVO.sdk_header);
                     httpRecharge(url, callback);
                     break;
-                // Standalone builds skip the web order and ask the game server for a test payment;
-                // other SDK types do nothing.
+                // Standalone and FAKE (no SDK) builds skip the web order and ask the game server for a
+                // test payment; other SDK types do nothing.
+                case SDKType.FAKE:
                 case SDKType.STANDALONE:
                  HotSingleton<ProxyMgr>.Ins.activityProxy.ReqPayTest(rechargeInfo.PayVO.ID);
                     break;

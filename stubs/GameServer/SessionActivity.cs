@@ -1212,7 +1212,7 @@ namespace GameServer
             long start = m_role.Created / 86400 * 86400000L;
             var ack = new AckActivityInfo();
             ack.Infos.Add(new PBActivityInfo { ConfigId = LoginsType, ActivityType = LoginsType, StartTime = start, EndTime = start + days * 86400000L,
-                Process = NoviceDay(), Extend1 = string.Join(",", Beginner.Logins), IsShow = true });
+                Process = NoviceDay(), Extend1 = string.Join(",", Beginner.Logins) });
             m_send(3501, ack);
         }
         int BeginnerDays() => BeginnerTasks.Values.Select(v => v.days).DefaultIfEmpty(0).Max();

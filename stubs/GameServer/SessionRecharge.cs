@@ -139,6 +139,14 @@ namespace GameServer
                 DrawPrivilegeGoods(req.ShopType, shop);
                 SendPrivilegeShop(req.ShopType);
             });
+            // Vouchers (8001): the pay row's count of its voucher item buys the row's goods; no payment is made.
+            On<ReqUseVoucher>(8001, req =>
+            {
+                ConfigPayVO pay = Pays.FirstOrDefault(p => p.ID == req.PayId);
+                bool used = pay != null && pay.voucher.Count == 2 && ChangeItem(pay.voucher[0], -pay.voucher[1]);
+                if (used) Deliver(pay);
+                m_send(8002, new AckUseVoucher { Success = used });
+            });
             // The welfare window's recommend tab: the stand-in keeps no referral record, so no users and no code.
             On<ReqReferralUsersInfo>(3946, req => m_send(3947, new AckReferralUsersInfo()));
         }
@@ -388,6 +396,13 @@ namespace GameServer
             m_role.RechargeAmount += pay.cumulativeRecharge;
             m_role.DayPaid.TryGetValue(Today(), out int cents);
             m_role.DayPaid[Today()] = cents + pay.rmb * 100;
+            Deliver(pay);
+        }
+
+        /// <summary>What a pay row gives, bought by a payment or with vouchers: its diamonds, tickets, gift tiers and cards.</summary>
+        void Deliver(ConfigPayVO pay)
+        {
+            int payId = pay.ID;
             ChangeItem(pay.item, pay.award);
             if (payId == LuckLottery.Lucky.PayId || payId == LuckLottery.Pig.PayId) LotteryBought(payId == LuckLottery.Lucky.PayId ? LuckLottery.Lucky : LuckLottery.Pig);
             var tiers = GiftTiers.Where(t => t.chargeId == payId && TierState(t) == 3).ToList();

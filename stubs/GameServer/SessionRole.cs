@@ -503,6 +503,8 @@ namespace GameServer
                 case "@bag": if (args.Count == 2) ChangeItem((int)args[0], args[1]); break;
                 case "@player": if (args.Count == 2) ChangeAttr((int)args[0], args[1]); break;
                 case "@exp": if (args.Count == 1) AddExp(args[0]); break;
+                // The code's test payment typed in the chat line: answered unpaid, as ReqPayTest is.
+                case "@recharge": m_send(182, new AckTips { TipsId = TipUnpaid, TipsContent = "" }); break;
                 case "@rebirth":
                     if (args.Count != 1 || m_role == null) break;
                     m_role.Transmigration = (int)args[0];

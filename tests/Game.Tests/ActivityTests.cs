@@ -11,7 +11,7 @@ namespace Game.Tests
     public class ActivityTests
     {
         const string Daily = "click list_leftBtns/#0\nwait 2\n";
-        const string Welfare = "click list_activityBtns/welfare\nwait 2\n";
+        const string Welfare = "click btn_swicth2\nclick list_activityBtns/welfare\nwait 2\n";
 
         /// <summary>A session of the server stand-in with a new role of a level and no connection: Ask hands it a request and
         /// gives the last answer of the id asked for.</summary>
@@ -98,27 +98,34 @@ namespace Game.Tests
         [Fact]
         public void CheckInGivesTheDaysRewardOnceADay()
         {
-            using var server = ServerProcess.Start();
-            string output = MainCity.Run(MainCity.Enter("sign_test", "Signer") + Welfare + "tree Middle/#4/WelfareDailyCheckInView\n" +
-                "click WelfareDailyCheckInView/signInButton\nwait 2\nclick WelfareDailyCheckInView/signInButton\nwait 2\ntree HUD\n");
-            MainCity.NoError(output);
-            Assert.Contains("#6 (UI_signInAwardItem) \"Day 7\"", output);
-            Assert.Equal(2, Count(server, "-> 2742"));
-            // The second check-in of the day is refused with its tip.
-            Assert.Contains("\"Already claimed\"", output);
+            using var server = new LocalServer();
+            using var host = new HostRun(MainCity.Enter("sign_test", "Signer") + Welfare + "tree WelfareDailyCheckInView\n" +
+                "click WelfareDailyCheckInView/signInButton\nwait 2\n");
+            Assert.True(host.WaitFor("#6 (UI_signInAwardItem) \"Day 7\""), host.Output);
+            object s = server.Session("Signer");
+            var days = (HashSet<int>)LocalServer.Field(s, "SignDays");
+            Assert.True(LocalServer.Until(() => days.Count == 1, 30), host.Output);
+            // Checked in, the day's button takes no second tap (the answer's CanSign); asked again, the check-in is refused with its tip.
+            int refused = host.Count("ConfigTipVO id =31001 ");
+            LocalServer.Call(s, "Handle", 2742, new ProtoVO.ReqSign().ToByteArray());
+            Assert.True(LocalServer.Until(() => host.Count("ConfigTipVO id =31001 ") > refused, 30), host.Output);
+            Assert.Equal(1, days.Count);
+            MainCity.NoError(host.Finish());
         }
 
         [Fact]
         public void OnlineLotteryTakesTheSlotDrawnFromThePoolOnce()
         {
             using var server = ServerProcess.Start();
-            string output = MainCity.Run(MainCity.Enter("lottery_test", "Lucky") + Welfare + "click tagButtonList/#2\nwait 8\n" +
-                "click cnt_wheel_point/btn_click\nwait 12\nclick cnt_wheel_point/btn_click\nwait 6\n");
+            string output = MainCity.Run(MainCity.Enter("lottery_test", "Lucky") + Welfare + "click tagButtonList/#4\nwait 1\nclick tagButtonList/#2\nwait 8\n" +
+                "click cnt_wheel_point/btn_click\nwait 18\n");
             MainCity.NoError(output);
             // The wheel stops on the slot that the stand-in drew (one of the pool row's 8) and takes it.
             Assert.Matches(new Regex("旋转结束转盘结果id=[0-7],"), output);
             Assert.Contains("OpenWinClass:RewardTipsWindow", output);
             Assert.Equal(1, Count(server, "-> 3502"));
+            // The tabs select their page (the Welfare controller): only opening asked for the check-in (2740), not tabs #4 and #2.
+            Assert.Equal(1, Count(server, "-> 2740"));
         }
 
         [Fact]
@@ -254,15 +261,16 @@ namespace Game.Tests
             // The 20 points reach the first point reward (ConfigIntegral 1).
             host.Send("click pointBtn0/ItemBtn\nwait 2\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170014) == tonics + 2, 30), host.Output);
-            // The beginners' seven days (type 36, ConfigNewNovice): a task tapped twice is given once, the second refused; its 25 points take ConfigNewIntegral 1.
+            // The beginners' seven days (type 36, ConfigNewNovice): a task is given once, asked again refused; its 25 points take ConfigNewIntegral 1.
             long potions = LocalServer.Items(s, 170024);
             string beginner = "SevenDayBeginnerActivityView/";
-            host.Send("click list_btns/SevenDayBeginnerActivity\nwait 2\nclick " + beginner + "taskList/#0/getRewardBtn\nclick " + beginner + "taskList/#0/getRewardBtn\n" +
-                      "wait 0.5\ntree HUD\nwait 0.5\ntree HUD\nclick " + beginner + "pointBtn0/ItemBtn\nwait 2\ntree " + beginner + "progressValue\n");
-            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170014) == tonics + 3, 30), host.Output);
-            Assert.True(host.WaitFor("\"Already claimed\""), host.Output);
-            Assert.True(host.WaitFor("progressValue (GTextField) \"25\""), host.Output);
+            host.Send("click list_btns/SevenDayBeginnerActivity\nwait 2\nclick " + beginner + "taskList/#0/getRewardBtn\nwait 1\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170024) == potions + 1, 30), host.Output);
+            Shown(host, "\"Already claimed\"", () => LocalServer.Call(s, "Handle", 6103, new ProtoVO.ReqNewNoviceGetTaskReward { TaskConfigId = 101 }.ToByteArray()));
             Assert.Equal(potions + 1, LocalServer.Items(s, 170024));
+            host.Send("click " + beginner + "pointBtn0/ItemBtn\nwait 2\ntree " + beginner + "progressValue\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170014) == tonics + 3, 30), host.Output);
+            Assert.True(host.WaitFor("progressValue (GTextField) \"25\""), host.Output);
             // The weekly card tab (NewWeeklyCardWindow): the card unbought, and buying it answered unpaid.
             long diamonds = LocalServer.Money(s, 400001);
             host.Send("click list_btns/weeklyCardButton\nwait 2\ntree WeeklyCardWindow\nclick WeeklyCardWindow/monthlyCardList/#0/MonthlyCardItem/priceButton\nwait 1\ntree HUD\n");
@@ -271,9 +279,9 @@ namespace Game.Tests
             Assert.Equal(diamonds, LocalServer.Money(s, 400001));
             // The recall, open the week from the role's making (anniversaryButton): a gift bought for 60 diamonds gives the
             // chest 30 exp (level 1); a refresh draws its reward among the level's rows (ConfigRecall).
-            // The limited activities' seven logins (sevenLogin, ConfigLoginReward type 1): the day's reward, a double tap given once.
+            // The limited activities' seven logins (sevenLogin, ConfigLoginReward type 1): the day's reward, once (then "Received").
             string logins = "LimitWelfareLimitRegisterView/getButton";
-            host.Send("click Bg/closeButton\nwait 1\nclick list_activityBtns/timerActivity\nwait 2\nclick tagButton/sevenLogin\nwait 1\nclick " + logins + "\nclick " + logins + "\nwait 2\ntree " + logins + "\n");
+            host.Send("click Bg/closeButton\nwait 1\nclick btn_swicth2\nclick list_activityBtns/timerActivity\nwait 2\nclick tagButton/sevenLogin\nwait 1\nclick " + logins + "\nwait 2\ntree " + logins + "\n");
             Assert.True(host.WaitFor(logins.Split('/')[1] + " (GButton) \"Received\""), host.Output);
             Assert.Equal(tonics + 4, LocalServer.Items(s, 170014));
             LocalServer.Call(s, "ChangeAttr", 400001, 60L);
@@ -287,15 +295,17 @@ namespace Game.Tests
             long held = LocalServer.Items(s, reward[0]);
             host.Send("click CloseButton\nwait 1\nclick list_activityBtns/anniversaryButton\nwait 2\nclick getRewardBtn\nwait 1\nclick sureButton\nwait 2\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, reward[0]) == held + reward[1], 30), host.Output);
-            int claimed = host.Count("\"Already claimed\"");
-            host.Send("click getRewardBtn\nwait 1\nclick sureButton\nwait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
-            Assert.True(LocalServer.Until(() => host.Count("\"Already claimed\"") > claimed, 30), host.Output);
+            // Taken, its button is disabled; the take asked again is refused with its tip (31001, "Already claimed").
+            int claimed = host.Count("ConfigTipVO id =31001 ");
+            LocalServer.Call(s, "Handle", 2836, new ProtoVO.ReqRecallTake().ToByteArray());
+            Assert.True(LocalServer.Until(() => host.Count("ConfigTipVO id =31001 ") > claimed, 30), host.Output);
             Assert.Equal(held + reward[1], LocalServer.Items(s, reward[0]));
             // The welfare window's package code (assets/gift_codes.json) gives its items once; the second use is refused.
             long tonicsNow = LocalServer.Items(s, 170014);
-            host.Send("click CloseButton\nwait 1\nclick list_activityBtns/welfare\nwait 2\ntype WelfarePackageCodeView/numText welcome\n" +
+            host.Send("click CloseButton\nwait 1\nclick list_activityBtns/welfare\nwait 2\nclick WelfarePackageCodeView/studyButton\nwait 0.3\ntree HUD\n" +
+                      "type WelfarePackageCodeView/numText welcome\n" +
                       "click WelfarePackageCodeView/studyButton\nwait 1\nclick WelfarePackageCodeView/studyButton\nwait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
-            Assert.True(host.WaitFor("\"This code has been used\""), host.Output);
+            Assert.True(host.WaitFor("\"This code has been used\"") && host.Output.Contains("\"Enter a gift code\""), host.Output);
             Assert.Equal(tonicsNow + 2, LocalServer.Items(s, 170014));
             // The brave land's NPC in River Town previews its rewards (ConfigBraveLandView) without asking the server.
             host.Send("tapnpc 200109\nwait 1\nclick list_btns/#1\nwait 1\n");
@@ -307,7 +317,7 @@ namespace Game.Tests
         public void LimitedActivitiesGiveTheLuckyBagsAndTheQiXiBoxes()
         {
             using var server = new LocalServer();
-            using var host = new HostRun(MainCity.Enter("bag_luck", "Bagger") + "wait 3\nclick list_activityBtns/timerActivity\nwait 3\nclick tagButton/luckBag\nwait 2\n");
+            using var host = new HostRun(MainCity.Enter("bag_luck", "Bagger") + "wait 3\nclick btn_swicth2\nclick list_activityBtns/timerActivity\nwait 3\nclick tagButton/luckBag\nwait 2\n");
             Assert.True(host.WaitFor("OpenWinClass:LimitActivityWindow"), host.Output);
             object s = server.Session("Bagger");
             long tonics = LocalServer.Items(s, 170014), charms = LocalServer.Items(s, 170024), shards = LocalServer.Items(s, 170034);
@@ -520,7 +530,7 @@ namespace Game.Tests
             Assert.True(host.WaitFor("OpenWinClass:RechargeWindow"), host.Output);
             // The test's own call pays 6 (ConfigPay 3001): today counts, the first day's reward is claimed once.
             LocalServer.Call(s, "Paid", 3001);
-            host.Send("click TSkillCollectorsView/awardList/#0/goButton\nwait 2\n");
+            host.Send("click btn_close\nwait 1\nclick TSkillCollectorsView/awardList/#0/goButton\nwait 2\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170014) == tonics + 2), host.Output);
             int claimed = host.Count("\"Already claimed\""), notReached = host.Count("\"Not reached yet\""), trees = host.Count("HUD (");
             host.Send("tree HUD\n");
@@ -537,7 +547,7 @@ namespace Game.Tests
             var rows = (System.Collections.IDictionary)s.GetType().Assembly.GetType("GameServer.ActivityTables").GetField("Blessings").GetValue(null);
             System.Collections.Generic.List<int> Reward(object row) => (System.Collections.Generic.List<int>)row.GetType().GetField("reward").GetValue(row);
             var before = rows.Values.Cast<object>().Select(Reward).ToDictionary(r => r[0], r => LocalServer.Items(s, r[0]));
-            host.Send("click list_activityBtns/welfare\nwait 2\nclick WelfareAncientBenedictionView/toggleAni\nclick WelfareAncientBenedictionView/benedictionButton\nwait 2\n");
+            host.Send("click btn_swicth2\nclick list_activityBtns/welfare\nwait 2\nclick WelfareAncientBenedictionView/toggleAni\nclick WelfareAncientBenedictionView/benedictionButton\nwait 2\n");
             Assert.True(LocalServer.Until(() => draws.Count == 1, 30), host.Output);
             int id = ((System.ValueTuple<int, long>)draws[0]).Item1;
             var reward = Reward(rows[id]);
@@ -552,7 +562,7 @@ namespace Game.Tests
         public void DiscountShopsOrderWithinTheLimitAndGiveOnlyWhatAPaymentPaid()
         {
             using var server = new LocalServer();
-            using var host = new HostRun(MainCity.Enter("act_quota", "Discounter") + "wait 3\nclick list_activityBtns/timerActivity\nwait 2\nclick tagButton/quotaGift\nwait 2\ntree LimitActivityQuotaGiftView\n");
+            using var host = new HostRun(MainCity.Enter("act_quota", "Discounter") + "wait 3\nclick btn_swicth2\nclick list_activityBtns/timerActivity\nwait 2\nclick tagButton/quotaGift\nwait 2\ntree LimitActivityQuotaGiftView\n");
             Assert.True(host.WaitFor("getButton (GButton) \"Today: 1/1\""), host.Output);
             object s = server.Session("Discounter");
             var orders = (System.Collections.IDictionary)LocalServer.Field(s, "DiscountOrders");
@@ -561,12 +571,12 @@ namespace Game.Tests
             host.Send("click LimitActivityQuotaGiftView/quotaGiftList/#0/getButton\nwait 1\n");
             Assert.True(LocalServer.Until(() => orders.Contains(3441)), host.Output);
             Assert.Equal(keys, LocalServer.Items(s, 401026));
-            // The test's own payment gives it once; the limit reached, a further order is refused with its tip.
+            // The test's own payment gives it once; the limit reached, its button is disabled and a further order is refused with its tip.
             LocalServer.Call(s, "Paid", 3441);
             Assert.Equal(keys + 5, LocalServer.Items(s, 401026));
-            host.Send("wait 1\ntree LimitActivityQuotaGiftView/quotaGiftList/#0\nclick LimitActivityQuotaGiftView/quotaGiftList/#0/getButton\nwait 1\ntree HUD\n");
+            host.Send("wait 1\ntree LimitActivityQuotaGiftView/quotaGiftList/#0\n");
             Assert.True(host.WaitFor("\"Today: 0/1\""), host.Output);
-            Assert.True(host.WaitFor("\"Sold out: the purchase limit is reached\""), host.Output);
+            Shown(host, "\"Sold out: the purchase limit is reached\"", () => LocalServer.Call(s, "Handle", 763, new ProtoVO.ReqBuyLimitDiscount { ShopType = 12, ConfigId = 1401 }.ToByteArray()));
             Assert.Empty(orders);
             // The new quota gifts (ConfigNaturalDayShop) and the new discount shop (ConfigCreationStore, 2202: a tonic, twice).
             host.Send("click tagButton/quotaNewGift\nwait 1\ntree LimitActivityQuotaGiftNewView/quotaGiftList/#1/getButton\nclick tagButton/newDiscountShop\nwait 1\n" +
@@ -601,7 +611,7 @@ namespace Game.Tests
         public void WorldBossWheelsDrawByWeightForTheirTicketsAndGiveAMilestoneOnce()
         {
             using var server = new LocalServer();
-            using var host = new HostRun(MainCity.Enter("act_wboss", "Bossroller") + "wait 3\nclick list_activityBtns/timerActivity\nwait 3\n");
+            using var host = new HostRun(MainCity.Enter("act_wboss", "Bossroller") + "wait 3\nclick btn_swicth2\nclick list_activityBtns/timerActivity\nwait 3\n");
             Assert.True(host.WaitFor("OpenWinClass:LimitActivityWindow"), host.Output);
             object s = server.Session("Bossroller");
             // From level 10 the wheels open (the stand-in's push, as on entering at that level).
@@ -649,7 +659,7 @@ namespace Game.Tests
         public void DragonBoatWheelSpinsForItsKeysAndPanicBuyingSellsWithinTheLimit()
         {
             using var server = new LocalServer();
-            using var host = new HostRun(MainCity.Enter("act_june", "Dragonboat") + "wait 3\nclick list_activityBtns/timerActivity\nwait 3\n");
+            using var host = new HostRun(MainCity.Enter("act_june", "Dragonboat") + "wait 3\nclick btn_swicth2\nclick list_activityBtns/timerActivity\nwait 3\n");
             Assert.True(host.WaitFor("OpenWinClass:LimitActivityWindow"), host.Output);
             object s = server.Session("Dragonboat");
             long prizes() => LocalServer.Items(s, 170014) + LocalServer.Items(s, 170024) + LocalServer.Items(s, 170034);
@@ -723,7 +733,7 @@ namespace Game.Tests
         public void BothWheelTabsShowSpinForTheirKeysAndRefuseTheBottleShortOfItsPoints()
         {
             using var server = new LocalServer();
-            using var host = new HostRun(MainCity.Enter("act_wheel", "Spinner") + "wait 3\nclick list_activityBtns/timerActivity\nwait 3\n");
+            using var host = new HostRun(MainCity.Enter("act_wheel", "Spinner") + "wait 3\nclick btn_swicth2\nclick list_activityBtns/timerActivity\nwait 3\n");
             Assert.True(host.WaitFor("OpenWinClass:LimitActivityWindow"), host.Output);
             object s = server.Session("Spinner");
             var spins = (int[])LocalServer.Field(s, "WheelSpins");
@@ -761,7 +771,7 @@ namespace Game.Tests
             long tonics = LocalServer.Items(s, 170014);
             const string V = "LimitActivityPrepareBattleView/";
             // Six supplies picked on the tab (the typed 100 capped to the 8 held, less two) and handed in: 10 points each, for the role and the server.
-            host.Send($"wait 1\nclick list_activityBtns/timerActivity\nwait 2\nclick tagButton/prepareBattle\nwait 2\ntype {V}handUpLIst/#0/InputNum 100\n" +
+            host.Send($"wait 1\nclick btn_swicth2\nclick list_activityBtns/timerActivity\nwait 2\nclick tagButton/prepareBattle\nwait 2\ntype {V}handUpLIst/#0/InputNum 100\n" +
                       $"tree {V}handUpLIst/#0/InputNum\nclick {V}handUpLIst/#0/delBtn\nclick {V}handUpLIst/#0/delBtn\nclick {V}handUpBtn\n");
             Assert.True(host.WaitFor("InputNum (GTextInput) \"8\"") && LocalServer.Until(() => (int)LocalServer.Field(s, "FullWarScore") == 60), host.Output);
             Assert.Equal(2, LocalServer.Items(s, 401054));
@@ -789,7 +799,7 @@ namespace Game.Tests
         public void CollectionExchangesTheDroppedWordsWithinItsCeilingAndTheRechargeTierNeedsAPaidPayment()
         {
             using var server = new LocalServer();
-            using var host = new HostRun(MainCity.Enter("act_words", "Wordsmith") + "wait 3\nclick list_activityBtns/timerActivity\nwait 3\n");
+            using var host = new HostRun(MainCity.Enter("act_words", "Wordsmith") + "wait 3\nclick btn_swicth2\nclick list_activityBtns/timerActivity\nwait 3\n");
             Assert.True(host.WaitFor("OpenWinClass:LimitActivityWindow"), host.Output);
             object s = server.Session("Wordsmith");
             void Refused(int type, IMessage req, string tip) => Shown(host, tip, () => LocalServer.Call(s, "Handle", type, req.ToByteArray()));
@@ -831,7 +841,7 @@ namespace Game.Tests
         public void CarnivalWheelDrawsTenForItsKeysAndTheSecondLuckyBagKeepsItsOwnScore()
         {
             using var server = new LocalServer();
-            using var host = new HostRun(MainCity.Enter("act_carni", "Carnivaler") + "wait 3\nclick list_activityBtns/timerActivity\nwait 3\nclick tagButton/lotteryCarnival\nwait 2\n");
+            using var host = new HostRun(MainCity.Enter("act_carni", "Carnivaler") + "wait 3\nclick btn_swicth2\nclick list_activityBtns/timerActivity\nwait 3\nclick tagButton/lotteryCarnival\nwait 2\n");
             Assert.True(host.WaitFor("OpenWinClass:LimitActivityWindow"), host.Output);
             object s = server.Session("Carnivaler");
             void Click(string path, string tip) => Shown(host, "click " + path + "\n", tip);
@@ -883,7 +893,7 @@ namespace Game.Tests
         public void ContinuousLoginsGiveTheDaysRowOnceAndTheContinuousRechargeCountsPaidDaysInARow()
         {
             using var server = new LocalServer();
-            using var host = new HostRun(MainCity.Enter("act_streak", "Streaker") + "wait 3\nclick list_activityBtns/timerActivity\nwait 3\n");
+            using var host = new HostRun(MainCity.Enter("act_streak", "Streaker") + "wait 3\nclick btn_swicth2\nclick list_activityBtns/timerActivity\nwait 3\n");
             Assert.True(host.WaitFor("OpenWinClass:LimitActivityWindow"), host.Output);
             object s = server.Session("Streaker");
             void Ask(int type, IMessage req, string tip) => Shown(host, tip, () => LocalServer.Call(s, "Handle", type, req.ToByteArray()));

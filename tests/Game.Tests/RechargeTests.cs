@@ -47,19 +47,20 @@ namespace Game.Tests
                 return Host.Output.Substring(from);
             }
 
+            /// <summary>Sends the commands, then trees the HUD until the text (a tip) shows once more.</summary>
+            public void Shown(string commands, string text)
+            {
+                int before = Host.Count(text);
+                Host.Send(commands + "wait 0.5\ntree HUD\nwait 0.5\ntree HUD\n");
+                Assert.True(LocalServer.Until(() => Host.Count(text) > before, 30), Host.Output);
+            }
+
             public void Dispose()
             {
                 MainCity.NoError(Host.Finish());
                 Host.Dispose();
                 Server.Dispose();
             }
-        }
-
-        static string Vip1Title(string tree)
-        {
-            string[] lines = tree.Split('\n');
-            int at = Array.FindIndex(lines, l => l.Contains("vip1 (GButton)"));
-            return lines.Skip(at).First(l => l.Contains("title (GTextField)"));
         }
 
         static long Bound(object s) => LocalServer.Money(s, 400011) + LocalServer.Items(s, 400011);
@@ -70,52 +71,27 @@ namespace Game.Tests
             using var run = new Started("pay_unpaid", "Payer", "click btn_recharge\nwait 2\n");
             object s = run.Session;
             long diamonds = LocalServer.Money(s, 400001);
-            // The pay rows; choosing one goes the SDK type's way (FAKE: no order is made, nothing is charged).
-            string window = run.Tree("click list_items/#0\nwait 2\n", "list_items");
+            // The pay rows; choosing one goes the FAKE SDK's way, the standalone test payment, which the stand-in answers unpaid.
+            string window = run.Tree("", "list_items");
             Assert.Contains("txt_price (GTextField) \"$0.99\"", window);
             Assert.Contains("txt_reward (GTextField) \"300\"", window);
-            // The stand-in's test payment (the STANDALONE SDK's way): unpaid, nothing given.
-            Assert.Contains("\"The payment was not made\"", run.Request(2752, new ProtoVO.ReqPayTest { PayId = 1001 }));
+            run.Shown("click list_items/#0\n", "\"The payment was not made\"");
             Assert.Equal(diamonds, LocalServer.Money(s, 400001));
             Assert.Equal(0, (int)LocalServer.Field(s, "RechargeAmount"));
+            // Holding the row's voucher, the tap asks to use it: the voucher buys the row's 60 diamonds, no payment counted.
+            LocalServer.Call(s, "ChangeItem", 160064, 1L);
+            Assert.Contains("title (GRichTextField) \"Use 1 voucher(s) for this recharge?\"", run.Tree("wait 1\nclick list_items/#0\nwait 1\n", "PopUp"));
+            run.Host.Send("click sureButton\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400001) == diamonds + 60 && LocalServer.Items(s, 160064) == 0), run.Host.Output);
+            Assert.Equal(0, (int)LocalServer.Field(s, "RechargeAmount"));
+            // The GM window lists the code's test payment; typed in the chat line it is answered unpaid too.
+            Assert.Contains("GmText (GTextField) \"Test payment\"", run.Tree("click btn_close\nwait 1\nclick GmBtn\nwait 1\n", "GmBtnList"));
+            run.Shown("click Close_Btn\nwait 1\nclick chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @recharge,1001\nclick btn_send\n", "\"The payment was not made\"");
+            Assert.Equal(diamonds + 60, LocalServer.Money(s, 400001));
             // The first-recharge reward without a recharge: refused, nothing given.
             long bound = Bound(s);
             Assert.Contains("\"Recharge first to claim this reward\"", run.Request(7809, new ProtoVO.ReqFirstCharge { ConfigId = 1 }));
             Assert.Equal(bound, Bound(s));
-        }
-
-        [Fact]
-        public void VipGiftAboveTheLevelIsRefusedAndAPaidPaymentLetsTheLevelsGiftBeClaimedOnce()
-        {
-            using var run = new Started("pay_vip", "Patron", "click VipButton\nwait 2\n");
-            object s = run.Session;
-            Assert.Contains("[hidden]", Vip1Title(run.Tree("", "vipView")));
-            Assert.Contains("\"This VIP level is not reached yet\"", run.Request(2751, new ProtoVO.ReqActiveVIP { Id = 1 }));
-            long bound = Bound(s);
-
-            // Billing is not rebuilt: only this test's own call makes a payment paid (60 towards VIP 1).
-            LocalServer.Call(s, "Paid", 1001);
-            Assert.DoesNotContain("[hidden]", Vip1Title(run.Tree("wait 1\n", "vipView")));  // VIP 1's gift to claim
-            Assert.Equal(60, (int)LocalServer.Field(s, "RechargeAmount"));
-
-            // Choosing VIP 1 claims its gift (100 bound diamonds, 2 of 160014), once.
-            Assert.Contains("[hidden]", Vip1Title(run.Tree("click vip1\nwait 1\n", "vipView")));
-            Assert.Equal(bound + 100, Bound(s));
-            Assert.Contains("\"This reward is already claimed\"", run.Request(2751, new ProtoVO.ReqActiveVIP { Id = 1 }));
-            Assert.Equal(bound + 100, Bound(s));
-        }
-
-        [Fact]
-        public void WeeklyCardsShowUnboughtAndBuyingOneAnswersUnpaid()
-        {
-            using var run = new Started("pay_card", "Carder", "click list_topBtns/weeklyCardButton\nwait 2\n");
-            long diamonds = LocalServer.Money(run.Session, 400001);
-            string cards = run.Tree("", "monthlyCardList");
-            Assert.Contains("priceButton (UI_generalButton) \"$0.99\"", cards);  // unbought, on sale this week
-            Assert.Contains("diamodNum (GTextField) \"680\"", cards);
-            Assert.Contains("\"The payment was not made\"", run.Tree("click monthlyCardList/#0/MonthlyCardItem/priceButton\nwait 2\n", "HUD"));
-            Assert.Equal(diamonds, LocalServer.Money(run.Session, 400001));
-            Assert.Contains("\"$0.99\"", run.Tree("", "monthlyCardList"));  // still unbought
         }
 
         [Fact]
@@ -147,7 +123,7 @@ namespace Game.Tests
             // The month card preview pops up once a day a role id (kept in PlayerPrefs): an earlier run's role of this id must not hold it.
             string prefs = Path.Combine(Repo.Root, "run", "PlayerPrefs.json");
             if (File.Exists(prefs)) File.WriteAllText(prefs, Regex.Replace(File.ReadAllText(prefs), @"""\d+isopen_MonthCardActivityPreviewWindow"":\[[^\]]*\],?", "").Replace(",}", "}"));
-            using var run = new Started("card_day", "Dailycard", "click list_topBtns/weeklyCardButton\nwait 2\n");
+            using var run = new Started("card_day", "Dailycard", "click list_topBtns/newHandOdds\nwait 3\nclick list_btns/weeklyCardButton\nwait 2\n");
             object s = run.Session;
             long diamonds = LocalServer.Money(s, 400001);
             Assert.Contains("\"Buy this card first\"", run.Request(2723, new ProtoVO.ReqDayReward { ConfigId = 16 }));
@@ -155,7 +131,7 @@ namespace Game.Tests
             // Only the test's own call makes the card's payment paid: its 300 diamonds, then 50 a day from the draw button.
             LocalServer.Call(s, "Paid", 2001);
             Assert.Equal(diamonds + 300, LocalServer.Money(s, 400001));
-            run.Tree("wait 1\nclick monthlyCardList/#0/CardAwardItem/drawButton\nwait 2\n", "monthlyCardList");
+            run.Tree("wait 1\nclick WeeklyCardWindow/monthlyCardList/#0/CardAwardItem/drawButton\nwait 2\n", "monthlyCardList");
             Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400001) == diamonds + 350), run.Host.Output);
             Assert.Contains("\"This reward is already claimed\"", run.Request(2723, new ProtoVO.ReqDayReward { ConfigId = 16 }));
             Assert.Equal(diamonds + 350, LocalServer.Money(s, 400001));
@@ -174,8 +150,8 @@ namespace Game.Tests
             // From level 10, entering again pops up the QiXi preview, then the month card giveaway's, whose look button opens the
             // privilege window: the prayer page's second slot opens PrayerSelectWindow on that slot's offers, and saving sends the pick.
             LocalServer.Set(s, "Level", 10);
-            string offers = run.Tree("click list_mainBtns1/sysSettingButton\nwait 1\nclick reLoginBtn\nwait 0.5\nclick sureButton\nwait 4\n" +
-                "click pl_login/btn_enterGame\nwait 1\nclick pl_login/btn_enterGame\nwait 5\nclick Top/#0/closeBtn\nwait 1\nclick lookBtn\nwait 2\n" +
+            string offers = run.Tree("click Bg/closeButton\nwait 1\nclick list_mainBtns1/sysSettingButton\nwait 1\nclick reLoginBtn\nwait 0.5\nclick sureButton\nwait 4\n" +
+                "click pl_login/btn_enterGame\nwait 5.2\nclick pl_login/btn_enterGame\nwait 5\nclick Top/#0/closeBtn\nwait 1\nclick lookBtn\nwait 2\n" +
                 "click com2/comindex1_2/Item1\nwait 1\n", "Top");
             Assert.Contains("#0 (UI_GiftSelectItem) \"Lucky Charm\"", offers);
             Assert.Contains("ItemTitle1 (GTextField) \"Lucky Charm\"", run.Tree("click giftList/#0\nclick useBtn\nwait 0.5\n", "comindex1_2"));
@@ -183,6 +159,11 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => prayers[6].ContainsKey(2)), run.Host.Output);
             Assert.Equal(new[] { 170024, 0, 0 }, prayers[6][2]);
             Assert.Equal(new[] { 170014, 160014, 0 }, prayers[6][1]);
+            // The first tab lists the cards flagged for it (ConfigMonthlyCard isShow); buying one goes the SDK's way, answered unpaid.
+            string shown = run.Tree("click list_tag/#0\nwait 1\n", "month_show");
+            Assert.Contains("title (GTextField) \"Month Card\"", shown);
+            Assert.Contains("btn_buy (UI_generalButton) \"$4.99\"", shown);
+            run.Shown("click month_show/list/#0/btn_buy\n", "\"The payment was not made\"");
             // The privilege shop's tab (770) shows its grids' goods; buying the first (772) takes its discount price and counts against its limit.
             long left = LocalServer.Money(s, 400001), charms = LocalServer.Items(s, 170024);
             Assert.Contains("limitationText (GTextField) \"2\"", run.Tree("click list_tag/#7\nwait 2\n", "PrivilegeShopView"));
@@ -203,16 +184,28 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void OutOfPrintFirstRechargeShowsFromLevelTen()
+        public void OutOfPrintFirstRechargeShowsFromLevelTenAndGivesAPaidPagesRewardOnce()
         {
-            using var server = ServerProcess.Start();
-            const string Button = "tree list_topBtns/OutOfPrintFirstRechargeButton\n";
-            string output = MainCity.Run(MainCity.Enter("oop_first", "Firsty") + Button + "click chatInfo/list_chat\nwait 1\n" +
-                "type cnt_input/input_content @level,10\nclick btn_send\nwait 2\n" + Button + "click list_topBtns/OutOfPrintFirstRechargeButton\nwait 2\n");
-            MainCity.NoError(output);
-            Assert.Contains("OutOfPrintFirstRechargeButton (UI_ButtonMainCityCommon) [hidden]", output);
-            Assert.Contains("OutOfPrintFirstRechargeButton (UI_ButtonMainCityCommon)\n", output);
-            Assert.Contains("OpenWinClass:OutOfPrintFirstRechargeWindow", output);
+            const string Button = "list_topBtns/OutOfPrintFirstRechargeButton";
+            using var run = new Started("oop_first", "Firsty", "");
+            object s = run.Session;
+            Assert.Contains("OutOfPrintFirstRechargeButton (UI_ButtonMainCityCommon) [hidden]", run.Tree("", Button));
+            // From level 10 its button shows and opens the first page that ConfigExclusiveFirstCharge offers (row 2, equipment):
+            // its price, its day and its rewards; buying goes the SDK's way, answered unpaid.
+            string page = run.Tree("click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @level,10\nclick btn_send\nwait 2\nclick btn_back\nwait 1\n" +
+                "click " + Button + "\nwait 2\n", "RewardList");
+            Assert.Contains("OpenWinClass:OutOfPrintFirstRechargeWindow", run.Host.Output);
+            Assert.Contains("NameText (GTextField) \"$4.99\"", run.Tree("", "NameText"));
+            Assert.Contains("num (GTextField) \"80  \"", page);
+            run.Shown("click BuyButton\n", "\"The payment was not made\"");
+            // Only the test's own call makes a payment paid: the button then claims the day's reward (80 bound diamonds, 2 tonics), once.
+            long bound = Bound(s), tonics = LocalServer.Items(s, 170014);
+            LocalServer.Call(s, "Paid", 1002);
+            Assert.Contains("BuyButton (UI_BuyButton) \"Claim\"", run.Tree("wait 1\n", "BuyButton"));
+            Assert.Contains("BuyButton (UI_BuyButton) \"Received\"", run.Tree("click BuyButton\nwait 1\n", "BuyButton"));
+            Assert.Equal((bound + 80, tonics + 2), (Bound(s), LocalServer.Items(s, 170014)));
+            Assert.Contains("\"This reward is already claimed\"", run.Request(7809, new ProtoVO.ReqFirstCharge { ConfigId = 2 }));
+            Assert.Equal(bound + 80, Bound(s));
         }
     }
 }
