@@ -80,7 +80,7 @@ namespace Host
                             break;
                         case "click":
                             if (p.Length < 2) { Console.WriteLine(Help); break; }
-                            GObject btn = Reachable(Find(string.Join(" ", p, 1, p.Length - 1)), string.Join(" ", p, 1, p.Length - 1));
+                            GObject btn = Reachable(Find(string.Join(" ", p, 1, p.Length - 1), true), string.Join(" ", p, 1, p.Length - 1));
                             var link = btn is GRichTextField ? System.Text.RegularExpressions.Regex.Match(btn.text ?? "", "<a href=\"?([^\">]*)") : null;
                             if (link != null && link.Success) Guard(() => btn.onClickLink.Call(link.Groups[1].Value));  // a tap on a text's link
                             else if (btn != null) Guard(() => btn.onClick.BubbleCall());
@@ -88,7 +88,7 @@ namespace Host
                             break;
                         case "type":
                             if (p.Length < 2) { Console.WriteLine(Help); break; }
-                            GObject input = Reachable(Find(p[1]), p[1]);
+                            GObject input = Reachable(Find(p[1], true), p[1]);
                             if (input != null) Guard(() => Type(input, p.Length > 2 ? p[2] : ""));
                             waitUntil = now + FrameTime * 1.5;
                             break;
@@ -118,7 +118,7 @@ namespace Host
         }
 
         /// <summary>The object at a path of child names (or #index) from GRoot; else the one whose path ends so.</summary>
-        public static GObject Find(string path)
+        public static GObject Find(string path, bool tap = false)
         {
             string[] names = path.Split('/', StringSplitOptions.RemoveEmptyEntries);
             GObject found = Walk(GRoot.inst, names, 0);
@@ -127,9 +127,11 @@ namespace Host
                 // Shown objects first: a closed window may stay in the tree, hidden.
                 var all = new List<GObject>();
                 Collect(GRoot.inst, all);
+                // Shown objects first (a closed window may stay in the tree, hidden); for a tap, the one that a tap reaches (a window
+                // under another's black background may hold a child of the same name).
                 foreach (GObject o in all)
                 {
-                    if (Walk(o, names, 0) is GObject hit && (found == null || !Shown(found) && Shown(hit))) found = hit;
+                    if (Walk(o, names, 0) is GObject hit && (found == null || Rank(hit, tap) > Rank(found, tap))) found = hit;
                 }
             }
             if (found == null) Console.WriteLine("not found: " + path);
@@ -144,6 +146,17 @@ namespace Host
         static GObject Reachable(GObject obj, string path)
         {
             if (obj == null) return null;
+            string why = Why(obj);
+            if (why == null) return obj;
+            Console.WriteLine(why + ": " + path);
+            return null;
+        }
+
+        static int Rank(GObject obj, bool tap) => tap && Why(obj) == null ? 2 : Shown(obj) ? 1 : 0;
+
+        /// <summary>Why a tap can't reach the object (hidden, disabled, covered), or null when it can.</summary>
+        static string Why(GObject obj)
+        {
             string why = null;
             for (GObject o = obj; o != null && why == null; o = o.parent)
                 why = !o.visible ? "hidden" : !o.touchable ? "disabled" : null;
@@ -157,9 +170,7 @@ namespace Host
                 for (GObject o = obj; o != null && !inModal; o = o.parent) inModal = o == modal;
                 if (modal != null && !inModal && drawn.IndexOf(obj) < black) why = "covered";
             }
-            if (why == null) return obj;
-            Console.WriteLine(why + ": " + path);
-            return null;
+            return why;
         }
 
         /// <summary>

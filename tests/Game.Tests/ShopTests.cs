@@ -212,17 +212,12 @@ namespace Game.Tests
             // The level reached opens the rating window (ConfigAllControl commentAppear), which the seller closes with a rating.
             Assert.True(seller.WaitFor("OpenWinClass:EvaluateWindow"), seller.Output);
             seller.Send("click list_stars/#3\nclick btn_submit\nwait 1\n");
-            // The seller puts a herb on sale at the lowest price (10) through the sell tab's notice and opens its stall.
+            // The seller puts a herb on sale at the lowest price (10) through the sell tab's notice; the other goes to the buyer alone
+            // through the sell-to-player dialog (SearchPlayerWindow: the buyer's id, confirmed), for the Sale Seal; then its stall opens.
             seller.Send("click list_leftBtns/btn2\nwait 3\nclick pageBtnList/#1\nwait 2\nclick btn_sell\nwait 1\nclick sureButton\nwait 2\n" +
+                        "click btn_sell_player\nwait 1\ntype input_name " + buyerId + "\nclick btn_ok\nwait 1\nclick sureButton\nwait 2\n" +
                         "click pageBtnList/#4\nwait 2\nclick cnt_stall_view/buyBtn\nwait 2\n");
             Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "StallStatus") == 1, 40), seller.Output);
-            Assert.Equal(1L, LocalServer.Items(s, 160014));
-            // The other goes to the buyer alone: the sell-to-player dialog (SearchPlayerWindow) opens under the trade house's
-            // background (its sortOrder 0, AuctionNewWindow's 1), where no tap reaches it, so its request is sent as it would send it.
-            var appoint = new ProtoVO.ReqTradeHouseOnshelf { Prices = 10, BeAppointPlayerId = buyerId };
-            appoint.Goods.Add(new ProtoVO.KeyValueMap { AttrKey = ((System.Collections.IDictionary)LocalServer.Field(s, "Bag")).Values.Cast<object>()
-                .Where(e => (int)e.GetType().GetField("ConfigId").GetValue(e) == 160014).Select(e => (int)e.GetType().GetField("Uid").GetValue(e)).First(), AttrValue = 1 });
-            LocalServer.Call(s, "Handle", 5405, appoint.ToByteArray());
             Assert.True(LocalServer.Items(s, 160014) == 0 && LocalServer.Items(s, 1020504) == 0, seller.Output);
             // The buyer taps the stall on the map, its row in the popup, and buys the herb.
             int stall = 3000000 + (int)LocalServer.Field(s, "Id");
@@ -343,9 +338,9 @@ namespace Game.Tests
             var pets = (System.Collections.IList)LocalServer.Field(s, "Pets");
             object pet = LocalServer.Call(s, "GivePet", 3004, 1);
             LocalServer.Call(s, "Send", 151, new ProtoVO.AckUpdatePlayerInfo { Playinfo = new ProtoVO.PBPlayerInfo { Level = 120, Transmigration = 1 } });
-            // The level reached opens the rating window, under the trade house (its sortOrder 1): closed, the rating, and the trade house again.
+            // The level reached opens the rating window over the trade house: rated, then the sell tab again.
             Assert.True(host.WaitFor("OpenWinClass:EvaluateWindow"), host.Output);
-            host.Send("click mainPanel/closeButton\nwait 1\nclick list_stars/#3\nclick btn_submit\nwait 1\nclick list_leftBtns/btn2\nwait 3\n" +
+            host.Send("click list_stars/#3\nclick btn_submit\nwait 1\nclick pageBtnList/#0\nwait 1\n" +
                       "click pageBtnList/#1\nwait 2\nclick btn_sell\nwait 2\ntree list_conditions\ntree txt_roleLevel\n");
             Assert.True(host.WaitFor("txt_roleLevel (GTextField)"), host.Output);
             // The stand-in refuses it too; at level 120 with a rebirth and quality 4 its first gifted pearl (one of ten) passes the
@@ -366,7 +361,7 @@ namespace Game.Tests
             Assert.Equal(1L, LocalServer.Items(s, 401017));
             LocalServer.Call(s, "ChangeItem", 401017, -1L);
             const string sell = "click pageBtnList/#0\nwait 1\nclick pageBtnList/#1\nwait 2\nclick btn_sell\nwait 1\nclick sureButton\nwait 1\n";
-            host.Send(sell + "tree lingShiText\ntree HUD\n");
+            host.Send("click bg/closeButton\nwait 1\n" + sell + "tree lingShiText\ntree HUD\n");  // the condition window closed first
             Assert.True(host.WaitFor("A fighting pet cannot be put on sale"), host.Output);
             Assert.Contains("lingShiText (GTextField) \"1 10\"", host.Output);
             Assert.Contains(pet, pets.Cast<object>());
@@ -380,8 +375,7 @@ namespace Game.Tests
             LocalServer.Call(s, "ChangeItem", 160014, -2L);
             LocalServer.Call(s, "ChangeItem", 1020504, 1L);
             LocalServer.Call(s, "ChangeAttr", 400101, 40L - LocalServer.Money(s, 400101));
-            // The condition window opened under the trade house (its sortOrder 0, the trade house's 1): it shows once that closes.
-            host.Send("click mainPanel/closeButton\nwait 1\nclick bg/closeButton\nwait 1\nclick sysBackpackButton\nwait 2\nclick bagPanel/bagList/#0\nwait 1\nclick getBtnList/#0\nwait 2\n" +
+            host.Send("click mainPanel/closeButton\nwait 1\nclick sysBackpackButton\nwait 2\nclick bagPanel/bagList/#0\nwait 1\nclick getBtnList/#0\nwait 2\n" +
                       "click shopList2/#0\nwait 1\nclick buyBtn\nwait 2\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 1020504) == 2 && LocalServer.Money(s, 400101) == 10), host.Output);
             // Two more cost 60: refused with the code's tip, nothing taken.
@@ -456,7 +450,7 @@ namespace Game.Tests
             string output = MainCity.Run(MainCity.Enter("rank_test", "Ranked") +
                 "click sysRankButton\nwait 2\nclick rankingType/#3\nwait 2\ntree theBraveCopyRankingView\n" +
                 "click rankingType/#5\nwait 1\nclick petMapList/#2\nwait 2\ntree playerNameList\nclick bg/closeButton\nwait 1\n" +
-                Arena + "tree myRank\nclick infoView/goRankBtn\nwait 3\n" + Arena + "tree myRank\n");
+                Arena + "tree myRank\nclick infoView/goRankBtn\nwait 3\nclick BtnS3List2/AutoBtn\nwait 8\n" + Arena + "tree myRank\n");
             MainCity.NoError(output);
             Assert.True(server.Saw("<- 601 AckRank"), server.Log);
             // The brave land: made-up players by their best stage, then their wins; the role, which never fought there, unranked below.
