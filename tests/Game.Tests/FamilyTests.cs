@@ -266,10 +266,11 @@ namespace Game.Tests
             Assert.True(host.WaitFor("monsterName (GButton) \"Stone Titan\"", 90), host.Output);
             Assert.Contains("\"The family auction has not begun\"", host.Output);
             // Beaten on the battle's stand-in, its two award rows go up for auction; a bid of 30 is paid at once.
+            // The boss window, opened again after the battle, is closed first.
             object family = LocalServer.Field(s, "Family");
             Assert.True(LocalServer.Until(() => (int)family.GetType().GetField("BossBlood").GetValue(family) == 0, 90), host.Output);
             LocalServer.Call(s, "ChangeAttr", 400401, 50L - LocalServer.Money(s, 400401));
-            host.Send("wait 3\n" + Family + "click activityList/#1/studyButton\nwait 2\nclick auctionList/#0/auctionBtn\nwait 1\ntype InputNum 30\nclick buyBtn\nwait 1\n" +
+            host.Send("wait 3\nclick btn_back\nwait 1\n" + Family + "click activityList/#1/studyButton\nwait 2\nclick auctionList/#0/auctionBtn\nwait 1\ntype InputNum 30\nclick buyBtn\nwait 1\n" +
                 "click sureButton\nwait 2\ntree myAuctionList\n");
             Assert.True(host.WaitFor("nick (GTextField) \"Hallhunter\""), host.Output);
             Assert.Equal(20L, LocalServer.Money(s, 400401));
