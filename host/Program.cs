@@ -83,7 +83,7 @@ namespace Host
                             GObject btn = Reachable(Find(string.Join(" ", p, 1, p.Length - 1), true), string.Join(" ", p, 1, p.Length - 1));
                             var link = btn is GRichTextField ? System.Text.RegularExpressions.Regex.Match(btn.text ?? "", "<a href=\"?([^\">]*)") : null;
                             if (link != null && link.Success) Guard(() => btn.onClickLink.Call(link.Groups[1].Value));  // a tap on a text's link
-                            else if (btn != null) Guard(() => btn.onClick.BubbleCall());
+                            else if (btn != null) Guard(() => { btn.onTouchBegin.BubbleCall(); btn.onClick.BubbleCall(); });
                             waitUntil = now + FrameTime * 1.5;  // a hand's next tap comes a frame later, once the screen has answered
                             break;
                         case "type":

@@ -104,6 +104,7 @@ CHECK |= {(v, 'toggleAni') for v in ('UI_LimitActivityLotteryView', 'UI_LimitAct
 KIDS = {('UI_CntAttriExtraItem', 'item'): 'UI_Public.UI_ItemPublicFrame',  # FamilyPetsRaiseView's attribute icons
         ('UI_WatchPlayerItem', 'PetAvatar'): 'UI_Public.UI_BtnHead'}  # BattleMatchListWindow's heads (HeadButton)
 KIDS.update({('UI_GuoQingMaNianCompoundView', 'manianItem%d' % i): 'UI_Public.UI_ItemPublicFrame' for i in range(1, 5)})  # GetChild("manianItem" + n)
+KIDS.update({('UI_ComNatureInfoSetting', 'bar_' + e): 'UI_Public.UI_cnt_bar_' + e for e in ('earth', 'water', 'fire', 'wind')})  # UIComNatureInfo reads each bar's GetChildAt(1) list
 # FamilyWindow's five tabs (information, boss, assessment, guard, pets) and the boss view's three tags, read by index.
 ITEMS.update({('UI_FamilyWindow', 'Button'): 'UI_Public.UI_tagButton_01', ('UI_FamilyBossNewView', 'tagList'): 'GButton',
               ('UI_FamilyInforMationView', 'familyMessage'): 'UI_Information', ('UI_QuarterlyGameEventsWindow', 'tagList'): 'GButton'})  # the family's 8 numbers (FamilyShowType 1..8)

@@ -12,6 +12,9 @@ namespace FairyGUI
         public TreeNodeWillExpandDelegate treeNodeWillExpand;
         /// <summary>1: a click on a folder's cell expands or collapses it (the package does not say; on here).</summary>
         public int clickToExpand = 1;
+        // A folder's expanded state when its cell's touch began: a click toggles it only if that is unchanged, so a
+        // click the code calls itself (no touch) on an expanded folder leaves it open.
+        private bool m_expandedStatusInEvt;
         private readonly GTreeNode m_rootNode;
 
         public GTree()
@@ -36,6 +39,7 @@ namespace FairyGUI
             GComponent cell = (GComponent)(GetFromPool(node.resURL) ?? new GComponent());
             cell.treeNode = node;
             node.cell = cell;
+            cell.onTouchBegin.Add(CellTouchBegin);
             if (cell.GetChild("expandButton") is GButton expandButton)
             {
                 expandButton.onClick.Add(context =>
@@ -45,6 +49,11 @@ namespace FairyGUI
                 });
             }
             UpdateCellState(node);
+        }
+
+        private void CellTouchBegin(EventContext context)
+        {
+            m_expandedStatusInEvt = ((GObject)context.sender).treeNode.expanded;
         }
 
         internal void UpdateCellState(GTreeNode node)
@@ -92,7 +101,7 @@ namespace FairyGUI
         internal override void DispatchItemEvent(GObject item, EventContext context)
         {
             GTreeNode node = item.treeNode;
-            if (clickToExpand != 0 && node != null && node.isFolder)
+            if (clickToExpand != 0 && node != null && node.isFolder && node.expanded == m_expandedStatusInEvt)
                 node.expanded = !node.expanded;
             base.DispatchItemEvent(item, context);
         }

@@ -91,6 +91,7 @@ namespace GameServer
             {
             }
             GameSession.Online.TryRemove(session, out _);
+            session.LeaveWatch();
             Console.WriteLine("tcp: client left");
             client.Close();
         }

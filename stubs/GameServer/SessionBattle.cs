@@ -149,7 +149,7 @@ namespace GameServer
                 foreach (Battle b in Battles())
                     list.TypeInfo.Add(new PBRemotelyTypeInfo
                     {
-                        BattleId = b.Id, ConfigId = 1, AtkNum = Side(b, true).Count(), DefNum = Side(b, false).Count(),
+                        BattleId = b.Id, ConfigId = 2, AtkNum = Side(b, true).Count(), DefNum = Side(b, false).Count(),
                         Atk = new WatcherInfo { Uid = b.Role.Id, Name = b.Role.Name, Ani = b.Role.Model, ServerName = Accounts.ServerName },
                         Def = new WatcherInfo { Name = Side(b, false).Select(f => f.Name).FirstOrDefault() ?? "" },
                     });
@@ -158,9 +158,7 @@ namespace GameServer
             On<ReqRemotelyWatchBattle>(869, req => Watch(Battles().FirstOrDefault(x => x.Id == req.BattleId)));
             On<ReqExitWatchBattle>(865, req =>
             {
-                int left = 0;
-                foreach (Battle b in Battles())
-                    lock (b.Watchers) if (b.Watchers.Remove(this)) { left = b.Id; SendWatchers(b); }
+                int left = LeaveWatch();
                 if (m_role != null) m_role.Replay++;
                 // The leaver's client leaves the battle's view by its end.
                 m_send(806, new AckBattleQuit { BattleId = left });
@@ -253,6 +251,15 @@ namespace GameServer
         IEnumerable<Battle> Battles()
         {
             return Online.Keys.Where(s => s != this && s.m_role?.Battle != null).Select(s => s.m_role.Battle).ToList();
+        }
+
+        /// <summary>Takes this session out of the battles it watches (its leave, or its client gone); the id of the last one, or 0.</summary>
+        public int LeaveWatch()
+        {
+            int left = 0;
+            foreach (Battle b in Battles())
+                lock (b.Watchers) if (b.Watchers.Remove(this)) { left = b.Id; SendWatchers(b); }
+            return left;
         }
 
         void Watch(Battle b)

@@ -160,6 +160,9 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160054) == 0 && iron.GetType().GetField("ResetAttrs").GetValue(iron) == null), host.Output);
             Assert.True(host.WaitFor("#0 (UI_equipAttriItem) \"Attack\""), host.Output);
             Assert.Equal(130L, LocalServer.Money(s, 400101));
+            // Back on the build page, its opened folder stays open: the sword's row is listed again.
+            host.Send("click pageBtnList/#0\nwait 1\ntree EquipCompoundView/equipList\n");
+            Assert.True(host.WaitFor("titleText (GTextField) \"Bronze Sword\""), host.Output);
             MainCity.NoError(host.Finish());
         }
 

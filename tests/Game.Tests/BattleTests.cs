@@ -173,11 +173,13 @@ namespace Game.Tests
             Assert.True(fighter.WaitFor("(UI_BattleMatchListWindow) [hidden]"), fighter.Output);
             // The watch list (the main city's look button) lists the battle and watches it again; then the watcher quits
             // without leaving: the fighter plays on (auto battle) to its end.
-            watcher.Send("click list_mainBtns1/sysLookButton\nwait 1\ntree normalTypeList/#0/upNickText\nclick normalTypeList/#0\nclick watchBtn\n");
+            watcher.Send("click list_mainBtns1/sysLookButton\nwait 1\ntree normalTypeList\nclick normalTypeList/#0\nclick watchBtn\n");
             Assert.True(LocalServer.Until(() => watchers.Count == 1, 30), watcher.Output);
             string watched = watcher.Finish();
             MainCity.NoError(watched);
-            Assert.Contains("upNickText (GTextField) \"Duelist\"", watched);
+            // Listed once (in "All battles", the list of ConfigWatching 1), and the watcher gone is taken off the battle's watchers.
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(watched, "upNickText \\(GTextField\\) \"Duelist\""));
+            Assert.True(LocalServer.Until(() => watchers.Count == 0, 30), watched);
             fighter.Send("click BtnS3List2/AutoBtn\nwait 3\ntree HUD\n");
             Assert.True(fighter.WaitFor("tips (GRichTextField) \"Exp +"), fighter.Output);
             Assert.NotNull(server.Session("Duelist"));

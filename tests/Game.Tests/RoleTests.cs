@@ -68,6 +68,10 @@ namespace Game.Tests
             LocalServer.Call(s, "Gm", "@rebirth,1");
             host.Send("wait 1\nclick btn_attr_statery\nwait 2\ntree cnt_attri_select/txt_dex\nclick cnt_attri_select/list_btns2/#1\ntree cnt_attri_select/txt_dex\n");
             Assert.True(LocalServer.Until(() => host.Count("txt_dex (GButton)") == 2, 60), host.Output);
+            // Nature plan 3 unlocked there (5000) and, its elements unset, taken on the page shown again: the nature window opens.
+            host.Send("click cnt_attri_select/list_btns1/#2\nclick btn_start1\n" + sure + "click btn_back\nwait 1\nclick btn_attr_statery\nwait 2\n" +
+                "click cnt_attri_select/list_btns1/#2\nclick btn_start1\nwait 2\ntree Attrview/bar_earth\n");
+            Assert.True(host.WaitFor("bar_earth (UI_cnt_bar_earth)"), host.Output);
             string output = host.Finish();
             MainCity.NoError(output);
             Assert.Contains("txt_point (GTextField) \"8\"", output);
@@ -75,7 +79,7 @@ namespace Game.Tests
             Assert.StartsWith("txt_dex (GButton) \"5\"", output.Substring(output.LastIndexOf("txt_dex (GButton)")));
             Assert.Contains("txt_dex (GButton) \"8\"", output);
             Assert.Equal(201, (int)LocalServer.Field(s, "TalentPlan"));
-            Assert.Equal(20000L - 1000 - 100 - 1000 - 100 - 100, LocalServer.Money(s, 400401));
+            Assert.Equal(20000L - 1000 - 100 - 1000 - 100 - 100 - 5000, LocalServer.Money(s, 400401));
         }
 
         [Fact]
