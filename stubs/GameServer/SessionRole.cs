@@ -466,7 +466,7 @@ namespace GameServer
                     sx.Add(new KeyValueMap { AttrKey = 5 + k, AttrValue = n?.Values[k] ?? 0 });
                     ad.Add(new KeyValueMap { AttrKey = 1 + k, AttrValue = t == null ? 0 : TalentPoints(201 + i, 1 + k) });
                 }
-                string sxName = n?.Name ?? "", adName = t?.Name ?? "";
+                string sxName = PlanName(101 + i, n), adName = PlanName(201 + i, t);
                 int sxState = n == null ? 1 : 0, adState = t == null ? 1 : 0;
                 if (i == 0) { ack.SxName1 = sxName; ack.AdName1 = adName; }
                 if (i == 1) { ack.SxName2 = sxName; ack.SxState2 = sxState; ack.AdName2 = adName; ack.AdState2 = adState; }
@@ -474,6 +474,10 @@ namespace GameServer
             }
             m_send(172, ack);
         }
+
+        /// <summary>A plan's name: the one it was given, else its ConfigAttributePoint row's.</summary>
+        static string PlanName(int id, Plan plan) =>
+            string.IsNullOrEmpty(plan?.Name) ? Text(Row<ConfigAttributePointVO>("ConfigAttributePoint", id, v => v.ID)?.name ?? 0) : plan.Name;
 
         /// <summary>A base attribute (1-4) of talent plan id: the role's for the plan in use, else the creation's and the plan's spent points.</summary>
         int TalentPoints(int id, int key) => id == m_role.TalentPlan ? AttrValue(key) : Base(key) + m_role.Plans[id].Values[key - 1];

@@ -69,9 +69,10 @@ namespace Game.Tests
             host.Send("wait 1\nclick btn_attr_statery\nwait 2\ntree cnt_attri_select/txt_dex\nclick cnt_attri_select/list_btns2/#1\ntree cnt_attri_select/txt_dex\n");
             Assert.True(LocalServer.Until(() => host.Count("txt_dex (GButton)") == 2, 60), host.Output);
             // Nature plan 3 unlocked there (5000) and, its elements unset, taken on the page shown again: the nature window opens.
-            host.Send("click cnt_attri_select/list_btns1/#2\nclick btn_start1\n" + sure + "click btn_back\nwait 1\nclick btn_attr_statery\nwait 2\n" +
+            host.Send("tree cnt_attri_select/list_btns1/#2\nclick cnt_attri_select/list_btns1/#2\nclick btn_start1\n" + sure + "click btn_back\nwait 1\nclick btn_attr_statery\nwait 2\n" +
                 "click cnt_attri_select/list_btns1/#2\nclick btn_start1\nwait 2\ntree Attrview/bar_earth\n");
             Assert.True(host.WaitFor("bar_earth (UI_cnt_bar_earth)"), host.Output);
+            Assert.Contains("(UI_BtnAddAttri) \"Nature plan 3\"", host.Output);  // a plan never named has its row's name
             string output = host.Finish();
             MainCity.NoError(output);
             Assert.Contains("txt_point (GTextField) \"8\"", output);
