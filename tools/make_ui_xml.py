@@ -47,6 +47,7 @@ ITEMS = {('UI_UISoulBattleMainWindow', 'list_progress'): 'UI_ComBattleProgress',
          ('UI_DungeonPage2', 'pageList'): 'GButton',  # the brave land's stages (treeNodeRender sets their text)
          ('UI_Welfare.UI_CheckInAwardItem', 'awardList'): 'UI_Public.UI_ItemPublicFrame',  # a lambda renderer that setItemData fills
          ('UI_MainCity.UI_ComChatInfo', 'list_chat'): 'UI_ComChatContent',  # MainChatViewNew renders the main city's chat line
+         ('UI_Activitys.UI_ComChatInfo', 'list_chat'): 'UI_MainCity.UI_ComChatContent',  # and the parade window's (GuoQingActivityWindow)
          ('UI_ComMainTaskAndTeamNew', 'list_task'): 'UI_TaskItem', ('UI_NpcTaskChatWindow', 'list_btns'): 'GButton',
          ('UI_LevelPageView', 'pageList'): 'GButton', ('UI_PetAttrOpenListView', 'petList'): 'GButton',  # the pets' names (asButton.title)
          ('UI_Award', 'list_reward'): 'UI_Public.UI_ItemPublicFrame', ('UI_Award', 'list_rewardExtra'): 'UI_Public.UI_ItemPublicFrame',

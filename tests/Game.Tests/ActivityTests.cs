@@ -403,7 +403,11 @@ namespace Game.Tests
             host.Send("wait 1\nclick btn_boll\n");
             Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "Balloons") == 1 && LocalServer.Items(s, 5020024) > 0), host.Output);
             // Formation 2 (the ten highest roles from level 10; Bagger is raised above the tests' other roles for it) and 3 (the family
-            // signed up for a manor, with its members) march in the window's slots.
+            // signed up for a manor, with its members) march in the window's slots. Bagger's new family signs up for the river manor, as
+            // an earlier test's day over may have settled the stand-in family's bid.
+            LocalServer.Call(s, "ChangeAttr", 400401, 100L);
+            LocalServer.Call(s, "Handle", 3104, new ProtoVO.ReqCreateFamily { FamilyName = "Parade Hall" }.ToByteArray());
+            LocalServer.Call(s, "Handle", 3127, new ProtoVO.ReqFamilyWarSignUp { ConfigId = 1, Price = 100 }.ToByteArray());
             int level = (int)LocalServer.Field(s, "Level");
             LocalServer.Set(s, "Level", 1000);
             LocalServer.Call(s, "Handle", 7061, new ProtoVO.ReqParadeInfo { SerialNumber = 2 }.ToByteArray());
