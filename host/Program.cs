@@ -128,10 +128,10 @@ namespace Host
                 var all = new List<GObject>();
                 Collect(GRoot.inst, all);
                 // Shown objects first (a closed window may stay in the tree, hidden); for a tap, the one that a tap reaches (a window
-                // under another's black background may hold a child of the same name).
+                // under another's black background may hold a child of the same name), and of those the one drawn on top (the last).
                 foreach (GObject o in all)
                 {
-                    if (Walk(o, names, 0) is GObject hit && (found == null || Rank(hit, tap) > Rank(found, tap))) found = hit;
+                    if (Walk(o, names, 0) is GObject hit && (found == null || Rank(hit, tap) > Rank(found, tap) || tap && Rank(hit, tap) == 2 && Rank(found, tap) == 2)) found = hit;
                 }
             }
             if (found == null) Console.WriteLine("not found: " + path);
