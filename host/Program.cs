@@ -128,10 +128,12 @@ namespace Host
                 var all = new List<GObject>();
                 Collect(GRoot.inst, all);
                 // Shown objects first (a closed window may stay in the tree, hidden); for a tap, the one that a tap reaches (a window
-                // under another's black background may hold a child of the same name), and of those the one drawn on top (the last).
+                // under another's black background may hold a child of the same name), and of those the one in the window drawn on top
+                // (the last window in tree order; within a window the first, as the stand-in drives no page's gears that hide the others).
                 foreach (GObject o in all)
                 {
-                    if (Walk(o, names, 0) is GObject hit && (found == null || Rank(hit, tap) > Rank(found, tap) || tap && Rank(hit, tap) == 2 && Rank(found, tap) == 2)) found = hit;
+                    if (Walk(o, names, 0) is GObject hit && (found == null || Rank(hit, tap) > Rank(found, tap) ||
+                        tap && Rank(hit, tap) == 2 && Rank(found, tap) == 2 && Window(hit) != Window(found))) found = hit;
                 }
             }
             if (found == null) Console.WriteLine("not found: " + path);
@@ -150,6 +152,13 @@ namespace Host
             if (why == null) return obj;
             Console.WriteLine(why + ": " + path);
             return null;
+        }
+
+        /// <summary>The window that holds the object: its ancestor on a layer of GRoot (or the object under GRoot itself).</summary>
+        static GObject Window(GObject obj)
+        {
+            while (obj.parent?.parent != null && obj.parent.parent != GRoot.inst) obj = obj.parent;
+            return obj;
         }
 
         static int Rank(GObject obj, bool tap) => tap && Why(obj) == null ? 2 : Shown(obj) ? 1 : 0;
