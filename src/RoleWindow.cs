@@ -135,6 +135,7 @@ public class RoleWindow : UIBaseViewMode
         EventDispatcher.AddEventListener(EventID.Role_TitleUpdate, UpdateTitleShow);
         EventDispatcher.AddEventListener<ProtoVO.AckChiefMyInfo>(EventID.ACTIVITY_CHIEFMYINFO_UPDATE, UpdateCampShow);
         EventDispatcher.AddEventListener(EventID.BagList_Update, refreshRedPoint);
+        EventDispatcher.AddEventListener(EventID.Role_Nature_Point_Strategy_Info, RefreshAttrisStrategy);
     }
 
     public override void RemoveListener()
@@ -144,6 +145,7 @@ public class RoleWindow : UIBaseViewMode
         EventDispatcher.RemoveEventListener(EventID.Role_TitleUpdate, UpdateTitleShow);
         EventDispatcher.RemoveEventListener<ProtoVO.AckChiefMyInfo>(EventID.ACTIVITY_CHIEFMYINFO_UPDATE, UpdateCampShow);
         EventDispatcher.RemoveEventListener(EventID.BagList_Update, refreshRedPoint);
+        EventDispatcher.RemoveEventListener(EventID.Role_Nature_Point_Strategy_Info, RefreshAttrisStrategy);
 
         base.RemoveListener();
     }

@@ -50,7 +50,8 @@ namespace GameServer
         /// <summary>Free attribute points that each level gained gives (the stand-in's own rule; no table holds it).</summary>
         const int PointsPerLevel = 4;
         /// <summary>Codes of the refusals, shown by the client through ConfigTip.</summary>
-        const int CodeNoPoints = 1102, CodeNoItem = 1103, CodeWrongPassword = 1104, CodePracticeShort = 1105, CodeNoTitle = 1106;
+        const int CodeNoPoints = 1102, CodeNoItem = 1103, CodeWrongPassword = 1104, CodePracticeShort = 1105, CodeNoTitle = 1106,
+            CodePlanUnlocked = 1107, CodePlanLocked = 1108;
 
         static readonly Dictionary<string, object> s_rows = new Dictionary<string, object>();
         bool m_gmHooked;
@@ -356,18 +357,21 @@ namespace GameServer
         {
             ConfigAttributePointVO cfg = Row<ConfigAttributePointVO>("ConfigAttributePoint", id, v => v.ID);
             Role r = m_role;
-            if (r == null || cfg == null) return CodeNoItem;
+            if (r == null || cfg == null) return CodePlanLocked;
             bool unlocked = r.Plans.ContainsKey(id);
             if (op == 1)
             {
-                if (unlocked || r.Level < cfg.needLevel || !Pay(cfg.needMoney)) return CodeNoItem;
+                if (unlocked) return CodePlanUnlocked;
+                if (r.Level < cfg.needLevel) return TipLevelLow;
+                if (!Pay(cfg.needMoney)) return ErrNoMoney;
                 r.Plans[id] = new Plan();
                 if (values != null) r.Plans[id].Values = values;
             }
             else if (op == 3)
             {
                 bool isNature = id < 200;
-                if (!unlocked || (id != (isNature ? r.NaturePlan : r.TalentPlan) && !Pay(cfg.change))) return CodeNoItem;
+                if (!unlocked) return CodePlanLocked;
+                if (id != (isNature ? r.NaturePlan : r.TalentPlan) && !Pay(cfg.change)) return ErrNoMoney;
                 if (values != null) r.Plans[id].Values = values;
                 if (isNature)
                 {
@@ -392,7 +396,7 @@ namespace GameServer
                     r.TalentPlan = id;
                 }
             }
-            else return CodeNoItem;
+            else return CodePlanLocked;
             SendPlans();
             return 0;
         }

@@ -53,7 +53,7 @@ namespace Game.Tests
         {
             var (server, host, s) = PlanRole("role_plans", "Planwright");
             using var _ = server;
-            const string sure = "wait 1\nclick PopUp/#0/sureButton\nwait 2\n";
+            const string sure = "wait 1\nclick PopUp/#0/sureButton\nwait 1\n";
             // 3 points on dex in talent plan 1; plan 2, unlocked and taken, has all 8 free; plan 1 again has its 3 on dex.
             host.Send("click btn_dex_r\nclick btn_dex_r\nclick btn_dex_r\nclick btn_ok\nwait 1\n" +
                 "click cnt_base/downPage/#1\n" + sure + "click cnt_base/downPage/#1\n" + sure + "tree cnt_base/txt_point\n" +
@@ -68,8 +68,16 @@ namespace Game.Tests
             LocalServer.Call(s, "Gm", "@rebirth,1");
             host.Send("wait 1\nclick btn_attr_statery\nwait 2\ntree cnt_attri_select/txt_dex\nclick cnt_attri_select/list_btns2/#1\ntree cnt_attri_select/txt_dex\n");
             Assert.True(LocalServer.Until(() => host.Count("txt_dex (GButton)") == 2, 60), host.Output);
-            // Nature plan 3 unlocked there (5000) and, its elements unset, taken on the page shown again: the nature window opens.
-            host.Send("tree cnt_attri_select/list_btns1/#2\nclick cnt_attri_select/list_btns1/#2\nclick btn_start1\n" + sure + "click btn_back\nwait 1\nclick btn_attr_statery\nwait 2\n" +
+            // Short of coins, point plan 3's unlock is refused; with them it is unlocked (5000), and the page, refreshed, then offers to take it.
+            LocalServer.Call(s, "ChangeAttr", 400401, -13000L);
+            host.Send("click cnt_attri_select/list_btns2/#2\nclick btn_start2\nwait 1\nclick PopUp/#0/sureButton\nwait 1\ntree HUD\n");
+            Assert.True(LocalServer.Until(() => host.Count("tips (GRichTextField) \"Not enough money\"") == 1, 60), host.Output);
+            LocalServer.Call(s, "ChangeAttr", 400401, 13000L);
+            host.Send("click cnt_attri_select/list_btns2/#2\nclick btn_start2\n" + sure + "click cnt_attri_select/list_btns2/#2\nclick btn_start2\nwait 1\n" +
+                "tree PopUp/#0/title\nclick PopUp/#0/cancelButton\nwait 1\n");
+            Assert.True(host.WaitFor("\"Switch plans for 100?\""), host.Output);
+            // Nature plan 3 unlocked there (5000) and, its elements unset, taken: the nature window opens.
+            host.Send("tree cnt_attri_select/list_btns1/#2\nclick cnt_attri_select/list_btns1/#2\nclick btn_start1\n" + sure +
                 "click cnt_attri_select/list_btns1/#2\nclick btn_start1\nwait 2\ntree Attrview/bar_earth\n");
             Assert.True(host.WaitFor("bar_earth (UI_cnt_bar_earth)"), host.Output);
             Assert.Contains("(UI_BtnAddAttri) \"Nature plan 3\"", host.Output);  // a plan never named has its row's name
@@ -80,7 +88,7 @@ namespace Game.Tests
             Assert.StartsWith("txt_dex (GButton) \"5\"", output.Substring(output.LastIndexOf("txt_dex (GButton)")));
             Assert.Contains("txt_dex (GButton) \"8\"", output);
             Assert.Equal(201, (int)LocalServer.Field(s, "TalentPlan"));
-            Assert.Equal(20000L - 1000 - 100 - 1000 - 100 - 100 - 5000, LocalServer.Money(s, 400401));
+            Assert.Equal(20000L - 1000 - 100 - 1000 - 100 - 100 - 5000 - 5000, LocalServer.Money(s, 400401));
         }
 
         [Fact]
