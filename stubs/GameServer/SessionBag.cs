@@ -93,7 +93,7 @@ namespace GameServer
     public partial class GameSession
     {
         // Error codes: ConfigTip rows that the client's ShowErrorTips reads.
-        const int ErrCount = 30001, ErrNoRoom = 30002, ErrMaterials = 30003, ErrMoney = 30004, ErrCannot = 30005;
+        const int ErrCount = 30001, ErrNoRoom = 30002, ErrMaterials = 30003, ErrMoney = 30004, ErrCannot = 30005, ErrNoGem = 30006;
 
         /// <summary>
         /// Gives (count &gt; 0) or takes (count &lt; 0) items of one config id; false, changing nothing, when the
@@ -383,6 +383,10 @@ namespace GameServer
                 int heal = code == 0 && (req.RoleId != 0 || req.PetId != 0) && int.TryParse(vo.argument, out int hp) ? hp * req.Count : 0;
                 RolePet pet = heal > 0 && req.PetId != 0 ? m_role.Pets.FirstOrDefault(p => p.Id == req.PetId) : null;
                 if (heal > 0 && (req.PetId != 0 ? pet == null : req.RoleId != m_role.Id)) code = ErrCannot;
+                // A use that gives nothing and heals no hurt pet does nothing (refused, nothing taken), unless the spending is its
+                // effect: a pool item, the nature re-set or the dig item (SessionRole and SessionActivity act on it).
+                if (code == 0 && gives.Count == 0 && !(pet != null && pet.Hp < pet.MaxHp) && PoolOf(vo.id) == 0
+                    && vo.id != ConfigAllControlVO.assignment[0, 0] && vo.id != DigItem) code = ErrCannot;
                 if (code == 0)
                 {
                     if (pet != null)
@@ -712,7 +716,7 @@ namespace GameServer
             });
 
             // Gem setting (337): op 0 sets the bag's gem (of the place jewelEquipmentType) in the next open hole (ConfigEquip.jewel [holes, open]);
-            // op 1 takes all gems out to the bag, for GemstoneDisassembly's money a gem.
+            // op 1 takes all gems out to the bag, for GemstoneDisassembly's money a gem (with none set, refused by its tip).
             On<ReqJewelInset>(337, req =>
             {
                 Role r = m_role;
@@ -731,6 +735,7 @@ namespace GameServer
                 else
                 {
                     var cost = new List<int> { ConfigAllControlVO.GemstoneDisassembly[0, 0], ConfigAllControlVO.GemstoneDisassembly[0, 1] * equip.Jewels.Count };
+                    if (equip.Jewels.Count == 0) Tip(ErrNoGem);
                     if (equip.Jewels.Count == 0 || AttrValue(cost[0]) < cost[1]) return;
                     foreach (var g in equip.Jewels.GroupBy(j => j))
                         if (!ChangeItem(r, g.Key, g.Count(), 0, changed, removed)) return;
@@ -1135,7 +1140,7 @@ namespace GameServer
             foreach (string part in (vo.argument ?? "").Split(';'))
             {
                 string[] p = part.Split(',');
-                if (p.Length == 2 && int.TryParse(p[0], out int id) && int.TryParse(p[1], out int n)) gives.Add(new[] { id, n, 0 });
+                if (p.Length == 2 && int.TryParse(p[0], out int id) && int.TryParse(p[1], out int n) && BagTables.Items.ContainsKey(id)) gives.Add(new[] { id, n, 0 });
             }
             return gives;
         }

@@ -184,13 +184,14 @@ namespace Game.Tests
             LocalServer.Call(s, "ChangeAttr", 400801, 1L);
             // The gem page of smithing (Forgewright Oda's), the pick slot's picker (the ruby chosen), then setting.
             host.Send("tapnpc 200113\nwait 2\nclick list_btns/#0\nwait 2\n" +
-                      "click pageBtnList/#3\nwait 2\nclick EquipGemInlayView/materialsList/#1\nwait 2\n" +
+                      "click pageBtnList/#3\nwait 2\nclick EquipGemInlayView/materialsList/#1\nwait 1\n" +
                       "tree composeSelectShowItemDescView/targetName\nclick selectBtn\nwait 1\nclick EquipGemInlayView/retainButton\nwait 1\n");
             Assert.True(LocalServer.Until(() => Gems(s) == 1 && LocalServer.Items(s, 160064) == 1), host.Output);
             Assert.Contains("targetName (GTextField) \"Ruby\"", host.Output);
-            // Taking it out costs one shell a gem.
-            host.Send("click EquipGemInlayView/cancelButton\nwait 1\n");
+            // Taking it out costs one shell a gem; with none set, it is refused with the tip.
+            host.Send("click EquipGemInlayView/cancelButton\nwait 0.5\nclick EquipGemInlayView/cancelButton\nwait 1\ntree HUD\n");
             Assert.True(LocalServer.Until(() => Gems(s) == 0 && LocalServer.Items(s, 160064) == 2), host.Output);
+            Assert.True(host.WaitFor("tips (GRichTextField) \"There is no gem to take out.\""), host.Output);
             Assert.Equal(0L, LocalServer.Money(s, 400801));
             // A ruby's Inlay opens the gem compound, which names its attribute; two rubies of the three a Fine Ruby needs are
             // refused with the tip and kept.
@@ -339,7 +340,7 @@ namespace Game.Tests
             hp.SetValue(pet, max - 60);
             // Use opens the target window (ConfigItem.OpenWindow 1030); the pet is chosen.
             host.Send(Bag + "click bagPanel/bagList/#0\nwait 1\nclick ItemTipsView/btnList/#0\nwait 2\ntree itemName\n" +
-                      "click Middle/#4/petList/#0\nwait 2\n");  // the bag's pet panel holds a petList too
+                      "click petList/#0\nwait 2\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160124) == 1), host.Output);
             Assert.Equal(max - 10, (int)hp.GetValue(pet));
             Assert.Contains("itemName (GTextField) \"Vital Draught\"", host.Output);
@@ -358,13 +359,16 @@ namespace Game.Tests
                       "click PopUp/#0/sureButton\nwait 1\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160134) == 0), host.Output);
             Assert.Equal(0, (int)bind.GetValue(sword));
-            // The Binding Breaker (OpenWindow 1035) lists the trade-bound (Bind 2) items; the draught picked is freed for it.
+            // The Binding Breaker (OpenWindow 1035) lists the trade-bound (Bind 2) items; the draught picked is freed for it, none
+            // picked is refused with the tip.
             Give(s, 160164, 1);  // slot 2
             object draught = ((IDictionary)LocalServer.Field(s, "Bag"))[1];
             bind.SetValue(draught, 2);
             LocalServer.Call(s, "Handle", 314, new ProtoVO.ReqSortOutItem { SortType = 1 }.ToByteArray());  // sword, draught, breaker
-            host.Send("wait 1\nclick bagPanel/bagList/#2\nwait 1\nclick ItemTipsView/btnList/#0\nwait 2\nclick Top/#0/bagList/#0\nclick sureBtn\nwait 1\n");
+            host.Send("wait 1\nclick bagPanel/bagList/#2\nwait 1\nclick ItemTipsView/btnList/#0\nwait 1\nclick sureBtn\nwait 1\ntree HUD\n" +
+                      "click Top/#0/bagList/#0\nclick sureBtn\nwait 1\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160164) == 0), host.Output);
+            Assert.True(host.WaitFor("tips (GRichTextField) \"Pick an item first\""), host.Output);
             Assert.Equal(0, (int)bind.GetValue(draught));
             // The Relic Casket (type 48) opens the select window of its artifacts: ten Dawn Relics picked and confirmed fill
             // it; a full casket of level 1 raises the eleventh to the Risen Dawn Relic, which an empty one can't.

@@ -326,12 +326,16 @@ namespace Game.Tests
             object mm = pets.Cast<object>().Single(p => get(p, "ConfigId") == 4012);
             host.Send("click " + book + "/petList/#1\nwait 2\nclick skillList/#1\nclick learnBtn\nwait 1\ntree HUD\nclick " + book + "/closeButton\nwait 1\n");
             Assert.True(host.WaitFor("\"This pet cannot learn this skill\""), host.Output);
-            // The pill's target window lists only the Maleficia below level 79 (no second pet), and raises it to 79.
+            // The pill's target window lists only the Maleficia below level 79 (no second pet), and raises it to 79; on the role
+            // it does nothing: refused with the tip, the pill kept.
             int trees = host.Count("(UI_UseItemTargetSelectWindow)");
             host.Send("click bagPanel/bagList/#0\n" + use + "tree Middle\n");
             Assert.True(LocalServer.Until(() => host.Count("(UI_UseItemTargetSelectWindow)") > trees), host.Output);
             string pill = Window(host.Output, "UI_UseItemTargetSelectWindow");
-            host.Send("tree " + pill + "/petList/#1\nclick " + pill + "/petList/#0\nwait 2\n");
+            host.Send("tree " + pill + "/petList/#1\nclick playerList/#0\nwait 1\ntree HUD\n");
+            Assert.True(host.WaitFor("tips (GRichTextField) \"That item can't be used that way.\""), host.Output);
+            Assert.Equal(1L, LocalServer.Items(s, 401177));
+            host.Send("click petList/#0\nwait 1\n");
             Assert.True(LocalServer.Until(() => get(mm, "Level") == 79), host.Output);
             Assert.True(host.WaitFor("not found: " + pill + "/petList/#1"), host.Output);
             // Ripple rested: its rebirth uses up the Maleficia (the window picks it) and the stones, once confirmed.
