@@ -174,6 +174,12 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
         m_actionStates.Clear();
         EventID.BattleRoundStartPlay.gameEventNotifyAll();
         PlayRoundCommands();
+        // A pet that came in gets its head bar with the others'.
+        if (IsupdateUnitData)
+        {
+            IsupdateUnitData = false;
+            EventID.BattleHudInit.gameEventNotifyAll(XSingleton<BattleMgr>.Singleton.BattleUnits);
+        }
         EventID.BattleHudUpdate.gameEventNotifyAll(m_hptab);
         // The round has been shown: the server sends the next round's count-down, or the end.
         if (m_viewLoaded && IsBattleunderway && !IsExit)
@@ -191,6 +197,11 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
         foreach (var pair in m_hptab)
         {
             setBattleDieList(pair.Key, pair.Value.hp <= 0);
+            // A unit knocked out of the fight leaves the scene.
+            if (pair.Value.isStrikeDed)
+            {
+                XSingleton<BattleMgr>.Singleton.RemoveBattleUnit(pair.Key);
+            }
         }
         PlayerIsDeath = DeathFlags.Contains(Srcindex);
         for (int i = 0; i < m_commandData.Actions.Count; i++)
@@ -198,6 +209,15 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
             foreach (GameStone.AttackListInfo info in m_commandData.Actions[i])
             {
                 info.callbackFunc?.Invoke();
+                // A caught monster, a pet gone back and a unit that fled leave the scene.
+                if ((info.subCmd == (int)BattleSubCmd.capTrue && info.ext1 == 1) || (info.subCmd == (int)BattleSubCmd.inPet && !info.result))
+                {
+                    XSingleton<BattleMgr>.Singleton.RemoveBattleUnit(info.destIndex);
+                }
+                else if (info.subCmd == (int)BattleSubCmd.escape && info.result)
+                {
+                    XSingleton<BattleMgr>.Singleton.RemoveBattleUnit(info.srcIndex);
+                }
             }
         }
     }

@@ -72,6 +72,19 @@ namespace GameStone
             m_units[index] = unit;
         }
 
+        /// <summary>
+        /// Takes the fighter at index off the scene: caught, gone back or fled.
+        /// </summary>
+        public void RemoveBattleUnit(int index)
+        {
+            BattleUnit unit = GetBattleUnit(index);
+            if (unit != null)
+            {
+                unit.entity?.thingUI?.Dispose();
+                m_units.Remove(index);
+            }
+        }
+
         public void RemoveAllBattleUnit()
         {
             foreach (BattleUnit unit in m_units.Values)

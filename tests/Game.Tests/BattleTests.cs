@@ -40,11 +40,12 @@ namespace Game.Tests
             string output = MainCity.Run(MainCity.Enter("battle_item", "Healer") +
                 "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 160084,2\nclick btn_send\nwait 2\nclick btn_back\n" +
                 "click sysHandupButton\nwait 1\nclick autoMeetEnemyBtm\nwait 2\n" +
-                "click BtnS3List2/ItemBtn\nwait 1\nclick bagList/#0\nwait 1\nclick useBtn\nwait 1\nclick unit10\nwait 1\nclick BtnPetS3List1/DefenseBtn\nwait 3\n" +
+                "click BtnS3List2/ItemBtn\nwait 1\nclick bagList/#0\nwait 1\nclick useBtn\nwait 1\ntree selectTips\nclick unit10\nwait 1\nclick BtnPetS3List1/DefenseBtn\nwait 3\n" +
                 "click roundBar/recordBtn\nwait 1\ntree recordList\n");
             MainCity.NoError(output);
             Assert.True(server.Saw("Healer UseItem destinationIndex=10 peopleAddBlood=") && server.Saw("round 1: Ripple Defense"), server.Log);
             Assert.Contains("(UI_RecordLabel) \"Healer uses an item on Healer\"", output);
+            Assert.Contains("selectTips (GTextField) \"Choose a target for Healing Salve\"", output);
         }
 
         [Fact]
@@ -81,7 +82,8 @@ namespace Game.Tests
             MainCity.NoError(output);
             Assert.Contains("callBtn (GButton) \"Recall\"", output);
             Assert.Contains("callBtn (GButton) \"Call\"", output);
-            Assert.Contains("name (GTextField) \"Sprout\"", output);
+            // The recalled Ripple leaves the screen; the Sprout called in takes its place with its head bar.
+            Assert.True(output.IndexOf("not found: unit15") >= 0 && output.IndexOf("not found: unit15") < output.IndexOf("name (GTextField) \"Sprout\""), output);
             Assert.Contains("(UI_RecordLabel) \"Caller calls Ripple back\"", output);
             Assert.Contains("(UI_RecordLabel) \"Caller calls Sprout into the fight\"", output);
         }
@@ -173,12 +175,13 @@ namespace Game.Tests
             Assert.True(fighter.WaitFor("(UI_BattleMatchListWindow) [hidden]"), fighter.Output);
             // The watch list (the main city's look button) lists the battle and watches it again; then the watcher quits
             // without leaving: the fighter plays on (auto battle) to its end.
-            watcher.Send("click list_mainBtns1/sysLookButton\nwait 1\ntree normalTypeList\nclick normalTypeList/#0\nclick watchBtn\n");
+            watcher.Send("click list_mainBtns1/sysLookButton\nwait 1\ntree fightTypeList\ntree normalTypeList\nclick normalTypeList/#0\nclick watchBtn\n");
             Assert.True(LocalServer.Until(() => watchers.Count == 1, 30), watcher.Output);
             string watched = watcher.Finish();
             MainCity.NoError(watched);
             // Listed once (in "All battles", the list of ConfigWatching 1), and the watcher gone is taken off the battle's watchers.
             Assert.Single(System.Text.RegularExpressions.Regex.Matches(watched, "upNickText \\(GTextField\\) \"Duelist\""));
+            Assert.Contains("(UI_TreeNewItem1) \"All battles (1)\"", watched);
             Assert.True(LocalServer.Until(() => watchers.Count == 0, 30), watched);
             fighter.Send("click BtnS3List2/AutoBtn\nwait 3\ntree HUD\n");
             Assert.True(fighter.WaitFor("tips (GRichTextField) \"Exp +"), fighter.Output);
@@ -242,6 +245,8 @@ namespace Game.Tests
             Hot_BattleMgr battle = PlayRound(SelectCommand.GetPet, 301, 10, 302, 20, 407, result);
             Assert.Equal(hpLeft, battle.Hptab[20].hp);
             Assert.Contains(report, battle.GetBattleReports[1]);
+            // A caught monster leaves the scene.
+            Assert.Equal(result == 0, GameStone.XSingleton<GameStone.BattleMgr>.Singleton.GetBattleUnit(20) != null);
         }
 
         [Theory]
