@@ -240,6 +240,10 @@ ITEMS[('UI_PracticeWindow', 'tagList')], FILLED[('UI_PracticeWindow', 'tagList')
 PAGES[('UI_PetTalentSkillLiftQualityWindow', 'liftTyoeCon')] = 3  # lift, top grade, removal
 RELATED[('UI_PetNewWindow', 'fightCutButton')] = ('fightTypeCon', 1)  # the pet screen's fight type switch (a check button)
 CHECK.add(('UI_PetNewWindow', 'fightCutButton'))
+# Children that a controller's page shows (display gears set in the editor), by (class, child): (controller, pages).
+DISPLAY = {('UI_NpcTaskChatWindow', 'list_btns'): ('ctrl_page', '2'),  # the NPC's options: page 2, not the talk's pages 0 and 1
+           **{('UI_PetNewRanking', n): ('showTypeCon', '1') for n in ('petName', 'level', 'petNewPropertyItemList')}}  # a pet's row, not an empty one
+PAGES[('UI_NpcTaskChatWindow', 'ctrl_page')] = 3  # next, confirm and cancel, the options (m_control in NpcTaskChatWindow)
 # The treasure court's five tabs (TreasureCourt's pages; the window opens on the fifth, the third hidden).
 ITEMS[('UI_TreasureCourtWindow', 'tagButton')], FILLED[('UI_TreasureCourtWindow', 'tagButton')], SELECT[('UI_TreasureCourtWindow', 'tagButton')] = 'GButton', 5, 'TreasureCourt'
 PAGES[('UI_TreasureCourtWindow', 'TreasureCourt')] = 5
@@ -736,7 +740,8 @@ def main():
                 a += ' controller=%s page="%d"' % (quoteattr(RELATED[(c.cls, name)][0]), RELATED[(c.cls, name)][1]) if (c.cls, name) in RELATED else ''
                 a += ' mode="check"' if (c.cls, name) in CHECK else ''
                 a += ' text=%s' % quoteattr(' '.join('{%s=}' % n for n in templates[(c.cls, name)])) if templates.get((c.cls, name)) else ''
-                lines.append('    <child name=%s type=%s%s />' % (quoteattr(name), quoteattr(kind), a))
+                a += '><gearDisplay controller=%s pages=%s /></child>' % tuple(map(quoteattr, DISPLAY[(c.cls, name)])) if (c.cls, name) in DISPLAY else ' />'
+                lines.append('    <child name=%s type=%s%s' % (quoteattr(name), quoteattr(kind), a))
             for i in range(max(list(c.trans) + [-1]) + 1):
                 lines.append('    <transition name=%s />' % quoteattr(c.trans.get(i, 't%d' % i)))
             lines.append('  </component>')

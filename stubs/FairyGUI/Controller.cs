@@ -1,4 +1,5 @@
-// Stands in for FairyGUI's Controller: named pages and the selected one, with onChanged; no gears are driven.
+// Stands in for FairyGUI's Controller: named pages and the selected one, with onChanged; its page shows or hides the children
+// whose display gear names it (GObject.visible), and no other gear is driven.
 using System.Collections.Generic;
 
 namespace FairyGUI

@@ -98,9 +98,13 @@ namespace FairyGUI
         public float rotation { get => m_rotation; set => m_rotation = value; }
         public float rotationY { get => m_rotationY; set => m_rotationY = value; }
 
+        // A display gear (set in the editor): the object shows only on these pages of its component's controller.
+        internal Controller gearDisplayController;
+        internal string[] gearDisplayPages;
+
         public bool visible
         {
-            get => m_visible;
+            get => m_visible && (gearDisplayController == null || System.Array.IndexOf(gearDisplayPages, gearDisplayController.selectedPage) >= 0);
             set => m_visible = value;
         }
 

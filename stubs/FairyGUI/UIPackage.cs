@@ -1,5 +1,5 @@
 // Stands in for FairyGUI's UIPackage, PackageItem and UIObjectFactory: packages are read from <AssetsRoot>/ui/<Package>.xml
-// (component children, controllers and transitions by name) and components are built from them; nothing is drawn.
+// (component children with their display gears, controllers and transitions by name) and components are built from them; nothing is drawn.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -226,6 +226,8 @@ namespace FairyGUI
                             (relating.relatedController, relating.relatedPageId) = (com.GetController(related), (string)e.Attribute("page"));
                         if (child is GButton check && (string)e.Attribute("mode") == "check")
                             check.mode = ButtonMode.Check;
+                        if (e.Element("gearDisplay") is XElement gear)
+                            (child.gearDisplayController, child.gearDisplayPages) = (com.GetController((string)gear.Attribute("controller")), ((string)gear.Attribute("pages")).Split(','));
                     }
                     else if (tag == "transition")
                     {

@@ -335,7 +335,7 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => get(mm, "Level") == 79), host.Output);
             Assert.True(host.WaitFor("not found: " + pill + "/petList/#1"), host.Output);
             // Ripple rested: its rebirth uses up the Maleficia (the window picks it) and the stones, once confirmed.
-            host.Send("click sysPetButton\nwait 2\nclick outBoundBtn\nwait 1\nclick petAptitudeNewView/rebirthBtn\nwait 2\nclick reheatButton\nwait 1\nclick sureButton\nwait 2\n");
+            host.Send("click sysPetButton\nwait 2\nclick outBoundBtn\nwait 1\nclick petAptitudeNewView/rebirthBtn\nwait 2\nclick reheatButton\nwait 1\nclick sureButton\nwait 2\ntree Middle\n");
             Assert.True(LocalServer.Until(() => get(ripple, "Rebirth") == 1), host.Output);
             Assert.Equal(1, pets.Count);
             Assert.Equal(0L, LocalServer.Items(s, 401031) + LocalServer.Items(s, 401032) + LocalServer.Items(s, 401177) + LocalServer.Items(s, 401174));
@@ -343,6 +343,9 @@ namespace Game.Tests
             MainCity.NoError(output);
             Assert.Contains("OpenWinClass:BagSpecialPetChoiceWindow", output);
             Assert.Contains("OpenWinClass:PetRebirthOperateNewWindow", output);
+            // The pet screen's row that the Maleficia emptied shows no name or level: its page (showTypeCon 0) hides them.
+            string row = System.Text.RegularExpressions.Regex.Match(output.Substring(output.LastIndexOf("(UI_PetNewWindow)")), @"#1 \(UI_PetNewRanking\)[\s\S]*?#2 \(").Value;
+            Assert.Matches(@"petName \(GTextField\)[^\n]* \[hidden\]\r?\n\s*level \(GTextField\)[^\n]* \[hidden\]", row);
         }
 
         [Fact]

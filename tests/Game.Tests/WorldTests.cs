@@ -18,7 +18,7 @@ namespace Game.Tests
         {
             using var server = ServerProcess.Start();
             string output = MainCity.Run(MainCity.Enter("world_walk", "Walker") + ToDawn + "tree topMapInfo\nwalk 30 10\nwait 1\ntree topMapInfo\n" +
-                "tapnpc 200104\nwait 1\ntree txt_talk\n");
+                "tapnpc 200102\nwait 0.5\ntapnpc 200104\nwait 0.5\ntree txt_talk\ntree list_btns\n");
             MainCity.NoError(output);
             Assert.Contains("mapName (GTextField) \"Dawn Village\"\n  mapPos (GTextField) \"38,30\"", output);
             Assert.True(server.Saw("<- 902 AckEnterSence") && server.Saw("<- 900 AckMapInfo"), server.Log);
@@ -27,6 +27,8 @@ namespace Game.Tests
             Assert.Contains("mapPos (GTextField) \"30,21\"", output);
             // Tapped, the bandit says its line (it has no chat menu: the stand-in starts no task, so its own line).
             Assert.Contains("txt_talk (GRichTextField) \"Your coin or your life, traveller!\"", output);
+            // Tapped after Guard Tob, whose talk lists options, the bandit's talk hides the option list (ctrl_page's page 2 shows it).
+            Assert.Contains("list_btns (GList) [hidden]", output);
         }
 
         [Fact]
