@@ -279,10 +279,9 @@ namespace Game.Tests
             host.Send("click activityList/#1/studyButton\nwait 2\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 100001) == 2), host.Output);
             // The boss window's rank rewards (ConfigFamilyBossFirst, the family tab's rank 1 and 2..10 rows) and the server's damage ranking: the family that beat its boss.
-            // Each is closed from its own back button, and then the boss window from its own.
-            host.Send(Tap(host, "click activityList/#0/studyButton\nwait 2\nclick rankRewardBtn\nwait 2\ntree familyRankList\n", "UI_FamilyBossRankRewardWindow", "btn_back") + "wait 1\n");
-            host.Send(Tap(host, "click serverRankBtn\nwait 2\ntree rankList\n", "UI_FamilyBossServerDamRankWindow", "btn_back") + "wait 1\nclick Middle/" +
-                Index(host.Output, "UI_FamilyBossWindow") + "/btn_back\nwait 1\n");
+            // Each is closed from its own back button (the window drawn on top takes the tap), and then the boss window from its own.
+            host.Send("click activityList/#0/studyButton\nwait 2\nclick rankRewardBtn\nwait 2\ntree familyRankList\nclick btn_back\nwait 1\n" +
+                "click serverRankBtn\nwait 2\ntree rankList\nclick btn_back\nwait 1\nclick btn_back\nwait 1\n");
             Assert.True(host.WaitFor("nick (GTextField) \"Yew Hall\""), host.Output);
             Assert.Contains("rankNum (GTextField) \"Others\"", host.Output);
             // The elite monster tab: the patriarch summons ConfigFamilyEliteMonster 1 (the code's prompt to go to it follows); no one holds its title yet.
