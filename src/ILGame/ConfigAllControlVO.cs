@@ -23,14 +23,14 @@ namespace ILGame
 		public static readonly int[] characterprop = { 401003, 1 };
 		public static readonly int[] commentAppear = { 0, 30 };
 		public static readonly int[] changeNameId = { 401004 };
-		public static readonly int[] changeRoleId = { 401005 };
-		public static readonly int[] changefamilyNameId = { 401006 };
+		public static readonly int[] changeRoleId = { 401104 };
+		public static readonly int[] changefamilyNameId = { 401114 };
 
 		// Bag, warehouse and pet storage
 		public static readonly int[,] BuyGrid = { { 401007, 1 } };
 		public static readonly int[,] packageExtendCost = { { 400801, 10 }, { 400801, 20 }, { 400801, 30 } };
 		public static readonly int[,] capacityexpandWarehouse = { { 400801, 10 }, { 400801, 20 }, { 400801, 30 } };
-		public static readonly int packgaeHouseItemId = 401008;
+		public static readonly int packgaeHouseItemId = 401124;
 		public static readonly int[] canNotPutWare = { 401009 };
 		public static readonly int[,] bloodPools = { { 1, 401010, 401034 }, { 2, 401064, 401074 } };  // type (1 hp, 2 mp), then its items
 		public static readonly int quick_fight_cost_item = 401013;
@@ -45,7 +45,7 @@ namespace ILGame
 
 		// Pets
 		public static readonly int petSkillList = 8;
-		public static readonly int[] petExpItemSort = { 401014, 401015 };
+		public static readonly int[] petExpItemSort = { 401014, 401134 };
 		public static readonly int petExpItemFastBuy = 401014;
 		public static readonly int[] addPetLoyal = { 401016, 1 };
 		public static readonly int[] PetAura = { 0, 0, 0 };
@@ -75,10 +75,10 @@ namespace ILGame
 		public static readonly int[] EquipmentAcquisition = { 10001 };
 		public static readonly int[] EquipPlayAroundKeyOne = { 401021, 1 };
 		public static readonly int[] EquipPlayAroundKeyTen = { 401021, 10 };
-		public static readonly int[] EquipRotatePrize = { 100, 401022 };
-		public static readonly int[] ThreeGemstone = { 401023, 401024, 401025 };
+		public static readonly int[] EquipRotatePrize = { 100, 401144 };
+		public static readonly int[] ThreeGemstone = { 401154, 401024, 401164 };
 		public static readonly int[,] GemstoneDisassembly = { { 400801, 1 } };
-		public static readonly int[] Gemstone10 = { 401026, 10 };
+		public static readonly int[] Gemstone10 = { 401184, 10 };
 		public static readonly int mythologyEquipCost = 401027;
 		public static readonly int[] mythologyEquipOne = { 401028, 1 };
 		public static readonly int[] mythologyEquipTen = { 401028, 10 };
@@ -91,9 +91,9 @@ namespace ILGame
 		public static readonly int[,] mythologyEquipInheritCost = { { 0, 10, 100 }, { 11, 20, 200 } };
 
 		// Cultivation
-		public static readonly Dictionary<int, int> Cultivationexe = new Dictionary<int, int> { { 401030, 100 }, { 401031, 500 }, { 401094, 1000 } };
+		public static readonly Dictionary<int, int> Cultivationexe = new Dictionary<int, int> { { 401030, 100 }, { 401194, 500 }, { 401094, 1000 } };
 		public static readonly int CultivationLevelupEXE = 100;
-		public static readonly int[,] CultivationexeDaoju = { { 401030, 1, 0 }, { 401031, 1, 0 }, { 401094, 1, 0 } };
+		public static readonly int[,] CultivationexeDaoju = { { 401030, 1, 0 }, { 401194, 1, 0 }, { 401094, 1, 0 } };
 
 		// Lotteries and draws
 		public static readonly int[,] lotteryOne = { { 170034, 5, 0 } };
@@ -102,11 +102,11 @@ namespace ILGame
 		public static readonly int[,] lottery2One = { { 170034, 5, 0 } };
 		public static readonly int[,] lottery2Two = { { 170024, 3, 0 } };
 		public static readonly int[,] lottery2Three = { { 170014, 2, 0 } };
-		public static readonly int[] laiji1 = { 401035, 1 };
-		public static readonly int[] laiji10 = { 401035, 10 };
+		public static readonly int[] laiji1 = { 401214, 1 };
+		public static readonly int[] laiji10 = { 401214, 10 };
 		public static readonly int LaiJiCardWarehouse = 100;
-		public static readonly int[] PlayAroundKeyOne = { 401036, 1 };
-		public static readonly int[] PlayAroundKeyTen = { 401036, 10 };
+		public static readonly int[] PlayAroundKeyOne = { 401224, 1 };
+		public static readonly int[] PlayAroundKeyTen = { 401224, 10 };
 		public static readonly int[] RotatePrize = { 100, 401037 };
 		public static readonly int[] DragonBoatFestivalOne = { 401038, 1 };
 		public static readonly int[] DragonBoatFestivalTen = { 401038, 10 };

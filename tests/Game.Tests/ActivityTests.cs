@@ -490,7 +490,7 @@ namespace Game.Tests
             var offline = new Offline(10);
             object s = offline.Session;
             T Ask<T>(int type, IMessage req, int ack) where T : class => offline.Ask<T>(type, req, ack);
-            LocalServer.Call(s, "ChangeItem", 401026, 15L);
+            LocalServer.Call(s, "ChangeItem", 401184, 15L);
             // Ten draws for ten keys: ten pool rows (ConfigPlayGemstone ids 1..4), each given; the process counts them.
             var draw = Ask<ProtoVO.AckGemLottery>(2880, new ProtoVO.ReqGemLottery { IsTen = true }, 2881);
             Assert.Equal(0, draw.Code);
@@ -498,11 +498,11 @@ namespace Game.Tests
             Assert.All(draw.RewardIds, id => Assert.InRange(id, 1, 4));
             Assert.Equal(draw.RewardIds.Count(id => id == 1) * 2 + draw.RewardIds.Count(id => id == 2), LocalServer.Items(s, 401024));
             Assert.Equal(draw.RewardIds.Count(id => id == 4), LocalServer.Items(s, 170014));
-            Assert.Equal(5L, LocalServer.Items(s, 401026));
+            Assert.Equal(5L, LocalServer.Items(s, 401184));
             Assert.Equal(10, (int)LocalServer.Field(s, "GemDraws"));
             // Without ten keys: refused with its code, nothing taken or drawn.
             Assert.Equal(30003, Ask<ProtoVO.AckGemLottery>(2880, new ProtoVO.ReqGemLottery { IsTen = true }, 2881).Code);
-            Assert.Equal(5L, LocalServer.Items(s, 401026));
+            Assert.Equal(5L, LocalServer.Items(s, 401184));
             Assert.Equal(10, (int)LocalServer.Field(s, "GemDraws"));
             // The 10 draws' milestone once (1 tonic), the second claim refused; the 30 draws' one not reached.
             long tonics = LocalServer.Items(s, 170014);
@@ -570,14 +570,14 @@ namespace Game.Tests
             Assert.True(host.WaitFor("getButton (GButton) \"Today: 1/1\""), host.Output);
             object s = server.Session("Discounter");
             var orders = (System.Collections.IDictionary)LocalServer.Field(s, "DiscountOrders");
-            long keys = LocalServer.Items(s, 401026);
+            long keys = LocalServer.Items(s, 401184);
             // The quota gift (ConfigDiscountShops 1401, 5 mine keys, limit 1) is ordered; its payment is never made: nothing given.
             host.Send("click LimitActivityQuotaGiftView/quotaGiftList/#0/getButton\nwait 1\n");
             Assert.True(LocalServer.Until(() => orders.Contains(3441)), host.Output);
-            Assert.Equal(keys, LocalServer.Items(s, 401026));
+            Assert.Equal(keys, LocalServer.Items(s, 401184));
             // The test's own payment gives it once; the limit reached, its button is disabled and a further order is refused with its tip.
             LocalServer.Call(s, "Paid", 3441);
-            Assert.Equal(keys + 5, LocalServer.Items(s, 401026));
+            Assert.Equal(keys + 5, LocalServer.Items(s, 401184));
             host.Send("wait 1\ntree LimitActivityQuotaGiftView/quotaGiftList/#0\n");
             Assert.True(host.WaitFor("\"Today: 0/1\""), host.Output);
             Shown(host, "\"Sold out: the purchase limit is reached\"", () => LocalServer.Call(s, "Handle", 763, new ProtoVO.ReqBuyLimitDiscount { ShopType = 12, ConfigId = 1401 }.ToByteArray()));
@@ -607,7 +607,7 @@ namespace Game.Tests
             Assert.Empty((System.Collections.IDictionary)LocalServer.Field(s, "DiscountOrders"));
             // A payment of a goods' price with no order for it gives nothing and counts nothing.
             LocalServer.Call(s, "Paid", 3445);
-            Assert.Equal(0L, LocalServer.Items(s, 401026));
+            Assert.Equal(0L, LocalServer.Items(s, 401184));
             Assert.Equal(0, Order(22, 2201));
         }
 
@@ -706,7 +706,7 @@ namespace Game.Tests
             object s = offline.Session;
             T Ask<T>(int type, IMessage req, int ack) where T : class => offline.Ask<T>(type, req, ack);
             long Has(int id) => LocalServer.Items(s, id) + LocalServer.Money(s, id);
-            LocalServer.Call(s, "ChangeItem", 401036, 15L);
+            LocalServer.Call(s, "ChangeItem", 401224, 15L);
             // Ten spins for ten keys: ten ConfigPlayAround positions (1..8) drawn, each row's reward given; a point a spin.
             var spin = Ask<ProtoVO.AckRotate>(2820, new ProtoVO.ReqRotate { IsTen = true }, 2821);
             Assert.Equal(0, spin.Code);
@@ -715,10 +715,10 @@ namespace Game.Tests
             int Drawn(int id) => spin.RewardIds.Count(r => r == id);
             Assert.Equal(Drawn(1) + 3 * Drawn(6), Has(170014));
             Assert.Equal(Drawn(2) + 2 * Drawn(7), Has(170024));
-            Assert.Equal((5L, 10L), (Has(401036), Has(400901)));
+            Assert.Equal((5L, 10L), (Has(401224), Has(400901)));
             // Without ten keys: refused with its code, nothing taken or drawn.
             Assert.Equal(30003, Ask<ProtoVO.AckRotate>(2820, new ProtoVO.ReqRotate { IsTen = true }, 2821).Code);
-            Assert.Equal((5L, 10L), (Has(401036), Has(400901)));
+            Assert.Equal((5L, 10L), (Has(401224), Has(400901)));
             // The 10 spins' milestone (config id 28, ConfigGuarantee 1: a tonic) once; the 30 spins' not reached.
             long tonics = Has(170014);
             Assert.Equal("1", Ask<ProtoVO.AckActivityInfo>(3502, new ProtoVO.ReqActivityTakeReward { ConfigId = 28, Extend1 = 1 }, 3501).Infos[0].Extend1);
@@ -742,7 +742,7 @@ namespace Game.Tests
             object s = server.Session("Spinner");
             var spins = (int[])LocalServer.Field(s, "WheelSpins");
             var claims = (System.Collections.Generic.HashSet<int>[])LocalServer.Field(s, "WheelClaims");
-            foreach (var (tab, i, key) in new[] { ("lottery", 0, 401036), ("lotteryTwo", 1, 401021) })
+            foreach (var (tab, i, key) in new[] { ("lottery", 0, 401224), ("lotteryTwo", 1, 401021) })
             {
                 string view = i == 0 ? "LimitActivityLotteryView/" : "LimitActivityLotteryTwoView/";
                 LocalServer.Call(s, "ChangeItem", key, 10L);

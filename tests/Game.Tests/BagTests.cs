@@ -39,12 +39,14 @@ namespace Game.Tests
             using HostRun host = Enter(server, "Opener", out object s);
             Give(s, 160014, 5);  // herbs, slot 0
             Give(s, 160034, 3);  // gift pouches (two herbs each), slot 1
+            Give(s, 100024, 1);  // a large potion, slot 2: its tips show on a tap
             // More than one: the count window opens at one; one more, then use.
-            host.Send(Bag + "click bagPanel/bagList/#1\nwait 1\nclick ItemTipsView/btnList/#0\nwait 1\n" +
+            host.Send(Bag + "click bagPanel/bagList/#2\ntree nowDesc\nclick bagPanel/bagList/#1\nwait 1\nclick ItemTipsView/btnList/#0\nwait 1\n" +
                       "click counterItem/addBtn\nwait 1\ntree count\nclick useBtn\nwait 1\ntree bagPanel/bagList/#0/num\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == 9), host.Output);
             Assert.Equal(1L, LocalServer.Items(s, 160034));
             Assert.Contains("count (GTextField) \"2/3\"", host.Output);
+            Assert.Contains("nowDesc (GRichTextField) \"Restores much health.\"", host.Output);
             Assert.True(host.WaitFor("num (GTextField) \"9\""), host.Output);
             // Herbs won in a lottery wait in the reward storehouse (the luck cards' storehouse button); the stack picked is taken.
             LocalServer.Call(s, "PutInRewardStore", 160014, 3, 0);

@@ -20,7 +20,7 @@ namespace Game.Tests
             ConfigRoleModelVO model = HotSingleton<ConfigRoleModelMgr>.Ins.getVO(100171);
             Assert.Equal("spine_100171", model.spineAni);
             Assert.Equal(new[] { "eye_2" }, model.eye);
-            Assert.Equal(99, HotSingleton<ConfigItemMgr>.Ins.getVO(100001).overlap);
+            Assert.Equal(99, HotSingleton<ConfigItemMgr>.Ins.getVO(100014).overlap);
             Assert.Equal(10102, HotSingleton<ConfigSceneMgr>.Ins.getVO(2006).name);
             Assert.Equal(3003, HotSingleton<ConfigEnemyBaseMgr>.Ins.getVOByFormerId(HotSingleton<ConfigEnemyMgr>.Ins.getVO(2003).baseFormerId).id);
             Assert.Null(HotSingleton<ConfigTaskMgr>.Ins.getVO(1));

@@ -50,13 +50,13 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => family.GetType().GetField("GuardPet").GetValue(family) != null), host.Output);
             object guard = family.GetType().GetField("GuardPet").GetValue(family);
             Assert.Equal(guard.GetType().GetField("ConfigId").GetValue(guard), family.GetType().GetField("Guard").GetValue(family));
-            // A rename asks for a rename card (401006): without one the code offers the shop; with one the family is renamed and the card is taken.
+            // A rename asks for a rename card (401114): without one the code offers the shop; with one the family is renamed and the card is taken.
             host.Send("click FamilyInforMation/familyRenameButton\nwait 1\ntype FamilyRename/input_name Granite Hall\nclick FamilyRename/btn_ok\nwait 1\ntree PopUp\nclick cancelButton\n");
             Assert.True(host.WaitFor("\"You have no family rename card. Go to the shop for one?\""), host.Output);
-            LocalServer.Call(s, "ChangeItem", 401006, 1L);
+            LocalServer.Call(s, "ChangeItem", 401114, 1L);
             host.Send("wait 1\nclick FamilyRename/btn_ok\nwait 1\nclick sureButton\nwait 2\n");
             Assert.True(LocalServer.Until(() => "Granite Hall".Equals(family.GetType().GetField("Name").GetValue(family))), host.Output);
-            Assert.Equal(0L, LocalServer.Items(s, 401006));
+            Assert.Equal(0L, LocalServer.Items(s, 401114));
             MainCity.NoError(host.Finish());
         }
 
@@ -131,7 +131,7 @@ namespace Game.Tests
             host.Send(string.Format(buy, Index(host.Output, "UI_FamilyMallWindow")) + "click welfareList/#0/studyButton\nwait 1\ntree Middle\n");
             Assert.True(host.WaitFor("studyButton (GButton) \"Checked in\""), host.Output);
             host.Send(string.Format(buy, Index(host.Output, "UI_FamilyMallWindow")));
-            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 100001) == 1 && LocalServer.Money(s, 400511) == 5), host.Output);
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 100014) == 1 && LocalServer.Money(s, 400511) == 5), host.Output);
             // The patriarch summons the elite monster (the main city counts its time down each second) and logs in again from the settings:
             // the count stops with the main city. A new day, the check-in pays again.
             object family = LocalServer.Field(s, "Family");
@@ -142,7 +142,7 @@ namespace Game.Tests
                 "click pl_login/btn_enterGame\nwait 5.2\nclick pl_login/btn_enterGame\nwait 3\n" + Family + "click welfareList/#0/studyButton\nwait 1\n");
             Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400511) == 15, 60), host.Output);
             MainCity.NoError(host.Finish());
-            Assert.Equal(1L, LocalServer.Items(s, 100001));
+            Assert.Equal(1L, LocalServer.Items(s, 100014));
         }
 
         [Fact]
@@ -219,13 +219,13 @@ namespace Game.Tests
             Assert.True(host.WaitFor("(UI_FamilyPointsMatchWindow) [hidden]"), host.Output);
             Assert.Equal(2006, (int)LocalServer.Field(s, "MapId"));
             // The day over, the wars settle at the next ask about the manors: Elm Hall, first in both, holds them (the world map's manors name it)
-            // and its member gets both winner's awards (FamilyWarAward1: 500 gold; FamilyWarAward4: 5 of 100001). No bid opened the family window.
+            // and its member gets both winner's awards (FamilyWarAward1: 500 gold; FamilyWarAward4: 5 of 100014). No bid opened the family window.
             long gold = LocalServer.Money(s, 400401);
             s.GetType().GetField("s_warDay", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, System.DateTime.Now.Date.AddDays(-1));
             host.Send("click topMapInfo/transmiBtn\nwait 2\ntree n104\n");
             Assert.True(LocalServer.Until(() => host.Output.Split("n104 (UI_VillageName)").Skip(1).LastOrDefault()?.Contains("familyName (GTextField) \"Elm Hall\"") == true), host.Output);
             Assert.Equal(gold + 1000, LocalServer.Money(s, 400401));
-            Assert.Equal(10L, LocalServer.Items(s, 100001));
+            Assert.Equal(10L, LocalServer.Items(s, 100014));
             Assert.Equal(1, host.Count("OpenWinClass:FamilyWindow"));
             MainCity.NoError(host.Finish());
         }
@@ -239,7 +239,7 @@ namespace Game.Tests
             object s = server.Session("Cookiefeeder");
             LocalServer.Call(s, "ChangeAttr", 400401, 100L - LocalServer.Money(s, 400401));
             LocalServer.Call(s, "GivePet", 3001, 1);
-            LocalServer.Call(s, "ChangeItem", 100031, 1L);
+            LocalServer.Call(s, "ChangeItem", 100034, 1L);
             // The pets tab (the fifth) shows the pet's family attributes (ConfigFamilyPetDet 101, 102: attack and defence, from 0).
             host.Send(Family + string.Format(Create, "Fir Hall") + "click Button/#4\nwait 2\ntree attri_1\n");
             Assert.True(host.WaitFor("txt_value (GRichTextField) \"0\""), host.Output);
@@ -248,7 +248,7 @@ namespace Game.Tests
             Assert.True(host.WaitFor("\"Materials are missing.\""), host.Output);
             Assert.Contains("lb_food (UI_guardResourceButton) \"1\"", host.Output);
             Assert.Matches("txt_value \\(GRichTextField\\) \"\\+(0\\.[5-9]\\d*|1)\"", host.Output);
-            Assert.Equal(0L, LocalServer.Items(s, 100031));
+            Assert.Equal(0L, LocalServer.Items(s, 100034));
             MainCity.NoError(host.Finish());
         }
 
@@ -277,7 +277,7 @@ namespace Game.Tests
             // Its time up, the lot is sold to the highest bid when the auction is next asked for.
             foreach (object lot in (System.Collections.IEnumerable)family.GetType().GetField("Lots").GetValue(family)) lot.GetType().GetField("End").SetValue(lot, 0L);
             host.Send("click activityList/#1/studyButton\nwait 2\n");
-            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 100001) == 2), host.Output);
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 100014) == 2), host.Output);
             // The boss window's rank rewards (ConfigFamilyBossFirst, the family tab's rank 1 and 2..10 rows) and the server's damage ranking: the family that beat its boss.
             // Each is closed from its own back button, and then the boss window from its own.
             host.Send(Tap(host, "click activityList/#0/studyButton\nwait 2\nclick rankRewardBtn\nwait 2\ntree familyRankList\n", "UI_FamilyBossRankRewardWindow", "btn_back") + "wait 1\n");
@@ -302,7 +302,7 @@ namespace Game.Tests
             // One drop goes to the auction pool (3), one to the bidding pool (2); the one left in pool 1 is drawn for the fighter.
             var loot = ((System.Collections.IEnumerable)elite.GetType().GetField("Loot").GetValue(elite)).Cast<object>().ToList();
             int Drop(object d, string field) => (int)d.GetType().GetProperty(field).GetValue(d);
-            long items = LocalServer.Items(s, 100031) + LocalServer.Items(s, 100001), won = loot.Sum(d => Drop(d, "DropId") == 11 ? 2 : 1);
+            long items = LocalServer.Items(s, 100034) + LocalServer.Items(s, 100014), won = loot.Sum(d => Drop(d, "DropId") == 11 ? 2 : 1);
             host.Send("click list_rewards/#0\nwait 1\nclick ItemTipsView/btnList/#9\nwait 1\nclick list_rewards/#0\nwait 1\nclick ItemTipsView/btnList/#10\nwait 1\n" +
                 "click btn_allocation\nwait 1\nclick sureButton\nwait 2\n");
             Assert.True(LocalServer.Until(() => loot.Count(d => Drop(d, "Pool") == 1 && Drop(d, "State") == 2) == 1 && loot.All(d => Drop(d, "Pool") > 1 || Drop(d, "State") == 2)), host.Output);
@@ -317,7 +317,7 @@ namespace Game.Tests
             elite.GetType().GetField("LotEnd").SetValue(elite, 0L);
             Assert.True(LocalServer.Until(() => family.GetType().GetField("EliteNow").GetValue(family) == null), host.Output);
             Assert.Equal(100L, LocalServer.Money(s, 400401));
-            Assert.Equal(items + won, LocalServer.Items(s, 100031) + LocalServer.Items(s, 100001));
+            Assert.Equal(items + won, LocalServer.Items(s, 100034) + LocalServer.Items(s, 100014));
             host.Send("wait 2\ntree Middle\n");
             MainCity.NoError(host.Finish());
             Assert.DoesNotContain("(UI_FamilyBossAuctionWindow)", host.Output.Substring(host.Output.LastIndexOf("Middle (GComponent)")));

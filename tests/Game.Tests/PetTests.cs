@@ -93,12 +93,12 @@ namespace Game.Tests
             var initial = (System.Collections.IDictionary)get("Initial");
             foreach (object key in initial.Keys.Cast<object>().ToList()) initial[key] = (int)initial[key] / 2;
             LocalServer.Call(s, "SendPets", new object[] { Array.CreateInstance(pet.GetType(), 0) });
-            LocalServer.Call(s, "ChangeItem", 401031, 1L);
+            LocalServer.Call(s, "ChangeItem", 401194, 1L);
             host.Send("wait 1\nclick melTedBtn\n");
             Assert.True(host.WaitFor("OpenWinClass:PetReheatNewWindow"), host.Output);
             // The stone is spent and the roll waits to be saved; the save puts it into the pet.
             host.Send("wait 1\nclick reheatButton\n");
-            Assert.True(LocalServer.Until(() => get("PendingInitial") != null && LocalServer.Items(s, 401031) == 0), host.Output);
+            Assert.True(LocalServer.Until(() => get("PendingInitial") != null && LocalServer.Items(s, 401194) == 0), host.Output);
             object roll = get("PendingInitial");
             int quality = (int)get("PendingQuality");
             host.Send("wait 1\nclick saveButton\n");
@@ -131,7 +131,7 @@ namespace Game.Tests
             using var server = ServerProcess.Start();
             string output = MainCity.Run(MainCity.Enter("level_test", "Leveller") +
                 "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 401014,2\nclick btn_send\nwait 2\n" +
-                "type cnt_input/input_content @bag 401036,3\nclick btn_send\nwait 2\ntype cnt_input/input_content @bag 401017,1\nclick btn_send\nwait 2\n" +
+                "type cnt_input/input_content @bag 401224,3\nclick btn_send\nwait 2\ntype cnt_input/input_content @bag 401017,1\nclick btn_send\nwait 2\n" +
                 "type cnt_input/input_content @bag 401020,1\nclick btn_send\nwait 2\nclick btn_back\n" +
                 "click sysPetButton\nwait 2\nclick expAddLoyal\nwait 2\nclick useButton\nwait 1\nclick useButton\nwait 1\n" +
                 "click itemAddLoyal\nwait 2\nclick selectBtn\nwait 2\ntree lingShiText\ntree basicsAttriList/#0\ntree basicsAttriList/#1\ntree fighting\n" +
@@ -240,12 +240,12 @@ namespace Game.Tests
             Assert.True(host.WaitFor("\"No riding licence for this pet\""), host.Output);
             object s = server.Session("Rider");
             object pet = ((System.Collections.IList)LocalServer.Field(s, "Pets"))[0];
-            LocalServer.Call(s, "ChangeItem", 401046, 1L);
+            LocalServer.Call(s, "ChangeItem", 401234, 1L);
             // The licence used from the bag's tips, then the same button rides the pet (status 2).
             host.Send("click Bg/closeButton\nwait 1\nclick sysBackpackButton\nwait 2\nclick bagPanel/bagList/#0\nwait 1\n" +
                       "click ItemTipsView/btnList/#0\nwait 2\nclick sysPetButton\nwait 2\nclick riDingBtn\nwait 1\n");
             Assert.True(LocalServer.Until(() => (int)pet.GetType().GetField("Status").GetValue(pet) == 2), host.Output);
-            Assert.Equal(0L, LocalServer.Items(s, 401046));
+            Assert.Equal(0L, LocalServer.Items(s, 401234));
             // Talent quality: Pebble's innate Stone Heart (grade 2) refined once from the talent page for a Quality Tome.
             object pebble = LocalServer.Call(s, "GivePet", 3005, 1);
             var heart = ((System.Collections.IList)pebble.GetType().GetField("Talents").GetValue(pebble)).Cast<ProtoVO.PBPetTalentSkill>().Single();
@@ -312,7 +312,7 @@ namespace Game.Tests
             const string use = "wait 1\nclick ItemTipsView/btnList/#0\nwait 2\n";
             // The bag: the Fate Pill (401177), the Maleficia Egg (401174), the Bite book (401037), the stones of Ripple's backConsume.
             using var host = new HostRun(MainCity.Enter("rebirth_test", "Reborn") + "click chatInfo/list_chat\nwait 2\n" +
-                string.Concat(new[] { "401177,1", "401174,1", "401037,1", "401031,2", "401032,1" }.Select(i => "type cnt_input/input_content @bag " + i + "\nclick btn_send\nwait 2\n")) +
+                string.Concat(new[] { "401177,1", "401174,1", "401037,1", "401194,2", "401204,1" }.Select(i => "type cnt_input/input_content @bag " + i + "\nclick btn_send\nwait 2\n")) +
                 // The egg hatches a Maleficia (level 1) with the element points of its window.
                 "click btn_back\nclick sysBackpackButton\nwait 2\nclick bagPanel/bagList/#1\n" + use + "click sureBtn\nwait 2\n" +
                 // The Bite book: its target window lists both pets; a Maleficia is no kind of the skill's limitTag.
@@ -338,7 +338,7 @@ namespace Game.Tests
             host.Send("click sysPetButton\nwait 2\nclick outBoundBtn\nwait 1\nclick petAptitudeNewView/rebirthBtn\nwait 2\nclick reheatButton\nwait 1\nclick sureButton\nwait 2\n");
             Assert.True(LocalServer.Until(() => get(ripple, "Rebirth") == 1), host.Output);
             Assert.Equal(1, pets.Count);
-            Assert.Equal(0L, LocalServer.Items(s, 401031) + LocalServer.Items(s, 401032) + LocalServer.Items(s, 401177) + LocalServer.Items(s, 401174));
+            Assert.Equal(0L, LocalServer.Items(s, 401194) + LocalServer.Items(s, 401204) + LocalServer.Items(s, 401177) + LocalServer.Items(s, 401174));
             string output = host.Finish();
             MainCity.NoError(output);
             Assert.Contains("OpenWinClass:BagSpecialPetChoiceWindow", output);
@@ -373,13 +373,13 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => pets.Count == 1), host.Output);
             LocalServer.Call(s, "GivePet", 3001, 1);
             LocalServer.Call(s, "GivePet", 3003, 1);
-            LocalServer.Call(s, "ChangeItem", 401031, 1L);
+            LocalServer.Call(s, "ChangeItem", 401194, 1L);
             // The main city's exchange button; slot 1 takes Sprout, slot 2 refuses the fighting Ripple and takes the third pet.
             host.Send("click btn_swicth2\nclick list_activityBtns/btn15\nwait 2\nclick composePetMatList/#0\nwait 1\nclick petList/#0\nwait 1\n" +
                       "click composePetMatList/#1\nwait 1\nclick petList/#1\nwait 1\ntree HUD\nclick petList/#2\nwait 1\ntree composePetMatList\nclick exchangeBtn\nwait 2\n");
-            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 401046) == 1), host.Output);
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 401234) == 1), host.Output);
             Assert.Equal(1, pets.Count);
-            Assert.Equal(0L, LocalServer.Items(s, 401031));
+            Assert.Equal(0L, LocalServer.Items(s, 401194));
             string output = host.Finish();
             MainCity.NoError(output);
             Assert.Contains("\"A fighting pet cannot be given\"", output);

@@ -124,9 +124,9 @@ namespace Game.Tests
             LocalServer.Call(s, "Handle", 164, new ProtoVO.ReqWearSkin { SkinId = 301 }.ToByteArray());
             Assert.Equal(302, (int)LocalServer.Field(s, "WearSkin"));
             // With a Look Card the second model is taken for it.
-            LocalServer.Call(s, "Gm", "@bag 401005,1");
+            LocalServer.Call(s, "Gm", "@bag 401104,1");
             host.Send("click list_model/#1\nwait 1\nclick btn_change\nwait 1\ntree PopUp/#0/title\nclick PopUp/#0/sureButton\nwait 2\n");
-            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "Model") == 100170 && LocalServer.Items(s, 401005) == 0, 60), host.Output);
+            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "Model") == 100170 && LocalServer.Items(s, 401104) == 0, 60), host.Output);
             string output = host.Finish();
             MainCity.NoError(output);
             Assert.Contains("title (GTextField) \"1000/(", output);

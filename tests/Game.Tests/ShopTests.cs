@@ -101,13 +101,13 @@ namespace Game.Tests
             using var host = new HostRun(MainCity.Enter("luck_card", "Gambler") + "wait 2\n");
             Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
             object s = server.Session("Gambler");
-            LocalServer.Call(s, "ChangeItem", 401035, 3L - LocalServer.Items(s, 401035));  // three luck cards
+            LocalServer.Call(s, "ChangeItem", 401214, 3L - LocalServer.Items(s, 401214));  // three luck cards
             var store = (System.Collections.IList)LocalServer.Field(s, "RewardStore");
             int stored = store.Count;
             // The main city's lottery button; one draw: a ticket taken, the card shown and put in the reward storehouse.
             host.Send("click btn_swicth2\nclick list_activityBtns/lottery\nwait 3\nclick cardPreviewBtn\ntree rule\nclick cardView/closeBtn\nclick singleBtn\nwait 2\n");
             Assert.True(host.WaitFor("OpenWinClass:RewardCardWindow"), host.Output);
-            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 401035) == 2 && store.Count == stored + 1), host.Output);
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 401214) == 2 && store.Count == stored + 1), host.Output);
             Assert.Equal(1, (int)LocalServer.Field(s, "LotteryTimes"));
             // The luck-card shop sells for card points: a herb for 5.
             LocalServer.Call(s, "ChangeAttr", 400701, 30L - LocalServer.Money(s, 400701));
@@ -117,10 +117,10 @@ namespace Game.Tests
             // Ten draws need ten tickets: the code's tip, and nothing is taken.
             host.Send("click moreBtn\nwait 1\ntree HUD\n");
             Assert.True(host.WaitFor("\"Not enough luck cards\""), host.Output);
-            Assert.Equal(2L, LocalServer.Items(s, 401035));
+            Assert.Equal(2L, LocalServer.Items(s, 401214));
             Tap(host, "UI_ShopWindow", "bg/closeButton");  // the code opens the shop on the refusal
             // With ten more, ten draws reach the first milestone (ConfigLaijiExtraAward 1: 10 draws, 5 herbs), taken from its box once.
-            LocalServer.Call(s, "ChangeItem", 401035, 8L);
+            LocalServer.Call(s, "ChangeItem", 401214, 8L);
             host.Send("wait 1\nclick moreBtn\nwait 3\nclick mask\nwait 1\ntree scheduleButton/num\nclick boxList/#0\nwait 1\nclick rewardView/getBtn\nwait 2\ntree rewardView/des\nclick rewardView/getBtn\n");
             Assert.True(host.WaitFor("disabled: rewardView/getBtn"), host.Output);
             Assert.Equal(herbs + 1 + 5, LocalServer.Items(s, 160014));

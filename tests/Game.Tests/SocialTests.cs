@@ -75,15 +75,15 @@ namespace Game.Tests
             Assert.True(host.WaitFor("\"Welcome gifts\""), host.Output);
             object s = server.Session("Mailer");
             long gold = LocalServer.Money(s, 400401);
-            // Mails come newest first: the gifts (100001 x5, gold 400401 x1000) are the second.
+            // Mails come newest first: the gifts (100014 x5, gold 400401 x1000) are the second.
             host.Send("click list_mail/#1\nwait 1\nclick btn_del_mail\nwait 1\n");
-            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 100001) == 5 && LocalServer.Money(s, 400401) == gold + 1000), host.Output);
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 100014) == 5 && LocalServer.Money(s, 400401) == gold + 1000), host.Output);
             // Taken, it can be deleted; the notice without attachments was never opened and stays.
             host.Send("click btn_del_mail\nwait 1\ntree list_mail\n");
             Assert.True(LocalServer.Until(() => host.Output.Split("list_mail (GList)").Last().Contains("\"Server notice\"")
                                                && !host.Output.Split("list_mail (GList)").Last().Contains("\"Welcome gifts\"")), host.Output);
             MainCity.NoError(host.Finish());
-            Assert.Equal(5L, LocalServer.Items(s, 100001));
+            Assert.Equal(5L, LocalServer.Items(s, 100014));
         }
 
         [Fact]
