@@ -112,7 +112,7 @@ namespace Game.Tests
             // The luck-card shop sells for card points: a herb for 5.
             LocalServer.Call(s, "ChangeAttr", 400701, 30L - LocalServer.Money(s, 400701));
             long herbs = LocalServer.Items(s, 160014);
-            host.Send("click mask\nwait 1\nclick shopBtn\nwait 2\nclick buyBtn\nwait 2\n");
+            host.Send("click mask\nwait 1\nclick mask\nwait 1\nclick shopBtn\nwait 1\nclick buyBtn\nwait 1\n");  // the first tap turns the cards, the second closes them
             Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400701) == 25 && LocalServer.Items(s, 160014) == herbs + 1), host.Output);
             // Ten draws need ten tickets: the code's tip, and nothing is taken.
             host.Send("click moreBtn\nwait 1\ntree HUD\n");
@@ -121,7 +121,7 @@ namespace Game.Tests
             Tap(host, "UI_ShopWindow", "bg/closeButton");  // the code opens the shop on the refusal
             // With ten more, ten draws reach the first milestone (ConfigLaijiExtraAward 1: 10 draws, 5 herbs), taken from its box once.
             LocalServer.Call(s, "ChangeItem", 401214, 8L);
-            host.Send("wait 1\nclick moreBtn\nwait 3\nclick mask\nwait 1\ntree scheduleButton/num\nclick boxList/#0\nwait 1\nclick rewardView/getBtn\nwait 2\ntree rewardView/des\nclick rewardView/getBtn\n");
+            host.Send("wait 1\nclick moreBtn\nwait 2\nclick mask\nwait 1\nclick mask\nwait 1\ntree scheduleButton/num\nclick boxList/#0\nwait 1\nclick rewardView/getBtn\nwait 2\ntree rewardView/des\nclick rewardView/getBtn\n");
             Assert.True(host.WaitFor("disabled: rewardView/getBtn"), host.Output);
             Assert.Equal(herbs + 1 + 5, LocalServer.Items(s, 160014));
             Assert.Equal(new[] { 1 }, (System.Collections.Generic.List<int>)LocalServer.Field(s, "LotteryRewards"));
