@@ -313,7 +313,7 @@ namespace Game.Tests
             Assert.Equal(1L, LocalServer.Items(s, 160013));
             Give(s, 401029, 1);
             Give(s, 160064, 1);
-            host.Send("click developPage\nclick equipList/#1\nclick equipArtifactDevelopView/materialList/#1\nwait 1\nclick bagList/#0\n" +
+            host.Send("click developPage\nclick equipList/#1\nclick equipArtifactDevelopView/materialList/#1\nwait 1\n" +
                       "click selectBtn\nclick equipArtifactDevelopView/upButton\nwait 2\ntree equipArtifactDevelopView/attriList\nclick gemPage\n" +
                       "click equipArtifactGemInlayView/materialsList/#1\nwait 1\nclick bagList/#0\nclick selectBtn\nclick equipArtifactGemInlayView/retainButton\n");
             object dawn = ((IDictionary)LocalServer.Field(s, "Bag"))[1];
