@@ -130,10 +130,12 @@ namespace Host
                 // Shown objects first (a closed window may stay in the tree, hidden); for a tap, the one that a tap reaches (a window
                 // under another's black background may hold a child of the same name), and of those the one in the window drawn on top
                 // (the last window in tree order; within a window the first, as the stand-in drives no page's gears that hide the others).
+                int foundRank = -1;
                 foreach (GObject o in all)
                 {
-                    if (Walk(o, names, 0) is GObject hit && (found == null || Rank(hit, tap) > Rank(found, tap) ||
-                        tap && Rank(hit, tap) == 2 && Rank(found, tap) == 2 && Window(hit) != Window(found))) found = hit;
+                    if (!(Walk(o, names, 0) is GObject hit)) continue;
+                    int rank = Rank(hit, tap);
+                    if (rank > foundRank || tap && rank == 2 && foundRank == 2 && Window(hit) != Window(found)) (found, foundRank) = (hit, rank);
                 }
             }
             if (found == null) Console.WriteLine("not found: " + path);

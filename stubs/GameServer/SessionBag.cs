@@ -735,8 +735,8 @@ namespace GameServer
                 else
                 {
                     var cost = new List<int> { ConfigAllControlVO.GemstoneDisassembly[0, 0], ConfigAllControlVO.GemstoneDisassembly[0, 1] * equip.Jewels.Count };
-                    if (equip.Jewels.Count == 0) Tip(ErrNoGem);
-                    if (equip.Jewels.Count == 0 || AttrValue(cost[0]) < cost[1]) return;
+                    if (equip.Jewels.Count == 0) { Tip(ErrNoGem); return; }
+                    if (AttrValue(cost[0]) < cost[1]) return;
                     foreach (var g in equip.Jewels.GroupBy(j => j))
                         if (!ChangeItem(r, g.Key, g.Count(), 0, changed, removed)) return;
                     Pay(new[] { cost });
