@@ -242,7 +242,9 @@ RELATED[('UI_PetNewWindow', 'fightCutButton')] = ('fightTypeCon', 1)  # the pet 
 CHECK.add(('UI_PetNewWindow', 'fightCutButton'))
 # Children that a controller's page shows (display gears set in the editor), by (class, child): (controller, pages).
 DISPLAY = {('UI_NpcTaskChatWindow', 'list_btns'): ('ctrl_page', '2'),  # the NPC's options: page 2, not the talk's pages 0 and 1
-           **{('UI_PetNewRanking', n): ('showTypeCon', '1') for n in ('petName', 'level', 'petNewPropertyItemList')}}  # a pet's row, not an empty one
+           **{('UI_PetNewRanking', n): ('showTypeCon', '1') for n in ('petName', 'level', 'petNewPropertyItemList')},  # a pet's row, not an empty one
+           ('UI_SpineGuideWindow', 'cnt_guide2'): ('ctrl_guide', '1'),  # the mascot's hint (SpineGuideEvent)
+           ('UI_SpineGuideWindow', 'cnt_guide1'): ('ctrl_guide', '2')}  # its help buttons, once a tap's cx2 clip has played
 PAGES[('UI_NpcTaskChatWindow', 'ctrl_page')] = 3  # next, confirm and cancel, the options (m_control in NpcTaskChatWindow)
 # The treasure court's five tabs (TreasureCourt's pages; the window opens on the fifth, the third hidden).
 ITEMS[('UI_TreasureCourtWindow', 'tagButton')], FILLED[('UI_TreasureCourtWindow', 'tagButton')], SELECT[('UI_TreasureCourtWindow', 'tagButton')] = 'GButton', 5, 'TreasureCourt'

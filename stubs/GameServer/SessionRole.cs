@@ -616,7 +616,8 @@ namespace GameServer
             Console.WriteLine("tcp: GM {0} [{1}]", cmd, string.Join(",", args));
             switch (cmd)
             {
-                case "@bag": if (args.Count == 2) ChangeItem((int)args[0], args[1]); break;
+                // An id that no ConfigItem row holds (items and currencies alike) is no item: nothing is given.
+                case "@bag": if (args.Count == 2 && BagTables.Items.ContainsKey((int)args[0])) ChangeItem((int)args[0], args[1]); break;
                 case "@player": if (args.Count == 2) ChangeAttr((int)args[0], args[1]); break;
                 case "@exp": if (args.Count == 1) AddExp(args[0]); break;
                 // The code's test payment typed in the chat line: answered unpaid, as ReqPayTest is.

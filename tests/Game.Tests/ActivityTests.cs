@@ -534,7 +534,7 @@ namespace Game.Tests
             Assert.True(host.WaitFor("OpenWinClass:RechargeWindow"), host.Output);
             // The test's own call pays 6 (ConfigPay 3001): today counts, the first day's reward is claimed once.
             LocalServer.Call(s, "Paid", 3001);
-            host.Send("click Top/#0/btn_close\nwait 1\nclick TSkillCollectorsView/awardList/#0/goButton\nwait 2\n");
+            host.Send("click btn_close\nwait 1\nclick TSkillCollectorsView/awardList/#0/goButton\nwait 2\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 170014) == tonics + 2), host.Output);
             int claimed = host.Count("\"Already claimed\""), notReached = host.Count("\"Not reached yet\""), trees = host.Count("HUD (");
             host.Send("tree HUD\n");

@@ -37,7 +37,11 @@ namespace Game.Tests
         {
             using var server = new LocalServer();
             using HostRun host = Enter(server, "Opener", out object s);
-            Give(s, 160014, 5);  // herbs, slot 0
+            // The GM line gives no item that ConfigItem doesn't hold; herbs it gives (slot 0).
+            host.Send("click chatInfo/list_chat\ntype cnt_input/input_content @bag 999999,1\nclick btn_send\nwait 2\n" +
+                      "type cnt_input/input_content @bag 160014,5\nclick btn_send\nclick btn_back\n");
+            Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == 5, 60), host.Output);
+            Assert.Equal(0L, LocalServer.Items(s, 999999));
             Give(s, 160034, 3);  // gift pouches (two herbs each), slot 1
             Give(s, 100024, 1);  // a large potion, slot 2: its tips show on a tap
             // More than one: the count window opens at one; one more, then use.

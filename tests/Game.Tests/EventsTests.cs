@@ -104,7 +104,7 @@ namespace Game.Tests
                 "click activitiesList/#3/particiButton\nwait 2\ntree list_items\nclick list_items/list_items/#0\nwait 2\nclick btn_go\nwait 8\ntree mapName\n" +
                 "tapnpc 200108\nwait 1\nclick list_btns/#0\nwait 1\ntree HUD\n" +
                 "tapnpc 200112\nwait 1\nclick list_btns/#0\nwait 2\nclick BtnS3List2/AutoBtn\nwait 8\ntree Middle\n" +
-                "click btn_close\nwait 1\ntapnpc 200108\nwait 1\nclick list_btns/#0\nwait 2\n");
+                "click btn_close\nwait 1\ntree Middle\ntapnpc 200108\nwait 1\nclick list_btns/#0\nwait 2\n");
             Reached(output);
             Assert.Contains("txt_name (GTextField) \"Stone Titan\"", output);
             Assert.Contains("mapName (GTextField) \"River Town\"", output);
@@ -115,6 +115,8 @@ namespace Game.Tests
             // The titan beaten, its first clear pops up with the role as the clearing team.
             Assert.Contains("OpenWinClass:WorldBossPopupWindow", output);
             Assert.Contains("txt_roleName (GTextField) \"Titanslayer\"", output);
+            // Its btn_close closes it: the second tree of the windows has it no more.
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(output, "\\(UI_WorldBossPopupWindow\\)"));
         }
 
         [Fact]

@@ -85,7 +85,7 @@ namespace Game.Tests
             Assert.True(LocalServer.Until(() => LocalServer.Money(s, 400001) == diamonds + 60 && LocalServer.Items(s, 160064) == 0), run.Host.Output);
             Assert.Equal(0, (int)LocalServer.Field(s, "RechargeAmount"));
             // The GM window lists the code's test payment; typed in the chat line it is answered unpaid too.
-            Assert.Contains("GmText (GTextField) \"Test payment\"", run.Tree("click Top/#0/btn_close\nwait 1\nclick GmBtn\nwait 1\n", "GmBtnList"));
+            Assert.Contains("GmText (GTextField) \"Test payment\"", run.Tree("click btn_close\nwait 1\nclick GmBtn\nwait 1\n", "GmBtnList"));
             run.Shown("click Close_Btn\nwait 1\nclick chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @recharge,1001\nclick btn_send\n", "\"The payment was not made\"");
             Assert.Equal(diamonds + 60, LocalServer.Money(s, 400001));
             // The first-recharge reward without a recharge: refused, nothing given.

@@ -148,16 +148,25 @@ namespace Game.Tests
         {
             using var server = ServerProcess.Start();
             const string diamonds = "tree cnt_resource/resourceList/#0\n";
-            string output = MainCity.Run(MainCity.Enter("titles", "Titled") + RoleScreen + diamonds + "click Bg/closeButton\nwait 1\n" +
+            using var host = new HostRun(MainCity.Enter("titles", "Titled") + RoleScreen + diamonds + "click Bg/closeButton\nwait 1\n" +
                 Gm(1, "400001", "500") + Gm(4, "1") + RoleScreen + diamonds +
                 "click btn_title\nwait 2\ntree TitleView/list_title\n" +
                 "click TitleView/btn_show_model\nwait 1\nclick TitleView/btn_close\nwait 1\ntree RoleTitleCom\n" +
                 "click btn_title\nwait 2\nclick TitleView/tagList/#1\nwait 1\nclick TitleView/list_title/#1\nclick TitleView/btn_show_model\nwait 1\ntree HUD\n" +
-                "click TitleView/btn_close\nwait 1\nclick Bg/closeButton\nwait 1\n" +
-                // The novice dictionary's Elements tab: the calculator, 10 earth against 10 water (the first tap asks).
-                "click cnt_guide1/list_guide/#0\nwait 2\nclick bigPageList/#2\nwait 2\nclick att_btn_earth_r\nwait 1\nclick PopUp/#0/sureButton\nwait 1\n" +
+                "click TitleView/btn_close\nwait 1\nclick Bg/closeButton\nwait 1\n");
+            // The novice dictionary opens from the mascot's help, shown once a tap's clip has played; the tap may roll the
+            // easter-egg hint instead (ConfigGuidelinesGenie 6), which goes after its 5 seconds.
+            for (int tries = 0; tries < 10 && !host.Output.Contains("OpenWinClass:NoviceDictionaryWindow"); tries++)
+            {
+                int trees = host.Count("model (GGraph)");
+                host.Send((tries == 0 ? "tree Guide/#0/cnt_guide1\n" : "wait 5\n") + "click Guide/#0/model\nwait 1.2\nclick cnt_guide1/list_guide/#0\nwait 1\ntree Guide/#0/model\n");
+                Assert.True(LocalServer.Until(() => host.Count("model (GGraph)") > trees, 120), host.Output);
+            }
+            // Its Elements tab: the calculator, 10 earth against 10 water (the first tap asks).
+            host.Send("click bigPageList/#2\nwait 2\nclick att_btn_earth_r\nwait 1\nclick PopUp/#0/sureButton\nwait 1\n" +
                 string.Concat(Enumerable.Repeat("click att_btn_earth_r\n", 9)) + string.Concat(Enumerable.Repeat("click def_btn_water_r\n", 10)) +
                 "click btn_ok\nwait 1\ntree txt_result_title\n");
+            string output = host.Finish();
             MainCity.NoError(output);
             var held = System.Text.RegularExpressions.Regex.Matches(output, "#0 \\(UI_resourceItem\\) \"(\\d+)\"");
             Assert.Equal(2, held.Count);
@@ -167,6 +176,7 @@ namespace Game.Tests
             Assert.True(server.Saw("-> 170"), server.Log);
             Assert.Contains("\"You do not hold this title\"", output);
             Assert.Contains("txt_result_title (GTextField) \"The", output);
+            Assert.Contains("cnt_guide1 (UI_CntGuide1) [hidden]", output);
         }
 
         [Fact]
