@@ -301,6 +301,10 @@ public class AddPointWindow : UIBaseViewMode
                 // The flag is cleared before the request so the role update that follows can
                 // rebuild the preview from the new values.
                 isChanging = false;
+                attriParams.dex = 0;
+                attriParams.str = 0;
+                attriParams.tgh = 0;
+                attriParams.vit = 0;
                 HotSingleton<ProxyMgr>.Ins.loginProxy.ReqAddPoint(vit, str, tgh, dex);
             },null,plan.Name);
         }
@@ -309,6 +313,10 @@ public class AddPointWindow : UIBaseViewMode
             // The same ordering applies here: the flag is cleared first so the reply refreshes the
             // window.
             isChanging = false;
+            attriParams.dex = 0;
+            attriParams.str = 0;
+            attriParams.tgh = 0;
+            attriParams.vit = 0;
             HotSingleton<ProxyMgr>.Ins.loginProxy.ReqAddPoint(vit, str, tgh, dex);
         }
     }
