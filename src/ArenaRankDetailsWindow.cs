@@ -216,7 +216,7 @@ public class ArenaRankDetailsWindow : UIWindowBase
 
         // Score bands are read from the current tier's config for every row, not from the row's
         // own tier.
-        ConfigRankingVO config = ConfigRankingMgr.Ins.getVO(m_curLevel);
+        ConfigRankingVO config = ConfigRankingMgr.Ins.getVO(m_arenaData != null ? m_arenaData.RankConfigId : 1);
         int score1 = 0;
         int score2 = 0;
         if (config != null)
