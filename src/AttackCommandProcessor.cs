@@ -29,11 +29,16 @@ public class AttackCommandProcessor : BaseCommandProcessor
         string defName = "";
         int isDead = -1;
 
-        // srcIndex and destIndex are still 0 at this point, so both lookups fetch the unit at
-        // index 0 and the element-advantage count only looks at that one unit.
+        // srcIndex and destIndex are still 0 at this point, so the source and target units for
+        // the element-advantage count are read from the first hurt entry.
         var boutManager = GameStone.XSingleton<GameStone.BattleMgr>.Singleton;
-        var boubattle = boutManager.GetBattleUnit(srcIndex);
-        var bouupdate = boutManager.GetBattleUnit(destIndex);
+        Utils.KeyValuePairs(cacheextMap, data.HurtInfos[0].ExtMap1);
+        int atkIndex;
+        int tgtIndex;
+        cacheextMap.TryGetValue(301, out atkIndex);
+        cacheextMap.TryGetValue(302, out tgtIndex);
+        var boubattle = boutManager.GetBattleUnit(atkIndex);
+        var bouupdate = boutManager.GetBattleUnit(tgtIndex);
 
         if (boubattle != null && bouupdate != null)
         {
