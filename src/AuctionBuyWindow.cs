@@ -111,6 +111,7 @@ public class AuctionBuyWindow : UIBaseViewMode
             // The purchase count is capped at the listed quantity. Both the +/- buttons and typed
             // input clamp curNum to the range 1..max.
             max = curItemInfo.Num;
+            curNum = curNum > max ? max : curNum;
             // UpdateGoods re-fetches the item from the auction model by Id, replacing the
             // passed-in object. If the item is gone it leaves curItemInfo null.
             UpdateGoods();
