@@ -16,7 +16,7 @@ using ILGame;
         private AuctionItemInfo curItemInfo;
         /// <summary>
         /// Starts at 1 and is not reset on Close, so a reopened dialog keeps the quantity chosen
-        /// for the previous listing until a button or the text field changes it.
+        /// for the previous listing, capped at the new listing's max, until a button or the text field changes it.
         /// </summary>
         private int curNum = 1;
         private int max;
@@ -126,6 +126,7 @@ using ILGame;
                 // reading Num on the next line then throws.
                 this.curItemInfo = data[0] as AuctionItemInfo;
                 this.max = this.curItemInfo.Num;
+                this.curNum = this.curNum > this.max ? this.max : this.curNum;
 
                 // Refreshes the listing from AuctionModel before drawing, so order state,
                 // favourite state and pre-order count come from the model and not from the passed
