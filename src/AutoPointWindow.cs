@@ -143,13 +143,20 @@ public class AutoPointWindow : ILGame.UIBaseViewMode
         // only when the server has sent some.
         if ((BrinoVex.HotSingleton<ILGame.PlayerModel>.Ins.MyAutoAddPointDic != null) && (BrinoVex.HotSingleton<ILGame.PlayerModel>.Ins.MyAutoAddPointDic.Count > 0))
         {
-            // AutoAddPointParam may be a struct. If it is, param is a copy, these assignments do
-            // not reach autoAddPointParam[3], and the preview still reads baseAttributes.
+            // AutoAddPointParam may be a struct, so param is written back to autoAddPointParam[3],
+            // and baseAttributes is rebuilt from the saved values for the preview.
             ILGame.ConfigAutoAddPointMgr.AutoAddPointParam param = autoAddPointParam[3];
             param.str = BrinoVex.HotSingleton<ILGame.PlayerModel>.Ins.MyAutoAddPointDic[ILGame.ConfigDefinitionVO.str];
             param.vit = BrinoVex.HotSingleton<ILGame.PlayerModel>.Ins.MyAutoAddPointDic[ILGame.ConfigDefinitionVO.vit];
             param.tgh = BrinoVex.HotSingleton<ILGame.PlayerModel>.Ins.MyAutoAddPointDic[ILGame.ConfigDefinitionVO.tgh];
             param.dex = BrinoVex.HotSingleton<ILGame.PlayerModel>.Ins.MyAutoAddPointDic[ILGame.ConfigDefinitionVO.dex];
+            autoAddPointParam[3] = param;
+            ILGame.BaseAttriParams savedParams = default;
+            savedParams.str = param.str;
+            savedParams.vit = param.vit;
+            savedParams.tgh = param.tgh;
+            savedParams.dex = param.dex;
+            baseAttributes = new ILGame.BaseAttributes(savedParams, 9, 10);
         }
         UpdateView();
     }
