@@ -233,7 +233,7 @@ public class BagComposeSelectWindow : UIBaseViewMode
                     // Without a grow config the bar keeps its previous max.
                     window.m_developBar.max = growVO.growCost;
                 }
-                window.m_developBar.value = deliveryBagItem.MythologyTrainProgress[equipDevelopLevelIndex - 1];
+                window.m_developBar.value = equipDevelopLevelIndex > 0 ? deliveryBagItem.MythologyTrainProgress[equipDevelopLevelIndex - 1] : 0;
             }
             else if (selectType == ComposeSelectType.EquipInheritEntry)
             {
@@ -987,7 +987,17 @@ public class BagComposeSelectWindow : UIBaseViewMode
             if (m_selectBagItemid != 0)
             {
                 int temp = updateShowNum();
-                HotSingleton<BagModel>.Ins.SetComposeSelectItem(m_selectBagItemid, temp > m_needCount ? m_needCount : temp);
+                int remain = temp > m_needCount ? m_needCount : temp;
+                foreach (var v in m_bagSelects)
+                {
+                    if (remain <= 0)
+                    {
+                        break;
+                    }
+                    int reserve = v.Value.Count > remain ? remain : v.Value.Count;
+                    HotSingleton<BagModel>.Ins.SetComposeSelectItem(v.Key, reserve);
+                    remain -= reserve;
+                }
             }
         }
 
