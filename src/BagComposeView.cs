@@ -763,6 +763,7 @@ public class BagComposeView : UIViewBase
                     if (items.Count > 0)
                     {
                         m_selectTempListed.Add(items[0]);
+                        items = items.GetRange(0, 1);
                         break;
                     }
                 }
