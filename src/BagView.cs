@@ -367,7 +367,10 @@ public class BagView : UIViewBase
                 {
                     if (data.canCooking)
                     {
-                        m_selectIndexList.Add(data.Index);
+                        if (item.selected)
+                            m_selectIndexList.Add(data.Index);
+                        else
+                            m_selectIndexList.Remove(data.Index);
                     }
                     else
                     {
@@ -378,7 +381,10 @@ public class BagView : UIViewBase
                 // Any page other than 0 and 1 is treated as crafting.
                 if (data.canCompose)
                 {
-                    m_selectIndexList.Add(data.Index);
+                    if (item.selected)
+                        m_selectIndexList.Add(data.Index);
+                    else
+                        m_selectIndexList.Remove(data.Index);
                 }
                 else
                 {
