@@ -98,10 +98,7 @@ public class BattleAutoOrderPanel
         // An item is marked selected only when command, skill and entity all match the stored pet
         // setting, so the same skill on a different pet stays unselected.
         BattleAutoOptData settingData = SettingModel.Ins.GetPetAutoFightData();
-        if (settingData.command == data.command && settingData.skillId == data.skillId && settingData.entityId == data.entityId)
-        {
-            icon.selected = true;
-        }
+        icon.selected = settingData.command == data.command && settingData.skillId == data.skillId && settingData.entityId == data.entityId;
     }
 
     private void roleItemRenderer(int index, GObject cell)
