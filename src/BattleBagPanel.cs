@@ -261,6 +261,7 @@ public class BattleBagPanel
         // Switching tabs drops the selection and description, since an index into one list is
         // meaningless in the other.
         this.ui.m_bagList.ClearSelection();
+        this.m_selectItem = null;
         this.ui.m_itemDes.text = "";
         this.window.ShowBackBtnState(true);
     }
