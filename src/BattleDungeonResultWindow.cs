@@ -106,10 +106,11 @@ public class BattleDungeonResultWindow : UIWindowBase
             window.m_page1.m_hurtLevel.selectedIndex = ConfigElfAwardMgr.Ins.getHurtRankLevel(m_towerHurtResult.ThisHurt);
             window.m_page1.m_myRank.text = m_towerHurtResult.ThisRank.ToString();
             window.m_page1.m_rankDesBackGround.visible = true;
+            window.m_page1.m_rankDes.visible = true;
             // Rank 0 or 1 has nobody ahead, so the gap text and its background are hidden.
             if (m_towerHurtResult.ThisRank == 0 || m_towerHurtResult.ThisRank == 1)
             {
-                window.m_page1.m_rankDes.text = "";
+                window.m_page1.m_rankDes.visible = false;
                 window.m_page1.m_otherHurt.text = "";
                 window.m_page1.m_rankDesBackGround.visible = false;
             }
