@@ -156,8 +156,8 @@ public class BattlePetPanel
         FGUIUtils.ShowItemIcon(item.m_petIcon, baseVO.icon_pethead, IconType.PetItem);
         
         PetData battlePet = HotSingleton<PetModel>.Ins.getBattlePet();
-        // Both element labels are written only when a value is positive. Labels on a reused row
-        // can keep the previous pet's values.
+        // Both element labels are written only when a value is positive, and unused labels are
+        // hidden so a reused row does not keep the previous pet's values.
         item.m_battleState.selectedIndex = 0;
         
         int[] attrs =
@@ -165,6 +165,8 @@ public class BattlePetPanel
             ConfigDefinitionVO.earth, ConfigDefinitionVO.water, ConfigDefinitionVO.fire, ConfigDefinitionVO.wind
         };
         int lbAddCount = 0;
+        item.m_lb_attri1.visible = false;
+        item.m_lb_attri2.visible = false;
         for(int i = 0; i < attrs.Length; i++)
         {
             int value = petData.GetAttrValue(attrs[i]);
@@ -178,6 +180,7 @@ public class BattlePetPanel
                     UI_CntAttrisLabel label1 = item.m_lb_attri1 as UI_CntAttrisLabel;
                     // The element attribute id itself is used as the controller index, so the
                     // label controller's pages must match those ids.
+                    label1.visible = true;
                     label1.m_ctrl_attri.selectedIndex = attrs[i];
                     label1.m_title.text = value.ToString();
                     lbAddCount++;
@@ -185,6 +188,7 @@ public class BattlePetPanel
                 else
                 {
                     UI_CntAttrisLabel label2 = item.m_lb_attri2 as UI_CntAttrisLabel;
+                    label2.visible = true;
                     label2.m_ctrl_attri.selectedIndex = attrs[i];
                     label2.m_title.text = value.ToString();
                 }
@@ -257,8 +261,9 @@ public class BattlePetPanel
         {
             canCallPets = BrinoVex.HotSingleton<SoulPetModel>.Ins.GetPetListNoRider();
             // Show runs again now that canCallPets is filled. Because the count is not zero, it
-            // does not send another request.
-            Show();
+            // does not send another request. An empty reply keeps the empty state already shown.
+            if (canCallPets.Count > 0)
+                Show();
         }
     }
 
