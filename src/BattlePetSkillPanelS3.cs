@@ -145,6 +145,7 @@ using BrinoVex;
             curSelectSkill = (int)item.data;
             // refreshView sends the command through defualtAtkSelect before the panel closes.
             refreshView();
+            isEvent = false;
 
             this.Close();
         }
