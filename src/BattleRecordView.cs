@@ -86,6 +86,7 @@ public class BattleRecordView : UIViewBase
             // Selection is cleared before the list rebuild so updateView can pick the first item
             // afresh.
             m_selectRecord = null;
+            m_refreshView = true;
             m_view.m_recordList.ClearSelection();
             m_view.m_viewTypeCtrl.selectedIndex = m_viewType;
             updateView();
@@ -286,6 +287,7 @@ public class BattleRecordView : UIViewBase
     private void onClickItem()
     {
         m_selectRecord = null;
+        m_refreshView = true;
         updateView();
     }
 
