@@ -1407,9 +1407,12 @@ public class BattleWindow : UIWindowBase
                             m_battleUIUnits[key].petHp.value = roundData.petHp;
                             m_battleUIUnits[key].petHp.max = roundData.PetMaxHp;
 
-                            m_battleUIUnits[key].petHp.y = -(m_battleUIUnits[key].entity.spriteRenderer.sprite.texture.height +
-                                                            m_battleUIUnits[key].entity.spriteRenderer.sprite.pivot.y) /
-                                                         3;
+                            if (m_battleUIUnits[key].entity.spriteRenderer.sprite != null)
+                            {
+                                m_battleUIUnits[key].petHp.y = -(m_battleUIUnits[key].entity.spriteRenderer.sprite.texture.height +
+                                                                m_battleUIUnits[key].entity.spriteRenderer.sprite.pivot.y) /
+                                                             3;
+                            }
                         }
                     }
                     else if (roundData.kind == (int) ILGame.BattleKind.Monster2)
@@ -2447,6 +2450,7 @@ public class BattleWindow : UIWindowBase
             {
                 SetCurPetSkillCommand(curSelectSkillPanel, false);
                 curSelectSkillPanel = 0;
+                isEvent = false;
             }
             else
             {
