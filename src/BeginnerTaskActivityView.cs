@@ -200,6 +200,10 @@ public class BeginnerTaskActivityView : UIViewBase
         // selectDay holds a full key such as 2003; the remainder 3 gives child index 2. Calling
         // its click re-sorts the task list, so the list and gift tips always follow new server
         // data. This needs at least that many tabs, or GetChildAt fails.
+        if (selectDay % 1000 > dayCfg.Count)
+        {
+            selectDay = 1;
+        }
         window.m_dayList.GetChildAt((selectDay % 1000) - 1).onClick.Call();
     }
 
@@ -578,7 +582,7 @@ public class BeginnerTaskActivityView : UIViewBase
     /// </summary>
     private void updatePlayAttriCurrency()
     {
-        if (!limitActivitiesWindow.IsShowBeginnerView())
+        if (!limitActivitiesWindow.IsShowBeginnerView() || cmdInfo == null)
         {
             return;
         }
