@@ -39,7 +39,7 @@ public class BraveLandEnterView : UIViewBase
         treeNodeInit();
         
         // The page data arrives later through Dungeon_BraveLand_Update; refreshView reads
-        // DungeonModel, so it relies on that data being present once a stage is selected.
+        // DungeonModel and fills the attempt counts once that data is present.
         ProxyMgr.Ins.dungeonProxy.ReqBraveRealmPage();
     }
 
@@ -92,9 +92,13 @@ public class BraveLandEnterView : UIViewBase
         // m_config must already be set by treeNodeClick; this method does not check it for null.
         if (!isOpen) return;
         m_view.m_des.text = FGUIUtils.GetStringByLangID(m_config.des);
-        int curCount = DungeonModel.Ins.GetBraveLandData().ChallengeTimes;
-        int maxCount = DungeonModel.Ins.GetBraveLandData().DayTotalTimes;
-        m_view.m_todayNum.SetVar("count1", curCount.ToString()).SetVar("count2", maxCount.ToString()).FlushVars();
+        var braveData = DungeonModel.Ins.GetBraveLandData();
+        if (braveData != null)
+        {
+            int curCount = braveData.ChallengeTimes;
+            int maxCount = braveData.DayTotalTimes;
+            m_view.m_todayNum.SetVar("count1", curCount.ToString()).SetVar("count2", maxCount.ToString()).FlushVars();
+        }
         awardListShow = ConfigBraveLandViewMgr.Ins.getRewards(m_config.npcID, ActivityModel.Ins.getIsDropOutActivityTime());
         m_view.m_getRewards.numItems = awardListShow.Count;
         // The entry cost is always shown as a single item.
