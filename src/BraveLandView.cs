@@ -90,7 +90,7 @@ public class BraveLandView : UIViewBase
     private void refreshView()
     {
         // Guards against the update event arriving before any stage is selected.
-        if (!isOpen || m_config==null) return;
+        if (!isOpen || m_config==null || DungeonModel.Ins.GetBraveLandData()==null) return;
         m_view.m_des.text = FGUIUtils.GetStringByLangID(m_config.des);
         int curCount = DungeonModel.Ins.GetBraveLandData().ChallengeTimes;
         int maxCount = DungeonModel.Ins.GetBraveLandData().DayTotalTimes;
