@@ -127,7 +127,7 @@ public class BrawIPKGameMatchWindow : UIBaseViewMode
 
     /// <summary>
     /// Applies a match-info snapshot. The data is stored before the null check, so a null update
-    /// also clears the status that TimeDownCallBack reads, and its next tick would fail.
+    /// also clears the status that TimeDownCallBack reads, and its ticks then do nothing.
     /// </summary>
     private void UpdateView(AckBrawlPKMatchInfo data)
     {
@@ -175,6 +175,7 @@ public class BrawIPKGameMatchWindow : UIBaseViewMode
             }
             else
             {
+                timeNum = 0;
                 if (ackBrawlPkMatchInfo.Status == 0)
                 {
                     window.m_erternalTime.text = "00:00:00";
@@ -324,11 +325,15 @@ public class BrawIPKGameMatchWindow : UIBaseViewMode
     }
 
     /// <summary>
-    /// Ticks once a second while the window is open. It assumes a match-info snapshot has already
-    /// arrived, because it reads the status without a null check.
+    /// Ticks once a second while the window is open. It does nothing until a match-info snapshot
+    /// has arrived.
     /// </summary>
     private void TimeDownCallBack(Zero.FixedTimer timer)
     {
+        if (ackBrawlPkMatchInfo == null)
+        {
+            return;
+        }
         // The count keeps going below zero. Everything at zero or below shows the zero text, until
         // the next snapshot resets the value.
         timeNum--;
