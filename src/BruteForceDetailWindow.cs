@@ -135,6 +135,19 @@ public class BruteForceDetailWindow : UIBaseViewMode
             // this page.
             window.m_ctrl_type.selectedIndex = bruteForceInfo.Type == 1 ? 0 : 1;
             window.m_list_attris.numItems = bruteForceInfo.AttrisList.Count;
+            if (selectedAttri != null)
+            {
+                var oldAttriId = selectedAttri.AttriID;
+                selectedAttri = null;
+                foreach (var attri in bruteForceInfo.AttrisList)
+                {
+                    if (attri.AttriID == oldAttriId)
+                    {
+                        selectedAttri = attri;
+                    }
+                }
+                UpdateSelectedAttri();
+            }
         }
         window.m_txt_help.text = window.m_ctrl_type.selectedIndex == 0 ? FGUIUtils.GetStringByLangID(891002) : FGUIUtils.GetStringByLangID(891003);
     }
@@ -209,7 +222,7 @@ public class BruteForceDetailWindow : UIBaseViewMode
 
                 // The condition2 text is checked first. When it is shown, the condition1 level
                 // check is skipped.
-                if(WorldBossModel.Ins.IsPassWorldBoss(selectedAttri.ConfigNext.upgradeCondition2))
+                if(!WorldBossModel.Ins.IsPassWorldBoss(selectedAttri.ConfigNext.upgradeCondition2))
                 {
                     window.m_txt_condition.visible = true;
                     window.m_txt_condition.SetVar("value", FGUIUtils.FormatStringByLangID(selectedAttri.ConfigNext.upgradeCondition2Text, selectedAttri.ConfigNext.upgradeCondition2)).FlushVars();
