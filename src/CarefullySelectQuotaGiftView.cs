@@ -261,9 +261,6 @@ public class CarefullySelectQuotaGiftView : UIViewBase
         defaultitem.data = c.itemType;
         item.text = FGUIUtils.GetStringByLangID(c.itemTypeDes); ;
         defaultitem.m_redpoint.visible = isEnd;
-        // Overwrites the itemType set above: TypeClick receives the 1-based tab position as the
-        // item type.
-        defaultitem.data = index+1;
         defaultitem.onClick.Add(TypeClick);
     }
     void TypeClick(EventContext context) {
