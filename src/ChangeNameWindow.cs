@@ -173,6 +173,7 @@ public class ChangeNameWindow : ILGame.UIBaseViewMode
         }
         else
         {
+            mData = null;
             window.m_CharacterRename.m_item.visible = true;
             window.m_CharacterRename.m_ctri_ok_pos.selectedIndex = 0;
             window.m_CharacterRename.m_cnt_title.title = FGUIUtils.FormatStringByLangID(73103);
