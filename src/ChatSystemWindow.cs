@@ -395,6 +395,18 @@ public class ChatSystemWindow : UIBaseViewMode
 
     public override void OnDestroy()
     {
+        if (pastTimer != null)
+        {
+            pastTimer.Stop();
+            pastTimer = null;
+        }
+
+        if (waitTimer != null)
+        {
+            waitTimer.Stop();
+            waitTimer = null;
+        }
+
         applyList?.Clear();
         blackList?.Clear();
         friendList?.Clear();
@@ -1692,8 +1704,8 @@ public class ChatSystemWindow : UIBaseViewMode
                     List<ChatData> removeMsg = new List<ChatData>();
                     mDataList.Clear();
                     // When a filter is active, messages from channels in the filter are kept,
-                    // except for system tips, which are also removed from the model's list. HORN
-                    // and LOOP messages are always kept. With no filter, every message is shown.
+                    // except for system tips, which stay in the model's list. HORN and LOOP
+                    // messages are always kept. With no filter, every message is shown.
                     if (HotSingleton<ChatModel>.Ins.ChannelFilter.Count > 0)
                     {
                         for (int i = 0; i < oldData.Count; i++)
@@ -1721,7 +1733,7 @@ public class ChatSystemWindow : UIBaseViewMode
 
                         for (int i = 0; i < removeMsg.Count; i++)
                         {
-                            chatMsgs.Remove(removeMsg[i]);
+                            mDataList.Remove(removeMsg[i]);
                         }
                     }
                     else
