@@ -500,7 +500,7 @@ public class ChatWindow : UIBaseViewMode
                 // Deletes only when the text ends with a surrogate pair (the trailing element is
                 // then empty), removing one emoji as two chars; plain trailing text is never
                 // deleted here.
-                if (emoji.Length >= 2 && actExpress.IsMatch(emoji[emoji.Length - 2]))
+                if (emoji.Length >= 2 && emoji[emoji.Length - 1].Length == 0 && actExpress.IsMatch(emoji[emoji.Length - 2]))
                 {
                     mSendContent = mSendContent.Remove(mSendContent.Length - 2, 2);
                     EventID.CHAT_Set_INPUT.gameEventNotifyAll<string>(mSendContent);
