@@ -78,9 +78,10 @@ using ILGame;
 
         private void ConfirmClick(EventContext context)
         {
-            // Convert.ToInt32 throws FormatException on non-numeric text and OverflowException
-            // beyond int range; empty text gives the same FormatException.
-            int count = Convert.ToInt32(window.m_inputCount.inputTextField.text);
+            // int.TryParse fails on non-numeric text, on empty text and beyond int range;
+            // the click then does nothing.
+            int count;
+            if (!int.TryParse(window.m_inputCount.inputTextField.text, out count)) return;
             // The confirm dialog shows the amount; the donation is only sent from OutCallback once
             // the player confirms.
             TipsMgr.Ins.OpenNoticeConfirmWindow(300009,OutCallback,null,count);
