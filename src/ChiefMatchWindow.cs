@@ -130,6 +130,7 @@ public class ChiefMatchWindow : UIBaseViewMode
             if (nowState == 0 || nowState == 3)
             {
                 CloseView();
+                return;
             }
             else if (nowState == 1)
             {
