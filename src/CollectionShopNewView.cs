@@ -80,9 +80,8 @@ public class CollectionShopNewView : UIViewBase
         if (isOpen == false) return;
         if (shopTypeIndex == 0)
         {
-            // This assigns the model's list itself rather than a copy. The points branch below
-            // clears m_shopItemList in place, so it must never run while this reference is held.
-            // It doesn't, because the branches are exclusive per call.
+            // GetShopItems returns a new list, so the points branch below may clear
+            // m_shopItemList in place without touching the model's data.
             m_shopItemList = HotSingleton<StoreModel>.Ins.GetShopItems(ShopType.LimitTimePointsShop);
         }
         else
@@ -165,11 +164,17 @@ public class CollectionShopNewView : UIViewBase
                 item.m_purchaseLimit.selectedIndex = data.LimitTime;
                 // A negative remaining count is shown as 0.
                 item.m_purchaseLimitDoc.SetVar("key", (data.RemainBuyCount < 0 ? 0 : data.RemainBuyCount).ToString()).SetVar("value", data.TotalBuyCount.ToString()).FlushVars();
-                // When the selected item is re-rendered, its limit state is recomputed. This
-                // resets the buy count to 0 or 1.
+                // When the selected item is re-rendered, its limit state is recomputed. The buy
+                // count entered so far is kept, clamped to the remaining limit.
                 if (m_selectShopItem?.ItemId == data.ItemId)
                 {
+                    int keepCount = m_buyCount;
                     RefreshHonorShop();
+                    if (m_buyCount > 0 && keepCount > 1)
+                    {
+                        m_buyCount = _isLimit && keepCount > _limitQuantity ? _limitQuantity : keepCount;
+                    }
+                    refreshItemDetail();
                 }
             }
             else
@@ -273,8 +278,8 @@ public class CollectionShopNewView : UIViewBase
     }
     private void onChangedItem()
     {
-        // An empty field counts as 1. int.Parse throws on non-numeric or out-of-range text.
-        m_buyCount = int.Parse(m_view.m_counter.m_count.text != "" ? m_view.m_counter.m_count.text : "1");
+        // An empty, non-numeric or out-of-range field counts as 1.
+        m_buyCount = int.TryParse(m_view.m_counter.m_count.text, out int parsed) ? parsed : 1;
 
         m_buyCount = m_buyCount < 1 ? 1 : m_buyCount;
 
@@ -306,6 +311,10 @@ public class CollectionShopNewView : UIViewBase
     {
         // Sends the current count even if it is 0. The selected item must be set by a prior cell
         // click.
+        if (m_selectShopItem == null)
+        {
+            return;
+        }
         ProxyMgr.Ins.storeProxy.ReqBuyShopItem(m_selectShopItem.ShopItemType, m_selectShopItem.ConfigId, m_buyCount);
     }
     public override void Close()
