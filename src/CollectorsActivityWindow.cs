@@ -15,10 +15,11 @@ public class CollectorsActivityWindow : ILGame.UIBaseViewMode
 {
     /// <summary>
     /// Bonus types sent to the collectors view and used to match PBMechanicalBonusInfo.Type; tab 0
-    /// uses the first and tab 1 the second.
+    /// uses the first, tab 1 the second and tab 2 the third.
     /// </summary>
     private const int MechanicalBonusTypeJiBao = 1;
     private const int MechanicalBonusTypeRideCertificate = 2;
+    private const int MechanicalBonusTypeTSkill = 3;
 
     private UI_CollectorsActivityWindow window;
     private JIBaoCollectorsView collectorsView;
@@ -128,7 +129,7 @@ public class CollectorsActivityWindow : ILGame.UIBaseViewMode
         timeCount2 = -1;
 
         ActivityInfo info1 = ActivityModel.Ins.GetActivityByType(ActivityType.JiBaoRideCertificateCollectors);
-        if (info1 != null && info1.Ext4 == "0" && IsMechanicalBonusSignFinished(cmd, MechanicalBonusTypeJiBao))
+        if (info1 != null && info1.Ext4 == "0" && IsMechanicalBonusSignFinished(cmd, MechanicalBonusTypeRideCertificate))
         {
             // 每天结束的时间
             timeCount1 = GetSecondsToNextDayZero();
@@ -143,7 +144,7 @@ public class CollectorsActivityWindow : ILGame.UIBaseViewMode
 
 
         ActivityInfo info2 = ActivityModel.Ins.GetActivityByType(ActivityType.TSkillCollectors);
-        if (info2 != null && info2.Ext4 == "0" && IsMechanicalBonusSignFinished(cmd, MechanicalBonusTypeRideCertificate))
+        if (info2 != null && info2.Ext4 == "0" && IsMechanicalBonusSignFinished(cmd, MechanicalBonusTypeTSkill))
         {
             // 每天结束的时间
             timeCount2 = GetSecondsToNextDayZero();
