@@ -209,6 +209,11 @@ public class ComPrayerView : UIViewBase
             }
             else
             {
+                if (_timer != null)
+                {
+                    _timer.Stop();
+                    _timer = null;
+                }
                 m_view.m_endTime.SetVar("time", FGUIUtils.FormatStringByLangID(10047)).FlushVars();
             }
             return;
