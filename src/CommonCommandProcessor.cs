@@ -48,13 +48,11 @@ public class CommonCommandProcessor : BaseCommandProcessor
             string newatkName = "";
             string newdefName = "";
 
-            // The inner loop always reads entry 0 while cacheextMap is refilled from entry i.
-            // Every pass therefore repeats entry 0's indices against entry i's values, and the
-            // maps are not cleared in between.
-            for (int j = 0; j < data.HurtInfos[0].ExtMap1.Count; j++)
+            // The inner loop reads entry i, the entry that cacheextMap was refilled from.
+            for (int j = 0; j < hurtInfo.ExtMap1.Count; j++)
             {
-                int attrKey = data.HurtInfos[0].ExtMap1[j].AttrKey;
-                int attrValue = data.HurtInfos[0].ExtMap1[j].AttrValue;
+                int attrKey = hurtInfo.ExtMap1[j].AttrKey;
+                int attrValue = hurtInfo.ExtMap1[j].AttrValue;
 
                 switch ((BattleAttributeType)attrKey)
                 {
