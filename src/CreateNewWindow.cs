@@ -317,7 +317,7 @@ public class UIComNatureInfo
         // full.
         for (int i = 0; i < 10; ++i)
         {
-            if (barList.GetChildAt(i) == null)
+            if (i >= barList.numChildren || barList.GetChildAt(i) == null)
             {
                 return;
             }
