@@ -124,6 +124,7 @@ public class DanmuManager
         }
         _danmuRoot.AddChild(danmumComponent);
         var danmuItem = new DanmuItem(danmumComponent, content, type);
+        _trackNextAvailableTime[trackIndex] = Time.time + danmumComponent.width / danmuSpeed + spawnInterval;
         
         float startX = _danmuRoot.width;
         // For example, lane 2 with trackHeight 40 gives y = 80.
