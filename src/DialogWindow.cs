@@ -121,7 +121,7 @@ public class DialogWindow : UIBaseViewMode
 	}
 	private void onClickShowAll(EventContext context)
 	{
-		currentStrIndex = maxStrNum - 1;
+		currentStrIndex = Math.Max(0, maxStrNum - 1);
 	}
     private void SpeedUp()
 	{
