@@ -528,8 +528,8 @@ public class DragonTideActivityWindow : ILGame.UIBaseViewMode
         }
 
 
-        // Only one timer runs; later refreshes update the text but leave the running timer's
-        // length unchanged.
+        // Only one timer runs; each refresh restarts it with the latest remaining time.
+        clearTimer();
         if (m_timer == null)
         {
             m_timer = ZeroTimerManager.Ins.StartRepeatFixTimer(cmdInfo.Second, 1f, TimeOutCallBack);
