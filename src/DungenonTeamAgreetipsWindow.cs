@@ -109,7 +109,7 @@ public class DungenonTeamAgreetipsWindow : UIBaseViewMode
         timeCount = HotSingleton<DungeonModel>.Ins.voteTime;
 
         // When no land is selected, the config fields keep their earlier values, and on a first
-        // open they stay null and RefreshView and AgreeTeam would fail on them.
+        // open they stay null, so RefreshView skips the cost text and AgreeTeam sends nothing.
         if (HotSingleton<DungeonModel>.Ins.SelectBraveLandViewVo != null)
         {
             configBraveLandViewVo = HotSingleton<DungeonModel>.Ins.SelectBraveLandViewVo;
@@ -151,6 +151,10 @@ public class DungenonTeamAgreetipsWindow : UIBaseViewMode
     void AgreeTeam(EventContext context)
     {
         // The first argument 1 is the same value as the "agreed" state checked elsewhere.
+        if (configBraveLandViewVo == null)
+        {
+            return;
+        }
         HotSingleton<ProxyMgr>.Ins.dungeonProxy.ReqBraveRealmChoiceVote(1, configBraveLandViewVo.id);
     }
 
@@ -183,9 +187,12 @@ public class DungenonTeamAgreetipsWindow : UIBaseViewMode
         window.m_agreeBar.value = CalculateCurrentVale();
         // cost[0] names the item and cost[1] is the amount shown as "X{n}", so cost needs at least
         // two entries.
-        window.m_spendDescText.SetVar("itemName", configBraveRealmVo.cost[0].getPetQualityColorById(string.Format("X{0}", configBraveRealmVo.cost[1])))
-            .SetVar("mapNmae", configBraveLandViewVo.name.GetStringByLangID(true))
-            .FlushVars();
+        if (configBraveLandViewVo != null)
+        {
+            window.m_spendDescText.SetVar("itemName", configBraveRealmVo.cost[0].getPetQualityColorById(string.Format("X{0}", configBraveRealmVo.cost[1])))
+                .SetVar("mapNmae", configBraveLandViewVo.name.GetStringByLangID(true))
+                .FlushVars();
+        }
 
         window.m_teamLIst.numItems = cmdInfo.Infos.Count;
     }
