@@ -97,9 +97,9 @@ public class EntertainmentWindow : ILGame.UIBaseViewMode
     public override void Show(params object[] data)
     {
         base.Show(data);
-        // Each show asks for page type 1 (1V1) without changing m_pvp_type, while the page list is
+        // Each show asks for the page type of the current m_pvp_type, while the page list is
         // reset to index 0 only in Init.
-        HotSingleton<ILGame.ProxyMgr>.Ins.entertainmentProxy.ReqPKHomePage(1, false);
+        HotSingleton<ILGame.ProxyMgr>.Ins.entertainmentProxy.ReqPKHomePage(m_pvp_type + 1, false);
         HotSingleton<ILGame.EntertainmentModel>.Ins.UpdateShowMyTeams();
         // There are always five team slots. Slots past MyTeams.Count get an empty head in
         // RenderTeamMembers.
