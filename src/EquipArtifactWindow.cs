@@ -393,6 +393,10 @@ public class EquipArtifactWindow : UIBaseViewMode
 			break;
 		case 2:
 			window.m_isOperateCon.selectedIndex = 0;
+			if (demandMater.Count > 1)
+			{
+				demandMater[1].itemData = null;
+			}
 			updateEquipArtifactDevelopView();
 			break;
 		case 3:
