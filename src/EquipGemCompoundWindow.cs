@@ -166,6 +166,8 @@ public class EquipGemCompoundWindow : UIBaseViewMode
     void updateViewData()
     {
         demandMater.Clear();
+        selectEquipBuildVO = null;
+        window.m_consumeList.numItems = 0;
         ConfigJewelVO sData = openViewTransferItem.JewelConfig;
         if (sData != null)
         {
@@ -187,10 +189,14 @@ public class EquipGemCompoundWindow : UIBaseViewMode
         window.m_materialsList.numItems = demandMater.Count;
 
         //显示中间装备
-        CommonConfigItemData itemShowVO = new CommonConfigItemData().Creation(selectEquipBuildVO.id,
-            0, 0, 0, 0, true, false);
-        setItemData(window.m_showItemButton.GetChild("item"), itemShowVO);
-        window.m_showItemButton.title = FGUIUtils.GetItemName(selectEquipBuildVO.id, false);
+        window.m_showItemButton.visible = selectEquipBuildVO != null;
+        if (selectEquipBuildVO != null)
+        {
+            CommonConfigItemData itemShowVO = new CommonConfigItemData().Creation(selectEquipBuildVO.id,
+                0, 0, 0, 0, true, false);
+            setItemData(window.m_showItemButton.GetChild("item"), itemShowVO);
+            window.m_showItemButton.title = FGUIUtils.GetItemName(selectEquipBuildVO.id, false);
+        }
         //显示消耗
         bagUpdateMaterials();
     }
