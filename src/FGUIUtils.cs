@@ -482,7 +482,7 @@ public static class FGUIUtils
         }
         if (num >= 10000000)
         {
-            newNm = string.Format("{0}M", num / 10000);
+            newNm = string.Format("{0}M", num / 1000000);
         }
         return newNm;
     }
@@ -1502,7 +1502,7 @@ public static class FGUIUtils
         options.CharacterSet = "UTF-8"; //设置类型为UTF-8,不加这句的话无法识别中文
         //设置图画的尺寸
         options.Width = width;
-        options.Height = width;
+        options.Height = height;
         // A margin of 1 leaves a one-module quiet zone around the code.
         options.Margin = 1;//设置白框
         BarcodeWriter writer = new BarcodeWriter();//声明一个类
