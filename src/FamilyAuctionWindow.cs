@@ -167,7 +167,7 @@ public class FamilyAuctionWindow : UIBaseViewMode
         itemRender.m_currentPrice.text = data.Bidding.ToString();
         // The countdown is stored in milliseconds, and the display takes whole seconds. For
         // example, 90500 ms becomes 90 seconds.
-        itemRender.m_time.text = Utils.TimeHourMinuteSec((int)(allAuctionTimeDic[data.Id].time / 1000));
+        itemRender.m_time.text = Utils.TimeHourMinuteSec((int)(myAuctionTimeDic[data.Id].time / 1000));
         var item1 = FGUIUtils.CreateItemData(classVO.itemId, data.ItemNum);
         item.data = item1;
         var itemFrame1 = itemRender.m_auctionItem as UI_PublicItem;
@@ -364,10 +364,11 @@ public class FamilyAuctionWindow : UIBaseViewMode
                 time = 0;
                 // When an active auction (state 1) runs out while the guild countdown flag is 2,
                 // the client asks the server to settle that item.
-                if (item.Value.state == 1 && FamilyMoedl.Ins.familyBossAuctionStatus.Countdown == 2)
+                if (item.Value.time > 0 && item.Value.state == 1 && FamilyMoedl.Ins.familyBossAuctionStatus.Countdown == 2)
                 {
                     ProxyMgr.Ins.familyProxy.ReqFamilyBossEndTime(item.Value.itemId, item.Value.bidderId);
                 }
+                item.Value.time = time;
             }
             else
             {
@@ -385,10 +386,11 @@ public class FamilyAuctionWindow : UIBaseViewMode
             if (time <= 0)
             {
                 time = 0;
-                if (item.Value.state == 1 && FamilyMoedl.Ins.familyBossAuctionStatus.Countdown == 2)
+                if (item.Value.time > 0 && item.Value.state == 1 && FamilyMoedl.Ins.familyBossAuctionStatus.Countdown == 2)
                 {
                     ProxyMgr.Ins.familyProxy.ReqFamilyBossEndTime(item.Value.itemId, item.Value.bidderId);
                 }
+                item.Value.time = time;
             }
             else
             {
