@@ -82,7 +82,7 @@ public class FamilyAwardShowWindow : UIBaseViewMode
                 for (int i = 0; i < list.Count; ++i)
                 {
                     ConfigFamilyEliteMonsterDropGroVO monsterGroVO = ConfigFamilyEliteMonsterDropGroMgr.Ins.getVO(list[i]);
-                    if (monsterGroVO != null)
+                    if (monsterGroVO != null && monsterGroVO.reward.Count > 0)
                     {
                         // Only the first reward entry of each group is shown. Group ids with no
                         // config entry are skipped.
