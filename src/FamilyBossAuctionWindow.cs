@@ -22,6 +22,7 @@ public class FamilyBossAuctionWindow : UIBaseViewMode
 
     private FixedTimer m_timer = null;
     private FixedTimer m_speek_timer =null;
+    private List<FixedTimer> m_once_timers = new List<FixedTimer>();
 
     private List<FamilyBossAuctionData> auctionList;
     private List<FamilyBossAuctionData> biddingList;
@@ -698,14 +699,15 @@ public class FamilyBossAuctionWindow : UIBaseViewMode
             // when the reverse finishes.
             findHead.m_t0.Play(() =>
             {
-                HotSingleton<ZeroTimerManager>.Ins.StartOnceFixTimer(2, (timer1) =>
+                m_once_timers.Add(HotSingleton<ZeroTimerManager>.Ins.StartOnceFixTimer(2, (timer1) =>
                 {
+                    m_once_timers.Remove(timer1);
                     findHead.m_t0.PlayReverse(() =>
                     {
                         findHead.m_group_price.visible = false;
                     });
 
-                });
+                }));
 
             });
         }
@@ -962,15 +964,17 @@ public class FamilyBossAuctionWindow : UIBaseViewMode
             });
         });
         //两秒之后拍卖说话人出现
-        HotSingleton<ZeroTimerManager>.Ins.StartOnceFixTimer(2, (timer) =>
+        m_once_timers.Add(HotSingleton<ZeroTimerManager>.Ins.StartOnceFixTimer(2, (timer) =>
         {
+            m_once_timers.Remove(timer);
             m_view.m_mc_guan.m_t0.Play(() => {
-                HotSingleton<ZeroTimerManager>.Ins.StartOnceFixTimer(1, (timer1) => {
+                m_once_timers.Add(HotSingleton<ZeroTimerManager>.Ins.StartOnceFixTimer(1, (timer1) => {
+                    m_once_timers.Remove(timer1);
                     m_view.m_t_guang.Play(()=> { });
-                });
+                }));
             });
 
-        });
+        }));
     }
 
     /// <summary>
@@ -1004,6 +1008,11 @@ public class FamilyBossAuctionWindow : UIBaseViewMode
             m_speek_timer.Stop();
             m_speek_timer = null;
         }
+        for (int i = 0; i < m_once_timers.Count; i++)
+        {
+            if (m_once_timers[i] != null) m_once_timers[i].Stop();
+        }
+        m_once_timers.Clear();
         m_view.m_t_model.Stop();
         m_view.m_t_model1.Stop();
         m_view.m_t_model2.Stop();
