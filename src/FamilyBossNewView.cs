@@ -270,9 +270,8 @@ public class FamilyBossNewView : UIViewBase
                 boxClick(bossType,data,item);
             });
         };
-        // monsterDropList is only null-checked before the sort. If no drop list exists for
-        // info.Level, this line throws.
-        list.numItems = monsterDropList.Count;
+        // If no drop list exists for info.Level, no boxes are shown.
+        list.numItems = monsterDropList != null ? monsterDropList.Count : 0;
         list.EnsureBoundsCorrect();
         // GetChildAt is used here instead of the renderer because these lists are not made virtual
         // in Init. Child i therefore maps to data i.
@@ -434,7 +433,7 @@ public class FamilyBossNewView : UIViewBase
         UI_ItemPublicFrame item = obj as UI_ItemPublicFrame;
         int groupId = nowBossDropOutList[index];
         ConfigFamilyEliteMonsterDropGroVO groupVO = HotSingleton<ConfigFamilyEliteMonsterDropGroMgr>.Ins.getVO(groupId);;
-        if(groupVO != null)
+        if(groupVO != null && groupVO.reward.Count > 0)
         {
             // reward[0] is read as [type, id, count, optional progress]. Only the first reward
             // entry of a group is shown.
@@ -504,7 +503,7 @@ public class FamilyBossNewView : UIViewBase
         }else{
             item.m_name.text = string.Format("[color=#868686]{0}[/color]",FGUIUtils.FormatStringByLangID((int)EliteTitleId.NoOneWin)) ;
             item.m_dmage.text = string.Format("{0}\n[color=#868686]{1}[/color]",FGUIUtils.FormatStringByLangID(configFamilyEliteMonsterTopVO.titleDes),FGUIUtils.FormatStringByLangID((int)EliteTitleId.UnAchievement)) ;
-            if(currMonsterInfo.Statistics.FamilyWarInvolved ){//有参与过家族战
+            if(currMonsterInfo.Statistics != null && currMonsterInfo.Statistics.FamilyWarInvolved ){//有参与过家族战
                 item.m_isjoinFamilyBattleCon.selectedIndex = 0;
                 item.m_myData.SetVar("num","0").FlushVars();
             }else{
