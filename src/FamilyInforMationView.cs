@@ -120,7 +120,11 @@ public class FamilyInforMationView : UIViewBase
             {
                 // The local player always sorts first, ahead of every sort button, so the top row
                 // and the auto-selected row are always your own entry.
-                if (a.PlayerInfo.RoleId == BrinoVex.HotSingleton<ILGame.PlayerModel>.Ins.PlayerData.RoleId)
+                if (a.PlayerInfo.RoleId == b.PlayerInfo.RoleId)
+                {
+                    return 0;
+                }
+                else if (a.PlayerInfo.RoleId == BrinoVex.HotSingleton<ILGame.PlayerModel>.Ins.PlayerData.RoleId)
                 {
                     return -1;
                 }
