@@ -300,7 +300,7 @@ public class FamilyPetsRaiseView : UIViewBase
             {
                 for (int i = 0; i < attributeComponents.Count; i++)
                 {
-                    if ((int)(attributeComponents[i].data) == selectAttrKey)
+                    if (attributeComponents[i].data is int && (int)(attributeComponents[i].data) == selectAttrKey)
                     {
                         attributeComponents[i].onClick.Call();
                         break;
