@@ -146,7 +146,10 @@ public class FamilyPointsMatchWindow : UIBaseViewMode
     matchView.m_nowIntegral.text = familyWarBattleData.CurTeamGrade.ToString();
     matchView.m_IntegrateList.numItems = familyWarBattleData.Ranks.Count;
     if (familyWarBattleData.FightPlayers.Count <= 0)
+    {
+      matchView.m_playerList.numItems = 0;
       return;
+    }
     matchView.m_playerList.numItems = familyWarBattleData.FightPlayers.Count;
   }
 
