@@ -109,6 +109,8 @@ public class FirstRechargeNewView : UIViewBase
         // If Ext2 fails to parse, TryParse sets mDay to 0, and the day lookups below then use day
         // 0.
         int.TryParse(mActivityInfos[mCurIndex].Ext2, out mDay);
+        if (mCurModelIndex >= ModelList().Count)
+            mCurModelIndex = 0;
         long.TryParse(mActivityInfos[mCurIndex].Ext3, out mRefreshTime);
         // The countdown is reset from the server on each update and decremented locally between
         // updates.
@@ -123,9 +125,6 @@ public class FirstRechargeNewView : UIViewBase
         if (mActivityInfos == null || mActivityInfos.Count == 0)
             return;
         rechargeView.m_txt_reward_name.text = getRewardName();
-        // This count is overwritten at the end of the method by the shop count. The last
-        // assignment decides how many rows render.
-        rechargeView.m_list_reward.numItems = mActivityInfos[mCurIndex].RewardList.Count;
         UpdateModelShow();
         int payID = 0;
         // Ext1 here is a comma list of bought IDs, so a value with more than one entry leaves
