@@ -61,9 +61,9 @@ public class FirstRechargeView : UIViewBase
     {
         base.Show(data);
         SetTagBtnRedPoint();
-        // Showing the panel always resets to the first tab. The model index is kept unless a tab
-        // is clicked.
+        // Showing the panel always resets to the first tab and to its first model.
         mCurIndex = rechargeView.m_list_btns.selectedIndex = 0;
+        mCurModelIndex = 0;
         CommonUpdate();
     }
 
