@@ -25,7 +25,7 @@ namespace GameCondition
 
         public virtual void AsynCheckCondition(Action<bool> callback)
         {
-            checkCallback += callback;
+            checkCallback = callback;
             checkCallback?.Invoke(CheckCondition());
         }
 
@@ -44,7 +44,7 @@ namespace GameCondition
                 {
                     if (HotSingleton<FunctionManager>.Ins.additionFunc.TryGetValue(funcType, out var func))
                     {
-                        if (!func(Args[i], Addition))
+                        if (func(Args[i], Addition))
                         {
                             continue;
                         }
