@@ -539,22 +539,21 @@ public class GlodCupWindow: UIBaseViewMode
 		{
 			List<PBGoldCupChampion> pbGoldCupChampions = goldCupChampionDic[4];
 			champoinItem.m_rank.SetVar("num", pbGoldCupChampions[index].Session.ToString()).FlushVars();
-			// Shares base 300 with the five-member list, so with row*3 the keys overlap it (row 1
-			// member 0 gives 303, also row 0 member 3 of the other list) and both lists write into
-			// the same cached models.
+			// Uses negative keys, -1 - row*3 - member, so they never overlap the other lists'
+			// cached models (row 1 member 0 gives -4).
 			int perPageNum = index * 3;
 			champoinItem.m_modelList.itemRenderer = (int index1, GObject obj1) =>
 			{
 				UI_champoinModelDataItem modelDataItem = obj1 as UI_champoinModelDataItem;
 				modelDataItem.m_roleName.text = pbGoldCupChampions[index].Members[index1].RoleName;
 				modelDataItem.m_level.text = pbGoldCupChampions[index].Members[index1].ServerName;
-				if (modelDic.ContainsKey(index1+300+perPageNum))
+				if (modelDic.ContainsKey(-1 - index1 - perPageNum))
 				{
-					modelDic[index1 + 300 + perPageNum].SetAnimation((uint)PlayerModel.Ins.getPlayerModel(pbGoldCupChampions[index].Members[index1]));
+					modelDic[-1 - index1 - perPageNum].SetAnimation((uint)PlayerModel.Ins.getPlayerModel(pbGoldCupChampions[index].Members[index1]));
 				}
 				else
 				{
-					modelDic[index1 + 300 + perPageNum] = AddAnimator((uint)PlayerModel.Ins.getPlayerModel(pbGoldCupChampions[index].Members[index1]), modelDataItem.m_petModel);
+					modelDic[-1 - index1 - perPageNum] = AddAnimator((uint)PlayerModel.Ins.getPlayerModel(pbGoldCupChampions[index].Members[index1]), modelDataItem.m_petModel);
 				}
 			};
 			champoinItem.m_modelList.numItems = pbGoldCupChampions[index].Members.Count;
