@@ -39,7 +39,7 @@ public class GuideStep
         }
         // Battle item lists are special only when the first target param is 2; targetParams[1]
         // then holds the item config id to find.
-        if (path.Length == 3 && path[0] == "BattleWindow" && path[2] == "bagList" && ConfigGuide.targetParams[0] == 2)
+        if (path.Length == 3 && path[0] == "BattleWindow" && path[2] == "bagList" && ConfigGuide.targetParams != null && ConfigGuide.targetParams.Count > 0 && ConfigGuide.targetParams[0] == 2)
         {
             return SpecialGuideNode.BattleItemList;
         }
