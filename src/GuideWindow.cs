@@ -618,7 +618,7 @@ public class GuideWindow : UIWindowBase
         if(CurrentGuideStep.ConfigGuide.frames == 8){
             offsetIndex = 3;
         }
-        if (frameParams.Count < 3)
+        if (frameParams.Count < offsetIndex + 3)
         {
             window.m_frameType.selectedIndex = 0;
             Zero.Log.ZeroError($"引导 {CurrentGuideStep.ConfigGuide.id}的框体参数异常");
@@ -642,8 +642,8 @@ public class GuideWindow : UIWindowBase
         if(CurrentGuideStep.ConfigGuide.frames == 10){
             paramIndex = 3;
         }
-        // The count check ignores paramIndex, so type 10 still needs entries from index 3 onward.
-        if (frames.Count < 3)
+        // Type 10 needs at least one pair after its three spine entries.
+        if (frames.Count < Mathf.Max(3, paramIndex + 2))
         {
             window.m_frameType.selectedIndex = 0;
             Zero.Log.ZeroError($"引导 {CurrentGuideStep.ConfigGuide.id}的框体参数异常");
@@ -695,7 +695,7 @@ public class GuideWindow : UIWindowBase
     private void refreshHeji(){
         List<int> frames = CurrentGuideStep.ConfigGuide.frameParams;
         var paramIndex = 3;
-        if(frames.Count < 3 ){
+        if(frames.Count < paramIndex + 1 ){
             window.m_frameType.selectedIndex = 0;
             Zero.Log.ZeroError($"引导 {CurrentGuideStep.ConfigGuide.id}的框体参数异常");
             return;
