@@ -320,9 +320,9 @@ public class GuoQingMaNianCompoundWindow : UIBaseViewMode
             m_Compoundview.m_manianLight.visible = true;
             
             m_Compoundview.m_manianLight.fillAmount = 0;
-            // The handler reads deltaValue.x as the current tweened value, so fillAmount follows
+            // The handler reads value.x as the current tweened value, so fillAmount follows
             // the tween from 0 to 1.
-            var tween1 = GTween.To(0, 1, 0.2f).OnUpdate((callback)=> m_Compoundview.m_manianLight.fillAmount =callback.deltaValue.x).OnComplete(()=> m_Compoundview.m_ani1.Play(aniEnd));
+            var tween1 = GTween.To(0, 1, 0.2f).OnUpdate((callback)=> m_Compoundview.m_manianLight.fillAmount =callback.value.x).OnComplete(()=> m_Compoundview.m_ani1.Play(aniEnd));
         });
     }
 
