@@ -461,6 +461,9 @@ namespace ILGame
             }
             , (string error) =>
             {
+                Log.ZeroError("资源版本比对异常: {0}", error);
+                IsBeingCheckRes = false;
+                enterGameCallback?.Invoke();
             });
         }
        
