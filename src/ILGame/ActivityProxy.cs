@@ -180,7 +180,7 @@ namespace ILGame
             Remove(TcpType.TcpGame, PBProtocol.AckMechanicalBonusInfo);
             Remove(TcpType.TcpGame, PBProtocol.AckNeedPopUp);
             Remove(TcpType.TcpGame, PBProtocol.AckNewRotate);
-            EventDispatcher.AddEventListener<Int32>(EventID.ACTIVITY_COMMON_DEL, DelAcivity);
+            EventDispatcher.RemoveEventListener<Int32>(EventID.ACTIVITY_COMMON_DEL, DelAcivity);
         }
         /// <summary>
         /// The whole activity list is handed to the model.
