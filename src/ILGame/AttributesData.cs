@@ -131,6 +131,8 @@ namespace ILGame
                 ConfigDefinitionVO.Capture,
 
                 ConfigDefinitionVO.debugPetByRate,
+                ConfigDefinitionVO.combo,
+                ConfigDefinitionVO.maxHpRatio,
                 ConfigDefinitionVO.MagicSpeed,
                 ConfigDefinitionVO.ItemSpeed,
                 ConfigDefinitionVO.AttackSpeed,
