@@ -112,8 +112,8 @@ namespace ILGame
             GComponent btn = context.data as GComponent;
             if (btn.data != null)
             {
-                // pageIndex is not reset here, so switching category keeps the current page
-                // number, which may be past the new list's end.
+                // pageIndex is reset here, so switching category always opens its first page.
+                pageIndex = 0;
                 currentList = btn.data as List<AuctionItemInfo>;
                 UpdateList();
             }
@@ -249,9 +249,8 @@ namespace ILGame
             GButton btn = context.sender as GButton;
             int addSub = (int)btn.data;
             pageIndex += addSub;
-            // Keeps the page between 0 and maxPage-1; with maxPage 0 the upper bound is -1, so the
-            // result depends on Mathf.Clamp's order of checks.
-            pageIndex = Mathf.Clamp(pageIndex, 0, maxPage-1);
+            // Keeps the page between 0 and maxPage-1, or at 0 while maxPage is 0.
+            pageIndex = Mathf.Clamp(pageIndex, 0, Mathf.Max(0, maxPage-1));
             UpdateList();
         }
 
