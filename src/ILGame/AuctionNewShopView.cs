@@ -61,9 +61,8 @@ namespace ILGame
         }
 
         /// <summary>
-        /// Resets the limits for a newly selected listing. maxNum changes only when ItemData is
-        /// present, so a pet keeps the maxNum of whatever was selected before. curNum is not reset
-        /// here.
+        /// Resets the limits for a newly selected listing. maxNum is the owned count for an item
+        /// and 1 for a pet. curNum is reset to minNum here.
         /// </summary>
         private void InitData(AuctionItemInfo info)
         {
@@ -74,6 +73,11 @@ namespace ILGame
                 {
                     maxNum = info.ItemData.Count;
                 }
+                else
+                {
+                    maxNum = 1;
+                }
+                curNum = minNum;
                 // The price starts at the minimum. For example, MinPrice 50 gives curPrice 50, and
                 // the recommended-price text also shows 50.
                 curPrice = MinPrice = info.MinPrice;
