@@ -110,10 +110,13 @@ namespace ILGame
             {
                 categoryList = null;
             }
-            // When the category is empty or unknown, this returns before subList is cleared.
+            // When the category is empty or unknown, subList is cleared and this returns.
             // UpdateView then sees the empty categoryList and shows the "none" state.
             if (categoryList == null || categoryList.Count == 0)
+            {
+                subList.Clear();
                 return;
+            }
             var list = categoryList;
             AuctionItemInfo data1 = list[0];
             subList.Clear();
@@ -395,6 +398,7 @@ namespace ILGame
             {
                 
                 
+                goodsList = null;
                 if (subList.ContainsKey(curSubKey))
                 {
                     // Only entries with a positive Id are listed as goods.
@@ -406,7 +410,7 @@ namespace ILGame
                     }
                 }
 
-                // If curSubKey is missing from subList, goodsList keeps its previous contents.
+                // If curSubKey is missing from subList, goodsList is null.
                 if (goodsList != null && goodsList.Count > 0)
                 {
                     view.m_list_goods.data = goodsList;
@@ -594,6 +598,7 @@ namespace ILGame
                 // The selected good's Num caps the quantity, and its Time decides buyState: 0
                 // while the countdown runs, 1 after.
                 nowSelectItemNum = 1;
+                curNum = 1;
 
                 if (data.Type == 2)
                 {
@@ -692,7 +697,7 @@ namespace ILGame
             {
                 window.m_txt_num.text = curNum.ToString() ;
                 // The total shown is quantity times unit price, for example 3 × 200 = 600. curNum
-                // is not reset when the selection changes.
+                // is reset to 1 when the selection changes.
                 window.m_price.text =( curNum * nowSelectStallGood.Price).ToString();
             }
         }
