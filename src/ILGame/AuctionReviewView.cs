@@ -94,6 +94,8 @@ public class AuctionReviewView : UIViewBase
                     ConfigEnemyBaseVO enemyVO = HotSingleton<ConfigEnemyBaseMgr>.Ins.getVOByFormerId(petVO.enemyBaseId);
                     var configItemData = new CommonConfigItemData();
                     configItemData.Creation(0, enemyVO.id, info.Num, 0, 0, true);
+                    // A recycled row drops the tip handler of the item it showed before.
+                    item.m_item.onClick.Clear();
                     logicWindow.setItemData(item.m_item, configItemData);
                     item.m_name.text = FGUIUtils.GetStringByLangID(petVO.name, true);
                 }
@@ -104,9 +106,9 @@ public class AuctionReviewView : UIViewBase
                     itemData.Creation(cfg.contentOnShelves, 0, info.Num, 0, 0, false, false);
                     logicWindow.setItemData(item.m_item, itemData);
                     item.m_name.text = FGUIUtils.GetStringByLangID(itemVO.name, true);
-                    // Handlers are added as a new lambda each time the row is rendered, so a
-                    // recycled row can build up several tip handlers.
-                    item.m_item.onClick.Add(context =>
+                    // The handler is replaced each time the row is rendered, so a recycled row
+                    // keeps a single tip handler for its current listing.
+                    item.m_item.onClick.Set(context =>
                     {
                         // Stops the click from also reaching the list's onClickItem.
                         context.StopPropagation();
