@@ -53,6 +53,7 @@ public class AuctionSaleView : UIViewBase
         UI_Public.UI_ItemPublicFrame publicFrame = item.m_item as UI_Public.UI_ItemPublicFrame;
         // Overlays and text are reset first because rows are recycled from other states.
         item.m_ctrl_state.selectedIndex = itemInfo.StallState;
+        item.m_item.onClick.Clear();
         publicFrame.m_isShowAddCon.selectedIndex = 0;
         publicFrame.m_lockCon.selectedIndex = 0;
         item.m_priceNum.text = "";
