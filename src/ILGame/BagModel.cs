@@ -182,6 +182,10 @@ namespace ILGame
         {
             if (data.AllRefresh)
             {
+                foreach (var item in m_bagIdList.Values)
+                {
+                    m_itemUpdater[item.ConfigId] = true;
+                }
                 m_bagIdList.Clear();
                 m_bagPosList.Clear();
                 m_bagIdEquipList.Clear();
