@@ -161,7 +161,7 @@ namespace ILGame
             obj.m_typeCtr.selectedIndex = index;
             obj.m_tips.text = FGUIUtils.GetStringByLangID(752177);
             obj.m_itemList.RemoveChildrenToPool();
-            var list = dic[index + 1];
+            var list = new List<ConfigBrawlPKRewardVO>(dic[index + 1]);
             // The third row (type 3) also shows the first type-4 config, added to the end of the
             // type-3 list.
             if (index + 1 == 3)
