@@ -1092,8 +1092,8 @@ namespace ILGame
                 // A VoicePath in a "voice" directory is a file saved by an earlier successful
                 // play. Otherwise the default .vic path is played, and the path it returns is
                 // cached.
-                var di = Path.GetDirectoryName(voiceChatDataCache.VoicePath);
-                if (di.EndsWith("voice"))
+                var di = string.IsNullOrEmpty(voiceChatDataCache.VoicePath) ? null : Path.GetDirectoryName(voiceChatDataCache.VoicePath);
+                if (di != null && di.EndsWith("voice"))
                 {
                     HotSingleton<HotAudioSdkMgr>.Ins.Play(voiceChatDataCache.VoicePath, (codePlay, filePathPlay) => { });
                 }
