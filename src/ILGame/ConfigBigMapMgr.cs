@@ -18,9 +18,10 @@ namespace ILGame
 
         public override void Destroy()
         {
-            // Only dic is cleared; mapAreaDic and totalAreaDic keep their entries, so a second
-            // load would hit duplicate keys in analyse.
+            // dic, mapAreaDic and totalAreaDic are all cleared so a later load rebuilds them.
             if (dic != null) { dic.Clear(); }
+            mapAreaDic.Clear();
+            totalAreaDic.Clear();
         }
    
         protected override void Init() { }
