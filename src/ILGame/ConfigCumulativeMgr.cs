@@ -115,8 +115,9 @@ namespace ILGame
         }
         List<ConfigCumulativeVO> activityDropsList; 
         void GetActivityDrops(int isActivityDrops, int activiteType) {
-            // Built only on the first call, so later calls with another activiteType or
-            // isActivityDrops reuse the first result, and a reload does not clear it.
+            // Rebuilt on every call, so the rows always match the given activiteType and
+            // isActivityDrops and the currently loaded data.
+            activityDropsList = null;
             if (activityDropsList == null) {
                 activityDropsList = new List<ConfigCumulativeVO>();
                 for (int i = 0; i < cumulativeVOList[activiteType].Count; i++) {
