@@ -70,8 +70,8 @@ namespace ILGame
 		}
 
         /// <summary>
-        /// Built lazily on first use from the table present at that time, and never rebuilt by this
-        /// class.
+        /// Built lazily on first use from the table present at that time, and reset by analyse on
+        /// each load.
         /// </summary>
         Dictionary<int, ConfigEnemyBaseVO> dicByFormerId;
 
@@ -174,7 +174,7 @@ namespace ILGame
         #region 黑市相关（筛选原则）
 
         /// <summary>
-        /// Lists of records grouped by SegmentQuality, appended to by analyse.
+        /// Lists of records grouped by SegmentQuality, rebuilt by analyse.
         /// </summary>
         private Dictionary<int, List<ConfigEnemyBaseVO>> segmentQualityDic = new Dictionary<int, List<ConfigEnemyBaseVO>>();
         /// <summary>
@@ -184,6 +184,9 @@ namespace ILGame
 
         private void analyse()
         {
+            segmentQualityDic.Clear();
+            filterDic.Clear();
+            dicByFormerId = null;
             foreach (var item in dic.Values)
             {
                 // Records with SegmentQuality of 0 or less belong to no segment and are never
