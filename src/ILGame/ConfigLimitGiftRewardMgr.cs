@@ -61,16 +61,15 @@ namespace ILGame
         {
         }
         /// <summary>
-        /// Rebuilds the grouping on every call. It looks up keys 1..Count directly, so ids must run
-        /// from 1 to Count without gaps. With ids 1,2,4, dic[3] throws KeyNotFoundException. An
-        /// unknown gitfId also throws, because the final indexer never returns null.
+        /// Rebuilds the grouping on every call. It walks every key in the table, so ids need not
+        /// be contiguous. An unknown gitfId throws, because the final indexer never returns null.
         /// </summary>
         public List<ConfigLimitGiftRewardVO> GetDataByGitfId(int gitfId)
         {
             // The shared dictionary is cleared here, so a list returned by an earlier call may be
             // reused and refilled.
             data.Clear();
-            for (int i = 1; i <= dic.Count; i++)
+            foreach (int i in dic.Keys)
             {
                 if (data.ContainsKey(dic[i].gitfId))
                 {
