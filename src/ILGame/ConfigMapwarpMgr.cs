@@ -198,10 +198,13 @@ namespace ILGame
                         else
                         {
                             // A point touching several clusters folds the later ones into the
-                            // first, but the folded clusters stay in Dic under their own keys.
+                            // first, and the folded clusters are removed from Dic.
                             for (int i = 1; i < arr.Count; i++)
                             {
-                                arr[0].Merger(arr[i]);
+                                if (arr[0].Merger(arr[i]))
+                                {
+                                    Dic.Remove(Dic.First(p => p.Value == arr[i]).Key);
+                                }
                             }
                             arr[0].AddWarpPoint(item);
                         }
