@@ -49,9 +49,9 @@ namespace ILGame
 				if(commodity[i][0] == itemID)
 					return i;
 			}
-			// Not-found also returns 0, so a miss cannot be told apart from a match in the first
+			// Not-found returns -1, so a miss is told apart from a match in the first
 			// row.
-			return 0;
+			return -1;
 		}
 	}
 }
