@@ -104,8 +104,12 @@ namespace ILGame {
                 return new NpcEventReturnData(-1);
             }
 
-            // An unknown event id gives a null vo and the next line throws.
+            // An unknown event id is logged and ends the event.
             var vo = HotSingleton<ConfigNpcEventMgr>.Ins.getVO(data.EventId);
+            if (vo == null) {
+                Zero.Log.Zero1("npc事件传入参数有误！" + data.EventId.ToString());
+                return new NpcEventReturnData(-1);
+            }
             string eventType = vo.eventType;
             return EventFunction(eventType, data);
         }
@@ -268,8 +272,12 @@ namespace ILGame {
             int eventId = 0;
             int.TryParse(vo.eventValue1, out eventId);
 
-            // An unknown check event id gives a null tempVo and the next line throws.
+            // An unknown check event id is logged and ends the event.
             var tempVo = HotSingleton<ConfigNpcEventMgr>.Ins.getVO(eventId);
+            if (tempVo == null) {
+                Zero.Log.Zero1("npc事件传入参数有误！" + eventId.ToString());
+                return new NpcEventReturnData(-1);
+            }
             var function = EventFunction(tempVo.eventType, new NpcEventParams(eventId, data.NpcRoleId));
 
             NpcEventParams temp = new NpcEventParams(-1, -1);
@@ -332,11 +340,13 @@ namespace ILGame {
             int defaultId = 0;
             int tempId = 0;
 
-            // With an empty eventValue2, tempId stays 0 and event 0 is resolved; defaultId is
-            // parsed here, but the next event comes only from tempId.
+            // With an empty eventValue2, the id parsed from eventValue1 is resolved instead.
             int.TryParse(vo.eventValue1, out defaultId);
             if (vo.eventValue2.Count > 0) {
                 tempId = vo.eventValue2[0];
+            }
+            else {
+                tempId = defaultId;
             }
 
             return ResolveEvent(new NpcEventParams(tempId, data.NpcRoleId));
