@@ -122,12 +122,17 @@ namespace ILGame
 			if (petSpectrumUpVoDic.ContainsKey(configId))
 			{
 				List<ConfigPetSpectrumUpVO> vo = petSpectrumUpVoDic[configId];
-				// Indexes the group by level + 1 as a list position, not by Grade. This is correct
-				// only when rows are stored one per level starting at 0.
-				if (level + 1 < vo.Count)
+				// Returns the row with the lowest Grade above level, i.e. the tier that starts next.
+				ConfigPetSpectrumUpVO next = null;
+				for (int i = 0; i < vo.Count; ++i)
 				{
-					return vo[level + 1];
+					ConfigPetSpectrumUpVO val = vo[i];
+					if (val.Grade > level && (next == null || val.Grade < next.Grade))
+					{
+						next = val;
+					}
 				}
+				return next;
 			}
 			return null;
 		}
