@@ -82,8 +82,9 @@ namespace ILGame
         {
             petMap.Clear();
             petOpenEquipList.Clear();
-            // petTypeDataMap is not cleared here, so a second load appends duplicates to its
+            // petTypeDataMap is cleared here, so a second load does not append duplicates to its
             // lists.
+            petTypeDataMap.Clear();
             petTypeVODic.Clear();
             foreach (var item in dic)
             {
