@@ -91,10 +91,10 @@ namespace ILGame
                 return false;
             }
             
-            // The quotient uses 141 but the remainder uses 140, so the two are not a matched
-            // split. For example, level 282 gives 2 and 2, and level 280 gives 1 and a remainder
+            // The quotient and remainder both use 140, so the two are a matched split.
+            // For example, level 282 gives 2 and 2, and level 280 gives 2 and a remainder
             // of 0, which becomes 1.
-            int param1 = vo.level / 141;
+            int param1 = vo.level / 140;
             int param2 = vo.level % 140;
             // A remainder of 0 is raised to 1, so the second value is never 0.
             param2 = param2 == 0 ? 1 : param2;
