@@ -64,9 +64,9 @@ namespace ILGame
         {
             base.Show(data);
             
-            // data[0] is read without a length check, so an empty array throws; a value that is
+            // data[0] is read only when the array has an element; a value that is missing or
             // not an int keeps the earlier ID.
-            if (data != null && data[0] is int)
+            if (data != null && data.Length > 0 && data[0] is int)
                 info = (int)data[0];
             UpdateView();
             
