@@ -272,7 +272,7 @@ namespace ILGame
         public override void Show(params object[] data)
         {
             base.Show(data);
-            if (data != null)
+            if (data != null && data.Length > 0)
             {
                 // Data passed on open is used only when its first element is a shop list.
                 if (data[0] is AckFamilyShopItemList)
