@@ -569,9 +569,9 @@ namespace ILGame
                 if (a.PlayerId == playerId && b.PlayerId == playerId) return 0;
                 if (a.PlayerId == playerId) return -1;
                 if (b.PlayerId == playerId) return 1;
-                if (a.PetId > 0 && a.Status > 0 && a.Status < 3) return -1;
+                if (a.PetId > 0 && a.Status > 0 && a.Status < 3) return (b.PetId > 0 && b.Status > 0 && b.Status < 3) ? 0 : -1;
                 if (b.PetId > 0 && b.Status > 0 && b.Status < 3) return 1;
-                if (a.PetId > 0) return -1;
+                if (a.PetId > 0) return b.PetId > 0 ? 0 : -1;
                 if (b.PetId > 0) return 1;
                 return 0;
             });
