@@ -113,11 +113,15 @@ namespace ILGame
             if (record.IsLabel)
             {
                 recordItem.m_ctrl_isTab.selectedIndex = 1;
-                // m_ctrl_isPass is only ever set to 1. A recycled header row keeps whatever it
-                // held before, because nothing resets it to 0 for the today header.
+                // m_ctrl_isPass is set to 1 for the yesterday header and to 0 for the today
+                // header, so a recycled header row always shows its own section.
                 if (record.IsPass)
                 {
                     recordItem.m_ctrl_isPass.selectedIndex = 1;
+                }
+                else
+                {
+                    recordItem.m_ctrl_isPass.selectedIndex = 0;
                 }
             }
             else
