@@ -347,7 +347,7 @@ namespace ILGame
         {
             // Feeding needs at least one attribute and a known owner. Without the playerId check,
             // a pet that has not loaded yet would send 0.
-            if (attrKeys.Count > 0&&playerId>0)
+            if (attrKeys != null && attrKeys.Count > 0&&playerId>0)
             {
                 // A copy is taken rather than a reference, so the next updatePetInfo can compare
                 // new values against the old ones.
