@@ -1060,9 +1060,9 @@ namespace ILGame
                             //发送采集协议
                             var shopNpcId = HotSingleton<ConfigNpcMgr>.Ins.getVO(task.taskNpcID).shopNpcId;
                             HotSingleton<ProxyMgr>.Ins.npcProxy.ReqNpcEvent(shopNpcId, HotSingleton<TaskModel>.Ins.CurrentGatherTask.eventId);
-                            // curCount is built from the count read before the loop, not from i.
+                            // curCount is built from i, the round that was just sent.
                             // It is the progress value the wait below compares against.
-                            var curCount = currentGatherCount + 1;
+                            var curCount = i + 1;
                             HotSingleton<TaskModel>.Ins.GatherBeginTime = 0;
                             timer = 0;
                             //等待采集完成是采集下一次
