@@ -48,8 +48,7 @@ namespace ILGame
 
         private void initView()
         {
-            // Starts from the full config list; refreshView narrows it, so each refresh filters
-            // the previous result rather than the full list.
+            // Starts from the full config list; each refresh filters the full config list again.
             m_rewards = HotSingleton<ConfigFirstRewardMgr>.Ins.GetRewards;
             window.m_rewardList.itemRenderer = onRenderRewardList;
             window.m_rewardList.SetVirtual();
@@ -99,7 +98,7 @@ namespace ILGame
 
             window.m_layerTex.SetVar("value", m_passData.HistoryHigh.ToString()).FlushVars();
             //截取未获得的奖励
-            m_rewards = m_rewards.FindAll(a => HotSingleton<DungeonModel>.Ins.IsGetFirstRewarded(a.ID) == false);
+            m_rewards = HotSingleton<ConfigFirstRewardMgr>.Ins.GetRewards.FindAll(a => HotSingleton<DungeonModel>.Ins.IsGetFirstRewarded(a.ID) == false);
             // Caps the list at ten rows; for example 14 unclaimed leaves rows 0 to 9.
             if (m_rewards.Count > 10)
             {
