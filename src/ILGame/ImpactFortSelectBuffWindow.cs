@@ -74,19 +74,24 @@ namespace ILGame
                     ConfigBuffVO svo = HotSingleton<ConfigBuffMgr>.Ins.getVO(vo.TotemEffect);
                     item.m_name.text = FGUIUtils.GetStringByLangID(svo.name);
                     item.m_des.text = FGUIUtils.GetStringByLangID(svo.desc);
-                    // The totem id is stored on the cell; cells with no config get no id.
+                    // The totem id is stored on the cell; cells with no config get id 0.
                     item.data = id;
                 }
                 else
                 {
                     Zero.Log.ZeroError("no find ConfigFortTotemVO config +++++++++++" + id);
+                    UI_BuffCardItem item = cell as UI_BuffCardItem;
+                    item.icon = null;
+                    item.m_name.text = string.Empty;
+                    item.m_des.text = string.Empty;
+                    item.data = 0;
                 }
             }
         }
 
         void onClickBuffItem(EventContext obj)
         {
-            m_selectId = (int)(obj.data as UI_BuffCardItem).data;
+            m_selectId = (obj.data as UI_BuffCardItem).data is int selId ? selId : 0;
         }
 
         void onClickSureBtn()
