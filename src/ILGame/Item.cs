@@ -294,16 +294,18 @@ namespace ILGame
                     if (petEquipConfig != null)
                     {
                         int level = petEquipConfig.useLevel[0];
-                        // This uses the same packing as UseLevelStr. For a multiple of 140 only
-                        // the transmigration is checked, because its level part would be 0.
+                        // This uses the same packing as UseLevelStr. For a multiple of 140 the
+                        // level part would be 0, so level 140 of the previous transmigration also passes.
                         int playerLv = level % 140;
                         int playerTrmsgrtion = level / 140;
 
-                        // For example, 280 requires transmigration >= 2 with no level check. That
-                        // differs from the (1, 140) that UseLevelStr shows for the same value.
+                        // For example, 280 passes with transmigration >= 2, or with (1, 140) as
+                        // UseLevelStr shows for the same value.
                         if (level % 140 == 0)
                         {
-                            return HotSingleton<PlayerModel>.Ins.PlayerData.Transmigration >= playerTrmsgrtion;
+                            return HotSingleton<PlayerModel>.Ins.PlayerData.Transmigration >= playerTrmsgrtion ||
+                            (HotSingleton<PlayerModel>.Ins.PlayerData.Transmigration == playerTrmsgrtion - 1 &&
+                            HotSingleton<PlayerModel>.Ins.PlayerData.Level >= 140);
                         }
                         else
                         {
@@ -383,8 +385,10 @@ namespace ILGame
             if (category == ConfigCategoryVO.petEquip)
                 return false;
 
-            // This dereferences Config without a null check, unlike the other members here.
+            // An item without a config is not usable.
             // factionName "0" means not usable.
+            if (Config == null)
+                return false;
             if (!Config.factionName.Equals("0"))
             {
                 return true;
@@ -1224,8 +1228,7 @@ namespace ILGame
             }
 
             // Entries are reused in place while the list is no longer than the incoming one. If
-            // the list is longer and the incoming list is not empty, nothing is cleared or
-            // trimmed, so earlier entries stay and are not overwritten.
+            // the list is longer, it is rebuilt from the incoming list.
             if (equipEntry.Count <= data.EquipEntry.Count)
             {
                 for (int i = 0; i < data.EquipEntry.Count; i++)
@@ -1240,6 +1243,16 @@ namespace ILGame
                         dataEntry.setData(data.EquipEntry[i]);
                         equipEntry.Add(dataEntry);
                     }
+                }
+            }
+            else
+            {
+                equipEntry.Clear();
+                for (int i = 0; i < data.EquipEntry.Count; i++)
+                {
+                    EquipEntryData dataEntry = new EquipEntryData();
+                    dataEntry.setData(data.EquipEntry[i]);
+                    equipEntry.Add(dataEntry);
                 }
             }
             // The jewel list follows the same reuse rule as magic. When it is longer than the
@@ -1271,13 +1284,12 @@ namespace ILGame
                 }
             }
 
-            if (data.EquipEntryRefineStaging.Count <= 0)
+            if (data.EquipEntryRefineStaging.Count < equipEntryRefineStaging.Count)
             {
                 equipEntryRefineStaging.Clear();
             }
-            // The refine staging list follows the same rules as the enchantments: it is cleared
-            // only when empty input arrives, and it is updated in place only while it is no longer
-            // than the incoming list.
+            // The refine staging list is cleared when the incoming list is shorter, then updated
+            // in place and extended to the incoming list.
             if (equipEntryRefineStaging.Count <= data.EquipEntryRefineStaging.Count)
             {
                 for (int i = 0; i < data.EquipEntryRefineStaging.Count; i++)
