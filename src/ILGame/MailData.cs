@@ -46,9 +46,8 @@ namespace ILGame
         }
 
         /// <summary>
-        /// This builds a mail from local config. DateTime.Millisecond is only the 0 to 999
-        /// millisecond part of the current second, not a timestamp, so these two times are small
-        /// numbers.
+        /// This builds a mail from local config. UpdateTime is the current Unix time in milliseconds
+        /// and ExpireTimeMillis the config lifetime in milliseconds, as the server sends them.
         /// </summary>
         public MailData(ConfigMailVO mailVO)
         {
@@ -57,8 +56,8 @@ namespace ILGame
             Title = FGUIUtils.GetStringByLangID(mailVO.title, true);
             Content = FGUIUtils.GetStringByLangID(mailVO.text, true);
             Status = 0;
-            UpdateTime = DateTime.Now.Millisecond;
-            ExpireTimeMillis = DateTime.Now.Millisecond;
+            UpdateTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+            ExpireTimeMillis = mailVO.time * 1000L;
         }
 
         public int Id { get; set; }
