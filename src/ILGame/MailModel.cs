@@ -75,8 +75,12 @@ namespace ILGame
                 return null;
             }
 
-            // The index is not range-checked here, so it must still be valid if mails were deleted
+            // The index is clamped to the last mail here, since mails may have been deleted
             // after it was set.
+            if (CurReadIndex >= mMailDic.Count)
+            {
+                CurReadIndex = mMailDic.Count - 1;
+            }
             return mMailDic[CurReadIndex];
         }
 
@@ -89,7 +93,7 @@ namespace ILGame
             } 
             CurReadIndex++;
             // Stops at the last mail instead of wrapping. With 5 mails, index 4 stays at 4.
-            if (CurReadIndex == mMailDic.Count)
+            if (CurReadIndex >= mMailDic.Count)
             {
                 CurReadIndex = mMailDic.Count - 1;
             }
