@@ -278,10 +278,9 @@ namespace ILGame
                         PBShopItem shopItem = data;
                         ConfigMerchantListVO configData = HotSingleton<ConfigMerchantListMgr>.Ins.getVO(shopItem.ConfigId);
                         int index = configData.GetItemIndex(shopItem.PropId);
-                        // Column 5 of the commodity row is the max buy count. What is passed on as
-                        // the bought count is max minus the server's bought count, so _boughtCount
-                        // holds the remaining amount, not the number bought.
-                        int quantity = configData.commodity[index][5] - shopItem.BoughtCount;
+                        // Column 5 of the commodity row is the max buy count. The server's bought
+                        // count is passed on as is, so _boughtCount holds the number bought.
+                        int quantity = shopItem.BoughtCount;
                         _DefaultShopDataParsing(configData, index, quantity);
                     }
                         break;
@@ -341,6 +340,9 @@ namespace ILGame
             _defaultShopDataList.Clear();
             for (int i = 0; i < ackShop.ShopItemList.Count; i++)
             {
+                // A good that its merchant row doesn't list (GetItemIndex -1) is left out.
+                if (HotSingleton<ConfigMerchantListMgr>.Ins.getVO(ackShop.ShopItemList[i].ConfigId).GetItemIndex(ackShop.ShopItemList[i].PropId) < 0)
+                    continue;
                 ShopModel shopModel = new ShopModel(ackShop.ShopItemList[i], MysteryMerchantShopType.DefaultShop);
                 _defaultShopDataList.Add(shopModel);
 
