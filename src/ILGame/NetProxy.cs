@@ -379,7 +379,7 @@ namespace ILGame
         {
             while (m_sendedCache.Count > 0)
             {
-                if (m_sendedCache.Peek().BufNo == serverReceiveSqNO)
+                if (m_sendedCache.Peek().BufNo >= serverReceiveSqNO)
                 {
                     break;
                 }
@@ -398,14 +398,18 @@ namespace ILGame
             DequeneSendCache(serverReceiveSqNO);
             int count = m_sendedCache.Count;
 
-            // The head is the message the server reports as received, so it is rotated to the back
-            // without sending; the rest are resent in order and kept for later confirmation.
+            // A head that the server reports as received is rotated to the back without sending;
+            // the rest are resent in order and kept for later confirmation.
             // Example: cache 5,6,7 with server at 5 sends 6 and 7 and leaves 6,7,5.
             if (count > 0)
             {
-                ByteBuf buffer = m_sendedCache.Dequeue();
-                m_sendedCache.Enqueue(buffer);
-                count--;
+                ByteBuf buffer;
+                if (m_sendedCache.Peek().BufNo == serverReceiveSqNO)
+                {
+                    buffer = m_sendedCache.Dequeue();
+                    m_sendedCache.Enqueue(buffer);
+                    count--;
+                }
 
                 while (count > 0)
                 {
@@ -477,9 +481,9 @@ namespace ILGame
                 ReSendCache(serverReceiveSequenceNO);
 
                 m_sendedIdentify = true;
+                m_netState = NetState.Net_Connected;
                 ReSendWaitQueue();
 
-                m_netState = NetState.Net_Connected;
                 HeartState = HeartTimeState.HeartTime_Received;
                 HeartTime = HeartTimeSecond;
 
