@@ -118,7 +118,10 @@ namespace ILGame
             }
             window.m_bigPageList.numItems = m_mainMenus.Count;
             if (mainType < m_mainMenus.Count)
-                window.m_bigPageList.GetChildAt(mainType).onClick.Call();
+            {
+                window.m_bigPageList.ScrollToView(mainType);
+                window.m_bigPageList.GetChildAt(window.m_bigPageList.ItemIndexToChildIndex(mainType)).onClick.Call();
+            }
             else
                 window.m_bigPageList.GetChildAt(0).onClick.Call();
         }
