@@ -225,13 +225,13 @@ namespace ILGame
         {
             get
             {
-                // unlockEvent[0] is the required transmigration and [1] the required level; both
-                // must be met here, compared independently.
+                // unlockEvent[0] is the required transmigration and [1] the required level; the
+                // level counts only when the transmigration equals the required one exactly.
                 if (HotSingleton<PlayerModel>.Ins.PlayerData.Transmigration < config.unlockEvent[0])
                 {
                     return false;
                 }
-                if (HotSingleton<PlayerModel>.Ins.PlayerData.Level < config.unlockEvent[1])
+                if (HotSingleton<PlayerModel>.Ins.PlayerData.Transmigration == config.unlockEvent[0] && HotSingleton<PlayerModel>.Ins.PlayerData.Level < config.unlockEvent[1])
                 {
                     return false;
                 }
