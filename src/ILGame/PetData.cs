@@ -361,7 +361,7 @@ namespace ILGame
       {
         int key = list[i].AttrKey;
         int value = list[i].AttrValue;
-        if (personalityDatas.Count < list.Count)
+        if (personalityDatas.Count <= i)
         {
           PetPersonality data = new PetPersonality(i,this);
           personalityDatas.Add(data);
@@ -392,8 +392,11 @@ namespace ILGame
     {
       get
       {
-        // No null check here: an EnemyBaseId with no config row throws on .petSkin.
-        int petSkinId = ConfigEnemyBaseMgr.Ins.getVO(EnemyBaseId).petSkin;
+        // An EnemyBaseId with no config row is not a ride pet.
+        ConfigEnemyBaseVO vo = ConfigEnemyBaseMgr.Ins.getVO(EnemyBaseId);
+        if (null == vo)
+          return false;
+        int petSkinId = vo.petSkin;
         return PetModel.Ins.getPetRideMessage(petSkinId);
       }
     }
@@ -665,8 +668,8 @@ namespace ILGame
       }
 
       // A status of 2 raises the equip-ride guide event; any other status raises the get-ride
-      // guide event. IsRidePet dereferences the config row without a null check, so this runs only
-      // for an id that has an enemy-base config.
+      // guide event. IsRidePet is false for an id that has no enemy-base config, so no event is
+      // raised then.
       if (IsRidePet)
       {
         if (status == 2)
