@@ -371,7 +371,7 @@ namespace ILGame
 			{
 				if (a.Status == (int) PetStatus.Use)
 				{
-					return -1;
+					return b.Status == (int) PetStatus.Use ? 0 : -1;
 				}
 				if (b.Status == (int) PetStatus.Use)
 				{
