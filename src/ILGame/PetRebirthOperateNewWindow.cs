@@ -260,7 +260,9 @@ namespace ILGame
                 else
                 {
                     // When the screen is opened with a plain pet id, no rolled result is kept.
-                    // rehatData is not touched here.
+                    // rehatData and the verdict are cleared here.
+                    rehatData = null;
+                    meltFightJudge = false;
                     petId = (int)data[0];
                     petData = PetModel.Ins.getData().ContainsKey(petId) ? PetModel.Ins.getData()[petId] : null;
                     window.m_isShowList.selectedIndex = 1;
