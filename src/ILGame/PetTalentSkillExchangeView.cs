@@ -30,6 +30,7 @@ namespace ILGame
         {
             // The base Init runs first so the window lookups below can resolve.
             base.Init(ui, window);
+            m_view = ui as UI_PetTalentSkillExchangeView;
             m_mainWindow = getWindow<PetTalentWindow>();
             m_window = getUiWindow<UI_PetTalentWindow>();
             m_view.m_petList.itemRenderer = petListRenderer;//宠物列表渲染
@@ -69,7 +70,7 @@ namespace ILGame
                 petList = new List<PetData>();
             }
             petList.Clear();
-            HotSingleton<PetModel>.Ins.getData();
+            petList.AddRange(HotSingleton<PetModel>.Ins.getData().Values);
             // The owned/empty state and the item count come from petList as it stands after the
             // refresh.
             m_view.m_isownCon.selectedIndex = petList.Count > 0 ? 1 : 0;
