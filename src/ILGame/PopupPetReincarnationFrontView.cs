@@ -87,12 +87,12 @@ namespace ILGame
 					this.baseAttrsDic[attrKey2] = attrValue2;
 				}
 			}
-			// A PetBeForeRebirthData already holds both maps, so its dictionaries are used
+			// A PetBeForeRebirthData already holds both maps, so its dictionaries are copied
 			// directly instead of being rebuilt from attribute lists.
 			if (this.petDataTwo != null)
 			{
-				this.attributesDic = this.petDataTwo.Attributes;
-				this.baseAttrsDic = this.petDataTwo.BaseAttrs;
+				this.attributesDic = new Dictionary<int, int>(this.petDataTwo.Attributes);
+				this.baseAttrsDic = new Dictionary<int, int>(this.petDataTwo.BaseAttrs);
 			}
 		}
 
