@@ -117,7 +117,7 @@ namespace ILGame
                 rankPlayerInfos.RemoveRange(rankPlayerInfos.Count - removeCount, removeCount);
             }
 
-            if (!m_myRanks.ContainsKey(type))
+            if (!m_myRanks.ContainsKey(type) || ranks.MyRank == null)
             {
                 m_myRanks[type] = new RankPlayerInfo(ranks.MyRank);
             }
