@@ -110,14 +110,14 @@ namespace ILGame
             if (PlayerPrefs.HasKey(GameConfig.KEY_MultilingualType))
             {
                 oldLanguage = PlayerPrefs.GetInt(GameConfig.KEY_MultilingualType);
-                if (language == (int)ELanguageType.Tradition)
-                {
-                    languageStr = TRADITION_CHINESE;
-                }
-                else if (language == (int)ELanguageType.English)
-                {
-                    languageStr = ENGLISH;
-                }
+            }
+            if (language == (int)ELanguageType.Tradition)
+            {
+                languageStr = TRADITION_CHINESE;
+            }
+            else if (language == (int)ELanguageType.English)
+            {
+                languageStr = ENGLISH;
             }
             if (language == oldLanguage)
             {
@@ -1218,7 +1218,7 @@ namespace ILGame
                 }
                 else
                 {
-                    callback?.Invoke((int)LoginSdkStatus.AUTH, contentData["key"].ToString());
+                    callback?.Invoke((int)LoginSdkStatus.AUTH, contentData.ToJson());
                 }
             }
         }
