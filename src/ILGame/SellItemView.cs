@@ -52,9 +52,8 @@ namespace ILGame
 		}
 
 		/// <summary>
-		/// This resets the bounds for a newly selected entry. maxNum keeps its previous value when
-		/// the entry has no ItemData. curNum is left untouched, so the displayed quantity can stay
-		/// above the new maxNum until a button or focus-out clamps it.
+		/// This resets the bounds for a newly selected entry. maxNum is the owned count for an item
+		/// and 1 for a pet. curNum is reset to minNum here.
 		/// </summary>
 		private void InitData(AuctionItemInfo info)
 		{
@@ -65,6 +64,11 @@ namespace ILGame
 				{
 					maxNum = info.ItemData.Count;
 				}
+				else
+				{
+					maxNum = 1;
+				}
+				curNum = minNum;
 				// Selecting an entry always resets the working price to its minimum.
 				curPrice = MinPrice = info.MinPrice;
 				MaxPrice = info.MaxPrice;			
@@ -83,10 +87,11 @@ namespace ILGame
 				UpdateView();
 				if (view.m_list_items_selling.numItems>0)
 				{
-					// Invoking the click handler directly fills in the detail panel for the first
-					// row. Setting selectedIndex alone would not do that.
-					view.m_list_items_selling.onClickItem.Call(view.m_list_items_selling.GetChildAt(0));
-					view.m_list_items_selling.selectedIndex = 0;
+					// Updating the goods info directly fills in the detail panel for the matching
+					// row, or the first row when it is absent. Setting selectedIndex alone would not do that.
+					int idx = Math.Max(0, sellingList.IndexOf(goodsInfo));
+					UpdateGoodsInfo(sellingList[idx]);
+					view.m_list_items_selling.selectedIndex = idx;
                 }
 				return;
             }
@@ -602,12 +607,17 @@ namespace ILGame
 		{
 			view.m_ctrl_selling.selectedIndex = 0;
 			view.m_ctrl_state.selectedIndex = 0;
+			selectIndex = 0;
+			UpdateView();
 		}
 
 		void OnGoodsListMyClick(EventContext context)
 		{
 			view.m_ctrl_selling.selectedIndex = 0;
 			view.m_ctrl_state.selectedIndex = 1;
+			selectIndex = 1;
+			goodsInfo = null;
+			UpdateView();
 		}
 
 		public void OnTimer(FixedTimer fixedTimer)
