@@ -582,9 +582,8 @@ namespace ILGame
                     // A pet skill of 0, or one the battle pet no longer knows, is swapped for its
                     // first skill, and that choice is saved back to the server.
                     if(item.value1==0||(petData.Skills!=null&&!petData.Skills.Contains(item.value1))){
-                        // Skills is dereferenced here even when the check above skipped it for
-                        // being null.
-                        if(petData.Skills.Count>0){
+                        // A null Skills list is treated the same as an empty one.
+                        if(petData.Skills!=null&&petData.Skills.Count>0){
                             item.value1=petData.Skills[0];
                             opdata = FightingSettingConvertToOptData(item, 1);
                             SetPetAutoFightData(opdata);
@@ -622,9 +621,10 @@ namespace ILGame
         {
             if (Application.platform == RuntimePlatform.WindowsPlayer)
             {
-                // This is an ordinal string comparison, not a numeric one, so "1.10.0" sorts
-                // before "1.2.0" and returns false.
-                if (string.Compare(Application.version, "1.2.0") < 0)
+                // The version is compared numerically when it parses, so "1.10.0" sorts after
+                // "1.2.0"; otherwise a string comparison is used.
+                System.Version ver;
+                if (System.Version.TryParse(Application.version, out ver) ? ver < new System.Version("1.2.0") : string.Compare(Application.version, "1.2.0") < 0)
                 {
                     return false;
                 }
