@@ -185,9 +185,9 @@ namespace ILGame
                     case (int)ShopType.ReputationShop://声望
                         return (int) ConfigReputationShopMgr.Ins.getVO(configId).limitTotal - buyCount;
                     case (int)ShopType.IntegralShop://积分
-                        // Unlike the neighbouring cases, this one does not subtract buyCount, so
-                        // it returns the full limitTotal.
-                        return (int) ConfigIntegralShopMgr.Ins.getVO(configId).limitTotal;
+                        // Like the neighbouring cases, this one subtracts buyCount from
+                        // limitTotal.
+                        return (int) ConfigIntegralShopMgr.Ins.getVO(configId).limitTotal - buyCount;
                     case (int)ShopType.LimitShop://限时折扣
                         return (int) ConfigLimitShopMgr.Ins.getVO(configId).limit - buyCount;
                     case (int)ShopType.PointsShop://积分商店
