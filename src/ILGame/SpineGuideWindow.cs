@@ -310,7 +310,11 @@ namespace ILGame
             window.m_cnt_guide2.m_txt_content.text = desc;
 
 
-            // The old timer is not stopped here, so an earlier timer can still fire its reset.
+            // The old timer is stopped here, so only the latest tip's timer can fire its reset.
+            if (spineGuideTimer != null)
+            {
+                spineGuideTimer.Stop();
+            }
             spineGuideTimer = HotSingleton<ZeroTimerManager>.Ins.StartOnceFixTimer(vo.persistent,
                 (timer) =>
                 {
