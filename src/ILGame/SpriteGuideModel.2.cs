@@ -333,7 +333,7 @@ namespace ILGame
                         }
                         else if (type == SpriteGuideType.TaskAfterBattleNoEquip)
                         {
-                            int equipId = config.condition[0][0];
+                            int equipId = config.condition[0][1];
                             if (!HotSingleton<BagModel>.Ins.IsEquipByConfigId(equipId))
                             {
                                 addRequest(config);
@@ -499,6 +499,7 @@ namespace ILGame
                     HandleLevelUp(data,configList);
                     break;
                 case SpriteGuideType.Task://直接触发
+                case SpriteGuideType.MainTask:
                 case SpriteGuideType.TaskAfterNoAction://操作
                 case SpriteGuideType.TaskAfterInTarget://进入区域
                 case SpriteGuideType.TaskAfterNoActionAndDarkMole:
