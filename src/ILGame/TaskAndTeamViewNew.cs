@@ -975,9 +975,9 @@ namespace ILGame
                 mRoot.m_ctrl_btns.selectedIndex = TeamModel.Ins.IsFollowState() ? 0 : 1;
             }
 
-            // A new handler is added on every list click, so repeated clicks stack handlers on the
-            // same buttons.
-            mRoot.m_btn_back_team.onClick.Add(() =>
+            // The handlers are set on every list click, replacing any earlier ones on the same
+            // buttons.
+            mRoot.m_btn_back_team.onClick.Set(() =>
             {
                 switch (mRoot.m_ctrl_btns.selectedIndex)
                 {
@@ -1006,7 +1006,7 @@ namespace ILGame
                         }
                 }
             });
-            mRoot.m_btn_exit_team.onClick.Add(() =>
+            mRoot.m_btn_exit_team.onClick.Set(() =>
             {
                 if (DungeonModel.Ins.voteState)
                 {
