@@ -66,6 +66,7 @@ namespace ILGame
             MaxLevel = 0;
             // A fresh TeamLimit replaces the old one rather than resetting its fields.
             teamLimit = new TeamLimit(0, 0, false,false);
+            mMyInfo = null;
             callIds?.Clear();
             memberNormalDic?.Clear();
             applyMemberDic?.Clear();
@@ -387,9 +388,9 @@ namespace ILGame
         public int GetLeaderId()
         {
             var member = GetLeader();
-            if (member != null)
+            if (member != null && member.PlayerSimpleInfo != null)
             {
-                // Assumes the leader entry has PlayerSimpleInfo, unlike the member lookups which
+                // A leader entry without PlayerSimpleInfo gives 0, like the member lookups which
                 // skip null info.
                 return member.PlayerSimpleInfo.RoleId;
             }
@@ -411,7 +412,7 @@ namespace ILGame
         public int GetLeaderLevel()
         {
             var member = GetLeader();
-            if (member != null)
+            if (member != null && member.PlayerSimpleInfo != null)
             {
                 return member.PlayerSimpleInfo.Level;
             }
@@ -627,8 +628,8 @@ namespace ILGame
                 ProtoVO.PBTeamMember tMember = memberList[i];
                 ProtoVO.PBSimplePlayerInfo pMember = memberList[i].PlayerSimpleInfo;
                 // Leaders always count; others only when following, type 11 and online.
-                // PlayerSimpleInfo is read unguarded here.
-                if (tMember.Follow && tMember.MemberType == 11 && pMember.Online)
+                // A follower without PlayerSimpleInfo is not counted.
+                if (tMember.Follow && tMember.MemberType == 11 && pMember != null && pMember.Online)
                 {
                     count++;
                 }
