@@ -52,9 +52,8 @@ namespace ILGame
             mYouself = false;
             mActive = true;
             mDispose = false;
-            // After this, dispatchers is null, so addDispatcher or dispose on a reset Thing will
-            // throw until the map is recreated.
-            dispatchers = null;
+            // After this, dispatchers is a new empty map.
+            dispatchers = new Dictionary<EventID, Action>();
 
             chat_bubble_view.Clear();
         }
@@ -1125,11 +1124,10 @@ namespace ILGame
 
         public void addDispatcher<T>(BrinoVex.EventID type, Action<object> handler)
         {
-            if (dispatchers.ContainsKey(type))
+            if (dispatchers.ContainsKey(type) || dispatchersNpc.ContainsKey(type) || dispatchers3.ContainsKey(type))
             {
-                // Duplicates are checked against dispatchers, but the handler is stored in
-                // dispatchersNpc or dispatchers3, so a second call for the same event type
-                // registers a second listener.
+                // Duplicates are checked against dispatchers, dispatchersNpc and dispatchers3, so
+                // a second call for the same event type is ignored.
                 return;
             }
 
