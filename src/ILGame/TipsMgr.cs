@@ -177,7 +177,7 @@ namespace ILGame
                         // This variant never formats args into the message; the first arg is used
                         // only as the item to display, and any placeholders in the text stay as
                         // written.
-                        content = string.Format(FGUIUtils.GetStringByLangID(tipsVO.message));
+                        content = FGUIUtils.GetStringByLangID(tipsVO.message);
                     }
                     else
                     {
