@@ -87,15 +87,18 @@ namespace ILGame
 
         public void setWarningText(WarningMode mode, string title, string main, string second)
         {
-            // Buttons are only hidden here, never shown again, so a reused instance keeps buttons
-            // hidden by an earlier mode. Any other mode leaves all buttons as they are.
+            // Each mode shows its own buttons and hides the others, so a reused instance does not
+            // keep buttons hidden by an earlier mode. Any other mode leaves all buttons as they are.
             if (mode == WarningMode.Sure)
             {
+                _sureButton.gameObject.SetActive(true);
                 _yesButton.gameObject.SetActive(false);
                 _noButton.gameObject.SetActive(false);
             }
             else if (mode == WarningMode.YesOrNo)
             {
+                _yesButton.gameObject.SetActive(true);
+                _noButton.gameObject.SetActive(true);
                 _sureButton.gameObject.SetActive(false);
             }
 
