@@ -293,6 +293,9 @@ namespace ILGame
     public class WindowWebview : IMyWebview
     {
         CanvasWebViewPrefab _uniWebView;
+        // Last known back and forward history state, refreshed whenever the page URL changes.
+        bool _canGoBack;
+        bool _canGoForward;
         public IEnumerator CreateWebview(Transform transform)
         {
             if (_uniWebView == null)
@@ -343,6 +346,11 @@ namespace ILGame
 
                 _uniWebView.WebView.UrlChanged += (sender, eventArgs) =>
                 {
+                    if (_uniWebView)
+                    {
+                        _uniWebView.WebView.CanGoBack(result => { _canGoBack = result; });
+                        _uniWebView.WebView.CanGoForward(result => { _canGoForward = result; });
+                    }
                     WebviewEventResult eventResult = new WebviewEventResult();
                     eventResult.platform = (int)Application.platform;
                     eventResult.eventType = (int)WebviewEventType.EVENT_WEBVIEW_LOAD_PAGE;
@@ -431,14 +439,13 @@ namespace ILGame
         {
             if (_uniWebView)
             {
-                bool ret = false;
-                // Returns ret right after the call, so the result is true only if the callback ran
-                // synchronously; otherwise false is returned.
+                // The query is asynchronous, so the cached state is returned; it is refreshed here
+                // and on every URL change.
                 _uniWebView.WebView.CanGoBack(result =>
                 {
-                    ret = result;
+                    _canGoBack = result;
                 });
-                return ret;
+                return _canGoBack;
             }
             return false;
         }
@@ -450,12 +457,12 @@ namespace ILGame
         {
             if (_uniWebView && _uniWebView)
             {
-                bool ret = false;
+                // Cached like WebviewCanGoBack, as the query is asynchronous.
                 _uniWebView.WebView.CanGoForward(result =>
                 {
-                    ret = result;
+                    _canGoForward = result;
                 });
-                return ret;
+                return _canGoForward;
             }
             return false;
         }
@@ -475,6 +482,8 @@ namespace ILGame
             if (_uniWebView)
             {
                 _uniWebView.WebView.Dispose();
+                _canGoBack = false;
+                _canGoForward = false;
                 // Clearing the field lets a later CreateWebview build a new prefab.
                 _uniWebView = null;
             }
