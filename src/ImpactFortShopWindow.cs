@@ -115,8 +115,8 @@ public class ImpactFortShopWindow : UIBaseViewMode
     {
         base.Show(data);
         onMainPageChange();
-        // Simulates a click on the first row to select it. This needs at least one child, so an
-        // empty list fails here.
+        // Simulates a click on the first row to select it. With no rows yet, nothing is
+        // selected here.
         defaultSelect(true);
         refreshItemDetail();
 
@@ -135,7 +135,7 @@ public class ImpactFortShopWindow : UIBaseViewMode
     }
     private void defaultSelect(bool isDefeult)
     {
-        if (isDefeult)
+        if (isDefeult && window.m_shopItemList.numChildren > 0)
         {
             window.m_shopItemList.GetChildAt(0).onClick.Call();
         }
@@ -215,8 +215,8 @@ public class ImpactFortShopWindow : UIBaseViewMode
     }
     private void onChangedItem()
     {
-        // An empty field counts as 1. Text that is not a whole number throws a parse exception.
-        m_buyCount = int.Parse(window.m_counter.m_count.text != "" ? window.m_counter.m_count.text : "1");
+        // An empty, non-numeric or overflowing field counts as 1.
+        m_buyCount = int.TryParse(window.m_counter.m_count.text, out int parsed) ? parsed : 1;
         // Clamps the quantity to 1..9999, the same range the add and delete buttons keep.
         m_buyCount = m_buyCount > 9999 ? 9999 : m_buyCount;
         m_buyCount = m_buyCount < 1 ? 1 : m_buyCount;
