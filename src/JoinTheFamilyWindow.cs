@@ -206,10 +206,10 @@ public class JoinTheFamilyWindow : UIBaseViewMode
     void createRightButtonClick()
     {
         nowSelectGuardIndex++;
-        // Clamps at the last guardian. If petData is empty, the index becomes -1.
+        // Clamps at the last guardian. If petData is empty, the index stays at 0.
         if (nowSelectGuardIndex >= petData.Count)
         {
-            nowSelectGuardIndex = petData.Count - 1;
+            nowSelectGuardIndex = petData.Count > 0 ? petData.Count - 1 : 0;
             return;
         }
         updateFamilyGuardShow();
