@@ -124,6 +124,11 @@ public class LimitActivitiesWarMakesView : UIViewBase
                 item.m_generalItem.data = warMakesVO;
                 item.m_generalItem.onClick.Add(generalItemClick);
             }
+            else
+            {
+                item.m_generalItem.data = null;
+                item.m_generalItem.onClick.Remove(generalItemClick);
+            }
             
             var warMakesVO1 = warMakesList[1];
             var itemData1 = new CommonConfigItemData().Creation(warMakesVO1.Award[0][0], 0, warMakesVO1.Award[0][1],
@@ -185,6 +190,11 @@ public class LimitActivitiesWarMakesView : UIViewBase
             {
                 item.m_payItem.data = warMakesVO1;
                 item.m_payItem.onClick.Add(generalItemClick);
+            }
+            else
+            {
+                item.m_payItem.data = null;
+                item.m_payItem.onClick.Remove(generalItemClick);
             }
         }
     }
