@@ -546,6 +546,9 @@ public class LimitActivityChunJieEggView : UIViewBase
                     Singleton<WindowManager>.Instance.Open<RewardTipsWindow>(itemData,(int)RewardTypeData.mecha);
                 }
             }
+            m_lotteryIdList.Clear();
+            m_isLotterying = false;
+            refreshBtn();
         }
         if (timer != null)
         {
