@@ -128,8 +128,9 @@ public class LimitActivityCollectionView : UIViewBase
         }
 	    
         // Ext2 holds exchange counts as "id_count" pairs separated by commas. Malformed pairs are
-        // skipped, but int.Parse throws on text that is not a number. Entries are never removed
-        // from activityDic, so ids missing from a later update keep their old counts.
+        // skipped, but int.Parse throws on text that is not a number. activityDic is rebuilt on
+        // each update, so ids missing from a later update count as 0.
+        activityDic.Clear();
         if (activityInfo.Ext2 != "")
         {
             string[] DiyConsis = activityInfo.Ext2.Split(',');
