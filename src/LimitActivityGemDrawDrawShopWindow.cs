@@ -262,8 +262,9 @@ public class LimitActivityGemDrawDrawShopWindow : UIBaseViewMode
     {
         if (nowSelectShopData != null)
         {
-            // An empty field is read as 1. int.Parse throws on non-numeric or overflowing text.
-            m_buyCount = int.Parse(window.m_count.text != "" ? window.m_count.text : "1");
+            // An empty, non-numeric or overflowing field is read as 1.
+            int parsedCount;
+            m_buyCount = int.TryParse(window.m_count.text, out parsedCount) ? parsedCount : 1;
             // Example for a limited item with 3 left: typing 7 gives 3, typing 0 gives 1 and then
             // the limit clamp leaves 1.
             m_buyCount = (m_buyCount < 1) ? 1 : m_buyCount;
