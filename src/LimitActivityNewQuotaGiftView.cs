@@ -294,13 +294,11 @@ public class LimitActivityNewQuotaGiftView : UIViewBase
         UI_TreeNewItem1 treeNewItem = item as UI_TreeNewItem1;
         bool value = false;
         treeNewItem.enabled = true;
-        // treeNewItem.data is first set to the item type and then overwritten with index + 1, so a
-        // tab click sends a 1-based position to TypeClick, not itemType.
+        // treeNewItem.data holds the item type, so a tab click sends itemType to TypeClick.
         ConfigDiscountNewShopsVO configDiscountNewShopsVO = HotSingleton<ConfigDiscountNewShopsMgr>.Ins.getAllShop()[index];
         treeNewItem.data = configDiscountNewShopsVO.itemType;
         item.text = FGUIUtils.GetStringByLangID(configDiscountNewShopsVO.itemTypeDes);
         treeNewItem.m_redpoint.visible = value;
-        treeNewItem.data = index + 1;
         treeNewItem.onClick.Add(TypeClick);
     }
 
