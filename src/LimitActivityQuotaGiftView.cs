@@ -270,6 +270,8 @@ public class LimitActivityQuotaGiftView : UIViewBase
                 // In this mode numItems is not set here; the list is filled only when the
                 // ShopItemUpdate event triggers UpdateView.
                 disCountShopsList = ConfigDiscountShopsMgr.Ins.getDisCountShopsList();
+                _discountShopsVo = null;
+                limitActivityQuotaGiftView.m_group_time.visible = true;
                 StoreModel.Ins.ClearShop(ShopType.LimitActivityQuotaGift);
                 ProxyMgr.Ins.storeProxy.ReqShopItemList(12);
                 UpdateTimeText();
