@@ -447,7 +447,14 @@ public class LimitActivityWindow : UIBaseViewMode
 		SetTabVisible(window.m_tagButton.GetChild("resetWarMakes"), ActivityType.ReSetWarMakes);
 		SetTabVisible(window.m_tagButton.GetChild("tiredToCharge"), ActivityType.TiredToCharge);
 		SetTabVisible(window.m_tagButton.GetChild("collection"), ActivityType.CollectionWord);
-		SetTabVisible(window.m_tagButton.GetChild("quotaGift"), ActivityType.LimitDiscountShop);
+		if (ConfigServiceMgr.Ins.IsIosCopyrighted() || ConfigServiceMgr.Ins.IsAndroidJudge())
+		{
+			window.m_tagButton.GetChild("quotaGift").visible = false;
+		}
+		else
+		{
+			SetTabVisible(window.m_tagButton.GetChild("quotaGift"), ActivityType.LimitDiscountShop);
+		}
 		SetTabVisible(window.m_tagButton.GetChild("seasonWarMakes"), ActivityType.SeasonWarMakes);
 		SetTabVisible(window.m_tagButton.GetChild("greedWarMakes"), ActivityType.GreedWarMakes);
 		SetTabVisible(window.m_tagButton.GetChild("petCultivate"), ActivityType.PetCultivate);
