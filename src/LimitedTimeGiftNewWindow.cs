@@ -133,6 +133,16 @@ public class LimitedTimeGiftNewWindow : UIBaseViewMode
         Singleton<WindowManager>.Instance.Close<LimitedTimeGiftNewWindow>();
     }
 
+    private void StopPageTimers()
+    {
+        for (int i = 0; i < timerRemoveList.Count; i++)
+        {
+            timerRemoveList[i].Stop();
+        }
+
+        timerRemoveList.Clear();
+    }
+
 
     private void PageListRenderer(int index, GObject obj)
     {
@@ -266,7 +276,8 @@ public class LimitedTimeGiftNewWindow : UIBaseViewMode
                 string str1 = FGUIUtils.FormatCountdown(HotSingleton<ActivityModel>.Ins.Dic_LimitGiftActivityInfo[curr_pageList[index]].NowRemainTime);
                 item.m_timeText.text = str1;
 
-                if (left == 0)
+                left = HotSingleton<ActivityModel>.Ins.Dic_LimitGiftActivityInfo[curr_pageList[index]].NowRemainTime;
+                if (left <= 0)
                 {
                     CloseGift(curr_pageList[index]);
                 }
@@ -488,6 +499,7 @@ public class LimitedTimeGiftNewWindow : UIBaseViewMode
         // curr_pageList must be rebuilt before numItems is set, because setting numItems calls
         // PageListRenderer, which indexes into this list.
         SortCurr_pageList();
+        StopPageTimers();
 
         // The tab count is the sum of both dictionaries. It only matches curr_pageList when every
         // activity's Ext4 parses to an id.
@@ -580,13 +592,13 @@ public class LimitedTimeGiftNewWindow : UIBaseViewMode
 
         SetCurr_itemList();
 
-        // view2 starts true. It turns false at the first reward with State below 5 and never turns
-        // back inside the loop. tempCount therefore ends at the last pack visited before an
-        // unclaimed reward was found.
+        // view2 is reset for each pack and turns false at that pack's first reward with State
+        // below 5. tempCount therefore ends at the last fully claimed pack visited.
         bool view2 = true;
         int tempCount = 0;
         foreach (var limitGift in netData)
         {
+            view2 = true;
             foreach (var rewardItem in limitGift.Value.RewardList)
             {
                 if (rewardItem.State < 5)
@@ -601,6 +613,7 @@ public class LimitedTimeGiftNewWindow : UIBaseViewMode
                 tempCount = limitGift.Value.GiftId;
             }
         }
+        view2 = netData.Count == 0 || tempCount != 0;
 
         // A drop in the number of activity packs since the last update is taken as one having
         // ended, which leads to the close path. The count is then stored for the next comparison.
@@ -715,6 +728,7 @@ public class LimitedTimeGiftNewWindow : UIBaseViewMode
         }
 
         SortCurr_pageList();
+        StopPageTimers();
 
         window.m_pageList.numItems = netData.Count + netActivityData.Count;
 
