@@ -269,13 +269,14 @@ public class LuckLotteryPigView : UIViewBase
             Log.Zero1("购买数据为空");
             return;
         }
-        // Keeps the buyer feed near 31 entries by dropping the oldest before adding. numItems is
-        // not updated here.
+        // Keeps the buyer feed near 31 entries by dropping the oldest before adding; numItems
+        // is reset after the add, so the virtual list shows the new entry.
         if (buyInfoList.Count > 30)
         {
             buyInfoList.RemoveAt(0);
         }
         buyInfoList.Add(ackLotteryBuyInfo.BuyInfo);
+        lotteryView.m_buyTipsContentList.numItems = buyInfoList.Count;
         RefreshBtn();
     }
 
@@ -371,6 +372,11 @@ public class LuckLotteryPigView : UIViewBase
         // The button is refreshed every second so it locks the moment timeCount drops under 600.
         RefreshBtn();
         lotteryView.m_timeText.SetVar("time", Utils.TimeHourMinuteSec(timeCount)).FlushVars();
+        if (timeCount <= 0)
+        {
+            timeCount = 0;
+            SetTimer();
+        }
     }
 
     public override void Close()
