@@ -288,13 +288,13 @@ public class LuckLotteryView : UIViewBase
             Log.Zero1("购买数据为空");
             return;
         }
-        // The feed's numItems is not reset here, so a new entry shows only once the virtual list
-        // refreshes.
+        // The feed's numItems is reset after the add, so the virtual list shows the new entry.
         if (buyInfoList.Count > 30)
         {
             buyInfoList.RemoveAt(0);
         }
         buyInfoList.Add(ackLotteryBuyInfo.BuyInfo);
+        lotteryView.m_buyTipsContentList.numItems = buyInfoList.Count;
         RefreshBtn();
     }
     private void TextTimeOutCallBack(FixedTimer obj)
@@ -394,6 +394,11 @@ public class LuckLotteryView : UIViewBase
         lotteryView.m_timeCtr.selectedIndex = timeCount > 1800 ? 0: 1;
         RefreshBtn();
         lotteryView.m_timeText.SetVar("time", Utils.TimeHourMinuteSec(timeCount)).FlushVars();
+        if (timeCount <= 0)
+        {
+            timeCount = 0;
+            SetTimer();
+        }
     }
     #endregion
 
