@@ -83,7 +83,7 @@ public class MainChatViewNew : UIViewBase
                 }
                 for (int i = 0; i < systemTipsData.Count; i++)
                 {
-                    t_list.Remove(systemTipsData[i]);
+                    mDataList.Remove(systemTipsData[i]);
                 }
             }
             else
