@@ -1225,8 +1225,8 @@ public class NpcTaskChatWindow : UIBaseViewMode
     //对话确认
     private void MetempsychosisConfirm(TaskParams taskParams)
     {
-        // After moving to the next row, the task-end request is sent and the window closes on
-        // every confirm, whatever the index is.
+        // After moving to the next row, the row is shown. Past the last row, the task-end request
+        // is sent and the window closes.
         m_metempsychosIndex++;
         if (m_metempsychosIndex <= m_metempsychosData.Count - 1)
         {
@@ -1237,13 +1237,16 @@ public class NpcTaskChatWindow : UIBaseViewMode
                 m_btn_ok.title = FGUIUtils.GetStringByLangID(10001);
             }
         }
-        // SureThanksMsg may itself send a task-end request and open the question window when the
-        // type is MESSAGE.
-        m_thankmsg_show_list = SureThanksMsg();
-        BtnNum(m_thankmsg_show_list.Count);
-        //提交任务
-        HotSingleton<ProxyMgr>.Ins.taskProxy.ReqTaskEnd(taskParams.TaskId);
-        OnClickClose();
+        else
+        {
+            // SureThanksMsg may itself send a task-end request and open the question window when the
+            // type is MESSAGE.
+            m_thankmsg_show_list = SureThanksMsg();
+            BtnNum(m_thankmsg_show_list.Count);
+            //提交任务
+            HotSingleton<ProxyMgr>.Ins.taskProxy.ReqTaskEnd(taskParams.TaskId);
+            OnClickClose();
+        }
     }
 
     //对话确认
@@ -1319,7 +1322,7 @@ public class NpcTaskChatWindow : UIBaseViewMode
         // row 3 shows event 2.
         if (hasExtraBtn && index >= npcEventIds.Count - 1)
         {
-            if(index == npcEventIds.Count)
+            if(index == npcEventIds.Count && index > 0)
             {
                 optionVO = npcEventIds[npcEventIds.Count - 1];
             }
@@ -1438,8 +1441,10 @@ public class NpcTaskChatWindow : UIBaseViewMode
         }
         // Event buttons shown from here are sent for the NPC role ID, not for the config NPC ID.
         m_npcID = currentTaskParams.NpcRoleId;
-        // Rows render through RenderListBtnItem, which reads npcEventIds and not nextNpcChatVo.
-        // Only the row count comes from the chat config here.
+        // Rows render through RenderListBtnItem, which reads npcEventIds, so the list is refilled
+        // from the chat config before the row count is set.
+        npcEventIds.Clear();
+        npcEventIds.AddRange(nextNpcChatVo.chooseEvent);
         m_list_btns.numItems = nextNpcChatVo.chooseEvent.Count;
         AdjustBtnsHeight();
     }
