@@ -122,27 +122,29 @@ public class PetAbsorbWindow : UIBaseViewMode
         var item = obj.sender as UI_petAbsorbPetItem;
         (item.GetChild("select")).visible = false;
         nowSelectPetData = item.data as PetData;
-        // These tips return with no reset, so the preview may still show an earlier pet while
-        // nowSelectPetData points to the clicked one.
+        // Each of these tips also resets the selection and the preview.
         if (HotSingleton<PetModel>.Ins.IsMM(nowSelectPetData.EnemyBaseId))
         {
             HotSingleton<TipsMgr>.Ins.ShowLanguageTips(747031);
+            updatePetViewShow();
             return;
         }
         
         if (nowSelectPetData.Blood == 1)//血脉
         {
             HotSingleton<TipsMgr>.Ins.ShowLanguageTips(747013);
+            updatePetViewShow();
         }
         else if (nowSelectPetData.LockState)//宠物已锁定
         {
             HotSingleton<TipsMgr>.Ins.ShowLanguageTips(747023);
-            // Only the locked case clears the preview.
+            // The locked case clears the preview.
             updatePetViewShow();
         }
         else if(nowSelectPetData.IsExtract)//珍藏
         {
             HotSingleton<TipsMgr>.Ins.ShowLanguageTips(77131);
+            updatePetViewShow();
         }
         else
         {
