@@ -244,7 +244,8 @@ public class PetAtlasNewWindow:UIBaseViewMode
                     break; 
                 }
             }
-            m_item.m_attriName.SetVar("num",string.Format("{0}-{1}", data[1], data[2])).FlushVars();
+            if (data != null)
+                m_item.m_attriName.SetVar("num",string.Format("{0}-{1}", data[1], data[2])).FlushVars();
         }
     }
 
@@ -283,7 +284,8 @@ public class PetAtlasNewWindow:UIBaseViewMode
                     break;
                 }
             }
-            m_item.m_attriName.SetVar("num", string.Format("{0}-{1}", data[1],data[2])).FlushVars();
+            if (data != null)
+                m_item.m_attriName.SetVar("num", string.Format("{0}-{1}", data[1],data[2])).FlushVars();
         }
     }
 
@@ -322,7 +324,8 @@ public class PetAtlasNewWindow:UIBaseViewMode
                     break;
                 }
             }
-            m_item.m_attriName.SetVar("num", string.Format("{0}-{1}", data[1], data[2])).FlushVars();
+            if (data != null)
+                m_item.m_attriName.SetVar("num", string.Format("{0}-{1}", data[1], data[2])).FlushVars();
         }
     }
 
@@ -361,7 +364,8 @@ public class PetAtlasNewWindow:UIBaseViewMode
                     break;
                 }
             }
-            m_item.m_attriName.SetVar("num", string.Format("{0}-{1}", data[1], data[2])).FlushVars();
+            if (data != null)
+                m_item.m_attriName.SetVar("num", string.Format("{0}-{1}", data[1], data[2])).FlushVars();
         }
     }
 
