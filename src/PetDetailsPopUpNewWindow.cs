@@ -449,8 +449,8 @@ public class PetDetailsPopUpNewWindow : UIBaseViewMode
     {
         if (this.nowShowPetData != null)
         {
-            // The link is built from petDataList[0], not from the currently shown pet.
-            string text = FGUIUtils.MakePetLink(this.petDataList[0]);
+            // The link is built from the currently shown pet.
+            string text = FGUIUtils.MakePetLink(this.nowShowPetData);
             Log.Zero2("petLink={0}", new object[] { text });
             EventID.CHAT_SEND_LINK_MSG.gameEventNotifyAll<string>(text);
             // The popup closes after the link event is raised.
