@@ -445,13 +445,13 @@ public class PetNewWindow : UIBaseViewMode
         selectPetId = 0;
         nowSelectPetData = null;
         ackUpdate = PetModel.Ins.returnAckUpDate();
-        // On the skin page the current petData is filtered again. Other pages reload the full list
-        // from PetModel.
+        // On the skin page the full list from PetModel is filtered to skin-capable pets. Other
+        // pages reload the full list from PetModel.
         if (pageBtnIndex == 5) //皮肤按钮下标
         {
             Dictionary<int, List<int>> SkinPetDic = ConfigSkinPetMgr.Ins.getConfigSkinPetDic();
             List<PetData> ReportPetData = new List<PetData>();
-            foreach (var item in petData)
+            foreach (var item in PetModel.Ins.getPetListData())
             {
                 if (SkinPetDic.ContainsKey(item.getPetType) && SkinPetDic[item.getPetType].Count > 0)
                 {
@@ -1759,8 +1759,8 @@ public class PetNewWindow : UIBaseViewMode
         skinPetVO = null;
         skinPetVO = ConfigSkinPetMgr.Ins.getVO((int)modelIdd);
 
-        window.m_AttributeTextList.numItems = skinPetVO.AddAtt.Count;
         window.m_AttributeTextList.itemRenderer = RendererAttributeText;
+        window.m_AttributeTextList.numItems = skinPetVO.AddAtt.Count;
 
         // Shown state: true when this skin is the one shown on the pet, and the show button then
         // offers to take it off.
