@@ -115,9 +115,9 @@ public class PetRuneResultWindow : UIBaseViewMode
         // Page 1 of the controller marks a critical (boom) result.
         window.m_ctrl_bj.selectedIndex = pbData.Boom ? 1 : 0;
 
-        // Set whatever the Boom flag is, so a non-boom result also leads to a PetRuneUseBoom
-        // notice on Close whenever AttrId is above zero.
-        boomId = pbData.AttrId;
+        // Set only for a boom result, so only a boom result leads to a PetRuneUseBoom
+        // notice on Close, and only when AttrId is above zero.
+        boomId = pbData.Boom ? pbData.AttrId : 0;
 
         window.m_mc_bj.visible = true;
         window.m_mc_bj1.visible = false;
