@@ -252,7 +252,7 @@ public class PetRunesView : UIViewBase
 
     void petLockBtnOnClick()
     {
-        if (selectPetId != 0)
+        if (selectPetId != 0 && nowSelectPetData != null)
         {
             PetData pet = nowSelectPetData;
             // The prompt and the request both depend on the current lock state. A locked pet gets
@@ -332,7 +332,7 @@ public class PetRunesView : UIViewBase
 
     void deleteClick()
     {
-        if (selectPetId != 0)
+        if (selectPetId != 0 && nowSelectPetData != null)
         {
             logicWindow.openNoticeConfirmWindow(180014, () =>
             {
@@ -579,7 +579,7 @@ public class PetRunesView : UIViewBase
         item.m_lb_desc.m_value.text = FGUIUtils.GetStringByLangID(80186);
         item.m_lb_desc.m_title.text = curPetAttri != null ? curPetAttri.Name : "";
 
-        if (window.m_petRuneDetail.m_list_into.data != null)
+        if (window.m_petRuneDetail.m_list_into.data != null && nowSelectPetData != null)
         {
             // Seat numbers are 1-based, so list index 0 is seat 1.
             var runeData = nowSelectPetData.getRuneBySeat(curPetAttri.Id, index + 1);
