@@ -116,7 +116,7 @@ public class PetSelectWindow : UIBaseViewMode
                     int valueX = x.data.Transmigration * 10000000 + x.data.Level * 10000 +
                                  xConfig.petQuality * 1000 + xConfig.SegmentQuality * 10 + (xConfig.id - yConfig.id > 0 ? 1 : 0);
                     int valueY = y.data.Transmigration * 10000000 + y.data.Level * 10000 +
-                                 yConfig.petQuality * 1000 + yConfig.SegmentQuality * 10 + (xConfig.id - yConfig.id > 0 ? 0 : 1);
+                                 yConfig.petQuality * 1000 + yConfig.SegmentQuality * 10 + (yConfig.id - xConfig.id > 0 ? 1 : 0);
 
                     // Ascending order, so lower transmigration and level come first.
                     return valueX - valueY;
