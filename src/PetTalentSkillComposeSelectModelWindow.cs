@@ -349,7 +349,7 @@ public class PetTalentSkillComposeSelectWindow : UIWindowBase
                 }
                 // The description is built at quality 1 and level 1 since a plain item carries no
                 // quality or level of its own.
-                window.m_targetDes.title = HotSingleton<BagModel>.Ins.setAttriBasicsDesc(vo, 0,"#FFF9D9") + HotSingleton<ConfigPetTalentSkillAttrMgr>.Ins.getDesc(skill.ID, 1, 1);
+                window.m_targetDes.title = HotSingleton<BagModel>.Ins.setAttriBasicsDesc(vo, 0,"#FFF9D9") + (skill != null ? HotSingleton<ConfigPetTalentSkillAttrMgr>.Ins.getDesc(skill.ID, 1, 1) : "");
             }
             updateShowNum();
             m_selectBagItemid = vo.Id;
