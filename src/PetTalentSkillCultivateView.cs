@@ -123,7 +123,11 @@ public class PetTalentSkillCultivateView : UIViewBase
             selectPetIndex = 0;
         }
         // Selection goes through the row's click handler, so the skill list and caches rebuild by
-        // the same path as a real click. This assumes the list has at least one pet.
+        // the same path as a real click. An empty list has no row to select.
+        if (petList.Count <= 0)
+        {
+            return;
+        }
         m_view.m_petList.ScrollToView(selectPetIndex);
         int selectChildIndex = m_view.m_petList.ItemIndexToChildIndex(selectPetIndex);
         m_view.m_petList.GetChildAt(selectChildIndex).onClick.Call();
@@ -224,6 +228,7 @@ public class PetTalentSkillCultivateView : UIViewBase
                 }
                 //判断是不是存在属性强化
                 item.m_enhanceBtn.visible = skillData.Quality < ConfigPetTalentSkillAttrMgr.Ins.getSkillAttrDic(skillData.Config.ID).Count ? true : false;
+                item.m_enhanceBtn.data = skillData;
                 item.m_delButton.data = skillData;
                 item.data = skillData;
                 item.m_name.text = FGUIUtils.FormatStringByLangID( skillData.Config.name);
@@ -302,6 +307,7 @@ public class PetTalentSkillCultivateView : UIViewBase
 
                         //判断是不是存在属性强化
                         item.m_enhanceBtn1.visible = skillData.Quality < ConfigPetTalentSkillAttrMgr.Ins.getSkillAttrDic(skillData.Config.ID).Count ? true : false;
+                        item.m_enhanceBtn1.data = skillData;
                         item.m_name.text = FGUIUtils.FormatStringByLangID(skillData.Config.name);
                         //品阶
                         item.m_quality.SetVar("name", FGUIUtils.getPetTalentSkillQuality(skillData.Quality)).FlushVars();
@@ -362,8 +368,8 @@ public class PetTalentSkillCultivateView : UIViewBase
         // which skill a row holds.
         item.m_unlockButton.onClick.Add(unlockButtonClick);
         item.m_delButton.onClick.Add(skillDelButton);
-        item.m_enhanceBtn.onClick.Add(enhanceBtnClick);
-        item.m_enhanceBtn1.onClick.Add(enhanceBtnClick);
+        item.m_enhanceBtn.onClick.Add(enhanceRowBtnClick);
+        item.m_enhanceBtn1.onClick.Add(enhanceRowBtnClick);
         item.onClick.Add(skillListRendererClick);
 
 
@@ -841,6 +847,16 @@ public class PetTalentSkillCultivateView : UIViewBase
             isAddSkillClick = false;       
             updateCellShow();
         }
+    }
+    //强化按钮（按钮所在行的技能）
+    private void enhanceRowBtnClick(EventContext obj)
+    {
+        PetTalentSkillData skillData = (obj.sender as GObject).data as PetTalentSkillData;
+        if (skillData != null)
+        {
+            nowSelectSkillData = skillData;
+        }
+        enhanceBtnClick();
     }
     //强化按钮
     private void enhanceBtnClick()
