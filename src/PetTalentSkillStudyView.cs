@@ -26,6 +26,7 @@ public class PetTalentSkillStudyView : UIViewBase
     public override void Init(GComponent ui, UIWindowBase window)
     {
         base.Init(ui, window);
+        m_view = ui as UI_Pet.UI_PetTalentSkillStudyView;
         m_mainWindow = getWindow<PetTalentWindow>();
         m_window = getUiWindow<UI_Pet.UI_PetTalentWindow>();
         m_view.m_petList.itemRenderer = petListRenderer;
@@ -71,6 +72,10 @@ public class PetTalentSkillStudyView : UIViewBase
         {
             // The row is scrolled into view before its child index is looked up, because a virtual
             // list only holds children for visible rows.
+            if (selectPetIndex >= petList.Count)
+            {
+                selectPetIndex = petList.Count - 1;
+            }
             m_view.m_petList.ScrollToView(selectPetIndex);
             int petListChildCount = m_view.m_petList.ItemIndexToChildIndex(selectPetIndex);
             // Fires the row's click handler in code, so the skill panels are filled through the
