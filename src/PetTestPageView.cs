@@ -81,8 +81,11 @@ public class PetTestPageView : UIViewBase
         // null and index -1.
         currentLevel = GetLevelByLevel(cmdInfo.Layer);
         int index = GetLevelIndex(currentLevel);
-        m_view.m_levelList.ScrollToView(GetLevelIndex(currentLevel),true);
-        (m_view.m_levelList.GetChildAt(index) as GButton).onClick.Call();
+        if (index >= 0)
+        {
+            m_view.m_levelList.ScrollToView(GetLevelIndex(currentLevel),true);
+            (m_view.m_levelList.GetChildAt(index) as GButton).onClick.Call();
+        }
         // If the list is already at rest (under 2 pixels from its target), no scroll-end event
         // will come, so start the battle now; otherwise moveTest starts it when scrolling ends.
         if (Math.Abs(m_view.m_levelList.scrollPane.scrollingPosY - m_view.m_levelList.scrollPane.posY) < 2)
@@ -296,10 +299,13 @@ public class PetTestPageView : UIViewBase
         m_view.m_levelList.numItems = levelDataList.Count;
 
         // Select the current floor so the boss panel is filled without a tap. With index -1,
-        // GetChildAt throws.
+        // nothing is selected.
         int index = GetLevelIndex(currentLevel);
-        m_view.m_levelList.ScrollToView(GetLevelIndex(currentLevel));
-        (m_view.m_levelList.GetChildAt(index) as GButton).onClick.Call();
+        if (index >= 0)
+        {
+            m_view.m_levelList.ScrollToView(GetLevelIndex(currentLevel));
+            (m_view.m_levelList.GetChildAt(index) as GButton).onClick.Call();
+        }
         // A small nudge to the scroll percentage after ScrollToView; how it is used is not shown
         // here.
         m_view.m_levelList.scrollPane.percY += 0.002f ;
