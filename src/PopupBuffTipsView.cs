@@ -48,14 +48,17 @@ public class PopupBuffTipsView : PopupBaseView
 
         // Starts a one-second repeating timer that increments the shared BuffTimeCount and resets
         // numItems so every row re-renders with the new countdown.
-        repeatTimer = HotSingleton<ZeroTimerManager>.Ins.StartRepeatFixTimer(0, 1.0f,
-        (FixedTimer timer) =>
+        if (mBuffList != null)
         {
+            repeatTimer = HotSingleton<ZeroTimerManager>.Ins.StartRepeatFixTimer(0, 1.0f,
+            (FixedTimer timer) =>
+            {
 
-            HotSingleton<PlayerModel>.Ins.BuffTimeCount++;
+                HotSingleton<PlayerModel>.Ins.BuffTimeCount++;
 
-            m_view.m_list_buff.numItems = mBuffList.Count;
-        }, null);
+                m_view.m_list_buff.numItems = mBuffList.Count;
+            }, null);
+        }
     }
 
     public override void Close()
