@@ -236,6 +236,7 @@ public class PopupItemTipsView : PopupBaseView
     {
         if (m_bagItem != null)
         {
+            closeTime();
             artifactSuitNameOne = "";
             artifactSuitAttrOne = "";
             artifactSuitEquipNameOne = "";
