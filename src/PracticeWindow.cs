@@ -194,7 +194,7 @@ public class PracticeWindow : UIBaseViewMode
         UI_attriTitleButton button = obj as UI_attriTitleButton;
         if (data != null && data.Count > 1)
         {
-            if (nowAllAttriDic[1].ContainsKey(data[0]))
+            if (nowAllAttriDic.ContainsKey(1) && nowAllAttriDic[1].ContainsKey(data[0]))
             {
                 if (data[1] == 0)
                 {
@@ -230,7 +230,7 @@ public class PracticeWindow : UIBaseViewMode
         UI_attriTitleButton button = obj as UI_attriTitleButton;
         if (data != null && data.Count > 1)
         {
-            if (nowAllAttriDic[2].ContainsKey(data[0]))
+            if (nowAllAttriDic.ContainsKey(2) && nowAllAttriDic[2].ContainsKey(data[0]))
             {
                 if (data[1] == 0)
                 {
@@ -533,9 +533,9 @@ public class PracticeWindow : UIBaseViewMode
     {
         if (nowPractice != null && nowPBPracticeInfo != null)
         {
-            if (nowPBPracticeInfo.Exp >= nowPractice.upneedexe && nowPractice.success_probability < 100)
+            if (nowPBPracticeInfo.Exp >= nowPractice.upneedexe)
             {
-                if (nowPractice.successProp.Count > 0)
+                if (nowPractice.successProp.Count > 0 && nowPractice.success_probability < 100)
                 {
                     CommonConfigItemData materialItem = new CommonConfigItemData()
                         .Creation(nowPractice.successProp[0], 0,
