@@ -150,9 +150,9 @@ public class PractiveCopyView : UIViewBase
                 }
 
                 // The row whose config rank is 0 clicks its first boss on render, so a boss is
-                // selected by default. configVO is dereferenced here even when getVO returned null
+                // selected by default. configVO is only read here when getVO returned an entry
                 // above.
-                if (configCultivationVO.rank == 0 && copyBossInfoList[index].Count > 0)
+                if (configCultivationVO != null && configCultivationVO.rank == 0 && copyBossInfoList[index].Count > 0)
                 {
                     item.m_BossList.GetChildAt(0).onClick.Call();
                 }
@@ -197,7 +197,7 @@ public class PractiveCopyView : UIViewBase
             // list equals its config rank.
             for (int i = 0; i < copyBossInfoList.Count; i++)
             {
-                if (config.rank != i)
+                if (config != null && config.rank != i)
                 {
                     var item = m_view.m_PracticeBossView.m_copyList.GetChildAt(i) as UI_PracticeCopyBossView;
                     if (item != null)
