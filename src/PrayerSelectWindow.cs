@@ -46,6 +46,7 @@ public class PrayerSelectWindow : UIWindowBase
     private List<ConfigPrayDailyVO> m_dailyList;
 
     private List<List<int>> m_selectedList;
+    private int m_prevSelectedId;
     public override void Init()
     {
         window = getUiWindow<UI_SelectGiftItemWindow>();
@@ -62,6 +63,7 @@ public class PrayerSelectWindow : UIWindowBase
 
         // data[0] must be a PrayerSelectData; a missing or other type fails on the next line.
         m_selectData = data[0] as PrayerSelectData;
+        m_prevSelectedId = m_selectData.SelectedConfigIdList[m_selectData.SelectIndex - 1];
 
         // Index 1 reads the brave prayer config; other values read the daily config with type
         // Index - 1.
@@ -144,8 +146,9 @@ public class PrayerSelectWindow : UIWindowBase
 
     private void onClickCloseBtn()
     {
-        // Closing clears this slot to 0, undoing any click made in this window.
-        m_selectData.SelectedConfigIdList[m_selectData.SelectIndex - 1] = 0;
+        // Closing restores this slot to its value when the window opened, undoing any click made in
+        // this window.
+        m_selectData.SelectedConfigIdList[m_selectData.SelectIndex - 1] = m_prevSelectedId;
         WindowManager.Instance.Close<PrayerSelectWindow>();
     }
 }
