@@ -90,15 +90,17 @@ public class PrivilegeShopView:UIViewBase
                 consume = ConfigPrivilegedStoreTableVO.RefreshWeekConsumptionDiamond;
             }
             
-            // The cost row is the count of refreshes already used, configIndex minus ResetTimes.
+            // The cost row is the count of refreshes already used, configIndex minus ResetTimes,
+            // kept within the rows of the cost table.
             // With a limit of 5 and 3 left, row 2 gives the price and currency, and the dialog
             // shows "3/5".
+            int costRow = Mathf.Clamp(configIndex-shopData.ResetTimes, 0, consume.GetLength(0)-1);
             TipsMgr.Ins.OpenNoticeConfirmWindow(180066,
             delegate
             {   ProxyMgr.Ins.activityProxy.ReqRefreshPrivilegeShop(nowSelectIndex+1);
             },
             null,
-            string.Format("{0}<img src='{1}' width='30' height='30'/>",consume[configIndex-shopData.ResetTimes,1],FGUIUtils.GetCoinUrl(consume[configIndex-shopData.ResetTimes,0])),
+            string.Format("{0}<img src='{1}' width='30' height='30'/>",consume[costRow,1],FGUIUtils.GetCoinUrl(consume[costRow,0])),
             string.Format("{0}/{1}",shopData.ResetTimes,configIndex));
         }
     }
