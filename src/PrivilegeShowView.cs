@@ -59,8 +59,9 @@ public class PrivilegeShowView:UIViewBase
         window.m_list.onTouchBegin.Add(delegate
         {
            // Touching the list clears all timer entries, since scrolling can reuse the cell
-           // objects those entries point to.
+           // objects those entries point to, and re-renders the rows so they are added back.
            textDic.Clear();
+           RefreshMainView();
         });
         RefreshMainView();
     }
@@ -82,6 +83,7 @@ public class PrivilegeShowView:UIViewBase
     private void _ItemRenderer(int index,GObject obj)
     {
         UI_ComPrivilegeItem item = obj as UI_ComPrivilegeItem;
+        textDic.RemoveAll(t => t.title == item.m_time);
         item.m_title.text = configmonthList[index].privilegename.FormatStringByLangID();
         item.m_IconLoader.url = FGUIUtils.GetLoaderUrl("UI_Privilege",configmonthList[index].icon);
         item.m_isDiscount.selectedIndex = HotSingleton<ConfigPayMgr>.Ins.getPayPrice(configmonthList[index].buy) < configmonthList[index].originalprice ? 1 : 0;
