@@ -14,7 +14,7 @@ namespace ProtoVO
     /// <summary>
     /// One presence flag per field. WriteTo and CalculateSize emit a field only when its flag is
     /// true, so a field that was set to 0 or "" is still sent, while an untouched field is omitted.
-    /// No code here clears a flag once it is set.
+    /// Only assigning null to TalentsScheme clears a flag once it is set.
     /// </summary>
     public bool RoleIdFlag_, RoleNameFlag_, SceneIdFlag_, PoxFlag_, PoyFlag_, MapModelIdFlag_, BirthplaceFlag_, DirectionFlag_, MainServerIdFlag_, BattleIdFlag_, UsedNameShowListFlag_, IsAuthorFlag_, MainServerFlag_, RoleIconFlag_, AniFlag_, MouthFlag_, NoseFlag_, EyeFlag_, RideModelIdFlag_, PetRankFlag_, SkinIdFlag_, AuraIdFlag_, TitleIdFlag_, ChubeiExpFlag_, ExpFlag_, MaxExpFlag_, LevelFlag_, TransmigrationFlag_, StoneCoinFlag_, DpFlag_, PointFlag_, HpFlag_, MaxHpFlag_, MpFlag_, MaxMpFlag_, AttributesFlag_, FamilyIdFlag_, FamilyNameFlag_, ChiefIdFlag_, ChiefJobFlag_, TalentsSchemeFlag_, ReqPlayerAttrOptionsFlag_, ShellCoinFlag_, ElementSchemesFlag_, EnableElementSchemeIdFlag_, TalentAllocationSchemesFlag_, EnableTalentAllocationSchemeIdFlag_, BirthVillageFlag_;
     /// <summary>
@@ -598,7 +598,7 @@ namespace ProtoVO
       set
       {
         talentsScheme_ = value;
-        TalentsSchemeFlag_ = true;
+        TalentsSchemeFlag_ = value != null;
       }
     }
 
