@@ -146,6 +146,7 @@ using BrinoVex;
             UI_PetSkillItem item = context.data as UI_PetSkillItem;
             curSelectSkill = (int)item.data;
             refreshView();
+            isEvent = false;
         }
 
         private void longPressEvent(EventContext context)
