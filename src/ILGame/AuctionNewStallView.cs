@@ -167,9 +167,9 @@ namespace ILGame
                 window.m_putAway.title = good.Price.ToString();
                 window.m_putAway.icon = FGUIUtils.GetCoinUrl(good.CoinType);
                 window.m_price.icon = FGUIUtils.GetCoinUrl(good.CoinType);
-                // The quantity resets to one here, but curNum, which the price and purchase use,
-                // is not reset.
+                // The quantity resets to one here, as does curNum, which the price and purchase use.
                 nowSelectItemNum = 1;
+                curNum = 1;
                 if (good.Type == 2)
                 {
                     window.m_ctrl_type.selectedIndex = 2;
