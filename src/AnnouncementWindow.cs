@@ -125,9 +125,8 @@ public class AnnouncementWindow : UIBaseViewMode
     public override void Show(params object[] data)
     {
         base.Show(data);
-        // data[0] must hold the notice list; a call with no arguments throws here rather than
-        // showing an empty window.
-        noticeInfoItems = data[0] as List<NoticeInfoItem>;
+        // data[0] holds the notice list; a call with no arguments has none.
+        noticeInfoItems = data != null && data.Length > 0 ? data[0] as List<NoticeInfoItem> : null;
         // With no notices the list keeps its earlier items and content and nothing gets selected.
         if (noticeInfoItems == null || noticeInfoItems.Count <= 0)
         {
