@@ -792,9 +792,9 @@ namespace ILGame
 			
 			req.Status = status;
 
-			// Element values are filled in only when status is 1. For other statuses they are left
-			// unset in the request.
-			if (status == 1)
+			// Element values are filled in only when status is 1 or 2 (unlock, or take with values).
+			// For other statuses they are left unset in the request.
+			if (status == 1 || status == 2)
 			{
 				req.Earth = earth;
 				req.Water = water;
