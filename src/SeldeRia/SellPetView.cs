@@ -274,13 +274,6 @@ namespace ILGame
             var item = gObj as UI_SellingItem;
             SetUISellingItem(item, sellingList[index]);
             item.data = sellingList[index];
-
-            if(index == 0)
-            {
-                // As with the pet list, the first of the player's own listings is selected
-                // automatically each time the list is rendered.
-                view.m_list_petsInSellMy.onClickItem.Call(item);
-            }
         }
 
         private void OnPetSellingClick(EventContext context)
@@ -346,12 +339,17 @@ namespace ILGame
         {
             view.m_ctr_selling.selectedIndex = 0;
             view.m_ctl_state.selectedIndex = 0;
+            selectIndex = 0;
+            UpdateView();
         }
 
         private void OnGoodsListMyClick(EventContext context)
         {
             view.m_ctr_selling.selectedIndex = 0;
             view.m_ctl_state.selectedIndex = 1;
+            selectIndex = 1;
+            curAuctionItemInfo = null;
+            UpdateView();
         }
 
         private void OnPetQualityClick(EventContext context)
@@ -614,6 +612,8 @@ namespace ILGame
                             if(curAuctionItemInfo != null && info.Id == curAuctionItemInfo.Id)
                             {
                                 select = true;
+                                view.m_list_petsInSellMy.selectedIndex = i;
+                                UpdatePetData(info);
                                 break;
                             }
                         }
