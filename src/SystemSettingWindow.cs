@@ -143,9 +143,9 @@ public class SystemSettingWindow:UIWindowBase
         refreshNoticeRed();
         OnIosJudge();
         updatePasswordLockerView();
-        // Ordinal string compare of version text: "1.10.0" sorts before "1.2.0", so multi-digit
-        // parts do not order numerically.
-        if (UnityEngine.Application.platform == UnityEngine.RuntimePlatform.WindowsPlayer && string.Compare(UnityEngine.Application.version, "1.2.0") >= 0)
+        // The version is compared numerically when it parses, so "1.10.0" sorts after "1.2.0";
+        // otherwise a string comparison is used.
+        if (UnityEngine.Application.platform == UnityEngine.RuntimePlatform.WindowsPlayer && (System.Version.TryParse(UnityEngine.Application.version, out System.Version ver) ? ver >= new System.Version("1.2.0") : string.Compare(UnityEngine.Application.version, "1.2.0") >= 0))
         {
             window.m_ctrl_pc.selectedIndex = 1;
             window.m_systemSetting.m_ctrl_pc.selectedIndex = 1;
