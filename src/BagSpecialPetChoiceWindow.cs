@@ -157,8 +157,8 @@ public class BagSpecialPetChoiceWindow : UIWindowBase
 
     private void onChangedCount()
     {
-        // An empty field counts as 1. Text that is not a number throws, because int.Parse is used.
-        m_useCount = int.Parse(window.m_counterItem.m_count.text == "" ? "1" : window.m_counterItem.m_count.text);
+        // An empty, non-numeric or overflowing field counts as 1.
+        m_useCount = int.TryParse(window.m_counterItem.m_count.text, out int parsed) ? parsed : 1;
         refreshCountView();
     }
 
