@@ -117,8 +117,8 @@ public class ItemCountSelectWindow : UIWindowBase
     /// </summary>
     private void onChangedItem()
     {
-        // Empty input counts as 1. int.Parse throws on non-numeric or overflowing text.
-        m_useCount = int.Parse(window.m_counterItem.m_count.text == "" ? "1" : window.m_counterItem.m_count.text);
+        // Empty, non-numeric or overflowing input counts as 1.
+        m_useCount = int.TryParse(window.m_counterItem.m_count.text, out int parsed) ? parsed : 1;
         m_useCount = m_useCount > m_item.Count ? m_item.Count : m_useCount;
         m_useCount = m_useCount < 1 ? 1 : m_useCount;
         refreshView();
