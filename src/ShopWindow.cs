@@ -542,8 +542,8 @@ public class ShopWindow : UIBaseViewMode
 
     void onChangedItem()
     {
-        // An empty field is read as 1. Text that is not a number makes int.Parse throw.
-        m_buyCount = int.Parse(window.m_counter.m_count.text != "" ? window.m_counter.m_count.text : "1");
+        // An empty, non-numeric or overflowing field is read as 1.
+        m_buyCount = int.TryParse(window.m_counter.m_count.text, out int parsed) ? parsed : 1;
         m_buyCount = m_buyCount < 1 ? 1 : m_buyCount;
         
         if (!_isLimit)
