@@ -216,8 +216,8 @@ public class UseGiftItemWindow : UIWindowBase
 
     private void onChangedItem()
     {
-        // An empty field counts as 1; non-numeric text makes int.Parse throw.
-        m_useCount = int.Parse(window.m_counterItem.m_count.text != "" ? window.m_counterItem.m_count.text : "1");
+        // An empty, non-numeric or overflowing field counts as 1.
+        m_useCount = int.TryParse(window.m_counterItem.m_count.text, out int parsed) ? parsed : 1;
         m_useCount = m_useCount > m_item.Count ? m_item.Count : m_useCount;
         m_useCount = m_useCount < 1 ? 1 : m_useCount;
         setTextShow();
