@@ -80,9 +80,9 @@ namespace ILGame
 
         private void onChangedItem()
         {
-            // An empty field counts as 1 and is then raised to the floor; text that is not a
-            // number makes int.Parse throw.
-            m_useCount = int.Parse(window.m_counterItem.m_count.text != "" ? window.m_counterItem.m_count.text : "1");
+            // An empty, non-numeric or overflowing field counts as 1 and is then raised to the
+            // floor.
+            m_useCount = int.TryParse(window.m_counterItem.m_count.text, out int parsed) ? parsed : 1;
             int maxNum = m_item.CurrBid > 0 ? m_item.CurrBid : m_item.Price;
             m_useCount = m_useCount < maxNum ? maxNum : m_useCount;
             refreshView();
