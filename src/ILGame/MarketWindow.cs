@@ -260,9 +260,9 @@ namespace ILGame
 
         void onChangedItem()
         {
-            // An empty input counts as 1, and the result is then clamped to the 1 to 9999 range.
-            // Non-numeric text makes int.Parse throw.
-            m_buyCount = int.Parse(window.m_buyCount.text != "" ? window.m_buyCount.text : "1");
+            // An empty, non-numeric or overflowing input counts as 1, and the result is then
+            // clamped to the 1 to 9999 range.
+            m_buyCount = int.TryParse(window.m_buyCount.text, out int parsed) ? parsed : 1;
             m_buyCount = m_buyCount > 9999 ? 9999 : m_buyCount;
             m_buyCount = m_buyCount < 1 ? 1 : m_buyCount;
             refreshItemDetails();
