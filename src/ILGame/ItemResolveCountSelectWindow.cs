@@ -78,8 +78,8 @@ namespace ILGame
 
         private void onChangedItem()
         {
-            // An empty field reads as 1; text that is not a number throws from int.Parse.
-            m_useCount = int.Parse(window.m_counterItem.m_count.text != "" ? window.m_counterItem.m_count.text : "1");
+            // An empty, non-numeric or overflowing field reads as 1.
+            m_useCount = int.TryParse(window.m_counterItem.m_count.text, out int parsed) ? parsed : 1;
             m_useCount = m_useCount > m_item.Count ? m_item.Count : m_useCount;
             m_useCount = m_useCount < 1 ? 1 : m_useCount;
             refreshView();
