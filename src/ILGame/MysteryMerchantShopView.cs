@@ -159,8 +159,9 @@ namespace ILGame
 
         private void _OnChangedItem(EventContext context)
         {
-            // An empty field is sent as 1. Clamping is left to InputPurchaseQuantity.
-            var count = int.Parse(_view.m_counter.m_count.text != "" ? _view.m_counter.m_count.text : "1");
+            // An empty, non-numeric or overflowing field is sent as 1. Clamping is left to
+            // InputPurchaseQuantity.
+            var count = int.TryParse(_view.m_counter.m_count.text, out int parsed) ? parsed : 1;
 
             MysteryMerchantModel.Ins.ShopBuyData.InputPurchaseQuantity(count);
 
