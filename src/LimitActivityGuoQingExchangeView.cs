@@ -219,9 +219,8 @@ public class LimitActivityGuoQingExchangeView : UIViewBase
     {
         if (nowSelectShopData != null)
         {
-            // Empty input is read as 1. int.Parse throws on text that is not a number or does not
-            // fit in an int.
-            m_buyCount = int.Parse(m_view.m_count.text != "" ? m_view.m_count.text : "1");
+            // Empty, non-numeric or overflowing input is read as 1.
+            m_buyCount = int.TryParse(m_view.m_count.text, out int parsed) ? parsed : 1;
             m_buyCount = m_buyCount < 1 ? 1 : m_buyCount;
             
             if (nowSelectShopData.limitTotal == -1)
