@@ -316,6 +316,11 @@ public class WarMakesView : UIViewBase
                     awardItem.m_generalItem.data = vo1;
                     awardItem.m_generalItem.onClick.Add(generalItemClick);
                 }
+                else
+                {
+                    awardItem.m_generalItem.data = null;
+                    awardItem.m_generalItem.onClick.Remove(generalItemClick);
+                }
             }
             else
             {
@@ -365,6 +370,11 @@ public class WarMakesView : UIViewBase
                 {
                     awardItem.m_payItem.data = vo2;
                     awardItem.m_payItem.onClick.Add(generalItemClick);
+                }
+                else
+                {
+                    awardItem.m_payItem.data = null;
+                    awardItem.m_payItem.onClick.Remove(generalItemClick);
                 }
             }
             else
