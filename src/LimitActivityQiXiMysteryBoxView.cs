@@ -404,6 +404,9 @@ public class LimitActivityQiXiMysteryBoxView : UIViewBase
                     Singleton<WindowManager>.Instance.Open<RewardTipsWindow>(data, 1);
                 }
             }
+            m_lotteryIdList.Clear();
+            m_isLotterying = false;
+            refreshBtn();
         }
         base.Close();
     }
