@@ -504,7 +504,9 @@ public class LimitActivityGuoQingLotteryView : UIViewBase
                 showRewardList.Add(rewardSubItem);
                 TipsMgr.Ins.ShowRewardTips(showRewardList);
             }
-            
+            m_lotteryIdList.Clear();
+            m_isLotterying = false;
+            refreshBtn();
         }
         base.Close();
     }
