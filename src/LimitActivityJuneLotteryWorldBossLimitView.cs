@@ -78,6 +78,7 @@ public class LimitActivityJuneLotteryWorldBossLimitView : UIViewBase
                 item.m_quality.selectedIndex = icon.itemQuality;
                 item.m_txtNum.text = m_configs[i].randomReward[0][1].ToString();
                 item.data = m_configs[i];
+                item.m_icon.onClick.Clear();
                 item.m_icon.onClick.Add(() => { onItemIconClick(item); });
             }
             else
