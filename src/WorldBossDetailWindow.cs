@@ -1081,7 +1081,8 @@ public class WorldBossDetailWindow : UIBaseViewMode
                     break;
                 }
             }
-            item.m_attriName.SetVar("num", string.Format($"{attrInitials[1]}-{attrInitials[2]}")).FlushVars();
+            if (attrInitials != null)
+                item.m_attriName.SetVar("num", string.Format($"{attrInitials[1]}-{attrInitials[2]}")).FlushVars();
         }
 
     }
@@ -1122,7 +1123,8 @@ public class WorldBossDetailWindow : UIBaseViewMode
                 }
             }
 
-            item.m_attriName.SetVar("num", string.Format($"{attrInitials[1]}-{attrInitials[2]}")).FlushVars();
+            if (attrInitials != null)
+                item.m_attriName.SetVar("num", string.Format($"{attrInitials[1]}-{attrInitials[2]}")).FlushVars();
         }
     }
     void attriListRenderer3(int index, GObject obj)
@@ -1161,7 +1163,8 @@ public class WorldBossDetailWindow : UIBaseViewMode
                     break;
                 }
             }
-            item.m_attriName.SetVar("num", string.Format($"{attrInitials[1]}-{attrInitials[2]}")).FlushVars();
+            if (attrInitials != null)
+                item.m_attriName.SetVar("num", string.Format($"{attrInitials[1]}-{attrInitials[2]}")).FlushVars();
         }
 
     }
@@ -1202,7 +1205,8 @@ public class WorldBossDetailWindow : UIBaseViewMode
                     break;
                 }
             }
-            item.m_attriName.SetVar("num", string.Format($"{attrInitials[1]}-{attrInitials[2]}")).FlushVars();
+            if (attrInitials != null)
+                item.m_attriName.SetVar("num", string.Format($"{attrInitials[1]}-{attrInitials[2]}")).FlushVars();
         }
     }
     #endregion
