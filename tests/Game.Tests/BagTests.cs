@@ -317,7 +317,10 @@ namespace Game.Tests
             Assert.Equal(1L, LocalServer.Items(s, 160013));
             Give(s, 401029, 1);
             Give(s, 160064, 1);
+            // A piece picked for the Dawn isn't kept when another artifact is shown: picked again for the Dawn, then fed.
             host.Send("click developPage\nclick equipList/#1\nclick equipArtifactDevelopView/materialList/#1\nwait 1\n" +
+                      "click selectBtn\nclick equipList/#0\nwait 0.5\ntree equipArtifactDevelopView/oneAddDevelopBarText\n" +
+                      "click equipList/#1\nclick equipArtifactDevelopView/materialList/#1\nwait 0.5\n" +
                       "click selectBtn\nclick equipArtifactDevelopView/upButton\nwait 2\ntree equipArtifactDevelopView/attriList\nclick gemPage\n" +
                       "click equipArtifactGemInlayView/materialsList/#1\nwait 1\nclick bagList/#0\nclick selectBtn\nclick equipArtifactGemInlayView/retainButton\n");
             object dawn = ((IDictionary)LocalServer.Field(s, "Bag"))[1];
@@ -325,6 +328,7 @@ namespace Game.Tests
             Assert.Equal(40, ((System.Collections.Generic.List<int>)dawn.GetType().GetField("Progress").GetValue(dawn))[0]);
             Assert.Equal(0L, LocalServer.Items(s, 160013) + LocalServer.Items(s, 401029) + LocalServer.Items(s, 160064));
             Assert.True(host.WaitFor("title (GTextField) \"2.60\""), host.Output);
+            Assert.Contains("oneAddDevelopBarText (GTextField) \"0%\"", host.Output);
             // Its identify page draws one ConfigMythologyEquipDraw row for an Identify Seal (401027), with a Relic Shard (401028).
             Give(s, 401027, 1);
             host.Send("click identifyPage\nwait 1\nclick EquipArtifactIdentifyView/identifyOneButton\nwait 2\ntree EquipArtifactIdentifyView/identifyNum\n");

@@ -76,11 +76,22 @@ namespace Game.Tests
             host.Send("click cnt_attri_select/list_btns2/#2\nclick btn_start2\n" + sure + "click cnt_attri_select/list_btns2/#2\nclick btn_start2\nwait 1\n" +
                 "tree PopUp/#0/title\nclick PopUp/#0/cancelButton\nwait 1\n");
             Assert.True(host.WaitFor("\"Switch plans for 100?\""), host.Output);
+            // Nature plan 1 renamed there; the role's own rename, opened next, asks for its rename card and renames no plan.
+            host.Send("click cnt_attri_select/list_btns1/#0\nclick cnt_attri_select/btn_modify1\nwait 0.5\ntype CharacterRename/input_name PlanA\n" +
+                "click CharacterRename/btn_ok\nwait 0.5\nclick cnt_attri_select/btn_back\nwait 0.5\nclick btn_change_name\nwait 0.5\n" +
+                "type CharacterRename/input_name Zed\nclick CharacterRename/btn_ok\nwait 0.5\ntree PopUp\nclick PopUp/#0/cancelButton\nwait 0.5\n" +
+                "click CharacterRename/btn_close\nwait 0.5\nclick btn_attr_statery\nwait 1\n");
+            Assert.True(host.WaitFor("\"You have no rename card. Go to the shop?\""), host.Output);
+            var names = ((System.Collections.IDictionary)LocalServer.Field(s, "Plans")).Values.Cast<object>().Select(p => (string)p.GetType().GetField("Name").GetValue(p));
+            Assert.Equal(new[] { "PlanA" }, names.Where(x => x == "PlanA" || x == "Zed"));
             // Nature plan 3 unlocked there (5000) and, its elements unset, taken: the nature window opens.
             host.Send("tree cnt_attri_select/list_btns1/#2\nclick cnt_attri_select/list_btns1/#2\nclick btn_start1\n" + sure +
                 "click cnt_attri_select/list_btns1/#2\nclick btn_start1\nwait 2\ntree Attrview/bar_earth\n");
             Assert.True(host.WaitFor("bar_earth (UI_cnt_bar_earth)"), host.Output);
             Assert.Contains("(UI_BtnAddAttri) \"Nature plan 3\"", host.Output);  // a plan never named has its row's name
+            // 3 earth set there and used are kept for the plan (taking it cost 100).
+            host.Send("click Attrview/btn_earth_r\nclick Attrview/btn_earth_r\nclick Attrview/btn_earth_r\nclick useBtn\n" + sure);
+            Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "NaturePlan") == 103 && LocalServer.Money(s, 5) == 3, 60), host.Output);
             string output = host.Finish();
             MainCity.NoError(output);
             Assert.Contains("txt_point (GTextField) \"8\"", output);
@@ -88,7 +99,7 @@ namespace Game.Tests
             Assert.StartsWith("txt_dex (GButton) \"5\"", output.Substring(output.LastIndexOf("txt_dex (GButton)")));
             Assert.Contains("txt_dex (GButton) \"8\"", output);
             Assert.Equal(201, (int)LocalServer.Field(s, "TalentPlan"));
-            Assert.Equal(20000L - 1000 - 100 - 1000 - 100 - 100 - 5000 - 5000, LocalServer.Money(s, 400401));
+            Assert.Equal(20000L - 1000 - 100 - 1000 - 100 - 100 - 5000 - 5000 - 100, LocalServer.Money(s, 400401));
         }
 
         [Fact]
@@ -104,9 +115,13 @@ namespace Game.Tests
             LocalServer.Call(s, "Gm", "@level,2");
             Assert.Equal(dex + 5, LocalServer.Call(s, "AttrValue", 4));
             Assert.Equal(vit + 3, LocalServer.Call(s, "AttrValue", 1));
+            // AddPointWindow's auto share of the 8 free points, confirmed, leaves none pending.
+            host.Send("click btn_close\nwait 0.5\nclick cnt_base/btn_add_point\nwait 1\nclick autoButton\nwait 0.5\nclick sureButton\nwait 1\ntree txt_dex_tips\ntree txt_point\n");
             string output = host.Finish();
             MainCity.NoError(output);
             Assert.Contains("txt_dex (GTextField) \"6\"", output);
+            Assert.Contains("txt_point (GTextField) \"0\"", output);
+            Assert.DoesNotContain("txt_dex_tips (GTextField) \"+8\"", output);
         }
 
         [Fact]
@@ -270,7 +285,7 @@ namespace Game.Tests
         {
             using var server = ServerProcess.Start();
             // Whatever is picked, MultilingualMgr.LoadAllResource loads the Traditional strings and stores Traditional (1).
-            string output = MainCity.Run("wait 8\nclick Middle/#1/closeButton\ntree pl_login/MultilingualButton\n" +
+            string output = MainCity.Run("wait 4\nclick Middle/#1/closeButton\ntree pl_login/MultilingualButton\n" +
                 "click pl_login/MultilingualButton\nclick dropdown/#2\nwait 2\ntree pl_login/MultilingualButton\n");
             MainCity.NoError(output);
             Assert.Equal(2, output.Split("OpenWinClass:LoginWindow").Length - 1);
@@ -290,11 +305,11 @@ namespace Game.Tests
             LocalServer.Call(s, "ChangeAttr", 400101, 1000L);
             // Level 100 asks for a rating first. Two Practice Pills (100 exp, 20 coins each) fill the bar of 200: the first by
             // upgradeButton, the second by theKeyToUpgradeButton, which asks; the Great Practice Pill (1000) would overfill it and
-            // asks too. At the bar the click asks, then breaks through (500 coins).
+            // asks too. At the bar the click breaks through (500 coins).
             host.Send("wait 1\nclick list_stars/#4\nclick btn_submit\nwait 1\n" + RoleScreen + "click practiceButton\nwait 2\nclick upgradeButton\nwait 2\n" +
                 "click upgradeMaterList/#2\nclick upgradeButton\nwait 1\ntree PopUp/#0/title\nclick PopUp/#0/cancelButton\nwait 1\nclick upgradeMaterList/#0\n" +
                 "click theKeyToUpgradeButton\nwait 1\ntree PopUp/#0/title\nclick PopUp/#0/sureButton\nwait 2\n" +
-                "click upgradeButton\nwait 1\nclick PopUp/#0/sureButton\nwait 4\ntree attriSelectList\nclick upgradeButton\nwait 1\ntree HUD\n" +
+                "click upgradeButton\nwait 4\ntree attriSelectList\nclick upgradeButton\nwait 1\ntree HUD\n" +
                 "click tagList/#1\nwait 2\ntree PracticeView/attriList\n");
             Assert.True(LocalServer.Until(() => host.Count("tips (GRichTextField) \"Not enough practice items") == 1, 60), host.Output);
             string output = host.Finish();

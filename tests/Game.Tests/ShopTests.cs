@@ -48,8 +48,8 @@ namespace Game.Tests
             object s = server.Session("Buyer");
             LocalServer.Call(s, "ChangeAttr", 400001, 30L - LocalServer.Money(s, 400001));  // the role holds 30 diamonds
             long herbs = LocalServer.Items(s, 160014);
-            // The diamond tab lists the shop rows with the first (160014 for 10) selected: buy 2 of it.
-            host.Send("tree shopItemList2\nclick counter/addBtn\nclick buyBtn\nwait 1\n");
+            // The diamond tab lists the shop rows with the first (160014 for 10) selected: a count typed that is no number reads 1; buy 2 of it.
+            host.Send("tree shopItemList2\ntype counter/count abc\nclick counter/addBtn\nclick buyBtn\nwait 1\n");
             Assert.True(LocalServer.Until(() => LocalServer.Items(s, 160014) == herbs + 2), host.Output);
             Assert.Equal(10L, LocalServer.Money(s, 400001));
             // Two more cost 20: refused with the code's tip, nothing taken.
@@ -286,9 +286,14 @@ namespace Game.Tests
             Assert.True(host.WaitFor("OpenWinClass:MainCityNewWindow"), host.Output);
             object s = server.Session("Novice");
             LocalServer.Call(s, "ChangeItem", 160014, 2L - LocalServer.Items(s, 160014));
+            LocalServer.Call(s, "ChangeItem", 160024, 1L);
+            // A count raised on the stack of 2 falls back to 1 when the stack of 1 is picked (either row order).
             // The screen refuses with the code's tip; the same request sent anyway is refused by the stand-in.
-            host.Send("click list_leftBtns/btn2\nwait 3\nclick pageBtnList/#1\nwait 2\nclick btn_sell\nwait 1\ntree HUD\n");
+            host.Send("click list_leftBtns/btn2\nwait 3\nclick pageBtnList/#1\nwait 2\nclick cnt_sell/list_items/#0\nclick cnt_sell/btn_add_num\n" +
+                      "click cnt_sell/list_items/#1\ntree cnt_sell/txt_num\nclick cnt_sell/btn_add_num\nclick cnt_sell/list_items/#0\ntree cnt_sell/txt_num\n" +
+                      "click btn_sell\nwait 1\ntree HUD\n");
             Assert.True(host.WaitFor("needs a rebirth and Lv.120"), host.Output);
+            Assert.Equal(2, host.Count("txt_num (GTextInput) \"1\""));
             var uid = ((System.Collections.IDictionary)LocalServer.Field(s, "Bag")).Values.Cast<object>()
                 .Select(e => (int)e.GetType().GetField("Uid").GetValue(e)).First();
             var req = new ProtoVO.ReqTradeHouseOnshelf { Prices = 10 };
