@@ -1701,7 +1701,6 @@ public class ChatSystemWindow : UIBaseViewMode
                 if (curChannel == ChannelType.ALL)
                 {
                     List<ChatData> oldData = chatMsgs;
-                    List<ChatData> removeMsg = new List<ChatData>();
                     mDataList.Clear();
                     // When a filter is active, messages from channels in the filter are kept,
                     // except for system tips, which stay in the model's list. HORN and LOOP
@@ -1712,14 +1711,9 @@ public class ChatSystemWindow : UIBaseViewMode
                         {
                             if (HotSingleton<ChatModel>.Ins.ChannelFilter.Contains(oldData[i].Channel))
                             {
-                                if (HotSingleton<ChatModel>.Ins.IsSystemTips(oldData[i]))
-                                {
-                                    removeMsg.Add(oldData[i]);
-                                }
-                                else
+                                if (!HotSingleton<ChatModel>.Ins.IsSystemTips(oldData[i]))
                                 {
                                     mDataList.Add(oldData[i]);
-
                                 }
                             }
                             else
@@ -1729,11 +1723,6 @@ public class ChatSystemWindow : UIBaseViewMode
                                     mDataList.Add(oldData[i]);
                                 }
                             }
-                        }
-
-                        for (int i = 0; i < removeMsg.Count; i++)
-                        {
-                            mDataList.Remove(removeMsg[i]);
                         }
                     }
                     else

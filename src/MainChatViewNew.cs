@@ -57,8 +57,6 @@ public class MainChatViewNew : UIViewBase
         if (HotSingleton<ILGame.ChatModel>.Ins.ChannelMsg.ContainsKey(ChannelType.ALL))
         {
             var t_list = HotSingleton<ILGame.ChatModel>.Ins.ChannelMsg[ChannelType.ALL];
-            List<ChatData> systemTipsData = new List<ChatData>();
-
             mDataList.Clear();
             string key = string.Format("{0}_{1}", SettingType.SettingChatSystemTips.ToString(), HotSingleton<ILGame.PlayerModel>.Ins.PlayerData.RoleId);
             if (HotSingleton<ILGame.ChatModel>.Ins.ChannelFilter.Count > 0)
@@ -67,11 +65,8 @@ public class MainChatViewNew : UIViewBase
                 {
                     if (HotSingleton<ILGame.ChatModel>.Ins.ChannelFilter.Contains(t_list[i].Channel))
                     {
-                        if (HotSingleton<ILGame.ChatModel>.Ins.IsSystemTips(t_list[i], key))
-                        {
-                            systemTipsData.Add(t_list[i]);
-                        }
-                        else
+                        // System tips are left out of the list shown, and stay in the model's list.
+                        if (!HotSingleton<ILGame.ChatModel>.Ins.IsSystemTips(t_list[i], key))
                         {
                             mDataList.Add(t_list[i]);
                         }
@@ -80,10 +75,6 @@ public class MainChatViewNew : UIViewBase
                     {
                         mDataList.Add(t_list[i]);
                     }
-                }
-                for (int i = 0; i < systemTipsData.Count; i++)
-                {
-                    mDataList.Remove(systemTipsData[i]);
                 }
             }
             else
