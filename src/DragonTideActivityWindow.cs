@@ -530,10 +530,7 @@ public class DragonTideActivityWindow : ILGame.UIBaseViewMode
 
         // Only one timer runs; each refresh restarts it with the latest remaining time.
         clearTimer();
-        if (m_timer == null)
-        {
-            m_timer = ZeroTimerManager.Ins.StartRepeatFixTimer(cmdInfo.Second, 1f, TimeOutCallBack);
-        }
+        m_timer = ZeroTimerManager.Ins.StartRepeatFixTimer(cmdInfo.Second, 1f, TimeOutCallBack);
     }
 
     private void TimeOutCallBack(FixedTimer obj)

@@ -1220,15 +1220,13 @@ namespace ILGame
                 campAttr.Add(data.CampAttr.AttrValue);
             }
 
-            // An empty incoming list is the only case that clears the enchantments. The reuse
-            // check below then sees 0 <= 0 and adds nothing.
-            if (data.EquipEntry.Count <= 0)
+            // A shorter incoming list clears the enchantments, which are then rebuilt from it.
+            if (data.EquipEntry.Count < equipEntry.Count)
             {
                 equipEntry.Clear();
             }
 
-            // Entries are reused in place while the list is no longer than the incoming one. If
-            // the list is longer, it is rebuilt from the incoming list.
+            // Entries are reused in place while the list is no longer than the incoming one.
             if (equipEntry.Count <= data.EquipEntry.Count)
             {
                 for (int i = 0; i < data.EquipEntry.Count; i++)
@@ -1243,16 +1241,6 @@ namespace ILGame
                         dataEntry.setData(data.EquipEntry[i]);
                         equipEntry.Add(dataEntry);
                     }
-                }
-            }
-            else
-            {
-                equipEntry.Clear();
-                for (int i = 0; i < data.EquipEntry.Count; i++)
-                {
-                    EquipEntryData dataEntry = new EquipEntryData();
-                    dataEntry.setData(data.EquipEntry[i]);
-                    equipEntry.Add(dataEntry);
                 }
             }
             // The jewel list follows the same reuse rule as magic. When it is longer than the
