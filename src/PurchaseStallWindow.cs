@@ -161,13 +161,14 @@ public class PurchaseStallWindow : UIBaseViewMode
         int num = int.Parse(((GObject)obj.sender).text != "" ? ((GObject)obj.sender).text : "0");
         if (nowSelectStallGood != null)
         {
-            // Out-of-range input is clamped and written back, then the method returns without
-            // recalculating the total. Only in-range values fall through to calculateAllNum.
+            // Out-of-range input is clamped and written back, the total is recalculated, then the
+            // method returns; in-range values fall through to calculateAllNum.
             if (num > nowSelectStallGood.Num)
             {
                 num = nowSelectStallGood.Num;
                 nowSelectItemNum = num;
                 window.m_itemNum.text = nowSelectItemNum.ToString();
+                calculateAllNum();
                 return;
             }
             else if (num < 0)
@@ -176,6 +177,7 @@ public class PurchaseStallWindow : UIBaseViewMode
                 num = 1;
                 nowSelectItemNum = num;
                 window.m_itemNum.text = nowSelectItemNum.ToString();
+                calculateAllNum();
                 return;
             }
         }
