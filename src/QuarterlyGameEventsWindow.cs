@@ -317,7 +317,12 @@ public class QuarterlyGameEventsWindow : UIBaseViewMode
                 if (data.FightStatus == 0)
                 {
                     window.m_tagList.GetChildAt(1).visible = true;
+                    bool wasCross = isShowCross;
                     isShowCross = true;
+                    if (!wasCross && window.m_tagCon.selectedIndex == 1)
+                    {
+                        tagListButtonClick();
+                    }
                 }
 
                 setQuarterlyGameEventsRule(3);
