@@ -128,6 +128,10 @@ public class QuarterlyGameMatchWindow : UIBaseViewMode {
            
             if (data.Status == 0) {
                 // Status 0 blanks the rival portrait and name.
+                if (timer2 != null) {
+                    timer2.Stop();
+                    timer2 = null;
+                }
                 new HeadButton(matchView.m_rivalHead,0,"","","",0);
                 matchView.m_rivalName.text = "";
             }
@@ -218,6 +222,10 @@ public class QuarterlyGameMatchWindow : UIBaseViewMode {
             }
            
             if (data.Status == 0) {
+                if (timer2 != null) {
+                    timer2.Stop();
+                    timer2 = null;
+                }
                 new HeadButton(matchView.m_rivalHead,0,"","","",0);
                 matchView.m_rivalName.text = "";
             }
