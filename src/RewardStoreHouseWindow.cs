@@ -197,16 +197,16 @@ public class RewardStoreHouseWindow : UIBaseViewMode
         var selectIndexList = window.m_itemList.GetSelection();
         for (int i = 0; i < selectIndexList.Count; i++)
         {
-            // Selection holds child indices. This assumes each selected child holds a BagItem, and
-            // empty cells are not touchable, so they should not be selected.
-            var item = (window.m_itemList.GetChildAt(selectIndexList[i]) as UI_ItemPublicFrame).data as BagItem;
+            // Selection holds item indices, which are the slot keys of m_bagItems. Empty cells are
+            // not touchable, so they should not be selected.
+            var item = m_bagItems[selectIndexList[i]];
             m_selectIndexs.Add(item.Index);
         }
     }
 
     void onClickOneKeyGetBtn()
     {
-        if (m_bagItems.Count > 0)
+        if (m_bagItems != null && m_bagItems.Count > 0)
         {
             // A null list asks the server to claim everything. The check stops a request when the
             // storage is empty.
@@ -216,7 +216,7 @@ public class RewardStoreHouseWindow : UIBaseViewMode
 
     void onClickSortBtn()
     {
-        if (m_bagItems.Count > 0)
+        if (m_bagItems != null && m_bagItems.Count > 0)
         {
             HotSingleton<ProxyMgr>.Ins.luckCardProxy.ReqWarehouseTidy();
         }
