@@ -342,6 +342,7 @@ public class RoleAttributesWindow : UIBaseViewMode
 
     private void OnClickCacelAdd()
     {
+        baseAttributes?.UpdateData(attriParams, PlayerModel.Ins.GetAttributes().Freepoint, ConfigAllControlVO.birth_natural);
         
         UpdateBtnState();
     }
