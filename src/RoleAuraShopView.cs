@@ -261,14 +261,15 @@ internal class RoleAuraShopView : UIViewBase
         item.m_showInfo_text_list.ClearSelection();
         item.m_showInfo_text_list.numItems = attriList.Count;
         item.m_showInfo_text_list?.ScrollToView(0);
-        item.m_showInfo_text_list?.GetChildAt(0).onClick.Call();
+        if (item.m_showInfo_text_list != null && item.m_showInfo_text_list.numChildren > 0)
+            item.m_showInfo_text_list.GetChildAt(0).onClick.Call();
 		for (int i = 0; i < attriList.Count; i++)
         {
             var floatValue = Utils.ConvertIntToFloat(attriList[i][1]);
             string[] Str = (FGUIUtils.GetStringByLangID(ConfingAttrTranslationMgr.Ins.getVO(attriList[i][0]).chinese) + (attriList[i][1] > 0 ? "+" + floatValue.ToString() : floatValue.ToString())).Split('+');
             var childAt = item.m_showInfo_text_list.GetChildAt(i) as UI_RoleSkinShowInfoText;
             childAt.m_qualityCon.selectedIndex = _mParenShopWindow.m_roleShopGradeSelectListBtn.selectedIndex;
-            childAt.m_title.SetVar("key", Str[0]).SetVar("value", " +"+ Str[1]).FlushVars();
+            childAt.m_title.SetVar("key", Str[0]).SetVar("value", Str.Length > 1 ? " +" + Str[1] : " " + floatValue.ToString()).FlushVars();
         }
     }
 
