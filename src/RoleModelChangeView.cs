@@ -51,6 +51,10 @@ public class RoleModelChangeView
     private void OnClickItem(EventContext context)
     {
         var com = context.data as UI_ComItemUIModel;
+        if (com == null || com.data == null)
+        {
+            return;
+        }
         curAniId = (int)com.data;
 
         if (m_model == null)
@@ -118,12 +122,12 @@ public class RoleModelChangeView
         var itemData = new ILGame.CommonConfigItemData();
         if (listItemCD == null || listItemCD.Count == 0)
         {
+            m_use_item = null;
             itemData.Creation(ILGame.ConfigAllControlVO.changeRoleId[0], 0, 0, 1);
         }
         else
         {
-            // m_use_item is never cleared here, so once an item has been found it stays set even
-            // after the bag runs out.
+            // m_use_item is cleared above when the bag holds no change-role item.
             m_use_item = listItemCD[0];
             itemData.Creation(m_use_item.ConfigId, 0, m_use_item.Count, 1);
         }
