@@ -135,6 +135,10 @@ public partial class RoleSelectWindow : UIBaseViewMode
         m_list_role.selectedIndex = mCurIndex;
 
         mCurRoleInfo = GlobalMgr.playerModel.GetRoleList()[mCurIndex];
+        if (mHead == null)
+        {
+            mHead = new HeadButton(m_cnt_role_info.m_cnt_head, mCurRoleInfo);
+        }
         mHead.InitData(HotSingleton<ConfigRoleModelMgr>.Ins.getVO(mCurRoleInfo.Ani));
         UpdateRoleInfoPanel();
     }
