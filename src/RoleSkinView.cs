@@ -210,6 +210,10 @@ public class RoleSkinView
     {
         SkinData skinData = listSkins[curIndex];
         ConfigSkinVO data = skinData.SkinVo;
+        if (HotSingleton<PlayerModel>.Ins.SkinsDic.ContainsKey(skinData.Id))
+        {
+            skinData = HotSingleton<PlayerModel>.Ins.SkinsDic[skinData.Id];
+        }
         mModel?.SetAnimation((uint)data.id);
 
         root.m_txt_name.text = FGUIUtils.GetStringByLangID(data.name);
