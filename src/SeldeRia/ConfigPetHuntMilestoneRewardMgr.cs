@@ -64,8 +64,8 @@ namespace ILGame
 
 		private void analyse()
 		{
-			// dicByPetID is never cleared. Calling load() again appends every row a second time to
-			// its pet's list.
+			// dicByPetID is rebuilt from dic on every call to load().
+			dicByPetID.Clear();
 			foreach (var item in dic.Values)
 			{
 				if (!dicByPetID.ContainsKey(item.petID))
