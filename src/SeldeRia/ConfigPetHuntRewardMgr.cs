@@ -64,8 +64,9 @@ namespace ILGame
 
 		private void analyse()
 		{
-			// This grouping is not cleared before filling. A repeated load() duplicates each pet's
+			// This grouping is cleared before filling. A repeated load() rebuilds each pet's
 			// entries.
+			dicByPetID.Clear();
 			foreach (var item in dic.Values)
 			{
 				if (!dicByPetID.ContainsKey(item.petID))
