@@ -63,8 +63,9 @@ namespace ILGame
 		//外观类型-外观组
 		private void analyse()
 		{
-			// dicList persists across loads without a clear, so each reload appends the rows
+			// dicList persists across loads, so it is cleared before the rows are grouped
 			// again.
+			dicList.Clear();
 			foreach (var item in dic)
 			{
 				if (!dicList.ContainsKey(item.Value.type))
