@@ -137,8 +137,8 @@ namespace ILGame
             {
                 if (configMagic == null)
                 {
-                    // The config lookup is cached on first access; a later change of magicid
-                    // through UpdateData does not clear it, so the old config stays in use.
+                    // The config lookup is cached on first access; UpdateData clears it so the
+                    // next access reads the config of the new magicid.
                     configMagic = ConfigMagicMgr.Ins.getVO(magicid);
                 }
                 return configMagic;
@@ -154,6 +154,7 @@ namespace ILGame
         {
             UpdateItem(item);
             magicid = id;
+            configMagic = null;
             type = _type;
             consuMp = _consuMp;
         }
