@@ -95,7 +95,7 @@ namespace ILGame
                         itemDetailsViewOne.m_desText.text = value;
                         itemDetailsViewOne.m_scoreText.SetVar("num", equipItem.Score.ToString()).FlushVars();
                         itemDetailsViewOne.m_isShowScore.selectedIndex = 1;
-                        itemDetailsViewOne.m_isShowGem.selectedIndex = 0;
+                        itemDetailsViewOne.m_isShowGem.selectedIndex = equipItem.EquipConfig.jewel.Count > 0 ? 1 : 0;
                         // The item's Character value is used directly as the treasure controller
                         // index, so it must fall inside that controller's page range.
                         itemDetailsViewOne.m_isTreasureCon.selectedIndex = equipItem.Character;
