@@ -110,7 +110,7 @@ namespace ILGame
             {
                 // A new message is taken only after the current one has scrolled Loop times, so
                 // queued messages never cut a repeat short.
-                if (mChatData == null || mChatData.Loop == loopTimes)
+                if (mChatData == null || mChatData.Loop <= loopTimes)
                 {
                     loopTimes = 0;
                     mChatData = _DequeueMsg();
