@@ -221,10 +221,10 @@ namespace ILGame
 
                 item.touchable = true;
                 item.data = list[index];
-                if (index == 0)
+                if (index == 0 && curAuctionItemInfo == null)
                 {
-                    // Rendering row 0 fires the click handler, so the first pet is selected
-                    // whenever the list is rebuilt.
+                    // Rendering row 0 fires the click handler only while nothing is selected, so
+                    // a pet the player picked stays selected when the list is rebuilt.
                     view.m_list_pets.onClickItem.Call(item);
                 }
             }
@@ -473,6 +473,10 @@ namespace ILGame
         {
             var sender = context.sender as GObject;
             var value = 1;
+            if (curAuctionItemInfo == null)
+            {
+                return;
+            }
             curPrice += value;
             // The price is always kept between the item's MinPrice and MaxPrice after each step.
             // This includes repeats from a long press, which fire every longPressInterval seconds
@@ -485,6 +489,10 @@ namespace ILGame
         {
             var sender = context.sender as GObject;
             var value = -1;
+            if (curAuctionItemInfo == null)
+            {
+                return;
+            }
             curPrice += value;
             curPrice = clamp(curPrice, curAuctionItemInfo.MinPrice, curAuctionItemInfo.MaxPrice);
             UpdateText();
@@ -629,6 +637,12 @@ namespace ILGame
                         view.m_list_petsInSellMy.numItems = 0;
                         curAuctionItemInfo = null;
                     }
+                }
+                else
+                {
+                    sellingList = new List<AuctionItemInfo>();
+                    view.m_list_petsInSellMy.numItems = 0;
+                    curAuctionItemInfo = null;
                 }
             }
 
