@@ -76,10 +76,15 @@ namespace ILGame
             
             // Removes identify 1 genie guides whose first condition's first value differs from
             // taskId. A guide with an empty condition list is kept.
-            list.RemoveAll(x => x.CustomData is ConfigGuidelinesGenieVO vo &&
+            list.RemoveAll(x =>
+            {
+                bool drop = x.CustomData is ConfigGuidelinesGenieVO vo &&
                                     vo.condition.Count > 0 &&
                                     vo.condition[0][0] != taskId && 
-                                    vo.identify == 1);
+                                    vo.identify == 1;
+                if (drop) _pendingKeys.Remove(x.GuideKey);
+                return drop;
+            });
 
             _queue.Clear();
             for (int i = 0; i < list.Count; i++)
