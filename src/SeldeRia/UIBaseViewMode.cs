@@ -101,9 +101,8 @@ public class UIBaseViewMode : UIWindowBase
     public UIModel AddAnimator(uint aniId, GComponent parent, UIModelParam param)
     {
         UIModel model = new UIModel();
-        // Each unkeyed model gets the next counter value. Dictionary.Add throws if that key is
-        // already taken.
-        prefabsCount++;
+        // Each unkeyed model gets the next counter value that is not already taken.
+        do { prefabsCount++; } while (mModelDics.ContainsKey(prefabsCount));
         model.AddAnimator(aniId, parent, param);
         mModelDics.Add(prefabsCount, model);
         return model;
@@ -143,7 +142,8 @@ public class UIBaseViewMode : UIWindowBase
     public GoWrapper AddSimpleAnimator(uint aniId, UIModelParam param)
     {
         UIModel model = new UIModel();
-        prefabsCount++;
+        // Like AddAnimator, skips counter values already taken by a custom key.
+        do { prefabsCount++; } while (mModelDics.ContainsKey(prefabsCount));
 
         model.AddSimpleAnimator(aniId, param);
         mModelDics.Add(prefabsCount, model);
