@@ -755,6 +755,10 @@ public class SettingItem
                         // the index3 just chosen.
                         changePopup(2, true);
                     }
+                    else
+                    {
+                        changePopup(type, false);
+                    }
                 }
                 else
                 {
