@@ -340,8 +340,9 @@ public class ShopWindow : UIBaseViewMode
 
         UpdateResource();
 
-        // Auto-selecting the first or the located item fills the details pane. With an empty list
-        // nothing is selected, and the previous selection fields remain.
+        // Auto-selecting the first or the located item fills the details pane. An empty list is
+        // emptied on screen, the selection is dropped and the buy button disabled; only the
+        // details pane keeps its previous text.
         if(index && m_shopItemList.Count > 0)
         {
             window.m_shopItemList2.ClearSelection();
@@ -362,13 +363,19 @@ public class ShopWindow : UIBaseViewMode
                 window.m_shopItemList2.ScrollToView(loc);
                 // GetChildAt takes a display index. On a virtual list this can differ from the
                 // item index after scrolling.
-                window.m_shopItemList2.GetChildAt(loc).onClick.Call();
+                window.m_shopItemList2.GetChildAt(window.m_shopItemList2.ItemIndexToChildIndex(loc)).onClick.Call();
                 locationShopId = 0;
             }else
             {
                 window.m_shopItemList2.ScrollToView(0);
                 window.m_shopItemList2.GetChildAt(0).onClick.Call();
             }
+        }
+        else if (index)
+        {
+            window.m_shopItemList2.numItems = 0;
+            m_selectShopItem = null;
+            window.m_buyBtn.enabled = false;
         }
 
         WhetherEnableQuantityEntry();
@@ -456,6 +463,7 @@ public class ShopWindow : UIBaseViewMode
                 if (m_selectShopItem?.ItemId == itemInfo.ItemId)
                 {
                     RefreshHonorShop();
+                    refreshItemDetail();
                 }
             }
             else
