@@ -28,11 +28,13 @@ public class SoulBagModel : HotSingleton<SoulBagModel>
     }
 
     /// <summary>
-    /// Adds to the lists without clearing them, so calling this again for the same data doubles the
-    /// entries. Each equip counts 1, with its config id used as index.
+    /// Replaces both equip lists with the received data.
+    /// Each equip counts 1, with its config id used as index.
     /// </summary>
     public void UpdateEquipItem(AckSoulPropList cmd)
     {
+        propList.Clear();
+        equipList.Clear();
         var eqList = cmd.Equips.ToArray();
         var wList = cmd.WearEquips.ToArray();
         for (int i = 0; i < eqList.Length; i++)
