@@ -309,8 +309,8 @@ public class TestGMWindow : UIBaseViewMode
             paramExplain = HotSingleton<TestGMModel>.Ins.CurrSelectedParamExplainList[index];
         }
 
-        // Empty parameters leave the recycled item showing its previous text.
-        if (string.IsNullOrEmpty(param)) { return; }
+        // Empty parameters clear any text the recycled item showed before.
+        if (string.IsNullOrEmpty(param)) { param = ""; }
         UI_ParamItem item = obj as UI_ParamItem;
         item.m_ParamExplainText.text = paramExplain;//参数说明
         item.m_ParamInput.text = param;//参数值
