@@ -421,6 +421,7 @@ public class TradeWindow : UIBaseViewMode
     void OnClickCloseSettle()
     {
         window.m_ctrl_view.selectedIndex = 0;
+        UpdateBagData();
     }
 
     void OnChangeSlider()
