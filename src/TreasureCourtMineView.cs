@@ -48,11 +48,13 @@ public class TreasureCourtMineView : UIViewBase
 					commonConfigData.Creation(itemData.EqupInfo.ConfigId, 0, 0, 0, itemData.EqupInfo.Bind);
 				}
 				m_mainWindow.setItemData(treasureItem.m_PetAvatar, commonConfigData);
-				// Reads EqupInfo outside the null check above, so item goods are expected to carry
-				// EqupInfo.
-				treasureItem.title = FGUIUtils.GetItemName(itemData.EqupInfo.ConfigId);
-				// Shows the first magic attribute, or key 0 when there is none.
-				treasureItem.m_spriteName.text = ConfingAttrTranslationMgr.Ins.returnEquipMagic(itemData.EqupInfo.Magics.Count > 0 ? itemData.EqupInfo.Magics[0].AttrKey : 0);
+				// Reads EqupInfo only when the item goods carry it.
+				if (itemData.EqupInfo != null)
+				{
+					treasureItem.title = FGUIUtils.GetItemName(itemData.EqupInfo.ConfigId);
+					// Shows the first magic attribute, or key 0 when there is none.
+					treasureItem.m_spriteName.text = ConfingAttrTranslationMgr.Ins.returnEquipMagic(itemData.EqupInfo.Magics.Count > 0 ? itemData.EqupInfo.Magics[0].AttrKey : 0);
+				}
 			}
 			else
 			{
@@ -98,8 +100,11 @@ public class TreasureCourtMineView : UIViewBase
 					commonConfigData.Creation(itemData.Good.EqupInfo.ConfigId, 0, 0, 0, itemData.Good.EqupInfo.Bind);
 				}
 				m_mainWindow.setItemData(orderGoodsItem.m_PetAvatar, commonConfigData);
-				orderGoodsItem.title = FGUIUtils.GetItemName(itemData.Good.EqupInfo.ConfigId);
-				orderGoodsItem.m_spriteName.text = ConfingAttrTranslationMgr.Ins.returnEquipMagic(itemData.Good.EqupInfo.Magics.Count > 0 ? itemData.Good.EqupInfo.Magics[0].AttrKey : 0);
+				if (itemData.Good.EqupInfo != null)
+				{
+					orderGoodsItem.title = FGUIUtils.GetItemName(itemData.Good.EqupInfo.ConfigId);
+					orderGoodsItem.m_spriteName.text = ConfingAttrTranslationMgr.Ins.returnEquipMagic(itemData.Good.EqupInfo.Magics.Count > 0 ? itemData.Good.EqupInfo.Magics[0].AttrKey : 0);
+				}
 			}
 			else
 			{
