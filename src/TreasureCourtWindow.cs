@@ -519,9 +519,12 @@ public class TreasureView : UIViewBase
                 }
                 m_mainWindow.setItemData(item.m_PetAvatar, itemdata);
 
-                item.title = FGUIUtils.GetItemName(treasureData.EqupInfo.ConfigId);
-                // Only the first magic attribute is shown. Equipment with no magics passes key 0.
-                item.m_spriteName.text = ConfingAttrTranslationMgr.Ins.returnEquipMagic(treasureData.EqupInfo.Magics.Count > 0 ? treasureData.EqupInfo.Magics[0].AttrKey : 0);
+                if (treasureData.EqupInfo != null)
+                {
+                    item.title = FGUIUtils.GetItemName(treasureData.EqupInfo.ConfigId);
+                    // Only the first magic attribute is shown. Equipment with no magics passes key 0.
+                    item.m_spriteName.text = ConfingAttrTranslationMgr.Ins.returnEquipMagic(treasureData.EqupInfo.Magics.Count > 0 ? treasureData.EqupInfo.Magics[0].AttrKey : 0);
+                }
 
             }
             else
@@ -680,6 +683,7 @@ public class TreasureView : UIViewBase
             if (treeNode.data is List<int>)
             {
                 nowSelectHouseData = ConfigTreasureHouseMgr.Ins.getComposeList((treeNode.data as List<int>)[0], (treeNode.data as List<int>)[1]);
+                UpdateView();
                 reqLookShopList();
             }
         }
