@@ -136,11 +136,11 @@ public class SoulPageData
                     if(Singleton<WindowManager>.Instance.IsOpenWindow("UIBattleSoulEquipWindow"))
                     {
                         var window = Singleton<WindowManager>.Instance.GetWindow<UIBattleSoulEquipWindow>();
-                        window.Show(_soulPageData.equipList, _soulPageData.selectPhase);
+                        window.Show(_soulPageData.equipList, _soulPageData.process);
                     }
                     else
                     {
-                        Singleton<WindowManager>.Instance.Open<UIBattleSoulEquipWindow>(_soulPageData.equipList, _soulPageData.selectPhase);
+                        Singleton<WindowManager>.Instance.Open<UIBattleSoulEquipWindow>(_soulPageData.equipList, _soulPageData.process);
                     }
                 }
                 else if (_battleSoulFlow.type == 2)
@@ -149,11 +149,11 @@ public class SoulPageData
                     if (Singleton<WindowManager>.Instance.IsOpenWindow("UIBattleSoulSelectRiderWindow"))
                     {
                         var window = Singleton<WindowManager>.Instance.GetWindow<UIBattleSoulSelectRiderWindow>();
-                        window.Show(_soulPageData.petConfigIdList, _soulPageData.selectPhase, _soulPageData.selectPhase);
+                        window.Show(_soulPageData.petConfigIdList, _soulPageData.selectPhase, _soulPageData.process);
                     }
                     else
                     {
-                        Singleton<WindowManager>.Instance.Open<UIBattleSoulSelectRiderWindow>(_soulPageData.petConfigIdList, _soulPageData.selectPhase, _soulPageData.selectPhase);
+                        Singleton<WindowManager>.Instance.Open<UIBattleSoulSelectRiderWindow>(_soulPageData.petConfigIdList, _soulPageData.selectPhase, _soulPageData.process);
                     }
                 }
                 else
