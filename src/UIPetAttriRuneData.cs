@@ -223,9 +223,9 @@ class UIPetAttriRuneData
         get
         {
             ConfigPetRunesCostVO costVO = ConfigPetRunesCostMgr.Ins.getVO(id);
+            if (costVO == null) return false;
 
-            // costVO is used without a null check, so an attribute with no cost config throws
-            // here.
+            // An attribute with no cost config has no runes to look for in the bag.
             for(int i=0;i<costVO.itemId.Count;i++)
             {
                 int itemId = costVO.itemId[i];
