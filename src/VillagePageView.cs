@@ -193,7 +193,7 @@ public class VillagePageView : UIViewBase
             return;
         }
 
-        if (m_view.m_zoomInMap.pageCount >= config.id)
+        if (m_view.m_zoomInMap.pageCount > config.id)
         {
             m_view.m_zoomInMap.selectedIndex = config.id;
             m_view.m_mapName.text = FGUIUtils.GetStringByLangID(config.name);
@@ -215,6 +215,7 @@ public class VillagePageView : UIViewBase
                     else
                     {
                         node.text = "";
+                        node.visible = false;
                     }
                 }
                 else
