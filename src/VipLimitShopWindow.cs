@@ -293,6 +293,8 @@ public class VipLimitShopWindow : UIBaseViewMode
         HotSingleton<BagModel>.Ins.GetBagItemCount(m_costType);
 
         // Sends the selected quantity; if no item has been selected, m_selectShopItem is null.
+        if (m_selectShopItem == null)
+            return;
         HotSingleton<ProxyMgr>.Ins.storeProxy.ReqBuyShopItem(m_selectShopItem.ShopItemType, m_selectShopItem.ConfigId, m_buyCount);
     }
 
