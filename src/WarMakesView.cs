@@ -95,7 +95,7 @@ public class WarMakesView : UIViewBase
             // The threshold sits in a different condition slot by pass kind: slot 0 for the
             // DoingCase kinds and slot 2 for the others. A missing slot gives threshold 0, so
             // Process >= 0 always marks the row as reached.
-            if (nowSelectWarMakesType == (int)ConfigWarMakesType.DoingCase || nowSelectWarMakesType == (int)ConfigWarMakesType.DoingCase2)
+            if (nowSelectWarMakesType == (int)ConfigWarMakesType.DoingCase || nowSelectWarMakesType == (int)ConfigWarMakesType.DoingCase2 || nowSelectWarMakesType == (int)ConfigWarMakesType.DoingCase3)
             {
                 if(vo1.condition.Count>0&&vo1.condition[0].Count>0)
                 {
@@ -278,6 +278,7 @@ public class WarMakesView : UIViewBase
                     Log.ZeroError("配置错误，没有完成次数id=" + vo1.ID);
                 }
             }
+            awardItem.m_generalItem.data = null;
             if(vo1.Award.Count>0)
             {
                 var item1 = new CommonConfigItemData().Creation(vo1.Award[0][0], 0, vo1.Award[0][1], 0,
@@ -327,6 +328,7 @@ public class WarMakesView : UIViewBase
                 awardItem.m_isGetOne.selectedIndex = 3;
             }
             var vo2 = lsit[1];
+            awardItem.m_payItem.data = null;
             if (vo2.Award.Count > 0)
             {
                 var item2 = new CommonConfigItemData().Creation(vo2.Award[0][0], 0, vo2.Award[0][1], 0,
