@@ -163,8 +163,8 @@ public class WatchBattleListWindow : UIBaseViewMode
             }
             
             
-            // Each battle is added twice: once under key 1 and once under its own ConfigId. A
-            // battle whose ConfigId is 1 therefore appears twice in list 1.
+            // Each battle is added under key 1 and under its own ConfigId. A battle whose
+            // ConfigId is 1 is added to list 1 only once.
             foreach (var VARIABLE in cmdInfo.TypeInfo)
             {
                 if (!allBattleDic.ContainsKey(1))
@@ -172,7 +172,10 @@ public class WatchBattleListWindow : UIBaseViewMode
                     allBattleDic[1] = new List<PBRemotelyTypeInfo>();
                 }
                 
-                allBattleDic[1].Add(VARIABLE);
+                if (VARIABLE.ConfigId != 1)
+                {
+                    allBattleDic[1].Add(VARIABLE);
+                }
                 
                 
                 
