@@ -135,8 +135,8 @@ public class WelfareDailyCheckInView : UIViewBase
             }
 			if(ackSignInfo.SignDayFlag_)
 			{
-                // Uses singoDic, which is still null if no message with SignInfo has arrived yet.
-                dailyCheckInView.m_signInDay.SetVar("day",ackSignInfo.SignDay.ToString()).SetVar("maxDay",singoDic.Count.ToString()).FlushVars();
+                // singoDic is still null if no message with SignInfo has arrived yet; the maximum is then 0.
+                dailyCheckInView.m_signInDay.SetVar("day",ackSignInfo.SignDay.ToString()).SetVar("maxDay",(singoDic != null ? singoDic.Count : 0).ToString()).FlushVars();
             }
             if (ackSignInfo.ContinuousDayFlag_)
             {
