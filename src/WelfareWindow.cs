@@ -261,9 +261,9 @@ public class WelfarePackageCodeView : UIViewBase
                             rewardItemRenderer(_index, reward,0 , rmb,null,activity.ConfigId);
                         }
                     };
-                    // The row count comes straight from Optionalgift by price, so an entry for
-                    // this price must exist here.
-                    item.m_rewardList.numItems = ConfigAllControlVO.Optionalgift[payVO.rmb];
+                    // The row count comes from Optionalgift by price, with a default of 2 when
+                    // this price has no entry.
+                    item.m_rewardList.numItems = ConfigAllControlVO.Optionalgift.ContainsKey(payVO.rmb) ? ConfigAllControlVO.Optionalgift[payVO.rmb] : 2;
                     item.m_buyBtn.GetChild("title").asTextField.SetVar("money", payVO.rmb.ToString()).FlushVars();
                     item.m_buyBtn.data = activity;
                     item.m_buyBtn.onClick.Add(onClickRechargeBtn);
