@@ -194,7 +194,8 @@ public class WindowManager : Singleton<WindowManager>
         if (wnd != null)
         {
             AddActiveUI(t.Name, wnd);
-            wnd.AddListener();
+            if (!wnd.isOpen)
+                wnd.AddListener();
             wnd.Show(param);
             if (callback != null)
             {
@@ -351,7 +352,10 @@ public class WindowManager : Singleton<WindowManager>
         else
         {
             AddActiveUI(data.WindowId, wnd);
-            wnd.AddListener();
+            // A second queued Show for a window the first one already opened must not register
+            // its listeners again.
+            if (!wnd.isOpen)
+                wnd.AddListener();
             wnd.Show(data.Param);
             wnd.setUILayerChildIndex(m_layers[wnd.UILayer], m_layers[wnd.UILayer].numChildren);
             data.Callback?.Invoke(wnd);
