@@ -35,6 +35,7 @@ public class WorldBossDetailWindow : UIBaseViewMode
     private ConfigEnemyBaseVO petBaseVo;
     private Dictionary<GObject, UIModel> _models = new Dictionary<GObject, UIModel>();
     private System.Collections.Generic.List<FixedTimer> timerRemoveList = new System.Collections.Generic.List<FixedTimer>();
+    private Dictionary<GObject, FixedTimer> _refreshTimers = new Dictionary<GObject, FixedTimer>();
     UIModel model = null;
     public override void Init()
     {
@@ -182,6 +183,7 @@ public class WorldBossDetailWindow : UIBaseViewMode
 
         }
         timerRemoveList.Clear();
+        _refreshTimers.Clear();
         base.Close();
     }
 
@@ -580,22 +582,33 @@ public class WorldBossDetailWindow : UIBaseViewMode
             }
         }
 
-        // These handlers are added again on every render, so a reused cell can collect duplicate
-        // listeners.
-        monsterItem.onClick.Add(MonsterClick);
-        monsterItem.m_BtnJumpMap.onClick.Add(() =>
+        // These handlers replace any earlier ones on every render, so a reused cell keeps one
+        // listener each.
+        monsterItem.onClick.Set(MonsterClick);
+        monsterItem.m_BtnJumpMap.onClick.Set(() =>
         {
             AutoMoveFuc(_worldMonster);
 
         });
 
         #region 刷新计时
+        FixedTimer oldRefreshTimer;
+        if (_refreshTimers.TryGetValue(monsterItem, out oldRefreshTimer))
+        {
+            oldRefreshTimer.Stop();
+            timerRemoveList.Remove(oldRefreshTimer);
+            _refreshTimers.Remove(monsterItem);
+            // The stopped countdown belonged to the cell's previous monster, so it is not left on show.
+            monsterItem.m_RefreshTimeBG.visible = false;
+            monsterItem.m_RefreshTimeText.visible = false;
+        }
         if (_worldMonster.ServerRefreshTime > 0)
         {
             monsterItem.m_RefreshTimeBG.visible = false;
             monsterItem.m_RefreshTimeText.visible = false;
-            // The countdown timer is created on every render of this cell and is stopped only in
-            // Close; it ticks once per second from the first frame.
+            // The countdown timer is created on every render of this cell, replacing the cell's
+            // previous one, and the rest are stopped in Close; it ticks once per second from the
+            // first frame.
             var refreshTimer = HotSingleton<ZeroTimerManager>.Ins.StartRepeatFixTimer(0, 1, new System.Action<FixedTimer>((timer) =>
             {
                 // ServerRefreshTime is read as Unix milliseconds while ServerTime is read as Unix
@@ -621,6 +634,7 @@ public class WorldBossDetailWindow : UIBaseViewMode
             }));
 
             timerRemoveList.Add(refreshTimer);
+            _refreshTimers[monsterItem] = refreshTimer;
         }
         #endregion
     }
