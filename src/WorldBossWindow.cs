@@ -210,8 +210,11 @@ public class WorldBossWindow : UIBaseViewMode
                 // A recycled container keeps its rotation position so the model does not jump back
                 // to the first creature on re-render.
                 var oriData = cnt.data as StModelPlay;
-                model.playIndex = oriData.playIndex;
-                var pet = unlockPets[keys[i]][oriData.playIndex];
+                if (oriData.playIndex < unlockPets[keys[i]].Count)
+                {
+                    model.playIndex = oriData.playIndex;
+                }
+                var pet = unlockPets[keys[i]][model.playIndex];
                 var petCfg = HotSingleton<ILGame.ConfigEnemyBaseMgr>.Ins.getVO (pet.petId);
                 uiModel = _petModels[cnt];
                 uiModel?.SetAnimation ((uint)petCfg.petSkin , true);
@@ -232,9 +235,9 @@ public class WorldBossWindow : UIBaseViewMode
         setItemData (mineItem.m_pet_head, itemData, null);
             (mineItem.m_pet_head as UI_Public.UI_ItemPublicFrame).m_itemIcon.url = FGUIUtils.GetLoaderUrl ("UI_Public" , bossCofig.bossIcon);
         }
-        // onClick.Add runs on every render, so a recycled item stacks handlers; the latest one
-        // holds the current index.
-        item.onClick.Add (() =>
+        // onClick.Set runs on every render and replaces the previous handler, so only the current
+        // index is used.
+        item.onClick.Set (() =>
         {
             onClickWorldBossItem (index);
         });
