@@ -316,8 +316,8 @@ public class SetUpAStallWindow :UIBaseViewMode
     void itemNumChanged(EventContext obj)
     {
         // An empty field counts as 0. When a bag item is selected, the value is clamped to the
-        // range 1..item count. A clamped value is written back and the method returns without
-        // recomputing the total.
+        // range 1..item count. A clamped value is written back and the total is recomputed before
+        // the method returns.
         int num = int.Parse(window.m_itemNum.text == "" ? "0" : window.m_itemNum.text);
         if (nowSelectItemData != null)
         {
@@ -326,6 +326,7 @@ public class SetUpAStallWindow :UIBaseViewMode
                 num = nowSelectItemData.Count;
                 nowSelectItemNum = num;
                 window.m_itemNum.text = nowSelectItemNum.ToString();
+                calculateAllNum();
                 return;
             }
             else if (num <= 0)
@@ -333,6 +334,7 @@ public class SetUpAStallWindow :UIBaseViewMode
                 num = 1;
                 nowSelectItemNum = num;
                 window.m_itemNum.text = nowSelectItemNum.ToString();
+                calculateAllNum();
                 return;
             }
         }
