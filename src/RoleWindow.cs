@@ -363,6 +363,10 @@ public class RoleWindow : UIBaseViewMode
 
     private void OnClickCacelAdd()
     {
+        if (baseAttributes != null)
+        {
+            baseAttributes.UpdateData(attriParams, HotSingleton<PlayerModel>.Ins.GetAttributes().Freepoint, ConfigAllControlVO.birth_natural);
+        }
         UpdateBtnState();
     }
 
