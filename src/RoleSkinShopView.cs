@@ -243,7 +243,8 @@ internal class RoleSkinShopView : UIViewBase
         item.m_showInfo_text_list.ClearSelection();
         item.m_showInfo_text_list.numItems = attriList.Count;
         item.m_showInfo_text_list?.ScrollToView(0);
-        item.m_showInfo_text_list?.GetChildAt(0).onClick.Call();
+        if (item.m_showInfo_text_list != null && item.m_showInfo_text_list.numChildren > 0)
+            item.m_showInfo_text_list.GetChildAt(0).onClick.Call();
         for (var i = 0; i < attriList.Count; i++)
         {
             float attrValue = Utils.ConvertIntToFloat(attriList[i][1]);
@@ -252,7 +253,7 @@ internal class RoleSkinShopView : UIViewBase
                 
             com.m_qualityCon.selectedIndex = _mParenShopWindow.m_roleShopGradeSelectListBtn.selectedIndex;
                
-           com.m_title.SetVar("key", attrArray[0]).SetVar("value", " +"+ attrArray[1]).FlushVars();
+           com.m_title.SetVar("key", attrArray[0]).SetVar("value", attrArray.Length > 1 ? " +" + attrArray[1] : " " + attrValue.ToString()).FlushVars();
         }
     }
     #region 按钮事件
