@@ -176,6 +176,10 @@ public class RoleAuraView
     {
         SkinData skinData = listSkins[curIndex];
         ConfigSkinVO data = skinData.SkinVo;
+        if (HotSingleton<PlayerModel>.Ins.AuresDic.ContainsKey(skinData.Id))
+        {
+            skinData = HotSingleton<PlayerModel>.Ins.AuresDic[skinData.Id];
+        }
 
         // The aura id is passed as both the effect key and the effect id.
         mModel?.showOrConcealEffect(data.id, true, data.id, SpriteMaskInteraction.None);
