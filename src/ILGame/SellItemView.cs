@@ -554,8 +554,7 @@ namespace ILGame
             }
             else
             {
-                // When StallInfoList is empty, the selling list and goodsInfo keep whatever they
-                // held from before.
+                // When StallInfoList is empty, the selling list is emptied and goodsInfo cleared.
                 if (HotSingleton<AuctionModel>.Ins.StallInfoList != null && HotSingleton<AuctionModel>.Ins.StallInfoList.Count > 0)
                 {
                     // Listings with Type 2 or with no Config are left out of "my listings".
@@ -588,6 +587,11 @@ namespace ILGame
                         view.m_list_items_selling.numItems = 0;
                         goodsInfo = null;
                     }
+                }
+                else
+                {
+                    view.m_list_items_selling.numItems = 0;
+                    goodsInfo = null;
                 }
             }
 
