@@ -496,7 +496,7 @@ public class PetRunesView : UIViewBase
     {
         var vo = ConfigPetRunesCostMgr.Ins.getVO(info.Id);
         window.m_petRuneDetail.m_list_consumes.data = info;
-        window.m_petRuneDetail.m_list_consumes.numItems = vo.itemId.Count;
+        window.m_petRuneDetail.m_list_consumes.numItems = vo != null ? vo.itemId.Count : 0;
 
         var runeDatas = info.getRunes();
         window.m_petRuneDetail.m_list_into.data = runeDatas;
