@@ -187,9 +187,10 @@ namespace ILGame
 					List<List<int>> list = this.warMakesDic[type][stage - 1][this.warMakesDic[type][stage - 1].Count - 1][0].condition;
 					if (list.Count > 0 && list[0].Count > 0)
 					{
-						// Type 8 reads the threshold from the first condition value, all other
-						// types from the third; a condition row shorter than three values throws.
-						if (type == 8)
+						// The DoingCase types (8, 9, 10) read the threshold from the first condition
+						// value, all other types from the third; a condition row shorter than three
+						// values throws.
+						if (type == (int)ConfigWarMakesType.DoingCase || type == (int)ConfigWarMakesType.DoingCase2 || type == (int)ConfigWarMakesType.DoingCase3)
 						{
 							return extend4 >= list[0][0];
 						}
