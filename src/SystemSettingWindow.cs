@@ -674,11 +674,13 @@ public class SystemSettingWindow:UIWindowBase
         HotSingleton<ProxyMgr>.Ins.friendProxy.ReqChangeVerifyState(VerifyState);
     }
     /// <summary>
-    /// The blacklist lives in the chat window, so this window closes after opening it.
+    /// The blacklist lives in the chat window, so this window closes after opening it. Like the
+    /// close button, it saves the pending switch and battle settings first.
     /// </summary>
     void onClickBlack()
     {
         Singleton<WindowManager>.Instance.Open<ChatSystemWindow>(ChannelType.FRIEND, FriendViewType.FriendBlack);
+        saveSetting();
         Close();
     }
     #endregion
