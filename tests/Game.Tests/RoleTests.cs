@@ -23,6 +23,8 @@ namespace Game.Tests
             using var server = ServerProcess.Start();
             string output = MainCity.Run(MainCity.Enter("points", "Pointer") + Gm(3, "2") + RoleScreen +
                 "tree cnt_base/txt_level\ntree cnt_base/txt_point\n" +
+                // A point added and cancelled goes: its minus button hides, and btn_ok sends only the two added after.
+                "click btn_dex_r\ntree btn_dex_l\nclick btn_cancel_add\ntree btn_dex_l\n" +
                 "click btn_dex_r\nclick btn_dex_r\nclick btn_ok\nwait 1\ntree cnt_base/cnt_baseAtrris/txt_dex\ntree cnt_base/txt_point\n" +
                 // AddPointWindow's plan button opens the point schemes, the free share described.
                 "click cnt_base/btn_add_point\nwait 2\nclick planButton\nwait 1\ntree txt_desc\n");
@@ -30,6 +32,8 @@ namespace Game.Tests
             Assert.Contains("tcp: GM @level [2]", server.Log);
             Assert.Contains("txt_level (GTextField) \"[color=#FFFFFF]Lv.3[/color]\"", output);
             Assert.Contains("txt_point (GTextField) \"8\"", output);
+            Assert.Contains("btn_dex_l (GButton)\n", output);
+            Assert.Contains("btn_dex_l (GButton) [hidden]", output);
             Assert.Contains("txt_dex (GButton) \"7\"", output);
             Assert.Contains("txt_point (GTextField) \"6\"", output);
             Assert.Contains("txt_desc (GTextField) \"Share out the points as you like", output);
@@ -251,12 +255,15 @@ namespace Game.Tests
             Assert.Contains(" 10=1,11 ", server.Log);
 
             // A second start: the kept setting and the lock come back with the role.
-            // The battle setting comes back too: closed again, the settings send it as it was kept.
-            string second = MainCity.Run(MainCity.Enter("settings", null) + settings + "tree passwordLockerView/titleButton\nclick bgFrame/closeButton\nwait 1\n");
+            // The battle setting comes back too: the pet's first action (12) switched on and the settings left through the
+            // blacklist button, they send it as it was kept, with the pet's.
+            string second = MainCity.Run(MainCity.Enter("settings", null) + settings + "tree passwordLockerView/titleButton\n" +
+                "click battleSetting/baseSettingList/#1/toggle1\nclick btn_black_friend\nwait 1\n");
             MainCity.NoError(second);
             Assert.Contains("titleButton (GTextField) \"Password lock: on\"", second);
             Assert.Contains("更新系统设置 +++++++++++++++", second);
             Assert.DoesNotContain("更新系统设置 +++++++++++++++0", second);
+            Assert.Contains(" 12=1,1 ", server.Log);
             Assert.Equal(2, server.Log.Split('\n').Count(l => l.Contains(" 10=1,11 ")));
         }
 
