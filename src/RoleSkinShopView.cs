@@ -243,7 +243,7 @@ internal class RoleSkinShopView : UIViewBase
         item.m_showInfo_text_list.ClearSelection();
         item.m_showInfo_text_list.numItems = attriList.Count;
         item.m_showInfo_text_list?.ScrollToView(0);
-        if (item.m_showInfo_text_list != null && item.m_showInfo_text_list.numChildren > 0)
+        if (attriList.Count > 0)
             item.m_showInfo_text_list.GetChildAt(0).onClick.Call();
         for (var i = 0; i < attriList.Count; i++)
         {
