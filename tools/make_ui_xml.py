@@ -329,7 +329,7 @@ def parse():
                 else:
                     c.kids[i] = [fld[2:], cast or c.fields.get(fld, 'GComponent'), None, None]
             parts.setdefault((ns, c.cls), []).append((os.path.relpath(f, SRC) in out, c))
-    for key, cs in parts.items():  # a class in two files (X.cs and X.2.cs): the parts that Game.csproj builds
+    for key, cs in parts.items():  # a class in two files (X.cs and X.OtherLayout.cs): the parts that Game.csproj builds
         cs = [c for o, c in cs if not o] or [c for o, c in cs]
         comps[key] = cs[0]
         for c in cs[1:]:

@@ -1,31 +1,34 @@
-using FairyGUI;
-using FairyGUI.Utils;
-using UnityEngine;
+using UI_Public;
 
 namespace UI_QuarterlyGameEvents
 {
-    /// <summary>
-    /// Award button with a value and a name; it is bound as a GButton, not a plain component.
-    /// </summary>
-    public class UI_tiredToChargeAwardButton : GButton
-    {
-        public FairyGUI.Controller m_isHavePinkCon;
-        public GTextField m_valueText;
-        public GTextField m_awardName;
-        public const string URL = "ui://qfwrcxi9tj7u5p";
+	/// <summary>
+	/// Reward entry with a list of awards; child indices below must match the published layout.
+	/// </summary>
+	public class UI_tiredToChargeAwardButton : FairyGUI.GButton
+	{
+		public FairyGUI.Controller m_rankType;
+		public FairyGUI.GList m_awardList;
+		public FairyGUI.GTextField m_rewardName;
+		public FairyGUI.GButton m_btnAtlas;
+		public const string URL = "ui://qfwrcxi9tj7u5p";
 
-        public static UI_tiredToChargeAwardButton CreateInstance()
-        {
-            return (UI_tiredToChargeAwardButton)UIPackage.CreateObject("UI_QuarterlyGameEvents", "tiredToChargeAwardButton");
-        }
+		public static UI_tiredToChargeAwardButton CreateInstance()
+		{
+			return (UI_tiredToChargeAwardButton)FairyGUI.UIPackage.CreateObject("UI_QuarterlyGameEvents", "tiredToChargeAwardButton");
+		}
 
-        public override void ConstructFromXML(XML xml)
-        {
-            base.ConstructFromXML(xml);
-            // Only the controller at index 1 is bound; the one at index 0 is left alone here.
-            m_isHavePinkCon = GetControllerAt(1);
-            m_valueText = (GTextField)GetChildAt(3);
-            m_awardName = (GTextField)GetChildAt(4);
-        }
-    }
+		public override void ConstructFromXML(FairyGUI.Utils.XML xml)
+		{
+			base.ConstructFromXML(xml);
+
+			m_rankType = GetControllerAt(0);
+			// A wrong index fails at this cast with an InvalidCastException, not later when the
+			// field is used.
+			m_awardList = (FairyGUI.GList)GetChildAt(1);
+			// Children 2 and 3 are not bound, so the name field reads index 4.
+			m_rewardName = (FairyGUI.GTextField)GetChildAt(4);
+			m_btnAtlas = (FairyGUI.GButton)GetChildAt(5);
+		}
+	}
 }
