@@ -54,7 +54,7 @@ namespace ILGame {
 			// Returns null for an unknown id; callers must check.
 			if(dic.ContainsKey(key))
 			{
-				return (ConfigFamilyBossTRVO)dic[key];
+				return dic[key];
 			}
 			return null;
 		}

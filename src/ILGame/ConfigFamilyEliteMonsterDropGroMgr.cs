@@ -52,7 +52,7 @@ namespace ILGame {
 		{
 			if(dic.ContainsKey(key))
 			{
-				return (ConfigFamilyEliteMonsterDropGroVO)dic[key];
+				return dic[key];
 			}
 			return null;
 		}

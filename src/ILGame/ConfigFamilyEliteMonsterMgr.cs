@@ -50,7 +50,7 @@ namespace ILGame {
 		{
 			if(dic.ContainsKey(key))
 			{
-				return (ConfigFamilyEliteMonsterVO)dic[key];
+				return dic[key];
 			}
 			return null;
 		}

@@ -51,7 +51,7 @@ namespace ILGame {
             // Returns null for an unknown id.
             if (dic.ContainsKey(key))
             {
-                return (ConfigFamilyEliteMonsterRefreshVO)dic[key];
+                return dic[key];
             }
             return null;
         }

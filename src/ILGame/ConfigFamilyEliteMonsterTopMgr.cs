@@ -50,7 +50,7 @@ namespace ILGame {
         {
             if (dic.ContainsKey(key))
             {
-                return (ConfigFamilyEliteMonsterTopVO)dic[key];
+                return dic[key];
             }
             return null;
         }

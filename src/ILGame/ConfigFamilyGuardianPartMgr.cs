@@ -49,7 +49,7 @@ namespace ILGame {
 		{
 			if(dic.ContainsKey(key))
 			{
-				return (ConfigFamilyGuardianPartVO)dic[key];
+				return dic[key];
 			}
 			return null;
 		}

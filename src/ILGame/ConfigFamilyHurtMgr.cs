@@ -50,7 +50,7 @@ namespace ILGame {
 		{
 			if(dic.ContainsKey(key))
 			{
-				return (ConfigFamilyHurtVO)dic[key];
+				return dic[key];
 			}
 			return null;
 		}

@@ -51,7 +51,7 @@ namespace ILGame {
 		{
 			if(dic.ContainsKey(key))
 			{
-				return (ConfigFamilyPetDetVO)dic[key];
+				return dic[key];
 			}
 			return null;
 		}

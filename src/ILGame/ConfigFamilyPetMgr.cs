@@ -52,7 +52,7 @@ namespace ILGame {
 		{
 			if(dic.ContainsKey(key))
 			{
-				return (ConfigFamilyPetVO)dic[key];
+				return dic[key];
 			}
 			return null;
 		}
