@@ -224,7 +224,7 @@ namespace ILGame
                 List<int> oneList = new List<int>();
                 for (int j = 0; j < ary.GetLength(1); j++)
                 {
-                    int priseValue = (int)ary[i, j];
+                    int priseValue = ary[i, j];
                     oneList.Add(priseValue);
                 }
                 priseList.Add(oneList);

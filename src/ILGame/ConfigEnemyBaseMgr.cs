@@ -194,10 +194,10 @@ namespace ILGame
                 if (item.SegmentQuality > 0)
                 {
                     List<ConfigEnemyBaseVO> itemList;
-                    if (!segmentQualityDic.TryGetValue((int)item.SegmentQuality, out itemList))
+                    if (!segmentQualityDic.TryGetValue(item.SegmentQuality, out itemList))
                     {
                         itemList = new List<ConfigEnemyBaseVO>();
-                        segmentQualityDic.Add((int)item.SegmentQuality, itemList);
+                        segmentQualityDic.Add(item.SegmentQuality, itemList);
                     }
                     itemList.Add(item);
                 }

@@ -76,7 +76,7 @@ namespace ILGame
             foreach (var key in dic.Keys)
             {
                 var vo = getVO(key);
-                ids.Add((int)key);
+                ids.Add(key);
             }
 		}
 

@@ -150,39 +150,39 @@ namespace ILGame
 				// skipped, so later parameters move into lower placeholder positions.
 				if (!string.IsNullOrEmpty(vo.parametersForFrontend0))
 				{
-					parameterStrPassiveList.Add(string.Format("[color=#BF5500]{0}[/color]", Calculate(vo.parametersForFrontend0, (int)vo.quality, (int)vo.level, skillVo.readType)));
+					parameterStrPassiveList.Add(string.Format("[color=#BF5500]{0}[/color]", Calculate(vo.parametersForFrontend0, vo.quality, vo.level, skillVo.readType)));
 				}
 				if (!string.IsNullOrEmpty(vo.parametersForFrontend1))
 				{
-					parameterStrPassiveList.Add(string.Format("[color=#BF5500]{0}[/color]", Calculate(vo.parametersForFrontend1, (int)vo.quality, (int)vo.level, skillVo.readType)));
+					parameterStrPassiveList.Add(string.Format("[color=#BF5500]{0}[/color]", Calculate(vo.parametersForFrontend1, vo.quality, vo.level, skillVo.readType)));
 				}
 				if (!string.IsNullOrEmpty(vo.parametersForFrontend2))
 				{
-					parameterStrPassiveList.Add(string.Format("[color=#BF5500]{0}[/color]", Calculate(vo.parametersForFrontend2, (int)vo.quality, (int)vo.level, skillVo.readType)));
+					parameterStrPassiveList.Add(string.Format("[color=#BF5500]{0}[/color]", Calculate(vo.parametersForFrontend2, vo.quality, vo.level, skillVo.readType)));
 				}
 				if (!string.IsNullOrEmpty(vo.parametersForFrontend3))
 				{
-					parameterStrPassiveList.Add(string.Format("[color=#BF5500]{0}[/color]", Calculate(vo.parametersForFrontend3, (int)vo.quality, (int)vo.level, skillVo.readType)));
+					parameterStrPassiveList.Add(string.Format("[color=#BF5500]{0}[/color]", Calculate(vo.parametersForFrontend3, vo.quality, vo.level, skillVo.readType)));
 				}
 				if (!string.IsNullOrEmpty(vo.parametersForFrontend4))
 				{
-					parameterStrPassiveList.Add(string.Format("[color=#BF5500]{0}[/color]", Calculate(vo.parametersForFrontend4, (int)vo.quality, (int)vo.level, skillVo.readType)));
+					parameterStrPassiveList.Add(string.Format("[color=#BF5500]{0}[/color]", Calculate(vo.parametersForFrontend4, vo.quality, vo.level, skillVo.readType)));
 				}
 				if (!string.IsNullOrEmpty(vo.activeParametersForFrontend0))
 				{
-					parameterStrActiveList.Add(string.Format("[color=#BF5500]{0}[/color]", Calculate(vo.activeParametersForFrontend0, (int)vo.quality, (int)vo.level, skillVo.readType)));
+					parameterStrActiveList.Add(string.Format("[color=#BF5500]{0}[/color]", Calculate(vo.activeParametersForFrontend0, vo.quality, vo.level, skillVo.readType)));
 				}
 				if (!string.IsNullOrEmpty(vo.activeParametersForFrontend1))
 				{
-					parameterStrActiveList.Add(string.Format("[color=#BF5500]{0}[/color]", Calculate(vo.activeParametersForFrontend1, (int)vo.quality, (int)vo.level, skillVo.readType)));
+					parameterStrActiveList.Add(string.Format("[color=#BF5500]{0}[/color]", Calculate(vo.activeParametersForFrontend1, vo.quality, vo.level, skillVo.readType)));
 				}
 				if (!string.IsNullOrEmpty(vo.activeParametersForFrontend2))
 				{
-					parameterStrActiveList.Add(string.Format("[color=#BF5500]{0}[/color]", Calculate(vo.activeParametersForFrontend2, (int)vo.quality, (int)vo.level, skillVo.readType)));
+					parameterStrActiveList.Add(string.Format("[color=#BF5500]{0}[/color]", Calculate(vo.activeParametersForFrontend2, vo.quality, vo.level, skillVo.readType)));
 				}
 				if (!string.IsNullOrEmpty(vo.activeParametersForFrontend3))
 				{
-					parameterStrActiveList.Add(string.Format("[color=#BF5500]{0}[/color]", Calculate(vo.activeParametersForFrontend3, (int)vo.quality, (int)vo.level, skillVo.readType)));
+					parameterStrActiveList.Add(string.Format("[color=#BF5500]{0}[/color]", Calculate(vo.activeParametersForFrontend3, vo.quality, vo.level, skillVo.readType)));
 				}
 			}
 			// An activeText or text of 0 means that line is omitted. If both are 0 the result is
