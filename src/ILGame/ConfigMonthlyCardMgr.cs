@@ -87,7 +87,7 @@ namespace ILGame
 		/// Maps each privilege id to the ids of the cards granting it. The map is built once, on
 		/// the first call, and kept; a later load does not rebuild it.
 		/// </summary>
-		public List<int> getConfigPrivilegeList(int pricilegeId)
+		public List<int> getConfigPrivilegeList(int privilegeId)
 		{
 			if(configPrivilegeDic == null){
 				configPrivilegeDic = new Dictionary<int, List<int>>();
@@ -109,8 +109,8 @@ namespace ILGame
 					}
 				}
 			}
-			if(configPrivilegeDic != null && configPrivilegeDic.ContainsKey(pricilegeId))
-				return configPrivilegeDic[pricilegeId];
+			if(configPrivilegeDic != null && configPrivilegeDic.ContainsKey(privilegeId))
+				return configPrivilegeDic[privilegeId];
 			// Null, not an empty list, when no card grants the privilege.
 			return null;
 		}

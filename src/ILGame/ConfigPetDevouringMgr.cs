@@ -82,7 +82,7 @@ namespace ILGame
 		}
 
 		/** 根据当前灵宠的品质及吞噬的宠物品质，获取吞噬VO*/
-		public ConfigPetDevouringVO petDevouringVO(int quitye, int meltQuality)
+		public ConfigPetDevouringVO petDevouringVO(int quality, int meltQuality)
 		{
 			if (petDevouringDic == null)
 			{
@@ -100,11 +100,11 @@ namespace ILGame
 				}
 			}
 
-			if (petDevouringDic.ContainsKey(quitye))
+			if (petDevouringDic.ContainsKey(quality))
 			{
-				if (petDevouringDic[quitye].ContainsKey(meltQuality))
+				if (petDevouringDic[quality].ContainsKey(meltQuality))
 				{
-					return petDevouringDic[quitye][meltQuality];
+					return petDevouringDic[quality][meltQuality];
 				}
 				else
 				{

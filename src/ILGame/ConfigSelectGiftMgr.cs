@@ -10,7 +10,7 @@ namespace ILGame
     {
         private Dictionary<int, ConfigSelectGiftVO> dic;
 
-        List<ConfigSelectGiftVO> m_gidfList;
+        List<ConfigSelectGiftVO> m_giftList;
         public override void Destroy()
         {
             if (dic != null)
@@ -61,19 +61,19 @@ namespace ILGame
         /// </summary>
         public List<ConfigSelectGiftVO> GetGiftList(int giftLibId)
         {
-            m_gidfList.Clear();
+            m_giftList.Clear();
             foreach (ConfigSelectGiftVO vo in dic.Values)
             {
                 if (vo.itemLib == giftLibId)
-                    m_gidfList.Add(vo);
+                    m_giftList.Add(vo);
             }
-            return m_gidfList;
+            return m_giftList;
         }
 
         void analyse()
         {
             // Created in analyse, so GetGiftList throws if called before load.
-            m_gidfList = new List<ConfigSelectGiftVO>();
+            m_giftList = new List<ConfigSelectGiftVO>();
         }
 
         public void complete()
