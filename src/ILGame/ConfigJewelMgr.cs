@@ -102,12 +102,12 @@ public class ConfigJewelMgr : HotSingleton<ConfigJewelMgr>
             List<List<int>> attris = equipJewelDic[int.Parse(strs[0])][int.Parse(strs[1])].attribute;
             for (int i = 0; i < attris.Count; i++)
             {
-                List<int> ate = attris[i];
+                List<int> attri = attris[i];
                 // Matches on the first value of each attribute row and returns that row itself,
                 // not a copy.
-                if (ate[0] == int.Parse(strs[2]))
+                if (attri[0] == int.Parse(strs[2]))
                 {
-                    return ate; 
+                    return attri; 
                 }
             }
         }

@@ -77,9 +77,9 @@ namespace ILGame
                 }
                 else
                 {
-                    List<ConfigLimitGiftRewardVO> logs = new List<ConfigLimitGiftRewardVO>();
-                    logs.Add(dic[i]);
-                    data.Add(dic[i].gitfId, logs);
+                    List<ConfigLimitGiftRewardVO> rewards = new List<ConfigLimitGiftRewardVO>();
+                    rewards.Add(dic[i]);
+                    data.Add(dic[i].gitfId, rewards);
                 }
             }
             return data[gitfId];
