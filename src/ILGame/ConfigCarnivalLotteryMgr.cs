@@ -62,8 +62,7 @@ namespace ILGame
 		
 		public List<ConfigCarnivalLotteryVO> getList()
 		{
-			List<ConfigCarnivalLotteryVO> list = new List<ConfigCarnivalLotteryVO>(dic.Values);
-			return list;
+			return new List<ConfigCarnivalLotteryVO>(dic.Values);
 		}
 		
 		private void analyse()

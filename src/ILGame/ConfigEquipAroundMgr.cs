@@ -75,8 +75,7 @@ namespace ILGame
         /// </summary>
         public List<ConfigEquipAroundVO> getList()
         {
-            List<ConfigEquipAroundVO> list = new List<ConfigEquipAroundVO>(dic.Values);
-            return list;
+            return new List<ConfigEquipAroundVO>(dic.Values);
         }
 
         private void analyse()

@@ -73,8 +73,7 @@ namespace ILGame
         /// </summary>
         public List<ConfigEquipGuaranteeVO> getList()
         {
-            List<ConfigEquipGuaranteeVO> list = new List<ConfigEquipGuaranteeVO>(dic.Values);
-            return list;
+            return new List<ConfigEquipGuaranteeVO>(dic.Values);
         }
 
         private void analyse()
