@@ -104,15 +104,15 @@ namespace ILGame
         }
 
         /// <summary>
-        /// Returns the first area of the map that contains mapPos; bigMapIds is 0 when the map has
+        /// Returns the first area of the map that contains mapPos; areaId is 0 when the map has
         /// no areas or none contains the point.
         /// </summary>
-        public bool TryGetMapAreaByMapId(int mapId, UnityEngine.Vector2Int mapPos, out int bigMapIds)
+        public bool TryGetMapAreaByMapId(int mapId, UnityEngine.Vector2Int mapPos, out int areaId)
         {
-            System.Collections.Generic.List<int> voPos;
-            if (mapAreaDic.TryGetValue(mapId, out voPos))
+            System.Collections.Generic.List<int> areaIds;
+            if (mapAreaDic.TryGetValue(mapId, out areaIds))
             {
-                foreach (var bigMapId in voPos)
+                foreach (var bigMapId in areaIds)
                 {
                     var nBounds = GetAreaBoundsById(bigMapId);
                     // z is set to the box's own minimum so only x and y decide containment;
@@ -120,12 +120,12 @@ namespace ILGame
                     var cContain = nBounds.Contains(new UnityEngine.Vector3Int(mapPos.x, mapPos.y, nBounds.z));
                     if (cContain)
                     {
-                        bigMapIds = bigMapId;
+                        areaId = bigMapId;
                         return true;
                     }
                 }
             }
-            bigMapIds = 0;
+            areaId = 0;
             return false;
         }
 
