@@ -224,8 +224,7 @@ namespace ILGame
                 List<int> oneList = new List<int>();
                 for (int j = 0; j < ary.GetLength(1); j++)
                 {
-                    int priseValue = ary[i, j];
-                    oneList.Add(priseValue);
+                    oneList.Add(ary[i, j]);
                 }
                 priseList.Add(oneList);
             }

@@ -117,8 +117,7 @@ namespace ILGame
                     var nBounds = GetAreaBoundsById(bigMapId);
                     // z is set to the box's own minimum so only x and y decide containment;
                     // BoundsInt.Contains excludes the max edge.
-                    var cContain = nBounds.Contains(new UnityEngine.Vector3Int(mapPos.x, mapPos.y, nBounds.z));
-                    if (cContain)
+                    if (nBounds.Contains(new UnityEngine.Vector3Int(mapPos.x, mapPos.y, nBounds.z)))
                     {
                         areaId = bigMapId;
                         return true;

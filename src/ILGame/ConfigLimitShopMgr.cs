@@ -75,7 +75,6 @@ namespace ILGame
             ids = new List<int>();
             foreach (var key in dic.Keys)
             {
-                var vo = getVO(key);
                 ids.Add(key);
             }
 		}
