@@ -22,7 +22,7 @@ namespace ILGame
 
         public void load()
         {
-            Dictionary<int, ConfigHaloShopVO> dictionary=new Dictionary<int, ConfigHaloShopVO>();
+            Dictionary<int, ConfigHaloShopVO> newDic=new Dictionary<int, ConfigHaloShopVO>();
             // An Int32 record count, then length-prefixed records.
             using (System.IO.BinaryReader binaryReader = new System.IO.BinaryReader(new System.IO.MemoryStream(ConfigMgr.Ins.LoadBytesConfig("data/ConfigHaloShop.bin",isBin: true))))
             {
@@ -36,11 +36,11 @@ namespace ILGame
                         cvo.readFromBytes(binaryReader2);
                         cvo.parse();
                         // A duplicate id throws and aborts the load.
-                        dictionary.Add(cvo.id, cvo);
+                        newDic.Add(cvo.id, cvo);
                     }
                 }
             }
-            dic=dictionary;
+            dic=newDic;
             analyse();
         }
 
@@ -54,7 +54,7 @@ namespace ILGame
         }
 
         /// <summary>
-        /// The cache of rows with open == 1. It is unrelated to the local of the same name in load.
+        /// The cache of rows with open == 1.
         /// </summary>
         private Dictionary<int, ConfigHaloShopVO> dictionary;
 
