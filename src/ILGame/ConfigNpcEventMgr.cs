@@ -184,18 +184,18 @@ namespace ILGame {
         NpcEventReturnData NpcTeleportToMap(NpcEventParams data) {
             var vo = HotSingleton<ConfigNpcEventMgr>.Ins.getVO(data.EventId);
 
-            var nextEventId = -2;
-            int.TryParse(vo.eventValue1, out nextEventId);
+            var mapId = -2;
+            int.TryParse(vo.eventValue1, out mapId);
 
-            // eventValue2 must hold at least two entries, map id then x, or this throws.
-            var mapId = vo.eventValue2[0];
-            var x = vo.eventValue2[1];
+            // eventValue2 must hold at least two entries, x then y, or this throws.
+            var x = vo.eventValue2[0];
+            var y = vo.eventValue2[1];
             
             // The value parsed from eventValue1 is passed as the first argument; the check below
             // runs only after the map change has been requested.
-            HotSingleton<GameSceneMgr>.Ins.ChangeMap(nextEventId, mapId, x);
-            if (nextEventId <= 0) {
-                Zero.Log.Zero1("NpcTeleportToMap 地图id有误" + nextEventId.ToString());
+            HotSingleton<GameSceneMgr>.Ins.ChangeMap(mapId, x, y);
+            if (mapId <= 0) {
+                Zero.Log.Zero1("NpcTeleportToMap 地图id有误" + mapId.ToString());
             }
 
             return new NpcEventReturnData(-1);
@@ -207,10 +207,10 @@ namespace ILGame {
         NpcEventReturnData NpcTeleportToNpc(NpcEventParams data) {
             var vo = HotSingleton<ConfigNpcEventMgr>.Ins.getVO(data.EventId);
 
-            var nextEventId = -2;
-            int.TryParse(vo.eventValue1, out nextEventId);
+            var npcId = -2;
+            int.TryParse(vo.eventValue1, out npcId);
            
-            var npcVo = HotSingleton<ConfigNpcMgr>.Ins.getVO(nextEventId);
+            var npcVo = HotSingleton<ConfigNpcMgr>.Ins.getVO(npcId);
             return new NpcEventReturnData(-1);
         }
 
@@ -219,15 +219,15 @@ namespace ILGame {
         /// </summary>
         NpcEventReturnData NpcFight(NpcEventParams data) {
             var vo = HotSingleton<ConfigNpcEventMgr>.Ins.getVO(data.EventId);
-            var nextEventId = -2;
-            int.TryParse(vo.eventValue1, out nextEventId);
+            var fightId = -2;
+            int.TryParse(vo.eventValue1, out fightId);
 
             // A non-positive value is only logged; the challenge request is still sent.
-            if (nextEventId <= 0) {
-                Zero.Log.Zero1("NpcFight 地图id有误" + nextEventId.ToString());
+            if (fightId <= 0) {
+                Zero.Log.Zero1("NpcFight 地图id有误" + fightId.ToString());
             }
 
-            HotSingleton<ProxyMgr>.Ins.npcProxy.ReqNpcChallenge(nextEventId, data.NpcRoleId);
+            HotSingleton<ProxyMgr>.Ins.npcProxy.ReqNpcChallenge(fightId, data.NpcRoleId);
             return new NpcEventReturnData(-1);
         }
 
