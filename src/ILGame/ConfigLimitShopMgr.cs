@@ -75,8 +75,7 @@ namespace ILGame
             ids = new List<int>();
             foreach (var key in dic.Keys)
             {
-                var vo = getVO(key);
-                ids.Add((int)key);
+                ids.Add(key);
             }
 		}
 
