@@ -151,7 +151,7 @@ namespace FairyGUI
 
         public void Center(bool restraint = false)
         {
-            GComponent r = parent ?? (GComponent)GRoot.inst;
+            GComponent r = parent ?? GRoot.inst;
             SetXY((int)((r.width - width) / 2), (int)((r.height - height) / 2));
         }
 
