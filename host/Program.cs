@@ -124,7 +124,6 @@ namespace Host
             GObject found = Walk(GRoot.inst, names, 0);
             if (found == null)
             {
-                // Shown objects first: a closed window may stay in the tree, hidden.
                 var all = new List<GObject>();
                 Collect(GRoot.inst, all);
                 // Shown objects first (a closed window may stay in the tree, hidden); for a tap, the one that a tap reaches (a window
