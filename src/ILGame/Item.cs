@@ -297,20 +297,20 @@ namespace ILGame
                         // This uses the same packing as UseLevelStr. For a multiple of 140 the
                         // level part would be 0, so level 140 of the previous transmigration also passes.
                         int playerLv = level % 140;
-                        int playerTrmsgrtion = level / 140;
+                        int playerTransmigration = level / 140;
 
                         // For example, 280 passes with transmigration >= 2, or with (1, 140) as
                         // UseLevelStr shows for the same value.
                         if (level % 140 == 0)
                         {
-                            return HotSingleton<PlayerModel>.Ins.PlayerData.Transmigration >= playerTrmsgrtion ||
-                            (HotSingleton<PlayerModel>.Ins.PlayerData.Transmigration == playerTrmsgrtion - 1 &&
+                            return HotSingleton<PlayerModel>.Ins.PlayerData.Transmigration >= playerTransmigration ||
+                            (HotSingleton<PlayerModel>.Ins.PlayerData.Transmigration == playerTransmigration - 1 &&
                             HotSingleton<PlayerModel>.Ins.PlayerData.Level >= 140);
                         }
                         else
                         {
 
-                            return HotSingleton<PlayerModel>.Ins.PlayerData.Transmigration >= playerTrmsgrtion &&
+                            return HotSingleton<PlayerModel>.Ins.PlayerData.Transmigration >= playerTransmigration &&
                             HotSingleton<PlayerModel>.Ins.PlayerData.Level >= playerLv;
                         }
                     }
