@@ -33,23 +33,23 @@ namespace ILGame
                 switch (shopItemType)
                 {
                     case (int)ShopType.DiamondShop://钻石
-                        return (int) ConfigDiamondShopMgr.Ins.getVO(configId).discount;
+                        return ConfigDiamondShopMgr.Ins.getVO(configId).discount;
                     case (int)ShopType.BindDiamondShop://绑钻
-                        return (int) ConfigBindingDiamondShopMgr.Ins.getVO(configId).discount;
+                        return ConfigBindingDiamondShopMgr.Ins.getVO(configId).discount;
                     case (int)ShopType.ReputationShop://声望
-                        return (int) ConfigReputationShopMgr.Ins.getVO(configId).discount;
+                        return ConfigReputationShopMgr.Ins.getVO(configId).discount;
                     case (int)ShopType.IntegralShop://积分
-                        return (int) ConfigIntegralShopMgr.Ins.getVO(configId).discount;
+                        return ConfigIntegralShopMgr.Ins.getVO(configId).discount;
                     case (int)ShopType.LimitShop://限时折扣
                         // This is 0 until the protobuf overload of UpdateData has run, because the
                         // int-only overload never sets it.
                         return m_discount;
                     case (int)ShopType.VipLimitShop://vip限购商店
-                        return (int) ConfigVIPStoreMgr.Ins.getVO(configId).discount;
+                        return ConfigVIPStoreMgr.Ins.getVO(configId).discount;
                     case (int)ShopType.SeasonWarMakesShop://季候战备
-                        return (int) ConfigShoppingMallMgr.Ins.getVO(configId).discount;
+                        return ConfigShoppingMallMgr.Ins.getVO(configId).discount;
                     case (int)ShopType.SeashellShop://海贝礼包
-                        return (int) ConfigSeashellShopMgr.Ins.getVO(configId).discount;
+                        return ConfigSeashellShopMgr.Ins.getVO(configId).discount;
                     default:
                         return 0;
                 }
@@ -65,13 +65,13 @@ namespace ILGame
                 switch (type)
                 {
                     case ShopType.DiamondShop://钻石
-                        return (int) ConfigDiamondShopMgr.Ins.getVO(configId).cost;
+                        return ConfigDiamondShopMgr.Ins.getVO(configId).cost;
                     case ShopType.BindDiamondShop://绑钻
-                        return (int) ConfigBindingDiamondShopMgr.Ins.getVO(configId).cost;
+                        return ConfigBindingDiamondShopMgr.Ins.getVO(configId).cost;
                     case ShopType.ReputationShop://声望
-                        return (int) ConfigReputationShopMgr.Ins.getVO(configId).cost;
+                        return ConfigReputationShopMgr.Ins.getVO(configId).cost;
                     case ShopType.IntegralShop://积分
-                        return (int) ConfigIntegralShopMgr.Ins.getVO(configId).cost;
+                        return ConfigIntegralShopMgr.Ins.getVO(configId).cost;
                     case ShopType.LimitShop://限时折扣
                     {
                         // The limited-time shop has no separate cost column. Its price is worked
@@ -84,23 +84,23 @@ namespace ILGame
                         return m_discount == 0 ? vo.currency_number : vo.currency_number * m_discount / 100;
                     }
                     case ShopType.VipLimitShop://vip限购商店
-                        return (int) ConfigVIPStoreMgr.Ins.getVO(configId).cost;
+                        return ConfigVIPStoreMgr.Ins.getVO(configId).cost;
                     case ShopType.PointsShop://积分商店
                     case ShopType.LimitPointsShop://限购积分商店
                     case ShopType.LimitTimePointsShop://限时积分商店
-                        return (int) ConfigCollectionStoreMgr.Ins.getVO(configId).cost;
+                        return ConfigCollectionStoreMgr.Ins.getVO(configId).cost;
                     case ShopType.SeasonWarMakesShop://季候战备
-                        return (int) ConfigShoppingMallMgr.Ins.getVO(configId).cost;
+                        return ConfigShoppingMallMgr.Ins.getVO(configId).cost;
                     case ShopType.ImpactFortShop://战果商店
-                        return (int) ConfigSpoilsWarMgr.Ins.getVO(configId).cost;
+                        return ConfigSpoilsWarMgr.Ins.getVO(configId).cost;
                     case ShopType.SeashellShop://海贝礼包
-                        return (int) ConfigSeashellShopMgr.Ins.getVO(configId).cost;
+                        return ConfigSeashellShopMgr.Ins.getVO(configId).cost;
                     case ShopType.HonorShop://荣誉商店
                         // The honor shop stores its price in a column named number rather than
                         // cost.
-                        return (int) ConfigHonorShopMgr.Ins.getVO(configId).number;
+                        return ConfigHonorShopMgr.Ins.getVO(configId).number;
                     case ShopType.Market_24://24小时黑市交易
-                        return (int) ConfigStoneShopMgr.Ins.getVO(configId).cost;
+                        return ConfigStoneShopMgr.Ins.getVO(configId).cost;
                     default:
                         return 0;
                 }
@@ -114,23 +114,23 @@ namespace ILGame
                 switch (shopItemType)
                 {
                     case (int)ShopType.DiamondShop://钻石
-                        return (int) ConfigDiamondShopMgr.Ins.getVO(configId).originalCost;
+                        return ConfigDiamondShopMgr.Ins.getVO(configId).originalCost;
                     case (int)ShopType.BindDiamondShop://绑钻
-                        return (int) ConfigBindingDiamondShopMgr.Ins.getVO(configId).originalCost;
+                        return ConfigBindingDiamondShopMgr.Ins.getVO(configId).originalCost;
                     case (int)ShopType.ReputationShop://声望
-                        return (int) ConfigReputationShopMgr.Ins.getVO(configId).originalCost;
+                        return ConfigReputationShopMgr.Ins.getVO(configId).originalCost;
                     case (int)ShopType.IntegralShop://积分
-                        return (int) ConfigIntegralShopMgr.Ins.getVO(configId).originalCost;
+                        return ConfigIntegralShopMgr.Ins.getVO(configId).originalCost;
                     case (int)ShopType.LimitShop://限时折扣
                         // The limited-time shop has no originalCost column, so the undiscounted
                         // currency_number stands in as the original price.
-                        return (int) ConfigLimitShopMgr.Ins.getVO(configId).currency_number;
+                        return ConfigLimitShopMgr.Ins.getVO(configId).currency_number;
                     case (int)ShopType.SeasonWarMakesShop://季候战备
-                        return (int) ConfigShoppingMallMgr.Ins.getVO(configId).originalCost;
+                        return ConfigShoppingMallMgr.Ins.getVO(configId).originalCost;
                     case (int)ShopType.VipLimitShop://vip限购商店
-                        return (int) ConfigVIPStoreMgr.Ins.getVO(configId).originalCost;
+                        return ConfigVIPStoreMgr.Ins.getVO(configId).originalCost;
                     case (int)ShopType.SeashellShop://海贝礼包
-                        return (int) ConfigSeashellShopMgr.Ins.getVO(configId).originalCost;
+                        return ConfigSeashellShopMgr.Ins.getVO(configId).originalCost;
                     default:
                         return 0;
                 }
@@ -145,23 +145,23 @@ namespace ILGame
                 switch (shopItemType)
                 {
                     case (int)ShopType.DiamondShop://钻石
-                        return (int) ConfigDiamondShopMgr.Ins.getVO(configId).discountSign;
+                        return ConfigDiamondShopMgr.Ins.getVO(configId).discountSign;
                     case (int)ShopType.BindDiamondShop://绑钻
-                        return (int) ConfigBindingDiamondShopMgr.Ins.getVO(configId).discountSign;
+                        return ConfigBindingDiamondShopMgr.Ins.getVO(configId).discountSign;
                     case (int)ShopType.ReputationShop://声望
-                        return (int) ConfigReputationShopMgr.Ins.getVO(configId).discountSign;
+                        return ConfigReputationShopMgr.Ins.getVO(configId).discountSign;
                     case (int)ShopType.IntegralShop://积分
-                        return (int) ConfigIntegralShopMgr.Ins.getVO(configId).discountSign;
+                        return ConfigIntegralShopMgr.Ins.getVO(configId).discountSign;
                     case (int)ShopType.LimitShop://限时折扣
                         // The limited-time shop always reports a discount sign of 1 and does not
                         // check whether m_discount is 0.
                         return 1;
                     case (int)ShopType.SeasonWarMakesShop://季候战备
-                        return (int) ConfigShoppingMallMgr.Ins.getVO(configId).discountSign;
+                        return ConfigShoppingMallMgr.Ins.getVO(configId).discountSign;
                     case (int)ShopType.VipLimitShop://vip限购商店
-                        return (int) ConfigVIPStoreMgr.Ins.getVO(configId).discountSign;
+                        return ConfigVIPStoreMgr.Ins.getVO(configId).discountSign;
                     case (int)ShopType.SeashellShop://海贝礼包
-                        return (int) ConfigSeashellShopMgr.Ins.getVO(configId).discountSign;
+                        return ConfigSeashellShopMgr.Ins.getVO(configId).discountSign;
                     default:
                         return 0;
                 }
@@ -179,49 +179,49 @@ namespace ILGame
                 switch (shopItemType)
                 {
                     case (int)ShopType.DiamondShop://钻石
-                        return (int) ConfigDiamondShopMgr.Ins.getVO(configId).limitTotal - buyCount;
+                        return ConfigDiamondShopMgr.Ins.getVO(configId).limitTotal - buyCount;
                     case (int)ShopType.BindDiamondShop://绑钻
-                        return (int) ConfigBindingDiamondShopMgr.Ins.getVO(configId).limitTotal - buyCount;
+                        return ConfigBindingDiamondShopMgr.Ins.getVO(configId).limitTotal - buyCount;
                     case (int)ShopType.ReputationShop://声望
-                        return (int) ConfigReputationShopMgr.Ins.getVO(configId).limitTotal - buyCount;
+                        return ConfigReputationShopMgr.Ins.getVO(configId).limitTotal - buyCount;
                     case (int)ShopType.IntegralShop://积分
                         // Like the neighbouring cases, this one subtracts buyCount from
                         // limitTotal.
-                        return (int) ConfigIntegralShopMgr.Ins.getVO(configId).limitTotal - buyCount;
+                        return ConfigIntegralShopMgr.Ins.getVO(configId).limitTotal - buyCount;
                     case (int)ShopType.LimitShop://限时折扣
-                        return (int) ConfigLimitShopMgr.Ins.getVO(configId).limit - buyCount;
+                        return ConfigLimitShopMgr.Ins.getVO(configId).limit - buyCount;
                     case (int)ShopType.PointsShop://积分商店
                     case (int)ShopType.LimitPointsShop://限购积分商店
                     case (int)ShopType.LimitTimePointsShop://限时积分商店
-                        return (int) ConfigCollectionStoreMgr.Ins.getVO(configId).limitTotal - buyCount;
+                        return ConfigCollectionStoreMgr.Ins.getVO(configId).limitTotal - buyCount;
                     case (int)ShopType.LimitActivityQuotaGift://限时限购
-                        return (int) ConfigDiscountShopsMgr.Ins.getVO(configId).limitTotal - buyCount;
+                        return ConfigDiscountShopsMgr.Ins.getVO(configId).limitTotal - buyCount;
                     case (int)ShopType.DailyDiscount://每日折扣
-                        return (int) ConfigDailyDiscountShopMgr.Ins.getVO(configId).limitTotal - buyCount;
+                        return ConfigDailyDiscountShopMgr.Ins.getVO(configId).limitTotal - buyCount;
                     case (int)ShopType.SeasonWarMakesShop://季候战备
-                        return (int) ConfigShoppingMallMgr.Ins.getVO(configId).limitTotal - buyCount;
+                        return ConfigShoppingMallMgr.Ins.getVO(configId).limitTotal - buyCount;
                     case (int)ShopType.ImpactFortShop://战果商店
-                        return (int) ConfigSpoilsWarMgr.Ins.getVO(configId).limitTotal - buyCount;
+                        return ConfigSpoilsWarMgr.Ins.getVO(configId).limitTotal - buyCount;
                     case (int)ShopType.VipLimitShop://vip限购商店
-                        return (int) ConfigVIPStoreMgr.Ins.getVO(configId).limitTotal - buyCount;
+                        return ConfigVIPStoreMgr.Ins.getVO(configId).limitTotal - buyCount;
                     case (int)ShopType.CarefullySelectShop:
                         return ConfigPremiumShopMgr.Ins.getVO(configId).limitTotal - buyCount;
                     case (int)ShopType.HonorShop://荣誉商店
-                        return (int) ConfigHonorShopMgr.Ins.getVO(configId).limitTotal - buyCount;
+                        return ConfigHonorShopMgr.Ins.getVO(configId).limitTotal - buyCount;
                     case (int)ShopType.SeashellShop://海贝礼包
-                        return (int) ConfigSeashellShopMgr.Ins.getVO(configId).limitTotal - buyCount;
+                        return ConfigSeashellShopMgr.Ins.getVO(configId).limitTotal - buyCount;
                     case (int)ShopType.Market_24://24小时黑市交易
                         // The 24-hour market uses its number column directly, without subtracting
                         // buyCount. TotalBuyCount reads the same column for this type.
-                        return (int) ConfigStoneShopMgr.Ins.getVO(configId).number;
+                        return ConfigStoneShopMgr.Ins.getVO(configId).number;
                         // The last three types are handled only here. TotalBuyCount returns 0 for
                         // them, so remaining is not capped by total for these shops.
                         case (int) ShopType.QuotaNewGiftShop://新春限时礼包
-                        return (int) ConfigNaturalDayShopMgr.Ins.getVO(configId).limitTotal - buyCount;
+                        return ConfigNaturalDayShopMgr.Ins.getVO(configId).limitTotal - buyCount;
                         case (int)ShopType.NewDiscountShop: //新限时折扣
                             return ConfigCreationStoreMgr.Ins.getVO(configId).limitTotal - buyCount;
                             case (int) ShopType.LimitActivityNewQuotaGift: //新的
-                                return (int) ConfigDiscountNewShopsMgr.Ins.getVO(configId).limitTotal - buyCount;
+                                return ConfigDiscountNewShopsMgr.Ins.getVO(configId).limitTotal - buyCount;
                     default:
                         return 0;
                 }
@@ -236,31 +236,31 @@ namespace ILGame
                 switch (shopItemType)
                 {
                     case (int)ShopType.DiamondShop://钻石
-                        return (int) ConfigDiamondShopMgr.Ins.getVO(configId).limitTotal;
+                        return ConfigDiamondShopMgr.Ins.getVO(configId).limitTotal;
                     case (int)ShopType.BindDiamondShop://绑钻
-                        return (int) ConfigBindingDiamondShopMgr.Ins.getVO(configId).limitTotal;
+                        return ConfigBindingDiamondShopMgr.Ins.getVO(configId).limitTotal;
                     case (int)ShopType.ReputationShop://声望
-                        return (int) ConfigReputationShopMgr.Ins.getVO(configId).limitTotal;
+                        return ConfigReputationShopMgr.Ins.getVO(configId).limitTotal;
                     case (int)ShopType.IntegralShop://积分
-                        return (int) ConfigIntegralShopMgr.Ins.getVO(configId).limitTotal;
+                        return ConfigIntegralShopMgr.Ins.getVO(configId).limitTotal;
                     case (int)ShopType.LimitShop://限时折扣
-                        return (int) ConfigLimitShopMgr.Ins.getVO(configId).limit;
+                        return ConfigLimitShopMgr.Ins.getVO(configId).limit;
                     case (int)ShopType.PointsShop://积分商店
                     case (int)ShopType.LimitPointsShop://限购积分商店
                     case (int)ShopType.LimitTimePointsShop://限时积分商店
-                        return (int) ConfigCollectionStoreMgr.Ins.getVO(configId).limitTotal;
+                        return ConfigCollectionStoreMgr.Ins.getVO(configId).limitTotal;
                     case (int)ShopType.SeasonWarMakesShop://季候战备
-                        return (int) ConfigShoppingMallMgr.Ins.getVO(configId).limitTotal;
+                        return ConfigShoppingMallMgr.Ins.getVO(configId).limitTotal;
                     case (int)ShopType.ImpactFortShop://战果商店
-                        return (int) ConfigSpoilsWarMgr.Ins.getVO(configId).limitTotal;
+                        return ConfigSpoilsWarMgr.Ins.getVO(configId).limitTotal;
                     case (int)ShopType.VipLimitShop://vip限购商店
-                        return (int) ConfigVIPStoreMgr.Ins.getVO(configId).limitTotal;
+                        return ConfigVIPStoreMgr.Ins.getVO(configId).limitTotal;
                     case (int)ShopType.HonorShop://荣誉商店
-                        return (int) ConfigHonorShopMgr.Ins.getVO(configId).limitTotal;
+                        return ConfigHonorShopMgr.Ins.getVO(configId).limitTotal;
                     case (int)ShopType.SeashellShop://海贝礼包
-                        return (int) ConfigSeashellShopMgr.Ins.getVO(configId).limitTotal;
+                        return ConfigSeashellShopMgr.Ins.getVO(configId).limitTotal;
                     case (int)ShopType.Market_24://24小时黑市交易
-                        return (int) ConfigStoneShopMgr.Ins.getVO(configId).number;
+                        return ConfigStoneShopMgr.Ins.getVO(configId).number;
                     default:
                         return 0;
                 }
@@ -275,13 +275,13 @@ namespace ILGame
                 switch (shopItemType)
                 {
                     case (int)ShopType.DiamondShop://钻石
-                        return (int) ConfigDiamondShopMgr.Ins.getVO(configId).limitTime;
+                        return ConfigDiamondShopMgr.Ins.getVO(configId).limitTime;
                     case (int)ShopType.BindDiamondShop://绑钻
-                        return (int) ConfigBindingDiamondShopMgr.Ins.getVO(configId).limitTime;
+                        return ConfigBindingDiamondShopMgr.Ins.getVO(configId).limitTime;
                     case (int)ShopType.ReputationShop://声望
-                        return (int) ConfigReputationShopMgr.Ins.getVO(configId).limitTime;
+                        return ConfigReputationShopMgr.Ins.getVO(configId).limitTime;
                     case (int)ShopType.IntegralShop://积分
-                        return (int) ConfigIntegralShopMgr.Ins.getVO(configId).limitTime;
+                        return ConfigIntegralShopMgr.Ins.getVO(configId).limitTime;
                     case (int)ShopType.LimitShop://限时折扣
                         // Both this case and the Market_24 case below look up the row but never
                         // use it, and they always return 0.
@@ -290,17 +290,17 @@ namespace ILGame
                     case (int)ShopType.PointsShop://积分商店
                     case (int)ShopType.LimitPointsShop://限购积分商店
                     case (int)ShopType.LimitTimePointsShop://限时积分商店
-                        return (int) ConfigCollectionStoreMgr.Ins.getVO(configId).limitTime;
+                        return ConfigCollectionStoreMgr.Ins.getVO(configId).limitTime;
                     case (int)ShopType.SeasonWarMakesShop://季候战备
-                        return (int) ConfigShoppingMallMgr.Ins.getVO(configId).limitTime;
+                        return ConfigShoppingMallMgr.Ins.getVO(configId).limitTime;
                     case (int)ShopType.ImpactFortShop://战果商店
-                        return (int) ConfigSpoilsWarMgr.Ins.getVO(configId).limitTime;
+                        return ConfigSpoilsWarMgr.Ins.getVO(configId).limitTime;
                     case (int)ShopType.VipLimitShop://vip限购商店
-                        return (int) ConfigVIPStoreMgr.Ins.getVO(configId).limitTime;
+                        return ConfigVIPStoreMgr.Ins.getVO(configId).limitTime;
                     case (int)ShopType.HonorShop://荣誉商店
-                        return (int) ConfigHonorShopMgr.Ins.getVO(configId).limitTime;
+                        return ConfigHonorShopMgr.Ins.getVO(configId).limitTime;
                     case (int)ShopType.SeashellShop://海贝礼包
-                        return (int) ConfigSeashellShopMgr.Ins.getVO(configId).limitTime;
+                        return ConfigSeashellShopMgr.Ins.getVO(configId).limitTime;
                     case (int)ShopType.Market_24://24小时黑市交易
                         ConfigStoneShopMgr.Ins.getVO(configId);
                         return 0;
@@ -319,9 +319,9 @@ namespace ILGame
                 switch (type)
                 {
                     case ShopType.DiamondShop://钻石
-                        return (int) ConfigDiamondShopMgr.Ins.getVO(configId).itemId;
+                        return ConfigDiamondShopMgr.Ins.getVO(configId).itemId;
                     case ShopType.BindDiamondShop://绑钻
-                        return (int) ConfigBindingDiamondShopMgr.Ins.getVO(configId).itemId;
+                        return ConfigBindingDiamondShopMgr.Ins.getVO(configId).itemId;
                     case ShopType.ReputationShop://声望
                         // This case and the points-shop cases below guard against a missing row:
                         // they log the error and return 0. The other cases dereference the lookup
@@ -332,11 +332,11 @@ namespace ILGame
                             Zero.Log.ZeroError("ConfigReputationShopVO找不到{0}", configId);
                             return 0;
                         }
-                        return (int)reputationShopVo.itemId;
+                        return reputationShopVo.itemId;
                     case ShopType.IntegralShop://积分
-                        return (int) ConfigIntegralShopMgr.Ins.getVO(configId).itemId;
+                        return ConfigIntegralShopMgr.Ins.getVO(configId).itemId;
                     case ShopType.LimitShop://限时折扣
-                        return (int) ConfigLimitShopMgr.Ins.getVO(configId).commodity;
+                        return ConfigLimitShopMgr.Ins.getVO(configId).commodity;
                     case ShopType.PointsShop://积分商店
                     case ShopType.LimitPointsShop://限购积分商店
                     case ShopType.LimitTimePointsShop://限时积分商店
@@ -347,19 +347,19 @@ namespace ILGame
                         }
                         return storeVo == null? 0 :storeVo.itemId;
                     case ShopType.SeasonWarMakesShop://季候战备
-                        return (int) ConfigShoppingMallMgr.Ins.getVO(configId).itemId;
+                        return ConfigShoppingMallMgr.Ins.getVO(configId).itemId;
                     case ShopType.ImpactFortShop://战果商店
-                        return (int) ConfigSpoilsWarMgr.Ins.getVO(configId).itemId;
+                        return ConfigSpoilsWarMgr.Ins.getVO(configId).itemId;
                     case ShopType.VipLimitShop://vip限购商店
-                        return (int) ConfigVIPStoreMgr.Ins.getVO(configId).itemId;
+                        return ConfigVIPStoreMgr.Ins.getVO(configId).itemId;
                         // The honor shop takes its item id from the server-sent PropId rather than
                         // from the table. It stays 0 if the protobuf UpdateData has never run.
                         case ShopType.HonorShop:
                             return _propId;
                     case ShopType.SeashellShop://海贝礼包
-                        return (int) ConfigSeashellShopMgr.Ins.getVO(configId).itemId;
+                        return ConfigSeashellShopMgr.Ins.getVO(configId).itemId;
                     case ShopType.Market_24://24小时黑市交易
-                        return (int) ConfigStoneShopMgr.Ins.getVO(configId).itemID;
+                        return ConfigStoneShopMgr.Ins.getVO(configId).itemID;
                     default:
                         return 0;    
                 }
@@ -375,7 +375,7 @@ namespace ILGame
                 // report 0.
                 if (shopItemType == (int) ShopType.LimitShop)
                 {
-                    return (int) ConfigLimitShopMgr.Ins.getVO(configId).commodity_number;
+                    return ConfigLimitShopMgr.Ins.getVO(configId).commodity_number;
                 }
 
                 return 0;
@@ -433,15 +433,15 @@ namespace ILGame
                 switch (type)
                 {
                     case ShopType.DiamondShop://钻石
-                        return (int) ConfigDiamondShopMgr.Ins.getVO(configId).isBind;
+                        return ConfigDiamondShopMgr.Ins.getVO(configId).isBind;
                     case ShopType.BindDiamondShop://绑钻
-                        return (int) ConfigBindingDiamondShopMgr.Ins.getVO(configId).isBind;
+                        return ConfigBindingDiamondShopMgr.Ins.getVO(configId).isBind;
                     case ShopType.ReputationShop://声望
-                        return (int) ConfigReputationShopMgr.Ins.getVO(configId).isBind;
+                        return ConfigReputationShopMgr.Ins.getVO(configId).isBind;
                     case ShopType.IntegralShop://积分
-                        return (int) ConfigIntegralShopMgr.Ins.getVO(configId).isBind;
+                        return ConfigIntegralShopMgr.Ins.getVO(configId).isBind;
                     case ShopType.LimitShop://限时折扣
-                        return (int) ConfigLimitShopMgr.Ins.getVO(configId).binding_type;
+                        return ConfigLimitShopMgr.Ins.getVO(configId).binding_type;
                     case ShopType.PointsShop://积分商店
                     case ShopType.LimitPointsShop://限购积分商店
                     case ShopType.LimitTimePointsShop://限时积分商店
@@ -452,15 +452,15 @@ namespace ILGame
                         }                        
                         return colVo == null? 0 :colVo.isBind;
                     case ShopType.SeasonWarMakesShop://季候战备
-                        return (int) ConfigShoppingMallMgr.Ins.getVO(configId).isBind;
+                        return ConfigShoppingMallMgr.Ins.getVO(configId).isBind;
                     case ShopType.ImpactFortShop://战果商店
-                        return (int) ConfigSpoilsWarMgr.Ins.getVO(configId).isBind;
+                        return ConfigSpoilsWarMgr.Ins.getVO(configId).isBind;
                     case ShopType.VipLimitShop://vip限购商店
-                        return (int) ConfigVIPStoreMgr.Ins.getVO(configId).isBind;
+                        return ConfigVIPStoreMgr.Ins.getVO(configId).isBind;
                     case ShopType.SeashellShop://海贝礼包
-                        return (int) ConfigSeashellShopMgr.Ins.getVO(configId).isBind;
+                        return ConfigSeashellShopMgr.Ins.getVO(configId).isBind;
                     case ShopType.Market_24://24小时黑市交易
-                        return (int) ConfigStoneShopMgr.Ins.getVO(configId).isBinding;
+                        return ConfigStoneShopMgr.Ins.getVO(configId).isBinding;
                     case ShopType.HonorShop:
                         return ConfigHonorShopMgr.Ins.getVO(configId).isBind;
                     default:
@@ -476,7 +476,7 @@ namespace ILGame
             {
                 if (shopItemType == (int) ShopType.VipLimitShop)
                 {
-                    return (int) ConfigVIPStoreMgr.Ins.getVO(configId).limitVIPLevel;
+                    return ConfigVIPStoreMgr.Ins.getVO(configId).limitVIPLevel;
                 }
 
                 return 0;
