@@ -1579,8 +1579,7 @@ namespace ILGame
         public void ReqNationalDayLottery(int times)
         {
             var pkg = new ReqNationalDayLottery();
-            // The cast does nothing, since times is already an int.
-            pkg.Times = (int)times;
+            pkg.Times = times;
             NetUtil.Send(PBProtocol.ReqNationalDayLottery, pkg);
             Zero.Log.Zero1("请求国庆抽奖times=" + times);
         }
@@ -1723,8 +1722,7 @@ namespace ILGame
         public void ReqPrivilegeShopItemList(int type)
         {
             var pkg = new ReqPrivilegeShopItemList();
-            // The cast does nothing, since type is already an int.
-            pkg.Type =(int) type;
+            pkg.Type = type;
             NetUtil.Send(PBProtocol.ReqPrivilegeShopItemList, pkg);
             Zero.Log.Zero1("请求特权商店数据type=" + type);
         }
@@ -1935,8 +1933,7 @@ namespace ILGame
         public void ReqGetLimitGiftReward(int id)
         {
             var pkg = new ReqGetLimitGiftReward();
-            // The cast does nothing, since id is already an int.
-            pkg.ConfigId = (int)id;
+            pkg.ConfigId = id;
             NetUtil.Send(PBProtocol.ReqGetLimitGiftReward, pkg);
             Zero.Log.Zero1("请求领取限时礼包奖励");
         }
