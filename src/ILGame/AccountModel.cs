@@ -113,7 +113,7 @@ namespace ILGame
 
             ServerList = new List<ServerInfo>();
             MyServerList = new List<ServerInfo>();
-            PointDic = ((ConfigAllControlMgr)ConfigAllControlMgr.Ins).DefaultPoint();
+            PointDic = ConfigAllControlMgr.Ins.DefaultPoint();
             BaseAttriParams baseAttriParams = new BaseAttriParams();
             // Every one of these eight keys must be in the default point table, or the indexer
             // throws.
@@ -173,7 +173,7 @@ namespace ILGame
 
             if (loginResult.code != 1)
             {
-                ((TipsMgr)TipsMgr.Ins).ShowTips(loginResult.tips, TipsViewType.WordTips);
+                TipsMgr.Ins.ShowTips(loginResult.tips, TipsViewType.WordTips);
                 return;
             }
 

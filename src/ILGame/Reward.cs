@@ -40,8 +40,8 @@ namespace ILGame
 
             // The same id is looked up in both tables; an item match takes priority over an enemy
             // match.
-            itemVO = (ConfigItemVO)ConfigItemMgr.Ins.getVO(config_id);
-            enemyBaseVO = (ConfigEnemyBaseVO)ConfigEnemyBaseMgr.Ins.getVO(config_id);
+            itemVO = ConfigItemMgr.Ins.getVO(config_id);
+            enemyBaseVO = ConfigEnemyBaseMgr.Ins.getVO(config_id);
             
             // When neither table has the id, ItemData and Name stay as they were, null for a new
             // instance.

@@ -33,7 +33,7 @@ namespace ILGame
 		{
 			base.Init(ui, logic);
             logicWindow = getWindow<AuctionSellWindow>();
-            window = (ui as GComponent).parent as UI_AuctionSellWindow;
+            window = ui.parent as UI_AuctionSellWindow;
 			view = ui as UI_comSellItemPanel;
      
 			InitItemPanel();
