@@ -328,7 +328,7 @@ namespace ILGame
             curNum += addValue;
             // Quantity stays within 1..maxNum. For example, with maxNum 5, pressing add at 5
             // leaves 5.
-            curNum = Mathf.Clamp((int)curNum, minNum, maxNum);
+            curNum = Mathf.Clamp(curNum, minNum, maxNum);
             UpdateText();
         }
 
@@ -338,7 +338,7 @@ namespace ILGame
 
             int addValue = -1;
             curNum += addValue;
-            curNum = Mathf.Clamp((int)curNum, minNum, maxNum);
+            curNum = Mathf.Clamp(curNum, minNum, maxNum);
             UpdateText();
         }
 

@@ -83,7 +83,7 @@ namespace ILGame
             }
             else
             {
-                int channel = (int)account.channel;
+                int channel = account.channel;
                 url = string.Format("{0}/serverAction/list?username={1}&os={2}&ch={3}&lang={4}",
                     platformVO.loginUrl, EscapeQuery(account.inputName), EscapeQuery(account.platform), channel,language);
             }
@@ -115,7 +115,7 @@ namespace ILGame
             }
             else
             {
-                int channel = (int)account.channel;
+                int channel = account.channel;
                 url = string.Format("{0}/official/login?channelUname={1}&os={2}&ch={3}&version={4}&lang={5}",
                    platformVO.loginUrl, EscapeQuery(account.inputName), EscapeQuery(account.platform),
                     channel, EscapeQuery(account.version),language);     

@@ -279,7 +279,7 @@ namespace ILGame
         {
             ProcessRecv();
             UpdateHeartTime();
-            CheckReconnect((int)(ms));
+            CheckReconnect(ms);
         }
 
         private void OnReceive(ByteBuf msg)

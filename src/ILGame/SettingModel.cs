@@ -315,21 +315,21 @@ namespace ILGame
         public void DefaultSetting()
         {   
             //声音
-            int value =(int)  PlayerPrefsTool.GetInt(SettingType.SettingSoundVoice.ToString(),70);
+            int value = PlayerPrefsTool.GetInt(SettingType.SettingSoundVoice.ToString(),70);
             SetSettingMap(SettingType.SettingSoundVoice, value);
 
             //音效
-            value = (int)PlayerPrefsTool.GetInt(SettingType.SettingSoundEffect.ToString(), 70);
+            value = PlayerPrefsTool.GetInt(SettingType.SettingSoundEffect.ToString(), 70);
             SetSettingMap(SettingType.SettingSoundEffect, value);
 
             //在线评价
-            value = (int)PlayerPrefsTool.GetInt(SettingType.SettingEvaluate.ToString(), 0);
+            value = PlayerPrefsTool.GetInt(SettingType.SettingEvaluate.ToString(), 0);
             SetSettingMap(SettingType.SettingEvaluate, value);
 
             // 电脑扩展窗口
             if (Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.WindowsPlayer)
             {
-                value = (int)PlayerPrefsTool.GetInt(SettingType.SettingPCExtentWindow.ToString(), 1);
+                value = PlayerPrefsTool.GetInt(SettingType.SettingPCExtentWindow.ToString(), 1);
                 SetSettingMap(SettingType.SettingPCExtentWindow, value);
             }
         }

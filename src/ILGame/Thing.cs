@@ -631,12 +631,12 @@ namespace ILGame
                             {
                                 // Remaining seconds are counted from server time. Example:
                                 // readyEndTime 1000 with server time 940 gives a 60 s countdown.
-                                familyBossTimeNum = (int) (mData.readyEndTime - ZeroTimerManager.Ins.ServerTime);
+                                familyBossTimeNum = mData.readyEndTime - ZeroTimerManager.Ins.ServerTime;
                                 timeTips.text = FGUIUtils.FormatStringByLangID(50237);
                             }
                             else
                             {
-                                familyBossTimeNum = (int) (mData.challengeEndTime - ZeroTimerManager.Ins.ServerTime);
+                                familyBossTimeNum = mData.challengeEndTime - ZeroTimerManager.Ins.ServerTime;
                                 timeTips.text = FGUIUtils.FormatStringByLangID(50238);
                             }
                             

@@ -322,7 +322,7 @@ namespace ILGame
             {
                 return;
             }
-            int dir = (int)info.dir;
+            int dir = info.dir;
             int tptype = (int)GThingType.npc;
             // Enum.Parse throws if npcType is not a NpcType name.
             NpcType nType = (NpcType)Enum.Parse(typeof(NpcType), info.npcType);
