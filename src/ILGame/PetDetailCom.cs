@@ -277,7 +277,7 @@ namespace ILGame
             // nothing.
             if (index < nowShowPetData.Skills.Count)
             {
-                int skillID = nowShowPetData.Skills[(int) index];
+                int skillID = nowShowPetData.Skills[index];
                 if (skillID != 0)
                 {
                     HotSingleton<TipsMgr>.Ins.OpenPopup(skillID, PopupViewType.SkillTips, TipsType.PetSkill, obj.sender);

@@ -298,7 +298,7 @@ namespace ILGame
 			// ignored.
 			if (mData.ContainsKey(petId) && mData[petId].Status == (int)PetStatus.Use)
 			{
-				mData[petId].UpdateAttr((int)ConfigDefinitionVO.hp, hp);
+				mData[petId].UpdateAttr(ConfigDefinitionVO.hp, hp);
 			}
 		}
 
@@ -309,7 +309,7 @@ namespace ILGame
 		{
 			if (mData.ContainsKey(petId) && mData[petId].Status == (int)PetStatus.Use)
 			{
-				mData[petId].UpdateAttr((int)ConfigDefinitionVO.maxHp, maxHp);
+				mData[petId].UpdateAttr(ConfigDefinitionVO.maxHp, maxHp);
 			}
 		}
 

@@ -98,7 +98,7 @@ namespace ILGame
             if (index < m_petList.Count)
             {
                 var petData = m_petList[index];
-                var resData = new CommonConfigItemData().Creation(0,(int)petData.EnemyBaseId,1,0,petData.Binding,false);
+                var resData = new CommonConfigItemData().Creation(0,petData.EnemyBaseId,1,0,petData.Binding,false);
                 setItemData(item.m_Icon, resData);
                 item.m_petName.text = petData.Name;
                 item.data = petData;
@@ -116,7 +116,7 @@ namespace ILGame
                 var bagItem = m_bindBagList[index];
                 // Bag entries pass the config id with pet id 0, while pets pass 0 with their base
                 // id, so one icon component serves both.
-                var itemData = new CommonConfigItemData().Creation((int)bagItem.ConfigId,0,bagItem.Count,0,bagItem.Bind,false);
+                var itemData = new CommonConfigItemData().Creation(bagItem.ConfigId,0,bagItem.Count,0,bagItem.Bind,false);
                 setItemData(item.m_Icon,itemData);
                 item.data = bagItem;
             }

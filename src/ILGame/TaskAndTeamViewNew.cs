@@ -899,8 +899,8 @@ namespace ILGame
                 HeadButton heaeButton = new HeadButton(item.m_btn_head, playerInfo);
                 item.m_btn_head.data = playerInfo;
                 item.m_btn_head.onClick.Add(OnRoleInfoBtnClick);
-                item.m_txt_name.text = FGUIUtils.GetColorNameStr(playerInfo.RoleName, (int)playerInfo.Transmigration);
-                item.m_txt_level.text = FGUIUtils.GetColorLevelStr(playerInfo.Level, (int)playerInfo.Transmigration);
+                item.m_txt_name.text = FGUIUtils.GetColorNameStr(playerInfo.RoleName, playerInfo.Transmigration);
+                item.m_txt_level.text = FGUIUtils.GetColorLevelStr(playerInfo.Level, playerInfo.Transmigration);
                 if (!playerInfo.Online)
                 {
                     item.m_ctrl_teamState.selectedIndex = 2;
@@ -1082,7 +1082,7 @@ namespace ILGame
                     mRoot.m_chiefRankList.ResizeToFit(3);
                 }
                 var _data = HotSingleton<PlayerModel>.Ins.PlayerData;
-                SetRankInfo(mRoot.m_myRankInfo, chiefRankInfo.Point, (int)chiefRankInfo.Rank, _data.Ani, _data.Eye, _data.Mouth, _data.Nose, _data.Transmigration, _data.ChiefId, _data.RoleName, _data.ServerName);
+                SetRankInfo(mRoot.m_myRankInfo, chiefRankInfo.Point, chiefRankInfo.Rank, _data.Ani, _data.Eye, _data.Mouth, _data.Nose, _data.Transmigration, _data.ChiefId, _data.RoleName, _data.ServerName);
                 mRoot.m_myRankInfo.visible = true;
             }
         }
@@ -1093,7 +1093,7 @@ namespace ILGame
             PBTribeRankInfo item2 = chiefRankInfo.Infos[index];
             var _info = item2.PlayerInfo;
             if (_info != null)
-                SetRankInfo(_item, item2.Point, (int)item2.Rank, _info.Ani, _info.Eye, _info.Mouth, _info.Nose, (int)_info.Transmigration, _info.ChiefId, _info.RoleName, _info.ServerName, _info);
+                SetRankInfo(_item, item2.Point, item2.Rank, _info.Ani, _info.Eye, _info.Mouth, _info.Nose, _info.Transmigration, _info.ChiefId, _info.RoleName, _info.ServerName, _info);
         }
 
         private void SetRankInfo(UI_MainCity.UI_ChiefRankBtn obj,int point, int rank, int _ani, string _eye, string _mouth, string _nose, int _transmigration,int _cheifId, string roleName,string serverName, PBSimplePlayerInfo data = null)
