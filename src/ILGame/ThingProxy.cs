@@ -142,12 +142,12 @@ namespace ILGame
         /// 情求场景协议完成
         /// </summary>
         /// <param name="mapId"></param>
-        public void ReqSceneLoadComplete(int mapId, int width, int hight)
+        public void ReqSceneLoadComplete(int mapId, int pox, int poy)
         {
             var msg = new ReqSceneLoadComplete();
             msg.SceneId = mapId;
-            msg.Pox = width;
-            msg.Poy = hight;
+            msg.Pox = pox;
+            msg.Poy = poy;
             // Ext01 is always sent as 0.
             msg.Ext01 = 0;
 
@@ -158,7 +158,7 @@ namespace ILGame
             // ResChangeScene arrived.
             GlobalMgr.playerModel.IsChangeMap = false;
             EventID.Guide_Map_Changed.gameEventNotifyAll();
-            Log.Zero1("加载场景完成=>SceneId={0},pox={1},poy={2}", mapId, width, hight);
+            Log.Zero1("加载场景完成=>SceneId={0},pox={1},poy={2}", mapId, pox, poy);
         }
 
         /// <summary>
