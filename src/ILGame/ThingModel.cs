@@ -319,15 +319,15 @@ namespace ILGame
         }
 
         /// <summary>
-        /// True when (x, y) lies outside the box of half-size width by hight around the player;
+        /// True when (x, y) lies outside the box of half-size width by height around the player;
         /// edges count as inside. Player at 10,10 with 5,5: x 15 keeps, x 16 removes.
         /// </summary>
-        public bool FilterRemoveObj(int x, int y, int width, int hight)
+        public bool FilterRemoveObj(int x, int y, int width, int height)
         {
             int minX = HotSingleton<PlayerModel>.Ins.PlayerData.Pox - width;
             int maxX = HotSingleton<PlayerModel>.Ins.PlayerData.Pox + width;
-            int minY = HotSingleton<PlayerModel>.Ins.PlayerData.Poy - hight;
-            int maxY = HotSingleton<PlayerModel>.Ins.PlayerData.Poy + hight;
+            int minY = HotSingleton<PlayerModel>.Ins.PlayerData.Poy - height;
+            int maxY = HotSingleton<PlayerModel>.Ins.PlayerData.Poy + height;
 
             if (x >= minX && x <= maxX && y >= minY && y <= maxY)
             {
