@@ -23,8 +23,8 @@ namespace ILGame
         GList mTaskList;    //任务列表
         Controller mCtrlSelected;   //切换搜寻队伍控制器
         private List<ConfigDailyTaskVO> permanents = new List<ConfigDailyTaskVO>();     // 永久任务列表
-        private List<PBPerciousTA> dailes = new List<PBPerciousTA>();                   // 日常任务列表
-        private List<PBPerciousTA> finishedDailes = new List<PBPerciousTA>();           // 已完成日常任务
+        private List<PBPerciousTA> dailies = new List<PBPerciousTA>();                   // 日常任务列表
+        private List<PBPerciousTA> finishedDailies = new List<PBPerciousTA>();           // 已完成日常任务
         private Stack<AutoMoveData> dataSave = new Stack<AutoMoveData>();
 
         private int btnTaskClickCount;
@@ -232,8 +232,8 @@ namespace ILGame
 
             //  永久任务
             permanents.Clear();
-            dailes.Clear();
-            finishedDailes.Clear();
+            dailies.Clear();
+            finishedDailies.Clear();
             var permanentsDict = ConfigDailyTaskMgr.Ins.AllDailyTask;
             int playerLevel = PlayerModel.Ins.PlayerData.Level;
             foreach (var quest in permanentsDict.Values)
@@ -271,7 +271,7 @@ namespace ILGame
                         {
                             permanents.RemoveAt(i);      //替换递交
                         }
-                        dailes.Add(gain);
+                        dailies.Add(gain);
                     }
                     else if (gain.ChallengeNum >= config.maxCount)
                     {
@@ -279,34 +279,34 @@ namespace ILGame
                         {
                             permanents.RemoveAt(i);      //替换完成
                         }
-                        finishedDailes.Add(gain);
+                        finishedDailies.Add(gain);
                     }
                 }
                 else //不是固定开启，显示大类的
                 {
-                    dailes.Add(gain);
+                    dailies.Add(gain);
                 }
             }
 
             // A finished daily is shown only when no permanent or open daily is left to show, so
             // it acts as a placeholder for an otherwise empty daily section.
-            if (permanents.Count > 0 || dailes.Count > 0)
+            if (permanents.Count > 0 || dailies.Count > 0)
             {
-                finishedDailes.Clear();
+                finishedDailies.Clear();
             }
 
             //处理完成的日常有多个的情况
-            if (finishedDailes.Count > 1)
+            if (finishedDailies.Count > 1)
             {
-                var _d = finishedDailes[0];
-                finishedDailes.Clear();
-                finishedDailes.Add(_d);
+                var _d = finishedDailies[0];
+                finishedDailies.Clear();
+                finishedDailies.Add(_d);
             }
 
             // 次数
             questCount += permanents.Count;
-            questCount += dailes.Count;
-            questCount += finishedDailes.Count;
+            questCount += dailies.Count;
+            questCount += finishedDailies.Count;
             // The ring quest adds one row only while a ring exists and its current step is not
             // over. This matches the single index slot checked after the finished-daily band in
             // the renderer.
@@ -400,11 +400,11 @@ namespace ILGame
             }
 
             // 日常任务
-            int dayCount = dailes.Count;
+            int dayCount = dailies.Count;
             if (index < dayCount + questCount)
             {
                 var idx = index - questCount;
-                var data = dailes[idx];
+                var data = dailies[idx];
                 var vo = data != null ? ConfigDailyTaskMgr.Ins.getVO(data.TaskLibId) : null;
                 if (vo == null)
                 {
@@ -573,10 +573,10 @@ namespace ILGame
             }
 
             // 已完成的日常
-            int finishDayCount = finishedDailes.Count;
+            int finishDayCount = finishedDailies.Count;
             if (index < finishDayCount + doingTaskCount + permCount + dayCount + questCount)
             {
-                var vo = finishedDailes[index - doingTaskCount - questCount - permCount - dayCount];
+                var vo = finishedDailies[index - doingTaskCount - questCount - permCount - dayCount];
                 var taskLib = ConfigDailyTaskMgr.Ins.getVO(vo.TaskLibId);
                 mTaskTitle.text = (ConfigColorMgr.Ins.StrFilter(taskLib.dayOverTitle.GetStringByLangID()));
                 mTaskDesc.text = (ConfigColorMgr.Ins.StrFilter(taskLib.dayOverDesc.GetStringByLangID()));
@@ -896,7 +896,7 @@ namespace ILGame
             if (teamMember.MemberType != (int)TeamMemberType.Partner)
             {
                 var playerInfo = teamMember.PlayerSimpleInfo;
-                HeadButton heaeButton = new HeadButton(item.m_btn_head, playerInfo);
+                HeadButton headButton = new HeadButton(item.m_btn_head, playerInfo);
                 item.m_btn_head.data = playerInfo;
                 item.m_btn_head.onClick.Add(OnRoleInfoBtnClick);
                 item.m_txt_name.text = FGUIUtils.GetColorNameStr(playerInfo.RoleName, playerInfo.Transmigration);
@@ -916,7 +916,7 @@ namespace ILGame
             }
             else
             {
-                HeadButton heaeButton = new HeadButton(item.m_btn_head, teamMember.ConfigId);
+                HeadButton headButton = new HeadButton(item.m_btn_head, teamMember.ConfigId);
                 var target = TeamModel.Ins.GetLeader();
                 Partner partner = PartnerModel.Ins.GetPartner(teamMember.ConfigId);
                 item.m_txt_name.text = partner.Name;
@@ -1038,19 +1038,19 @@ namespace ILGame
             mHasReCallInvite = true;
             // The recall invite expires after 10 seconds unless the player answers first. Either
             // answer stops the timer.
-            Zero.FixedTimer cancalTimer = ZeroTimerManager.Ins.StartOnceFixTimer(10f, (t) => { mHasReCallInvite = false; });
+            Zero.FixedTimer cancelTimer = ZeroTimerManager.Ins.StartOnceFixTimer(10f, (t) => { mHasReCallInvite = false; });
             TipsMgr.Ins.OpenNoticeConfirmWindow(114001,
             () =>
             {
                 ProxyMgr.Ins.teamProxy.ReqTeamFollow(true);
                 mHasReCallInvite = true;
-                cancalTimer.Stop();
+                cancelTimer.Stop();
 
             },
             () =>
             {
                 mHasReCallInvite = false;
-                cancalTimer.Stop();
+                cancelTimer.Stop();
             });
         }
         #endregion
