@@ -599,14 +599,14 @@ namespace ILGame
 		/// </summary>
 		/// <param name="AttriButes"></param>
 		/// <returns></returns>
-		public double returnPetCalAttri(Dictionary<int, int> AttriButes = null, Dictionary<int, int> BaseAttrs = null, PetSpecialAttri specia = PetSpecialAttri.totalGrowth, int petLvel = 0)
+		public double returnPetCalAttri(Dictionary<int, int> AttriButes = null, Dictionary<int, int> BaseAttrs = null, PetSpecialAttri special = PetSpecialAttri.totalGrowth, int petLevel = 0)
 		{
 			double totalResult = 0;
-			switch (specia)
+			switch (special)
 			{
 				//总成长，去除HP
 				case PetSpecialAttri.totalGrowth:
-					totalResult = JudegeTotalGrowth(AttriButes:AttriButes,BaseAttrs:BaseAttrs, petLevel:petLvel);
+					totalResult = JudegeTotalGrowth(AttriButes:AttriButes,BaseAttrs:BaseAttrs, petLevel:petLevel);
 					break;
 				case PetSpecialAttri.Normal:
 					break;
@@ -977,7 +977,7 @@ namespace ILGame
 		/// <summary>
 		/// 获得该类型的宠物列表
 		/// </summary>
-		public List<PetData> GetPetList(List<int> petConfigList, bool excludeUseing = false)
+		public List<PetData> GetPetList(List<int> petConfigList, bool excludeUsing = false)
 		{
 			// The shared m_petTempDatas buffer is returned, so the next GetPetList call overwrites
 			// it.
@@ -987,8 +987,8 @@ namespace ILGame
 			{
 				if (petConfigList.Contains(iter.Current.Value.EnemyBaseId))
 				{
-					// With excludeUseing set, only pets with status 0 are kept.
-					if (!excludeUseing || iter.Current.Value.Status==0)
+					// With excludeUsing set, only pets with status 0 are kept.
+					if (!excludeUsing || iter.Current.Value.Status==0)
 					{
 						m_petTempDatas.Add(iter.Current.Value);
 					}
@@ -1356,7 +1356,7 @@ namespace ILGame
 			// This call also rebuilds the shared petListData buffer, so any list a caller got
 			// earlier from getPetListData is re-sorted in place.
 			List<PetData> pets = getPetListData();
-			List<PetData> cosumeList = null;
+			List<PetData> consumeList = null;
 			for (int i = 0; i < pets.Count; i++)
 			{
 				var petData = pets[i];
@@ -1368,13 +1368,13 @@ namespace ILGame
 				    && petData.LockState == false && curPetId != petData.Id
 				    && petData.Transmigration * 140 + petData.Level >= petRating)
 				{
-					cosumeList ??= new List<PetData>();
-					cosumeList.Add(petData);
+					consumeList ??= new List<PetData>();
+					consumeList.Add(petData);
 				}
 			}
 			// This returns null, not an empty list, when no pet qualifies, so callers must check
 			// for null before using the count.
-			return cosumeList;
+			return consumeList;
 		}
 
 		#region 宠物支线属性改变
