@@ -50,7 +50,7 @@ namespace ILGame
         /// <summary>家族会竞价列表</summary>
         private List<FamilyBossAuctionData> biddingAwardDatas = new List<FamilyBossAuctionData>();
         /// <summary>家族会拍卖成员列表</summary>
-        private List<FamilyBossAuctionData> auctionMerbers = new List<FamilyBossAuctionData>();
+        private List<FamilyBossAuctionData> auctionMembers = new List<FamilyBossAuctionData>();
 
         private int state;
         private int rewardPool;
@@ -76,7 +76,7 @@ namespace ILGame
             familyEventList = new List<FamilyEventData>();
             familyManorOccupyDataDic = new Dictionary<int, FamilyManorOccupyData>();
             familyBossAwardDatas = new List<FamilyBossAuctionData>();
-            auctionMerbers = new List<FamilyBossAuctionData>();
+            auctionMembers = new List<FamilyBossAuctionData>();
             auctionAwardDatas = new List<FamilyBossAuctionData>();
             biddingAwardDatas = new List<FamilyBossAuctionData>();
             openVieIndex = 0;
@@ -92,7 +92,7 @@ namespace ILGame
             familyEventList.Clear();
             familyManorOccupyDataDic.Clear();
             familyBossAwardDatas.Clear();
-            auctionMerbers.Clear();
+            auctionMembers.Clear();
             auctionAwardDatas.Clear();
             biddingAwardDatas.Clear();
             openVieIndex = 0;
@@ -318,7 +318,7 @@ namespace ILGame
         public bool IsBiddingEnd => isBiddingEnd;
         public List<FamilyBossAuctionData> AuctionAwardDatas => auctionAwardDatas;
         public List<FamilyBossAuctionData> BiddingAwardDatas => biddingAwardDatas;
-        public List<FamilyBossAuctionData> AuctionMerbers => auctionMerbers;
+        public List<FamilyBossAuctionData> AuctionMerbers => auctionMembers;
         public int State => state;
         public int RewardPool => rewardPool;
         public FamilyBossAuctionData CurAuctionData => curAuctionData;
@@ -407,12 +407,12 @@ namespace ILGame
             // replaced in full.
             UpdateAuctionInfo(pbData.AuctionInfo);
 
-            auctionMerbers.Clear();
+            auctionMembers.Clear();
             for (int i = 0; i < pbData.Players.Count; i++)
             {
                 var data = new FamilyBossAuctionData();
                 data.SetPlayer(pbData.Players[i]);
-                auctionMerbers.Add(data);
+                auctionMembers.Add(data);
             }
 
             EventID.FamilyBoss_AwardsAuction_Update.gameEventNotifyAll();
@@ -425,12 +425,12 @@ namespace ILGame
         {
             UpdateAuctionInfo(pbData.AuctionInfo);
 
-            auctionMerbers.Clear();
+            auctionMembers.Clear();
             for (int i = 0; i < pbData.Players.Count; i++)
             {
                 var data = new FamilyBossAuctionData();
                 data.SetPlayer(pbData.Players[i]);
-                auctionMerbers.Add(data);
+                auctionMembers.Add(data);
             }
 
             Zero.Log.Zero1("更新拍卖会");
@@ -489,24 +489,24 @@ namespace ILGame
             curAuctionData.SetData(pbData.CurrAuctioningDrop);
         }
 
-        public FamilyBossAuctionData getAuctionMember(int roldId)
+        public FamilyBossAuctionData getAuctionMember(int roleId)
         {
-            for (int i = 0; i < auctionMerbers.Count; i++)
+            for (int i = 0; i < auctionMembers.Count; i++)
             {
-                if (auctionMerbers[i].Player.RoleId == roldId)
+                if (auctionMembers[i].Player.RoleId == roleId)
                 {
-                    return auctionMerbers[i];
+                    return auctionMembers[i];
                 }
             }
             return null;
         }
 
-        private void RemoveAuctionMember(int roldId)
+        private void RemoveAuctionMember(int roleId)
         {
-            var data = getAuctionMember(roldId);
+            var data = getAuctionMember(roleId);
             if (data != null)
             {
-                auctionMerbers.Remove(data);
+                auctionMembers.Remove(data);
             }
         }
         #endregion
