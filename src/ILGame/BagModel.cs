@@ -1404,31 +1404,31 @@ namespace ILGame
             while (gameEnumerator.MoveNext())
             {
                 int key = gameEnumerator.Current;
-                BagItem cofig = m_bagIdList[key];
-                if (type.Contains(cofig.ItemType))
+                BagItem bagItem = m_bagIdList[key];
+                if (type.Contains(bagItem.ItemType))
                 {
                     // Non-equipment of a matching type is always included. Equipment must also
                     // match equipType, and the level as well when level is not -1.
-                    if (cofig.Category == ConfigCategoryVO.equip)
+                    if (bagItem.Category == ConfigCategoryVO.equip)
                     {
-                        if (cofig.EquipConfig.equipType == equipType)
+                        if (bagItem.EquipConfig.equipType == equipType)
                         {
                             if (level != -1)
                             {
-                                if (cofig.EquipConfig.level == level)
+                                if (bagItem.EquipConfig.level == level)
                                 {
-                                    list.Add(cofig);
+                                    list.Add(bagItem);
                                 }
                             }
                             else
                             {
-                                list.Add(cofig);
+                                list.Add(bagItem);
                             }
                         }
                     }
                     else
                     {
-                        list.Add(cofig);
+                        list.Add(bagItem);
                     }
                 }
             }
@@ -1455,13 +1455,13 @@ namespace ILGame
                         bool special = placeAppare == (int)EquipPos.AntiquesSurrender
                                     || placeAppare == (int)EquipPos.RanOre
                                     || placeAppare == (int)EquipPos.WeaponDebris;
-                        bool famlaty = placeAppare == (int)EquipPos.DownJewelry
+                        bool jewelry = placeAppare == (int)EquipPos.DownJewelry
                                     || placeAppare == (int)EquipPos.UpJewelry;
                         if (special && item.EquipConfig.tab != placeAppare)
                         {
                             continue;
                         }
-                        if (!special && !famlaty && item.EquipConfig.placeApparel != placeAppare)
+                        if (!special && !jewelry && item.EquipConfig.placeApparel != placeAppare)
                         {
                             continue;
                         }
