@@ -551,7 +551,7 @@ namespace ILGame
 
         Dictionary<int, List<AuctionItemInfo>> subList;
 
-        List<int> categaryKeys;
+        List<int> categoryKeys;
         List<int> mainMenus;
         public AuctionNewShopView()
         {
@@ -599,7 +599,7 @@ namespace ILGame
 
             HotSingleton<AuctionModel>.Ins.RefreshAuctionItemInfoList(false, false);
             // The category keys are read after the refresh so the tree matches the current data.
-            categaryKeys = HotSingleton<AuctionModel>.Ins.AuctionItemInfoDic.Keys.ToList<int>();
+            categoryKeys = HotSingleton<AuctionModel>.Ins.AuctionItemInfoDic.Keys.ToList<int>();
 
             //关闭所有叶子节点
             removeAllSubNodes();
@@ -938,12 +938,12 @@ namespace ILGame
         public void UpdateSubs()
         {
             //根据一级分类randerid 查询二级
-            for (int i = 0; i < categaryKeys.Count; i++)
+            for (int i = 0; i < categoryKeys.Count; i++)
             {
-                int categaryKey = categaryKeys[i];
-                if (HotSingleton<AuctionModel>.Ins.AuctionItemInfoDic.ContainsKey(categaryKey))
+                int categoryKey = categoryKeys[i];
+                if (HotSingleton<AuctionModel>.Ins.AuctionItemInfoDic.ContainsKey(categoryKey))
                 {
-                    List<AuctionItemInfo> auctionItemInfos = HotSingleton<AuctionModel>.Ins.AuctionItemInfoDic[categaryKey];
+                    List<AuctionItemInfo> auctionItemInfos = HotSingleton<AuctionModel>.Ins.AuctionItemInfoDic[categoryKey];
                     if (auctionItemInfos != null && auctionItemInfos.Count > 0)
                     {
                         // Every category is placed under the first and only top-level menu.

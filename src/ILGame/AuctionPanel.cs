@@ -37,7 +37,7 @@ namespace ILGame
         private int isCrossServer = 0;
         
         private int curSubKey = 0;
-        private List<int> categaryKeys;
+        private List<int> categoryKeys;
         public override void Init(GComponent ui, UIWindowBase logic)
         {
             base.Init(ui, logic);
@@ -74,18 +74,18 @@ namespace ILGame
             // Category tabs are the model's category keys plus key 0, the collection tab. Sorting
             // ascending puts 0 first when the other keys are positive. CategoryRender depends on
             // that because it auto-selects index 0.
-            categaryKeys = HotSingleton<AuctionModel>.Ins.AuctionItemInfoDic.Keys.ToList();
+            categoryKeys = HotSingleton<AuctionModel>.Ins.AuctionItemInfoDic.Keys.ToList();
             
             // Key 0 is never a key in AuctionItemInfoDic. It stands for CollectList, both here and
             // in refreshCategory.
-            categaryKeys.Add(0);
-            categaryKeys.Sort((left, right) =>
+            categoryKeys.Add(0);
+            categoryKeys.Sort((left, right) =>
             {
                 return left - right;
             });
             // Setting numItems renders every tab. Rendering index 0 fires the click handler, so
             // the first category is loaded without user input.
-            view.m_list_category.numItems = categaryKeys.Count;
+            view.m_list_category.numItems = categoryKeys.Count;
             view.m_list_category.selectedIndex = 0;
             view.m_list_category.ResizeToFit();
         }
@@ -167,7 +167,7 @@ namespace ILGame
         public void CategoryRender(int index, GObject obj)
         {
             GButton btn = obj as GButton;
-            int key = categaryKeys[index];
+            int key = categoryKeys[index];
             // Key 0 gets a fixed title. Other tabs take their name from the first item's config,
             // so a key with an empty list keeps its previous title.
             if (key == 0)
