@@ -172,8 +172,8 @@ namespace ILGame
                     }
                     if (isNew)
                     {
-                        ActivityInfo activityIfo = activityInfos[info.ConfigId];
-                        activityInfoLists[actType].Add(activityIfo);
+                        ActivityInfo activityInfo = activityInfos[info.ConfigId];
+                        activityInfoLists[actType].Add(activityInfo);
                     }
                 }
                 else
@@ -1303,23 +1303,23 @@ namespace ILGame
         #endregion
 
         #region 成长守护基金
-        private SecretGuaranteeInfo secrecetGuaranteeInfo = new SecretGuaranteeInfo();
+        private SecretGuaranteeInfo secretGuaranteeInfo = new SecretGuaranteeInfo();
 
         public SecretGuaranteeInfo SecrecetGuaranteeData
         {
             get
             {
-                return secrecetGuaranteeInfo;
+                return secretGuaranteeInfo;
             }
         }
 
         public void SetSecrectGuarantee(AckSecrectGuarantee cmd)
         {
-            if (secrecetGuaranteeInfo == null)
+            if (secretGuaranteeInfo == null)
             {
-                secrecetGuaranteeInfo = new SecretGuaranteeInfo();
+                secretGuaranteeInfo = new SecretGuaranteeInfo();
             }
-            secrecetGuaranteeInfo.setData(cmd);
+            secretGuaranteeInfo.setData(cmd);
             EventID.ACTIVITY_SECRETGUARANTEE_UPDATE.gameEventNotifyAll();
         }
         #endregion

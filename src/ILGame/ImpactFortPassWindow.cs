@@ -234,13 +234,13 @@ namespace ILGame
 
         void onClickFigther(EventContext obj)
         {
-            PBImpactFortFight figther = (obj.data as UI_FigthItem).data as PBImpactFortFight;
-            bool isPlayer = figther.Id == HotSingleton<PlayerModel>.Ins.PlayerData.RoleId;
+            PBImpactFortFight fighter = (obj.data as UI_FigthItem).data as PBImpactFortFight;
+            bool isPlayer = fighter.Id == HotSingleton<PlayerModel>.Ins.PlayerData.RoleId;
             // Living members get the heal prompt and cost, dead ones the revive prompt and cost.
-            int warnID = figther.Hp > 0 ? 300005 : 300002;
+            int warnID = fighter.Hp > 0 ? 300005 : 300002;
             HotSingleton<TipsMgr>.Ins.OpenNoticeConfirmWindow(warnID,
-                () => { HotSingleton<ProxyMgr>.Ins.dungeonProxy.ReqImpactFortUseSpar(isPlayer ? 1 : 2, figther.Id); },
-                null, figther.Hp > 0 ? ConfigAllControlVO.FortRecover : ConfigAllControlVO.FortResurgence);
+                () => { HotSingleton<ProxyMgr>.Ins.dungeonProxy.ReqImpactFortUseSpar(isPlayer ? 1 : 2, fighter.Id); },
+                null, fighter.Hp > 0 ? ConfigAllControlVO.FortRecover : ConfigAllControlVO.FortResurgence);
         }
 
         private void onClickExit()

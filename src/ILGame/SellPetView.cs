@@ -438,21 +438,21 @@ namespace ILGame
             itemNumStallFee = itemNumStallFee >= ConfigExchangeGlobalTableVO.StallFeeMax[0, 1] ? ConfigExchangeGlobalTableVO.StallFeeMax[0, 1] : itemNumStallFee;
 
             int day = 0;
-            int quailty = 0;
+            int quality = 0;
             // PetPurchasePeriod rows pair a MeltQuality with a value in minutes. The first
             // matching row wins. If no row matches, the value stays 0 and the dialog shows 0 days.
             for (int i = 0; i < ConfigExchangeGlobalTableVO.PetPurchasePeriod.GetLength(0); i++)
             {
                 if (ConfigExchangeGlobalTableVO.PetPurchasePeriod[i, 0] == curAuctionItemInfo.PetData.MeltQuality)
                 {
-                    quailty = ConfigExchangeGlobalTableVO.PetPurchasePeriod[i, 1];
+                    quality = ConfigExchangeGlobalTableVO.PetPurchasePeriod[i, 1];
                     break;
                 }
             }
 
             // Integer division of minutes by 1440 gives whole days. Example: 4320 minutes shows as
             // 3, and anything under 1440 shows as 0.
-            day = quailty / 1440;
+            day = quality / 1440;
 
             List<ProtoVO.KeyValueMap> goods = new List<ProtoVO.KeyValueMap>();
             ProtoVO.KeyValueMap item = new ProtoVO.KeyValueMap();

@@ -46,7 +46,7 @@ namespace ILGame
         public Dictionary<int, bool> tipsShowSettingDic = null;
 
         //战斗设置,保留所有战斗设置
-        private Dictionary<int, SettingFightingItem> figthSettings = null;
+        private Dictionary<int, SettingFightingItem> fightSettings = null;
 
         private Dictionary<int, SettingItemInfo> serviceSettings = new Dictionary<int, SettingItemInfo>();
 
@@ -91,7 +91,7 @@ namespace ILGame
             isHidePlayer = false;
             settingMap = new Dictionary<SettingType, int>();
             tipsShowSettingDic = new Dictionary<int, bool>();
-            figthSettings = new Dictionary<int, SettingFightingItem>();
+            fightSettings = new Dictionary<int, SettingFightingItem>();
         }
 
         public override void Destroy()
@@ -295,17 +295,17 @@ namespace ILGame
         //更新战斗设置
         public void UpdateFightingSetting(AckFightingSetting fightingSetting)
         {
-            // Rebuilt from each server reply. figthSettings is only added to, never cleared, so
+            // Rebuilt from each server reply. fightSettings is only added to, never cleared, so
             // keys the server drops stay there and no longer line up with this map.
             serviceSettings.Clear();
             for (int i = 0; i < fightingSetting.Items.Count; i++)
             {
                 int key = fightingSetting.Items[i].Key;
-                if (!figthSettings.ContainsKey(key))
+                if (!fightSettings.ContainsKey(key))
                 {
-                    figthSettings[key] = new SettingFightingItem();
+                    fightSettings[key] = new SettingFightingItem();
                 }
-                figthSettings[key].UpdateData(fightingSetting.Items[i]);
+                fightSettings[key].UpdateData(fightingSetting.Items[i]);
                 serviceSettings[key] = fightingSetting.Items[i];
             }
             EventID.FightingSettingUpdate.gameEventNotifyAll(true);
@@ -355,9 +355,9 @@ namespace ILGame
         //获取战斗设置项
         public SettingFightingItem GetFigthSettingItem(int key)
         {
-            if (figthSettings.ContainsKey(key))
+            if (fightSettings.ContainsKey(key))
             {
-                return figthSettings[key];
+                return fightSettings[key];
             }
             // An unknown key gets a fresh item of that type that is not stored, so later edits to
             // it are not kept.
@@ -367,9 +367,9 @@ namespace ILGame
         //设置战斗设置项
         public void SetFigthSettingItem(int key, SettingFightingItem item)
         {
-            if (figthSettings.ContainsKey(key))
+            if (fightSettings.ContainsKey(key))
             {
-                figthSettings[key].UpdateData(item);
+                fightSettings[key].UpdateData(item);
             }
         }
 
@@ -377,11 +377,11 @@ namespace ILGame
         {
             int key = (int)type;
             bool bNeedUpdate = false;
-            if (figthSettings.ContainsKey(key))
+            if (fightSettings.ContainsKey(key))
             {
                 // The save goes to the server only when UpdateValue1 reports a change, and
                 // unloaded keys are ignored.
-                bNeedUpdate = figthSettings[key].UpdateValue1(value);
+                bNeedUpdate = fightSettings[key].UpdateValue1(value);
             }
             if (bNeedUpdate)
             {
@@ -414,15 +414,15 @@ namespace ILGame
 
         private void SaveBattleSetting()
         {
-            foreach (var key in figthSettings.Keys)
+            foreach (var key in fightSettings.Keys)
             {
-                // Indexes serviceSettings with every key in figthSettings, so each fighting key
+                // Indexes serviceSettings with every key in fightSettings, so each fighting key
                 // must already have arrived through UpdateFightingSetting, or the lookup throws.
                 serviceSettings[key].Key = key;
-                serviceSettings[key].State = figthSettings[key].state;
-                serviceSettings[key].Value1 = figthSettings[key].value1;
-                serviceSettings[key].Value2 = figthSettings[key].value2;
-                serviceSettings[key].Value3 = figthSettings[key].value3;
+                serviceSettings[key].State = fightSettings[key].state;
+                serviceSettings[key].Value1 = fightSettings[key].value1;
+                serviceSettings[key].Value2 = fightSettings[key].value2;
+                serviceSettings[key].Value3 = fightSettings[key].value3;
             }
             HotSingleton<ProxyMgr>.Ins.settingProxy.ReqFightingSettingItem(serviceSettings);
         }
@@ -556,9 +556,9 @@ namespace ILGame
 
         public BattleAutoOptData GetRoleAutoFightData()
         {
-            if (figthSettings.ContainsKey((int)SettingFightingType.PlayerFight1))
+            if (fightSettings.ContainsKey((int)SettingFightingType.PlayerFight1))
             {
-                return FightingSettingConvertToOptData(figthSettings[(int)SettingFightingType.PlayerFight1], 0);
+                return FightingSettingConvertToOptData(fightSettings[(int)SettingFightingType.PlayerFight1], 0);
             }
 
             // Used when no role fighting setting has been loaded: command 1 with no skill and no
@@ -574,9 +574,9 @@ namespace ILGame
                 // as well as a missing setting.
                 return null;
             }
-            if (figthSettings.ContainsKey((int)SettingFightingType.PetFight1))
+            if (fightSettings.ContainsKey((int)SettingFightingType.PetFight1))
             {
-                SettingFightingItem item = figthSettings[(int)SettingFightingType.PetFight1];
+                SettingFightingItem item = fightSettings[(int)SettingFightingType.PetFight1];
                 BattleAutoOptData opdata =FightingSettingConvertToOptData(item, 1);
                 if(item.state){
                     // A pet skill of 0, or one the battle pet no longer knows, is swapped for its

@@ -487,13 +487,13 @@ namespace ILGame
         /// 出售或删除道具
         /// </summary>
         /// <param name="bagitem"></param>
-        /// <param name="sellorDelete"></param>
+        /// <param name="sellOrDelete"></param>
         /// <param name="count"></param>
-        private void SellOrDelete(Item bagitem, int sellorDelete, int count)
+        private void SellOrDelete(Item bagitem, int sellOrDelete, int count)
         {
                 // 2 means delete; any other nonzero value means sell, which also closes the sale
                 // display window.
-                if (sellorDelete == 2)
+                if (sellOrDelete == 2)
                 {
                     BrinoVex.HotSingleton<ProxyMgr>.Ins.bagProxy.ReqDeleteItem(bagitem.Index, count);
                 }
@@ -504,10 +504,10 @@ namespace ILGame
                 }
         }
 
-        public void BagDearItem(Item bagitem, int sellorDelete, int count = 1)
+        public void BagDearItem(Item bagitem, int sellOrDelete, int count = 1)
         {
                 // 0 means no action; 1 is sell and 2 is delete, as the branches below read it.
-                if (sellorDelete == 0)
+                if (sellOrDelete == 0)
                 {
                     return;
                 }
@@ -521,37 +521,37 @@ namespace ILGame
 
                 if (bagitem.isEquipItem())
                 {
-                    EquipItem bageuipitem = bagitem as EquipItem;
-                    if (bageuipitem != null)
+                    EquipItem bagEquipItem = bagitem as EquipItem;
+                    if (bagEquipItem != null)
                     {
                         //宠物装备和角色装备区分开，提示角色装备
-                        if (bageuipitem.Character >= 1)
+                        if (bagEquipItem.Character >= 1)
                         {
-                            int txtid = bageuipitem.Character == 1 ? 397046 : 810827;
-                            int Popuptipsid = sellorDelete == 1 ? 180049 : 180048;
+                            int txtid = bagEquipItem.Character == 1 ? 397046 : 810827;
+                            int Popuptipsid = sellOrDelete == 1 ? 180049 : 180048;
                             //道具出售提示
                             TipsMgr.Ins.OpenNoticeConfirmWindow(Popuptipsid, () =>
                             {
-                                SellOrDelete(bagitem, sellorDelete, deleteCount);
+                                SellOrDelete(bagitem, sellOrDelete, deleteCount);
                             },
                                 null, FGUIUtils.GetStringByLangID(txtid));
                         }
                         else if (bagitem.ItemQuality >= 4)
                         {
-                            int txtid = sellorDelete == 1 ? 180050 : 180047;
+                            int txtid = sellOrDelete == 1 ? 180050 : 180047;
                             TipsMgr.Ins.OpenNoticeConfirmWindow(txtid, () =>
                             {
-                                SellOrDelete(bagitem, sellorDelete, deleteCount);
+                                SellOrDelete(bagitem, sellOrDelete, deleteCount);
                             });
                         }
                         else
                         {
-                            SellOrDelete(bagitem, sellorDelete, deleteCount);
+                            SellOrDelete(bagitem, sellOrDelete, deleteCount);
                         }
                     }
                     else
                     {
-                        SellOrDelete(bagitem, sellorDelete, deleteCount);
+                        SellOrDelete(bagitem, sellOrDelete, deleteCount);
                     }
 
                     // Equipment never reaches the general-item branch below.
@@ -560,7 +560,7 @@ namespace ILGame
 
                 // Non-equipment items are handled here only when deleting; a sell request for a
                 // non-equipment item sends nothing.
-                if (sellorDelete == 2) //删除
+                if (sellOrDelete == 2) //删除
                 {
                     if (bagitem.ItemQuality >= 4)
                     {

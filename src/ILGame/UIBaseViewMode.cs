@@ -301,9 +301,9 @@ public class UIBaseViewMode : UIWindowBase
         return l1;
     }
     public void SetPetQuality(GComponent petObj, int enemyBaseId) {
-        GComponent qucaliyObj = petObj.GetChild("qualityFrame").asCom;
-        if (qucaliyObj != null) {
-            Controller quality = qucaliyObj.GetController("quality");
+        GComponent qualityObj = petObj.GetChild("qualityFrame").asCom;
+        if (qualityObj != null) {
+            Controller quality = qualityObj.GetController("quality");
             if (enemyBaseId < 0)
             {
                 quality.selectedIndex = 0;
