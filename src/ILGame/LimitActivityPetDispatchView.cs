@@ -38,7 +38,7 @@ namespace ILGame
         {
             // Each row of this table feeds one reward list entry: column 0 is passed as the item
             // config id and column 2 as the third item argument, while the count always comes from
-            // rewarCount.
+            // rewardCount.
             this.rewardCfg = ConfigAllControlVO.PetDispatchReward;
             this.uIModelsDic = new Dictionary<int, UIModel>();
             this.petDispatchVIPSeatFrontList = new List<List<int>>();
@@ -80,7 +80,7 @@ namespace ILGame
             // Sum of the per-quality rates of the pets in occupied seats, multiplied by
             // PetDispatchEar; for example two pets whose quality rates are 3 and 5 with
             // PetDispatchEar 8 give (3 + 5) * 8 = 64.
-            this.rewarCount = 0;
+            this.rewardCount = 0;
             Dictionary<int, int> petDispatchQualityEar = ConfigAllControlVO.PetDispatchQualityEar;
             foreach (var item in this.cmdInfo.DispatchInfos)
             {
@@ -92,11 +92,11 @@ namespace ILGame
                     // PetDispatchQualityEar or the lookup throws.
                     if (pos > 0)
                     {
-                        this.rewarCount += petDispatchQualityEar[pos];
+                        this.rewardCount += petDispatchQualityEar[pos];
                     }
                 }
             }
-            this.rewarCount *= ConfigAllControlVO.PetDispatchEar;
+            this.rewardCount *= ConfigAllControlVO.PetDispatchEar;
         }
         private void GetReward(EventContext context)
         {
@@ -164,14 +164,14 @@ namespace ILGame
 
         private void SelectPet(EventContext context)
         {
-            var slectPetData = (PetDisPatchSelectWindow.SelectPetData)((GObject)context.sender).data;
-            int petId = slectPetData.petId;
-            int petState = slectPetData.petState;
+            var selectPetData = (PetDisPatchSelectWindow.SelectPetData)((GObject)context.sender).data;
+            int petId = selectPetData.petId;
+            int petState = selectPetData.petState;
             // Only empty (0) and dispatching (3) seats open the selection window; locked seats (1)
             // do nothing.
             if (petState != 1)
             {
-                WindowManager.Instance.Open<PetDisPatchSelectWindow>(slectPetData);
+                WindowManager.Instance.Open<PetDisPatchSelectWindow>(selectPetData);
             }
         }
         private void RewardRender(int index, GObject item)
@@ -179,7 +179,7 @@ namespace ILGame
             UI_Public.UI_PublicItem UI_Public_UI_PublicItem = item as UI_Public.UI_PublicItem;
             // The same accumulated count is used for every reward row, so CalculateReward must run
             // before numItems is set.
-            Item itemData = FGUIUtils.CreateItemData(this.rewardCfg[index, 0], this.rewarCount, this.rewardCfg[index, 2]);
+            Item itemData = FGUIUtils.CreateItemData(this.rewardCfg[index, 0], this.rewardCount, this.rewardCfg[index, 2]);
             UI_Public_UI_PublicItem.data = itemData;
             FGUIUtils.SetPublicItem(UI_Public_UI_PublicItem, itemData, "", true);
             UI_Public_UI_PublicItem.onClick.Add(new EventCallback1(this.onClickItem));
@@ -240,12 +240,12 @@ namespace ILGame
         private void RefreshData()
         {
         }
-        private int rewarCount;
+        private int rewardCount;
         private void RefreshView()
         {
             this.view.m_petListCom.m_petList.numItems = this.petDispatchVIPSeatFrontList.Count ;
             // Must come before setting the reward list's numItems, because its renderer reads
-            // rewarCount.
+            // rewardCount.
             this.CalculateReward();
             this.view.m_rewardList.numItems = this.rewardCfg.GetLength(0);
             this.view.m_timeText.text=Utils.TimeHourMinuteSec(this.sec);

@@ -41,9 +41,9 @@ namespace ILGame
         /// <summary>
         /// 加载界面背景
         /// </summary>
-        public void setBackground(Sprite backgroupImg)
+        public void setBackground(Sprite backgroundImg)
         {
-            BG.sprite = backgroupImg;
+            BG.sprite = backgroundImg;
         }
 
         public Image getBackground()

@@ -51,7 +51,7 @@ namespace ILGame
         /// </summary>
         private int nowSelectMMIndex;
 
-        private bool isShowSpuer = false;
+        private bool isShowSuper = false;
         private UI_Pet.UI_petReheatMaterItem2 rapidlyTranscendentItem;
 
         public override string name => "PetRebirthOperateNewWindow";
@@ -300,10 +300,10 @@ namespace ILGame
                     return bFight.CompareTo(aFight);
                 });
                 
-                isShowSpuer = configEnemyBase.spuerBackConsume.Count > 0;
-                isShowSpuer = false;
+                isShowSuper = configEnemyBase.spuerBackConsume.Count > 0;
+                isShowSuper = false;
                 Dictionary<int, List<BagItem>> bagItems;
-                if (isShowSpuer)
+                if (isShowSuper)
                 {
                     // The pet's Binding == 1 is passed through, so the bag lookup can take the
                     // pet's bind state into account.
@@ -324,8 +324,8 @@ namespace ILGame
                 }
                 
                 int id = 0, num = 0;
-                window.m_RapidlyTranscendentItem.visible = isShowSpuer;
-                window.m_ctrl_Rapidly.selectedIndex = (isShowSpuer && rapidlyTranscendentItem.m_toggleBtn.m_selectCtrl.selectedIndex == 1) ? 0 : 1;
+                window.m_RapidlyTranscendentItem.visible = isShowSuper;
+                window.m_ctrl_Rapidly.selectedIndex = (isShowSuper && rapidlyTranscendentItem.m_toggleBtn.m_selectCtrl.selectedIndex == 1) ? 0 : 1;
                 // Slot order is fixed: 0 is the quick-mode item, 1 the sacrifice (id 4012, count
                 // 1), and 2 and 3 are backConsume[0] and backConsume[1] as {id, count} pairs.
                 for (int i = 0; i < 4; i++)
@@ -333,7 +333,7 @@ namespace ILGame
                     switch (i)
                     {
                         case 0:
-                            if (isShowSpuer)
+                            if (isShowSuper)
                             {
                                 id = configEnemyBase.spuerBackConsume[0][0];
                                 num = configEnemyBase.spuerBackConsume[0][1];
@@ -890,12 +890,12 @@ namespace ILGame
                     {
                         for (int j = 0; j < demandMater[i].itemData.Count; j++)
                         {
-                            var temoMain = new List<int>()
+                            var tempMain = new List<int>()
                             {
                                 demandMater[i].itemData[j].Id,
                                 demandMater[i].itemData[j].Count
                             };
-                            mainMater.Add(temoMain);
+                            mainMater.Add(tempMain);
                             // Binding warning: an unbound pet (0 or 3) receiving material whose
                             // bind is not 0 or 4. Only the first stack of each slot is checked.
                             if (petData.Binding == 0 ||
@@ -1191,7 +1191,7 @@ namespace ILGame
         {
             var config = ConfigEnemyBaseMgr.Ins.getVO(petData.EnemyBaseId);
             int id, num;
-            if (isShowSpuer)
+            if (isShowSuper)
             {
                 id = config.spuerBackConsume[0][0];
                 num = config.spuerBackConsume[0][1];

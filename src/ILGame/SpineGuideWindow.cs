@@ -97,14 +97,14 @@ namespace ILGame
         /// </summary>
         private bool currentState = true;
 
-        private void SetSpineState(bool acitive)
+        private void SetSpineState(bool active)
         {
-            if (currentState == acitive)
+            if (currentState == active)
             {
                 return;
             }
 
-            currentState = acitive;
+            currentState = active;
             refreshState();
         }
 

@@ -401,9 +401,9 @@ namespace ILGame
 		/// 任务步骤列表判断是否已完成，其中任务步骤的 pivotal=1才需判断
 		/// </summary>
 		/// <returns></returns>
-		public bool IsEndTaskStep(int taslStep)
+		public bool IsEndTaskStep(int taskStep)
 		{
-			ConfigTaskVO config = ConfigTaskMgr.Ins.getVO(taslStep);
+			ConfigTaskVO config = ConfigTaskMgr.Ins.getVO(taskStep);
 			if (config != null && config.taskpanelid > 0)
 			{
 				//任务已完成
@@ -433,7 +433,7 @@ namespace ILGame
 						return false;
 					}
 
-					if (step == taslStep)
+					if (step == taskStep)
 					{
 						return true;
 					}

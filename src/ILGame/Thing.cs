@@ -21,7 +21,7 @@ namespace ILGame
 
         int familyBossTimeNum = 0;
 
-        GTextField timeLable;
+        GTextField timeLabel;
 
         public int uId{ get; set; }
 
@@ -539,8 +539,8 @@ namespace ILGame
                 var txtTitle = mCharacter.nameLable.GetChild("txt_title").asTextField;
                 var txtServerName = mCharacter.nameLable.GetChild("txt_ServerName").asTextField;
                 var familyBossBar = mCharacter.nameLable.GetChild("familyBossBar").asProgress;
-                // timeLable is kept in a field because the timer callback updates it every second.
-                timeLable = mCharacter.nameLable.GetChild("time").asTextField;
+                // timeLabel is kept in a field because the timer callback updates it every second.
+                timeLabel = mCharacter.nameLable.GetChild("time").asTextField;
                 var timeTips = mCharacter.nameLable.GetChild("timeTips").asTextField;
 
                 contrullor.selectedIndex = 0;
@@ -643,7 +643,7 @@ namespace ILGame
                             if (familyBossTimeNum > 0)
                             {
                                 ctrlIsShowTime.selectedIndex = 1;
-                                timeLable.text = Utils.TimeHourMinuteSec(familyBossTimeNum); 
+                                timeLabel.text = Utils.TimeHourMinuteSec(familyBossTimeNum); 
                                 // Only one repeating timer exists at a time; a later refresh
                                 // reuses the running one.
                                 if (m_fixedTimer == null)
@@ -738,9 +738,9 @@ namespace ILGame
                 return;
             }
 
-            if (mCharacter && timeLable != null)
+            if (mCharacter && timeLabel != null)
             {
-                timeLable.text = Utils.TimeHourMinuteSec(familyBossTimeNum);
+                timeLabel.text = Utils.TimeHourMinuteSec(familyBossTimeNum);
             }
         }
 
