@@ -51,8 +51,7 @@ namespace ILGame
             get
             {
                 // Example: open 1,000,000 ms, now 940,000 ms gives 60 seconds.
-                int temp = (int)((fightOpenTime - ZeroTimerManager.Ins.ServerTime_Ms) / 1000);
-                return temp;
+                return (int)((fightOpenTime - ZeroTimerManager.Ins.ServerTime_Ms) / 1000);
             }
         }
 
