@@ -64,7 +64,7 @@ public class AutoPointWindow : ILGame.UIBaseViewMode
     public override void Init()
     {
         AddBlackView();
-        window = (UI_AutoPointWindow)this.getUiWindow<UI_AutoPointWindow>();
+        window = this.getUiWindow<UI_AutoPointWindow>();
 
         SetCloseBtn(window.m_btn_close);
 

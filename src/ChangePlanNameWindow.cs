@@ -50,7 +50,7 @@ public class ChangePlanNameWindow : ILGame.UIBaseViewMode
     public override void Init()
     {
         AddBlackView();
-        window = (UI_ChangePlanNameWindow)this.getUiWindow<UI_ChangePlanNameWindow>();
+        window = this.getUiWindow<UI_ChangePlanNameWindow>();
 
         this.window.m_btn_close.onClick.Add(OnClickClose);
         this.window.m_btn_ok.onClick.Add(OnChangeNameClickOk);

@@ -39,7 +39,7 @@ public class CreateWindow : UIBaseViewMode
 
     public override void Init()
     {
-        window = (UI_CreateRole.UI_CreateWindow)getUiWindow<UI_CreateRole.UI_CreateWindow>();
+        window = getUiWindow<UI_CreateRole.UI_CreateWindow>();
         character_select = window.m_CharacterSelection;
         character_select.m_btn_ok.onClick.Add(OnClickGo);
         character_select.m_btn_back.onClick.Add(onBack);

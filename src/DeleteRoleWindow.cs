@@ -28,7 +28,7 @@ public class DeleteRoleWindow : UIBaseViewMode
     public override void Init()
     {
         AddBlackView();
-        window = (UI_CreateRole.UI_DeleteRoleWindow)getUiWindow<UI_CreateRole.UI_DeleteRoleWindow>();
+        window = getUiWindow<UI_CreateRole.UI_DeleteRoleWindow>();
         if (mBlackView != null)
         {
             mBlackView.onClick.Add(OnClickClose);

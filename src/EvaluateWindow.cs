@@ -29,7 +29,7 @@ public class EvaluateWindow : UIBaseViewMode
     public override void Init()
     {
         AddBlackView();
-        window = (UI_Login.UI_EvaluateWindow)getUiWindow<UI_Login.UI_EvaluateWindow>();
+        window = getUiWindow<UI_Login.UI_EvaluateWindow>();
         _socialVo = HotSingleton<ConfigSocialMgr>.Ins.getVO((int)WaitSocialMsgType.Stars);
         window.m_closeButton.onClick.Add(()=> 
         { 

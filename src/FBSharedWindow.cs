@@ -26,7 +26,7 @@ public class FBSharedWindow : UIBaseViewMode
     public override void Init()
     {
         AddBlackView();
-        window = (UI_Login.UI_FBSharedWindow)getUiWindow<UI_Login.UI_FBSharedWindow>();
+        window = getUiWindow<UI_Login.UI_FBSharedWindow>();
         window.m_closeButton.onClick.Add(()=> 
         {
             OnClickClose();
