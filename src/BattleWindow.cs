@@ -1440,7 +1440,7 @@ public class BattleWindow : UIWindowBase
                 {
                     if (PathUtils.IsEditor)
                     {
-                        Log.Zero1(string.Format("m_battleUIUnits not ContainsKey {0} error", (int) 0) + key.ToString());
+                        Log.Zero1(string.Format("m_battleUIUnits not ContainsKey {0} error", 0) + key.ToString());
                     }
                 }
             }
@@ -1466,7 +1466,7 @@ public class BattleWindow : UIWindowBase
                 {
                     if (PathUtils.IsEditor)
                     {
-                        Log.Zero1(string.Format("Out Line Sign : BattleUIUnits not ContainsKey {0} error", (int)0) + vo.Index.ToString());
+                        Log.Zero1(string.Format("Out Line Sign : BattleUIUnits not ContainsKey {0} error", 0) + vo.Index.ToString());
                     }
                 }
             }

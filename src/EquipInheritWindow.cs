@@ -34,7 +34,7 @@ public class EquipInheritWindow : UIBaseViewMode
 		// The first three type tabs map to EquipPos values 1 to 3 through their data.
 		for (int i = 0; i < 3; i++)
 		{
-			window.m_equipTypeList.GetChildAt(i).data = (int)(i + 1) ;
+			window.m_equipTypeList.GetChildAt(i).data = i + 1 ;
 			window.m_equipTypeList.GetChildAt(i).onClick.Add(equipTypeListClick);				
 		}
 		window.m_leftSub.onClick.Add(onLeftSubClick);

@@ -104,7 +104,7 @@ public class FamilyPointsMatchWindow : UIBaseViewMode
 
   private void dragStartClcik(EventContext obj)
   {
-    string str = (string) null;
+    string str = null;
     if (GRoot.inst.touchTarget != null)
       str = GRoot.inst.touchTarget.name;
     // A drag may start only on the drag handle or the tips touch area. Elsewhere it is cancelled

@@ -791,7 +791,7 @@ public class FamilyGuardView : UIViewBase
     }
     private void lookButtonClick()
     {
-        WindowManager.Instance.Open<FamilyGuardAttriSumUpWindow>((int)familyGuardParticularsView.m_guardTypeCon.selectedIndex);
+        WindowManager.Instance.Open<FamilyGuardAttriSumUpWindow>(familyGuardParticularsView.m_guardTypeCon.selectedIndex);
     }
     private void partItemClick()
     {
