@@ -37,23 +37,23 @@ public class AttackCommandProcessor : BaseCommandProcessor
         int tgtIndex;
         cacheextMap.TryGetValue(301, out atkIndex);
         cacheextMap.TryGetValue(302, out tgtIndex);
-        var boubattle = boutManager.GetBattleUnit(atkIndex);
-        var bouupdate = boutManager.GetBattleUnit(tgtIndex);
+        var atkUnit = boutManager.GetBattleUnit(atkIndex);
+        var tgtUnit = boutManager.GetBattleUnit(tgtIndex);
 
-        if (boubattle != null && bouupdate != null)
+        if (atkUnit != null && tgtUnit != null)
         {
             GameStone.BattleUnit myIndexBou = null;
             GameStone.BattleUnit oppoIndexBou = null;
 
-            if (boubattle.isPlayer)
+            if (atkUnit.isPlayer)
             {
-                myIndexBou = boubattle;
-                oppoIndexBou = bouupdate;
+                myIndexBou = atkUnit;
+                oppoIndexBou = tgtUnit;
             }
             else
             {
-                myIndexBou = bouupdate;
-                oppoIndexBou = boubattle;
+                myIndexBou = tgtUnit;
+                oppoIndexBou = atkUnit;
             }
 
             if (myIndexBou.isPlayer)
