@@ -464,9 +464,9 @@ public class BeginnerTaskActivityView : UIViewBase
                 var cfg = HotSingleton<ConfigNpcMgr>.Ins.getVO(gotipsId);
                 var borncenter = cfg.borncenter;
                 int sceneCfgPosX = borncenter[0];
-                int sceneCfgPoxy = borncenter[1];
+                int sceneCfgPosY = borncenter[1];
                 int index = cfg.floorid;
-                limitActivitiesWindow.AutoMove(index, sceneCfgPosX, sceneCfgPoxy);
+                limitActivitiesWindow.AutoMove(index, sceneCfgPosX, sceneCfgPosY);
                 Singleton<WindowManager>.Instance.Close<LimitActivitiesWindow>();
             }
             else if (gotipsType == 2)
