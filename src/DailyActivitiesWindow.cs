@@ -79,10 +79,10 @@ public class DailyActivitiesWindow : UIBaseViewMode
         window.m_tabList.numItems = num;
         // The tab is selected by firing its click handler, so the selection and list refresh go
         // through onTabClick. If the list has not created the child yet, nothing happens.
-        talSelectAndRefresh(0);
+        tabSelectAndRefresh(0);
     }
 
-    private void talSelectAndRefresh(int index)
+    private void tabSelectAndRefresh(int index)
     {
         var item = window.m_tabList.GetChildAt(index);
         item?.onClick.Call();
@@ -384,9 +384,9 @@ public class DailyActivitiesWindow : UIBaseViewMode
                 // Id 207 paths to the NPC for the player's birthplace only when a mapping exists.
                 // It also closes the bag so the path is not hidden.
                 if (vo.id == 207
-                    && ConfigAllControlVO.EquipPathfinding.TryGetValue(HotSingleton<PlayerModel>.Ins.PlayerData.Birthplace, out int pifuc))
+                    && ConfigAllControlVO.EquipPathfinding.TryGetValue(HotSingleton<PlayerModel>.Ins.PlayerData.Birthplace, out int npcId))
                 {
-                    FGUIUtils.AutoMoveNPCPos(pifuc);
+                    FGUIUtils.AutoMoveNPCPos(npcId);
                     if (Singleton<WindowManager>.Instance.IsOpenWindow<BagWindow>())
                     {
                         Singleton<WindowManager>.Instance.Close<BagWindow>();
@@ -512,7 +512,7 @@ public class DailyActivitiesWindow : UIBaseViewMode
         // and any other value refreshes both.
         if (typeIndex == 1)
         {
-            talSelectAndRefresh(window.m_tabList.selectedIndex);
+            tabSelectAndRefresh(window.m_tabList.selectedIndex);
         }
         else if (typeIndex == 2)
         {
@@ -522,7 +522,7 @@ public class DailyActivitiesWindow : UIBaseViewMode
         }
         else
         {
-            talSelectAndRefresh(window.m_tabList.selectedIndex);
+            tabSelectAndRefresh(window.m_tabList.selectedIndex);
             nowActiveNum = HotSingleton<ActivityModel>.Ins.total_degree;
             awardView.m_activeAllNum.text = nowActiveNum.ToString();
             updateBoxState();
