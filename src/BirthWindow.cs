@@ -152,28 +152,28 @@ public class BirthWindow : UIBaseViewMode
         mId = 1006;
         // The sender's component name decides the village, so renaming a button in the UI package
         // breaks this choice.
-        UI_VillageName vilNmae = context.sender as UI_VillageName;
+        UI_VillageName villageName = context.sender as UI_VillageName;
         window.m_btn_village1.m_ctrl_select.selectedIndex = 0;
         window.m_btn_village2.m_ctrl_select.selectedIndex = 0;
         window.m_btn_village3.m_ctrl_select.selectedIndex = 0;
         window.m_btn_village4.m_ctrl_select.selectedIndex = 0;
 
-        if (vilNmae.name == "btn_village1")
+        if (villageName.name == "btn_village1")
         {
             mId = 1006;
             window.m_btn_village1.m_ctrl_select.selectedIndex = 1;
         }
-        else if (vilNmae.name == "btn_village2")
+        else if (villageName.name == "btn_village2")
         {
             mId = 2006;
             window.m_btn_village2.m_ctrl_select.selectedIndex = 1;
         }
-        else if (vilNmae.name == "btn_village3")
+        else if (villageName.name == "btn_village3")
         {
             mId = 3006;
             window.m_btn_village3.m_ctrl_select.selectedIndex = 1;
         }
-        else if (vilNmae.name == "btn_village4")
+        else if (villageName.name == "btn_village4")
         {
             mId = 4006;
             window.m_btn_village4.m_ctrl_select.selectedIndex = 1;

@@ -34,7 +34,7 @@ public class ChiefMatchWindow : UIBaseViewMode
     /// Candidate portraits for the search animation: at most ten nearby players plus the local
     /// player, so the list is never empty.
     /// </summary>
-    private List<HeadInfo> allpalyers;
+    private List<HeadInfo> allPlayers;
     private Zero.FixedTimer timer;
     private Zero.FixedTimer timer2;
     private int timeCount;
@@ -54,7 +54,7 @@ public class ChiefMatchWindow : UIBaseViewMode
 
     private void InitData()
     {
-        allpalyers = new List<HeadInfo>();
+        allPlayers = new List<HeadInfo>();
     }
 
     private void InitBtns()
@@ -97,7 +97,7 @@ public class ChiefMatchWindow : UIBaseViewMode
     }
     
     /// <summary>
-    /// The list is filled before UpdateView runs, because status 1 reads allpalyers[startHeadIndex]
+    /// The list is filled before UpdateView runs, because status 1 reads allPlayers[startHeadIndex]
     /// straight away.
     /// </summary>
     public override void Show(params object[] data)
@@ -136,7 +136,7 @@ public class ChiefMatchWindow : UIBaseViewMode
             {
                 // Search time restarts from zero each time status 1 arrives.
                 timeCount = 0;
-                HeadInfo info = allpalyers[startHeadIndex];
+                HeadInfo info = allPlayers[startHeadIndex];
                 if (info != null)
                 {
                     headBtn = new ILGame.HeadButton(window.m_rivalHead, info.ani, info.eye, info.mouth, info.nose, info.transmigration, ChiefModel.Ins.GetMyChiefCampId());
@@ -188,7 +188,7 @@ public class ChiefMatchWindow : UIBaseViewMode
     {
         Dictionary<int, ILGame.Thing> things =  ILGame.ThingMgr.Ins.getAllPlayer();
         int num = 0;
-        allpalyers.Clear();
+        allPlayers.Clear();
         foreach (var item in things.Values)
         {
             num++;
@@ -197,10 +197,10 @@ public class ChiefMatchWindow : UIBaseViewMode
             if (num > 10)
                 break;
             ILGame.BaseData info = item.mData;
-            allpalyers.Add(new HeadInfo(info.ainId, info.eye, info.mouth, info.nose, info.transmigration, ChiefModel.Ins.GetMyChiefCampId()));
+            allPlayers.Add(new HeadInfo(info.ainId, info.eye, info.mouth, info.nose, info.transmigration, ChiefModel.Ins.GetMyChiefCampId()));
         }
         ILGame.RoleData myinfo = ILGame.PlayerModel.Ins.PlayerData;
-        allpalyers.Add(new HeadInfo(myinfo.Ani, myinfo.Eye, myinfo.Mouth, myinfo.Nose, myinfo.Transmigration, ChiefModel.Ins.GetMyChiefCampId()));
+        allPlayers.Add(new HeadInfo(myinfo.Ani, myinfo.Eye, myinfo.Mouth, myinfo.Nose, myinfo.Transmigration, ChiefModel.Ins.GetMyChiefCampId()));
         startHeadIndex = 0;
     }
 
@@ -242,7 +242,7 @@ public class ChiefMatchWindow : UIBaseViewMode
     private void Time2DownCallBack(Zero.FixedTimer timer)
     {
         startHeadIndex++;
-        if (startHeadIndex >= allpalyers.Count)
+        if (startHeadIndex >= allPlayers.Count)
         {
             startHeadIndex = 0;
         }
@@ -255,7 +255,7 @@ public class ChiefMatchWindow : UIBaseViewMode
             headTimeCount = 0;
             SetMatchData();
         }
-        HeadInfo info = allpalyers[startHeadIndex];
+        HeadInfo info = allPlayers[startHeadIndex];
         if (info != null)
         {
             headBtn.Update(info.ani, info.eye, info.mouth, info.nose, info.transmigration, ChiefModel.Ins.GetMyChiefCampId());

@@ -191,7 +191,7 @@ public class AnswerWindow : ILGame.UIBaseViewMode
     /// answer is the answer reported back for the question. The picked item is marked right (1) or
     /// wrong (2) against it, replacing the mark set locally on click.
     /// </summary>
-    private void UpdateAnswer(int reult, string answer)
+    private void UpdateAnswer(int result, string answer)
     {
         // Ignores results that arrive before any answer was picked in this window.
         if (mCurAnswerItem == null)

@@ -149,16 +149,16 @@ public class EquipGemCompoundWindow : UIBaseViewMode
     void materListRenderClick(EventContext obj)
     {
         // data holds the slot index set in materListRenderer.
-        int idnex = (int)obj.sender.data;
-        if (idnex < demandMater.Count)
+        int index = (int)obj.sender.data;
+        if (index < demandMater.Count)
         {
             // nowIndex records which slot the selection window is filling, so UpdateView writes
             // its result back into that slot.
-            nowIndex = idnex;
-            BagMaterData data = demandMater[idnex];
+            nowIndex = index;
+            BagMaterData data = demandMater[index];
             ConfigJewelVO jewel = ConfigJewelMgr.Ins.getVO(data.equipConfigId);
             ComposeSelectParam info =
-                ComposeSelectParam.Create(ComposeSelectType.EquipGemCompound, jewel, data.id, idnex, data.itemData);
+                ComposeSelectParam.Create(ComposeSelectType.EquipGemCompound, jewel, data.id, index, data.itemData);
             Singleton<WindowManager>.Instance.Open<BagComposeSelectWindow>(info);
         }
     }

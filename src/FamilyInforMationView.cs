@@ -27,7 +27,7 @@ public class FamilyInforMationView : UIViewBase
     private int familyGurdPetId;//当前守护精灵id
     private int nowSelectPetIndex;
     private List<ILGame.PetData> petData;
-    private int familyNowOnlayNum;
+    private int familyNowOnlineNum;
     private UI_FamilyRename familyRename;
     private KeyValuePair<int,int> familyRenameResourcesId;
     private int familyPetRaceIndex;//当前族地灵兽种族
@@ -141,7 +141,7 @@ public class FamilyInforMationView : UIViewBase
 
         // The online count is rebuilt on every sort. The state button title reads it afterwards,
         // so the sort must run before that title is set.
-        familyNowOnlayNum = 0;
+        familyNowOnlineNum = 0;
         familyInforMationView.m_memberList.ClearSelection();
         // numItems is set after sorting so the virtual list re-renders the rows in their new
         // order.
@@ -150,7 +150,7 @@ public class FamilyInforMationView : UIViewBase
         {
             if (familyMenberList[i].PlayerInfo.Online)
             {
-                familyNowOnlayNum++;
+                familyNowOnlineNum++;
             }
         }
         if (familyMenberList.Count > 0)
@@ -722,9 +722,9 @@ public class FamilyInforMationView : UIViewBase
 
             //根据族人数处理
             familyMenberListSortShow();
-            // This must follow familyMenberListSortShow, because familyNowOnlayNum is only filled
+            // This must follow familyMenberListSortShow, because familyNowOnlineNum is only filled
             // in there.
-            familyInforMationView.m_stateButton.title = FGUIUtils.FormatStringByLangID(80187, familyNowOnlayNum);
+            familyInforMationView.m_stateButton.title = FGUIUtils.FormatStringByLangID(80187, familyNowOnlineNum);
         }
     }
 
@@ -780,7 +780,7 @@ public class FamilyInforMationView : UIViewBase
         familyData = BrinoVex.HotSingleton<ILGame.FamilyMoedl>.Ins.getFamilyData();
         // The member list is the model's own list, and sorting reorders it in place.
         familyMenberList = familyData.MemberMessage;
-        familyNowOnlayNum = 0;
+        familyNowOnlineNum = 0;
         showFamilyMessage();
     }
 
