@@ -154,7 +154,7 @@ public class CollectionShopNewRecycleView : UIViewBase
 					flag = false;
 					// Unlike the pet table, BlevelEquipment is indexed by Character directly, with
 					// no minus one. Column 0 is the level floor and column 1 is the score floor.
-					if (value.EquipConfig.level >= (int)ConfigCollectionStoreTableVO.BlevelEquipment[value.Character, 0] && value.Score >= (int)ConfigCollectionStoreTableVO.BlevelEquipment[value.Character, 1] && ConfigLibrariesRecyleMgr.Ins.getRecyleVO(3, value.ConfigId) != null)
+					if (value.EquipConfig.level >= ConfigCollectionStoreTableVO.BlevelEquipment[value.Character, 0] && value.Score >= ConfigCollectionStoreTableVO.BlevelEquipment[value.Character, 1] && ConfigLibrariesRecyleMgr.Ins.getRecyleVO(3, value.ConfigId) != null)
 					{
 						flag = true;
 					}
@@ -362,21 +362,21 @@ public class CollectionShopNewRecycleView : UIViewBase
 			uI_collectionRequireItem.m_quality.GetController("gradeCon").selectedIndex = num;
 			// Columns of a ClevelPet row are 0 for minimum fight, 1 for minimum melt quality and 2
 			// for the shown price.
-			int num2 = (int)ConfigCollectionStoreTableVO.ClevelPet[num - 1, 0];
+			int num2 = ConfigCollectionStoreTableVO.ClevelPet[num - 1, 0];
 			uI_collectionRequireItem.m_level.text = num2.ToString();
-			uI_collectionRequireItem.m_petAptitudeTextShopItem.m_levelCon.selectedIndex = (int)ConfigCollectionStoreTableVO.ClevelPet[num - 1, 1];
-			int num3 = (int)ConfigCollectionStoreTableVO.ClevelPet[num - 1, 2];
+			uI_collectionRequireItem.m_petAptitudeTextShopItem.m_levelCon.selectedIndex = ConfigCollectionStoreTableVO.ClevelPet[num - 1, 1];
+			int num3 = ConfigCollectionStoreTableVO.ClevelPet[num - 1, 2];
 			uI_collectionRequireItem.m_price.SetVar("num", num3.ToString()).FlushVars();
 		}
 		else
 		{
 			int num4 = ConfigCollectionStoreTableVO.EquipmentRecycling[index];
 			uI_collectionRequireItem.m_equipQualityItem.GetController("type").selectedIndex = num4;
-			int num5 = (int)ConfigCollectionStoreTableVO.BlevelEquipment[num4, 0];
+			int num5 = ConfigCollectionStoreTableVO.BlevelEquipment[num4, 0];
 			uI_collectionRequireItem.m_level.text = num5.ToString();
-			int num6 = (int)ConfigCollectionStoreTableVO.BlevelEquipment[num4, 1];
+			int num6 = ConfigCollectionStoreTableVO.BlevelEquipment[num4, 1];
 			uI_collectionRequireItem.m_score.text = num6.ToString();
-			int num7 = (int)ConfigCollectionStoreTableVO.BlevelEquipment[num4, 2];
+			int num7 = ConfigCollectionStoreTableVO.BlevelEquipment[num4, 2];
 			uI_collectionRequireItem.m_price.SetVar("num", num7.ToString()).FlushVars();
 		}
 	}
