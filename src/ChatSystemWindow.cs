@@ -1564,15 +1564,13 @@ public class ChatSystemWindow : UIBaseViewMode
             {
                 if (string.IsNullOrEmpty(voiceChatData.VoiceText))
                 {
-                    string defautl2Text = FGUIUtils.GetStringByLangID(10032);
-                    txt_content.text = defautl2Text;
+                    txt_content.text = FGUIUtils.GetStringByLangID(10032);
                     txt_content.data = chatData;
                     txt_content.onClick.Add(OnClickConvertToText);
                 }
                 else
                 {
-                    string ransformText = voiceChatData.VoiceText;
-                    txt_content.text = ransformText;
+                    txt_content.text = voiceChatData.VoiceText;
                 }
 
                 if (txt_sec != null)

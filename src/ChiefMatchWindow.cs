@@ -21,8 +21,7 @@ public class ChiefMatchWindow : UIBaseViewMode
     {
         get
         {
-            List<string> ss = new List<string>(){"UI_Public"};
-            return ss;
+            return new List<string>(){"UI_Public"};
         }
     }
 

@@ -354,8 +354,7 @@ public class BalloonEffectManager
         /// </summary>
         private GComponent CreateBalloonItem()
         {
-            UI_Activitys.UI_BalloonItem uI_BalloonItem= UI_Activitys.UI_BalloonItem.CreateInstance();
-            return uI_BalloonItem;
+            return UI_Activitys.UI_BalloonItem.CreateInstance();
         }
 
         /// <summary>

@@ -30,8 +30,7 @@ public class EmiratesSupremacyWindow : UIBaseViewMode
     {
         get
         {
-            List<string> ss = new List<string>(){"UI_Public", "UI_Common"};
-            return ss;
+            return new List<string>(){"UI_Public", "UI_Common"};
         }
     }
 
