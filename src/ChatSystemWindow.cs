@@ -824,10 +824,10 @@ public class ChatSystemWindow : UIBaseViewMode
     {
         UpdateApplyList();
         int topCount = HotSingleton<ChatModel>.Ins.FriendTopMsg.Count;
-        int isRobotNum=HotSingleton<FriendModel>.Ins.ApplyFriendNum();
+        int applyFriendNum=HotSingleton<FriendModel>.Ins.ApplyFriendNum();
         window.m_list_friend_msg.numItems = 0;
         int listCount=0;
-        if(isRobotNum>0){
+        if(applyFriendNum>0){
             listCount=1;
         }
         // The row count is one extra apply row, added only when there are pending applications,
