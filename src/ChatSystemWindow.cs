@@ -824,10 +824,10 @@ public class ChatSystemWindow : UIBaseViewMode
     {
         UpdateApplyList();
         int topCount = HotSingleton<ChatModel>.Ins.FriendTopMsg.Count;
-        int isRobotNum=HotSingleton<FriendModel>.Ins.ApplyFriendNum();
+        int applyFriendNum=HotSingleton<FriendModel>.Ins.ApplyFriendNum();
         window.m_list_friend_msg.numItems = 0;
         int listCount=0;
-        if(isRobotNum>0){
+        if(applyFriendNum>0){
             listCount=1;
         }
         // The row count is one extra apply row, added only when there are pending applications,
@@ -1564,15 +1564,13 @@ public class ChatSystemWindow : UIBaseViewMode
             {
                 if (string.IsNullOrEmpty(voiceChatData.VoiceText))
                 {
-                    string defautl2Text = FGUIUtils.GetStringByLangID(10032);
-                    txt_content.text = defautl2Text;
+                    txt_content.text = FGUIUtils.GetStringByLangID(10032);
                     txt_content.data = chatData;
                     txt_content.onClick.Add(OnClickConvertToText);
                 }
                 else
                 {
-                    string ransformText = voiceChatData.VoiceText;
-                    txt_content.text = ransformText;
+                    txt_content.text = voiceChatData.VoiceText;
                 }
 
                 if (txt_sec != null)

@@ -21,8 +21,7 @@ public class ChiefMatchWindow : UIBaseViewMode
     {
         get
         {
-            List<string> ss = new List<string>(){"UI_Public"};
-            return ss;
+            return new List<string>(){"UI_Public"};
         }
     }
 
@@ -34,7 +33,7 @@ public class ChiefMatchWindow : UIBaseViewMode
     /// Candidate portraits for the search animation: at most ten nearby players plus the local
     /// player, so the list is never empty.
     /// </summary>
-    private List<HeadInfo> allpalyers;
+    private List<HeadInfo> allPlayers;
     private Zero.FixedTimer timer;
     private Zero.FixedTimer timer2;
     private int timeCount;
@@ -54,7 +53,7 @@ public class ChiefMatchWindow : UIBaseViewMode
 
     private void InitData()
     {
-        allpalyers = new List<HeadInfo>();
+        allPlayers = new List<HeadInfo>();
     }
 
     private void InitBtns()
@@ -97,7 +96,7 @@ public class ChiefMatchWindow : UIBaseViewMode
     }
     
     /// <summary>
-    /// The list is filled before UpdateView runs, because status 1 reads allpalyers[startHeadIndex]
+    /// The list is filled before UpdateView runs, because status 1 reads allPlayers[startHeadIndex]
     /// straight away.
     /// </summary>
     public override void Show(params object[] data)
@@ -136,7 +135,7 @@ public class ChiefMatchWindow : UIBaseViewMode
             {
                 // Search time restarts from zero each time status 1 arrives.
                 timeCount = 0;
-                HeadInfo info = allpalyers[startHeadIndex];
+                HeadInfo info = allPlayers[startHeadIndex];
                 if (info != null)
                 {
                     headBtn = new ILGame.HeadButton(window.m_rivalHead, info.ani, info.eye, info.mouth, info.nose, info.transmigration, ChiefModel.Ins.GetMyChiefCampId());
@@ -188,7 +187,7 @@ public class ChiefMatchWindow : UIBaseViewMode
     {
         Dictionary<int, ILGame.Thing> things =  ILGame.ThingMgr.Ins.getAllPlayer();
         int num = 0;
-        allpalyers.Clear();
+        allPlayers.Clear();
         foreach (var item in things.Values)
         {
             num++;
@@ -197,10 +196,10 @@ public class ChiefMatchWindow : UIBaseViewMode
             if (num > 10)
                 break;
             ILGame.BaseData info = item.mData;
-            allpalyers.Add(new HeadInfo(info.ainId, info.eye, info.mouth, info.nose, info.transmigration, ChiefModel.Ins.GetMyChiefCampId()));
+            allPlayers.Add(new HeadInfo(info.ainId, info.eye, info.mouth, info.nose, info.transmigration, ChiefModel.Ins.GetMyChiefCampId()));
         }
         ILGame.RoleData myinfo = ILGame.PlayerModel.Ins.PlayerData;
-        allpalyers.Add(new HeadInfo(myinfo.Ani, myinfo.Eye, myinfo.Mouth, myinfo.Nose, myinfo.Transmigration, ChiefModel.Ins.GetMyChiefCampId()));
+        allPlayers.Add(new HeadInfo(myinfo.Ani, myinfo.Eye, myinfo.Mouth, myinfo.Nose, myinfo.Transmigration, ChiefModel.Ins.GetMyChiefCampId()));
         startHeadIndex = 0;
     }
 
@@ -242,7 +241,7 @@ public class ChiefMatchWindow : UIBaseViewMode
     private void Time2DownCallBack(Zero.FixedTimer timer)
     {
         startHeadIndex++;
-        if (startHeadIndex >= allpalyers.Count)
+        if (startHeadIndex >= allPlayers.Count)
         {
             startHeadIndex = 0;
         }
@@ -255,7 +254,7 @@ public class ChiefMatchWindow : UIBaseViewMode
             headTimeCount = 0;
             SetMatchData();
         }
-        HeadInfo info = allpalyers[startHeadIndex];
+        HeadInfo info = allPlayers[startHeadIndex];
         if (info != null)
         {
             headBtn.Update(info.ani, info.eye, info.mouth, info.nose, info.transmigration, ChiefModel.Ins.GetMyChiefCampId());
