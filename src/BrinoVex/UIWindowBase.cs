@@ -15,13 +15,13 @@ namespace BrinoVex
         /// <summary>
         /// The window's FairyGUI component.
         /// </summary>
-        protected GComponent caq;
+        protected GComponent uiView;
 
         public bool isOpen;
 
         public GComponent UIView
         {
-            get { return caq; }
+            get { return uiView; }
         }
 
         /// <summary>
@@ -61,15 +61,15 @@ namespace BrinoVex
 
         public void CreatWindow(GComponent view)
         {
-            caq = view;
+            uiView = view;
             if (sortOrder != 0)
-                caq.sortingOrder = sortOrder;
+                uiView.sortingOrder = sortOrder;
             Init();
         }
 
         public T getUiWindow<T>() where T : GComponent
         {
-            return caq as T;
+            return uiView as T;
         }
 
         public virtual void Init()
@@ -80,16 +80,16 @@ namespace BrinoVex
         {
             isOpen = true;
             LiveTime = 0;
-            if (caq != null)
-                caq.visible = true;
+            if (uiView != null)
+                uiView.visible = true;
         }
 
         public virtual void Close()
         {
             isOpen = false;
             LiveTime = Time.time;
-            if (caq != null)
-                caq.visible = false;
+            if (uiView != null)
+                uiView.visible = false;
         }
 
         public virtual void AddListener()
@@ -153,8 +153,8 @@ namespace BrinoVex
         /// </summary>
         public void setUILayerChildIndex(GComponent layer, int index)
         {
-            if (caq == null || caq.parent != layer) return;
-            layer.SetChildIndex(caq, Mathf.Min(index, layer.numChildren - 1));
+            if (uiView == null || uiView.parent != layer) return;
+            layer.SetChildIndex(uiView, Mathf.Min(index, layer.numChildren - 1));
         }
 
         public virtual void OnDestroy()
@@ -163,10 +163,10 @@ namespace BrinoVex
             foreach (var pair in m_redDots)
                 RedDotManager.Ins.Unregister(pair.Key, pair.Value);
             m_redDots.Clear();
-            if (caq != null)
+            if (uiView != null)
             {
-                caq.Dispose();
-                caq = null;
+                uiView.Dispose();
+                uiView = null;
             }
         }
     }

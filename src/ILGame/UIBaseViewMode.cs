@@ -684,7 +684,7 @@ public class UIBaseViewMode : UIWindowBase
         if (mBlackView == null) {
             mBlackView = UIPackage.CreateObject("UI_Common", "BlackWindow");
             mBlackView.SetSize(GRoot.inst.width, GRoot.inst.height);
-            caq.AddChildAt(mBlackView, 0);
+            uiView.AddChildAt(mBlackView, 0);
         }
         mBlackView.visible = true;
     }
