@@ -18,7 +18,7 @@ using ILGame;
         private FixedTimer timer;
         private AuctionViewType viewType;
         private int stallViewType;
-        private int roldId;
+        private int roleId;
         
         public override string name
         {
@@ -112,12 +112,12 @@ using ILGame;
             timer = HotSingleton<ZeroTimerManager>.Ins.StartRepeatFixTimer(0, 1.0f, OnTimer);
 
             // Two or more arguments open the stall tab: data[0] is the stall view type and data[1]
-            // is passed on as roldId. Both are unboxed as int and throw for any other type.
+            // is passed on as roleId. Both are unboxed as int and throw for any other type.
             if (data != null && data.Length >= 2)
             {
                 viewType = AuctionViewType.Stall;
                 stallViewType = (int)data[0];
-                roldId = (int)data[1];
+                roleId = (int)data[1];
             }
             else
             {
@@ -170,7 +170,7 @@ using ILGame;
                 break;
 
                 case (int)AuctionViewType.Stall:
-                    this.stallView.Show(stallViewType, roldId);
+                    this.stallView.Show(stallViewType, roleId);
                 break;
             }
         }

@@ -32,7 +32,7 @@ public class AuctionWindow : UIBaseViewMode
     /// </summary>
     private int isCrossServer;
 
-    private int roldId;
+    private int roleId;
 
     public override string name => "AuctionWindow";
 
@@ -140,7 +140,7 @@ public class AuctionWindow : UIBaseViewMode
         if(data != null && data.Length >= 2)
         {
             viewType = 2;
-            roldId = (int)data[1];
+            roleId = (int)data[1];
             GObject obj = ((GComponent)window.m_pageBtnList).GetChildAt(2);
             window.m_pageBtnList.selectedIndex = 2;
             window.m_pageBtnList.onClickItem.Call(obj);
@@ -188,7 +188,7 @@ public class AuctionWindow : UIBaseViewMode
         // calls will use.
         if (window.m_pageBtnList.selectedIndex == 2)
         {
-            stallView.Show(viewType, roldId);
+            stallView.Show(viewType, roleId);
             return;
         }
     }
