@@ -55,11 +55,11 @@ public class RewardStoreHouseWindow : UIBaseViewMode
     public override void Init()
     {
         window = getUiWindow<UI_RewardStoreHouseWindow>();
-        ((GObject)window.m_closeBtn).onClick.Add(new EventCallback0(closeBtnClick));
-        ((GObject)window.m_getBtn).onClick.Add(new EventCallback0(onClickGetBtn));
-        ((GObject)window.m_giveUpBtn).onClick.Add(new EventCallback0(onClickGiveUpBtn));
-        ((GObject)window.m_oneKeyGetBtn).onClick.Add(new EventCallback0(onClickOneKeyGetBtn));
-        ((GObject)window.m_sortUpBtn).onClick.Add(new EventCallback0(onClickSortBtn));
+        window.m_closeBtn.onClick.Add(new EventCallback0(closeBtnClick));
+        window.m_getBtn.onClick.Add(new EventCallback0(onClickGetBtn));
+        window.m_giveUpBtn.onClick.Add(new EventCallback0(onClickGiveUpBtn));
+        window.m_oneKeyGetBtn.onClick.Add(new EventCallback0(onClickOneKeyGetBtn));
+        window.m_sortUpBtn.onClick.Add(new EventCallback0(onClickSortBtn));
         // The list is virtual, so cells are reused. That is why every render must overwrite data,
         // icon and touchable, filled or empty.
         window.m_itemList.itemRenderer = (new ListItemRenderer(renderItemList));
@@ -111,18 +111,18 @@ public class RewardStoreHouseWindow : UIBaseViewMode
     void refreshSelectCount()
     {
         var count = window.m_itemList.GetSelection().Count;
-        ((GObject)window.m_selectCount).text = (count.ToString());
+        window.m_selectCount.text = (count.ToString());
         if (m_curSelectItem != null)
         {
             setItemData(m_selectItemUI, m_curSelectItem, true);
-            ((GObject)window.m_itemDes).text = (m_curSelectItem.Description);
+            window.m_itemDes.text = (m_curSelectItem.Description);
         }
         else
         {
             m_selectItemUI.m_itemIcon.texture = null; 
             m_selectItemUI.m_qualityCon.selectedIndex = (0);
-            ((GObject)m_selectItemUI.m_num).text = ("");
-            ((GObject)window.m_itemDes).text = ("");
+            m_selectItemUI.m_num.text = ("");
+            window.m_itemDes.text = ("");
         }
     }
 
@@ -135,9 +135,9 @@ public class RewardStoreHouseWindow : UIBaseViewMode
             BagItem data = m_bagItems[index];
             CommonConfigItemData itemData = new CommonConfigItemData(data, false, true);
             setItemData(item, itemData);
-            ((GObject)item).data = (data);
-            ((GObject)item).onClick.Add(new EventCallback1(onClickItem));
-            ((GObject)item).touchable = (true);
+            item.data = (data);
+            item.onClick.Add(new EventCallback1(onClickItem));
+            item.touchable = (true);
         }
         else
         {
@@ -153,9 +153,9 @@ public class RewardStoreHouseWindow : UIBaseViewMode
         // Quality index 7 is the empty-slot look used by this frame.
         item.m_qualityCon.selectedIndex = (7);
         item.m_bindCtrl.selectedIndex = (0);
-        ((GObject)item.m_num).text = ("");
-        ((GObject)item).data = (index);
-        ((GObject)item).touchable = (false);
+        item.m_num.text = ("");
+        item.data = (index);
+        item.touchable = (false);
     }
 
     void onClickItem(EventContext context)

@@ -25,11 +25,11 @@ public class TurnCardItem {
 
     public void addClickEvent()
     {
-        ((GObject)m_card).onClick.Add(new EventCallback0(Turn));
+        m_card.onClick.Add(new EventCallback0(Turn));
     }
     public void clearClickEvent()
     {
-        ((GObject)m_card).onClick.Clear();
+        m_card.onClick.Clear();
     }
 
     /// <summary>
@@ -38,19 +38,19 @@ public class TurnCardItem {
     /// </summary>
     public void setPerspective()
     {
-        ((GObject)m_card.m_FrontCard).displayObject.perspective = true;
-        ((GObject)m_card.m_BackCard).displayObject.perspective = true;
-        ((GObject)m_card.m_Front3).displayObject.perspective = true;
-        ((GObject)m_card.m_Front4).displayObject.perspective = true;
-        ((GObject)m_card.m_name).displayObject.perspective = true;
-        ((GObject)m_card.m_item).displayObject.perspective = true;
-        ((GObject)m_card.m_effect).displayObject.perspective = true;
+        m_card.m_FrontCard.displayObject.perspective = true;
+        m_card.m_BackCard.displayObject.perspective = true;
+        m_card.m_Front3.displayObject.perspective = true;
+        m_card.m_Front4.displayObject.perspective = true;
+        m_card.m_name.displayObject.perspective = true;
+        m_card.m_item.displayObject.perspective = true;
+        m_card.m_effect.displayObject.perspective = true;
 
     }
 
     public void CallEvent()
     {
-        ((GObject)m_card).onClick.Call();
+        m_card.onClick.Call();
     }
 
     public bool isCardOpen()
@@ -62,8 +62,8 @@ public class TurnCardItem {
 
     public void PlayAnimation(float delay)
     {
-        ((GObject)m_card).visible = false;
-        ((GObject)m_card).position = m_cardPos;
+        m_card.visible = false;
+        m_card.position = m_cardPos;
         // Clicks stay off until the entry animation ends, so a card cannot be flipped
         // mid-animation.
         clearClickEvent();
@@ -130,17 +130,17 @@ public class TurnCardItem {
 
     void setBackY(float y)
     {
-        ((GObject)m_card.m_Back).rotationY = y;
-        ((GObject)m_card.m_BackCard).rotationY = y;
+        m_card.m_Back.rotationY = y;
+        m_card.m_BackCard.rotationY = y;
     }
 
     void setFrontY(float y)
     {
-        ((GObject)m_card.m_FrontCard).rotationY = y;
-        ((GObject)m_card.m_Front3).rotationY = y;
-        ((GObject)m_card.m_Front4).rotationY = y;
-        ((GObject)m_card.m_name).rotationY = y;
-        ((GObject)m_card.m_item).rotationY = y;
-        ((GObject)m_card.m_effect).rotationY = y;
+        m_card.m_FrontCard.rotationY = y;
+        m_card.m_Front3.rotationY = y;
+        m_card.m_Front4.rotationY = y;
+        m_card.m_name.rotationY = y;
+        m_card.m_item.rotationY = y;
+        m_card.m_effect.rotationY = y;
     }
 }
