@@ -35,8 +35,8 @@ public class TradeWindow : UIBaseViewMode
         InitView();
         mTradeInfoViewMy = new TradeInfoView();
         mTradeInfoViewOther = new TradeInfoView();
-        mTradeInfoViewMy.Init( (GComponent)window.m_cnt_my , this);
-        mTradeInfoViewOther.Init((GComponent)window.m_cnt_other, this);
+        mTradeInfoViewMy.Init( window.m_cnt_my , this);
+        mTradeInfoViewOther.Init(window.m_cnt_other, this);
 
         
 

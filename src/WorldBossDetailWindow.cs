@@ -531,7 +531,7 @@ public class WorldBossDetailWindow : UIBaseViewMode
         obj.touchable = true;
 
         petPropertyShow(petItem.m_list_attri, petConfig, false);
-        ((GComponent)petItem.m_gradeButton).GetController("gradeCon").selectedIndex = petConfig.petQuality;
+        petItem.m_gradeButton.GetController("gradeCon").selectedIndex = petConfig.petQuality;
 
         petItem.data = petConfig;
         petItem.onClick.Add(PetItemClick);
@@ -1033,7 +1033,7 @@ public class WorldBossDetailWindow : UIBaseViewMode
         {
             window.m_ctrl_isPetInfo.selectedIndex = 1;
             window.m_petName.text = petTypeData.name.FormatStringByLangID();
-            ((GComponent)window.m_gradeButton).GetController("gradeCon").selectedIndex = petBaseVo.petQuality;
+            window.m_gradeButton.GetController("gradeCon").selectedIndex = petBaseVo.petQuality;
             // The pet detail model is created once and then reused by swapping its animation for
             // each pet that is clicked.
             if (model == null)
