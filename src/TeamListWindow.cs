@@ -205,11 +205,11 @@ public class TeamListWindow : UIBaseViewMode
         // The row's state follows the tab, which decides whether the apply or the accept button is
         // shown.
         view.m_ctrl_state.selectedIndex = window.m_ctrl_btn_type.selectedIndex;
-        // Role ids are cast to int for the requests. Handlers are added on each render without
-        // clearing, so a reused row can gather more than one.
-        view.m_btn_apply.data = (int)wxr.PlayerSimpleInfo.RoleId;
+        // Role ids are kept in the buttons' data for the requests. Handlers are added on each
+        // render without clearing, so a reused row can gather more than one.
+        view.m_btn_apply.data = wxr.PlayerSimpleInfo.RoleId;
         view.m_btn_apply.onClick.Add(TeamItemBtnApplyClick);
-        view.m_btn_accept.data = (int)wxr.PlayerSimpleInfo.RoleId;
+        view.m_btn_accept.data = wxr.PlayerSimpleInfo.RoleId;
         view.m_btn_accept.onClick.Add(TeamItemBtnAcceptClick);
     }
 

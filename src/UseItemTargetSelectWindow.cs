@@ -226,7 +226,7 @@ public class UseItemTargetSelectWindow : UIWindowBase
                         });
                     }
                     //宠物绑定状态判断
-                    else if (((int)m_item.Bind == (int)ILGame.EmBindType.bindKeep || (int)m_item.Bind == (int)ILGame.EmBindType.Bind) && (int)m_item.Bind > petBind)
+                    else if ((m_item.Bind == (int)ILGame.EmBindType.bindKeep || m_item.Bind == (int)ILGame.EmBindType.Bind) && m_item.Bind > petBind)
                     {
                         //使用物品会绑定宠物
                         HotSingleton<ILGame.TipsMgr>.Ins.OpenNoticeConfirmWindow(800004, () => {
