@@ -149,7 +149,7 @@ public class WelfareAncientBenedictionView : UIViewBase
             {
                 m_view.m_ctrl_price_type.selectedIndex = 2;
                 // Process is stored in hundredths here, so 1999 is shown as "19.99".
-                var num = (float)((float)m_activityInfo.Process / 100);  
+                var num = (float)m_activityInfo.Process / 100;  
                 m_view.m_figureText.SetVar("num", num.ToString("#0.00")).FlushVars();
             }
 
