@@ -187,8 +187,8 @@ public class TeamListWindow : UIBaseViewMode
         {
             return;
         }
-        var wxr = mTeamList[index];
-        if (wxr == null)
+        var teamInfo = mTeamList[index];
+        if (teamInfo == null)
         {
             Log.error("PBTeamListInfo 数值为空index = " + index);
             return;
@@ -198,18 +198,18 @@ public class TeamListWindow : UIBaseViewMode
         var view = itemObj as UI_ComitemTeamInfo;
         
         view.m_txt_adress.text = FGUIUtils.GetStringByLangID(item.coordinateName);
-        view.m_txt_level.text = FGUIUtils.GetColorLevelStr(wxr.PlayerSimpleInfo.Level,wxr.PlayerSimpleInfo.Transmigration,true);
-        view.m_txt_name.text = wxr.PlayerSimpleInfo.RoleName;
-        view.m_txt_num.text = wxr.CurrentMember.ToString() + "/" + 5;
-        var headButton = new HeadButton(view.m_cnt_head, wxr.PlayerSimpleInfo);
+        view.m_txt_level.text = FGUIUtils.GetColorLevelStr(teamInfo.PlayerSimpleInfo.Level,teamInfo.PlayerSimpleInfo.Transmigration,true);
+        view.m_txt_name.text = teamInfo.PlayerSimpleInfo.RoleName;
+        view.m_txt_num.text = teamInfo.CurrentMember.ToString() + "/" + 5;
+        var headButton = new HeadButton(view.m_cnt_head, teamInfo.PlayerSimpleInfo);
         // The row's state follows the tab, which decides whether the apply or the accept button is
         // shown.
         view.m_ctrl_state.selectedIndex = window.m_ctrl_btn_type.selectedIndex;
         // Role ids are kept in the buttons' data for the requests. Handlers are added on each
         // render without clearing, so a reused row can gather more than one.
-        view.m_btn_apply.data = wxr.PlayerSimpleInfo.RoleId;
+        view.m_btn_apply.data = teamInfo.PlayerSimpleInfo.RoleId;
         view.m_btn_apply.onClick.Add(TeamItemBtnApplyClick);
-        view.m_btn_accept.data = wxr.PlayerSimpleInfo.RoleId;
+        view.m_btn_accept.data = teamInfo.PlayerSimpleInfo.RoleId;
         view.m_btn_accept.onClick.Add(TeamItemBtnAcceptClick);
     }
 
