@@ -71,7 +71,7 @@ public class SpellCommandProcessor : BaseCommandProcessor
             Utils.KeyValuePairs(extMap1, hurtInfo.ExtMap1);
 
             var sourceName = "";
-            var hptabTmpUnit = "";
+            var killedUnitName = "";
 
             for (int j = 0; j < hurtInfo.ExtMap1.Count; j++)
             {
@@ -113,10 +113,10 @@ public class SpellCommandProcessor : BaseCommandProcessor
                                 HasKnockbackEffect(commandData, extMap1, tmpHpIndex);
                                 isSendDieCmd = false;
                                 SetPlayerDie(commandData, tmpHpIndex);
-                                hptabTmpUnit = hptab.ContainsKey(tmpHpIndex) ? hptab[tmpHpIndex].name : "";
+                                killedUnitName = hptab.ContainsKey(tmpHpIndex) ? hptab[tmpHpIndex].name : "";
                                 // Unlike the pet skill and combined attack processors, every spell
                                 // kill is logged right away, so several deaths give several lines.
-                                battleMgr.AddBattleReport(battleMgr.NowBoud, (int)BattleCmdE.Output_38_HasBeenKilled, hptabTmpUnit, "", "");
+                                battleMgr.AddBattleReport(battleMgr.NowBoud, (int)BattleCmdE.Output_38_HasBeenKilled, killedUnitName, "", "");
                             }
                             else
                             {
