@@ -20,7 +20,7 @@ public class WelfareDailyCheckInView : UIViewBase
 
     private ProtoVO.AckSignInfo ackSignInfo;
 
-    private List<ProtoVO.PBSignInfo> singoDic;
+    private List<ProtoVO.PBSignInfo> signInfoList;
 
     private ConfigMoreDayRewardsVO rewardsVoData;
 
@@ -44,9 +44,9 @@ public class WelfareDailyCheckInView : UIViewBase
     {
         UI_signInAwardItem item = obj as UI_signInAwardItem;
         // The list may ask for more rows than the server sent; extra rows are left unfilled.
-        if (index < singoDic.Count)
+        if (index < signInfoList.Count)
         {
-            ProtoVO.PBSignInfo pBSignInfo = singoDic[index];
+            ProtoVO.PBSignInfo pBSignInfo = signInfoList[index];
             ConfigSignVO configSignVo = HotSingleton<ConfigSignMgr>.Ins.getVO(pBSignInfo.ConfigId);
             // The icon state comes straight from the server sign state, so controller page order
             // must match its values.
@@ -106,21 +106,21 @@ public class WelfareDailyCheckInView : UIViewBase
 
 			if(ackSignInfo.SignInfoFlag_)
 			{
-				if (singoDic == null)
+				if (signInfoList == null)
 				{
-					singoDic = new List<ProtoVO.PBSignInfo>();
+					signInfoList = new List<ProtoVO.PBSignInfo>();
 				}
 				else
 				{
-					singoDic.Clear();
+					signInfoList.Clear();
 				}
 				for(int i=0; i<ackSignInfo.SignInfo.Count; i++)
 				{
-					singoDic.Add(ackSignInfo.SignInfo[i]);
+					signInfoList.Add(ackSignInfo.SignInfo[i]);
 				}
 
                 // Setting numItems makes FairyGUI re-run signAwardListRenderer for every row.
-                dailyCheckInView.m_signAwardList.numItems = singoDic.Count;
+                dailyCheckInView.m_signAwardList.numItems = signInfoList.Count;
 			}
 
             continuousRewardIdsList.Clear();
@@ -135,8 +135,8 @@ public class WelfareDailyCheckInView : UIViewBase
             }
 			if(ackSignInfo.SignDayFlag_)
 			{
-                // singoDic is still null if no message with SignInfo has arrived yet; the maximum is then 0.
-                dailyCheckInView.m_signInDay.SetVar("day",ackSignInfo.SignDay.ToString()).SetVar("maxDay",(singoDic != null ? singoDic.Count : 0).ToString()).FlushVars();
+                // signInfoList is still null if no message with SignInfo has arrived yet; the maximum is then 0.
+                dailyCheckInView.m_signInDay.SetVar("day",ackSignInfo.SignDay.ToString()).SetVar("maxDay",(signInfoList != null ? signInfoList.Count : 0).ToString()).FlushVars();
             }
             if (ackSignInfo.ContinuousDayFlag_)
             {
