@@ -388,33 +388,33 @@ public class ShopWindow : UIBaseViewMode
 
     void shopItemRenderer(int index, GObject cell)
     {
-        var koit = cell as UI_Shop.UI_MarketsShopItem;
+        var shopItem = cell as UI_Shop.UI_MarketsShopItem;
         if (m_shopItemList.Count > index)
         {
             var itemInfo = m_shopItemList[index];
-            koit.data = itemInfo;
+            shopItem.data = itemInfo;
 
             var itemData = new CommonConfigItemData().Creation(itemInfo.ItemId, 0, itemInfo.Count, 0, itemInfo.IsBind);
-            setItemData(koit.m_item, itemData, null);
-            koit.m_name.text = FGUIUtils.GetItemName(itemInfo.ItemId);
-            koit.m_moneyIcon.ShowItemIcon(FGUIUtils.GetItemIconId(itemInfo.CostType), IconType.PropItem);
+            setItemData(shopItem.m_item, itemData, null);
+            shopItem.m_name.text = FGUIUtils.GetItemName(itemInfo.ItemId);
+            shopItem.m_moneyIcon.ShowItemIcon(FGUIUtils.GetItemIconId(itemInfo.CostType), IconType.PropItem);
 
-            koit.m_count.text = itemInfo.Cost.ToString();
+            shopItem.m_count.text = itemInfo.Cost.ToString();
             
 
             //=========折扣
-            koit.m_itemStatus.selectedIndex = itemInfo.DiscountSign;
+            shopItem.m_itemStatus.selectedIndex = itemInfo.DiscountSign;
             if (itemInfo.DiscountSign == 1)
             {
                 // Discount is the percentage actually paid. For example 80 is shown as "-20%".
-                koit.m_discountText.text = string.Format("-{0}%", 100 - itemInfo.Discount);
-                koit.m_buyCountText.SetVar("count", itemInfo.RemainBuyCount.ToString()).SetVar("allcount",itemInfo.TotalBuyCount.ToString()).FlushVars();
+                shopItem.m_discountText.text = string.Format("-{0}%", 100 - itemInfo.Discount);
+                shopItem.m_buyCountText.SetVar("count", itemInfo.RemainBuyCount.ToString()).SetVar("allcount",itemInfo.TotalBuyCount.ToString()).FlushVars();
             }
             
             
             
             //======活动==========
-            koit.m_limitTimeCtrl.selectedIndex = 0;
+            shopItem.m_limitTimeCtrl.selectedIndex = 0;
             if (itemInfo.ActivityId != null && itemInfo.ActivityId.Count > 0)
             {
                 ILGame.ActivityInfo activityInfo = null;
@@ -441,7 +441,7 @@ public class ShopWindow : UIBaseViewMode
                 
                 if (activityInfo != null && activityInfo.NowRemainTime - time > 0)
                 {
-                    koit.m_limitTimeCtrl.selectedIndex = 1;
+                    shopItem.m_limitTimeCtrl.selectedIndex = 1;
                 }
                 else
                 {
@@ -452,9 +452,9 @@ public class ShopWindow : UIBaseViewMode
             //====这个是兑换记录
             if (itemInfo.TotalBuyCount > 0)
             {
-                koit.m_purchaseLimit.selectedIndex = itemInfo.LimitTime;
+                shopItem.m_purchaseLimit.selectedIndex = itemInfo.LimitTime;
                 // A negative remaining count is shown as 0 so the label never reads below zero.
-                koit.m_purchaseLimitDoc.SetVar("key", (itemInfo.RemainBuyCount < 0 ? 0 : itemInfo.RemainBuyCount).ToString())
+                shopItem.m_purchaseLimitDoc.SetVar("key", (itemInfo.RemainBuyCount < 0 ? 0 : itemInfo.RemainBuyCount).ToString())
                                     .SetVar("value", itemInfo.TotalBuyCount.ToString())
                                     .FlushVars();
                 // Re-rendering the selected item re-applies its limits and resets m_buyCount. A
@@ -468,7 +468,7 @@ public class ShopWindow : UIBaseViewMode
             }
             else
             {
-                koit.m_purchaseLimit.selectedIndex = 0;
+                shopItem.m_purchaseLimit.selectedIndex = 0;
             }
         }
     }
