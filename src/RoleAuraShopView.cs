@@ -157,27 +157,27 @@ internal class RoleAuraShopView : UIViewBase
     {
         for (int i = 0; i < _skinDatas.Length; i++)
             _skinDatas[i].Clear();
-        foreach (var plComponent in _sellRoleSkinShop)
+        foreach (var haloShopEntry in _sellRoleSkinShop)
         {
-            if (!_allRoleSkin.ContainsKey(plComponent.Value.haloid))
+            if (!_allRoleSkin.ContainsKey(haloShopEntry.Value.haloid))
             {
-                Log.Zero1("$皮肤商城表中的皮肤ID在皮肤表中不存在,联系策划修正 skllid:" + plComponent.Value.haloid);
+                Log.Zero1("$皮肤商城表中的皮肤ID在皮肤表中不存在,联系策划修正 skllid:" + haloShopEntry.Value.haloid);
                 continue;
             }
 
-            var skinidIndex = _allRoleSkin[plComponent.Value.haloid];
-            var skinTypeIndex = plComponent.Value.levelType - 1;
+            var shopSkinData = _allRoleSkin[haloShopEntry.Value.haloid];
+            var skinTypeIndex = haloShopEntry.Value.levelType - 1;
             if (skinTypeIndex < 0 || skinTypeIndex >= _skinDatas.Length)
             {
-                Log.Zero1("$02角色皮肤ConfigSkin -> 皮肤等级索引越界 index:" + skinTypeIndex + "  请联系策划修正id:" + skinidIndex.SkinVo.id);
+                Log.Zero1("$02角色皮肤ConfigSkin -> 皮肤等级索引越界 index:" + skinTypeIndex + "  请联系策划修正id:" + shopSkinData.SkinVo.id);
                 continue;
             }
 
-            _skinDatas[skinTypeIndex].Add(plComponent.Value);
-            if (_alreadyHaveASkin.ContainsKey(skinidIndex.Id))
-                skinidIndex.IsHaveSkin = true;
+            _skinDatas[skinTypeIndex].Add(haloShopEntry.Value);
+            if (_alreadyHaveASkin.ContainsKey(shopSkinData.Id))
+                shopSkinData.IsHaveSkin = true;
             else
-                skinidIndex.IsHaveSkin = false;
+                shopSkinData.IsHaveSkin = false;
         }
 
         for (int i = 0; i < _skinDatas.Length; i++)
