@@ -189,23 +189,23 @@ public class SecrectGuaranteeView : UIViewBase
             return;
         }
 
-        var tempCtagory = window.m_ctrl_status;
-        var m_selectedIndex = 0;
+        var statusCtrl = window.m_ctrl_status;
+        var statusIndex = 0;
         // Status 0 means in progress, 1 means claimable and 2 means claimed. A value of 5 with a
         // target of 5 and IsGet false gives 1.
         if (pBNoviceTaskInfo.Value < activityInfo.assignment[1])
         {
-            m_selectedIndex = 0;
+            statusIndex = 0;
         }
         else if (pBNoviceTaskInfo.Value >= activityInfo.assignment[1] && !pBNoviceTaskInfo.IsGet)
         {
-            m_selectedIndex = 1;
+            statusIndex = 1;
         }
         else if (pBNoviceTaskInfo.Value >= activityInfo.assignment[1] && pBNoviceTaskInfo.IsGet)
         {
-            m_selectedIndex = 2;
+            statusIndex = 2;
         }
-        tempCtagory.selectedIndex = m_selectedIndex;
+        statusCtrl.selectedIndex = statusIndex;
 
         int value = pBNoviceTaskInfo.Value;
         window.m_taskText1
