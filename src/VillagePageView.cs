@@ -247,15 +247,15 @@ public class VillagePageView : UIViewBase
     /// </summary>
     void onClickGoBornPoint()
     {
-        var cfgDatabirthplace = PlayerModel.Ins.PlayerData.Birthplace;
-        if (cfgDatabirthplace > 0)
+        var birthplace = PlayerModel.Ins.PlayerData.Birthplace;
+        if (birthplace > 0)
         {
-            var modelData = ConfigSceneMgr.Ins.getVO(cfgDatabirthplace);
-            if (modelData != null && modelData.teleporter.Count > 0)
+            var sceneConfig = ConfigSceneMgr.Ins.getVO(birthplace);
+            if (sceneConfig != null && sceneConfig.teleporter.Count > 0)
             {
-                var ganPointX = modelData.teleporter[0][0];
-                var ganPointZ = modelData.teleporter[0][1];
-                GameSceneMgr.Ins.ChangeMap(cfgDatabirthplace, ganPointX, ganPointZ);
+                var teleportX = sceneConfig.teleporter[0][0];
+                var teleportZ = sceneConfig.teleporter[0][1];
+                GameSceneMgr.Ins.ChangeMap(birthplace, teleportX, teleportZ);
             }
 
             Singleton<WindowManager>.Instance.Close<WorldMapWindow>();
