@@ -384,9 +384,7 @@ public class SevenDayDigView : UIViewBase
     /// </summary>
     private void SetArrow(int count , int index,GLoader left,GLoader right)
     {
-        var totalage = count;
-
-        if (totalage <= 1)
+        if (count <= 1)
         {
             left.visible = false;
             right.visible = false;
@@ -397,7 +395,7 @@ public class SevenDayDigView : UIViewBase
         {
             left.visible = false;
             right.visible = true;
-        }else if (index == totalage -1)
+        }else if (index == count -1)
         {
             left.visible = true;
             right.visible = false;
