@@ -244,9 +244,9 @@ public class GuideStep
         // 完成这个引导步骤时，有中断剧情相关的引导，要继续做战斗
         if (ConfigGuide.exitStop != 0)
         {
-            BrinoVex.EventID.Guide_Battle_Pause_Change.gameEventNotifyAll((int)0);
+            BrinoVex.EventID.Guide_Battle_Pause_Change.gameEventNotifyAll(0);
         }
-        BrinoVex.EventID.Guide_Step_Finished.gameEventNotifyAll((int)this.m_id);
+        BrinoVex.EventID.Guide_Step_Finished.gameEventNotifyAll(this.m_id);
         HotSingleton<SpriteGuideModel>.Ins.HandleSpriteGuideEvent(SpriteGuideType.GuideEnd, m_id, 0);
     }
 

@@ -426,7 +426,7 @@ public class GuoQingGroup
 		{
 			int curColumn = i % columns;
 
-			int curRow = (int)(i / columns);
+			int curRow = i / columns;
 
 			float x = topLeft.x + curRow * row.x;
 

@@ -345,7 +345,7 @@ public class LimitActivityGuoQingLotteryView : UIViewBase
     {
         var boxItem = obj as UI_LotteryBox3;
         // Process is the player's total open count, compared against each milestone's number.
-        int _time = m_activityInfo != null ? (int) m_activityInfo.Process : 0;
+        int _time = m_activityInfo != null ? m_activityInfo.Process : 0;
         boxItem.title = m_rewards[index].number.ToString();
         boxItem.data = m_rewards[index];
         // Box quality art stops at index 4; later milestones reuse it.
@@ -371,7 +371,7 @@ public class LimitActivityGuoQingLotteryView : UIViewBase
         var vo = ((GObject)obj.sender).data as ConfigNationalDayTimeBoxRewardVO;
         if (vo != null)
         {
-            int _time = m_activityInfo != null ? (int) m_activityInfo.Process : 0;
+            int _time = m_activityInfo != null ? m_activityInfo.Process : 0;
             // Only a reached, unclaimed milestone sends a claim. Any other click just previews the
             // reward list.
             if (!m_ids.Contains(vo.ID) && _time >= vo.number)
@@ -397,7 +397,7 @@ public class LimitActivityGuoQingLotteryView : UIViewBase
         double progressTime = (progressValueTwo - progressValueOne) / (m_rewards.Count - 1);
         double countValue = 0;
         m_view.m_bar.max = progressValueTwo;
-        int _time = m_activityInfo != null ? (int) m_activityInfo.Process : 0;
+        int _time = m_activityInfo != null ? m_activityInfo.Process : 0;
         m_view.m_bar.m_num.text = string.Format("{0}/{1}", _time, progressValueTwo);
         
         if (_time >= progressValueTwo)

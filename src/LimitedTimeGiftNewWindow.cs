@@ -587,7 +587,7 @@ public class LimitedTimeGiftNewWindow : UIBaseViewMode
         {
             // Firing the tab's click runs PageOnClick, which sets the current data and the page
             // controller the same way a player tap would.
-            window.m_pageList.GetChildAt((int)pageIndex).onClick.Call();
+            window.m_pageList.GetChildAt(pageIndex).onClick.Call();
         }
 
         SetCurr_itemList();

@@ -427,7 +427,7 @@ public class PetRunesView : UIViewBase
         item.m_mc_fr.visible = false;
         // An attribute that has a rune but cannot be upgraded shows state 0. Otherwise the data's
         // own status is shown.
-        item.m_attriStatus.selectedIndex = data.HasRune && data.Status != (int)PetAttriRuneStatus.CanUp ? 0 : (int)data.Status; //有符文且状态不可升，则显示为锁定			
+        item.m_attriStatus.selectedIndex = data.HasRune && data.Status != (int)PetAttriRuneStatus.CanUp ? 0 : data.Status; //有符文且状态不可升，则显示为锁定			
         if (boomId == data.Id)
         {
             // The effect plays once and hides itself when it ends.
