@@ -25,7 +25,7 @@ public class LoginTipsWindow : UIBaseViewMode
     public override void Init()
     {
         AddBlackView();
-        window = (UI_Login.UI_LoginTipsWindow)getUiWindow<UI_Login.UI_LoginTipsWindow>();
+        window = getUiWindow<UI_Login.UI_LoginTipsWindow>();
 
         if (mBlackView != null)
         {

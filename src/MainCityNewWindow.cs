@@ -87,7 +87,7 @@ public class MainCityNewWindow : UIBaseViewMode
     public override void Init()
     {
         // Every later step reads window, so this must stay first in Init.
-        window = getUiWindow<UI_MainCityNewWindow>() as UI_MainCityNewWindow;
+        window = getUiWindow<UI_MainCityNewWindow>();
 		Singleton<WindowManager>.Instance.InitEmojis();
         initTestBtn();
         initView();
