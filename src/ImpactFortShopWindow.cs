@@ -183,7 +183,7 @@ public class ImpactFortShopWindow : UIBaseViewMode
     }
     private void onClickDiamondShopItem(EventContext context)
     {
-        m_selectShopItem = ((context as EventContext).data as UI_ShopItem).data as ShopItem;
+        m_selectShopItem = (context.data as UI_ShopItem).data as ShopItem;
         m_itemId = m_selectShopItem.ItemId;
         m_itemCost = m_selectShopItem.Cost;
         m_costType = m_selectShopItem.CostType;

@@ -98,7 +98,7 @@ public class MainChatViewNew : UIViewBase
         {
             itemCs.m_txt_content.emojies = Singleton<WindowManager>.Instance.Emojis;
         }
-        var data = mDataList[index] as ChatData;
+        var data = mDataList[index];
         string channelColor = "";
         switch (data.Channel)
         {

@@ -1445,8 +1445,8 @@ public class PopupItemTipsView : PopupBaseView
                 }
             }
         }
-        (obj as GObject).data = index + 1;
-        (obj as GObject).onClick.Add(onClickTrainQualityItemOne);
+        obj.data = index + 1;
+        obj.onClick.Add(onClickTrainQualityItemOne);
     }
     private void onClickTrainQualityItemOne(EventContext context)
     {
@@ -1483,8 +1483,8 @@ public class PopupItemTipsView : PopupBaseView
                 }
             }
         }
-        (obj as GObject).data = index + 1;
-        (obj as GObject).onClick.Add(onClickTrainQualityItemTwo);
+        obj.data = index + 1;
+        obj.onClick.Add(onClickTrainQualityItemTwo);
     }
     private void onClickTrainQualityItemTwo(EventContext context)
     {
