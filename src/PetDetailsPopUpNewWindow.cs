@@ -219,31 +219,31 @@ public class PetDetailsPopUpNewWindow : UIBaseViewMode
         this.window.m_bindState.GetController("bindStateCon").selectedIndex = this.nowShowPetData.Binding;
 
         // 等级 / 转生
-        ((GTextField)this.window.m_petLevel.SetVar("transmigration", this.nowShowPetData.Transmigration.ToString()).SetVar("level", this.nowShowPetData.Level.ToString())).FlushVars();
+        this.window.m_petLevel.SetVar("transmigration", this.nowShowPetData.Transmigration.ToString()).SetVar("level", this.nowShowPetData.Level.ToString()).FlushVars();
 
         // 主人
-        ((GTextField)this.window.m_playerName.SetVar("name", this.nowShowPetData.MasterName)).FlushVars();
+        this.window.m_playerName.SetVar("name", this.nowShowPetData.MasterName).FlushVars();
 
         // 品质与战力
         this.window.m_gradeButton.GetController("gradeCon").selectedIndex = HotSingleton<ConfigEnemyBaseMgr>.Ins.getVO(this.nowShowPetData.EnemyBaseId).petQuality;
         // petAttriDci must be filled before the growth line and before the numItems assignments
         // below, because the attribute renderers read it through indexers.
         this.petAttriDci = HotSingleton<PetModel>.Ins.returnPetAttriButes(this.nowShowPetData);
-        ((GTextField)this.window.m_fighting.SetVar("num", HotSingleton<PetModel>.Ins.returnPetFightingNew(this.nowShowPetData, 1).ToString())).FlushVars();
+        this.window.m_fighting.SetVar("num", HotSingleton<PetModel>.Ins.returnPetFightingNew(this.nowShowPetData, 1).ToString()).FlushVars();
 
         // 特性列表
         PetUtil.petPropertyShowTwo(this.window.m_natureList, this.nowShowPetData);
 
         // 成长
-        this.window.m_petAptitudeTextItem.GetController("levelCon").selectedIndex = (int)this.nowShowPetData.MeltQuality;
+        this.window.m_petAptitudeTextItem.GetController("levelCon").selectedIndex = this.nowShowPetData.MeltQuality;
         // This is the growth bonus: the total computed growth minus the displayed base growth. For
         // example, a total of 1.250 against a base of 1.200 shows "1.200(+0.050)" in green. A
         // difference of zero or less appends nothing.
         double num2 = HotSingleton<PetModel>.Ins.returnPetCalAttri(this.nowShowPetData.AttriButes, this.nowShowPetData.BaseAttrs, PetSpecialAttri.totalGrowth, this.nowShowPetData.Level) - this.petAttriDci[PetAttriButesViewType.growth];
-        ((GTextField)this.window.m_attriName.SetVar("num", this.petAttriDci[PetAttriButesViewType.growth].ToString("0.000") + ((num2 > 0.0) ? string.Format("[color=#137200](+{0})[/color]", num2.ToString("0.000")) : ""))).FlushVars();
+        this.window.m_attriName.SetVar("num", this.petAttriDci[PetAttriButesViewType.growth].ToString("0.000") + ((num2 > 0.0) ? string.Format("[color=#137200](+{0})[/color]", num2.ToString("0.000")) : "")).FlushVars();
 
         // 赠送灵石计数
-        ((GTextField)this.window.m_lingShiText.SetVar("num", this.nowShowPetData.UseItemCount.ToString()).SetVar("maxNum", ConfigAllControlVO.GiftedPearlLimit[1].ToString())).FlushVars();
+        this.window.m_lingShiText.SetVar("num", this.nowShowPetData.UseItemCount.ToString()).SetVar("maxNum", ConfigAllControlVO.GiftedPearlLimit[1].ToString()).FlushVars();
 
         // 属性面板数量
         this.window.m_baseAttriList.numItems = 4;
