@@ -348,7 +348,7 @@ public class LimitActivityJuneLotteryWorldBossLimitView : UIViewBase
         double start = m_view.m_bar.value;
         barTween = GTween.ToDouble(start, end, 0.5f).OnUpdate(x =>
         {
-            m_view.m_bar.value = (double)x.value.d;
+            m_view.m_bar.value = x.value.d;
         })
             .OnComplete(() =>
             {

@@ -137,7 +137,7 @@ public class MainChatChannelFilterWindow : UIBaseViewMode
         }
         else
         {
-            ChatModel.Ins.AddChannelFilter((ChannelType)channelType);
+            ChatModel.Ins.AddChannelFilter(channelType);
         }
 
         if (ChatModel.Ins.ChannelFilter.Contains(ChannelType.SYSTEM))

@@ -1751,7 +1751,7 @@ public class PetNewWindow : UIBaseViewMode
 
         if (pageBtnIndex == 5) //皮肤按钮下标
         {
-            model.SetAnimation((uint)modelIdd, true);
+            model.SetAnimation(modelIdd, true);
         }
 
         var SkinPetDic = ConfigSkinPetMgr.Ins.getConfigSkinPetDic();
