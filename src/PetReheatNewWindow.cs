@@ -1248,8 +1248,8 @@ public class PetReheatNewWindow : UIBaseViewMode
             return;
         }
 
-        // Fewer than ten stored results is treated as a single re-roll save (step 3); ten or more
-        // is a ten-roll save (step 4) that sends the chosen result's own index, since the list has
+        // Fewer than ten stored results is treated as a single re-roll save (meltNum 3); ten or more
+        // is a ten-roll save (meltNum 4) that sends the chosen result's own index, since the list has
         // been re-sorted.
         if (tenBackData.Count < 10)
         {
