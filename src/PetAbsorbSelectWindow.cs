@@ -101,11 +101,11 @@ public class PetAbsorbSelectWindow : UIBaseViewMode
         {
             var values = nowSelectItemData.Config.argument.Split(',');
             // An empty argument still yields one empty field, and int.Parse of that throws.
-            var enemyDaseId = values.Length > 0 ? int.Parse(values[0]) : 0;
+            var enemyBaseId = values.Length > 0 ? int.Parse(values[0]) : 0;
             petData = new List<PetData>();
             for (int i = 0; i < list.Count; i++)
             {
-                if (list[i].EnemyBaseId == enemyDaseId)
+                if (list[i].EnemyBaseId == enemyBaseId)
                 {
                     petData.Add(list[i]);
                 }
@@ -225,7 +225,7 @@ public class PetAbsorbSelectWindow : UIBaseViewMode
             // items a is the required pet grade; for exclusive items a is the species id and the
             // grade check is skipped.
             var values = nowSelectItemData.Config.argument.Split(',');
-            var beregQuality = values.Length > 1 ? int.Parse(values[1]) : 0;
+            var qualityCap = values.Length > 1 ? int.Parse(values[1]) : 0;
             var qualityNeed = values.Length > 0 ? int.Parse(values[0]) : 0;
             // Checks run in this order and only the first failing rule shows its tip.
             if (HotSingleton<PetModel>.Ins.IsMM(nowSelectPetData.EnemyBaseId))
@@ -244,7 +244,7 @@ public class PetAbsorbSelectWindow : UIBaseViewMode
             {
                 HotSingleton<TipsMgr>.Ins.ShowLanguageTips(747026);
             }
-            else if (nowSelectPetData.MeltQuality >= beregQuality)//资质已经满了
+            else if (nowSelectPetData.MeltQuality >= qualityCap)//资质已经满了
             {
                 HotSingleton<TipsMgr>.Ins.ShowLanguageTips(747019);
             }
@@ -277,7 +277,7 @@ public class PetAbsorbSelectWindow : UIBaseViewMode
                         HotSingleton<ProxyMgr>.Ins.bagProxy.ReqUseItem(nowSelectItemData.Id, nowSelectItemData.Index, 1,
                             0, nowSelectPetData.Id);
                     }
-                }, null, nowSelectPetData.Name, FGUIUtils.getPetMeltQualityString(beregQuality));
+                }, null, nowSelectPetData.Name, FGUIUtils.getPetMeltQualityString(qualityCap));
             }
         }
         else
