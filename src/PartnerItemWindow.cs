@@ -370,9 +370,9 @@ public class PartnerItemWindow : UIBaseViewMode
         // the items held. For example, needing 250 with 100 per item uses 3 items.
         int expItem = (partner.NextLevelExp - partner.CurrentExp);
         // The item argument must parse as a non-zero integer, or the division below throws.
-        int fisItem = int.Parse(item.Config.argument);
-        int num = expItem / fisItem;
-        num += expItem % fisItem > 0 ? 1 : 0;
+        int expPerItem = int.Parse(item.Config.argument);
+        int num = expItem / expPerItem;
+        num += expItem % expPerItem > 0 ? 1 : 0;
         num = Mathf.Min(num, item.Count);
         ProxyMgr.Ins.bagProxy.ReqUseItem(item.ConfigId, item.Index, num, 0, partnerId);
     }
