@@ -2261,8 +2261,8 @@ public class PetNewWindow : UIBaseViewMode
         {
             int day = nowSelectPetData.LockTime / (60 * 60 * 24);
             int hour = nowSelectPetData.LockTime % (60 * 60 * 24) / 3600;
-            int mings = nowSelectPetData.LockTime % (60 * 60 * 24) % 3600 / 60;
-            TipsMgr.Ins.ShowLanguageTips(71212, day, hour, mings);
+            int minute = nowSelectPetData.LockTime % (60 * 60 * 24) % 3600 / 60;
+            TipsMgr.Ins.ShowLanguageTips(71212, day, hour, minute);
         }
     }
 

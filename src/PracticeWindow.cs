@@ -478,8 +478,8 @@ public class PracticeWindow : UIBaseViewMode
                     daoNum = (NumExe - exp) / list[1];
 
 
-                    var nnn = (NumExe - exp) % list[1];
-                    if (nnn > 0)
+                    var remainder = (NumExe - exp) % list[1];
+                    if (remainder > 0)
                         ++daoNum;
                     exp += daoNum * list[1];
 
