@@ -88,21 +88,21 @@ public class GatheringEffectWindow : UIBaseViewMode
         var targetTime = HotSingleton<TaskModel>.Ins.CurrentGatherTask.interval * 10;
         // Server time is sampled once and then advanced by frame time, which keeps the bar smooth
         // between server time updates.
-        var tmier = HotSingleton<ZeroTimerManager>.Ins.ServerTime_Ms;
+        var serverTimeMs = HotSingleton<ZeroTimerManager>.Ins.ServerTime_Ms;
         window.visible = true;
         // The loop ends, and the window hides, when the task clears or the begin time drops to
         // zero.
         while (HotSingleton<TaskModel>.Ins.CurrentGatherTask!=null && HotSingleton<TaskModel>.Ins.GatherBeginTime > 0)
         {
             var tempValue =
-                (float) (tmier - HotSingleton<TaskModel>.Ins.GatherBeginTime) / targetTime;
+                (float) (serverTimeMs - HotSingleton<TaskModel>.Ins.GatherBeginTime) / targetTime;
             if (tempValue > 1)
                 tempValue = 1;
             if (tempValue < 0)
                 tempValue = 0;
             window.m_bar.fillAmount = tempValue;
             yield return null;
-            tmier = tmier + (long)(Time.deltaTime * 1000);
+            serverTimeMs = serverTimeMs + (long)(Time.deltaTime * 1000);
         }
 
         window.visible = false;

@@ -739,7 +739,7 @@ public class GuideWindow : UIWindowBase
                         go.transform.localPosition = new Vector3(-0.54f, targetObj.topOffset + 0.3f + targetObj.headStatueComponent.height / 100 + 0.1f, 0);
                     }
                     //进场气泡边框的设置
-                    GRichTextField van_ts = ui.GetChild("title") as GRichTextField;
+                    GRichTextField bubbleTitle = ui.GetChild("title") as GRichTextField;
 
                     var totalSelect = new List<BattleUnit>();
                     // Battle positions 20 through 29 are collected into the list, skipping empty
@@ -753,8 +753,8 @@ public class GuideWindow : UIWindowBase
                         totalSelect.Add(bu);
                     }
 
-                    van_ts.emojies = Singleton<WindowManager>.Instance.Emojis;
-                    van_ts.text = van_ts.text + " ";
+                    bubbleTitle.emojies = Singleton<WindowManager>.Instance.Emojis;
+                    bubbleTitle.text = bubbleTitle.text + " ";
                     float endYpos = 60 - ui.height;
 
                     // Runs every tween frame and kills the bubble early once the unit dies or the
