@@ -171,14 +171,14 @@ public class LimitActivityLotteryTwoView : UIViewBase
     //轮盘
     private void updateRotatePrizePoint()
     {
-        var itemCout = ILGame.BagModel.Ins.GetBagItemCount(ILGame.ConfigDefinitionVO.EquipPrizePoint);
+        var itemCount = ILGame.BagModel.Ins.GetBagItemCount(ILGame.ConfigDefinitionVO.EquipPrizePoint);
         // EquipRotatePrize[0] is the point total needed for the bottle, and [1] is the item
         // granted.
         m_view.m_lotteryBottleButton.m_progressBar.max = ILGame.ConfigAllControlVO.EquipRotatePrize[0];
-        m_view.m_lotteryBottleButton.m_progressBar.value = itemCout;
+        m_view.m_lotteryBottleButton.m_progressBar.value = itemCount;
         m_view.m_tipsText.text = FGUIUtils.FormatStringByLangID(77242, ILGame.ConfigAllControlVO.EquipRotatePrize[0].ToString(),
             FGUIUtils.GetItemName(ILGame.ConfigAllControlVO.EquipRotatePrize[1]));
-        m_view.m_lotteryBottleButton.title = itemCout.ToString();
+        m_view.m_lotteryBottleButton.title = itemCount.ToString();
     }
     //请求轮盘奖励
     private void lotteryBottleButtonClikc()

@@ -108,11 +108,11 @@ public class LimitTimeGiftWindow :UIBaseViewMode
     private void itemListRenderer(int index,GObject cell)
     {
         var data = m_activityInfo.RewardList[index];
-        UI_GiftItem gibItem = cell as UI_GiftItem;
-        var item1 =gibItem.m_item as UI_PublicItem;
+        UI_GiftItem giftItem = cell as UI_GiftItem;
+        var item1 =giftItem.m_item as UI_PublicItem;
         Item item = FGUIUtils.CreateItemData(data.ConfigId, data.Count, data.Bind);
         FGUIUtils.SetPublicItem(item1, item);
-        gibItem.m_giftName.text = item.ItemName;
+        giftItem.m_giftName.text = item.ItemName;
         item1.data = data.ConfigId;
         // Cells are reused by the virtual list, so this adds another click handler each time a
         // cell is rendered again.

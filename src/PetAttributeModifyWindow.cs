@@ -316,8 +316,8 @@ public class PetAttributeModifyWindow : UIBaseViewMode
     /// </summary>
     private void OnClickPetItem(EventContext context)
     {
-        UI_ComPetRanking nowitm = context.data as UI_ComPetRanking;
-        m_curPet = nowitm.data as PetData;
+        UI_ComPetRanking nowItem = context.data as UI_ComPetRanking;
+        m_curPet = nowItem.data as PetData;
         updateSelectPetInfo();
     }
 

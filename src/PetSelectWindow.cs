@@ -150,10 +150,10 @@ public class PetSelectWindow : UIBaseViewMode
                 window.m_petList.selectionMode = ListSelectionMode.Single;
                 break;
             case PetSelectViewType.PetDeptUpgrade:
-                var petDeptUgreadList = HotSingleton<PetModel>.Ins.GetPetListIsPetType(currentData.configIds[0]);
-                for (int i = 0; i < petDeptUgreadList.Count; i++)
+                var petDeptUpgradeList = HotSingleton<PetModel>.Ins.GetPetListIsPetType(currentData.configIds[0]);
+                for (int i = 0; i < petDeptUpgradeList.Count; i++)
                 {
-                    m_petList.Add(new SelectListPetData { data = petDeptUgreadList[i] });
+                    m_petList.Add(new SelectListPetData { data = petDeptUpgradeList[i] });
                 }
 
                 // Upgrade mode allows several picks at once; judgeButtonSelectState shows the

@@ -112,10 +112,10 @@ public class PractiveCopyView : UIViewBase
             {
                 if (index1 < copyBossInfoList[index].Count)
                 {
-                    UI_practiceCopyBoss boscItem = obj1 as UI_practiceCopyBoss;
+                    UI_practiceCopyBoss bossItem = obj1 as UI_practiceCopyBoss;
 
                     var data = copyBossInfoList[index][index1];
-                    boscItem.m_bossName.text = data.NameId.FormatStringByLangID();
+                    bossItem.m_bossName.text = data.NameId.FormatStringByLangID();
 
                     // Boss animators are cached by CopyId, so re-rendering a row reuses the model
                     // instead of adding another animator.
@@ -125,17 +125,17 @@ public class PractiveCopyView : UIViewBase
                     }
                     else
                     {
-                        modelDic[data.CopyId] = m_mainView.AddAnimator((uint)data.ModeId, boscItem.m_petModel);
+                        modelDic[data.CopyId] = m_mainView.AddAnimator((uint)data.ModeId, bossItem.m_petModel);
                     }
 
                     // getCultivationType is 1-based, while the controller index is 0-based.
-                    boscItem.m_isCopyLevel.selectedIndex = HotSingleton<ConfigCultivationMgr>.Ins.getCultivationType(data.CopyId) - 1;
+                    bossItem.m_isCopyLevel.selectedIndex = HotSingleton<ConfigCultivationMgr>.Ins.getCultivationType(data.CopyId) - 1;
 
-                    boscItem.data = data;
+                    bossItem.data = data;
                     // FairyGUI's onClick.Add appends a handler, so a reused cell collects one more
                     // BossListRenderClick each time it renders. BossListRenderClick only reads
                     // sender.data, so the repeat calls give the same result.
-                    boscItem.onClick.Add(BossListRenderClick);
+                    bossItem.onClick.Add(BossListRenderClick);
                 }
             };
             item.m_BossList.numItems = copyBossInfoList[index].Count;
