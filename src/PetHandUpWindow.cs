@@ -152,11 +152,11 @@ public class PetHandUpWindow : UIBaseViewMode
 			HotSingleton<ConfigEnemyBaseMgr>.Ins.getVO(data.EnemyBaseId).icon_pethead);
 	}
 
-	void SetPetItem(FairyGUI.GObject item, string name, int bing, int blood, int transmigration, int level, double fight, int enemyBaseId)
+	void SetPetItem(FairyGUI.GObject item, string name, int bind, int blood, int transmigration, int level, double fight, int enemyBaseId)
 	{
 		var goItem = item as UI_LimitActivity.UI_petHandUpBtn;
 		goItem.m_petName.text = name;
-		goItem.m_bindState.GetController("bindStateCon").selectedIndex = bing;
+		goItem.m_bindState.GetController("bindStateCon").selectedIndex = bind;
 		goItem.m_petGrowState.GetController("petGrowUpStateCon").selectedIndex = blood;
 		goItem.m_petLevel.SetVar("transmigration", transmigration.ToString()).SetVar("level", level.ToString()).FlushVars();
 		goItem.m_fightNum.SetVar("num", fight.ToString()).FlushVars();

@@ -27,7 +27,7 @@ public class PetLendWindow : UIBaseViewMode
     
     private UI_PetLendWindow window;
     private List<ConfigPetTestRewardVO> cfgList;
-    private AckPetTestView cmdIfno;
+    private AckPetTestView cmdInfo;
     private PetTestRecordItem nowSelectPet;
 
     private List<PetTestRecordItem> petListData;
@@ -237,7 +237,7 @@ public class PetLendWindow : UIBaseViewMode
     //刷新记录
     private void RefreshRecord(AckPetTestView obj)
     {
-        cmdIfno = obj;
+        cmdInfo = obj;
         RefreshData();
         RefreshList();
 
@@ -248,7 +248,7 @@ public class PetLendWindow : UIBaseViewMode
         // Both lists are rebuilt from scratch so repeated pushes never duplicate rows.
         petListData.Clear();
         petRecordCmdInfoList.Clear();
-        foreach (var item in cmdIfno.Records)
+        foreach (var item in cmdInfo.Records)
         {
             // Records in state 3 are left out of both the pet list and the record list.
             if (item.State != 3)

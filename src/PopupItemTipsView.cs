@@ -1104,10 +1104,10 @@ public class PopupItemTipsView : PopupBaseView
                 if (strArr.Length >= 3)
                 {
                     int.TryParse(strArr[0], out int winId);
-                    int.TryParse(strArr[1], out int ctvType);
+                    int.TryParse(strArr[1], out int activityType);
                     int itemIndex = 0;
                     int.TryParse(strArr[2], out itemIndex);
-                    if (ActivityModel.Ins.HasActivity((ActivityType)ctvType))
+                    if (ActivityModel.Ins.HasActivity((ActivityType)activityType))
                     {
                         Singleton<WindowManager>.Instance.OpenWindowById(winId, itemIndex);
                     }
