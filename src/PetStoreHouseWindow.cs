@@ -194,7 +194,7 @@ public class PetStoreHouseWindow : UIBaseViewMode
             PetData data = petData[index];
             pItem.m_showTypeCon.selectedIndex = 1;
             // A non-zero Status selects the alternate state page for a pet that is in use.
-            if(data.Status != 0)
+            if(data.Status != (int)ePetStatus.Leisure)
             {
                 pItem.m_stoStateCon.selectedIndex = 2;
             } else
