@@ -532,7 +532,7 @@ public class LimitActivityGemDrawDrawView : UIViewBase
             int exterValue = m_activityInfo != null ? m_activityInfo.Process : 0;
             if (!m_ids.Contains(re.ID) && exterValue >= re.number)
             {
-                HotSingleton<ProxyMgr>.Ins.activityProxy.ReqActivityTakeReward(49, re.ID);
+                HotSingleton<ProxyMgr>.Ins.activityProxy.ReqActivityTakeReward((int)ActivityType.GemActivity, re.ID);
             }
             else
             {

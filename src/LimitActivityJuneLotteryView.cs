@@ -451,7 +451,7 @@ public class LimitActivityJuneLotteryView : UIViewBase
             // contents.
             if (!m_ids.Contains((data.ID)) && process >= data.number)
             {
-                ProxyMgr.Ins.activityProxy.ReqActivityTakeReward(42, data.ID);
+                ProxyMgr.Ins.activityProxy.ReqActivityTakeReward((int)ActivityType.JuneLottery, data.ID);
             }
             else
             {

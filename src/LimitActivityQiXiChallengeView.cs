@@ -267,7 +267,7 @@ public class LimitActivityQiXiChallengeView : UIViewBase
         var data = (int)((GObject)obj.sender).data;
         // 50 identifies this activity to the reward request; the button's data holds the task
         // ConfigId.
-        ProxyMgr.Ins.activityProxy.ReqActivityTakeReward(50, data);
+        ProxyMgr.Ins.activityProxy.ReqActivityTakeReward((int)ActivityType.QiXiTask, data);
     }
 
     public override void Close()

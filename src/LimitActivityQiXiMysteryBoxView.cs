@@ -288,7 +288,7 @@ public class LimitActivityQiXiMysteryBoxView : UIViewBase
             // opens a preview of its reward list.
             if (!m_ids.Contains(vo.ID) && curNum >= vo.number)
             {
-                ProxyMgr.Ins.activityProxy.ReqActivityTakeReward(52, vo.ID);
+                ProxyMgr.Ins.activityProxy.ReqActivityTakeReward((int)ActivityType.QiXiBox, vo.ID);
                 return;
             }
             Singleton<WindowManager>.Instance.Open<GiftBagItemListWindow>(vo.reward, true);
