@@ -192,7 +192,7 @@ public class LimitActivityNewDiscountShop : UIViewBase
         {
             disCountShopsList = HotSingleton<ConfigCreationStoreMgr>.Ins.getDisCountShopsList();
             HotSingleton<StoreModel>.Ins.ClearShop(ShopType.NewDiscountShop);
-            HotSingleton<ProxyMgr>.Ins.storeProxy.ReqShopItemList(22);
+            HotSingleton<ProxyMgr>.Ins.storeProxy.ReqShopItemList((int)ShopType.NewDiscountShop);
             UpdateTimeText();
             limitActivityQuotaGiftView.m_ctrl_type.selectedIndex = 0;               
         }

@@ -272,7 +272,7 @@ public class LimitActivityNewQuotaGiftView : UIViewBase
         // show each pack's full limitTotal.
         disCountShopsList = HotSingleton<ConfigDiscountNewShopsMgr>.Ins.getShopByItemType(_itemType);
         HotSingleton<StoreModel>.Ins.ClearShop(ShopType.LimitActivityNewQuotaGift);
-        HotSingleton<ProxyMgr>.Ins.storeProxy.ReqShopItemList(24);
+        HotSingleton<ProxyMgr>.Ins.storeProxy.ReqShopItemList((int)ShopType.LimitActivityNewQuotaGift);
         UpdateTimeText();
         limitActivityQuotaGiftView.m_ctrl_type.selectedIndex = 0;
         if (limitActivityQuotaGiftView.m_typeList.numChildren > 0)

@@ -181,7 +181,7 @@ public class LimitActivityQuotaGiftNewView : UIViewBase
         {
             disCountShopsList = ConfigNaturalDayShopMgr.Ins.getDisCountShopsList();
             StoreModel.Ins.ClearShop(ShopType.QuotaNewGiftShop);
-            ProxyMgr.Ins.storeProxy.ReqShopItemList(21);
+            ProxyMgr.Ins.storeProxy.ReqShopItemList((int)ShopType.QuotaNewGiftShop);
             UpdateTimeText();
             limitActivityQuotaGiftView.m_ctrl_type.selectedIndex = 0;
         }

@@ -259,7 +259,7 @@ public class LimitActivityQuotaGiftView : UIViewBase
                 // fresh data arrives, so stale counts from an earlier opening are not shown. The
                 // ShopItemUpdate event then calls UpdateView again.
                 StoreModel.Ins.ClearShop(ShopType.DailyDiscount);
-                ProxyMgr.Ins.storeProxy.ReqShopItemList(19);
+                ProxyMgr.Ins.storeProxy.ReqShopItemList((int)ShopType.DailyDiscount);
                 // Renders at once with the configured limits, since shopItemList may still be
                 // empty.
                 UpdateView(false);
@@ -273,7 +273,7 @@ public class LimitActivityQuotaGiftView : UIViewBase
                 _discountShopsVo = null;
                 limitActivityQuotaGiftView.m_group_time.visible = true;
                 StoreModel.Ins.ClearShop(ShopType.LimitActivityQuotaGift);
-                ProxyMgr.Ins.storeProxy.ReqShopItemList(12);
+                ProxyMgr.Ins.storeProxy.ReqShopItemList((int)ShopType.LimitActivityQuotaGift);
                 UpdateTimeText();
                 limitActivityQuotaGiftView.m_ctrl_type.selectedIndex = 0;
             }
