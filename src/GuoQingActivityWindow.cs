@@ -368,8 +368,7 @@ public class GuoQingActivityWindow : UIBaseViewMode
         }
 
         // 计算三角形内的随机点
-        Vector2 result = a + s * (b - a) + t * (c - a);
-        return result;
+        return a + s * (b - a) + t * (c - a);
     }
 
     /// <summary>
