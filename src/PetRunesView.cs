@@ -548,10 +548,10 @@ public class PetRunesView : UIViewBase
         {
             int itemId = ConfigPetRunesCostMgr.Ins.getVO(curPetAttri.Id).itemId[index];
             var cnt = BagModel.Ins.GetBagItemCount(itemId);
-            CommonConfigItemData tui = new CommonConfigItemData();
-            tui.Creation(itemId, 0, (int)cnt, 1);
+            CommonConfigItemData itemData = new CommonConfigItemData();
+            itemData.Creation(itemId, 0, (int)cnt, 1);
             var gObject = obj as UI_Public.UI_ItemPublicFrame;
-            logicWindow.setItemData(gObject, tui);
+            logicWindow.setItemData(gObject, itemData);
             gObject.data = itemId;  // read back by onClickConsumeItem
         }
     }
@@ -585,9 +585,9 @@ public class PetRunesView : UIViewBase
             var runeData = nowSelectPetData.getRuneBySeat(curPetAttri.Id, index + 1);
             if (runeData != null)
             {
-                CommonConfigItemData tui = new CommonConfigItemData();
-                tui.Creation(runeData.ItemId, 0, 0, 0 ,0 , false, false);
-                logicWindow.setItemData(gObject, tui);
+                CommonConfigItemData itemData = new CommonConfigItemData();
+                itemData.Creation(runeData.ItemId, 0, 0, 0 ,0 , false, false);
+                logicWindow.setItemData(gObject, itemData);
                 item.m_lb_desc.m_value.text = ConfingAttrTranslationMgr.Ins.getAttriFloatNum(this.curPetAttri.Id, runeData.Value);
                 item.m_ctrl_boom.selectedIndex = runeData.IsBoom ? 1 : 0;
                 item.m_ctrl_remove.selectedIndex = 1;
@@ -668,13 +668,13 @@ public class PetRunesView : UIViewBase
                         }
                         else if (curPetAttri.IsUpRune(seatNum, selectRuneItem.ItemId))
                         {
-                            string que = FGUIUtils.GetStringByLangID(ConfigItemMgr.Ins.getVO(selectRuneItem.ItemId).name, true);
+                            string newRuneName = FGUIUtils.GetStringByLangID(ConfigItemMgr.Ins.getVO(selectRuneItem.ItemId).name, true);
                             string last = curPetAttri.getRuneDataBySeat(seatNum).Name;
 
                             TipsMgr.Ins.OpenNoticeConfirmWindow(180058, () =>
                             {
                                 ProxyMgr.Ins.petProxy.ReqUsePetRune(nowSelectPetData.Id, selectRuneItem.ItemId, seatNum);
-                            }, null, que, last);
+                            }, null, newRuneName, last);
                             return;
                         }
                         ProxyMgr.Ins.petProxy.ReqUsePetRune(nowSelectPetData.Id, selectRuneItem.ItemId, seatNum);
@@ -702,13 +702,13 @@ public class PetRunesView : UIViewBase
                     }
                     else if (curPetAttri.IsUpRune(seatNum, selectRuneItem.ItemId))
                     {
-                        string que = FGUIUtils.GetStringByLangID(ConfigItemMgr.Ins.getVO(selectRuneItem.ItemId).name, true);
+                        string newRuneName = FGUIUtils.GetStringByLangID(ConfigItemMgr.Ins.getVO(selectRuneItem.ItemId).name, true);
                         string last = curPetAttri.getRuneDataBySeat(seatNum).Name;
 
                         TipsMgr.Ins.OpenNoticeConfirmWindow(180058, () =>
                         {
                             ProxyMgr.Ins.petProxy.ReqUsePetRune(nowSelectPetData.Id, selectRuneItem.ItemId, seatNum);
-                        }, null, que, last);
+                        }, null, newRuneName, last);
                         return;
                     }
                     ProxyMgr.Ins.petProxy.ReqUsePetRune(nowSelectPetData.Id, selectRuneItem.ItemId, seatNum);
