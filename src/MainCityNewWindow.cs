@@ -1728,17 +1728,17 @@ public class MainCityNewWindow : UIBaseViewMode
 
         // The world boss button shows only when a type-0 activity with id 308 exists.
         var typeList = ActivityModel.Ins.getActivitiesListByType(0);
-        var bol = false;
+        var hasWorldBoss = false;
         for (int i = 0; i < typeList.Count; i++)
         {
             if (ActivityModel.Ins.GetDataById(typeList[i]).Id == 308)
             {
-                bol = true;
+                hasWorldBoss = true;
                 break;
             }
         }
 
-        window.m_list_leftBtns.GetChild("WorldBossButton").visible = bol;
+        window.m_list_leftBtns.GetChild("WorldBossButton").visible = hasWorldBoss;
         UpdateTikTokReward();
     }
 

@@ -1355,11 +1355,11 @@ public class PopupItemTipsView : PopupBaseView
         {
             ConfigItemResolveVO cfg = ConfigItemResolveMgr.Ins.getVO(m_bagItem.ConfigId);
             string itemName = m_bagItem.ItemName;
-            string strg = BagUtil.GetResolveTips(cfg);
+            string resolveTips = BagUtil.GetResolveTips(cfg);
             TipsMgr.Ins.OpenNoticeConfirmWindow(101012, () =>
             {
                 ProxyMgr.Ins.bagProxy.ReqResolveItem(m_bagItem.Index, 1);
-            }, null, itemName, strg);
+            }, null, itemName, resolveTips);
         }
         GRoot.inst.HidePopup(m_view);
     }
