@@ -157,7 +157,7 @@ public class Guide
         // the step count.
         if (m_curStepIdx < m_stepList.Count)
         {
-            m_curStep?.CloseGuideSetp();
+            m_curStep?.CloseGuideStep();
             m_curStep = new GuideStep(this, m_stepList[m_curStepIdx], m_curStepIdx);
             // The new step is checked against the advancing event at once, so one event can both
             // move on and satisfy the next step.
@@ -181,7 +181,7 @@ public class Guide
         GuideModel.Ins.SetFinishedGuide(m_id);
         ProxyMgr.Ins.guideProxy.ReqFinishGuideStep(m_id);
 
-        m_curStep?.CloseGuideSetp();
+        m_curStep?.CloseGuideStep();
 
         // Raised last, after the step is closed; listeners then see the group as finished and can
         // pick the next one.
@@ -206,7 +206,7 @@ public class Guide
         m_isFinised = true;
         if (m_curStep != null)
         {
-            m_curStep.CloseGuideSetp();
+            m_curStep.CloseGuideStep();
             m_curStep = null;
         }
     }

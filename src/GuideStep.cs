@@ -18,7 +18,7 @@ public class GuideStep
     /// Resolves which special handling a step needs; once a non-None type is cached it is returned
     /// without looking at the path again.
     /// </summary>
-    private SpecialGuideNode GetSpecualTypeByPath(string[] path)
+    private SpecialGuideNode GetSpecialTypeByPath(string[] path)
     {
         if (selfType != SpecialGuideNode.None)
         {
@@ -317,7 +317,7 @@ public class GuideStep
         if (m_clickObj == null || refreshPos)
         {
             m_clickObj = GetChildByPath(m_configGuide.targetPath);
-            selfType = GetSpecualTypeByPath(targetPath);
+            selfType = GetSpecialTypeByPath(targetPath);
             if (m_clickObj == null)
             {
                 return;
@@ -530,7 +530,7 @@ public class GuideStep
     /// <summary>
     /// 强制关闭引导步骤
     /// </summary>
-    public void CloseGuideSetp()
+    public void CloseGuideStep()
     {
         m_isFinised = true;
         m_clickObj = null;
