@@ -68,7 +68,7 @@ public class GatheringEffectWindow : UIBaseViewMode
             return;
         }
 
-        setGrtherItemIcon();
+        setGatherItemIcon();
         
         // Any earlier progress coroutine is stopped first so two never write to the bar.
         clearCoroutine();
@@ -108,7 +108,7 @@ public class GatheringEffectWindow : UIBaseViewMode
         window.visible = false;
     }
 
-    private void setGrtherItemIcon()
+    private void setGatherItemIcon()
     {
         var itemInfo = HotSingleton<ConfigItemMgr>.Ins.getVO(HotSingleton<TaskModel>.Ins.CurrentGatherTask.item);
         FGUIUtils.ShowItemIcon(window.m_item,itemInfo.icon,IconType.PropItem);

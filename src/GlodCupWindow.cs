@@ -92,7 +92,7 @@ public class GlodCupWindow: UIBaseViewMode
 		rankingView.m_thirtyTwoList.SetVirtual();
 		rankingView.m_sixteenList.itemRenderer = rankingSixteenListRenderer;
 		rankingView.m_eightList.itemRenderer = rankingEightListRenderer;
-		rankingView.m_semiFinalsList.itemRenderer = rankingeSemiFinalsListRenderer;
+		rankingView.m_semiFinalsList.itemRenderer = rankingSemiFinalsListRenderer;
 		rankingView.m_finalList.itemRenderer = rankingViewFinalListRenderer;
 		rankingView.m_threeAndFourList.itemRenderer = rankingThreeAndFourListRenderer;
 		
@@ -251,7 +251,7 @@ public class GlodCupWindow: UIBaseViewMode
 		scheduleItem.onClick.Add(glodCupRankingButtonClick);
 	}
 
-	private void rankingeSemiFinalsListRenderer(Int32 index, GObject obj)
+	private void rankingSemiFinalsListRenderer(Int32 index, GObject obj)
 	{
 		UI_scheduleItem scheduleItem = obj as UI_scheduleItem;
 		if (topFourDic.ContainsKey(index + 1))

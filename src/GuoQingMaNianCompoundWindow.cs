@@ -128,7 +128,7 @@ public class GuoQingMaNianCompoundWindow : UIBaseViewMode
     {
         base.AddListener();
         EventDispatcher.AddEventListener<PetData>(EventID.ACTIVITY_COMPOUNTMANIAN_UPDATE, updatePetList);
-        EventDispatcher.AddEventListener<AckNationalDayCompound>(EventID.ACTIVITY_COMPOUNTMANIANSUCCEED_UPDATE, compountSucceedUpdate);
+        EventDispatcher.AddEventListener<AckNationalDayCompound>(EventID.ACTIVITY_COMPOUNTMANIANSUCCEED_UPDATE, compoundSucceedUpdate);
         //背包道具内容刷新
         EventDispatcher.AddEventListener<List<BagItem>>(EventID.BagComposeSelect_Update, BagComposeUpdateView);
     }
@@ -137,7 +137,7 @@ public class GuoQingMaNianCompoundWindow : UIBaseViewMode
     {
         base.RemoveListener();
         EventDispatcher.RemoveEventListener<PetData>(EventID.ACTIVITY_COMPOUNTMANIAN_UPDATE, updatePetList);
-        EventDispatcher.RemoveEventListener<AckNationalDayCompound>(EventID.ACTIVITY_COMPOUNTMANIANSUCCEED_UPDATE, compountSucceedUpdate);
+        EventDispatcher.RemoveEventListener<AckNationalDayCompound>(EventID.ACTIVITY_COMPOUNTMANIANSUCCEED_UPDATE, compoundSucceedUpdate);
         EventDispatcher.RemoveEventListener<List<BagItem>>(EventID.BagComposeSelect_Update, BagComposeUpdateView);
     }
 
@@ -200,12 +200,12 @@ public class GuoQingMaNianCompoundWindow : UIBaseViewMode
     }
 
     /// <summary> 刷新显示 </summary>
-    /// <param name="isclearDeman">当我们重新选择的合成列表，需要清除显示，否则是重复的图纸的话，不需要清除。</param>
-    private void allUpdate(bool isclearDeman = true)
+    /// <param name="isClearDemand">当我们重新选择的合成列表，需要清除显示，否则是重复的图纸的话，不需要清除。</param>
+    private void allUpdate(bool isClearDemand = true)
     {
         // Clearing demandMater lets showItemList re-add the placeholder requirement on the next
         // call.
-        if (isclearDeman)
+        if (isClearDemand)
         {
             demandMater.Clear();
         }
@@ -305,7 +305,7 @@ public class GuoQingMaNianCompoundWindow : UIBaseViewMode
     }
     /// <summary> 合成成功更新界面 </summary>
     /// <param name="data"></param>
-    private void compountSucceedUpdate(AckNationalDayCompound data)
+    private void compoundSucceedUpdate(AckNationalDayCompound data)
     {
         dayCompound = data;
         // A 0.8 s delay runs before the reveal. Then the light fill tweens from 0 to 1 over 0.2 s,
