@@ -1521,7 +1521,7 @@ public class NpcTaskChatWindow : UIBaseViewMode
             InitBtnEvent();
             m_btn_cancel.onClick.Add(OnClickClose);
             m_btn_ok2.title = FGUIUtils.GetStringByLangID(10001);
-            JudgeNoodGuideState();
+            JudgeNoviceGuideState();
             // Both pages hand the task in with ok. Page 0 also lets ok2 step through the thanks
             // lines.
             if (m_control.selectedIndex == 1)
@@ -1729,7 +1729,7 @@ public class NpcTaskChatWindow : UIBaseViewMode
         fillDialogQueueByConfigDialogueId(taskParams.TaskVo.taskDialogue);
     }
 
-    private bool JudgeNoodGuideState()
+    private bool JudgeNoviceGuideState()
     {
         // This is true only for level 30 or below, with no transmigration, and when JudgeAged
         // passes.
