@@ -133,9 +133,9 @@ public class ImpactFortShopWindow : UIBaseViewMode
         onMainPageChange();
         defaultSelect(refresh);
     }
-    private void defaultSelect(bool isDefeult)
+    private void defaultSelect(bool isDefault)
     {
-        if (isDefeult && window.m_shopItemList.numChildren > 0)
+        if (isDefault && window.m_shopItemList.numChildren > 0)
         {
             window.m_shopItemList.GetChildAt(0).onClick.Call();
         }

@@ -100,7 +100,7 @@ public class PetCommonLibraryWindow : UIBaseViewMode
         window.m_confirmBtn.onClick.Add(onClickCloseBtn);
         window.m_goBattleBtn.onClick.Add(GoBattle);
         window.m_refreshBtn.onClick.Add(RefreshPet);
-        window.m_borrowBtn.onClick.Add(BroowPet);
+        window.m_borrowBtn.onClick.Add(BorrowPet);
         // The rest buttons copy their parent's data so that RestClick can find which of the two
         // own slots was pressed. The copy happens once, here, so the parent data must already be
         // set in the package.
@@ -209,7 +209,7 @@ public class PetCommonLibraryWindow : UIBaseViewMode
     /// <summary>
     /// 借精灵
     /// </summary>
-    private void BroowPet()
+    private void BorrowPet()
     {
         if (nowShowPetData != null)
         {

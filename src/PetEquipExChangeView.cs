@@ -91,10 +91,10 @@ public class PetEquipExChangeView : UIViewBase
                 petEquipView.m_fightText.SetVar("num", nowPetFightingCE.ToString()).SetVar("maxNum", needMinFightingCE.ToString()).FlushVars();
 
             }
-            upadatePetEquipView();
+            updatePetEquipView();
         }
     }
-    private void upadatePetEquipView()
+    private void updatePetEquipView()
     {
         petEquipList = HotSingleton<ConfigPetExchangeMgr>.Ins.getPetEquipList(nowSelectPetData.getPetType);
         petEquipView.m_petEquipList.numItems = petEquipList.Count;

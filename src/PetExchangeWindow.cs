@@ -342,7 +342,7 @@ public class PetExchangeWindow : UIBaseViewMode
         }
         item.data = _index;
         item.onClick.Clear();
-        item.onClick.Add(onClickAdditonPetList);
+        item.onClick.Add(onClickAdditionPetList);
     }
 
     private void refreCompoundData()
@@ -549,7 +549,7 @@ public class PetExchangeWindow : UIBaseViewMode
         onClickPetList(obj, false);
     }
 
-    private void onClickAdditonPetList(EventContext obj)
+    private void onClickAdditionPetList(EventContext obj)
     {
         //判断必须材料是否已全部选择
         bool isAutoFill = true;

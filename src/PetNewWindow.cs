@@ -166,7 +166,7 @@ public class PetNewWindow : UIBaseViewMode
         window.m_mmFairyStoneItemList.itemRenderer = mmFairyStoneItemListRenderer;
         window.m_fosterMMButton.onClick.Add(openFosterMMView);
         window.m_petSafetyLock.onClick.Add(petSafetyLockClick);
-        window.m_fightTypeCon.onChanged.Add(fightTypeConhanged);
+        window.m_fightTypeCon.onChanged.Add(fightTypeChanged);
 
         window.m_petList.SetVirtual();
 
@@ -633,7 +633,7 @@ public class PetNewWindow : UIBaseViewMode
     /// Switching combat type redraws the power value and the four base attributes, because both
     /// depend on the tab.
     /// </summary>
-    private void fightTypeConhanged()
+    private void fightTypeChanged()
     {
         if (nowSelectPetData != null)
         {

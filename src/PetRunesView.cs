@@ -20,7 +20,7 @@ public class PetRunesView : UIViewBase
 
     private AckUpdatePet ackUpdate;
     private Dictionary<PetAttriButesViewType, double> petAttriDci=new Dictionary<PetAttriButesViewType, double>();
-    private List<PetAttriRuneData> filterrRuneDatas=new List<PetAttriRuneData>();
+    private List<PetAttriRuneData> filterRuneDatas=new List<PetAttriRuneData>();
 
     private List<int> mAttrisDescKeys;
     private int boomId;
@@ -147,7 +147,7 @@ public class PetRunesView : UIViewBase
     void showPetAttri(PetData data = null)
     {
         // The stars collected by RenderStar are dropped here before the lists render again.
-        filterrRuneDatas.Clear();
+        filterRuneDatas.Clear();
         if (data != null)
         {
             selectPetId = data.Id;
@@ -458,7 +458,7 @@ public class PetRunesView : UIViewBase
         var data = source[index];
         item.GetController("starLevel").selectedIndex = data.IsBoom ? (int)ItemQuality.Boom : data.ItemQiulity;
         item.m_mc_xx.visible = false;
-        filterrRuneDatas.Add(data);
+        filterRuneDatas.Add(data);
     }
 
     /// <summary>

@@ -825,7 +825,7 @@ public class PopupItemTipsView : PopupBaseView
                 onClickLeftBtn();
                 break;
             case (int)TipsBtnIndex.存入NPC存放处:
-                onClicMidBtn();
+                onClickMidBtn();
                 break;
             case (int)TipsBtnIndex.战斗中使用:
                 onClickUseInBattle();
@@ -1322,7 +1322,7 @@ public class PopupItemTipsView : PopupBaseView
     /// Moves the item between bag and storage. 1 and 2 give the direction, chosen by which view
     /// opened the popup.
     /// </summary>
-    void onClicMidBtn()
+    void onClickMidBtn()
     {
         if (m_tipsType == TipsType.StoreHouseBagItem) //item
         {
