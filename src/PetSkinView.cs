@@ -179,7 +179,7 @@ public class PetSkinView : UIViewBase
             ConfigSkinPetVO petVo = ConfigSkinPetMgr.Ins.getVO(modelId);
             skin.m_name.text = petVo.name.FormatStringByLangID();
 
-            bool isChinUse = (false);
+            bool isAttrSkinWorn = (false);
             bool isHave = (false);
             bool isEquip = (false);
             for (int i = 0; i < nowSelectpetData.SkinShows.Count; i++)
@@ -191,7 +191,7 @@ public class PetSkinView : UIViewBase
                 }
             }
             isEquip = nowSelectpetData.WearSkinShow == modelId;
-            isChinUse = nowSelectpetData.WearAttrSkinId == modelId; 
+            isAttrSkinWorn = nowSelectpetData.WearAttrSkinId == modelId; 
             
             
             // SkinStatusList is shared by all cells; it is cleared and refilled here and read by
@@ -203,7 +203,7 @@ public class PetSkinView : UIViewBase
                  SkinStatusList.Add(72929.FormatStringByLangID());
             }
 
-            if (isChinUse)
+            if (isAttrSkinWorn)
             {
                   SkinStatusList.Add(72928.FormatStringByLangID());
             }
