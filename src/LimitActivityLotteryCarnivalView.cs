@@ -288,8 +288,8 @@ public class LimitActivityLotteryCarnivalView : UIViewBase
             var targetGear = judgeGears(exp);
             // The width of the tier that progress has not yet reached, used to scale progress
             // inside that step.
-            var numberDto = m_rewards[targetGear].number - m_rewards[targetGear - 1].number;
-            gearPos = (fixedEimt) + (targetGear) * gearEimt + (gearEimt / numberDto) * (exp - m_rewards[targetGear].number);
+            var tierWidth = m_rewards[targetGear].number - m_rewards[targetGear - 1].number;
+            gearPos = (fixedEimt) + (targetGear) * gearEimt + (gearEimt / tierWidth) * (exp - m_rewards[targetGear].number);
         }
         m_view.m_bar.value = gearPos;
     }
