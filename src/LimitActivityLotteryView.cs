@@ -247,12 +247,12 @@ public class LimitActivityLotteryView : UIViewBase
         m_view.m_bar.m_num.text = process.ToString();
         // Ext1 holds a comma-separated list of claimed box IDs. Entries that are empty or not
         // numbers are skipped.
-        var idss = m_activityInfo != null ? m_activityInfo.Ext1.Split(',') : new string[]{ };
+        var ids = m_activityInfo != null ? m_activityInfo.Ext1.Split(',') : new string[]{ };
         m_ids.Clear();
-        for (int i = 0; i < idss.Length; i++)
+        for (int i = 0; i < ids.Length; i++)
         {
             int id;
-            if (int.TryParse(idss[i], out id))
+            if (int.TryParse(ids[i], out id))
             {
                 m_ids.Add(id);
             }

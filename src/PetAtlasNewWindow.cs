@@ -122,9 +122,9 @@ public class PetAtlasNewWindow:UIBaseViewMode
         if (node.isFolder)
         {
             UI_petAtlasTreeNewItem file = obj as UI_petAtlasTreeNewItem;
-            ConfigRaceVO robj = node.data as ConfigRaceVO;
-            file.m_name.text = FGUIUtils.GetStringByLangID(robj.name);
-            file.icon = FGUIUtils.GetLoaderUrl("UI_Public", robj.classIcon);
+            ConfigRaceVO raceVO = node.data as ConfigRaceVO;
+            file.m_name.text = FGUIUtils.GetStringByLangID(raceVO.name);
+            file.icon = FGUIUtils.GetLoaderUrl("UI_Public", raceVO.classIcon);
         }
         else
         {
