@@ -133,9 +133,9 @@ public class ImpactFortShopWindow : UIBaseViewMode
         onMainPageChange();
         defaultSelect(refresh);
     }
-    private void defaultSelect(bool isDefeult)
+    private void defaultSelect(bool isDefault)
     {
-        if (isDefeult && window.m_shopItemList.numChildren > 0)
+        if (isDefault && window.m_shopItemList.numChildren > 0)
         {
             window.m_shopItemList.GetChildAt(0).onClick.Call();
         }
@@ -183,7 +183,7 @@ public class ImpactFortShopWindow : UIBaseViewMode
     }
     private void onClickDiamondShopItem(EventContext context)
     {
-        m_selectShopItem = ((context as EventContext).data as UI_ShopItem).data as ShopItem;
+        m_selectShopItem = (context.data as UI_ShopItem).data as ShopItem;
         m_itemId = m_selectShopItem.ItemId;
         m_itemCost = m_selectShopItem.Cost;
         m_costType = m_selectShopItem.CostType;

@@ -166,7 +166,7 @@ public class PetNewWindow : UIBaseViewMode
         window.m_mmFairyStoneItemList.itemRenderer = mmFairyStoneItemListRenderer;
         window.m_fosterMMButton.onClick.Add(openFosterMMView);
         window.m_petSafetyLock.onClick.Add(petSafetyLockClick);
-        window.m_fightTypeCon.onChanged.Add(fightTypeConhanged);
+        window.m_fightTypeCon.onChanged.Add(fightTypeChanged);
 
         window.m_petList.SetVirtual();
 
@@ -633,7 +633,7 @@ public class PetNewWindow : UIBaseViewMode
     /// Switching combat type redraws the power value and the four base attributes, because both
     /// depend on the tab.
     /// </summary>
-    private void fightTypeConhanged()
+    private void fightTypeChanged()
     {
         if (nowSelectPetData != null)
         {
@@ -1751,7 +1751,7 @@ public class PetNewWindow : UIBaseViewMode
 
         if (pageBtnIndex == 5) //皮肤按钮下标
         {
-            model.SetAnimation((uint)modelIdd, true);
+            model.SetAnimation(modelIdd, true);
         }
 
         var SkinPetDic = ConfigSkinPetMgr.Ins.getConfigSkinPetDic();
@@ -2261,8 +2261,8 @@ public class PetNewWindow : UIBaseViewMode
         {
             int day = nowSelectPetData.LockTime / (60 * 60 * 24);
             int hour = nowSelectPetData.LockTime % (60 * 60 * 24) / 3600;
-            int mings = nowSelectPetData.LockTime % (60 * 60 * 24) % 3600 / 60;
-            TipsMgr.Ins.ShowLanguageTips(71212, day, hour, mings);
+            int minute = nowSelectPetData.LockTime % (60 * 60 * 24) % 3600 / 60;
+            TipsMgr.Ins.ShowLanguageTips(71212, day, hour, minute);
         }
     }
 

@@ -825,7 +825,7 @@ public class PopupItemTipsView : PopupBaseView
                 onClickLeftBtn();
                 break;
             case (int)TipsBtnIndex.存入NPC存放处:
-                onClicMidBtn();
+                onClickMidBtn();
                 break;
             case (int)TipsBtnIndex.战斗中使用:
                 onClickUseInBattle();
@@ -1104,10 +1104,10 @@ public class PopupItemTipsView : PopupBaseView
                 if (strArr.Length >= 3)
                 {
                     int.TryParse(strArr[0], out int winId);
-                    int.TryParse(strArr[1], out int ctvType);
+                    int.TryParse(strArr[1], out int activityType);
                     int itemIndex = 0;
                     int.TryParse(strArr[2], out itemIndex);
-                    if (ActivityModel.Ins.HasActivity((ActivityType)ctvType))
+                    if (ActivityModel.Ins.HasActivity((ActivityType)activityType))
                     {
                         Singleton<WindowManager>.Instance.OpenWindowById(winId, itemIndex);
                     }
@@ -1322,7 +1322,7 @@ public class PopupItemTipsView : PopupBaseView
     /// Moves the item between bag and storage. 1 and 2 give the direction, chosen by which view
     /// opened the popup.
     /// </summary>
-    void onClicMidBtn()
+    void onClickMidBtn()
     {
         if (m_tipsType == TipsType.StoreHouseBagItem) //item
         {
@@ -1355,11 +1355,11 @@ public class PopupItemTipsView : PopupBaseView
         {
             ConfigItemResolveVO cfg = ConfigItemResolveMgr.Ins.getVO(m_bagItem.ConfigId);
             string itemName = m_bagItem.ItemName;
-            string strg = BagUtil.GetResolveTips(cfg);
+            string resolveTips = BagUtil.GetResolveTips(cfg);
             TipsMgr.Ins.OpenNoticeConfirmWindow(101012, () =>
             {
                 ProxyMgr.Ins.bagProxy.ReqResolveItem(m_bagItem.Index, 1);
-            }, null, itemName, strg);
+            }, null, itemName, resolveTips);
         }
         GRoot.inst.HidePopup(m_view);
     }
@@ -1445,8 +1445,8 @@ public class PopupItemTipsView : PopupBaseView
                 }
             }
         }
-        (obj as GObject).data = index + 1;
-        (obj as GObject).onClick.Add(onClickTrainQualityItemOne);
+        obj.data = index + 1;
+        obj.onClick.Add(onClickTrainQualityItemOne);
     }
     private void onClickTrainQualityItemOne(EventContext context)
     {
@@ -1483,8 +1483,8 @@ public class PopupItemTipsView : PopupBaseView
                 }
             }
         }
-        (obj as GObject).data = index + 1;
-        (obj as GObject).onClick.Add(onClickTrainQualityItemTwo);
+        obj.data = index + 1;
+        obj.onClick.Add(onClickTrainQualityItemTwo);
     }
     private void onClickTrainQualityItemTwo(EventContext context)
     {
