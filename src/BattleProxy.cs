@@ -262,7 +262,7 @@ public class BattleProxy : Singleton<BattleProxy>
     private void onAckBattleRoundCmdSuccess(ByteBuf buffer)
     {
         AckBattleRoundCmdSuccess roundMsg = HotProtobufSerializer.Deserialize<AckBattleRoundCmdSuccess>(buffer);
-        HotSingleton<Hot_BattleMgr>.GetIns().receiveBattleImportSuccedCod(roundMsg);
+        HotSingleton<Hot_BattleMgr>.GetIns().receiveBattleRoundCmdSuccess(roundMsg);
         if (PathUtils.IsEditor)
         {
             Log.Zero2("指令成功回调通知AckBattleRoundCmdSuccess+++++++++" + roundMsg.Index);

@@ -2211,7 +2211,7 @@ public class BattleWindow : UIWindowBase
         {
             // During an animation only the round label is updated. The round is loaded once
             // playback is idle.
-            if (!HotSingleton<Hot_BattleMgr>.Ins.IsBattleAniamationPlaying())
+            if (!HotSingleton<Hot_BattleMgr>.Ins.IsBattleAnimationPlaying())
             {
                 setBattleRecordUI();
             }
@@ -2222,7 +2222,7 @@ public class BattleWindow : UIWindowBase
         }
         else if (index == 1)
         {
-            if (!HotSingleton<Hot_BattleMgr>.Ins.IsBattleAniamationPlaying())
+            if (!HotSingleton<Hot_BattleMgr>.Ins.IsBattleAnimationPlaying())
             {
                 if (m_playRecordState)
                 {

@@ -402,7 +402,7 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
         m_isEquipBattle = true;
     }
 
-    public bool IsBattleAniamationPlaying()
+    public bool IsBattleAnimationPlaying()
     {
         return m_commandData.Count > 0 && !IsBattleOverSelect;
     }
@@ -729,7 +729,7 @@ public class Hot_BattleMgr : HotSingleton<Hot_BattleMgr>
         Singleton<BattleProxy>.Instance.reqBattleCmdCancel(Srcindex, NowBoud);
     }
 
-    public void receiveBattleImportSuccedCod(AckBattleRoundCmdSuccess msg)
+    public void receiveBattleRoundCmdSuccess(AckBattleRoundCmdSuccess msg)
     {
         m_actionStates[msg.Index] = true;
         IsBattleOverSelect = !isPlayerCanAction() && !isPetCanAction();
