@@ -197,7 +197,7 @@ public class FamilyBossBattleTipsWindow : UIBaseViewMode
         else
         {
             // Set before the request so the screen opened by the reply knows which view to show.
-            FamilyMoedl.Ins.openVieIndex = 1;
+            FamilyMoedl.Ins.openViewIndex = 1;
             ProxyMgr.Ins.familyProxy.ReqMyFamilyInfo();
         }
        

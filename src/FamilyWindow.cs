@@ -546,9 +546,9 @@ public partial class FamilyWindow : UIBaseViewMode
         familyConChanged();
 
         UpdateView();
-        int index = FamilyMoedl.Ins.openVieIndex;
+        int index = FamilyMoedl.Ins.openViewIndex;
         // Index 0 is left to the default branch. Other indexes must be in range and visible,
-        // because tab 2 is hidden in Init. For example, openVieIndex = 2 falls back to tab 0.
+        // because tab 2 is hidden in Init. For example, openViewIndex = 2 falls back to tab 0.
         if (index > 0 && index < window.m_Button.numChildren && window.m_Button.GetChildAt(index).visible)
         {
             window.m_Button.GetChildAt(index).onClick.Call();
@@ -559,7 +559,7 @@ public partial class FamilyWindow : UIBaseViewMode
         }
         // The request is consumed here, so the next open without a new request starts on the first
         // tab.
-        FamilyMoedl.Ins.openVieIndex = 0;
+        FamilyMoedl.Ins.openViewIndex = 0;
 
         //默认主动请求家族宠物列表
         ProxyMgr.Ins.petProxy.ReqFamilyPetRaceList();

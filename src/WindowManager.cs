@@ -869,14 +869,14 @@ public class WindowManager : Singleton<WindowManager>
                 Open<EmiratesSupremacyWindow>();
                 break;
             case OpenWindowTypeCommand.FamilyWindow:
-                FamilyMoedl.Ins.openVieIndex = 0;
+                FamilyMoedl.Ins.openViewIndex = 0;
                 if (values != null)
                 {
                     if (values.Length > 0)
                     {
                         // values[0] must be a boxed int when given; it sets the family view index
                         // before the request.
-                        FamilyMoedl.Ins.openVieIndex = (int)values[0];
+                        FamilyMoedl.Ins.openViewIndex = (int)values[0];
                     }
                 }
                 // A family id of 0 means the player has no family, so the family list is requested

@@ -31,7 +31,7 @@ namespace ILGame
 
         public AckFamilyAuctionStatus familyBossAuctionStatus;
         /// <summary>打开页签 准备圣印</summary>
-        public int openVieIndex = 0;
+        public int openViewIndex = 0;
 
         // 家族神兽
         private List<PBFamilyPet> familyPetsList = new List<PBFamilyPet>();
@@ -79,7 +79,7 @@ namespace ILGame
             auctionMembers = new List<FamilyBossAuctionData>();
             auctionAwardDatas = new List<FamilyBossAuctionData>();
             biddingAwardDatas = new List<FamilyBossAuctionData>();
-            openVieIndex = 0;
+            openViewIndex = 0;
             IsSetedRacePet = false;
         }
 
@@ -95,7 +95,7 @@ namespace ILGame
             auctionMembers.Clear();
             auctionAwardDatas.Clear();
             biddingAwardDatas.Clear();
-            openVieIndex = 0;
+            openViewIndex = 0;
             IsSetedRacePet = false;
         }
 
