@@ -39,7 +39,7 @@ public class EquipCompoundView : UIViewBase
 
         compoundView.m_equipList.treeNodeRender = TreeNodeRender;
         compoundView.m_equipList.onClickItem.Add(treeNodeRendeClick);
-		trreeNodeUpdateData();
+		treeNodeUpdateData();
 
         compoundView.m_materialsList.itemRenderer = materListRenderer;
 
@@ -173,7 +173,7 @@ public class EquipCompoundView : UIViewBase
 		{
 			UI_TreeSubNewItem treeNodeBase = (obj as UI_TreeSubNewItem);
 
-			// Leaf data is {main menu id, sub menu id} as built in trreeNodeUpdateData; folders
+			// Leaf data is {main menu id, sub menu id} as built in treeNodeUpdateData; folders
 			// hold the main menu id alone.
 			List<int> data = (List<int>)node.data;
 
@@ -253,7 +253,7 @@ public class EquipCompoundView : UIViewBase
 	/// <summary>
 	/// Builds the tree once in Init: one folder per main menu id, with one leaf per sub menu id.
 	/// </summary>
-	void trreeNodeUpdateData()
+	void treeNodeUpdateData()
 	{
 		List<int> nodeData = HotSingleton<ConfigEquipBuildMgr>.Ins.getMainMenuList();
 

@@ -33,7 +33,7 @@ public class PetAtlasNewWindow:UIBaseViewMode
         window = getUiWindow<UI_PetAtlasNewWindow>();
         window.m_Bg.GetChild("closeButton").onClick.Add(closeButtonClick);
         InitResource(window.m_cnt_resource);
-        // The renderer is assigned before trreeNodeUpdateData adds nodes, so every node it adds is
+        // The renderer is assigned before treeNodeUpdateData adds nodes, so every node it adds is
         // drawn through TreeNodeRender.
         window.m_petList.treeNodeRender = TreeNodeRender;
         window.m_petList.onClickItem.Add(treeNodeRendeClick);
@@ -42,7 +42,7 @@ public class PetAtlasNewWindow:UIBaseViewMode
         window.m_attriList3.itemRenderer = attriListRenderer3;
         window.m_attriList4.itemRenderer = attriListRenderer4;
         // This also fills mainMenus, which Show reads to map a pet id back to its race folder.
-        trreeNodeUpdateData();
+        treeNodeUpdateData();
         window.m_getButton.onClick.Add(catchButtonClick);
     }
 
@@ -71,7 +71,7 @@ public class PetAtlasNewWindow:UIBaseViewMode
             //查找当前 petId 的在哪个大类下面
             ConfigPetTypeVO pet_data= ConfigPetTypeMgr.Ins.getVO(petId);
             // Folder position follows mainMenus order and child position follows returnPetList
-            // order, matching how the tree was built in trreeNodeUpdateData.
+            // order, matching how the tree was built in treeNodeUpdateData.
             if (pet_data != null) {
                 for (int i = 0; i < mainMenus.Count; i++)
                 {
@@ -115,7 +115,7 @@ public class PetAtlasNewWindow:UIBaseViewMode
 
     /// <summary>
     /// Folder nodes carry a ConfigRaceVO and leaf nodes carry a ConfigPetTypeVO, as set in
-    /// trreeNodeUpdateData.
+    /// treeNodeUpdateData.
     /// </summary>
     private void TreeNodeRender(GTreeNode node, GComponent obj)
     {
@@ -154,7 +154,7 @@ public class PetAtlasNewWindow:UIBaseViewMode
         }
     }
 
-    private void trreeNodeUpdateData() {
+    private void treeNodeUpdateData() {
         mainMenus = ConfigRaceMgr.Ins.getListConfigRaceVo();
         for (int i = 0; i < mainMenus.Count; i++)
         {

@@ -482,7 +482,7 @@ public class TreasureView : UIViewBase
 
         treasureView.m_VerticalButton.treeNodeRender = TreeNodeRender;
         treasureView.m_VerticalButton.onClickItem.Add(treeNodeRendeClick);
-        trreeNodeUpdateData();
+        treeNodeUpdateData();
 
         treasureView.m_pageNum.onFocusOut.Add(pageNumChanged);
         treasureView.m_petList.itemRenderer = petListRenderer;
@@ -606,7 +606,7 @@ public class TreasureView : UIViewBase
     }
 
     
-    private void trreeNodeUpdateData()
+    private void treeNodeUpdateData()
     {
         List<int> menuList = ConfigTreasureHouseMgr.Ins.getMainMenuList();
 
