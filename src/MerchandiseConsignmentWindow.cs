@@ -232,7 +232,7 @@ public class MerchandiseConsignmentWindow : ILGame.UIBaseViewMode
         }
     }
 
-    private Dictionary<ILGame.PetAttriButesViewType, double> petAttriDci = new Dictionary<ILGame.PetAttriButesViewType, double>();
+    private Dictionary<ILGame.PetAttriButesViewType, double> petAttriDic = new Dictionary<ILGame.PetAttriButesViewType, double>();
 
     void showPetData()
     {
@@ -268,11 +268,11 @@ public class MerchandiseConsignmentWindow : ILGame.UIBaseViewMode
 
             // The growth and forecast fields below index this dictionary directly, so each key
             // they use must be present or the lookup throws.
-            petAttriDci = ILGame.PetModel.Ins.returnPetAttriButes(petdata);
-            window.m_PetDataTag.m_growUpHp.text = petAttriDci[ILGame.PetAttriButesViewType.hp].ToString();
-            window.m_PetDataTag.m_growUpAtk.text = petAttriDci[ILGame.PetAttriButesViewType.atk].ToString();
-            window.m_PetDataTag.m_growUpDef.text = petAttriDci[ILGame.PetAttriButesViewType.def].ToString();
-            window.m_PetDataTag.m_growUpDex.text = petAttriDci[ILGame.PetAttriButesViewType.dex].ToString();
+            petAttriDic = ILGame.PetModel.Ins.returnPetAttriButes(petdata);
+            window.m_PetDataTag.m_growUpHp.text = petAttriDic[ILGame.PetAttriButesViewType.hp].ToString();
+            window.m_PetDataTag.m_growUpAtk.text = petAttriDic[ILGame.PetAttriButesViewType.atk].ToString();
+            window.m_PetDataTag.m_growUpDef.text = petAttriDic[ILGame.PetAttriButesViewType.def].ToString();
+            window.m_PetDataTag.m_growUpDex.text = petAttriDic[ILGame.PetAttriButesViewType.dex].ToString();
 
             // At level 1 or below no forecast is computed and fixed zeros are shown.
             if (petdata.Level <= 1)
@@ -285,13 +285,13 @@ public class MerchandiseConsignmentWindow : ILGame.UIBaseViewMode
             }
             else
             {
-                window.m_PetDataTag.m_forecastHp.text = (petAttriDci[ILGame.PetAttriButesViewType.hpMax]).ToString();
-                window.m_PetDataTag.m_forecastAtk.text = (petAttriDci[ILGame.PetAttriButesViewType.atkMax]).ToString();
-                window.m_PetDataTag.m_forecastDef.text = (petAttriDci[ILGame.PetAttriButesViewType.defMax]).ToString();
-                window.m_PetDataTag.m_forecastDex.text = (petAttriDci[ILGame.PetAttriButesViewType.dexMax]).ToString();
+                window.m_PetDataTag.m_forecastHp.text = (petAttriDic[ILGame.PetAttriButesViewType.hpMax]).ToString();
+                window.m_PetDataTag.m_forecastAtk.text = (petAttriDic[ILGame.PetAttriButesViewType.atkMax]).ToString();
+                window.m_PetDataTag.m_forecastDef.text = (petAttriDic[ILGame.PetAttriButesViewType.defMax]).ToString();
+                window.m_PetDataTag.m_forecastDex.text = (petAttriDic[ILGame.PetAttriButesViewType.dexMax]).ToString();
             }
 
-            window.m_PetDataTag.m_totalGrowth.text = petAttriDci[ILGame.PetAttriButesViewType.growth].ToString("#0.000");
+            window.m_PetDataTag.m_totalGrowth.text = petAttriDic[ILGame.PetAttriButesViewType.growth].ToString("#0.000");
             window.m_PetDataTag.m_fighting.text = ILGame.PetModel.Ins.returnPetFightingNew(petdata).ToString();
             window.m_PetDataTag.m_exp.text = petdata.Exp.ToString();
             window.m_PetDataTag.m_petGrowUpState.GetController("petGrowUpStateCon").selectedIndex = petdata.Blood;

@@ -36,7 +36,7 @@ public class PetCommonLibraryWindow : UIBaseViewMode
     //精灵模型
     private ILGame.UIModel model;
     //储存详情属性面板属性。
-    Dictionary<ILGame.PetAttriButesViewType, double> petAttriDci = new Dictionary<ILGame.PetAttriButesViewType, double>();
+    Dictionary<ILGame.PetAttriButesViewType, double> petAttriDic = new Dictionary<ILGame.PetAttriButesViewType, double>();
     /// <summary>
     /// 共享精灵列表
     /// </summary>
@@ -694,12 +694,12 @@ public class PetCommonLibraryWindow : UIBaseViewMode
 
             // The fixed keys below must be present in this dictionary, because the indexer throws
             // an exception when a key is missing.
-            petAttriDci=  PetModel.Ins.returnPetAttriButes(
+            petAttriDic=  PetModel.Ins.returnPetAttriButes(
                 nowShowPetData);
-            window.m_petDetailInfo.m_PropertyContent.m_growUpHp.text = petAttriDci[ILGame.PetAttriButesViewType.hp].ToString();
-            window.m_petDetailInfo.m_PropertyContent.m_growUpAtk.text = petAttriDci[ILGame.PetAttriButesViewType.atk].ToString();
-            window.m_petDetailInfo.m_PropertyContent.m_growUpDef.text = petAttriDci[ILGame.PetAttriButesViewType.def].ToString();
-            window.m_petDetailInfo.m_PropertyContent.m_growUpDex.text = petAttriDci[ILGame.PetAttriButesViewType.dex].ToString();
+            window.m_petDetailInfo.m_PropertyContent.m_growUpHp.text = petAttriDic[ILGame.PetAttriButesViewType.hp].ToString();
+            window.m_petDetailInfo.m_PropertyContent.m_growUpAtk.text = petAttriDic[ILGame.PetAttriButesViewType.atk].ToString();
+            window.m_petDetailInfo.m_PropertyContent.m_growUpDef.text = petAttriDic[ILGame.PetAttriButesViewType.def].ToString();
+            window.m_petDetailInfo.m_PropertyContent.m_growUpDex.text = petAttriDic[ILGame.PetAttriButesViewType.dex].ToString();
 
 
             bool haveGrowth = false;
@@ -721,25 +721,25 @@ public class PetCommonLibraryWindow : UIBaseViewMode
                 // their own. For example, hpMax 5000 with a maxHp bonus of 300 is shown as 4700
                 // followed by a green +300.
                 double maxHp =
-                    petAttriDci[ILGame.PetAttriButesViewType.hpMax] -
+                    petAttriDic[ILGame.PetAttriButesViewType.hpMax] -
                     (dci.ContainsKey(ILGame.ConfigDefinitionVO.maxHp)
                         ? dci[ILGame.ConfigDefinitionVO.maxHp]
                         : 0);
 
                 double maxAtk =
-                    petAttriDci[ILGame.PetAttriButesViewType.atkMax] -
+                    petAttriDic[ILGame.PetAttriButesViewType.atkMax] -
                     (dci.ContainsKey(ILGame.ConfigDefinitionVO.attack)
                         ? dci[ILGame.ConfigDefinitionVO.attack]
                         : 0);
 
                 double maxDef =
-                    petAttriDci[ILGame.PetAttriButesViewType.defMax] -
+                    petAttriDic[ILGame.PetAttriButesViewType.defMax] -
                     (dci.ContainsKey(ILGame.ConfigDefinitionVO.def)
                         ? dci[ILGame.ConfigDefinitionVO.def]
                         : 0);
 
                 double maxDex =
-                    petAttriDci[ILGame.PetAttriButesViewType.dexMax] -
+                    petAttriDic[ILGame.PetAttriButesViewType.dexMax] -
                     (dci.ContainsKey(ILGame.ConfigDefinitionVO.quick)
                         ? dci[ILGame.ConfigDefinitionVO.quick]
                         : 0);
@@ -774,7 +774,7 @@ public class PetCommonLibraryWindow : UIBaseViewMode
                 window.m_petDetailInfo.m_PropertyContent.m_totalGrowth.text = string.Format(
                     
                     "{0}[color=#00820c]{1}[/color]", totalGrowth.ToString("#0.000")
-                    ,(petAttriDci[ILGame.PetAttriButesViewType.growth]- totalGrowth)>0? ("+"+(petAttriDci[ILGame.PetAttriButesViewType.growth]- totalGrowth).ToString("#0.000")):"");
+                    ,(petAttriDic[ILGame.PetAttriButesViewType.growth]- totalGrowth)>0? ("+"+(petAttriDic[ILGame.PetAttriButesViewType.growth]- totalGrowth).ToString("#0.000")):"");
 
                 double petF = PetModel.Ins.returnPetFightingNew(nowShowPetData, 2);
                 window.m_petDetailInfo.m_PropertyContent.m_fighting.text = petF.ToString();
@@ -785,17 +785,17 @@ public class PetCommonLibraryWindow : UIBaseViewMode
             else
             {
                 window.m_petDetailInfo.m_PropertyContent.m_forecastHp.text =
-                    petAttriDci[ILGame.PetAttriButesViewType.hpMax].ToString();
+                    petAttriDic[ILGame.PetAttriButesViewType.hpMax].ToString();
                 window.m_petDetailInfo.m_PropertyContent.m_forecasAtk.text =
-                    petAttriDci[ILGame.PetAttriButesViewType.atkMax].ToString();
+                    petAttriDic[ILGame.PetAttriButesViewType.atkMax].ToString();
 
                 window.m_petDetailInfo.m_PropertyContent.m_forecasDef.text =
-                    petAttriDci[ILGame.PetAttriButesViewType.defMax].ToString();
+                    petAttriDic[ILGame.PetAttriButesViewType.defMax].ToString();
 
                 window.m_petDetailInfo.m_PropertyContent.m_forecasDex.text =
-                    petAttriDci[ILGame.PetAttriButesViewType.dexMax].ToString();
+                    petAttriDic[ILGame.PetAttriButesViewType.dexMax].ToString();
                 
-                window.m_petDetailInfo.m_PropertyContent.m_totalGrowth.text =  petAttriDci[ILGame.PetAttriButesViewType.growth].ToString("#0.000");
+                window.m_petDetailInfo.m_PropertyContent.m_totalGrowth.text =  petAttriDic[ILGame.PetAttriButesViewType.growth].ToString("#0.000");
             }
 
             if (!haveGrowth)

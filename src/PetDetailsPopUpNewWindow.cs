@@ -33,7 +33,7 @@ public class PetDetailsPopUpNewWindow : UIBaseViewMode
     private int isSendView;
 
     /// <summary>当前宠物属性（UI 展示用的属性字典）。</summary>
-    private Dictionary<PetAttriButesViewType, double> petAttriDci = new Dictionary<PetAttriButesViewType, double>();
+    private Dictionary<PetAttriButesViewType, double> petAttriDic = new Dictionary<PetAttriButesViewType, double>();
 
     /// <summary>包名。</summary>
     public override string Package
@@ -226,9 +226,9 @@ public class PetDetailsPopUpNewWindow : UIBaseViewMode
 
         // 品质与战力
         this.window.m_gradeButton.GetController("gradeCon").selectedIndex = HotSingleton<ConfigEnemyBaseMgr>.Ins.getVO(this.nowShowPetData.EnemyBaseId).petQuality;
-        // petAttriDci must be filled before the growth line and before the numItems assignments
+        // petAttriDic must be filled before the growth line and before the numItems assignments
         // below, because the attribute renderers read it through indexers.
-        this.petAttriDci = HotSingleton<PetModel>.Ins.returnPetAttriButes(this.nowShowPetData);
+        this.petAttriDic = HotSingleton<PetModel>.Ins.returnPetAttriButes(this.nowShowPetData);
         this.window.m_fighting.SetVar("num", HotSingleton<PetModel>.Ins.returnPetFightingNew(this.nowShowPetData, 1).ToString()).FlushVars();
 
         // 特性列表
@@ -239,8 +239,8 @@ public class PetDetailsPopUpNewWindow : UIBaseViewMode
         // This is the growth bonus: the total computed growth minus the displayed base growth. For
         // example, a total of 1.250 against a base of 1.200 shows "1.200(+0.050)" in green. A
         // difference of zero or less appends nothing.
-        double num2 = HotSingleton<PetModel>.Ins.returnPetCalAttri(this.nowShowPetData.AttriButes, this.nowShowPetData.BaseAttrs, PetSpecialAttri.totalGrowth, this.nowShowPetData.Level) - this.petAttriDci[PetAttriButesViewType.growth];
-        this.window.m_attriName.SetVar("num", this.petAttriDci[PetAttriButesViewType.growth].ToString("0.000") + ((num2 > 0.0) ? string.Format("[color=#137200](+{0})[/color]", num2.ToString("0.000")) : "")).FlushVars();
+        double num2 = HotSingleton<PetModel>.Ins.returnPetCalAttri(this.nowShowPetData.AttriButes, this.nowShowPetData.BaseAttrs, PetSpecialAttri.totalGrowth, this.nowShowPetData.Level) - this.petAttriDic[PetAttriButesViewType.growth];
+        this.window.m_attriName.SetVar("num", this.petAttriDic[PetAttriButesViewType.growth].ToString("0.000") + ((num2 > 0.0) ? string.Format("[color=#137200](+{0})[/color]", num2.ToString("0.000")) : "")).FlushVars();
 
         // 赠送灵石计数
         this.window.m_lingShiText.SetVar("num", this.nowShowPetData.UseItemCount.ToString()).SetVar("maxNum", ConfigAllControlVO.GiftedPearlLimit[1].ToString()).FlushVars();
@@ -515,23 +515,23 @@ public class PetDetailsPopUpNewWindow : UIBaseViewMode
         switch (index)
         {
             case 0:
-                uI_petDetailsAttriItem.title = this.petAttriDci[PetAttriButesViewType.hp].ToString("#0.000");
+                uI_petDetailsAttriItem.title = this.petAttriDic[PetAttriButesViewType.hp].ToString("#0.000");
                 // The explode marker (1) is set when this attribute's max exceeds the pet type
                 // value for its EnemyBaseId and transmigration level. Index 3 pairs dex with the
                 // quick definition.
-                uI_petDetailsAttriItem.m_isExplodeCon.selectedIndex = (this.petAttriDci[PetAttriButesViewType.hpMax] > (double)HotSingleton<ConfigPetTypeMgr>.Ins.getPetTypeAttriNum(this.nowShowPetData.EnemyBaseId, 1, ConfigDefinitionVO.maxHp, this.nowShowPetData.Transmigration)) ? 1 : 0;
+                uI_petDetailsAttriItem.m_isExplodeCon.selectedIndex = (this.petAttriDic[PetAttriButesViewType.hpMax] > (double)HotSingleton<ConfigPetTypeMgr>.Ins.getPetTypeAttriNum(this.nowShowPetData.EnemyBaseId, 1, ConfigDefinitionVO.maxHp, this.nowShowPetData.Transmigration)) ? 1 : 0;
                 break;
             case 1:
-                uI_petDetailsAttriItem.title = this.petAttriDci[PetAttriButesViewType.atk].ToString("#0.000");
-                uI_petDetailsAttriItem.m_isExplodeCon.selectedIndex = (this.petAttriDci[PetAttriButesViewType.atkMax] > (double)HotSingleton<ConfigPetTypeMgr>.Ins.getPetTypeAttriNum(this.nowShowPetData.EnemyBaseId, 1, ConfigDefinitionVO.attack, this.nowShowPetData.Transmigration)) ? 1 : 0;
+                uI_petDetailsAttriItem.title = this.petAttriDic[PetAttriButesViewType.atk].ToString("#0.000");
+                uI_petDetailsAttriItem.m_isExplodeCon.selectedIndex = (this.petAttriDic[PetAttriButesViewType.atkMax] > (double)HotSingleton<ConfigPetTypeMgr>.Ins.getPetTypeAttriNum(this.nowShowPetData.EnemyBaseId, 1, ConfigDefinitionVO.attack, this.nowShowPetData.Transmigration)) ? 1 : 0;
                 break;
             case 2:
-                uI_petDetailsAttriItem.title = this.petAttriDci[PetAttriButesViewType.def].ToString("#0.000");
-                uI_petDetailsAttriItem.m_isExplodeCon.selectedIndex = (this.petAttriDci[PetAttriButesViewType.defMax] > (double)HotSingleton<ConfigPetTypeMgr>.Ins.getPetTypeAttriNum(this.nowShowPetData.EnemyBaseId, 1, ConfigDefinitionVO.def, this.nowShowPetData.Transmigration)) ? 1 : 0;
+                uI_petDetailsAttriItem.title = this.petAttriDic[PetAttriButesViewType.def].ToString("#0.000");
+                uI_petDetailsAttriItem.m_isExplodeCon.selectedIndex = (this.petAttriDic[PetAttriButesViewType.defMax] > (double)HotSingleton<ConfigPetTypeMgr>.Ins.getPetTypeAttriNum(this.nowShowPetData.EnemyBaseId, 1, ConfigDefinitionVO.def, this.nowShowPetData.Transmigration)) ? 1 : 0;
                 break;
             case 3:
-                uI_petDetailsAttriItem.title = this.petAttriDci[PetAttriButesViewType.dex].ToString("#0.000");
-                uI_petDetailsAttriItem.m_isExplodeCon.selectedIndex = (this.petAttriDci[PetAttriButesViewType.dexMax] > (double)HotSingleton<ConfigPetTypeMgr>.Ins.getPetTypeAttriNum(this.nowShowPetData.EnemyBaseId, 1, ConfigDefinitionVO.quick, this.nowShowPetData.Transmigration)) ? 1 : 0;
+                uI_petDetailsAttriItem.title = this.petAttriDic[PetAttriButesViewType.dex].ToString("#0.000");
+                uI_petDetailsAttriItem.m_isExplodeCon.selectedIndex = (this.petAttriDic[PetAttriButesViewType.dexMax] > (double)HotSingleton<ConfigPetTypeMgr>.Ins.getPetTypeAttriNum(this.nowShowPetData.EnemyBaseId, 1, ConfigDefinitionVO.quick, this.nowShowPetData.Transmigration)) ? 1 : 0;
                 break;
         }
     }
@@ -543,21 +543,21 @@ public class PetDetailsPopUpNewWindow : UIBaseViewMode
         switch (index)
         {
             case 0:
-                uI_petDetailsAttriItem.title = this.petAttriDci[PetAttriButesViewType.hpMax].ToString();
+                uI_petDetailsAttriItem.title = this.petAttriDic[PetAttriButesViewType.hpMax].ToString();
                 // State 2 marks an attribute listed in BoomAttrs. Note that attri1 uses state 1
                 // for its marker.
                 uI_petDetailsAttriItem.m_isExplodeCon.selectedIndex = this.nowShowPetData.BoomAttrs.Contains(ConfigDefinitionVO.maxHp) ? 2 : 0;
                 break;
             case 1:
-                uI_petDetailsAttriItem.title = this.petAttriDci[PetAttriButesViewType.atkMax].ToString();
+                uI_petDetailsAttriItem.title = this.petAttriDic[PetAttriButesViewType.atkMax].ToString();
                 uI_petDetailsAttriItem.m_isExplodeCon.selectedIndex = this.nowShowPetData.BoomAttrs.Contains(ConfigDefinitionVO.attack) ? 2 : 0;
                 break;
             case 2:
-                uI_petDetailsAttriItem.title = this.petAttriDci[PetAttriButesViewType.defMax].ToString();
+                uI_petDetailsAttriItem.title = this.petAttriDic[PetAttriButesViewType.defMax].ToString();
                 uI_petDetailsAttriItem.m_isExplodeCon.selectedIndex = this.nowShowPetData.BoomAttrs.Contains(ConfigDefinitionVO.def) ? 2 : 0;
                 break;
             case 3:
-                uI_petDetailsAttriItem.title = this.petAttriDci[PetAttriButesViewType.dexMax].ToString();
+                uI_petDetailsAttriItem.title = this.petAttriDic[PetAttriButesViewType.dexMax].ToString();
                 uI_petDetailsAttriItem.m_isExplodeCon.selectedIndex = this.nowShowPetData.BoomAttrs.Contains(ConfigDefinitionVO.quick) ? 2 : 0;
                 break;
         }

@@ -64,7 +64,7 @@ public class PetNewWindow : UIBaseViewMode
     /// Filled by showPetAttri. The aptitude renderers index it directly, so they rely on
     /// showPetAttri having run for the current pet.
     /// </summary>
-    private Dictionary<PetAttriButesViewType, double> petAttriDci = new Dictionary<PetAttriButesViewType, double>();
+    private Dictionary<PetAttriButesViewType, double> petAttriDic = new Dictionary<PetAttriButesViewType, double>();
 
     /// <summary>
     /// One animator per MM training grid, keyed by grid number, which starts at 1. Entries are
@@ -762,8 +762,8 @@ public class PetNewWindow : UIBaseViewMode
 
             window.m_gradeButton.GetController("gradeCon").selectedIndex = ConfigEnemyBaseMgr.Ins.getVO(data.EnemyBaseId).petQuality;
 
-            // Must run before updateFightTypeCon and the aptitude page, which read petAttriDci.
-            petAttriDci = PetModel.Ins.returnPetAttriButes(data);
+            // Must run before updateFightTypeCon and the aptitude page, which read petAttriDic.
+            petAttriDic = PetModel.Ins.returnPetAttriButes(data);
 
             updateFightTypeCon();
 
@@ -1038,16 +1038,16 @@ public class PetNewWindow : UIBaseViewMode
             petAptitudeNewView.m_isShowRebirth.selectedIndex = data.Transmigration > 0 ? 1 : 0;
             comp.m_attriNameCon.selectedIndex = 4;
             float max = ConfigPetTypeMgr.Ins.getGrowthRate(data.EnemyBaseId, data.Transmigration);
-            double add = PetModel.Ins.returnPetCalAttri(data.AttriButes, data.BaseAttrs, PetSpecialAttri.totalGrowth, data.Level) - petAttriDci[PetAttriButesViewType.growth];
+            double add = PetModel.Ins.returnPetCalAttri(data.AttriButes, data.BaseAttrs, PetSpecialAttri.totalGrowth, data.Level) - petAttriDic[PetAttriButesViewType.growth];
             // Example: growth 1.200 with computed total 1.350 shows "1.200(+0.150)" against the
             // max.
-            comp.m_attriName.SetVar("num", petAttriDci[PetAttriButesViewType.growth].ToString("#0.000") + (add > 0 ? string.Format("[color=#137200](+{0})[/color]", add.ToString("0.000")) : "")).SetVar("maxNum", max.ToString("#0.000")).FlushVars();
+            comp.m_attriName.SetVar("num", petAttriDic[PetAttriButesViewType.growth].ToString("#0.000") + (add > 0 ? string.Format("[color=#137200](+{0})[/color]", add.ToString("0.000")) : "")).SetVar("maxNum", max.ToString("#0.000")).FlushVars();
             comp.m_attriPro.max = max;
-            comp.m_attriPro.value = petAttriDci[PetAttriButesViewType.growth];
+            comp.m_attriPro.value = petAttriDic[PetAttriButesViewType.growth];
             petAptitudeNewView.m_growthList.numItems = 4;
             petAptitudeNewView.m_InitialList.numItems = 4;
             petAptitudeNewView.m_fullLevelList.numItems = 4;
-            comp.m_isExplodeCon.selectedIndex = (max != 0 && petAttriDci[PetAttriButesViewType.growth] > max) ? 1 : 0;
+            comp.m_isExplodeCon.selectedIndex = (max != 0 && petAttriDic[PetAttriButesViewType.growth] > max) ? 1 : 0;
         }
         else
         {
@@ -1078,58 +1078,58 @@ public class PetNewWindow : UIBaseViewMode
         {
             case 0:
                 double max = ConfigPetTypeMgr.Ins.getGrowthRate(nowSelectPetData.EnemyBaseId, ConfigDefinitionVO.maxHp, nowSelectPetData.Transmigration);
-                if (petAttriDci[PetAttriButesViewType.hp] == 0)
+                if (petAttriDic[PetAttriButesViewType.hp] == 0)
                 {
                     max = 0;
                 }
-                comp.m_attriName.SetVar("num", petAttriDci[PetAttriButesViewType.hp].ToString("#0.000")).SetVar("maxNum", max.ToString("#0.000")).FlushVars();
+                comp.m_attriName.SetVar("num", petAttriDic[PetAttriButesViewType.hp].ToString("#0.000")).SetVar("maxNum", max.ToString("#0.000")).FlushVars();
                 comp.m_attriPro.max = max;
-                comp.m_attriPro.value = petAttriDci[PetAttriButesViewType.hp];
+                comp.m_attriPro.value = petAttriDic[PetAttriButesViewType.hp];
 
                 num = ConfigPetTypeMgr.Ins.getPetTypeAttriNum(nowSelectPetData.EnemyBaseId, 1, ConfigDefinitionVO.maxHp, nowSelectPetData.Transmigration);
-                comp.m_isExplodeCon.selectedIndex = (num != 0 && petAttriDci[PetAttriButesViewType.hpMax] > num) ? 1 : 0;
+                comp.m_isExplodeCon.selectedIndex = (num != 0 && petAttriDic[PetAttriButesViewType.hpMax] > num) ? 1 : 0;
 
                 break;
             case 1:
                 double atkMax = ConfigPetTypeMgr.Ins.getGrowthRate(nowSelectPetData.EnemyBaseId, ConfigDefinitionVO.attack, nowSelectPetData.Transmigration);
-                if (petAttriDci[PetAttriButesViewType.atk] == 0)
+                if (petAttriDic[PetAttriButesViewType.atk] == 0)
                 {
                     atkMax = 0;
                 }
-                comp.m_attriName.SetVar("num", petAttriDci[PetAttriButesViewType.atk].ToString("#0.000")).SetVar("maxNum", atkMax.ToString("#0.000")).FlushVars();
+                comp.m_attriName.SetVar("num", petAttriDic[PetAttriButesViewType.atk].ToString("#0.000")).SetVar("maxNum", atkMax.ToString("#0.000")).FlushVars();
                 comp.m_attriPro.max = atkMax;
-                comp.m_attriPro.value = petAttriDci[PetAttriButesViewType.atk];
+                comp.m_attriPro.value = petAttriDic[PetAttriButesViewType.atk];
 
                 num = ConfigPetTypeMgr.Ins.getPetTypeAttriNum(nowSelectPetData.EnemyBaseId, 1, ConfigDefinitionVO.attack, nowSelectPetData.Transmigration);
-                comp.m_isExplodeCon.selectedIndex = (num != 0 && petAttriDci[PetAttriButesViewType.atkMax] > num) ? 1 : 0;
+                comp.m_isExplodeCon.selectedIndex = (num != 0 && petAttriDic[PetAttriButesViewType.atkMax] > num) ? 1 : 0;
 
                 break;
             case 2:
                 double defMax = ConfigPetTypeMgr.Ins.getGrowthRate(nowSelectPetData.EnemyBaseId, ConfigDefinitionVO.def, nowSelectPetData.Transmigration);
-                if (petAttriDci[PetAttriButesViewType.def] == 0)
+                if (petAttriDic[PetAttriButesViewType.def] == 0)
                 {
                     defMax = 0;
                 }
-                comp.m_attriName.SetVar("num", petAttriDci[PetAttriButesViewType.def].ToString("#0.000")).SetVar("maxNum", defMax.ToString("#0.000")).FlushVars();
+                comp.m_attriName.SetVar("num", petAttriDic[PetAttriButesViewType.def].ToString("#0.000")).SetVar("maxNum", defMax.ToString("#0.000")).FlushVars();
                 comp.m_attriPro.max = defMax;
-                comp.m_attriPro.value = petAttriDci[PetAttriButesViewType.def];
+                comp.m_attriPro.value = petAttriDic[PetAttriButesViewType.def];
 
                 num = ConfigPetTypeMgr.Ins.getPetTypeAttriNum(nowSelectPetData.EnemyBaseId, 1, ConfigDefinitionVO.def, nowSelectPetData.Transmigration);
-                comp.m_isExplodeCon.selectedIndex = (num != 0 && petAttriDci[PetAttriButesViewType.defMax] > num) ? 1 : 0;
+                comp.m_isExplodeCon.selectedIndex = (num != 0 && petAttriDic[PetAttriButesViewType.defMax] > num) ? 1 : 0;
 
                 break;
             case 3:
                 double dexMax = ConfigPetTypeMgr.Ins.getGrowthRate(nowSelectPetData.EnemyBaseId, ConfigDefinitionVO.quick, nowSelectPetData.Transmigration);
-                if (petAttriDci[PetAttriButesViewType.dex] == 0)
+                if (petAttriDic[PetAttriButesViewType.dex] == 0)
                 {
                     dexMax = 0;
                 }
-                comp.m_attriName.SetVar("num", petAttriDci[PetAttriButesViewType.dex].ToString("#0.000")).SetVar("maxNum", dexMax.ToString("#0.000")).FlushVars();
+                comp.m_attriName.SetVar("num", petAttriDic[PetAttriButesViewType.dex].ToString("#0.000")).SetVar("maxNum", dexMax.ToString("#0.000")).FlushVars();
                 comp.m_attriPro.max = dexMax;
-                comp.m_attriPro.value = petAttriDci[PetAttriButesViewType.dex];
+                comp.m_attriPro.value = petAttriDic[PetAttriButesViewType.dex];
 
                 num = ConfigPetTypeMgr.Ins.getPetTypeAttriNum(nowSelectPetData.EnemyBaseId, 1, ConfigDefinitionVO.quick, nowSelectPetData.Transmigration);
-                comp.m_isExplodeCon.selectedIndex = (num != 0 && petAttriDci[PetAttriButesViewType.dexMax] > num) ? 1 : 0;
+                comp.m_isExplodeCon.selectedIndex = (num != 0 && petAttriDic[PetAttriButesViewType.dexMax] > num) ? 1 : 0;
 
                 break;
         }
@@ -1175,22 +1175,22 @@ public class PetNewWindow : UIBaseViewMode
         switch (index)
         {
             case 0:
-                comp.m_attriPro.max = petAttriDci[PetAttriButesViewType.hpMax];
+                comp.m_attriPro.max = petAttriDic[PetAttriButesViewType.hpMax];
                 comp.m_attriPro.value = nowSelectPetData.PetSubFamilyGuardianAttrs.ContainsKey(ConfigDefinitionVO.maxHp) ? nowSelectPetData.PetSubFamilyGuardianAttrs[ConfigDefinitionVO.maxHp] : 0;
                 comp.m_isBurstCon.selectedIndex = nowSelectPetData.BoomAttrs.Contains(ConfigDefinitionVO.maxHp) ? 1 : 0;
                 break;
             case 1:
-                comp.m_attriPro.max = petAttriDci[PetAttriButesViewType.atkMax];
+                comp.m_attriPro.max = petAttriDic[PetAttriButesViewType.atkMax];
                 comp.m_attriPro.value = nowSelectPetData.PetSubFamilyGuardianAttrs.ContainsKey(ConfigDefinitionVO.attack) ? nowSelectPetData.PetSubFamilyGuardianAttrs[ConfigDefinitionVO.attack] : 0;
                 comp.m_isBurstCon.selectedIndex = nowSelectPetData.BoomAttrs.Contains(ConfigDefinitionVO.attack) ? 1 : 0;
                 break;
             case 2:
-                comp.m_attriPro.max = petAttriDci[PetAttriButesViewType.defMax];
+                comp.m_attriPro.max = petAttriDic[PetAttriButesViewType.defMax];
                 comp.m_attriPro.value = nowSelectPetData.PetSubFamilyGuardianAttrs.ContainsKey(ConfigDefinitionVO.def) ? nowSelectPetData.PetSubFamilyGuardianAttrs[ConfigDefinitionVO.def] : 0;
                 comp.m_isBurstCon.selectedIndex = nowSelectPetData.BoomAttrs.Contains(ConfigDefinitionVO.def) ? 1 : 0;
                 break;
             case 3:
-                comp.m_attriPro.max = petAttriDci[PetAttriButesViewType.dexMax];
+                comp.m_attriPro.max = petAttriDic[PetAttriButesViewType.dexMax];
                 comp.m_attriPro.value = nowSelectPetData.PetSubFamilyGuardianAttrs.ContainsKey(ConfigDefinitionVO.quick) ? nowSelectPetData.PetSubFamilyGuardianAttrs[ConfigDefinitionVO.quick] : 0;
                 comp.m_isBurstCon.selectedIndex = nowSelectPetData.BoomAttrs.Contains(ConfigDefinitionVO.quick) ? 1 : 0;
                 break;

@@ -19,7 +19,7 @@ public class PetRunesView : UIViewBase
     private UIModel model;
 
     private AckUpdatePet ackUpdate;
-    private Dictionary<PetAttriButesViewType, double> petAttriDci=new Dictionary<PetAttriButesViewType, double>();
+    private Dictionary<PetAttriButesViewType, double> petAttriDic=new Dictionary<PetAttriButesViewType, double>();
     private List<PetAttriRuneData> filterRuneDatas=new List<PetAttriRuneData>();
 
     private List<int> mAttrisDescKeys;
@@ -173,7 +173,7 @@ public class PetRunesView : UIViewBase
             }
             window.m_bindState.GetController("bindStateCon").selectedIndex = data.Binding;
             window.m_gradeButton.GetController("gradeCon").selectedIndex = ConfigEnemyBaseMgr.Ins.getVO(data.EnemyBaseId).petQuality;
-            petAttriDci = PetModel.Ins.returnPetAttriButes(data);
+            petAttriDic = PetModel.Ins.returnPetAttriButes(data);
             window.m_fighting.SetVar("num", PetModel.Ins.returnPetFightingNew(data).ToString()).FlushVars();
 
             // Loyalty is shown on a fixed 0–100 scale.

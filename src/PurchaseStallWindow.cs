@@ -20,7 +20,7 @@ public class PurchaseStallWindow : UIBaseViewMode
     //宠物模型
     private UIModel model;
 
-    private Dictionary<PetAttriButesViewType, double> petAttriDci = new Dictionary<PetAttriButesViewType, double>();
+    private Dictionary<PetAttriButesViewType, double> petAttriDic = new Dictionary<PetAttriButesViewType, double>();
 
     private AckOtherStallInfo ackOtherStallInfo;
     private int nowSelectItemNum;
@@ -402,11 +402,11 @@ public class PurchaseStallWindow : UIBaseViewMode
                 window.m_PetDataTag.m_PetDataTag.m_fire.SetVar("num", petdata.AttriButes.ContainsKey(ConfigDefinitionVO.fire) ? petdata.AttriButes[ConfigDefinitionVO.fire].ToString() : "0").FlushVars();
                 window.m_PetDataTag.m_PetDataTag.m_wind.SetVar("num", petdata.AttriButes.ContainsKey(ConfigDefinitionVO.wind) ? petdata.AttriButes[ConfigDefinitionVO.wind].ToString() : "0").FlushVars();
             }
-            petAttriDci = HotSingleton<PetModel>.Ins.returnPetAttriButes(petdata);
-            window.m_PetDataTag.m_PetDataTag.m_growUpHp.text = petAttriDci[PetAttriButesViewType.hp].ToString();
-            window.m_PetDataTag.m_PetDataTag.m_growUpAtk.text = petAttriDci[PetAttriButesViewType.atk].ToString();
-            window.m_PetDataTag.m_PetDataTag.m_growUpDef.text = petAttriDci[PetAttriButesViewType.def].ToString();
-            window.m_PetDataTag.m_PetDataTag.m_growUpDex.text = petAttriDci[PetAttriButesViewType.dex].ToString();
+            petAttriDic = HotSingleton<PetModel>.Ins.returnPetAttriButes(petdata);
+            window.m_PetDataTag.m_PetDataTag.m_growUpHp.text = petAttriDic[PetAttriButesViewType.hp].ToString();
+            window.m_PetDataTag.m_PetDataTag.m_growUpAtk.text = petAttriDic[PetAttriButesViewType.atk].ToString();
+            window.m_PetDataTag.m_PetDataTag.m_growUpDef.text = petAttriDic[PetAttriButesViewType.def].ToString();
+            window.m_PetDataTag.m_PetDataTag.m_growUpDex.text = petAttriDic[PetAttriButesViewType.dex].ToString();
             bool isReborn = false;
             // At level 1 or below, the forecast and total growth are shown as zeros.
             if (petdata.Level <= 1)
@@ -420,16 +420,16 @@ public class PurchaseStallWindow : UIBaseViewMode
             else if (petdata.Level >= 140 && petdata.Transmigration == 1)
             {
                 Dictionary<int, int> attli = HotSingleton<PetModel>.Ins.returnPetEquipAttri(petdata.EquipInfos);
-                double hpShow = petAttriDci[PetAttriButesViewType.hpMax] - (attli.ContainsKey(ConfigDefinitionVO.maxHp) ? attli[ConfigDefinitionVO.maxHp] : 0);
-                double atkShow = petAttriDci[PetAttriButesViewType.atkMax] - (attli.ContainsKey(ConfigDefinitionVO.attack) ? attli[ConfigDefinitionVO.attack] : 0);
-                double defShow = petAttriDci[PetAttriButesViewType.defMax] - (attli.ContainsKey(ConfigDefinitionVO.def) ? attli[ConfigDefinitionVO.def] : 0);
-                double dexShow = petAttriDci[PetAttriButesViewType.dexMax] - (attli.ContainsKey(ConfigDefinitionVO.quick) ? attli[ConfigDefinitionVO.quick] : 0);
+                double hpShow = petAttriDic[PetAttriButesViewType.hpMax] - (attli.ContainsKey(ConfigDefinitionVO.maxHp) ? attli[ConfigDefinitionVO.maxHp] : 0);
+                double atkShow = petAttriDic[PetAttriButesViewType.atkMax] - (attli.ContainsKey(ConfigDefinitionVO.attack) ? attli[ConfigDefinitionVO.attack] : 0);
+                double defShow = petAttriDic[PetAttriButesViewType.defMax] - (attli.ContainsKey(ConfigDefinitionVO.def) ? attli[ConfigDefinitionVO.def] : 0);
+                double dexShow = petAttriDic[PetAttriButesViewType.dexMax] - (attli.ContainsKey(ConfigDefinitionVO.quick) ? attli[ConfigDefinitionVO.quick] : 0);
                 window.m_PetDataTag.m_PetDataTag.m_forecastHp.text = string.Format("{0}[color=#00820c]{1}[/color]", hpShow, attli.ContainsKey(ConfigDefinitionVO.maxHp) ? "+" + attli[ConfigDefinitionVO.maxHp].ToString() : "");
                 window.m_PetDataTag.m_PetDataTag.m_forecastAtk.text = string.Format("{0}[color=#00820c]{1}[/color]", atkShow, attli.ContainsKey(ConfigDefinitionVO.attack) ? "+" + attli[ConfigDefinitionVO.attack].ToString() : "");
                 window.m_PetDataTag.m_PetDataTag.m_forecastDef.text = string.Format("{0}[color=#00820c]{1}[/color]", defShow, attli.ContainsKey(ConfigDefinitionVO.def) ? "+" + attli[ConfigDefinitionVO.def].ToString() : "");
                 window.m_PetDataTag.m_PetDataTag.m_forecastDex.text = string.Format("{0}[color=#00820c]{1}[/color]", dexShow, attli.ContainsKey(ConfigDefinitionVO.quick) ? "+" + attli[ConfigDefinitionVO.quick].ToString() : "");
                 double growth = HotSingleton<PetModel>.Ins.returnPetEquipGrowth(petdata, attli);
-                window.m_PetDataTag.m_PetDataTag.m_totalGrowth.text = string.Format("{0}[color=#00820c]{1}[/color]", growth.ToString("#0.000"), petAttriDci[PetAttriButesViewType.growth] - growth > 0 ? "+" + (petAttriDci[PetAttriButesViewType.growth] - growth).ToString("#0.000") : "");
+                window.m_PetDataTag.m_PetDataTag.m_totalGrowth.text = string.Format("{0}[color=#00820c]{1}[/color]", growth.ToString("#0.000"), petAttriDic[PetAttriButesViewType.growth] - growth > 0 ? "+" + (petAttriDic[PetAttriButesViewType.growth] - growth).ToString("#0.000") : "");
                 // This branch computes fighting power with the extra argument 1. The isReborn flag
                 // keeps the generic value below from overwriting it.
                 int fightingNum = HotSingleton<PetModel>.Ins.returnPetFightingNew(petdata, 1);
@@ -438,11 +438,11 @@ public class PurchaseStallWindow : UIBaseViewMode
             }
             else
             {
-                window.m_PetDataTag.m_PetDataTag.m_forecastHp.text = petAttriDci[PetAttriButesViewType.hpMax].ToString();
-                window.m_PetDataTag.m_PetDataTag.m_forecastAtk.text = petAttriDci[PetAttriButesViewType.atkMax].ToString();
-                window.m_PetDataTag.m_PetDataTag.m_forecastDef.text = petAttriDci[PetAttriButesViewType.defMax].ToString();
-                window.m_PetDataTag.m_PetDataTag.m_forecastDex.text = petAttriDci[PetAttriButesViewType.dexMax].ToString();
-                window.m_PetDataTag.m_PetDataTag.m_totalGrowth.text = petAttriDci[PetAttriButesViewType.growth].ToString("#0.000");
+                window.m_PetDataTag.m_PetDataTag.m_forecastHp.text = petAttriDic[PetAttriButesViewType.hpMax].ToString();
+                window.m_PetDataTag.m_PetDataTag.m_forecastAtk.text = petAttriDic[PetAttriButesViewType.atkMax].ToString();
+                window.m_PetDataTag.m_PetDataTag.m_forecastDef.text = petAttriDic[PetAttriButesViewType.defMax].ToString();
+                window.m_PetDataTag.m_PetDataTag.m_forecastDex.text = petAttriDic[PetAttriButesViewType.dexMax].ToString();
+                window.m_PetDataTag.m_PetDataTag.m_totalGrowth.text = petAttriDic[PetAttriButesViewType.growth].ToString("#0.000");
             }
             if (!isReborn)
             {

@@ -14,7 +14,7 @@ using FixedTimer = Zero.FixedTimer;
 
 public class RankingView : UIViewBase
 {
-    private Dictionary<PetAttriButesViewType, double> petAttriDci = new Dictionary<PetAttriButesViewType, double>();
+    private Dictionary<PetAttriButesViewType, double> petAttriDic = new Dictionary<PetAttriButesViewType, double>();
     private List<int> petIndexType = new List<int>();
     private UI_RankingView rankingView;
     private UI_RankingAchievementWindow m_mainWindow;
@@ -51,7 +51,7 @@ public class RankingView : UIViewBase
 
         petRankingView.m_petMapList.treeNodeRender = TreeNodeRender;
         petRankingView.m_petMapList.onClickItem.Add(treeNodeRendeClick);
-        trreeNodeUpdateData();
+        treeNodeUpdateData();
 
         petRankingView.m_petDataList.m_magnifierButton.onClick.Add(magnifierButtonClick);
         petRankingView.m_petDataList.m_equipList.itemRenderer = petEquipListRenderer;
@@ -152,7 +152,7 @@ public class RankingView : UIViewBase
     {
         if (petdata != null)
         {
-            petAttriDci = PetModel.Ins.returnPetAttriButes(petdata);
+            petAttriDic = PetModel.Ins.returnPetAttriButes(petdata);
             
             // isRebirth is always false here. Only the non-rebirth branches below ever run.
             var isRebirth = false;
@@ -189,19 +189,19 @@ public class RankingView : UIViewBase
                     }
                     else
                     {
-                        item.m_forecastValue.text = petAttriDci[PetAttriButesViewType.hpMax].ToString();
+                        item.m_forecastValue.text = petAttriDic[PetAttriButesViewType.hpMax].ToString();
                     }
 
                     item.m_initialValue.text = (petdata.BaseAttrs.ContainsKey(ConfigDefinitionVO.maxHp)
                         ? petdata.BaseAttrs[ConfigDefinitionVO.maxHp]
                         : 0).ToString();
-                    item.m_growUpValue.text = petAttriDci[PetAttriButesViewType.hp].ToString();
+                    item.m_growUpValue.text = petAttriDic[PetAttriButesViewType.hp].ToString();
 
                     attriNum = ConfigPetTypeMgr.Ins.getPetTypeAttriNum(petdata.EnemyBaseId, 1,
                         ConfigDefinitionVO.maxHp, petdata.Transmigration);
                     // The explode mark needs a non-zero config cap and a forecast above it. A cap
                     // of 0 means no cap, so it never marks.
-                    item.m_isExplodeCon.selectedIndex = (attriNum != 0 && petAttriDci[PetAttriButesViewType.hpMax] > attriNum) ? 1 : 0;
+                    item.m_isExplodeCon.selectedIndex = (attriNum != 0 && petAttriDic[PetAttriButesViewType.hpMax] > attriNum) ? 1 : 0;
                     item.m_isBurstCon.selectedIndex = petdata.BoomAttrs.Contains(ConfigDefinitionVO.maxHp) ? 1 : 0;
                 }
                 else if (i == 2)
@@ -216,17 +216,17 @@ public class RankingView : UIViewBase
                     }
                     else
                     {
-                        item.m_forecastValue.text = petAttriDci[PetAttriButesViewType.atkMax].ToString();
+                        item.m_forecastValue.text = petAttriDic[PetAttriButesViewType.atkMax].ToString();
                     }
 
                     item.m_initialValue.text = (petdata.BaseAttrs.ContainsKey(ConfigDefinitionVO.attack)
                         ? petdata.BaseAttrs[ConfigDefinitionVO.attack]
                         : 0).ToString();
-                    item.m_growUpValue.text = petAttriDci[PetAttriButesViewType.atk].ToString();
+                    item.m_growUpValue.text = petAttriDic[PetAttriButesViewType.atk].ToString();
 
                     attriNum = ConfigPetTypeMgr.Ins.getPetTypeAttriNum(petdata.EnemyBaseId, 1,
                         ConfigDefinitionVO.attack, petdata.Transmigration);
-                    item.m_isExplodeCon.selectedIndex = (attriNum != 0 && petAttriDci[PetAttriButesViewType.atkMax] > attriNum) ? 1 : 0;
+                    item.m_isExplodeCon.selectedIndex = (attriNum != 0 && petAttriDic[PetAttriButesViewType.atkMax] > attriNum) ? 1 : 0;
                     item.m_isBurstCon.selectedIndex = petdata.BoomAttrs.Contains(ConfigDefinitionVO.attack) ? 1 : 0;
                 }
                 else if (i == 3)
@@ -241,17 +241,17 @@ public class RankingView : UIViewBase
                     }
                     else
                     {
-                        item.m_forecastValue.text = petAttriDci[PetAttriButesViewType.defMax].ToString();
+                        item.m_forecastValue.text = petAttriDic[PetAttriButesViewType.defMax].ToString();
                     }
 
                     item.m_initialValue.text = (petdata.BaseAttrs.ContainsKey(ConfigDefinitionVO.def)
                         ? petdata.BaseAttrs[ConfigDefinitionVO.def]
                         : 0).ToString();
-                    item.m_growUpValue.text = petAttriDci[PetAttriButesViewType.def].ToString();
+                    item.m_growUpValue.text = petAttriDic[PetAttriButesViewType.def].ToString();
 
                     attriNum = ConfigPetTypeMgr.Ins.getPetTypeAttriNum(petdata.EnemyBaseId, 1,
                         ConfigDefinitionVO.def, petdata.Transmigration);
-                    item.m_isExplodeCon.selectedIndex = (attriNum != 0 && petAttriDci[PetAttriButesViewType.defMax] > attriNum) ? 1 : 0;
+                    item.m_isExplodeCon.selectedIndex = (attriNum != 0 && petAttriDic[PetAttriButesViewType.defMax] > attriNum) ? 1 : 0;
                     item.m_isBurstCon.selectedIndex = petdata.BoomAttrs.Contains(ConfigDefinitionVO.def) ? 1 : 0;
                 }
                 else if (i == 4)
@@ -266,17 +266,17 @@ public class RankingView : UIViewBase
                     }
                     else
                     {
-                        item.m_forecastValue.text = petAttriDci[PetAttriButesViewType.dexMax].ToString();
+                        item.m_forecastValue.text = petAttriDic[PetAttriButesViewType.dexMax].ToString();
                     }
 
                     item.m_initialValue.text = (petdata.BaseAttrs.ContainsKey(ConfigDefinitionVO.quick)
                         ? petdata.BaseAttrs[ConfigDefinitionVO.quick]
                         : 0).ToString();
-                    item.m_growUpValue.text = petAttriDci[PetAttriButesViewType.dex].ToString();
+                    item.m_growUpValue.text = petAttriDic[PetAttriButesViewType.dex].ToString();
 
                     attriNum = ConfigPetTypeMgr.Ins.getPetTypeAttriNum(petdata.EnemyBaseId, 1,
                         ConfigDefinitionVO.quick, petdata.Transmigration);
-                    item.m_isExplodeCon.selectedIndex = (attriNum != 0 && petAttriDci[PetAttriButesViewType.dexMax] > attriNum) ? 1 : 0;
+                    item.m_isExplodeCon.selectedIndex = (attriNum != 0 && petAttriDic[PetAttriButesViewType.dexMax] > attriNum) ? 1 : 0;
                     item.m_isBurstCon.selectedIndex = petdata.BoomAttrs.Contains(ConfigDefinitionVO.quick) ? 1 : 0;
                 }
             }
@@ -338,8 +338,8 @@ public class RankingView : UIViewBase
             // sumAttri is total growth minus base growth. For example, 5.200 total with 4.800 base
             // shows "4.800(+0.400)" in green. The bonus is hidden when it is 0 or below.
             var sumAttri = PetModel.Ins.returnPetCalAttri(petdata.AttriButes, petdata.BaseAttrs, PetSpecialAttri.totalGrowth,
-                petdata.Level) - petAttriDci[PetAttriButesViewType.growth];
-            petRankingView.m_petDataList.m_allGrowUp.text = petAttriDci[PetAttriButesViewType.growth].ToString("0.000") +
+                petdata.Level) - petAttriDic[PetAttriButesViewType.growth];
+            petRankingView.m_petDataList.m_allGrowUp.text = petAttriDic[PetAttriButesViewType.growth].ToString("0.000") +
                                            (sumAttri > 0 ? string.Format("[color=#137200](+{0})[/color]", sumAttri.ToString("0.000")) : "");
             petRankingView.m_petDataList.m_commonFighThing.SetVar("num",
                 PetModel.Ins.returnPetFightingNew(petdata, 1).ToString()).FlushVars();
@@ -560,14 +560,14 @@ public class RankingView : UIViewBase
                             }
 
                             var eDouble = PetModel.Ins.returnPetEquipGrowth(petdata, dict);
-                            item.m_equipNowValue.text = petAttriDci[PetAttriButesViewType.growth].ToString("#0.000");
+                            item.m_equipNowValue.text = petAttriDic[PetAttriButesViewType.growth].ToString("#0.000");
                             item.m_nowValue.text = eDouble.ToString("#0.000");
                             dict.Clear();
                         }
                         else
                         {
-                            item.m_nowValue.text = petAttriDci[PetAttriButesViewType.growth].ToString("#0.000");
-                            item.m_equipNowValue.text = petAttriDci[PetAttriButesViewType.growth].ToString("#0.000");
+                            item.m_nowValue.text = petAttriDic[PetAttriButesViewType.growth].ToString("#0.000");
+                            item.m_equipNowValue.text = petAttriDic[PetAttriButesViewType.growth].ToString("#0.000");
                         }
                     }
                 }
@@ -694,7 +694,7 @@ public class RankingView : UIViewBase
     }
 
 
-    private void trreeNodeUpdateData()
+    private void treeNodeUpdateData()
     {
         List<ConfigRaceVO> lineList = ConfigRaceMgr.Ins.getRankingListConfigRaceVo();
         for (int i = 0; i < lineList.Count; i++)

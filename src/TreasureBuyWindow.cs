@@ -18,7 +18,7 @@ public class TreasureBuyWindow : UIBaseViewMode
 	private BagItem itemData;
 	private UIModel model;
 	private PBRmbGood rmbGoodData;
-	private Dictionary<PetAttriButesViewType, double> petAttriDci = new Dictionary<PetAttriButesViewType, double>();
+	private Dictionary<PetAttriButesViewType, double> petAttriDic = new Dictionary<PetAttriButesViewType, double>();
 	/// <summary>
 	/// Equipment slot types 101 to 104, indexed by equip list row; filled once in Init and read by
 	/// petEquipListRenderer.
@@ -129,11 +129,11 @@ public class TreasureBuyWindow : UIBaseViewMode
 			window.m_PetDataTag.m_wind.SetVar("num", (petdata.AttriButes.ContainsKey(ConfigDefinitionVO.wind) ? petdata.AttriButes[ConfigDefinitionVO.wind].ToString() : "0")).FlushVars();
 			// Unlike the fields above, these lookups have no fallback, so the returned map must
 			// contain every key read below.
-			petAttriDci = PetModel.Ins.returnPetAttriButes(petdata);
-			window.m_PetDataTag.m_growUpHp.text = petAttriDci[PetAttriButesViewType.hp].ToString();
-			window.m_PetDataTag.m_growUpAtk.text = petAttriDci[PetAttriButesViewType.atk].ToString();
-			window.m_PetDataTag.m_growUpDef.text = petAttriDci[PetAttriButesViewType.def].ToString();
-			window.m_PetDataTag.m_growUpDex.text = petAttriDci[PetAttriButesViewType.dex].ToString();
+			petAttriDic = PetModel.Ins.returnPetAttriButes(petdata);
+			window.m_PetDataTag.m_growUpHp.text = petAttriDic[PetAttriButesViewType.hp].ToString();
+			window.m_PetDataTag.m_growUpAtk.text = petAttriDic[PetAttriButesViewType.atk].ToString();
+			window.m_PetDataTag.m_growUpDef.text = petAttriDic[PetAttriButesViewType.def].ToString();
+			window.m_PetDataTag.m_growUpDex.text = petAttriDic[PetAttriButesViewType.dex].ToString();
 			//预测成长
 			if (petdata.Level <= 1)
 			{
@@ -144,13 +144,13 @@ public class TreasureBuyWindow : UIBaseViewMode
 			}
 			else
 			{
-				window.m_PetDataTag.m_forecastHp.text = petAttriDci[PetAttriButesViewType.hpMax].ToString();
-				window.m_PetDataTag.m_forecastAtk.text = petAttriDci[PetAttriButesViewType.atkMax].ToString();
-				window.m_PetDataTag.m_forecastDef.text = petAttriDci[PetAttriButesViewType.defMax].ToString();
-				window.m_PetDataTag.m_forecastDex.text = petAttriDci[PetAttriButesViewType.dexMax].ToString();
+				window.m_PetDataTag.m_forecastHp.text = petAttriDic[PetAttriButesViewType.hpMax].ToString();
+				window.m_PetDataTag.m_forecastAtk.text = petAttriDic[PetAttriButesViewType.atkMax].ToString();
+				window.m_PetDataTag.m_forecastDef.text = petAttriDic[PetAttriButesViewType.defMax].ToString();
+				window.m_PetDataTag.m_forecastDex.text = petAttriDic[PetAttriButesViewType.dexMax].ToString();
 			}
 			//成长总值
-			window.m_PetDataTag.m_totalGrowth.text = petAttriDci[PetAttriButesViewType.growth].ToString("#0.000");
+			window.m_PetDataTag.m_totalGrowth.text = petAttriDic[PetAttriButesViewType.growth].ToString("#0.000");
 			//战力
 			window.m_PetDataTag.m_fighting.text = PetModel.Ins.returnPetFightingNew(petdata, 0).ToString();
 			//经验

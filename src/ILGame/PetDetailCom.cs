@@ -15,7 +15,7 @@ namespace ILGame
     public class PetDetailCom
     {
         private UI_CntPetDetail window;
-        private Dictionary<PetAttriButesViewType, double> petAttriDci = new Dictionary<PetAttriButesViewType, double>();
+        private Dictionary<PetAttriButesViewType, double> petAttriDic = new Dictionary<PetAttriButesViewType, double>();
         private PetData nowShowPetData;
         private UIModel model;
         private UIBaseViewMode logicWindow;
@@ -60,7 +60,7 @@ namespace ILGame
                     ConfigEnemyBaseMgr.Ins.getVO(nowShowPetData.EnemyBaseId).petQuality;
                 // The attribute dictionary is replaced on every refresh, and the list renderers
                 // below read it, so it must be filled before their numItems are set.
-                petAttriDci = PetModel.Ins.returnPetAttriButes(nowShowPetData);
+                petAttriDic = PetModel.Ins.returnPetAttriButes(nowShowPetData);
                 window.m_cnt_info.m_fighting
                     .SetVar("num", PetModel.Ins.returnPetFightingNew(nowShowPetData).ToString()).FlushVars();
                 PetUtil.petPropertyShowTwo2(window.m_natureList, nowShowPetData);
@@ -72,12 +72,12 @@ namespace ILGame
                 double growthAdd = PetModel.Ins.returnPetCalAttri(nowShowPetData.AttriButes,
                     nowShowPetData.BaseAttrs,
                     PetSpecialAttri.totalGrowth,
-                    nowShowPetData.Level) - petAttriDci[PetAttriButesViewType.growth];
+                    nowShowPetData.Level) - petAttriDic[PetAttriButesViewType.growth];
                 var  str = growthAdd > 0d
                     ? $"[color=#137200](+{growthAdd.ToString("0.000")})[/color]"
                     : "";
                 window.m_attriName.SetVar("num",
-                        petAttriDci[PetAttriButesViewType.growth].ToString("0.000") +str).FlushVars();
+                        petAttriDic[PetAttriButesViewType.growth].ToString("0.000") +str).FlushVars();
                 window.m_lingShiText.SetVar("num", nowShowPetData.UseItemCount.ToString()).SetVar("maxNum", ConfigAllControlVO.GiftedPearlLimit[1].ToString()).FlushVars();
                 // Each attribute list has exactly four rows, matching the four cases in its
                 // renderer: hp, attack, defense and quickness.
@@ -164,33 +164,33 @@ namespace ILGame
             switch (index)
             {
                 case 0:
-                    attriItem.title = petAttriDci[PetAttriButesViewType.hp].ToString("#0.000");
+                    attriItem.title = petAttriDic[PetAttriButesViewType.hp].ToString("#0.000");
                     attriItem.m_isExplodeCon.selectedIndex =
-                        petAttriDci[PetAttriButesViewType.hpMax] > ConfigPetTypeMgr.Ins.getPetTypeAttriNum(
+                        petAttriDic[PetAttriButesViewType.hpMax] > ConfigPetTypeMgr.Ins.getPetTypeAttriNum(
                             nowShowPetData.EnemyBaseId, 1, ConfigDefinitionVO.maxHp, nowShowPetData.Transmigration)
                             ? 1
                             : 0;
                     break;
                 case 1:
-                    attriItem.title = petAttriDci[PetAttriButesViewType.atk].ToString("#0.000");
+                    attriItem.title = petAttriDic[PetAttriButesViewType.atk].ToString("#0.000");
                     attriItem.m_isExplodeCon.selectedIndex =
-                        petAttriDci[PetAttriButesViewType.atkMax] > ConfigPetTypeMgr.Ins.getPetTypeAttriNum(
+                        petAttriDic[PetAttriButesViewType.atkMax] > ConfigPetTypeMgr.Ins.getPetTypeAttriNum(
                             nowShowPetData.EnemyBaseId, 1, ConfigDefinitionVO.attack, nowShowPetData.Transmigration)
                             ? 1
                             : 0;
                     break;
                 case 2:
-                    attriItem.title = petAttriDci[PetAttriButesViewType.def].ToString("#0.000");
+                    attriItem.title = petAttriDic[PetAttriButesViewType.def].ToString("#0.000");
                     attriItem.m_isExplodeCon.selectedIndex =
-                        petAttriDci[PetAttriButesViewType.defMax] > ConfigPetTypeMgr.Ins.getPetTypeAttriNum(
+                        petAttriDic[PetAttriButesViewType.defMax] > ConfigPetTypeMgr.Ins.getPetTypeAttriNum(
                             nowShowPetData.EnemyBaseId, 1, ConfigDefinitionVO.def, nowShowPetData.Transmigration)
                             ? 1
                             : 0;
                     break;
                 case 3:
-                    attriItem.title = petAttriDci[PetAttriButesViewType.dex].ToString("#0.000");
+                    attriItem.title = petAttriDic[PetAttriButesViewType.dex].ToString("#0.000");
                     attriItem.m_isExplodeCon.selectedIndex =
-                        petAttriDci[PetAttriButesViewType.dexMax] > ConfigPetTypeMgr.Ins.getPetTypeAttriNum(
+                        petAttriDic[PetAttriButesViewType.dexMax] > ConfigPetTypeMgr.Ins.getPetTypeAttriNum(
                             nowShowPetData.EnemyBaseId, 1, ConfigDefinitionVO.quick, nowShowPetData.Transmigration)
                             ? 1
                             : 0;
@@ -207,22 +207,22 @@ namespace ILGame
             switch (index)
             {
                 case 0:
-                    attriItem.title = petAttriDci[PetAttriButesViewType.hpMax].ToString();
+                    attriItem.title = petAttriDic[PetAttriButesViewType.hpMax].ToString();
                     attriItem.m_isExplodeCon.selectedIndex =
                         nowShowPetData.BoomAttrs.Contains(ConfigDefinitionVO.maxHp) ? 2 : 0;
                     break;
                 case 1:
-                    attriItem.title = petAttriDci[PetAttriButesViewType.atkMax].ToString();
+                    attriItem.title = petAttriDic[PetAttriButesViewType.atkMax].ToString();
                     attriItem.m_isExplodeCon.selectedIndex =
                         nowShowPetData.BoomAttrs.Contains(ConfigDefinitionVO.attack) ? 2 : 0;
                     break;
                 case 2:
-                    attriItem.title = petAttriDci[PetAttriButesViewType.defMax].ToString();
+                    attriItem.title = petAttriDic[PetAttriButesViewType.defMax].ToString();
                     attriItem.m_isExplodeCon.selectedIndex =
                         nowShowPetData.BoomAttrs.Contains(ConfigDefinitionVO.def) ? 2 : 0;
                     break;
                 case 3:
-                    attriItem.title = petAttriDci[PetAttriButesViewType.dexMax].ToString();
+                    attriItem.title = petAttriDic[PetAttriButesViewType.dexMax].ToString();
                     attriItem.m_isExplodeCon.selectedIndex =
                         nowShowPetData.BoomAttrs.Contains(ConfigDefinitionVO.quick) ? 2 : 0;
                     break;

@@ -674,49 +674,49 @@ namespace ILGame
 			return totalResult;
 		}
 
-		private Dictionary<PetAttriButesViewType, double> petAttriDci = new Dictionary<PetAttriButesViewType, double>();
+		private Dictionary<PetAttriButesViewType, double> petAttriDic = new Dictionary<PetAttriButesViewType, double>();
 
 		public Dictionary<PetAttriButesViewType, double> returnPetAttriButes(PetData data)
 		{
 			// This one dictionary is cleared and reused on every call, so the result is only valid
 			// until the next call.
-			petAttriDci.Clear();
+			petAttriDic.Clear();
 			// 10月版本基础 资质- 初始 /等级 
-			petAttriDci[PetAttriButesViewType.hp] =
+			petAttriDic[PetAttriButesViewType.hp] =
 				System.Math.Round(
 					(double) (data.PetSubFamilyGuardianAttrs[ConfigDefinitionVO.maxHp] -
 					          data.BaseAttrs[ConfigDefinitionVO.maxHp]) /
 					(double) (data.Level - 1 <= 0 ? 1 : (data.Level - 1)), 3);
-			petAttriDci[PetAttriButesViewType.atk] =
+			petAttriDic[PetAttriButesViewType.atk] =
 				System.Math.Round(
 					(double) (data.PetSubFamilyGuardianAttrs[ConfigDefinitionVO.attack] -
 					          data.BaseAttrs[ConfigDefinitionVO.attack]) /
 					(double) (data.Level - 1 <= 0 ? 1 : (data.Level - 1)), 3);
-			petAttriDci[PetAttriButesViewType.def] =
+			petAttriDic[PetAttriButesViewType.def] =
 				System.Math.Round(
 					(double) (data.PetSubFamilyGuardianAttrs[ConfigDefinitionVO.def] -
 					          data.BaseAttrs[ConfigDefinitionVO.def]) /
 					(double) (data.Level - 1 <= 0 ? 1 : (data.Level - 1)), 3);
-			petAttriDci[PetAttriButesViewType.dex] =
+			petAttriDic[PetAttriButesViewType.dex] =
 				System.Math.Round(
 					(double) (data.PetSubFamilyGuardianAttrs[ConfigDefinitionVO.quick] -
 					          data.BaseAttrs[ConfigDefinitionVO.quick]) /
 					(double) (data.Level - 1 <= 0 ? 1 : (data.Level - 1)), 3);
 
 			// 赋值上潜力的数据
-			petAttriDci[PetAttriButesViewType.hpMax] =
+			petAttriDic[PetAttriButesViewType.hpMax] =
 				data.PredictAttrs.ContainsKey(ConfigDefinitionVO.maxHp) ? data.PredictAttrs[ConfigDefinitionVO.maxHp] : 0;
-			petAttriDci[PetAttriButesViewType.atkMax] =
+			petAttriDic[PetAttriButesViewType.atkMax] =
 				data.PredictAttrs.ContainsKey(ConfigDefinitionVO.attack) ? data.PredictAttrs[ConfigDefinitionVO.attack] : 0;
-			petAttriDci[PetAttriButesViewType.defMax] =
+			petAttriDic[PetAttriButesViewType.defMax] =
 				data.PredictAttrs.ContainsKey(ConfigDefinitionVO.def) ? data.PredictAttrs[ConfigDefinitionVO.def] : 0;
-			petAttriDci[PetAttriButesViewType.dexMax] =
+			petAttriDic[PetAttriButesViewType.dexMax] =
 				data.PredictAttrs.ContainsKey(ConfigDefinitionVO.quick) ? data.PredictAttrs[ConfigDefinitionVO.quick] : 0;
 			// 成长值改变 计算方式
-			petAttriDci[PetAttriButesViewType.growth] = petAttriDci[PetAttriButesViewType.atk] +
-			                                            petAttriDci[PetAttriButesViewType.def] +
-			                                            petAttriDci[PetAttriButesViewType.dex];
-			return petAttriDci;
+			petAttriDic[PetAttriButesViewType.growth] = petAttriDic[PetAttriButesViewType.atk] +
+			                                            petAttriDic[PetAttriButesViewType.def] +
+			                                            petAttriDic[PetAttriButesViewType.dex];
+			return petAttriDic;
 		}
 
 		/// <summary>
