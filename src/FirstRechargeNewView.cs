@@ -152,11 +152,11 @@ public class FirstRechargeNewView : UIViewBase
         rechargeView.m_list_reward.numItems = HotSingleton<ConfigNewRebateShopsMgr>.Ins.getShopByDay(mDay).Count;
     }
 
-    private void RenderRewardItem(int index, GObject itemOjb)
+    private void RenderRewardItem(int index, GObject itemObj)
     {
         var configNewRebateShopsVO = HotSingleton<ConfigNewRebateShopsMgr>.Ins.getShopByDay(mDay)[index];
         ConfigPayVO configPayVO = HotSingleton<ConfigPayMgr>.Ins.getVO(configNewRebateShopsVO.payID);
-        UI_Activitys.UI_CntNewRechargeItem item = itemOjb as UI_Activitys.UI_CntNewRechargeItem;
+        UI_Activitys.UI_CntNewRechargeItem item = itemObj as UI_Activitys.UI_CntNewRechargeItem;
         item.m_txt_price.SetVar("value", configPayVO.rmb.ToString()).FlushVars();
         if (HotSingleton<SDKManager>.Ins.IsForeignOrArea())
         {

@@ -133,10 +133,10 @@ public class FirstRechargeView : UIViewBase
         rechargeView.m_txt_price.visible = false;
     }
 
-    private void RenderRewardItem(int index, GObject itemOjb)
+    private void RenderRewardItem(int index, GObject itemObj)
     {
         Reward reward = mActivityInfos[mCurIndex].RewardList[index];
-        UI_Public.UI_ItemPublicFrame item = itemOjb as UI_Public.UI_ItemPublicFrame;
+        UI_Public.UI_ItemPublicFrame item = itemObj as UI_Public.UI_ItemPublicFrame;
         activitiesWindow.setItemData(item, reward.ItemData);
     }
 

@@ -105,11 +105,11 @@ public class RechargeWindow : ActivityBaseWindow
         window.m_list_items.numItems = mRechargeList.Count;
     }
 
-    void RenderRewardItem(int index, GObject itemOjb)
+    void RenderRewardItem(int index, GObject itemObj)
     {
         RechargeInfo rechargeInfo = mRechargeList[index];
 
-        UI_ComDiamondItem item = itemOjb as UI_ComDiamondItem;
+        UI_ComDiamondItem item = itemObj as UI_ComDiamondItem;
         item.m_txt_reward.text = rechargeInfo.PayVO.award.ToString();   //活动奖励额外显示
         item.m_txt_price.SetVar("price", rechargeInfo.PayVO.rmb.ToString()).FlushVars();
         item.icon = FGUIUtils.GetLoaderUrl("UI_Public", rechargeInfo.PayVO.icon);
