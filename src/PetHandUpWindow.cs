@@ -111,12 +111,12 @@ public class PetHandUpWindow : UIBaseViewMode
 		var transmigration = 0;
 		// Levels run in bands of 140 per transmigration. Example: Lv 300 gives ceil(160/140)=2
 		// transmigrations and level 300%140=20; Lv 280 gives 2 and level 140.
-		if (cmdInfo.Lv >= Global.Value_141)
+		if (cmdInfo.Lv >= Global.FirstTransmigratedLevel)
 		{
-			transmigration = (int) (System.Math.Ceiling((float)(cmdInfo.Lv - Global.Value_140)/ Global.Value_140));
+			transmigration = (int) (System.Math.Ceiling((float)(cmdInfo.Lv - Global.LevelsPerTransmigration)/ Global.LevelsPerTransmigration));
 		}
 
-		var level = cmdInfo.Lv % Global.Value_140 == 0 ? Global.Value_140 : cmdInfo.Lv % Global.Value_140;
+		var level = cmdInfo.Lv % Global.LevelsPerTransmigration == 0 ? Global.LevelsPerTransmigration : cmdInfo.Lv % Global.LevelsPerTransmigration;
 		SetPetItem(item, name, cmdInfo.Binding, cmdInfo.Blood, transmigration, level, cmdInfo.Score, cmdInfo.Id);
 	}
 

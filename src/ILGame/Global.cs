@@ -8,8 +8,8 @@ namespace ILGame
         public const int Value_0 = 0;
         public const int Value_1 = 1;
         /// <summary>Levels in one transmigration.</summary>
-        public const int Value_140 = 140;
-        public const int Value_141 = 141;
+        public const int LevelsPerTransmigration = 140;
+        public const int FirstTransmigratedLevel = 141;
 
         public enum LimitActivityID
         {

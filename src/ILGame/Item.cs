@@ -263,13 +263,13 @@ namespace ILGame
                         // 140 levels per transmigration. An exact multiple means level 140 of the
                         // previous transmigration. For example, 280 shows (1, 140) and 295 shows
                         // (2, 15).
-                        if (level % 140 == 0)
+                        if (level % Global.LevelsPerTransmigration == 0)
                         {
-                            return 30037.FormatStringByLangID(level / 140 - 1, 140);
+                            return 30037.FormatStringByLangID(level / Global.LevelsPerTransmigration - 1, Global.LevelsPerTransmigration);
                         }
                         else
                         {
-                            return 30037.FormatStringByLangID(level / 140, level % 140);
+                            return 30037.FormatStringByLangID(level / Global.LevelsPerTransmigration, level % Global.LevelsPerTransmigration);
                         }
 
                     }
@@ -296,8 +296,8 @@ namespace ILGame
                         int level = petEquipConfig.useLevel[0];
                         // This uses the same packing as UseLevelStr. For a multiple of 140 the
                         // level part would be 0, so level 140 of the previous transmigration also passes.
-                        int playerLv = level % 140;
-                        int playerTransmigration = level / 140;
+                        int playerLv = level % Global.LevelsPerTransmigration;
+                        int playerTransmigration = level / Global.LevelsPerTransmigration;
 
                         // For example, 280 passes with transmigration >= 2, or with (1, 140) as
                         // UseLevelStr shows for the same value.
