@@ -266,10 +266,10 @@ internal class RoleAuraShopView : UIViewBase
 		for (int i = 0; i < attriList.Count; i++)
         {
             var floatValue = Utils.ConvertIntToFloat(attriList[i][1]);
-            string[] Str = (FGUIUtils.GetStringByLangID(ConfingAttrTranslationMgr.Ins.getVO(attriList[i][0]).chinese) + (attriList[i][1] > 0 ? "+" + floatValue.ToString() : floatValue.ToString())).Split('+');
+            string[] Str = (FGUIUtils.GetStringByLangID(ConfingAttrTranslationMgr.Ins.getVO(attriList[i][0]).chinese) + "+" + floatValue.ToString()).Split('+');
             var childAt = item.m_showInfo_text_list.GetChildAt(i) as UI_RoleSkinShowInfoText;
             childAt.m_qualityCon.selectedIndex = _mParenShopWindow.m_roleShopGradeSelectListBtn.selectedIndex;
-            childAt.m_title.SetVar("key", Str[0]).SetVar("value", Str.Length > 1 ? " +" + Str[1] : " " + floatValue.ToString()).FlushVars();
+            childAt.m_title.SetVar("key", Str[0]).SetVar("value", (attriList[i][1] > 0 ? " +" : " ") + Str[1]).FlushVars();
         }
     }
 
