@@ -248,12 +248,12 @@ internal class RoleSkinShopView : UIViewBase
         for (var i = 0; i < attriList.Count; i++)
         {
             float attrValue = Utils.ConvertIntToFloat(attriList[i][1]);
-            string[] attrArray = (FGUIUtils.GetStringByLangID(HotSingleton<ConfingAttrTranslationMgr>.Ins.getVO(attriList[i][0]).chinese, true)+ (attriList[i][1] > 0 ? "+" + attrValue.ToString():attrValue.ToString())).Split('+');
+            string[] attrArray = (FGUIUtils.GetStringByLangID(HotSingleton<ConfingAttrTranslationMgr>.Ins.getVO(attriList[i][0]).chinese, true)+ "+" + attrValue.ToString()).Split('+');
            UI_RoleSkinShowInfoText com = item.m_showInfo_text_list.GetChildAt(i) as UI_RoleSkinShowInfoText;
                 
             com.m_qualityCon.selectedIndex = _mParenShopWindow.m_roleShopGradeSelectListBtn.selectedIndex;
                
-           com.m_title.SetVar("key", attrArray[0]).SetVar("value", attrArray.Length > 1 ? " +" + attrArray[1] : " " + attrValue.ToString()).FlushVars();
+           com.m_title.SetVar("key", attrArray[0]).SetVar("value", (attriList[i][1] > 0 ? " +" : " ") + attrArray[1]).FlushVars();
         }
     }
     #region 按钮事件
