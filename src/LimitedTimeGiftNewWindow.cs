@@ -615,9 +615,10 @@ public class LimitedTimeGiftNewWindow : UIBaseViewMode
         }
         view2 = netData.Count == 0 || tempCount != 0;
 
-        // A drop in the number of activity packs since the last update is taken as one having
-        // ended, which leads to the close path. The count is then stored for the next comparison.
-        if (netActivityData.Count > 0)
+        // A drop in the number of activity packs since the last update (to none as well) is taken
+        // as one having ended, which leads to the close path, as does a fully claimed pack. The
+        // count is then stored for the next comparison.
+        if (netActivityData.Count > 0 || activityCount > 0)
         {
             if (activityCount > netActivityData.Count)
             {
@@ -625,7 +626,7 @@ public class LimitedTimeGiftNewWindow : UIBaseViewMode
             }
             else
             {
-                view2 = false;
+                view2 = tempCount != 0;
             }
 
             activityCount = netActivityData.Count;
