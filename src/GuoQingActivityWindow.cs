@@ -84,9 +84,8 @@ public class GuoQingActivityWindow : UIBaseViewMode
     }
     private void initData()
     {
-        // The config interval is in milliseconds. Integer division drops the fraction, e.g. 500
-        // gives 0 and 2500 gives 2.
-        moveTime = ConfigNationalDayConstantVO.FormationCreationInterval / 1000;//0.5s移动的像素
+        // The config interval is in milliseconds, e.g. 500 gives 0.5 and 2500 gives 2.5 seconds.
+        moveTime = ConfigNationalDayConstantVO.FormationCreationInterval / 1000f;//0.5s移动的像素
     }
 
     private void initView()
@@ -459,11 +458,10 @@ public class GuoQingActivityWindow : UIBaseViewMode
         for (int i = 0; i < pbData.PlayerInfo.Count; i++)
         {
             PBSimplePlayerInfo info = pbData.PlayerInfo[i];
-            UIModel playerModel = GetPlayerModelFromPool();
-            // A model is taken from the pool before the duplicate check. For a role id already
-            // shown it is neither stored nor returned, and stays as a visible child.
+            // A role id already shown keeps its model; only a new one takes a model from the pool.
             if (!playerDic.ContainsKey(info.RoleId))
             {
+                UIModel playerModel = GetPlayerModelFromPool();
                 playerDic[info.RoleId] = playerModel;
                 PBSimplePlayerInfo simpleInfo = info;
                 int playerId = FGUIUtils.GetAniIdByRideModelId(simpleInfo.Ani, simpleInfo.RidePetId, simpleInfo.SkinId);
