@@ -266,8 +266,14 @@ public class GuoQingGroup
 		
 		int index = 0;
 
-		// Reads converters[0] before any count check, so an empty list throws here. The same
-		// instance is then reused for every empty slot until the next real entry replaces it.
+		// A formation with no members (no data flag set, or a flagged list with none) builds no
+		// cells. Otherwise converters[0] is reused for every empty slot until the next real entry
+		// replaces it.
+		if(converters.Count == 0)
+		{
+			return;
+		}
+
 		ParadeDataConverter converter = converters[index];
 
 		// Rows round up so every converter gets a cell, e.g. 12 converters in 5 columns gives 3
@@ -296,9 +302,10 @@ public class GuoQingGroup
 
 						index++;
 					}
-					else if(this.layoutNum == 0 && index < converters.Count && converters.Count <= type.Columns)//普通表现
+					else if(layoutNum == 0 && index < converters.Count)//普通表现
 					{
-						this.layoutNum = converters.Count;
+						// Up to a row's worth is a centred front row; more fill row 0 plainly.
+						this.layoutNum = converters.Count <= type.Columns ? converters.Count : 0;
 
 						converter = converters[index];
 
