@@ -402,6 +402,11 @@ namespace Game.Tests
             Assert.True(host.WaitFor("OpenWinClass:GuoQingActivityWindow") && LocalServer.Until(() => (bool)LocalServer.Field(s, "InParade")), host.Output);
             host.Send("wait 1\nclick btn_boll\n");
             Assert.True(LocalServer.Until(() => (int)LocalServer.Field(s, "Balloons") == 1 && LocalServer.Items(s, 5020024) > 0), host.Output);
+            // Asking the times again re-sends the onlookers, this role among them: it keeps its one model.
+            int models = host.Count("#1 (UI_ComModel)"), players = host.Count("root_player (GComponent)");
+            LocalServer.Call(s, "Handle", 7063, new ProtoVO.ReqNationalParade().ToByteArray());
+            host.Send("wait 0.5\ntree root_player\n");
+            Assert.True(LocalServer.Until(() => host.Count("root_player (GComponent)") > players, 30) && host.Count("#1 (UI_ComModel)") == models, host.Output);
             // Formation 2 (the ten highest roles from level 10; Bagger is raised above the tests' other roles for it) and 3 (the family
             // signed up for a manor, with its members) march in the window's slots. Bagger's new family signs up for the river manor, as
             // an earlier test's day over may have settled the stand-in family's bid.
