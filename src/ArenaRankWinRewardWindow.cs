@@ -109,9 +109,8 @@ public class ArenaRankWinRewardWindow : UIWindowBase
     {
         UI_PublicItem item = cell as UI_PublicItem;
         ConfigRankAwardVO rewardVo = ConfigRankAwardMgr.Ins.getVO(configRewardId);
-        // Every award entry here is read as three ints, unlike the reward lists, which also accept
-        // two.
-        Item data = FGUIUtils.CreateItemData(rewardVo.Award[index][0], rewardVo.Award[index][1], rewardVo.Award[index][2]);
+        // An award entry holds two or three ints, as in the reward lists; a missing third is 0.
+        Item data = FGUIUtils.CreateItemData(rewardVo.Award[index][0], rewardVo.Award[index][1], rewardVo.Award[index].Count > 2 ? rewardVo.Award[index][2] : 0);
         item.data = data;
         FGUIUtils.SetPublicItem(item, data);
     }
