@@ -240,8 +240,7 @@ namespace ILGame
         }
 
         /// <summary>
-        /// Drops the whole type list but removes at most one entry from activityInfos because of
-        /// the break.
+        /// Drops the whole type list and each of its entries from activityInfos.
         /// </summary>
         public void DelActivityByType(ActivityType actType)
         {
@@ -254,7 +253,6 @@ namespace ILGame
                     if (activityInfos.ContainsKey(activityId))
                     {
                         activityInfos.Remove(activityId);
-                        break;
                     }
                 }
                 activityInfoLists.Remove(actType);
