@@ -177,8 +177,8 @@ public class RecommendView : UIViewBase {
     private void StageChange(FairyGUI.EventContext context) {
         if (cmdInfo != null) {
             RefreshList();
+            SetRedAndBtnState();
         }
-        SetRedAndBtnState();
     }
 
     private void SetRedAndBtnState() {
