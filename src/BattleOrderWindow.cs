@@ -392,7 +392,7 @@ public partial class BattleOrderWindow : UIWindowBase
     void onSelectEnemyTarget(EventContext context)
     {
         var sendGID = context.sender as GButton;
-        var curIsSelect =  m_selectIndex > 0;        
+        var curIsSelect =  sendGID.selected;        
         m_selectIndex = (int)sendGID.data;
         if (window.m_view.m_viewCtrl.selectedIndex == 0)
         {
