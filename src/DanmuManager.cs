@@ -157,7 +157,7 @@ public class DanmuManager
         float endX = -danmuWidth;
         float yPos = danmmuComponent.y;
         
-        danmmuComponent.TweenMoveX(endX, moveDuration)
+        var tweener = danmmuComponent.TweenMoveX(endX, moveDuration)
             .SetEase(EaseType.Linear)
             .OnStart(() => {
                 danmuItem.OnMoveStart();
@@ -172,6 +172,7 @@ public class DanmuManager
                 _activeDanmus.Remove(danmuItem);
                 ReturnDanmuToPool(danmmuComponent);
             });
+        danmuItem.SetTweener(tweener);
         
         ASingletonMonoBehaviour<ILBridge>.Ins.StartCoroutine(DanmuLifeTimeCoroutine(danmuItem, danmuLifeTime));
     }
