@@ -13,7 +13,7 @@ public class SyncAttackCommandProcessor : BaseCommandProcessor
     /// A combined attack from several sources. Every hurt entry becomes a pk command, and the
     /// caster names are joined for one summary line.
     /// </summary>
-    private void Process(ProtoVO.AtkInfo data, Dictionary<int, int> comand)
+    public void Process(ProtoVO.AtkInfo data, Dictionary<int, int> comand)
     {
         if (data.HurtInfos.Count <= 0) return;
 
