@@ -307,7 +307,7 @@ public class BigWorldMap : UIViewBase
             CreateNpcAndTransferByAreaId(areaId);
 
             // currentAreaId is set only after CreateNpcAndTransferByAreaId. If no NPC config
-            // exists for the map, that call returns early but the area is still recorded as built.
+            // exists for the map, that call empties the NPC lists and icons.
             currentAreaId = areaId;
             staticDirty = false;
         }
@@ -321,7 +321,7 @@ public class BigWorldMap : UIViewBase
 
         //1 获取所有的npc
         if (!ConfigNpcMgr.Ins.GetTotalNpcByMapId(vo.mapId, out var totalNpcs))
-            return;
+            totalNpcs = new Dictionary<int, ConfigNpcVO>();
 
         var bounds = ConfigBigMapMgr.Ins.GetAreaBoundsById(areaId);
         var totalList = new List<ConfigNpcVO>();
@@ -465,10 +465,13 @@ public class BigWorldMap : UIViewBase
                 }
             }
 
-            // Dots are collected from the path's last entry to its first, so the list is reversed
-            // to put it in path order. The last entry of path, which is the first point collected,
+            // Dots are collected from the path's last entry to its first, so both lists are reversed
+            // to put them in path order, and each length from the target becomes the length from
+            // the path's start. The last entry of path, which is the first point collected,
             // becomes the target marker in DrawPath.
             path.Reverse();
+            pathDis.Reverse();
+            for (int i = 0; i < pathDis.Count; i++) pathDis[i] = allDis - pathDis[i];
         }
         else
         {
