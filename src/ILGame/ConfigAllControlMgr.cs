@@ -33,9 +33,7 @@ namespace ILGame
             Dictionary<string, ConfigAllControlVO> m_newDic = new Dictionary<string, ConfigAllControlVO>();
             using (BinaryReader reader = new BinaryReader(new MemoryStream(ConfigMgr.Ins.LoadBytesConfig("data/ConfigAllControl.bin", true))))
             {
-                // This table's record count is an Int16, unlike the Int32 count used by the other
-                // tables.
-                var dicLength = reader.ReadInt16();
+                var dicLength = reader.ReadInt32();
                 for (int i = 0; i < dicLength; i++)
                 {
                     var len = reader.ReadInt32();
