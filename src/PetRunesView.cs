@@ -116,6 +116,7 @@ public class PetRunesView : UIViewBase
         // An extension cost exists only while BagSize is at least getPet and below getPetMax. The
         // cost table row is BagSize - getPet and column 1 holds the cost, so BagSize equal to
         // getPet reads row 0.
+        ackUpdate = PetModel.Ins.returnAckUpDate();
         if (ackUpdate.BagSize < ConfigAllControlVO.getPetMax && ackUpdate.BagSize >= ConfigAllControlVO.getPet)
         {
             int cost = ConfigAllControlVO.petListExtendCost[ackUpdate.BagSize - ConfigAllControlVO.getPet, 1];
@@ -275,7 +276,7 @@ public class PetRunesView : UIViewBase
                 {
                     logicWindow.openNoticeConfirmWindow(102002, () =>
                     {
-                        GlobalMgr.proxyMgr.petProxy.ReqPetOp(selectPetId, (int)PetOpType.AddLoyalty);
+                        GlobalMgr.proxyMgr.petProxy.ReqPetOp(selectPetId, 7);
                     }, null, ConfigAllControlVO.addPetLoyal[1]);
                 });
             }
@@ -283,7 +284,7 @@ public class PetRunesView : UIViewBase
             {
                 logicWindow.openNoticeConfirmWindow(102002, () =>
                 {
-                    GlobalMgr.proxyMgr.petProxy.ReqPetOp(selectPetId, (int)PetOpType.AddLoyalty);
+                    GlobalMgr.proxyMgr.petProxy.ReqPetOp(selectPetId, 7);
                 }, null, ConfigAllControlVO.addPetLoyal[1]);
 
             }
