@@ -341,6 +341,7 @@ public class PetSkinView : UIViewBase
     private void updatePetData()
     {
         petData = HotSingleton<PetModel>.Ins.getPetListData();
+        ackUpdate = HotSingleton<PetModel>.Ins.returnAckUpDate();
     }
 
     //购买
