@@ -360,13 +360,17 @@ namespace Game.Tests
             string output = MainCity.Run(MainCity.Enter("rune_test", "Runed") +
                 "click chatInfo/list_chat\nwait 2\ntype cnt_input/input_content @bag 401047,1\nclick btn_send\nwait 2\nclick btn_back\n" +
                 "click sysPetButton\nwait 2\nclick pageBtnList/runeBtn\nwait 1\ntree " + crit + "\nclick " + crit + "\nwait 1\n" +
-                "click petRuneDetail/list_consumes/#0\nclick petRuneDetail/btn_insert\nwait 1\nclick sureButton\nwait 2\ntree " + crit + "\n");
+                "click petRuneDetail/list_consumes/#0\nclick petRuneDetail/btn_insert\nwait 1\nclick sureButton\nwait 2\ntree " + crit + "\n" +
+                "click back\nclick petRunesView/addLoyal\nwait 1\nclick sureButton\nwait 1\ntree HUD\n");
             MainCity.NoError(output);
             // Crit 5%, then the rune's 2 (4 on a strike) added; the result window shows it.
             Assert.Contains("txt_value (GRichTextField) \"+5%\"", output);
             Assert.Matches("txt_value \\(GRichTextField\\) \"\\+(7|9)%\"", output);
             Assert.Contains("OpenWinClass:PetRuneResultWindow", output);
             Assert.True(server.Saw("<- 301 AckDelBagItem"), server.Log);  // the rune is spent
+            // The rune page's loyalty button asks for loyalty (op 7), paid with an item not held; not a ride (op 3).
+            Assert.Contains("\"Not enough to pay for this\"", output);
+            Assert.DoesNotContain("\"This pet cannot be ridden yet\"", output);
         }
 
         [Fact]
