@@ -276,7 +276,7 @@ public class PetRunesView : UIViewBase
                 {
                     logicWindow.openNoticeConfirmWindow(102002, () =>
                     {
-                        GlobalMgr.proxyMgr.petProxy.ReqPetOp(selectPetId, 7);
+                        GlobalMgr.proxyMgr.petProxy.ReqPetOp(selectPetId, (int)PetOpType.AddLoyalty);
                     }, null, ConfigAllControlVO.addPetLoyal[1]);
                 });
             }
@@ -284,7 +284,7 @@ public class PetRunesView : UIViewBase
             {
                 logicWindow.openNoticeConfirmWindow(102002, () =>
                 {
-                    GlobalMgr.proxyMgr.petProxy.ReqPetOp(selectPetId, 7);
+                    GlobalMgr.proxyMgr.petProxy.ReqPetOp(selectPetId, (int)PetOpType.AddLoyalty);
                 }, null, ConfigAllControlVO.addPetLoyal[1]);
 
             }

@@ -7,7 +7,7 @@ namespace ILGame
     {
         Locked = 1,
         UnLock = 2,
-        AddLoyalty = 3,
+        AddLoyalty = 7,
         View = 4,
     }
 }
