@@ -244,7 +244,7 @@ namespace Game.Tests
             host.Send(Family + string.Format(Create, "Fir Hall") + "click Button/#4\nwait 2\ntree attri_1\n");
             Assert.True(host.WaitFor("txt_value (GRichTextField) \"0\""), host.Output);
             // One cookie (its cost, lb_food "1") raises attack by 50..100 (shown 0.5..1); a second feed, without a cookie, is refused.
-            host.Send("tree lb_food\nclick btn_feed\nwait 2\nclick btn_feed\nwait 1\ntree HUD\ntree attri_1\n");
+            host.Send("tree lb_food\nclick btn_feed\nwait 2\nclick btn_feed\nwait 1\ntree attri_1\ntree HUD\n");
             Assert.True(host.WaitFor("\"Materials are missing.\""), host.Output);
             Assert.Contains("lb_food (UI_guardResourceButton) \"1\"", host.Output);
             Assert.Matches("txt_value \\(GRichTextField\\) \"\\+(0\\.[5-9]\\d*|1)\"", host.Output);
